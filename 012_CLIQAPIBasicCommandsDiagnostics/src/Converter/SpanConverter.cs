@@ -1,0 +1,57 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace CLIQAPIBasicCommands.Diagnostics.Converter
+{
+	public class SpanConverter
+	{
+		public static short ConvertToShort(Span<byte> span)
+		{
+			return span.Length switch
+			{
+				1 => MemoryMarshal.Read<byte>(span),
+				2 => MemoryMarshal.Read<short>(span),
+				_ => throw new ArgumentException(Message(span))
+			};
+		}
+
+		public static ushort ConvertToUnsignedShort(Span<byte> span)
+		{
+			if (span.Length == 2)
+			{
+				return MemoryMarshal.Read<ushort>(span);
+			}
+
+			throw new ArgumentException(Message(span));
+		}
+
+		public static int ConvertToInt(Span<byte> span)
+		{
+			return span.Length switch
+			{
+				3 => span[0] | (span[1] << 8) | (span[2] << 16),
+				4 => MemoryMarshal.Read<int>(span),
+				_ => throw new ArgumentException(Message(span))
+			};
+		}
+
+		public static string ConvertToString(Span<byte> span)
+		{
+			// Every byte is decoded as ASCII, with no trimming of trailing zero bytes.
+			return Encoding.ASCII.GetString(span.ToArray());
+		}
+
+		public static byte ConvertToByte(Span<byte> span)
+		{
+			if (span.Length != 1)
+			{
+				throw new ArgumentException(Message(span));
+			}
+
+			return span[0];
+		}
+
+		private static string Message(Span<byte> span) => "Incorrect length of span.";
+	}
+}

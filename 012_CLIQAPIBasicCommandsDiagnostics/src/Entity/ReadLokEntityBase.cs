@@ -1,0 +1,28 @@
+using CLIQAPIBasicCommands.Diagnostics.Entity.Attribute;
+using CLIQAPIBasicCommands.Diagnostics.Entity.Converter;
+
+namespace CLIQAPIBasicCommands.Diagnostics.Entity
+{
+	public class ReadLokEntityBase
+	{
+		public ReadLokEntityBase(int index, byte fCode, int groupNumber, int unitNumber)
+		{
+			Index = index;
+			FCode = fCode;
+			GroupNumber = groupNumber;
+			UnitNumber = unitNumber;
+		}
+
+		[EntityName("Index")]
+		public int Index { get; }
+
+		[EntityName("Component type")]
+		public byte FCode { get; }
+
+		[EntityName("Group number")]
+		public int GroupNumber { get; }
+
+		[EntityName("Unit number in the group")]
+		public int UnitNumber { get; }
+	}
+}

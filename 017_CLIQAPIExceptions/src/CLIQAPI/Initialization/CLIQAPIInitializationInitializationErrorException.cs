@@ -1,0 +1,14 @@
+using System;
+using CLIQAPI.Initialization.Base;
+
+namespace CLIQAPI.Initialization {
+    /// <summary>
+    /// The inner exception is optional and defaults to null. Catching
+    /// CLIQAPIInitializationException also catches this.
+    /// </summary>
+    public class CLIQAPIInitializationInitializationErrorException : CLIQAPIInitializationException {
+        #region Constructors
+        public CLIQAPIInitializationInitializationErrorException(Exception innerException = null) : base(innerException) { }
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using CLIQAPI.DatabaseTables.Base;
+
+namespace CLIQAPI.Exceptions.DatabaseTables {
+    /// <summary>
+    /// Can be thrown without an inner exception. It is caught by CLIQAPIDatabaseTablesException
+    /// handlers as well.
+    /// </summary>
+    public class CLIQAPIDatabaseTablesDoNotExistException : CLIQAPIDatabaseTablesException {
+        #region Constructors
+        public CLIQAPIDatabaseTablesDoNotExistException(Exception innerException = null) : base(innerException) { }
+        #endregion
+    }
+}

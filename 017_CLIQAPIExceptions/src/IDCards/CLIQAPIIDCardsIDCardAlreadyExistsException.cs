@@ -1,0 +1,50 @@
+using CLIQAPI.IDCards.Base;
+using IxteTor;
+using System;
+
+namespace CLIQAPI.Exceptions.IDCards
+{
+    /// <summary>
+    /// Carries the ID card value that already exists.
+    /// </summary>
+    public class CLIQAPIIDCardsIDCardAlreadyExistsException : CLIQAPIIDCardsException
+    {
+        private string _IDCard;
+
+        /// <summary>
+        /// With this constructor IDCard stays null and ToString leaves it out.
+        /// </summary>
+        public CLIQAPIIDCardsIDCardAlreadyExistsException(Exception innerException = null) : base(innerException)
+        {
+
+        }
+
+        public CLIQAPIIDCardsIDCardAlreadyExistsException(string idCard, Exception innerException = null) : base(innerException)
+        {
+            _IDCard = idCard;
+        }
+
+        public string IDCard
+        {
+            get
+            {
+                return _IDCard;
+            }
+        }
+
+        /// <summary>
+        /// The IDCard line is added only when the value is non-null.
+        /// </summary>
+        public override string ToString()
+        {
+            ExceptionData exceptionData = new ExceptionData(this);
+
+            if (IDCard != null)
+            {
+                exceptionData.AddCustomData("IDCard = " + IDCard.ToString());
+            }
+
+            return exceptionData.ToString();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using IxteTor;
+using CLIQAPI.LocalPD.Base;
+using CLIQAPI.Exceptions.Base;
+
+namespace CLIQAPI.Exceptions.LocalPD
+{
+    /// <summary>
+    /// Raised when reading the local PD options fails. Any underlying failure can be attached as
+    /// the inner exception.
+    /// </summary>
+    public class CLIQAPILocalPDReadLocalPDOptionsException : CLIQAPILocalPDException
+    {
+        // Public methods -------------------------------------------------------------------------
+        public CLIQAPILocalPDReadLocalPDOptionsException(System.Exception innerException = null)
+        :
+        base(innerException)
+        {
+
+        }
+    }
+
+}

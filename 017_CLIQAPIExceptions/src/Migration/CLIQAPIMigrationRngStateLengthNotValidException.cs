@@ -1,0 +1,13 @@
+using System;
+using CLIQAPI.Exceptions.Base;
+
+namespace CLIQAPI.Exceptions.Migration {
+    /// <summary>
+    /// Derives directly from CLIQAPIException. There is no shared migration base type.
+    /// </summary>
+    public class CLIQAPIMigrationRngStateLengthNotValidException : CLIQAPIException {
+        #region Constructors
+        public CLIQAPIMigrationRngStateLengthNotValidException(Exception innerException = null) : base(innerException) { }
+        #endregion
+    }
+}

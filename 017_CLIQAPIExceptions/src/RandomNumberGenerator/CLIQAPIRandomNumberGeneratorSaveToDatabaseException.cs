@@ -1,0 +1,14 @@
+using System;
+using CLIQAPI.RandomNumberGenerator.Base;
+
+namespace CLIQAPI.Exceptions.RandomNumberGenerator {
+    /// <summary>
+    /// Can be thrown without an inner exception. It is caught by
+    /// CLIQAPIRandomNumberGeneratorException handlers as well.
+    /// </summary>
+    public class CLIQAPIRandomNumberGeneratorSaveToDatabaseException : CLIQAPIRandomNumberGeneratorException {
+        #region Constructors
+        public CLIQAPIRandomNumberGeneratorSaveToDatabaseException(Exception innerException = null) : base(innerException) { }
+        #endregion
+    }
+}

@@ -1,0 +1,47 @@
+using CLIQAPI.RemotePD.Base;
+using System;
+using IxteTor;
+
+namespace CLIQAPI.Exceptions.RemotePD
+{
+    /// <summary>
+    /// Raised when reading a remote device's version fails. It can carry an error code.
+    /// </summary>
+    public class CLIQAPIRemotePDGetRemotePDVersionException : CLIQAPIRemotePDException
+    {
+        // Public methods -------------------------------------------------------------------------
+        public CLIQAPIRemotePDGetRemotePDVersionException(System.Exception innerException = null) 
+        :
+        base(innerException)
+        {
+
+        }
+
+
+        /// <summary>
+        /// The arguments go to the base in reverse order: inner exception first, then error code.
+        /// </summary>
+        public CLIQAPIRemotePDGetRemotePDVersionException(int errorCode, System.Exception innerException = null)
+        :
+        base(innerException, errorCode)
+        {
+
+        }
+
+
+        public override string ToString()
+        {
+            ExceptionData exceptionData = new ExceptionData(this);
+
+            // Error code 0 is treated as not given and left out. Any other value, including a
+            // negative one, is printed.
+            if (ErrorCode != 0)
+            {
+                exceptionData.AddCustomData("ErrorCode = " + ErrorCode.ToString());
+            }
+
+            return exceptionData.ToString();
+        }
+    }
+
+}

@@ -1,0 +1,14 @@
+using System;
+using CLIQAPI.SecureDatabase.Base;
+
+namespace CLIQAPI.Exceptions.SecureDatabase {
+    /// <summary>
+    /// Can be thrown without an inner exception. It is caught by CLIQAPISecureDatabaseException
+    /// handlers like its siblings.
+    /// </summary>
+    public class CLIQAPISecureDatabaseDatabaseCannotBeConnectedException : CLIQAPISecureDatabaseException {
+        #region Constructors
+        public CLIQAPISecureDatabaseDatabaseCannotBeConnectedException(Exception innerException = null) : base(innerException) { }
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using CLIQAPI.SecureDatabase.Base;
+
+namespace CLIQAPI.Exceptions.SecureDatabase {
+    /// <summary>
+    /// Can be thrown without an inner exception. It is caught by CLIQAPISecureDatabaseException
+    /// handlers.
+    /// </summary>
+    public class CLIQAPISecureDatabaseDeleteDatabaseException : CLIQAPISecureDatabaseException {
+        #region Constructors
+        public CLIQAPISecureDatabaseDeleteDatabaseException(Exception innerException = null) : base(innerException) { }
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+namespace CLIQAPI.Types.General
+{
+    public enum CLIQAPISoftwareType
+    {
+        /// <summary>
+        /// Unknown is 0, the default.
+        /// </summary>
+        Unknown,
+        Factory,
+        Distributor,
+        Customer
+    }
+}

@@ -1,0 +1,43 @@
+using System.Windows.Input;
+using Interfaces.ClassFactory;
+using Commands.Base;
+using IoCContainer;
+using Types.ElectronicProducts;
+
+namespace Commands.AdminTool
+{
+    /// <summary>
+    /// This command selects the CKey product for the pre-selected products card. It is always
+    /// enabled.
+    /// </summary>
+    public class CmdSelectCKeyElectronicProduct : CmdBase, ICommand
+    {
+		#region Constructor
+		/// <summary>
+		/// Create a new instance of CmdSelectCKeyElectronicProduct command.
+		/// </summary>
+		public CmdSelectCKeyElectronicProduct()
+        {
+            _CanExecuteMethod = OnCanExecute;
+            _ExecuteMethod = OnExecute;
+        }
+		#endregion
+
+		#region Methods
+        public bool OnCanExecute(object parameter)
+        {
+            return true;
+        }
+
+        public void OnExecute(object parameter)
+        {
+            if (!OnCanExecute(parameter))
+                return;
+
+            // The command's type is passed so the action can tell this selector from the other
+            // product selectors.
+            IoC.Resolve<IClassFactory>().Managers.ActionManager().ElectronicProductActions.SelectElectronicProductForPreSelectedElectronicProductsCard(PreselectedElectronicProductType.CKey, typeof(CmdSelectCKeyElectronicProduct));
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,64 @@
+using Interfaces.Services;
+using System.Collections.ObjectModel;
+using Types.KeyList;
+
+namespace Commands.CmdParameters.Lists.KeyList
+{
+    /// <summary>
+    /// Command parameter
+    /// </summary>
+    public class CmdParamsShowKeyCard
+    {
+        /// <summary>
+        /// ItemType and Item are assigned separately, and nothing keeps them in step.
+        /// </summary>
+        private KeyListItemType _ItemType;
+        private object _Item;
+        private ISystemContext _SystemContext;
+        private ObservableCollection<object> _SelectedItems;
+
+        /// <summary>
+        /// Type of key to show card for
+        /// </summary>
+        /// <remarks>Used to determine which card to show</remarks>
+        public KeyListItemType ItemType
+        {
+            get => _ItemType;
+            set => _ItemType = value;
+        }
+
+        /// <summary>
+        /// The item to show
+        /// </summary>
+        public object Item
+        {
+            get => _Item;
+            set => _Item = value;
+        } 
+        
+        /// <summary>
+        /// The SystemContext, mandatory in edit mode only
+        /// </summary>
+        public ISystemContext SystemContext
+        {
+            get => _SystemContext;
+            set => _SystemContext = value;
+        }
+
+        /// <summary>
+        /// The selected items, mandatory in delete mode only.
+        /// </summary>
+        public ObservableCollection<object> SelectedItems
+        {
+            get => _SelectedItems;
+            set => _SelectedItems = value;
+        }
+
+        /// <summary>
+        /// Get the item, type casted.
+        /// </summary>
+        /// <typeparam name="T">The target type</typeparam>
+        /// <returns></returns>
+        public T GetItem<T>() { return (T)_Item; }
+    }
+}

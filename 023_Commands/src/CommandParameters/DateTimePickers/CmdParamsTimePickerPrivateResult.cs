@@ -1,0 +1,37 @@
+using System;
+
+namespace Commands.CommandParameters.DateTimePickers
+{
+    /// <summary>
+    /// Parameters for the time picker result; ID names the picker that produced the value.
+    /// </summary>
+    public class CmdParamsTimePickerPrivateResult
+    {
+        private DateTime _DateTime;
+        private DateTime _Time;
+        private string _ID;
+
+        public DateTime DateTime
+        {
+            get { return _DateTime; }
+            set { _DateTime = value; }
+        }
+
+        /// <summary>
+        /// Time is kept here but the result command reads only DateTime and ID.
+        /// </summary>
+        public DateTime Time
+        {
+            get { return _Time; }
+            set { _Time = value; }
+        }
+
+        public string ID
+        {
+            get { return _ID; }
+            set { _ID = value; }
+        }
+
+        public CmdParamsTimePickerPrivateResult() { }
+    }
+}

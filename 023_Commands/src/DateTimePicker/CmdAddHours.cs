@@ -1,0 +1,37 @@
+using System;
+
+using Commands.Base;
+using Commands.CommandParameters.DateTimePickers;
+
+using Interfaces.Managers;
+
+using MessagesManager.Messages.DateTimePicker;
+
+namespace Commands.DateTimePicker
+{
+    /// <summary>
+    /// Sends a parameterless message that adds hours; the receiver decides how much to add.
+    /// </summary>
+    public class CmdAddHours : CmdBase
+    {
+        public CmdAddHours()
+        {
+            _CanExecuteMethod = new Predicate<object>(OnCanExecute);
+            _ExecuteMethod = new Action<object>(OnExecute);
+        }
+
+        private bool OnCanExecute(object parameter)
+        {
+            return true;
+        }
+
+        private void OnExecute(object parameter)
+        {
+            if (!OnCanExecute(parameter))
+            {
+                return;
+            }
+            IoCContainer.IoC.Resolve<IMessageManager>().Send(new AddHoursMessage());
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+
+using Commands.Base;
+using Commands.CommandParameters.DateTimePickers;
+
+using Interfaces.Managers;
+
+using MessagesManager.Messages.DateTimePicker;
+
+namespace Commands.DateTimePicker
+{
+    /// <summary>
+    /// Sends a parameterless message that subtracts minutes; the receiver decides the amount.
+    /// </summary>
+    public class CmdSubstractMinutes : CmdBase
+    {
+        public CmdSubstractMinutes()
+        {
+            _CanExecuteMethod = new Predicate<object>(OnCanExecute);
+            _ExecuteMethod = new Action<object>(OnExecute);
+        }
+
+        private bool OnCanExecute(object parameter)
+        {
+            return true;
+        }
+
+        private void OnExecute(object parameter)
+        {
+            if (!OnCanExecute(parameter))
+            {
+                return;
+            }
+            IoCContainer.IoC.Resolve<IMessageManager>().Send(new SubstractMinutesMessage());
+        }
+    }
+}

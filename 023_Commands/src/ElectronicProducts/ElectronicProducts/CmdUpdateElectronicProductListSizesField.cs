@@ -1,0 +1,125 @@
+using Commands.Base;
+using Commands.CmdParameters.Fields;
+using Interfaces.Entities.ElectronicProducts;
+using System;
+using System.Windows.Input;
+
+namespace Commands.ElectronicProducts.ElectronicProducts
+{
+    /// <summary>
+    /// Update an ElectronicProductListSizes field.
+    /// </summary>
+    public class CmdUpdateElectronicProductListSizesField : CmdBase, ICommand
+    {
+        #region Constructor
+
+        /// <summary>
+        /// Class constructor.
+        /// </summary>
+        public CmdUpdateElectronicProductListSizesField()
+        {
+            // Both delegates are handed to CmdBase, which runs them for ICommand.
+            _CanExecuteMethod = new Predicate<Object>(OnCanExecute);
+            _ExecuteMethod = new Action<Object>(OnExecute);
+        }
+
+        #endregion
+
+        #region Public functions
+
+        /// <summary>
+        /// Check if can execute this command.
+        /// </summary>
+        /// <param name="parameter">Command parameter.</param>
+        /// <returns>True if it can execute this parameter. False is otherwise.</returns>
+        public Boolean OnCanExecute(Object parameter)
+        {
+            // A parameter of any other type throws here instead of returning false.
+            CmdParamsUpdateEntityField cmdParameters = (CmdParamsUpdateEntityField)parameter;
+
+            // Check if the cmd parameters is not null.
+            if (cmdParameters == null)
+                return false;
+
+            // Check if the ID is not null or empty.
+            if (cmdParameters.ID == String.Empty)
+                return false;
+
+            // Check if ID is valid.
+            if (cmdParameters.IDField <= 0)
+                return false;
+
+            // Check if value is a boolean that has changed.
+            if (cmdParameters.NewValue is Boolean)
+            {
+                // OldValue is cast to the same type as NewValue, so both values must be of one
+                // type.
+                Boolean newValue = (Boolean)cmdParameters.NewValue;
+                Boolean oldValue = (Boolean)cmdParameters.OldValue;
+
+                // Check if there is a new value, otherwise return.
+                if (newValue.Equals(oldValue))
+                    return false;
+            }
+            else if (cmdParameters.NewValue is String)
+            {
+                // Strings are compared by content, so text the user retyped unchanged is not saved
+                // again.
+                String newValue = (String)cmdParameters.NewValue;
+                String oldValue = (String)cmdParameters.OldValue;
+
+                // Check if there is a new value, otherwise return.
+                if (newValue.Equals(oldValue))
+                    return false;
+            }
+            else // Check if there is a new value, otherwise return.
+                if (cmdParameters.NewValue == cmdParameters.OldValue)
+                return false;
+            // Reached only when ID, IDField and a changed value are all present.
+            return true;
+        }
+
+        /// <summary>
+        /// Execute the command.
+        /// </summary>
+        /// <param name="parameter"></param>
+        public void OnExecute(Object parameter)
+        {
+            // The checks are repeated because OnExecute may be called directly.
+            if (!OnCanExecute(parameter))
+                return;
+
+            // Get parameters.
+            CmdParamsUpdateEntityField cmdParameters = (CmdParamsUpdateEntityField)parameter;
+
+            // Get the electronic product ID from the field ID.
+            int lockSO = cmdParameters.ID.IndexOf(";");
+            // Only the part after the first ';' of ID is kept as the product ID, for example
+            // "4;17" gives 17.
+            Int32.Parse(cmdParameters.ID.Substring(0, lockSO));
+            Int32 ElectronicProductID = Int32.Parse(cmdParameters.ID.Substring(lockSO + 1, cmdParameters.ID.Length - (lockSO + 1)));
+            
+            // Get the new Value.
+            object newValue = cmdParameters.NewValue;
+            // The values are passed on as the original strings; the parse below only checks the
+            // range.
+            object oldValue = cmdParameters.OldValue;
+
+            // Sizes.
+            try
+            {
+                // Sizes are saved only from 0 through 65535; text that fails to parse is caught
+                // below and nothing is saved.
+                if ((int.Parse((string)newValue) >= ushort.MinValue) && (int.Parse((string)newValue) <= ushort.MaxValue))
+                {
+                    ActionManager.ElectronicProductActions.SetElectronicProductListSizesField((IElectronicProduct)cmdParameters.Entity, ElectronicProductID, cmdParameters.IDField, oldValue, newValue);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,47 @@
+using Commands.Base;
+using Commands.CmdParameters.UserAuthentication;
+using Interfaces.ClassFactory;
+using IoCContainer;
+using Types.Services.UserAuthentication;
+
+namespace Commands.UserAuthentication
+{
+    /// <summary>
+    /// Cancels password authentication, refused while authentication is busy.
+    /// </summary>
+    public class CmdUserAuthenticationCanceled : CmdBase
+    {
+        #region Constructors
+
+        public CmdUserAuthenticationCanceled() : base()
+        {
+            _CanExecuteMethod = OnCanExecute;
+            _ExecuteMethod = OnExecute;
+        }
+
+        #endregion Constructors
+
+        #region Methods
+
+        private bool OnCanExecute(object parameter)
+        {
+            CmdParamsUserAuthenticationCanceled cmdParams = (CmdParamsUserAuthenticationCanceled)parameter;
+
+            if (cmdParams.UserAuthneticationState == UserAuthenticationState.Busy)
+                return false;
+
+            return true;
+        }
+
+        private void OnExecute(object parameter)
+        {
+            if (!OnCanExecute(parameter))
+                return;
+
+            // The message manager is resolved but never used, so executing has no visible effect.
+            var messageManager = IoC.Resolve<IClassFactory>().Managers.MessageManager();
+        }
+
+        #endregion Methods
+    }
+}

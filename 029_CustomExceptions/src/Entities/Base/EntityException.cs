@@ -1,0 +1,11 @@
+namespace CustomExceptions.Entities.Base
+{
+    using System;
+    public class EntityException : Exception
+    {
+        /// <summary>
+        /// Message is always empty, so error details come only from the wrapped InnerException.
+        /// </summary>
+        public EntityException(Exception innerException) : base(message: "", innerException: innerException) {}
+    }
+}

@@ -1,0 +1,60 @@
+using CustomExceptions.Entities.Customers.Base;
+using System;
+
+namespace CustomExceptions.Entities.Customers
+{
+    /// <summary>
+    /// Raised when a customer could not be updated.
+    /// </summary>
+    public class CustomerNotUpdatedException : CustomerBaseException
+    {
+        #region Fields
+
+        private int _IDCustomer;
+
+        #endregion Fields
+
+        public CustomerNotUpdatedException(Exception innerException = null)
+            : base(innerException)
+        {
+        }
+
+        /// <summary>
+        /// The parameterless form leaves the customer ID at zero.
+        /// </summary>
+        public CustomerNotUpdatedException(int ID, Exception innerException = null)
+            : base(innerException)
+        {
+            _IDCustomer = ID;
+        }
+
+        #region Properties
+
+        public int IDCustomer
+        {
+            get
+            {
+                return _IDCustomer;
+            }
+        }
+
+        #endregion Properties
+
+        #region Overrides
+
+        /// <summary>
+        /// The ID is always added, so the parameterless form shows "IDCustomer = 0" rather than
+        /// omitting it.
+        /// </summary>
+        public override string ToString()
+        {
+            ExceptionData excData = new ExceptionData(this);
+
+            excData.AddCustomData("IDCustomer = " + IDCustomer.ToString() + "");
+
+            return excData.ToString();
+        }
+
+        #endregion Overrides
+    }
+}

@@ -1,0 +1,13 @@
+using CustomExceptions.Entities.ElectronicProducts.Base;
+using System;
+
+namespace CustomExceptions.Entities.ElectronicProducts
+{
+    /// <summary>
+    /// Carries no data; the type itself is the whole message.
+    /// </summary>
+    public class ElectronicProductsShutDownTimeOutNotMultipleException : ElectronicProductsBaseException
+    {
+        public ElectronicProductsShutDownTimeOutNotMultipleException(Exception innerException = null) : base(innerException) { }
+    }
+}

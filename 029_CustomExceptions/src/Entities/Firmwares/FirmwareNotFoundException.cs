@@ -1,0 +1,34 @@
+using CustomExceptions.Entities.Firmwares.Base;
+using System;
+
+namespace CustomExceptions.Entities.Firmwares
+{
+    /// <summary>
+    /// The class name differs from its file name. An ID of 0 means "not given" and is left out.
+    /// </summary>
+    public class FirmwareNotFoundException : FirmwareException
+    {
+        private int _ID;
+
+        public FirmwareNotFoundException(Exception innerException = null) : base(innerException) { }
+
+        public FirmwareNotFoundException(int id, Exception innerException = null) : base(innerException)
+        {
+            _ID = id;
+        }
+
+        public int ID { get { return _ID; } }
+
+        public override string ToString()
+        {
+            ExceptionData sData = new ExceptionData(this);
+
+            if (this.ID != 0)
+            {
+                sData.AddCustomData("ID = " + this.ID.ToString());
+            }
+
+            return sData.ToString();
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using CustomExceptions.Entities.Firmwares.Base;
+using System;
+
+namespace CustomExceptions.Entities.Firmwares
+{
+    /// <summary>
+    /// Raised when a firmware is not deleted. Zero means "unset" here, while the
+    /// NotDeletedIsAssigned types use byte.MaxValue for the code.
+    /// </summary>
+    public class FirmwaresNotDeletedException : FirmwareException
+    {
+        private int _ID;
+        private Byte _AACompanyCode;
+
+        public FirmwaresNotDeletedException(Exception innerException = null) : base(innerException) { }
+
+        public FirmwaresNotDeletedException(int id, Byte aaCompanyCode, Exception innerException = null) : base(innerException)
+        {
+            _ID = id;
+            _AACompanyCode = aaCompanyCode;
+        }
+
+        public int ID { get { return _ID; } }
+
+        public Byte AACompanyCode { get { return _AACompanyCode; } }
+
+        public override string ToString()
+        {
+            ExceptionData sData = new ExceptionData(this);
+
+            if (this.ID != 0)
+            {
+                sData.AddCustomData("ID = " + this.ID.ToString());
+            }
+
+            if (this.AACompanyCode != 0)
+            {
+                sData.AddCustomData("AACompanyCode = " + this.AACompanyCode.ToString());
+            }
+
+            return sData.ToString();
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using CustomExceptions.Entities.MechanicalPositions.Base;
+using System;
+
+namespace CustomExceptions.Entities.MechanicalPositions
+{
+    /// <summary>
+    /// Thrown when a mechanical position delete does not succeed; an ID is required, since no
+    /// parameterless constructor exists.
+    /// </summary>
+    public class MechanicalPositionNotDeletedException : MechanicalPositionsBaseException
+    {
+        #region FIELDS
+
+        private int _ID;
+
+        #endregion FIELDS
+
+        #region CONSTRUCTORS
+
+        public MechanicalPositionNotDeletedException(int id, Exception innerException = null)
+            : base(innerException)
+        {
+            _ID = id;
+        }
+
+        #endregion CONSTRUCTORS
+
+        #region PROPERTIES
+
+        /// <summary>
+        /// Gets an ID that represents the mechanicalposition that has not been deleted.
+        /// </summary>
+        public int ID => _ID;
+
+        #endregion PROPERTIES
+
+        #region PUBLIC METHODS
+
+        public override string ToString()
+        {
+            ExceptionData data = new ExceptionData(this);
+
+            // The ID is always written, including 0.
+            data.AddCustomData("ID = " + ID.ToString());
+
+            return data.ToString();
+        }
+
+        #endregion PUBLIC METHODS
+    }
+}

@@ -1,0 +1,16 @@
+using CustomExceptions.Entities.Base;
+using System;
+
+namespace CustomExceptions.Entities.Misc.Base
+{
+    /// <summary>
+    /// Common base for miscellaneous entity exceptions.
+    /// </summary>
+    public class MiscBaseException : EntityException
+    {
+        public MiscBaseException(System.Exception innerException)
+            : base(innerException)
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using CustomExceptions.Entities.SystemCYMENEXGenerator.Base;
+
+namespace CustomExceptions.Entities.SystemCYMENEXGenerator
+{
+  /// <summary>
+  /// Carries no details; only the type and the inner exception tell the cause.
+  /// </summary>
+  public class SystemCYMENEXGeneratorNotCreatedException : SystemCYMENEXGeneratorBaseException
+  {
+    #region Constructors
+
+    public SystemCYMENEXGeneratorNotCreatedException(Exception innerException = null) : base(innerException)
+    {
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,19 @@
+using System;
+using CustomExceptions.Entities.Users.ContactInformation.Base;
+
+namespace CustomExceptions.Entities.Users.ContactInformation
+{
+  /// <summary>
+  /// Carries no details; only the type and the inner exception tell the cause.
+  /// </summary>
+  public class UserContactInformationTypeNotValidException : UserContactInformationException
+  {
+    #region Constructors
+
+    public UserContactInformationTypeNotValidException(Exception innerException = null) : base(innerException)
+    {
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,37 @@
+using System;
+
+using CustomExceptions.General.IoC.IoCLoader.Base;
+
+namespace CustomExceptions.General.IoC.IoCLoader {
+    /// <summary>
+    /// Raised when a component type is loaded a second time. The name defaults to "".
+    /// </summary>
+    public class IoCLoaderComponentTypeAlreadyLoadedException : IOCLoaderException {
+        private string _TypeName = "";
+        
+        public IoCLoaderComponentTypeAlreadyLoadedException(string typeName, Exception innerException = null)
+            : base(innerException) {
+            _TypeName = typeName;
+        }
+
+        #region properties
+        public string TypeName {
+            get {
+                return _TypeName;
+            }
+        }
+        #endregion
+
+        #region overrides
+        public override string ToString() {
+            ExceptionData exceptionData = new ExceptionData(this);
+
+            // An empty type name is left out of the report.
+            if (TypeName.Equals("") == false)
+                exceptionData.AddCustomData("TypeName = " + TypeName);
+
+            return exceptionData.ToString();
+        }
+        #endregion
+    }
+}

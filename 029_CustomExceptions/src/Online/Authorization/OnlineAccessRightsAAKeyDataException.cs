@@ -1,0 +1,17 @@
+namespace CustomExceptions.Online.Authorization {
+
+    /// <summary>
+    /// Exception control class
+    /// </summary>
+    public class OnlineAccessRightsAAKeyDataException : CustomExceptions.Online.Authorization.Base.OnlineAccessRightsException {
+        /// <summary>
+        /// New instance of CustomException
+        /// </summary>
+        /// <param name="innerException">[optional] inner exception for the custom exception</param>
+        public OnlineAccessRightsAAKeyDataException(System.Exception innerException = null)
+            : base(innerException) {
+        }
+
+    }
+
+}

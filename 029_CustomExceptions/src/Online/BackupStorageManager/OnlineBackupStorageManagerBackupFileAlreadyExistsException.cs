@@ -1,0 +1,16 @@
+namespace CustomExceptions.Online.BackupStorageManager {
+    /// <summary>
+    /// Exception control class
+    /// </summary>
+    public class OnlineBackupStorageManagerBackupFileAlreadyExistsException : CustomExceptions.Online.BackupStorageManager.Base.OnlineBackupStorageManagerException {
+        /// <summary>
+        /// New instance of CustomException
+        /// </summary>
+        /// <param name="innerException">[optional] inner exception for the custom exception</param>
+        public OnlineBackupStorageManagerBackupFileAlreadyExistsException(System.Exception innerException = null)
+            : base(innerException) {
+        }
+
+    }
+
+}

@@ -1,0 +1,16 @@
+namespace CustomExceptions.Online.Communication {
+
+    /// <summary>
+    /// Exception control class
+    /// </summary>
+    public class ServiceEndpointCannotBeConnectedException : CustomExceptions.Online.Communication.Base.OnlineCommunicationBaseException {
+        /// <summary>
+        /// New instance of CustomException
+        /// </summary>
+        /// <param name="innerException">[optional] inner exception for the custom exception</param>
+        public ServiceEndpointCannotBeConnectedException(System.Exception innerException = null)
+            : base(innerException) {
+        }
+
+    }
+}

@@ -1,0 +1,15 @@
+namespace CustomExceptions.Online.Edit.Base {
+
+    /// <summary>
+    /// Base class for custom exceptions
+    /// </summary>
+    public class OnlineEditException : CustomExceptions.Online.Base.OnlineException {
+        /// <summary>
+        /// New instance of CustomException. Inner exception is required to be passed.
+        /// </summary>
+        /// <param name="innerException">inner exception for the custom exception</param>
+        public OnlineEditException(System.Exception innerException)
+            : base(innerException) {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace CustomExceptions.Online.Enrolment {
+
+    /// <summary>
+    /// Exception control class
+    /// </summary>
+    public class OnlineEnrolmentRemovingException : CustomExceptions.Online.Enrolment.Base.OnlineEnrolmentException {
+        /// <summary>
+        /// New instance of CustomException
+        /// </summary>
+        /// <param name="innerException">[optional] inner exception for the custom exception</param>
+        public OnlineEnrolmentRemovingException(System.Exception innerException = null)
+            : base(innerException) {
+        }
+
+    }
+
+}

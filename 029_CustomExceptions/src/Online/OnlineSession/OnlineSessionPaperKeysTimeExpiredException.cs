@@ -1,0 +1,17 @@
+namespace CustomExceptions.Online.OnlineSession {
+
+    /// <summary>
+    /// Exception control class
+    /// </summary>
+    public class OnlineSessionPaperKeysTimeExpiredException : CustomExceptions.Online.OnlineSession.Base.OnlineSessionException {
+        /// <summary>
+        /// New instance of CustomException
+        /// </summary>
+        /// <param name="innerException">[optional] inner exception for the custom exception</param>
+        public OnlineSessionPaperKeysTimeExpiredException(System.Exception innerException = null)
+            : base(innerException) {
+        }
+
+    }
+
+}

@@ -1,0 +1,20 @@
+namespace CustomExceptions.Online.Programming
+{
+
+    /// <summary>
+    /// Exception control class
+    /// </summary>
+    public class OnlineProgrammingElementIsNotASIC2Exception : CustomExceptions.Online.Programming.Base.OnlineProgrammingException
+    {
+        /// <summary>
+        /// New instance of CustomException
+        /// </summary>
+        /// <param name="innerException">[optional] inner exception for the custom exception</param>
+        public OnlineProgrammingElementIsNotASIC2Exception(System.Exception innerException = null)
+            : base(innerException)
+        {
+        }
+
+    }
+
+}

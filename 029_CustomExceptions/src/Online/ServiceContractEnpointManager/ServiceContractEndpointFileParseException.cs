@@ -1,0 +1,49 @@
+using CustomExceptions.Online.ServiceContractEnpointManager.Base;
+
+namespace CustomExceptions.Online.ServiceContractEnpointManager
+{
+  /// <summary>
+  /// Occurs when the ServiceContractEndpoint.json file cannot be parsed
+  /// </summary>
+  public class ServiceContractEndpointFileParseException : ServiceContractEndpointManagerException
+  {
+    /// <summary>
+    /// Holds the parser's message text. It replaces the base Message, so it is the only message
+    /// text this exception reports.
+    /// </summary>
+    string _Message = "";
+
+    /// <summary>
+    /// The message text is required here because there is no parameterless overload.
+    /// </summary>
+    public ServiceContractEndpointFileParseException(string innerExceptionMessage, System.Exception innerException = null) : base(innerException)
+    {
+      _Message = innerExceptionMessage;
+    }
+
+    /// <inheritdoc />
+    public override string Message
+    {
+      get
+      {
+        // Returns the text passed to the constructor and ignores the base Exception message.
+        return _Message;
+      }
+    }
+
+    /// <summary>
+    /// Adds the message info to the exception message
+    /// </summary>
+    /// <returns></returns>
+    public override string ToString()
+    {
+      Types.OnlineSecure.ExceptionData exceptionData = new Types.OnlineSecure.ExceptionData(this);
+
+      // An empty message adds no custom line.
+      if (!Message.Equals(""))
+        exceptionData.AddCustomData("Message = " + Message);
+
+      return exceptionData.ToString();
+    }
+  }
+}

@@ -1,0 +1,93 @@
+using System.ComponentModel;
+using Interfaces.Entities.ElectronicProducts.FirmwareFeatures;
+using Types.ElectronicProducts.Firmwares;
+using Utilities;
+
+namespace DataModel.Misc.ElectronicProducts
+{
+	/// <summary>
+	/// Firmware feature flags; a new object starts with everything but ForCLIQConnectKeys set to
+	/// true.
+	/// </summary>
+	public class FirmwareFeatures : PropertyChangedNotifierSource, IFirmwareFeatures
+	{
+		private bool _SupportRemotePDAlternativeFCodes = true;
+		private bool _Unreleased = true;
+		private bool _SupportCLIQGO = true;
+		private bool _ForCLIQConnectKeys = false;
+		/// <summary>
+		/// Null until set; Clone and CopyTo pass the same reference along, so copies share it.
+		/// </summary>
+		private RemotePDOptionsType _RemotePDOptions = null;
+
+
+		#region IFirmwareFeatures Methods
+
+		public bool SupportRemotePDAlternativeFCodes
+		{
+			get { return _SupportRemotePDAlternativeFCodes; }
+			set { _SupportRemotePDAlternativeFCodes = value; Changed("SupportRemotePDAlternativeFCodes"); }
+		}
+
+		public bool Unreleased
+		{
+			get { return _Unreleased; }
+			set { _Unreleased = value; Changed("Unreleased"); }
+		}
+		public bool SupportCLIQGO
+		{
+			get { return _SupportCLIQGO; }
+			set { _SupportCLIQGO = value; Changed("SupportCLIQGO"); }
+		}
+		public bool ForCLIQConnectKeys
+		{
+			get { return _ForCLIQConnectKeys; }
+			set { _ForCLIQConnectKeys = value; Changed("ForCLIQConnectKeys"); }
+		}
+		public RemotePDOptionsType RemotePDOptions
+		{
+			get { return _RemotePDOptions; }
+			set { _RemotePDOptions = value; Changed("RemotePDOptions"); }
+		}
+
+
+		#endregion
+
+		#region IChangeable methods
+
+		event PropertyChangedEventHandler IFirmwareFeatures.OnChanged
+		{
+			add { PropertyChanged += value; }
+			remove { PropertyChanged -= value; }
+		}
+
+		/// <summary>
+		/// ForCLIQConnectKeys is not copied, so the clone keeps its default of false.
+		/// </summary>
+		public IFirmwareFeatures Clone()
+		{
+			FirmwareFeatures output = new FirmwareFeatures();
+
+			((IFirmwareFeatures) output).SupportRemotePDAlternativeFCodes = SupportRemotePDAlternativeFCodes;
+			((IFirmwareFeatures) output).Unreleased = Unreleased;
+			((IFirmwareFeatures) output).SupportCLIQGO = SupportCLIQGO;
+			((IFirmwareFeatures) output).RemotePDOptions = RemotePDOptions;
+
+			return output;
+		}
+		
+		/// <summary>
+		/// ForCLIQConnectKeys is not copied; the target keeps its own value.
+		/// </summary>
+		public void CopyTo(IFirmwareFeatures target)
+		{
+			target.SupportRemotePDAlternativeFCodes = SupportRemotePDAlternativeFCodes;
+			target.SupportCLIQGO = SupportCLIQGO;
+			target.Unreleased = Unreleased;
+			target.RemotePDOptions = RemotePDOptions;
+		}
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using Types.Services.Customization.Fields;
+
+namespace DBSchemaUpdater.Utils.Misc
+{
+    public static class GeneralUtils
+    {
+        /// <summary>
+        /// Copies a tag-prefixed byte record and drops the fields whose id is in the exclusion
+        /// list. Tag 1 is followed by a 4-byte field id, tag 2 by 4 bytes, and tags 3, 4 and 5 by 1
+        /// byte each.
+        /// </summary>
+        public static byte[] FilterData(byte[] data, List<DataModelField> fieldsToBeExcluded)
+        {
+            try
+            {
+                var DataLength = data.Length;
+                var Cpt = 0;
+                var CptInterpret = 0;
+                var RetData = new byte[0];
+
+                // Starts as true, so bytes before the first tag 1 are kept.
+                bool InterpretData = true;
+                while (Cpt < DataLength)
+                {
+                    byte tmp = data[Cpt];
+
+                    // The keep/drop decision made at a tag 1 covers every following tag until the
+                    // next tag 1. Example, on a little-endian machine: 1,7,0,0,0,3,9 with field 7
+                    // excluded yields an empty array; otherwise all seven bytes are kept.
+                    if (tmp == 1)
+                    {
+                        if (fieldsToBeExcluded.Contains((DataModelField)BitConverter.ToInt32(data, Cpt + 1)))
+                        {
+                            InterpretData = false;
+                        }
+                        else
+                        {
+                            InterpretData = true;
+                        }
+                    }
+
+                    if (InterpretData)
+                    {
+                        Array.Resize(ref RetData, RetData.Length + 1);
+                        Array.Copy(data, Cpt, RetData, CptInterpret, 1);
+                        CptInterpret++;
+                    }
+
+                    Cpt++;
+
+                    switch (tmp)
+                    {
+                        case 1:
+                            if (InterpretData)
+                            {
+                                Array.Resize(ref RetData, RetData.Length + 4);
+                                Array.Copy(data, Cpt, RetData, CptInterpret, 4);
+                                CptInterpret += 4;
+                            }
+                            Cpt += 4;
+                            break;
+                        case 2:
+                            if (InterpretData)
+                            {
+                                Array.Resize(ref RetData, RetData.Length + 4);
+                                Array.Copy(data, Cpt, RetData, CptInterpret, 4);
+                                CptInterpret += 4;
+                            }
+                            Cpt += 4;
+                            break;
+                        case 3:
+                            if (InterpretData)
+                            {
+                                Array.Resize(ref RetData, RetData.Length + 1);
+                                Array.Copy(data, Cpt, RetData, CptInterpret, 1);
+                                CptInterpret++;
+                            }
+                            Cpt++;
+                            break;
+                        case 4:
+                            if (InterpretData)
+                            {
+                                Array.Resize(ref RetData, RetData.Length + 1);
+                                Array.Copy(data, Cpt, RetData, CptInterpret, 1);
+                                CptInterpret++;
+                            }
+                            Cpt++;
+                            break;
+                        case 5:
+                            if (InterpretData)
+                            {
+                                Array.Resize(ref RetData, RetData.Length + 1);
+                                Array.Copy(data, Cpt, RetData, CptInterpret, 1);
+                                CptInterpret++;
+                            }
+                            Cpt++;
+                            break;
+                        // An unknown tag stops the walk; the catch below handles it.
+                        default:
+                            throw new Exception();
+                    }
+                }
+
+                return RetData;
+            }
+            catch
+            {
+                // Any failure (unknown tag, truncated record, null exclusion list) returns the
+                // input unchanged and unfiltered. A null record comes back as null.
+                return data;
+            }
+        }
+    }
+}

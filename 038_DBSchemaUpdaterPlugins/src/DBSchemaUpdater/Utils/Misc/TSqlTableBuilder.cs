@@ -1,0 +1,82 @@
+namespace DBSchemaUpdater.Utils.Misc
+{
+	/// <summary>
+	/// A column type renders its own SQL; NotNull returns the type with the constraint added.
+	/// </summary>
+	internal interface IColumnType
+	{
+		string ToSql();
+		IColumnType NotNull();
+	}
+
+	internal interface ICheck
+	{
+		string ToSql(string columnName);
+	}
+
+	/// <summary>
+	/// Builder stages: each interface exposes only the next legal call, so constraints must come
+	/// after columns.
+	/// </summary>
+	internal interface ISqlTableBuilder
+	{
+		string Build();
+	}
+
+	internal interface ISqlTableColumnBuilder
+	{
+		ISqlPrimaryColumnConstraintBuilder WithColumn(string name, IColumnType type);
+		ISqlPrimaryColumnConstraintBuilder WithColumn(string name, IColumnType type, ICheck check);
+	}
+
+	internal interface ISqlPrimaryConstraintBuilder : ISqlTableBuilder
+	{
+		ISqlConstraintPrimaryKeyBuilder WithConstraint(string constraintName);
+	}
+
+	internal interface ISqlConstraintPrimaryKeyBuilder
+	{
+		ISqlPrimaryConstraintFieldBuilder PrimaryKey();
+	}
+
+	internal interface ISqlPrimaryConstraintFieldBuilder
+	{
+		ISqlConstraintsBuilder WithField(string field);
+	}
+
+	internal interface ISqlForeignConstraintBuilder : ISqlTableBuilder
+	{
+		ISqlConstraintForeignKeyBuilder WithConstraint(string constraintName);
+	}
+
+	internal interface ISqlConstraintForeignKeyBuilder
+	{
+		ISqlForeignConstraintFieldBuilder ForeignKey();
+	}
+
+	internal interface ISqlForeignConstraintFieldBuilder
+	{
+		ISqlReferencesBuilder WithField(string field);
+	}
+
+	/// <summary>
+	/// Derives from the field builder so several fields can be listed before References.
+	/// </summary>
+	internal interface ISqlReferencesBuilder : ISqlForeignConstraintFieldBuilder
+	{
+		ISqlReferenceConstraintFieldBuilder References(string element);
+	}
+
+	internal interface ISqlReferenceConstraintFieldBuilder
+	{
+		ISqlForeignKeyConstraintBuilder Fields(string field);
+	}
+
+	/// <summary>
+	/// Last stage of a foreign key, returning the concrete builder.
+	/// </summary>
+	internal interface ISqlForeignKeyCascadeDeleteBuilder
+	{
+		SqlTableBuilder WithCascadeDelete();
+	}
+}

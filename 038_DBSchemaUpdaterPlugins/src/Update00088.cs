@@ -1,0 +1,118 @@
+using System;
+using System.Threading.Tasks;
+using Utilities;
+
+using Interfaces.Entities;
+using Interfaces.Entities.AdminTool;
+
+using DBSchemaUpdater.Types;
+using DBSchemaUpdater.Utils.Misc;
+
+using DBSchemaUpdater.CustomExceptions;
+
+namespace DBSchemaUpdater.Plugins
+{
+   /// <summary>
+   /// Schema update 88 creates [electronicKeys].[GetNumElectronicKeys]. The procedure returns a
+   /// count of electronic keys for one installation and system as a single-row result set, not as
+   /// an output parameter.
+   /// </summary>
+   public class Update00088 : DBSchemaUpdaterCommon.DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+   {
+      #region Private Variables
+      private Guid _Guid;
+      private DateTime _ReleaseDateTime;
+      #endregion
+
+      #region Public Properties / Methods
+      public override Guid ID
+      {
+         get
+         {
+            // The Guid is derived from the type name and is stable across runs.
+            if (_Guid == default(Guid))
+               _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, this.GetType().ToString());
+            return _Guid;
+         }
+      }
+
+      public override string Description
+      {
+         get
+         {
+            return "Add [electronicKeys].[GetNumElectronicKeys] stored Procedure";
+         }
+      }
+
+      public override int SchemaVersion
+      {
+         get { return 88; }
+      }
+
+      public override DateTime ReleaseDateTime
+      {
+         get
+         {
+            if (_ReleaseDateTime == default(DateTime))
+               _ReleaseDateTime = new DateTime(2014, 7, 25);
+            return _ReleaseDateTime;
+         }
+      }
+
+      public IDatabaseUpdatePlugin Clone()
+      {
+         return (IDatabaseUpdatePlugin)MemberwiseClone();
+      }
+
+      public override bool ApplyUpdate(object connection)
+      {
+         try
+         {
+            if (!DBSchemaUpdaterCommon.DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+               return false;
+
+            // The leading newline is harmless because CREATE PROCEDURE must still be the first
+            // statement in the batch, and it is. With the default parameters of 0, the procedure
+            // counts rows with IDInstallation 0 and IDSystem 0. The table name is hard-coded as
+            // dbo.ElectronicKeys instead of coming from GetDBTableName.
+            string executeCommand = string.Format(System.Environment.NewLine +
+               "CREATE PROCEDURE [electronicKeys].[GetNumElectronicKeys]" + System.Environment.NewLine +
+               "   @IDInstallation int = 0," + System.Environment.NewLine +
+               "   @IDSystem int = 0" + System.Environment.NewLine +
+               "AS" + System.Environment.NewLine +
+               "BEGIN   " + System.Environment.NewLine +
+               "   SET NOCOUNT ON;    " + System.Environment.NewLine +
+               "   SELECT COUNT (*) FROM dbo.ElectronicKeys WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)" + System.Environment.NewLine +
+               "END");
+
+            Task<bool> task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, executeCommand);
+
+            // Waits synchronously. A rerun fails because the procedure already exists, and the
+            // method returns false.
+            task.Wait();
+
+            return task.Result;
+         }
+         catch
+         {
+            return false;
+         }
+      }
+      #endregion
+
+      #region IDatabaseUpdatePlugin Members
+      bool IDatabaseUpdatePlugin.Applied
+      {
+         get { return base.Applied; }
+         set { base.Applied = value; }
+      }
+
+      DateTime IDatabaseUpdatePlugin.AppliedDateTime
+      {
+         get { return base.AppliedDateTime; }
+         set { base.AppliedDateTime = value; }
+      }
+
+      #endregion
+   }
+}

@@ -1,0 +1,90 @@
+using Interfaces.Entities.AdminTool;
+using DBSchemaUpdater.Utils.Misc;
+using System;
+using DBSchemaUpdaterCommon;
+
+namespace DBSchemaUpdater.Plugins
+{
+    /// <summary>
+    /// Schema step 202: redefines the bootloader select by type so rows marked Deleted are filtered
+    /// out.
+    /// </summary>
+    public class Update00202 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private Guid _Guid;
+        public override Guid ID
+        {
+            get
+            {
+                if (this._Guid == default(Guid))
+                {
+                    // A stable ID derived from the type name; renaming or moving the class changes
+                    // it.
+                    this._Guid = GuidUtils.Create(GuidUtils.DnsNamespace, this.GetType().ToString());
+                }
+                return this._Guid;
+            }
+        }
+        private DateTime _ReleaseDateTime;
+        public override string Description
+        {
+            get
+            {
+                return "Add the Deleted control when selecting the bootloaders";
+            }
+        }
+        public override int SchemaVersion
+        {
+            get
+            {
+                return 202;
+            }
+        }
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                if (this._ReleaseDateTime == default(DateTime))
+                {
+                    this._ReleaseDateTime = new DateTime(2014,8,7);
+                }
+                return this._ReleaseDateTime;
+            }
+        }
+        public IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin)this.MemberwiseClone();
+        }
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                {
+                    // This is an ALTER, so the procedure must already exist, and dbo.Bootloaders
+                    // must have a Deleted column. The result is still SELECT *, so its columns
+                    // follow the table.
+                    string this_command = @"ALTER PROCEDURE [bootloaders].[GetBootloadersByType]
+@BootloaderType int = 0
+AS
+BEGIN
+SET NOCOUNT ON;
+   SELECT * FROM dbo.Bootloaders WHERE (BootloaderType = @BootloaderType) AND (Deleted = 0)
+END;";
+                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    // Blocks until execution completes.
+                    dummy.Wait();
+                    return dummy.Result;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using Interfaces.Entities.AdminTool;
+using DBSchemaUpdater.Utils.Misc;
+using System;
+using DBSchemaUpdaterCommon;
+
+namespace DBSchemaUpdater.Plugins
+{
+    /// <summary>
+    /// Schema step 204: redefines the downloader count by type so it leaves out rows marked
+    /// Deleted.
+    /// </summary>
+    public class Update00204 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private Guid _Guid;
+        public override Guid ID
+        {
+            get
+            {
+                if (this._Guid == default(Guid))
+                {
+                    // A stable ID derived from the type name; renaming or moving the class changes
+                    // it.
+                    this._Guid = GuidUtils.Create(GuidUtils.DnsNamespace, this.GetType().ToString());
+                }
+                return this._Guid;
+            }
+        }
+        private DateTime _ReleaseDateTime;
+        public override string Description
+        {
+            get
+            {
+                return "Add the Deleted control when counting the downloaders";
+            }
+        }
+        public override int SchemaVersion
+        {
+            get
+            {
+                return 204;
+            }
+        }
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                if (this._ReleaseDateTime == default(DateTime))
+                {
+                    this._ReleaseDateTime = new DateTime(2014,8,7);
+                }
+                return this._ReleaseDateTime;
+            }
+        }
+        public IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin)this.MemberwiseClone();
+        }
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                {
+                    // This is an ALTER, so the procedure must already exist. It also needs a
+                    // Deleted column on dbo.Downloaders, which this step does not add.
+                    string this_command = @"ALTER PROCEDURE [downloaders].[CountDownloadersByType]
+   @DownloaderType int = 0
+AS
+BEGIN
+   SET NOCOUNT ON;
+   SELECT COUNT(*) FROM dbo.Downloaders WHERE (DownloaderType = @DownloaderType) AND (Deleted = 0)
+END;";
+                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    // Waits so the success flag can be returned synchronously.
+                    dummy.Wait();
+                    return dummy.Result;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using Interfaces.Entities.AdminTool;
+using System;
+using DBSchemaUpdaterCommon;
+
+namespace DBSchemaUpdater.Plugins._10000_10100
+{
+    /// <summary>
+    /// Schema update 10059, working on [customersForInstallation].[GetAllCustomers].
+    /// </summary>
+    public class Update10059 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private Guid _Guid;
+        private DateTime _ReleaseDateTime;
+
+        /// <summary>
+        /// Return the Unique ID that represents this class
+        /// </summary>
+        public override Guid ID
+        {
+            get
+            {
+                // The empty Guid marks "not yet computed". The value is cached after the first
+                // read.
+                if (_Guid == default(Guid))
+                {
+                    // The ID follows the full type name, so renaming or moving the class alters
+                    // it.
+                    _Guid = Utils.Misc.GuidUtils.Create(Utils.Misc.GuidUtils.DnsNamespace, this.GetType().ToString());
+                }
+                return _Guid;
+            }
+        }
+
+        /// <summary>
+        /// Return the Update's description
+        /// </summary>
+        public override string Description
+        {
+            get
+            {
+                return "drop the [customersForInstallation].[GetAllCustomers] stored procedure";
+            }
+        }
+
+        /// <summary>
+        /// Return the version this update represents.
+        /// </summary>
+        public override int SchemaVersion
+        {
+            get { return 10059; }
+        }
+
+        /// <summary>
+        /// The UTC release DateTime
+        /// </summary>
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                // The default DateTime marks "not yet set". The value has Kind Unspecified.
+                if (_ReleaseDateTime == default(DateTime))
+                {
+                    _ReleaseDateTime = new DateTime(2015, 7, 15);
+                }
+                return _ReleaseDateTime;
+            }
+        }
+
+        /// <summary>
+        /// Make a shallow copy of this object
+        /// </summary>
+        /// <returns></returns>
+        public IDatabaseUpdatePlugin Clone()
+        {
+            // Shallow copy that shares the cached values.
+            return (IDatabaseUpdatePlugin)this.MemberwiseClone();
+        }
+
+        /// <summary>
+        /// Apply the juicy updates to the DB.
+        /// </summary>
+        /// <param name="connection">The connection to desktopDB</param>
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                //Verify connection state
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                {
+                    return false;
+                }
+
+                // The table name comes from DatabaseUtils and is inserted directly into the SQL
+                // text, so it must already be a valid identifier.
+                string tableName = DatabaseUtils.GetDBTableName("CustomersForInstallation");
+                // CREATE PROCEDURE fails if a procedure with this name already exists. An
+                // @IDInstallation left at its default of 0 selects only rows whose IDInstallation
+                // is 0.
+                string strSQLCommand = $@"CREATE PROCEDURE [customersForInstallation].[GetAllCustomers]    
+    @IDInstallation int = 0
+    AS
+   SET NOCOUNT ON;
+    SELECT IDCustomer FROM {tableName } WHERE IDInstallation = @IDInstallation;";
+
+                var nonQueryExecutionTask = DatabaseUtils.ExecuteNonQuery(connection, strSQLCommand);
+                nonQueryExecutionTask.Wait();
+
+                return nonQueryExecutionTask.Result;
+            }
+            catch
+            {
+                // Exceptions from the readiness check or from the command both yield false.
+                return false;
+            }
+        }
+    }
+}

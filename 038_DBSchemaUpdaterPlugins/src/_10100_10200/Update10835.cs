@@ -1,0 +1,84 @@
+using DBSchemaUpdater.Utils.Misc;
+using DBSchemaUpdaterCommon;
+using Interfaces.Entities.AdminTool;
+using System;
+using System.Threading.Tasks;
+
+
+namespace DBSchemaUpdater.Plugins._10100_10200
+{
+ 
+   /// <summary>
+   /// Creates CreateUserSetupOptions, the insert counterpart of SetUserSetupOptions for a user's
+   /// options.
+   /// </summary>
+   public class Update10835 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+   {
+      public override Guid ID
+      {
+         get
+         {
+            if (_Guid == default(Guid))
+               _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+            return _Guid;
+         }
+      }
+      private Guid _Guid;
+
+      public override string Description
+      {
+         get { return "Create Stored procedure [setupOptions].[CreateUserSetupOptions]"; }
+      }
+      
+      public override Int32 SchemaVersion
+      {
+         get { return 10835; }
+      }
+      
+      public override DateTime ReleaseDateTime
+      {
+         get
+         {
+            if (_ReleaseDateTime == default(DateTime))
+               _ReleaseDateTime = new DateTime(2016, 4, 12);
+            return _ReleaseDateTime;
+         }
+      }
+      private DateTime _ReleaseDateTime;
+
+      public new IDatabaseUpdatePlugin Clone()
+      {
+         return (IDatabaseUpdatePlugin)MemberwiseClone();
+      }
+
+      public override Boolean ApplyUpdate(object connection)
+      {
+         try
+         {
+            if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+               return false;
+
+            string sql =
+            "CREATE PROCEDURE [setupOptions].[CreateUserSetupOptions] \r\n" +
+            "    @IDInstallation int = 0,\r\n" +
+            "    @IDUser int = 0,\r\n" +
+            "    @Options varbinary(4000)\r\n" +
+            "AS\r\n" +
+            "BEGIN\r\n" +
+            "   SET NOCOUNT OFF;\r\n" +
+            "    INSERT INTO dbo.SetupOptions (IDInstallation, IDUser, Options, IDComputer) VALUES (@IDInstallation, @IDUser, @Options, '')   \r\n" +
+            "END;"
+             ;
+
+            Task<Boolean> ExecuteNonQueryTask = DatabaseUtils.ExecuteNonQuery(connection, sql);
+            ExecuteNonQueryTask.Wait();
+
+            return ExecuteNonQueryTask.Result;
+         }
+         catch
+         {
+            return false;
+         }
+      }
+   }
+}

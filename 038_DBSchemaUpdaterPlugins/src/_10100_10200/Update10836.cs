@@ -1,0 +1,84 @@
+using DBSchemaUpdater.Utils.Misc;
+using DBSchemaUpdaterCommon;
+using Interfaces.Entities.AdminTool;
+using System;
+using System.Threading.Tasks;
+
+
+namespace DBSchemaUpdater.Plugins._10100_10200
+{
+ 
+   /// <summary>
+   /// Creates SetUserSetupOptions, which only updates a row; it inserts nothing when the row is
+   /// missing, so CreateUserSetupOptions has to run first for that user.
+   /// </summary>
+   public class Update10836 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+   {
+      public override Guid ID
+      {
+         get
+         {
+            if (_Guid == default(Guid))
+               _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+            return _Guid;
+         }
+      }
+      private Guid _Guid;
+
+      public override string Description
+      {
+         get { return "Create Stored procedure [setupOptions].[SetUserSetupOptions]"; }
+      }
+      
+      public override Int32 SchemaVersion
+      {
+         get { return 10836; }
+      }
+      
+      public override DateTime ReleaseDateTime
+      {
+         get
+         {
+            if (_ReleaseDateTime == default(DateTime))
+               _ReleaseDateTime = new DateTime(2016, 4, 12);
+            return _ReleaseDateTime;
+         }
+      }
+      private DateTime _ReleaseDateTime;
+
+      public new IDatabaseUpdatePlugin Clone()
+      {
+         return (IDatabaseUpdatePlugin)MemberwiseClone();
+      }
+
+      public override Boolean ApplyUpdate(object connection)
+      {
+         try
+         {
+            if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+               return false;
+
+            string sql =
+            "CREATE PROCEDURE [setupOptions].[SetUserSetupOptions] \r\n" +
+            "    @IDInstallation int = 0,\r\n" +
+            "   @IDUser int = 0,\r\n" +
+            "    @Options varbinary(4000)\r\n" +
+            "AS\r\n" +
+            "BEGIN\r\n" +
+            "   SET NOCOUNT OFF;\r\n" +
+            "    UPDATE dbo.SetupOptions SET Options = @Options WHERE (IDInstallation = @IDInstallation AND IDUser = @IDUser AND IDComputer = '')   \r\n" +
+            "END;"
+             ;
+
+            Task<Boolean> ExecuteNonQueryTask = DatabaseUtils.ExecuteNonQuery(connection, sql);
+            ExecuteNonQueryTask.Wait();
+
+            return ExecuteNonQueryTask.Result;
+         }
+         catch
+         {
+            return false;
+         }
+      }
+   }
+}

@@ -1,0 +1,168 @@
+using System;
+using System.Data.SqlClient;
+using System.Data.OleDb;
+using System.Threading.Tasks;
+using CustomExceptions;
+using DBSchemaUpdaterCommon;
+using DBSchemaUpdater.Utils.Misc;
+using DBSchemaUpdater.Utils.Base;
+using DBSchemaUpdater.Exceptions;
+using Interfaces.Entities.AdminTool;
+using Ixrafen;
+using Ixrafen.Utilities;
+
+namespace DBSchemaUpdater.Plugins._101_200
+    {
+    /// <summary>
+    /// Schema step 180: drops the DBVersionHistorical table, right after step 179.
+    /// </summary>
+    public class Update00180 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+        {
+        // Fields
+        private Guid    _Guid = new Guid();
+        private DateTime _ReleaseDateTime = new DateTime();
+
+        /// <summary>
+        /// Updater ID Getter
+        /// </summary>
+        public override Guid ID
+            {
+            // Name-based GUID from the type name; renaming the class changes the ID.
+            get
+                {
+                // ID view above
+                if (_Guid == Guid.Empty)
+                    {
+                    // Generate GUID
+                    _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+                    }
+
+                // Return Id
+                return _Guid;
+                }
+            }
+
+        /// <summary>
+        /// Update Short Description Getter
+        /// </summary>
+        public override string Description
+            {
+            get
+                {
+                // DROP TABLE without an existence check, so if the table is already gone the step
+                // returns false.
+                return "Dropping of the DBVersionHistorical table";
+                }
+            }
+
+        /// <summary>
+        /// Schema Version The Plugin is Meant to Update Getter
+        /// </summary>
+        public override int SchemaVersion
+            {
+            get
+                {
+                // Runs directly after step 179.
+                return 180;
+                }
+            }
+
+        /// <summary>
+        /// Release date time getter
+        /// </summary>
+        public override DateTime ReleaseDateTime
+            {
+            // Cached on first read; default(DateTime) means not yet set.
+            get
+                {
+                // attributes
+                if (_ReleaseDateTime == default(DateTime))
+                    {
+                    // Initialization - Year, month, day
+                    _ReleaseDateTime = new DateTime(2014, 8, 5);
+                    }
+
+                // Return release date and time
+                return _ReleaseDateTime;
+                }
+            }
+
+        /// <summary>
+        /// Get a Copy of the Instance
+        /// </summary>
+        /// <returns>Copy</returns>
+        public IDatabaseUpdatePlugin Clone()
+            {
+            // Return copy
+            return (IDatabaseUpdatePlugin)this.MemberwiseClone();
+            }
+
+        /// <summary>
+        /// Apply Plugin Update Method Implementation
+        /// </summary>
+        /// <param name="connection">DB connection object</param>
+        /// <returns>Success</returns>
+        public override bool ApplyUpdate(object connection)
+            {
+            // The table name comes from GetDBTableName, and any failure returns false.
+            try
+                {
+                // Validate connection
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                    {
+                    // Return exit error
+                    return false;
+                    }
+
+                // Create query statement
+                string commandText = String.Format(
+                    @"DROP TABLE " + DatabaseUtils.GetDBTableName("DBVersionHistorical")
+                    );
+
+                // Execute non query command
+                Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, commandText);
+
+                // Wait for operation to complete
+                task.Wait();
+
+                // Return success
+                return task.Result;
+                }
+            catch
+                {
+                // Return error
+                return false;
+                }
+            }
+        
+        /// <summary>
+        /// Forwards to the base class, keeping one applied flag.
+        /// </summary>
+        bool IDatabaseUpdatePlugin.Applied
+            { 
+            get 
+                {
+                return base.Applied;
+                }
+            set
+                {
+                base.Applied = value;
+                }
+            }
+
+        /// <summary>
+        /// Forwards to the base class, keeping one applied time.
+        /// </summary>
+        DateTime IDatabaseUpdatePlugin.AppliedDateTime
+            { 
+            get 
+                {
+                return base.AppliedDateTime;
+                }
+            set
+                {
+                base.AppliedDateTime = value;
+                }
+            }
+        }
+    }

@@ -1,0 +1,100 @@
+using System;
+using Interfaces.Entities.AdminTool;
+using DBSchemaUpdaterCommon;
+using DBSchemaUpdater.Utils.Misc;
+using System.Threading.Tasks;
+
+namespace DBSchemaUpdater.Plugins._10200_10400
+{
+    /// <summary>
+    /// Schema step 10212 drops the public-ID and pick-mark columns from AAKeys. Steps 10213 and
+    /// 10214 then rewrite the create and update procedures to match.
+    /// </summary>
+    public class Update10212 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+
+        #region Attributes
+
+        private Guid _Guid;
+        private DateTime _ReleaseDateTime;
+
+        #endregion
+
+        #region Properties
+
+        public override Guid ID
+        {
+            get
+            {
+                if (_Guid == default(Guid))
+                {
+                    _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+                }
+                return _Guid;
+            }
+        }
+
+        public override string Description
+        {
+            get
+            {
+                return "Drop columns from AAKeys table (PublicIDs and Pickmarked)";
+            }
+        }
+
+        public override int SchemaVersion
+        {
+            get
+            {
+                return 10212;
+            }
+        }
+
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                if (_ReleaseDateTime == default(DateTime))
+                {
+                    _ReleaseDateTime = new DateTime(2015, 10, 19);
+                }
+
+                return _ReleaseDateTime;
+            }
+        }
+
+        #endregion
+
+        #region Update methods
+
+        public IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin)MemberwiseClone();
+        }
+
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                {
+                    return false;
+                }
+
+                // This fails, and reports false, if any of the columns is missing or still
+                // referenced by a dependent object.
+                string CommandText = "ALTER TABLE AAKeys DROP COLUMN PublicID1, PublicID2, PublicID3, Pickmarked;";
+                Task<bool> AuxTask = DatabaseUtils.ExecuteNonQuery(connection, CommandText);
+                AuxTask.Wait();
+
+                return AuxTask.Result;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,86 @@
+#region Using Directives
+
+using DBSchemaUpdater.Utils.Misc;
+using System;
+using Interfaces.Entities.AdminTool;
+using DBSchemaUpdaterCommon;
+
+#endregion
+
+namespace DBSchemaUpdater.Plugins._10300_10400
+{
+    /// <summary>
+    /// Schema step 10302 widens Notes on Downloaders to nvarchar(max). Widening keeps the existing
+    /// data.
+    /// </summary>
+    public class Update10302 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        #region Private fields
+
+        private Guid _Guid;
+        private DateTime _ReleaseDateTime;
+
+        #endregion
+
+        #region IDatabaseUpdatePlugin Members
+
+        /// <summary>
+        ///   A unique ID. Type: GUID
+        /// </summary>
+        public override Guid ID => _Guid == default(Guid) ? _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString()) : _Guid;
+
+        /// <summary>
+        ///   Describe here the description of the upgrade. Type: String
+        /// </summary>
+        public override string Description => "Change Downloaders Notes to nvarchar(max)";
+
+        /// <summary>
+        ///   Returns the number (Type: Integer) of the schema version to apply the update.
+        /// </summary>
+        public override int SchemaVersion => 10302;
+
+        /// <summary>
+        ///   Returns the DateTime of release of the version
+        /// </summary>
+        public override DateTime ReleaseDateTime => _ReleaseDateTime == default(DateTime) ? _ReleaseDateTime = new DateTime(2015, 11, 20) : _ReleaseDateTime;
+
+        /// <summary>
+        ///   Creates a copy of the present update.
+        /// </summary>
+        /// <returns></returns>
+        public IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin) MemberwiseClone();
+        }
+
+        /// <summary>
+        ///   Implements the process to update the database to the next version.
+        /// </summary>
+        /// <param name="connection">An open database connection</param>
+        /// <returns>false is cannot make the upgrade</returns>
+        public override bool ApplyUpdate(object connection)
+        {
+            // Swallows every exception. A false return is the only failure signal the runner sees.
+            try
+            {
+                if (!connection.IsConnectionReadyForExecuteACommand()) return false;
+
+                #region Do the update
+
+                string SQL = "ALTER TABLE Downloaders ALTER COLUMN Notes nvarchar(max);";
+                var T = connection.ExecuteNonQuery(SQL);
+                // Waits synchronously because ApplyUpdate must return a completed result.
+                T.Wait();
+                return T.Result;
+
+                #endregion
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        #endregion
+    }
+}

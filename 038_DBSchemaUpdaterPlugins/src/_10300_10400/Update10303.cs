@@ -1,0 +1,86 @@
+#region Using Directives
+
+using DBSchemaUpdater.Utils.Misc;
+using System;
+using Interfaces.Entities.AdminTool;
+using DBSchemaUpdaterCommon;
+
+#endregion
+
+namespace DBSchemaUpdater.Plugins._10300_10400
+{
+    /// <summary>
+    /// Schema step 10303 narrows Filename on Downloaders to nvarchar(30). Existing values longer
+    /// than 30 characters make the ALTER fail rather than truncate.
+    /// </summary>
+    public class Update10303 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        #region Private fields
+
+        private Guid _Guid;
+        private DateTime _ReleaseDateTime;
+
+        #endregion
+
+        #region IDatabaseUpdatePlugin Members
+
+        /// <summary>
+        ///   A unique ID. Type: GUID
+        /// </summary>
+        public override Guid ID => _Guid == default(Guid) ? _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString()) : _Guid;
+
+        /// <summary>
+        ///   Describe here the description of the upgrade. Type: String
+        /// </summary>
+        public override string Description => "Change Downloaders Filename to nvarchar(30)";
+
+        /// <summary>
+        ///   Returns the number (Type: Integer) of the schema version to apply the update.
+        /// </summary>
+        public override int SchemaVersion => 10303;
+
+        /// <summary>
+        ///   Returns the DateTime of release of the version
+        /// </summary>
+        public override DateTime ReleaseDateTime => _ReleaseDateTime == default(DateTime) ? _ReleaseDateTime = new DateTime(2015, 11, 20) : _ReleaseDateTime;
+
+        /// <summary>
+        ///   Creates a copy of the present update.
+        /// </summary>
+        /// <returns></returns>
+        public IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin) MemberwiseClone();
+        }
+
+        /// <summary>
+        ///   Implements the process to update the database to the next version.
+        /// </summary>
+        /// <param name="connection">An open database connection</param>
+        /// <returns>false is cannot make the upgrade</returns>
+        public override bool ApplyUpdate(object connection)
+        {
+            // Failures of the readiness check, the SQL or the wait all map to false.
+            try
+            {
+                if (!connection.IsConnectionReadyForExecuteACommand()) return false;
+
+                #region Do the update
+
+                string SQL = "ALTER TABLE Downloaders ALTER COLUMN Filename nvarchar(30);";
+                var T = connection.ExecuteNonQuery(SQL);
+                // The caller gets a bool only after the ALTER has completed.
+                T.Wait();
+                return T.Result;
+
+                #endregion
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using DBSchemaUpdater.Utils;
+using DBSchemaUpdater.Utils.Misc;
+using DBSchemaUpdaterCommon;
+using Interfaces.Entities.AdminTool;
+
+namespace DBSchemaUpdater.Plugins._10300_10400
+{
+    /// <summary>
+    /// Change in Store Procedure downloaders.UpdateDownloader
+    /// </summary>
+    public class Update10306 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        #region Private Properties
+
+        /// <summary>
+        /// Backing field for ID; stays default(Guid) until the getter first computes it.
+        /// </summary>
+        private Guid _Guid;
+
+        private DateTime _ReleaseDateTime;
+
+        #endregion Private Properties
+
+        #region Public Properties
+
+        /// <summary>
+        /// Identity of this step, derived from the full type name so every run and every instance
+        /// yields the same value.
+        /// </summary>
+        public override Guid ID
+        {
+            get
+            {
+                if (_Guid == default(Guid))
+                {
+                    _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+                }
+
+                return _Guid;
+            }
+        }
+
+        public override string Description => @"Change Downloaders Name to nvarchar(50), Note to nvarchar(max), Filename to nvarchar(30) and 
+                    CreationInfo_username to nvarchar(50) Not Null in Store Procedure downloaders.UpdateDownloader";
+
+        /// <summary>
+        /// Rewrites only the procedure; no Downloaders column change appears among these steps.
+        /// </summary>
+        public override int SchemaVersion => 10306;
+
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                if (_ReleaseDateTime == default(DateTime))
+                {
+                    _ReleaseDateTime = new DateTime(2015, 11, 20);
+                }
+
+                return _ReleaseDateTime;
+            }
+        }
+
+        #endregion Public Properties
+
+        #region Public Methods
+
+        public IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin)MemberwiseClone();
+        }
+
+        /// <summary>
+        /// Returns true only when the command ran and the helper reported success; any exception,
+        /// including one wrapped by Wait, becomes false.
+        /// </summary>
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                // A connection not ready to run a command fails the step without touching the
+                // schema.
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                {
+                    return false;
+                }
+
+                // NOCOUNT OFF keeps the affected-row count, so a caller can tell whether a row
+                // matched. IDInstallation and ID are set to the values they are matched on, so the
+                // key never changes.
+                const string query =
+                @"ALTER PROCEDURE [downloaders].[UpdateDownloader]
+   @IDInstallation int,
+   @ID int,
+   @Name nvarchar(50), 
+   @Notes nvarchar(max),
+   @DownloaderType tinyint,    
+    @Deleted bit,
+    @Active bit,    
+    @Assigned bit,
+    @Filename nvarchar(30),
+    @CreationInfo_Mode tinyint,
+    @CreationInfo_Username nvarchar(50),
+    @CreationInfo_DateTime smalldatetime,
+    @Version_Major int,
+    @Version_Minor int,
+    @Version_Stamp int,
+    @AACompanyCode tinyint
+AS
+BEGIN
+   SET NOCOUNT OFF;
+   UPDATE dbo.Downloaders SET 
+      IDInstallation = @IDInstallation,
+      ID = @ID,
+      DownloaderType = @DownloaderType,
+      Name = @Name,
+      Notes = @Notes,
+      Filename = @Filename,
+      Deleted = @Deleted,
+      Active = @Active,
+      Assigned = @Assigned,
+      CreationInfo_Mode = @CreationInfo_Mode,
+      CreationInfo_Username = @CreationInfo_Username,
+      CreationInfo_DateTime = @CreationInfo_DateTime,
+      Version_Major = @Version_Major,
+      Version_Minor = @Version_Minor,
+      Version_Stamp = @Version_Stamp,
+      AACompanyCode = @AACompanyCode
+ WHERE (IDInstallation = @IDInstallation AND ID = @ID)
+END";
+
+                // Waits synchronously, so the step finishes before the updater moves on to the
+                // next schema version.
+                var task = DatabaseUtils.ExecuteNonQuery(connection, query);
+                task.Wait();
+                return task.Result;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        #endregion Public Methods
+    }
+}

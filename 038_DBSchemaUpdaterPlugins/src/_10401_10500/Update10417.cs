@@ -1,0 +1,65 @@
+using DBSchemaUpdater.Utils.Misc;
+using DBSchemaUpdaterCommon;
+using Interfaces.Entities.AdminTool;
+using System;
+using System.ComponentModel.Composition;
+
+namespace DBSchemaUpdater.Plugins._10401_10500
+{
+    /// <summary>
+    /// Exported through MEF; it makes Resellers.DisplayName nvarchar(255) NOT NULL.
+    /// </summary>
+    [Export(typeof(IDatabaseUpdatePlugin))]
+    public class Update10417 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private Guid _Guid;
+        private DateTime _ReleaseDateTime;
+
+        /// <summary>
+        /// The ID is derived from the type name, so renaming the class changes it; the value is
+        /// cached once computed.
+        /// </summary>
+        public override Guid ID => _Guid != default(Guid) ? _Guid : _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+        public override string Description { get { return "Change Resellers DisplayName to nvarchar(255) NOT NULL"; } }
+
+        public override int SchemaVersion
+        {
+            get
+            {
+                return 10417;
+            }
+        }
+        public override DateTime ReleaseDateTime => _ReleaseDateTime != default(DateTime) ? _ReleaseDateTime : _ReleaseDateTime = new DateTime(2015, 12, 22);
+
+        public IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin)this.MemberwiseClone();
+        }
+
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                    return false;
+
+
+                // Adding NOT NULL makes this command fail if any existing row has a null
+                // DisplayName, and in that case the update returns false.
+                string cmdString = "ALTER TABLE Resellers ALTER COLUMN DisplayName nvarchar(255) NOT NULL;";
+
+
+                var t = DatabaseUtils.ExecuteNonQuery(connection, cmdString);
+                // Blocks until the command completes, so t.Result is final.
+                t.Wait();
+
+                return t.Result;
+            }
+            catch
+            {
+                // Every exception is reported as false instead of being rethrown.
+                return false;
+            }
+        }
+    }
+}

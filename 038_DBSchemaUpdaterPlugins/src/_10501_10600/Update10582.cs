@@ -1,0 +1,121 @@
+using System;
+using System.Data.SqlClient;
+
+using Interfaces.Entities.AdminTool;
+
+using DBSchemaUpdaterCommon;
+
+using DBSchemaUpdater.Utils.Misc;
+
+namespace DBSchemaUpdater.Plugins._10501_10600
+{
+   /// <summary>
+   /// Upgrade step that alters users.SetUserLanguageByID to take a two character nchar language
+   /// code.
+   /// </summary>
+   public class Update10582 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+   {
+      private Guid _Guid;
+      public override Guid ID
+      {
+         get
+         {
+            if (_Guid == default(Guid))
+               _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, this.GetType().ToString());
+            return _Guid;
+         }
+      }
+
+      public override string Description
+      {
+         // Free text for display only. The identity is ID and the ordering value is SchemaVersion.
+         get { return "ALTER PROCEDURE  [users].[SetUserLanguageByID]  to redefine fields type ;"; }
+      }
+
+      public override int SchemaVersion
+      {
+         // This must stay unique, and the step runs once for each schema version.
+         get { return 10582; }
+      }
+
+      #region Used to autogenerate the test cases
+
+      public override DateTime ReleaseDateTime
+      {
+         get
+         {
+            if (_ReleaseDateTime == default(DateTime))
+               _ReleaseDateTime = new DateTime(2015, 02, 08);
+            return _ReleaseDateTime;
+         }
+      }
+
+      private DateTime _ReleaseDateTime;
+
+
+      #endregion Used to autogenerate the test cases
+
+      #region IDatabaseUpdatePlugin Members
+
+      public IDatabaseUpdatePlugin Clone()
+      {
+         return (IDatabaseUpdatePlugin)this.MemberwiseClone();
+      }
+
+      /// <summary>
+      /// Applies an update to the database identified by the specified SqlConnector.
+      /// </summary>
+      /// <param name="connection">SqlConnector identifying the database to be updated.</param>
+      /// <returns>A Boolean value indicating whether the Update was successful or not.</returns>
+      /// <remarks>The plugin needs to have connection parameters in order to create a new connection to perform the schema update, and also in case that it needs to instantiate another plugins to perform nested updates.</remarks>
+      public override bool ApplyUpdate(Object connection)
+      {
+         try
+         {
+            // Check if the connection is ready to execute  a command
+            if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+               return false;
+
+            //The update statements.
+            //------------------ YOUR CODE (BEGIN)   ----------------------//
+
+            string sqlStatement = 
+                  " ALTER PROCEDURE [users].[SetUserLanguageByID]\r\n" +
+                  "   @ID int = 0,\r\n" +
+                  "   @UserLanguage nchar(2) = NULL,\r\n" +
+                  "    @IDInstallation int   \r\n" +
+                  "AS\r\n" +
+                  "BEGIN\r\n" +
+                  "   SET NOCOUNT OFF;\r\n" +
+                  "    UPDATE dbo.Users SET UserLanguage = @UserLanguage WHERE (ID = @ID) AND (IDInstallation = @IDInstallation)\r\n" +
+                  "END; ";
+
+            // This sends one batch and blocks until it finishes.
+            var taskResult = DatabaseUtils.ExecuteNonQuery(connection, sqlStatement);
+            taskResult.Wait();
+
+            return taskResult.Result;
+            //------------------ YOUR CODE (END)     ----------------------//
+         }
+         catch
+         {
+            // Any exception is reported as a failed step and is never rethrown.
+            return false;
+         }
+      }
+
+      bool IDatabaseUpdatePlugin.Applied
+      {
+         get { return base.Applied; }
+         set { base.Applied = value; }
+      }
+
+      DateTime IDatabaseUpdatePlugin.AppliedDateTime
+      {
+         get { return base.AppliedDateTime; }
+         set { base.AppliedDateTime = value; }
+      }
+
+      #endregion IDatabaseUpdatePlugin Members
+   }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Threading.Tasks;
+
+using DBSchemaUpdaterCommon;
+using DBSchemaUpdater.Utils.Misc;
+using Interfaces.Entities.AdminTool;
+
+namespace DBSchemaUpdater.Plugins._10501_10600
+{
+    /// <summary>
+    /// Schema step 10596, which adds the WorkingSystem columns to the Users table. The
+    /// CreateNewUser versions 10598 and 10600 depend on it.
+    /// </summary>
+    public class Update10596 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        #region Fields and properties
+        private Guid _Guid;
+        public override Guid ID
+        {
+            get
+            {
+                if (_Guid == default(Guid))
+                    _Guid = DBSchemaUpdater.Utils.Misc.GuidUtils.Create(DBSchemaUpdater.Utils.Misc.GuidUtils.DnsNamespace, this.GetType().ToString());
+                return _Guid;
+            }
+        }
+
+        public override string Description
+        {
+            get
+            {
+                return @"Add the WorkingSystem IDInstallation and IDSystem fields to the users table";
+            }
+        }
+
+        public override int SchemaVersion
+        {
+            get
+            {
+                return 10596;
+            }
+        }
+
+        private DateTime _ReleaseDateTime;
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                if (_ReleaseDateTime == default(DateTime))
+                    _ReleaseDateTime = new DateTime(2015, 2, 15);
+                return _ReleaseDateTime;
+            }
+        }
+
+        public new IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin)MemberwiseClone();
+        }
+        bool IDatabaseUpdatePlugin.Applied { get => base.Applied; set => base.Applied = value; }
+        DateTime IDatabaseUpdatePlugin.AppliedDateTime { get => base.AppliedDateTime; set => base.AppliedDateTime = value; }
+        #endregion Fields and properties
+
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                    return false;
+                // Because of NOT NULL DEFAULT 0, existing users get 0 in both columns. Running the
+                // step again fails because the columns already exist.
+                string query = @"ALTER TABLE Users Add WorkingSystemIDInstallation int not null default 0, WorkingSystemIDSystem int not null default 0;";
+                // Execute a command
+                Task<bool> TExec = DatabaseUtils.ExecuteNonQuery(connection, query);
+                TExec.Wait();
+                return TExec.Result;
+            }
+            catch
+            {
+                // A failed ALTER comes back as false, so the step can be tried again once the
+                // cause is cleared.
+                return false;
+            }
+        }
+    }
+}

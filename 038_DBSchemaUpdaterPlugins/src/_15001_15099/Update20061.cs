@@ -1,0 +1,72 @@
+using DBSchemaUpdater.Utils.Misc;
+using DBSchemaUpdaterCommon;
+using Interfaces.Entities.AdminTool;
+using System;
+
+namespace DBSchemaUpdater.Plugins._15001_15099
+{
+    public class Update20061 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private Guid _Guid;
+
+        public override Guid ID
+        {
+            get
+            {
+                if (_Guid == default(Guid))
+                {
+                    // A name-based identifier computed once and cached, stable for a given type
+                    // name.
+                    _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+                }
+
+                return _Guid;
+            }
+        }
+
+        public override string Description => "DROP PROCEDURE [configuration].[GetConfigurationMaintenanceMode]";
+        public override int SchemaVersion =>  20061;
+
+        private DateTime _ReleaseDateTime;
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                if (_ReleaseDateTime == default(DateTime))
+                {
+                    // This step's date is later than that of its neighbours, even though its
+                    // schema version is lower.
+                    _ReleaseDateTime = new DateTime(2016, 10, 30);
+                }
+
+                return _ReleaseDateTime;
+            }
+        }
+
+        public IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin) MemberwiseClone();
+        }
+
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                {
+                    return false;
+                }
+
+                // No existence check; a second run fails because the procedure no longer exists.
+                const string tsql = "DROP PROCEDURE configuration.GetConfigurationMaintenanceMode;";
+                var task = DatabaseUtils.ExecuteNonQuery(connection, tsql);
+                task.Wait();
+                return task.Result;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+    }
+}

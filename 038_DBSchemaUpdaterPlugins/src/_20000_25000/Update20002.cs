@@ -1,0 +1,115 @@
+using System;
+using System.Threading.Tasks;
+using DBSchemaUpdater.Utils.Misc;
+using Interfaces.Entities.AdminTool;
+using DBSchemaUpdaterCommon;
+
+namespace DBSchemaUpdater.Plugins._20000_25000
+{
+    /// <summary>
+    /// One numbered upgrade step. It drops the bootloader create procedure.
+    /// </summary>
+    public class Update20002 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private Guid _Guid;
+
+        private DateTime _ReleaseDateTime;
+
+        bool IDatabaseUpdatePlugin.Applied
+        {
+            get
+            {
+                return base.Applied;
+            }
+            set
+            {
+                base.Applied = value;
+            }
+        }
+
+        DateTime IDatabaseUpdatePlugin.AppliedDateTime
+        {
+            get
+            {
+                return base.AppliedDateTime;
+            }
+            set
+            {
+                base.AppliedDateTime = value;
+            }
+        }
+
+        public override Guid ID
+        {
+            get
+            {
+                // The ID is computed lazily from the type's full name. Renaming or moving the
+                // class gives the step a different ID.
+                if (_Guid == default(Guid))
+                {
+                    _Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+                }
+
+                return _Guid;
+            }
+        }
+
+        public override string Description
+        {
+            get
+            {
+                return "Delete Stored Procedure [bootloaders].[CreateBootloader]";
+            }
+        }
+
+        public override int SchemaVersion
+        {
+            get
+            {
+                return 20002;
+            }
+        }
+
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                if (_ReleaseDateTime == default(DateTime))
+                {
+                    _ReleaseDateTime = new DateTime(2016, 9, 23);
+                }
+
+                return _ReleaseDateTime;
+            }
+        }
+
+        public IDatabaseUpdatePlugin Clone()
+        {
+            // This is a shallow copy. Cached fields and the base Applied state are carried into
+            // the clone.
+            return (IDatabaseUpdatePlugin)MemberwiseClone();
+        }
+
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                // A connection that is not ready fails the step before any SQL runs.
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection)) return false;
+                // There is no existence check. If the procedure is missing, the command errors and
+                // the step reports false.
+                string stringCommand =
+                    @"DROP PROCEDURE bootloaders.CreateBootloader;";
+                Task<bool> taskToReturnQuery = DatabaseUtils.ExecuteNonQuery(connection, stringCommand);
+                // This blocks on the command. Any exception ends in the catch as false.
+                taskToReturnQuery.Wait();
+                bool resultStatus = taskToReturnQuery.Result;
+                return resultStatus;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+    }
+}

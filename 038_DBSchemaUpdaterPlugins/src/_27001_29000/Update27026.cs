@@ -1,0 +1,125 @@
+using System;
+using DBSchemaUpdater.Utils.Misc;
+using Interfaces.Entities.AdminTool;
+using DBSchemaUpdaterCommon;
+using Types;
+using Optional;
+
+namespace DBSchemaUpdater.Plugins._27001_29000
+{
+    /// <summary>
+    /// Schema step 27026: alters the downloader restore procedure so that Name, Notes, Filename,
+    /// BinarySize, RecordVersion and Guid become optional.
+    /// </summary>
+    public class Update27026 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private Guid _Guid;
+        
+        public override Guid ID
+        {
+            get
+            {
+                // Name-based Guid from the type name, so it stays the same across runs. Renaming
+                // the class changes it.
+                if (this._Guid == default(Guid))
+                {
+                    this._Guid = GuidUtils.Create(GuidUtils.DnsNamespace, this.GetType().ToString());
+                }
+                return this._Guid;
+            }
+        }
+
+        public override string Description
+        {
+            get { return "ALTER PROCEDURE [downloaders].[RestoreDownloaderFromBackup] setting default parameters value ";}
+        }
+
+        public override int SchemaVersion
+        {
+            get { return 27026; }
+        }
+
+        private DateTime _ReleaseDateTime ;
+        
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                if (this._ReleaseDateTime == default(DateTime))
+                {
+                    this._ReleaseDateTime =  new DateTime(2017, 09, 29);
+                }
+                return this._ReleaseDateTime;
+            }
+        }
+
+        /// <summary>
+        /// Shallow copy that hides the base Clone, reached only through this type.
+        /// </summary>
+        public new IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin) MemberwiseClone();
+        }
+        
+        /// <summary>
+        /// Returns false, never throws, when the connection is not ready or the ALTER fails.
+        /// </summary>
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection)) return false;
+
+            
+                // The other parameters still have no default, so a caller must still pass them.
+                // Optional text parameters default to null, so the target columns have to accept
+                // null. A null @Guid is replaced by newid().
+                string sql = @"ALTER PROCEDURE [downloaders].[RestoreDownloaderFromBackup]
+    @IDInstallation int,
+	@ID int,
+	@Name nvarchar(50) = null, 
+	@Notes nvarchar(max) = null,
+	@DownloaderType tinyint,    
+    @Deleted bit,
+    @Active bit,    
+    @Assigned bit,
+    @Filename nvarchar(30) = null,
+    @CreationInfo_Mode tinyint,
+    @CreationInfo_Username nvarchar(50),
+    @CreationInfo_DateTime smalldatetime,
+    @Version_Major int,
+    @Version_Minor int,
+    @Version_Stamp int,
+    @AACompanyCode tinyint,
+    @BinarySize int = 0,
+    @RecordVersion int = 0,
+    @Guid uniqueidentifier = null
+
+AS     
+BEGIN
+    SET NOCOUNT OFF;
+
+    DECLARE @MyGUID uniqueidentifier
+	SET @MyGUID = newid()
+	IF (@GUID IS NULL)
+		SET @GUID =  @MyGUID
+
+    INSERT INTO Downloaders (IDInstallation, ID, DownloaderType, Name, Notes, Filename, Deleted, Active, Assigned, CreationInfo_Mode, CreationInfo_Username, CreationInfo_DateTime, Version_Major, Version_Minor, Version_Stamp,AACompanyCode, BinarySize, RecordVersion, Guid)
+    VALUES (@IDInstallation, @ID, @DownloaderType, @Name, @Notes, @Filename, @Deleted, @Active, @Assigned, @CreationInfo_Mode, @CreationInfo_Username, @CreationInfo_DateTime, @Version_Major, @Version_Minor, @Version_Stamp,@AACompanyCode, @BinarySize, @RecordVersion, @Guid)
+END;";
+                
+                var result = DatabaseUtils.ExecuteNonQuery(connection, sql);
+
+                // Blocks until the ALTER finishes, so the result reflects what the server
+                // reported.
+                result.Wait();
+
+                return result.Result;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Threading.Tasks;
+using Types.Services.Customization.AdminTool.WindowsService;
+
+using Interfaces.Entities.AdminTool;
+using Interfaces.Entities.AdminTool.Customization;
+
+using DBSchemaUpdater.Utils.Misc;
+
+namespace DBSchemaUpdater.Plugins._301_400
+{
+    /// <summary>
+    /// Schema step 323: creates the [customers] schema owned by dbo.
+    /// </summary>
+    public class Update00323 : DBSchemaUpdaterCommon.DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private System.Guid _Guid;
+        private System.DateTime _ReleaseDateTime;
+
+        public override System.Guid ID
+        {
+            get 
+            {
+                // The ID comes from the type name, so it is stable while the class keeps its name.
+                if (this._Guid == default(System.Guid))
+                    this._Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+
+                return this._Guid;
+            }
+        }
+        public override string Description { get { return "Create schema [customers]"; } }
+        public override int SchemaVersion { get { return 323; } }
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                // The release date is fixed for this step and filled on first read.
+                if (this._ReleaseDateTime == default(System.DateTime))
+                    this._ReleaseDateTime = new System.DateTime(2014, 10, 7);
+
+                return this._ReleaseDateTime;
+            }
+        }
+
+        #region IDatabaseUpdatePlugin impleme
+        bool IDatabaseUpdatePlugin.Applied
+        {
+            get { return base.Applied; }
+            set { base.Applied = value;  }
+        }
+
+        System.DateTime IDatabaseUpdatePlugin.AppliedDateTime
+        {
+            get { return base.AppliedDateTime; }
+            set { base.AppliedDateTime = value; }
+        }
+
+        public IDatabaseUpdatePlugin Clone()
+        {
+            // A shallow copy of this plugin.
+            return (IDatabaseUpdatePlugin)this.MemberwiseClone();
+        }
+        #endregion //IDatabaseUpdatePlugin impleme
+
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (!DBSchemaUpdaterCommon.DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                    return false;
+
+                // CREATE SCHEMA must be the only statement in its batch, so it runs as a separate
+                // command.
+                string query = @"CREATE SCHEMA [customers] AUTHORIZATION [dbo];";
+                Task<bool> task;
+
+                task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, query);
+                // Waits synchronously for the statement.
+                task.Wait();
+
+                return task.Result;
+            }
+            catch (Exception exp)
+            {
+                // If the schema already exists, the step reports false.
+                return false;
+            }
+        }
+    }
+}

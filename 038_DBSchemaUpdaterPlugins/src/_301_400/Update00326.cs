@@ -1,0 +1,96 @@
+using System;
+using System.Threading.Tasks;
+using Types.Services.Customization.AdminTool.WindowsService;
+
+using Interfaces.Entities.AdminTool;
+using Interfaces.Entities.AdminTool.Customization;
+
+using DBSchemaUpdater.Utils.Misc;
+
+namespace DBSchemaUpdater.Plugins._301_400
+{
+    /// <summary>
+    /// Schema step 326: builds a unique index on Resellers.ID; it needs the table from step 324.
+    /// </summary>
+    public class Update00326 : DBSchemaUpdaterCommon.DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private System.Guid _Guid;
+        private System.DateTime _ReleaseDateTime;
+
+        public override System.Guid ID
+        {
+            get 
+            {
+                // The ID is derived from the type name, so it is stable while the class keeps its
+                // name.
+                if (this._Guid == default(System.Guid))
+                    this._Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString());
+
+                return this._Guid;
+            }
+        }
+        public override string Description { get { return "Creation of the resellers index"; } }
+        public override int SchemaVersion { get { return 326; } }
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                // The release date is fixed for this step and filled on first read.
+                if (this._ReleaseDateTime == default(System.DateTime))
+                    this._ReleaseDateTime = new System.DateTime(2014, 10, 7);
+
+                return this._ReleaseDateTime;
+            }
+        }
+
+        #region IDatabaseUpdatePlugin impleme
+        bool IDatabaseUpdatePlugin.Applied
+        {
+            get { return base.Applied; }
+            set { base.Applied = value;  }
+        }
+
+        System.DateTime IDatabaseUpdatePlugin.AppliedDateTime
+        {
+            get { return base.AppliedDateTime; }
+            set { base.AppliedDateTime = value; }
+        }
+
+        public IDatabaseUpdatePlugin Clone()
+        {
+            // A shallow copy of this plugin.
+            return (IDatabaseUpdatePlugin)this.MemberwiseClone();
+        }
+        #endregion //IDatabaseUpdatePlugin impleme
+
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (!DBSchemaUpdaterCommon.DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
+                    return false;
+
+                // UNIQUE with IGNORE_DUP_KEY OFF makes a duplicate reseller ID fail on insert; the
+                // build fails if duplicates already exist.
+                string query = string.Format(
+                    @"CREATE UNIQUE NONCLUSTERED INDEX [Reseller_IND_ID] ON {0} 
+(
+   [ID] ASC
+)WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, SORT_IN_TEMPDB = OFF, IGNORE_DUP_KEY = OFF, DROP_EXISTING = OFF, ONLINE = OFF, ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY];", 
+                    DBSchemaUpdaterCommon.DatabaseUtils.GetDBTableName("Resellers"));
+                Task<bool> task;
+
+                task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, query);
+                // Blocks until the index has been built.
+                task.Wait();
+
+                return task.Result;
+            }
+            catch (Exception exp)
+            {
+                // Failure, such as a rerun finding the index already there, returns false.
+                return false;
+            }
+        }
+    }
+}

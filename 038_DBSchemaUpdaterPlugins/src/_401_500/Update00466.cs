@@ -1,0 +1,50 @@
+using System;
+using DBSchemaUpdater.Utils.Misc;
+using Interfaces.Entities.AdminTool;
+using DBSchemaUpdaterCommon;
+using System.Threading.Tasks;
+
+namespace DBSchemaUpdater.Plugins._401_500
+{
+    /// <summary>
+    /// Adds the upper bound of the CLIQ Go serial number range to Configuration.
+    /// </summary>
+    public class Update00466 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        #region Public properties
+        private Guid _Guid;
+        /// <summary>
+        /// The ID is based on the type name and cached after the first read.
+        /// </summary>
+        public override Guid ID { get { if (_Guid == default(Guid)) _Guid = GuidUtils.Create(GuidUtils.DnsNamespace,this.GetType().ToString()); return _Guid; } }
+        public override string Description { get { return "Add field CLIQGoSerialNumberRangeTo to dbo.Configuration table "; } }
+        public override int SchemaVersion { get { return 466; } }
+        private DateTime _ReleaseDateTime;
+        public override DateTime ReleaseDateTime { get { if (_ReleaseDateTime == default(DateTime)) _ReleaseDateTime = new DateTime(2014,11,7); return _ReleaseDateTime; } }
+        #endregion
+
+        #region Public methods
+        public IDatabaseUpdatePlugin Clone() { return (IDatabaseUpdatePlugin)this.MemberwiseClone(); }
+
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection)) return false;
+
+                // The default is the largest unsigned 32-bit value (2^32 - 1). It fits in a
+                // BIGINT, so with the lower bound of 1 the range holds 4294967295 numbers.
+                string commandText = string.Format(@"ALTER TABLE {0} ADD CLIQGoSerialNumberRangeTo BIGINT NOT NULL DEFAULT 4294967295 ;",DatabaseUtils.GetDBTableName("Configuration"));
+                Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, commandText);
+                task.Wait();
+
+                return task.Result;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        #endregion
+    }
+}

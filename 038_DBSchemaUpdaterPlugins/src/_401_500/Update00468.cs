@@ -1,0 +1,69 @@
+using DBSchemaUpdater.Utils.Misc;
+using DBSchemaUpdaterCommon;
+using Interfaces.Entities.AdminTool;
+using System;
+
+namespace DBSchemaUpdater.Plugins._401_500
+{
+    /// <summary>
+    /// Schema step 468: adds a procedure that reads the lower bound of the range for one company
+    /// code.
+    /// </summary>
+    public class Update00468 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
+    {
+        private Guid _Guid;
+        private DateTime _ReleaseDateTime;
+        public override Guid ID
+        {
+            get
+            {
+                if (this._Guid == default(Guid)) { this._Guid = GuidUtils.Create(GuidUtils.DnsNamespace, GetType().ToString()); }
+                return this._Guid;
+            }
+        }
+        public override string Description => "Create the [configuration.GetCLIQGoSerialNumberRangeFrom] stored procedure";
+        public override int SchemaVersion => 468;
+        public override DateTime ReleaseDateTime
+        {
+            get
+            {
+                if (this._ReleaseDateTime == default(DateTime)) { this._ReleaseDateTime = new DateTime(2014, 11, 7); }
+                return this._ReleaseDateTime;
+            }
+        }
+
+        public IDatabaseUpdatePlugin Clone()
+        {
+            return (IDatabaseUpdatePlugin)MemberwiseClone();
+        }
+
+        public override bool ApplyUpdate(object connection)
+        {
+            try
+            {
+                if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection)) return false;
+                // The table name is resolved at run time and inserted through the format
+                // placeholder; the procedure returns no rows when no configuration matches the
+                // code.
+                string sqlCommand = string.Format(
+                      "CREATE PROCEDURE [configuration].[GetCLIQGoSerialNumberRangeFrom]\r\n" +
+                      "@AACompanyCode tinyint\r\n" +
+                      "AS\r\n" +
+                      "BEGIN\r\n" +
+                      "   SET NOCOUNT ON;\r\n" +
+                      "   SELECT CLIQGoSerialNumberRangeFrom FROM {0} WHERE AACompanyCode = @AACompanyCode \r\n" +
+                      "END;",
+                      DatabaseUtils.GetDBTableName("Configuration"));
+                var task = DatabaseUtils.ExecuteNonQuery(connection, sqlCommand);
+                task.Wait();
+                // Any exception, including one from a procedure that already exists, ends up as
+                // false.
+                return task.Result;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Controls.Lockchart
+{
+    public partial class ContentControlWithBackground
+    {
+        public ContentControlWithBackground()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,50 @@
+namespace FixedReports.Object_Data_Sources
+{
+	/// <summary>
+	/// Row for the key reminder report. Same shape as the hand-out rows; times are preformatted
+	/// strings and System groups keys by system number and project.
+	/// </summary>
+	public class ODSKeyReminderItem
+	{
+		private ODSSystem _System;
+		private string _Name;
+		private string _Mark;
+		private string _InDateTime;
+		private string _OutDateTime;
+
+		public ODSKeyReminderItem(ODSSystem system, string name, string mark, string inDateTime, string outDateTime)
+		{
+			this._System = system;
+			this._Name = name;
+			this._Mark = mark;
+			this._InDateTime = inDateTime;
+			this._OutDateTime = outDateTime;
+		}
+
+		public ODSSystem System
+		{
+			get { return _System; }
+			set { _System = value; }
+		}
+		public string Name
+		{
+			get { return _Name; }
+			set { _Name = value; }
+		}
+		public string Mark
+		{
+			get { return _Mark; }
+			set { _Mark = value; }
+		}
+		public string InDateTime
+		{
+			get { return _InDateTime; }
+			set { _InDateTime = value; }
+		}
+		public string OutDateTime
+		{
+			get { return _OutDateTime; }
+			set { _OutDateTime = value; }
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using Interfaces.ClassFactory;
+using Interfaces.CylinderList.UIModel;
+using Interfaces.Services.UI;
+using System.Windows;
+using System.Windows.Controls;
+using Types.Services.Customization.DataTemplates;
+
+namespace Heimdal.TemplateSelectors.KeyList
+{
+    /// <summary>
+    /// Holds the data template service but does not override SelectTemplate, so the base
+    /// DataTemplateSelector behaviour applies.
+    /// </summary>
+    public class CylinderListTemplateSelector : DataTemplateSelector
+    {
+		private IDataTemplateService _DataTemplateService;
+
+		public CylinderListTemplateSelector(IClassFactory classFactory)
+		{
+			_DataTemplateService = classFactory.Managers.ServiceManager().GetService<IDataTemplateService>();
+		}
+
+		private IDataTemplateService DataTemplateService
+		{
+			get
+			{
+				return _DataTemplateService;
+			}
+		}
+    }
+}

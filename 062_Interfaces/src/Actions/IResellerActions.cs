@@ -1,0 +1,22 @@
+using Interfaces.Entities.General;
+using System.Threading.Tasks;
+
+namespace Interfaces.Actions
+{
+    /// <summary>
+    /// Edits and validates reseller fields.
+    /// </summary>
+    public interface IResellerActions
+    {
+        /// <summary>
+        /// An empty countryCode means that no country was supplied.
+        /// </summary>
+        Task SetResellerFieldAsync(IReseller reseller, int idReseller, int idField, object oldValue,
+            object newValue, string countryCode = "");
+
+        /// <summary>
+        /// Checks a value without writing it, so it can run before SetResellerFieldAsync.
+        /// </summary>
+        bool ValidateResellerFieldValue(IReseller reseller, int idField, object oldValue, object newValue);
+    }
+}

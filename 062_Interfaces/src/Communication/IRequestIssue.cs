@@ -1,0 +1,10 @@
+namespace Interfaces.Communication
+{
+    /// <summary>
+    /// Reports a request issue to the user.
+    /// </summary>
+    public interface IRequestIssue
+    {
+        void Show();
+    }
+}

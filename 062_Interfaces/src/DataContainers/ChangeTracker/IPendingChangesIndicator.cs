@@ -1,0 +1,7 @@
+namespace Interfaces.DataContainers.ChangeTracker
+{
+	public interface IPendingChangesIndicator
+	{
+		bool PendingChanges { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace Interfaces.Entities.EntityRanges
+{
+    /// <summary>
+    /// A loaded chunk of data. TotalRecords counts every record, not only those in Data.
+    /// </summary>
+    public interface ILoadOnDemandDataReadInformation<T>
+    {
+        List<T> Data { set; get; }
+        int TotalRecords { set; get; }
+    }
+}

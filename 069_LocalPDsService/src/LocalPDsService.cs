@@ -1,0 +1,160 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Interfaces.ClassFactory;
+using Interfaces.ClassFactory.Parts;
+using Interfaces.Collections;
+using Interfaces.DataContainers;
+using Interfaces.DataContainers.EntityContainers.Specifics.System;
+using Interfaces.Entities.Systems;
+using Interfaces.Services;
+using Interfaces.Services.Base;
+using Types.Entities.CLIQ;
+
+namespace LocalPDsService
+{
+    public class LocalPDsService : ILocalPDsService, ISystemIndexedService
+    {
+        private IClassFactory _ClassFactory;
+
+        private IClassFactoryEntities _ClassFactoryEntities;
+
+        private ISystemContext _SystemContext;
+
+        public LocalPDsService(IClassFactory classFactory)
+        {
+            _ClassFactory = classFactory;
+        }
+
+        public LocalPDsService(IClassFactory classFactory, ISystemContext systemContext)
+        {
+            _ClassFactory = classFactory;
+            _SystemContext = systemContext;
+        }
+
+        private IClassFactory ClassFactory => _ClassFactory;
+
+        public ISystemContext SystemContext
+        {
+            get => _SystemContext;
+            set => _SystemContext = value;
+        }
+
+        /// <summary>
+        /// Any member that reaches DataContainer needs SystemContext set first; the one-argument
+        /// constructor leaves it null until the setter is used.
+        /// </summary>
+        private IDataContainer DataContainer => SystemContext.DataContainer;
+
+        /// <summary>
+        /// The container is looked up again on every access, so a newly assigned SystemContext
+        /// takes effect on the next call.
+        /// </summary>
+        private ILocalPDsEntityContainer EntityContainer => DataContainer.GetEntityContainer<ILocalPDsEntityContainer>();
+
+        /// <summary>
+        /// Fetched from ClassFactory on first use, then reused.
+        /// </summary>
+        private IClassFactoryEntities ClassFactoryEntities => _ClassFactoryEntities ?? (_ClassFactoryEntities = ClassFactory.Entities);
+
+        public Task LoadLocalPDs() => EntityContainer.LoadLocalPDsAsync();
+
+        public bool AreTherePendingChanges() => EntityContainer.AreTherePendingChanges();
+
+        public Task SavePendingChanges() => EntityContainer.SavePendingChanges();
+
+        /// <summary>
+        /// The load check runs inside Task.Run, so a failure comes back through the returned task
+        /// rather than being thrown at the call.
+        /// </summary>
+        public Task<IEntityView<ILocalPD>> GeAllLocalPDs() => Task.Run(() =>
+        {
+            EntityContainer.CheckDataIsLoaded();
+            return ClassFactoryEntities.GenerateEntityView<ILocalPD>(EntityContainer.DataList);
+        });
+
+        public Task<IEntityView<ILocalPD>> GetLocalPDsByType(LocalPDType localPDType) => Task.Run(() =>
+        {
+            EntityContainer.CheckDataIsLoaded();
+            var localPDList = ClassFactoryEntities.GenerateEntityView<ILocalPD>(EntityContainer.DataList);
+            // The type is handed back to FilterByLocalPDType as filterArgs for each entry.
+            localPDList.SetFilter(FilterByLocalPDType, localPDType);
+            return localPDList;
+        });
+
+        /// <summary>
+        /// Here the load check runs synchronously, so a failure is thrown before any task is
+        /// returned.
+        /// </summary>
+        public Task UpdateLocalPDAsync(ILocalPD localPD)
+        {
+            EntityContainer.CheckDataIsLoaded();
+            return EntityContainer.UpdateLocalPDAsync(localPD);
+        }
+
+        public Task CreateLocalPDAsync(ILocalPD localPD)
+        {
+            EntityContainer.CheckDataIsLoaded();
+            return EntityContainer.CreateLocalPDAsync(localPD);
+        }
+
+        public Task DeleteLocalPDAsync(ILocalPD localPD)
+        {
+            EntityContainer.CheckDataIsLoaded();
+            return EntityContainer.DeleteLocalPDAsync(localPD);
+        }
+
+        public Task SetLocalPDAsDeletedAsync(ILocalPD localPD)
+        {
+            EntityContainer.CheckDataIsLoaded();
+            return EntityContainer.SetLocalPDAsDeletedAsync(localPD);
+        }
+
+        public Task SetLocalPDAsNotDeletedAsync(ILocalPD localPD)
+        {
+            EntityContainer.CheckDataIsLoaded();
+            return EntityContainer.SetLocalPDAsNotDeletedAsync(localPD);
+        }
+
+        public Task<int> GetNumLocalPDsAsync() => Task.Run(() =>
+        {
+            EntityContainer.CheckDataIsLoaded();
+            return EntityContainer.DataList.Count();
+        });
+
+        public int GetNumLocalPDs()
+        {
+            EntityContainer.CheckDataIsLoaded();
+            return EntityContainer.DataList.Count();
+        }
+
+        public ILocalPD GetLocalPDByID(int id)
+        {
+            EntityContainer.CheckDataIsLoaded();
+            return EntityContainer.DataList.GetByID(id);
+        }
+
+        public int GetNumLocalPDsByType(LocalPDType localPDType)
+        {
+            EntityContainer.CheckDataIsLoaded();
+            var localPDList = ClassFactoryEntities.GenerateEntityView<ILocalPD>(EntityContainer.DataList);
+            localPDList.SetFilter(FilterByLocalPDType, localPDType);
+            return localPDList.Count();
+        }
+
+        /// <summary>
+        /// Same count as GetNumLocalPDsByType, just on a pool thread.
+        /// </summary>
+        public Task<int> GetNumLocalPDsByTypeAsync(LocalPDType localPDType) => Task.Run(() => GetNumLocalPDsByType(localPDType));
+
+        /// <summary>
+        /// sender is one entry of the view; filterArgs must be a boxed LocalPDType, or the unboxing
+        /// cast throws.
+        /// </summary>
+        private bool FilterByLocalPDType(object sender, object filterArgs)
+        {
+            var localPD = (ILocalPD)sender;
+            var localPDType = (LocalPDType)filterArgs;
+            return localPD.LocalPDType == localPDType;
+        }
+    }
+}

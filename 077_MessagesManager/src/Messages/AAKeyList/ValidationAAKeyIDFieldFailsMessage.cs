@@ -1,0 +1,36 @@
+using Interfaces.Managers;
+
+namespace Messages.AAKeyList
+{
+    /// <summary>
+    /// Carries the field id and the value it held before validation failed, so a receiver can put
+    /// it back.
+    /// </summary>
+    public class ValidationAAKeyIDFieldFailsMessage : IMessageBase
+    {
+        private int _IDField;
+        private object _OldValue;
+
+        public ValidationAAKeyIDFieldFailsMessage(int idField, object oldValue)
+        {
+            _IDField = idField;
+            _OldValue = oldValue;
+        }
+
+        #region public properties
+
+        public int IDField
+        {
+            get { return _IDField; }
+            set { _IDField = value; }
+        }
+
+        public object OldValue
+        {
+            get { return _OldValue; }
+            set { _OldValue = value; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,12 @@
+using Interfaces.Managers;
+
+namespace Messages.ElectronicProducts.ElectronicProducts
+{
+    /// <summary>
+    /// Carries no data. The message type alone is the signal.
+    /// </summary>
+    public class ElectronicProductListLoadedMessage : IMessageBase
+    {
+        public ElectronicProductListLoadedMessage() { }
+    }
+}

@@ -1,0 +1,9 @@
+using Interfaces.Managers;
+
+namespace MessagesManager.Messages.CylinderList
+{
+    public class RefreshCylinderListMessage : IMessageBase
+    {
+        public RefreshCylinderListMessage() { }
+    }
+}

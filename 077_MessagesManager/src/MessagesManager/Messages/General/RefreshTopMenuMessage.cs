@@ -1,0 +1,17 @@
+using Interfaces.Managers;
+using Interfaces.UI.Controls;
+
+namespace MessagesManager.Messages.General
+{
+    /// <summary>
+    /// Asks for the top menu to be refreshed. It carries no data.
+    /// </summary>
+    public class RefreshTopMenuMessage : IMessageBase
+    {
+        #region Constructores
+        public RefreshTopMenuMessage()
+        {
+        }
+        #endregion
+    }
+}

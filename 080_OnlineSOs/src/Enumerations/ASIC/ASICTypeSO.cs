@@ -1,0 +1,25 @@
+namespace OnlineSOs.Enumerations.ASIC
+{
+	/// <summary>
+	/// ASICs supported on the system.
+	/// </summary>
+	public enum ASICTypeSO
+	{
+		/// <summary>
+		/// Unknown ASIC type, is expected to be a new ASIC types.
+		/// </summary>
+		Unknown=0,
+		/// <summary>
+		/// ASIC1
+		/// </summary>
+		ASIC1 = 1,
+		/// <summary>
+		/// ASIC2
+		/// </summary>
+		ASIC2 = 2,
+		/// <summary>
+		/// ASIC 3 used on Remote's PD with BLE
+		/// </summary>
+		RemotePD = 3
+	}
+}

@@ -1,0 +1,21 @@
+namespace OnlineSOs.Enumerations.Backups
+{
+	/// <summary>
+	/// Type of the backup request.
+	/// </summary>
+	public enum BackupRequestTypeSO
+	{
+		/// <summary>
+		/// Manual backup request.
+		/// </summary>
+		Manual = 0,
+		/// <summary>
+		/// Automatic backup request, executed on a schedule time.
+		/// </summary>
+		Automatic = 1,
+		/// <summary>
+		/// Used to restore a backup.
+		/// </summary>
+		Restore = 2
+	}
+}

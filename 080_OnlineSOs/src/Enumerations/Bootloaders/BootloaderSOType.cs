@@ -1,0 +1,21 @@
+namespace OnlineSOs.Enumerations.Bootloaders
+{
+	/// <summary>
+	/// Defines the type of the bootloader
+	/// </summary>
+	public enum BootloaderSOType
+	{
+		/// <summary>
+		/// Unknown bootloader, probably a new bootloader that is not supported.
+		/// </summary>
+		Unknown = 0,
+		/// <summary>
+		/// Bootloader for remote pd type wall
+		/// </summary>
+		WallPD = 1,
+		/// <summary>
+		/// Bootloader for remote PD type Mobile.
+		/// </summary>
+		MobilePD = 2
+	}
+}

@@ -1,0 +1,57 @@
+namespace OnlineSOs.Enumerations.CLIQ.ElectronicProducts
+{
+	/// <summary>
+	/// Defines the types of electronic products allowed in the application.
+	/// </summary>
+	/// <remarks>
+	/// Changes on these enumerator, requires to review all switches by type , searching by
+	/// ElectronicProductTypeSO
+	/// </remarks>
+	public enum ElectronicProductTypeSO
+	{
+		/// <summary>
+		/// It can be used to create new products that are not supported by this application version.
+		/// </summary>
+		Unknown=0,
+		/// <summary>
+		/// ASIC2 AAKey product, used to create the system.
+		/// </summary>
+		ASIC2AAKey=1,
+		/// <summary>
+		/// ASIC2 type DKey product, used only to get the mifare code
+		/// </summary>
+		ASIC2DKey=2,
+		/// <summary>
+		/// ASIC2 type C key product.
+		/// </summary>
+		ASIC2CKey=3,
+		/// <summary>
+		/// ASIC2 normal lock product
+		/// </summary>
+		ASIC2NormalLock=4,
+		/// <summary>
+		/// ASIC2 industrial lock product
+		/// </summary>
+		ASIC2IndustrialLock=5,
+		/// <summary>
+		/// ASIC2 dynamic key product
+		/// </summary>
+		ASIC2DynamicKey=6,
+		/// <summary>
+		/// ASIC2 normal key product
+		/// </summary>
+		ASIC2NormalKey=7,
+		/// <summary>
+		/// ASIC2 wall PD product
+		/// </summary>
+		WallPD = 8,
+		/// <summary>
+		/// ASIC2 mobile PD product
+		/// </summary>
+		MobilePD = 9,
+		/// <summary>
+		/// ASIC2 industrial key product
+		/// </summary>
+		ASIC2IndustrialKey = 10
+	}
+}

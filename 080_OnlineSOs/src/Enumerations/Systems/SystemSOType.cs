@@ -1,0 +1,25 @@
+namespace OnlineSOs.Enumerations.Systems
+{
+	/// <summary>
+	/// Different types of the systems.
+	/// </summary>
+	public enum SystemSOType
+	{
+		/// <summary>
+		/// Unknown or not defined type.
+		/// </summary>
+		None=0,
+		/// <summary>
+		/// Standard CLIQ system.
+		/// </summary>
+		StandardCLIQ=2,
+		/// <summary>
+		/// CLIQ Go system
+		/// </summary>
+		CLIQGo=3,
+		/// <summary>
+		/// New type compared to the old platform, local manager system.
+		/// </summary>
+		LocalManager=4
+	}
+}

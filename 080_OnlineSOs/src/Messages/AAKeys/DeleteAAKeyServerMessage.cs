@@ -1,0 +1,32 @@
+using OnlineSOs.Misc.TokenKey;
+using System.Runtime.Serialization;
+
+namespace OnlineSOs.Messages.AAKeys
+{
+	/// <summary>
+	/// Deletes key IDAAKey under the given TokenKey.
+	/// </summary>
+	[DataContract()]
+	public class DeleteAAKeyServerMessage
+	{
+		private TokenKeySO _TokenKey;
+
+		/// <summary>
+		/// This initialises the private field, not the TokenKey property, so TokenKey stays null
+		/// until it is set.
+		/// </summary>
+		public DeleteAAKeyServerMessage()
+		{
+			this._TokenKey = new TokenKeySO();
+		}
+
+		[DataMember()]
+		public string AccessToken { get; set; }
+
+		[DataMember()]
+		public int IDAAKey { get; set; }
+
+		[DataMember()]
+		public TokenKeySO TokenKey { get; set; }
+	}
+}

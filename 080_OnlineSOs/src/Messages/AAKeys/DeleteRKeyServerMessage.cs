@@ -1,0 +1,35 @@
+using OnlineSOs.Misc.TokenKey;
+using System.Runtime.Serialization;
+
+namespace OnlineSOs.Messages.AAKeys
+{
+	/// <summary>
+	/// Deletes R key IDRKey from installation IDInstallation.
+	/// </summary>
+	[DataContract()]
+	public class DeleteRKeyServerMessage
+	{
+		private TokenKeySO _TokenKey;
+
+		/// <summary>
+		/// This initialises the private field, not the TokenKey property, so TokenKey stays null
+		/// until it is set.
+		/// </summary>
+		public DeleteRKeyServerMessage()
+		{
+			this._TokenKey = new TokenKeySO();
+		}
+
+		[DataMember()]
+		public string AccessToken { get; set; }
+
+		[DataMember()]
+		public int IDRKey { get; set; }
+
+		[DataMember()]
+		public int IDInstallation { get; set; }
+
+		[DataMember()]
+		public TokenKeySO TokenKey { get; set; }
+	}
+}

@@ -1,0 +1,34 @@
+using OnlineSOs.Misc.TokenKey;
+using System.Runtime.Serialization;
+
+namespace OnlineSOs.Messages.AAKeys
+{
+	/// <summary>
+	/// Programs key IDAAKey and writes KeyMarking onto it.
+	/// </summary>
+	[DataContract()]
+	public class ProgramAAKeyServerMessage
+	{
+		/// <summary>
+		/// TokenKey defaults to an empty instance only when the message is built in code.
+		/// </summary>
+		public ProgramAAKeyServerMessage()
+		{ 
+			this.TokenKey = new TokenKeySO();
+		}
+
+		[DataMember()]
+		public string AccessToken { get; set; }
+		[DataMember()]
+		public TokenKeySO TokenKey { get; set; }
+		[DataMember()]
+		public int IDAAKey { get; set; }
+		[DataMember()]
+		public string KeyMarking { get; set; }
+		/// <summary>
+		/// The client's offset from UTC, given in seconds.
+		/// </summary>
+		[DataMember()]
+		public double SecondsUTCOffset { get; set; }
+	}
+}

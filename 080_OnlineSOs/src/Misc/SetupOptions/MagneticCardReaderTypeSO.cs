@@ -1,0 +1,11 @@
+namespace OnlineSOs.Misc.SetupOptions
+{
+	/// <summary>
+	/// Starts at 1, so zero does not match any reader type.
+	/// </summary>
+	public enum MagneticCardReaderTypeSO
+	{
+		Generic = 1,
+		MSREYD647 = 2
+	}
+}

@@ -1,0 +1,12 @@
+namespace OnlineSOs.Sessions {
+	public enum SessionTypeSO {
+		/// <summary>
+		/// None is 255 rather than 0, so a zero value means Normal, not None.
+		/// </summary>
+		None                     = 255,
+		Normal                   = 0,
+		Administrator            = 1,
+		MasterAAKeyReplacement   = 2,
+		UsePaperKeys             = 3
+	}
+}

@@ -1,0 +1,10 @@
+namespace OnlineSOUtils.Logging
+{
+    /// <summary>
+    /// A minimal sink for diagnostic messages.
+    /// </summary>
+    public interface ILogger
+    {
+        void Log(string message);
+    }
+}

@@ -1,0 +1,51 @@
+namespace Transceivers.Online
+{
+    using System;
+    using System.ServiceModel;
+    using System.ServiceModel.Channels;
+    using HeimdalAdministratorServicesClient;
+    using Interfaces.Managers;
+    using TransceiversUtils.Online;
+
+    public class ServiceClientFactory
+    {
+        /// <summary>
+        /// This is 1024 * 1024. For example, 5 MB gives 5,242,880 bytes.
+        /// </summary>
+        private const int BytesInMegabyte = 1048576;
+        private readonly IServiceContractEndpointManager _endpointManager;
+
+        public ServiceClientFactory(IServiceContractEndpointManager endpointManager)
+        {
+            _endpointManager = endpointManager;
+        }
+
+        public IAdministratorElectronicProductsServiceContract CreateAdministratorElectronicProductsService()
+        {
+            // The endpoint is read on each call, so a change in the endpoint manager applies to
+            // the next client created.
+            var endpoint = _endpointManager.AdministratorServices.ElectronicProductsEndpoint;
+            return Create<AdministratorElectronicProductsServiceContractClient, IAdministratorElectronicProductsServiceContract>(
+                b => new AdministratorElectronicProductsServiceContractClient(b, endpoint),
+                5);
+        }
+
+
+
+        private TClient Create<TClient, TInterface>(Func<Binding, TClient> creator, int messageSizeMb)
+            where TClient : ClientBase<TInterface>
+            where TInterface : class
+        {
+            var binding = BindingFactory.GenerateHeimdalServiceBinding();
+            // The product is computed in int before widening, so messageSizeMb must stay at or
+            // below 2047.
+            binding.MaxReceivedMessageSize = messageSizeMb * BytesInMegabyte;
+            var client = creator(binding);
+            // WCF makes ClientCredentials read-only once the channel factory opens, so the
+            // certificate is set before the client is returned.
+            client.ClientCredentials.ClientCertificate.Certificate = BindingFactory.GetClientCertificate();
+            return client;
+        }
+    }
+
+}

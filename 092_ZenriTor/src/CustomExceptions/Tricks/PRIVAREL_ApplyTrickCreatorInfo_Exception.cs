@@ -1,0 +1,15 @@
+using ZenriTor.CustomExceptions.Tricks.Base;
+using System;
+
+namespace ZenriTor.CustomExceptions.Tricks
+{
+    /// <summary>
+    /// Raised when applying the creator info trick fails. The cause is an optional inner exception.
+    /// </summary>
+    public class PRIVAREL_ApplyTrickCreatorInfo_Exception : PRIVAREL_Tricks_BaseException
+    {
+        public PRIVAREL_ApplyTrickCreatorInfo_Exception(Exception innerException = null) : base(innerException)
+        {
+        }
+    }
+}

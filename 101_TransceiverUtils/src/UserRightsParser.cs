@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+using Interfaces.ClassFactory;
+using Interfaces.Services.Functionality;
+using Interfaces.Services.Users;
+using Conversions.Services.Users;
+using CustomExceptions.Entities.Users.UserRights;
+using Types.Entities.Users;
+using Types.General;
+using Types.Services.Users.UserRights;
+using Interfaces.Services.ApplicationContext;
+
+namespace TransceiverUtils
+{
+    /// <summary>
+    /// Builds the default permission tree for a user and converts the granted rights to and from a
+    /// byte block. The block is a run of 5-byte records: one mode byte, then the right type as a
+    /// 4-byte BitConverter int.
+    /// </summary>
+    public static class UserRightsParser
+    {
+        /// <summary>
+        /// Must be set before any method here runs, because BuildUserRights dereferences it with no
+        /// null check.
+        /// </summary>
+        public static IClassFactory ClassFactory;
+
+        /// <summary>
+        /// Always starts from the default tree, so rights absent from data keep their defaults.
+        /// Only CLIQServer users read the custom block; for every other type data is ignored. Any
+        /// failure, including a truncated record, is rethrown as UserRightsParsingException
+        /// carrying the raw data.
+        /// </summary>
+        public static void RawToData(byte[] data, int idInstallation, int idUser, UserType userType, int recordVersion, ref IUserRightItems rights)
+        {
+            try
+            {
+                //Default
+                rights = BuildUserRights(idInstallation, idUser, userType, recordVersion);
+
+                if (userType == UserType.CLIQServer)
+                {
+                    //Read Custom
+                    if (data == null)
+                        return;
+                    // A null or empty block leaves the defaults in place without throwing.
+                    if (data.Length == 0)
+                        return;
+
+                    int idx = 0;
+                    while (idx < data.Length)
+                    {
+                        byte blockHeader = data[idx];
+                        idx = idx + 1;
+
+                        // 0x02 is the header that DataToRaw writes as the mode byte of an
+                        // InstantiatedRightItem. Any other header aborts the whole parse, because
+                        // the record length after it would be unknown.
+                        if (blockHeader == 0x02) //InstantiatedRightItem
+                        {
+                            // Needs 4 bytes after the header. With fewer left, BitConverter throws
+                            // and the outer catch wraps the error. Example: a block of 6 bytes
+                            // holds one full record plus a stray header byte, so it fails.
+                            UserRightItemType rightType = (UserRightItemType)BitConverter.ToInt32(data, idx);
+                            idx = idx + 4;
+
+                            // A stored right that is missing from the current default tree, for
+                            // example a factory-only right read on another installation, is
+                            // skipped instead of failing the parse.
+                            try
+                            {
+                                var rightItem = rights.Get(rightType);
+                                if (rightItem != null)
+                                {
+                                    rightItem.Allow();
+                                }
+                            }
+                            catch { }
+                        }
+                        else
+                            throw new UserRightsParsingException(data, null);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                throw new UserRightsParsingException(data, e);
+            }
+        }
+        /// <summary>
+        /// Writes only instantiated rights that are allowed, in tree order, so denied rights are
+        /// never written and read back as their defaults. Returns null when rights is null or when
+        /// nothing is allowed, never an empty array. Example: two allowed rights give 10 bytes.
+        /// </summary>
+        public static byte[] DataToRaw(IUserRightItems rights)
+        {
+            if (rights == null)
+                return null;
+
+            MemoryStream mems = new MemoryStream();
+            List<IUserRightItem> allRights = rights.GetList();
+            for (int i = 0; i < allRights.Count; i++)
+            {
+                IUserRightItem rightItem = allRights[i];
+                if (rightItem.Mode == UserRightItemMode.InstantiatedRightItem && rightItem.Allowed())
+                {
+                    // GetBytes on the byte cast widens it to a 2-byte short. Only the first byte
+                    // is kept, which on little-endian hosts is the mode value itself.
+                    mems.Write(BitConverter.GetBytes((byte)rightItem.Mode), 0, 1);
+                    mems.Write(BitConverter.GetBytes((int)rightItem.ItemType), 0, 4);
+                }
+            }
+            // Rewinds the stream so the read below starts at the first record and not at the end.
+            mems.Seek(0, SeekOrigin.Begin);
+
+            if (mems.Length == 0)
+                return null;
+
+            byte[] buffer = new byte[mems.Length];
+            if (mems.Read(buffer, 0, buffer.Length) != buffer.Length)
+                throw new UserRightsParsingException(null, null);
+            return buffer;
+        }
+        public static IUserRightItems GetDefaultUserRights(int idinstallation, int idUser, UserType userType, int recordversion)
+        {
+            return BuildUserRights(idinstallation, idUser, userType, recordversion);
+        }
+
+        private static IUserRightItems BuildUserRights(int idInstallation, int idUser, UserType userType, int recordVersion)
+        {
+            // Throws unless ClassFactory and the application context already hold a current
+            // installation.
+            bool factory = ClassFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation.InstallationType.IsFactory();
+
+            // Only SuperUser and User types get boolean rights allowed by default. Every other
+            // type, CLIQServer included, starts with all of them denied.
+            bool allowed = userType == UserType.SuperUser || userType == UserType.User;
+            IUserRightItems items = ClassFactory.Services.Users.GenerateUserRightItems();
+            items.IDInstallation = idInstallation;
+            items.IDUser = idUser;
+            items.RecordVersion = recordVersion;
+            items.UserType = userType;
+
+            IUserRightItem rootRight = items.AddUserRight(GetRootUserRight(UserRightItemType.Root));
+            // The parent must already be in the tree before its children are added, so groups are
+            // always created ahead of their entries.
+            IUserRightItem simulationRight = AddGroup(rootRight, UserRightItemType.Simulation, false, ref items, allowed, idInstallation);
+
+            //Commands allowed
+            //No factory
+            AddBool(simulationRight, UserRightItemType.Simulation_CodingScheme, false, ref items, allowed, idInstallation);
+            AddBool(simulationRight, UserRightItemType.Simulation_1DigitAuthentication, false, ref items, allowed, idInstallation);
+            AddBool(simulationRight, UserRightItemType.Simulation_CLIQDefinition, false, ref items, allowed, idInstallation);
+            AddBool(simulationRight, UserRightItemType.Simulation_SystemDebug, false, ref items, allowed, idInstallation);
+            AddBool(simulationRight, UserRightItemType.Simulation_AllowCLIQGoManagementSystem, false, ref items, allowed, idInstallation);
+            AddBool(simulationRight, UserRightItemType.Simulation_SetClientPassword, false, ref items, allowed, idInstallation);
+            AddBool(simulationRight, UserRightItemType.Simulation_SetClientBaudrate, false, ref items, allowed, idInstallation);
+
+            //Factory only
+            if (factory)
+                AddBool(simulationRight, UserRightItemType.Simulation_CreateStandardCLIQ, true, ref items, allowed, idInstallation);
+
+            IInstallationRightsService installationRights = ClassFactory.Managers.ServiceManager().GetService<IInstallationRightsService>();
+            if (installationRights.System.CanCreateSystems)
+            {
+                IUserRightItem createSystemRight = AddGroup(simulationRight, UserRightItemType.Simulation_CreateSystem, false, ref items, allowed, idInstallation);
+                // CLIQServer users get only the system kinds the installation can create. If it
+                // can create neither, CLIQGo is added anyway so the group is never left empty.
+                // Other user types always get both kinds.
+                if (userType == UserType.CLIQServer)
+                {
+                    if (installationRights.System.CanCreateCLIQGoSystems)
+                        AddBool(createSystemRight, UserRightItemType.Simulation_CreateSystem_CLIQGo, false, ref items, allowed, idInstallation);
+                    if (installationRights.System.CanCreateStandardCLIQSystems)
+                        AddBool(createSystemRight, UserRightItemType.Simulation_CreateSystem_StandardCLIQ, false, ref items, allowed, idInstallation);
+                    if (!installationRights.System.CanCreateCLIQGoSystems && !installationRights.System.CanCreateStandardCLIQSystems)
+                        AddBool(createSystemRight, UserRightItemType.Simulation_CreateSystem_CLIQGo, false, ref items, allowed, idInstallation);
+                }
+                else
+                {
+                    AddBool(createSystemRight, UserRightItemType.Simulation_CreateSystem_CLIQGo, false, ref items, allowed, idInstallation);
+                    AddBool(createSystemRight, UserRightItemType.Simulation_CreateSystem_StandardCLIQ, false, ref items, allowed, idInstallation);
+                }
+            }
+
+            //Commands allowed - Factory only
+            if (factory)
+            {
+                // Factory-only entries appear only when the installation is a factory and, through
+                // AddBool or AddGroup, when idInstallation is 1. Both conditions must hold.
+                IUserRightItem clientRight = AddGroup(simulationRight, UserRightItemType.Simulation_FULLCommand, true, ref items, allowed, idInstallation);
+                AddBool(clientRight, UserRightItemType.Simulation_FULLCommand_ACKFixedFUL, true, ref items, allowed, idInstallation);
+                AddBool(clientRight, UserRightItemType.Simulation_FULLCommand_ACKMFixedFUL, true, ref items, allowed, idInstallation);
+            }
+
+            IUserRightItem detailsRight = AddGroup(rootRight, UserRightItemType.Customer_Details, false, ref items, allowed, idInstallation);
+            AddBool(detailsRight, UserRightItemType.Customer_Details_Cliqs, false, ref items, allowed, idInstallation);
+            AddBool(detailsRight, UserRightItemType.Customer_Details_Keys, false, ref items, allowed, idInstallation);
+            AddBool(detailsRight, UserRightItemType.Customer_Details_Logs, false, ref items, allowed, idInstallation);
+            AddBool(detailsRight, UserRightItemType.Customer_Details_Transponders, false, ref items, allowed, idInstallation);
+            AddBool(detailsRight, UserRightItemType.Customer_Details_SystemStats, false, ref items, allowed, idInstallation);
+
+            IUserRightItem management = AddGroup(rootRight, UserRightItemType.Key_Management, false, ref items, allowed, idInstallation);
+            AddBool(management, UserRightItemType.KeyManagement_NewItem, false, ref items, allowed, idInstallation);
+            AddBool(management, UserRightItemType.KeyManagement_NewMasterKeyValidation, false, ref items, allowed, idInstallation);
+            AddBool(management, UserRightItemType.KeyManagement_NewCLIQGoMasterKeyValidation, false, ref items, allowed, idInstallation);
+            AddBool(management, UserRightItemType.KeyManagement_NewUpdateDevice, false, ref items, allowed, idInstallation);
+            AddBool(management, UserRightItemType.KeyManagement_NewPhysicalCylinderCode, false, ref items, allowed, idInstallation);
+
+            IUserRightItem currentDiagnostic = AddGroup(rootRight, UserRightItemType.Support_Diagnostic, false, ref items, allowed, idInstallation);
+            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_CLIQConnectServices, false, ref items, allowed, idInstallation);
+            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_CLIQConnectServices_CustomerRecord, false, ref items, allowed, idInstallation);
+            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_CLIQConnectServices_OperationLogs, false, ref items, allowed, idInstallation);
+            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_OperationLogs, false, ref items, allowed, idInstallation);
+            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_OperationLogFileLogs, false, ref items, allowed, idInstallation);
+            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_MultipleSmartCardsReader, false, ref items, allowed, idInstallation);
+            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_EndpointProtectionService, false, ref items, allowed, idInstallation);
+
+            IUserRightItem serverselfservice = AddGroup(rootRight, UserRightItemType.Administration_Server, false, ref items, allowed, idInstallation);
+            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service, false, ref items, allowed, idInstallation);
+            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service_CoreProcesses, false, ref items, allowed, idInstallation);
+            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service_LockingElements, false, ref items, allowed, idInstallation);
+            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service_TaskExecutionServices, false, ref items, allowed, idInstallation);
+            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service_Cassandra, false, ref items, allowed, idInstallation);
+
+            IUserRightItem administrationRight = AddGroup(rootRight, UserRightItemType.Customer_Admin, false, ref items, allowed, idInstallation);
+            AddBool(administrationRight, UserRightItemType.Customer_Admin_Users, false, ref items, allowed, idInstallation);
+            AddBool(administrationRight, UserRightItemType.Customer_Admin_NewCustomer, false, ref items, allowed, idInstallation);
+
+            IUserRightItem clientInterfacesRight = AddGroup(rootRight, UserRightItemType.Client_Interfaces, false, ref items, allowed, idInstallation);
+            AddBool(clientInterfacesRight, UserRightItemType.Client_Serial, false, ref items, allowed, idInstallation);
+            AddBool(clientInterfacesRight, UserRightItemType.Client_TCP1, false, ref items, allowed, idInstallation);
+
+            IUserRightItem currentAdministration = AddGroup(rootRight, UserRightItemType.Administration, false, ref items, allowed, idInstallation);
+            AddBool(currentAdministration, UserRightItemType.Administration_Basic, false, ref items, allowed, idInstallation);
+            if (factory)
+                AddBool(currentAdministration, UserRightItemType.Administration_1DigitAuths, true, ref items, allowed, idInstallation);
+            AddBool(currentAdministration, UserRightItemType.Administration_Log, false, ref items, allowed, idInstallation);
+            AddBool(currentAdministration, UserRightItemType.Administration_Advanced, false, ref items, allowed, idInstallation);
+            // Unlike the other entries in this group, DispatchQueue does not depend on the factory
+            // flag. It is added only when idInstallation is 1.
+            AddBool(currentAdministration, UserRightItemType.Administration_DispatchQueue, true, ref items, allowed, idInstallation);
+
+            if (factory)
+            {
+                // These diagnostic groups hang directly off the root, not under
+                // Support_Diagnostic.
+                AddBool(AddGroup(rootRight, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic, true, ref items, allowed, idInstallation), UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_CLIQAPIPARALLELTRANSACTIONS, true, ref items, allowed, idInstallation);
+
+                IUserRightItem callRaiserMode = AddGroup(rootRight, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode, true, ref items, allowed, idInstallation);
+                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode_Virtual_Offline_Closed, true, ref items, allowed, idInstallation);
+                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode_Virtual_Online_Closed, true, ref items, allowed, idInstallation);
+                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode_Real_Offline, true, ref items, allowed, idInstallation);
+                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode_Real_Online, true, ref items, allowed, idInstallation);
+                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_BasicCLIQManagementRealOnlineNotValidKeys, true, ref items, allowed, idInstallation);
+
+                IUserRightItem systemMaintenance = AddGroup(rootRight, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_SystemUnitMaintenance, true, ref items, allowed, idInstallation);
+                AddBool(systemMaintenance, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_SystemUnitMaintenance_AMARQ, true, ref items, allowed, idInstallation);
+                AddBool(systemMaintenance, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_SystemUnitMaintenance_ResetSystemSerialnoiButton, true, ref items, allowed, idInstallation);
+                AddBool(systemMaintenance, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_SystemUnitMaintenance_InstallUpdateFiles, true, ref items, allowed, idInstallation);
+            }
+
+        return items;
+    }
+
+    private static IUserRightItem GetRootUserRight(UserRightItemType itemType)
+        {
+            string name = UserRightConversions.UserRightTypeToName(itemType);
+            string description = UserRightConversions.UserRightTypeToDescription(itemType);
+            return ClassFactory.Services.Users.GenerateUserRightRootItem(itemType, name, description);
+        }
+        private static IUserRightItem GetGroupUserRight(UserRightItemType itemType)
+        {
+            string name = UserRightConversions.UserRightTypeToName(itemType);
+            string description = UserRightConversions.UserRightTypeToDescription(itemType);
+            return ClassFactory.Services.Users.GenerateUserRightItemGroupItem(itemType, name, description, true);
+        }
+        private static IUserRightItem GetBooleanUserRight(UserRightItemType itemType, bool allowed)
+        {
+            string name = UserRightConversions.UserRightTypeToName(itemType);
+            string description = UserRightConversions.UserRightTypeToDescription(itemType);
+            return ClassFactory.Services.Users.GenerateUserRightBooleanItem(itemType, name, description, true, allowed);
+        }
+
+        /// <summary>
+        /// A factoryOnly entry is added only for installation id 1. Anything else is added for
+        /// every installation.
+        /// </summary>
+        private static void AddBool(IUserRightItem parent, UserRightItemType type, bool factoryOnly, ref IUserRightItems items, bool allowed, int idInstallation)
+        {
+            if (idInstallation == 1 || !factoryOnly)
+                items.AddUserRight(parent, GetBooleanUserRight(type, allowed));
+        }
+        /// <summary>
+        /// Always returns the new group, even when it was not added to the tree. In that case the
+        /// children added under it hang off a parent that is outside the tree.
+        /// </summary>
+        private static IUserRightItem AddGroup(IUserRightItem parent, UserRightItemType type, bool factoryOnly, ref IUserRightItems items, bool allowed, int idInstallation)
+        {
+            IUserRightItem userRight = GetGroupUserRight(type);
+            if (idInstallation == 1 || !factoryOnly)
+                items.AddUserRight(parent, userRight);
+            return userRight;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Types.ComSec.General
+{
+    /// <summary>
+    /// The default value, 0, is NotAuthenticated.
+    /// </summary>
+    public enum ComSecAuthenticationStatus
+    {
+        NotAuthenticated = 0,
+        Authenticated = 1
+    }
+}

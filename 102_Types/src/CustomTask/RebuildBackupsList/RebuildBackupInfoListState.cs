@@ -1,0 +1,12 @@
+namespace Types.CustomTask.RebuildBackupsList
+{
+    /// <summary>
+    /// None is 0, so an unset state is neither pending nor processing.
+    /// </summary>
+    public enum RebuildBackupInfoListState
+    {
+        None = 0,
+        Pending = 1,
+        Processing = 2
+    }
+}

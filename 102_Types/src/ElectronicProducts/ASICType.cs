@@ -1,0 +1,13 @@
+namespace Types.ElectronicProducts
+{
+    /// <summary>
+    /// Unknown is 0 and the default. RemotePD is 3 alongside the two ASIC values.
+    /// </summary>
+    public enum ASICType
+    {
+        Unknown = 0,
+        ASIC1 = 1,
+        ASIC2 = 2,
+        RemotePD = 3
+    }
+}

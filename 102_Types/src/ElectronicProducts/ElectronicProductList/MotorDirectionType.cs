@@ -1,0 +1,12 @@
+namespace Types.ElectronicProducts.ElectronicProductList
+{
+    /// <summary>
+    /// Unknown is -1, so default(MotorDirectionType) is Normal.
+    /// </summary>
+    public enum MotorDirectionType
+    {
+        Unknown = -1,
+        Normal = 0,
+        Reversed = 1
+    }
+}

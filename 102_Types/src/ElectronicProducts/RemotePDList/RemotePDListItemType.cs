@@ -1,0 +1,14 @@
+namespace Types.ElectronicProducts.RemotePDList
+{
+    /// <summary>
+    /// Unknown is 0. Node entries are 1 and 2 and leaf entries 3 and 4.
+    /// </summary>
+    public enum RemotePDListItemType
+    {
+        Unknown = 0,
+        NodeWallPD = 1,
+        NodeMobilePD = 2,
+        WallPD = 3,
+        MobilePD = 4
+    }
+}

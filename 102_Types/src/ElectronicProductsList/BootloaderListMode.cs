@@ -1,0 +1,11 @@
+namespace Types.ElectronicProductsList
+{
+    /// <summary>
+    /// Normal is 0, so the list defaults to Normal mode.
+    /// </summary>
+    public enum BootloaderListMode
+    {
+        Normal = 0,
+        Selection = 1
+    }
+}

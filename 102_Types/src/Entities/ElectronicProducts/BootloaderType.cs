@@ -1,0 +1,13 @@
+namespace Types.Entities.ElectronicProducts
+{
+    /// <summary>
+    /// The underlying type is byte. It uses the same numbers as RemotePDType for wall (0x01) and
+    /// mobile (0x02).
+    /// </summary>
+    public enum BootloaderType : byte
+    {
+        Unknown = 0x00,
+        WallPD = 0x01,
+        MobilePD = 0x02
+    }
+}

@@ -1,0 +1,20 @@
+namespace Types.Entities.Misc
+{
+    /// <summary>
+    /// Numeric order is not the lifecycle order: Preparing (8) and WaitingBackupKey (9) were placed
+    /// after the terminal states.
+    /// </summary>
+    public enum BackupRequestStatus
+    {
+        None = 0,
+        Pending = 1,
+        Processing = 2,
+        Done = 3,
+        Failed = 4,
+        Restoring = 5,
+        Canceled = 6,
+        RestoredSystem = 7,
+        Preparing = 8,
+        WaitingBackupKey = 9
+    }
+}

@@ -1,0 +1,12 @@
+namespace Types.Entities.Misc
+{
+    /// <summary>
+    /// Root is 0 and the default.
+    /// </summary>
+    public enum TimeZoneItemType
+    {
+        Root = 0,
+        Group = 1,
+        Item = 2
+    }
+}

@@ -1,0 +1,12 @@
+namespace Types.Entities.Systems
+{
+    /// <summary>
+    /// Unknown is 0. The places are numbered 1 and 2.
+    /// </summary>
+    public enum CylinderCreationPlace
+    {
+        Unknown = 0,
+        Factory = 1,
+        Locally = 2
+    }
+}

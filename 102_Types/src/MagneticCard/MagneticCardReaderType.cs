@@ -1,0 +1,12 @@
+namespace Types.MagneticCard
+{
+    /// <summary>
+    /// Unknown is 0, so a default value names no reader type.
+    /// </summary>
+    public enum MagneticCardReaderType
+    {
+        Unknown,
+        Generic,
+        MSREYD647
+    }
+}

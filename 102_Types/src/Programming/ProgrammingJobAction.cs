@@ -1,0 +1,17 @@
+namespace Types.Programming
+{
+    /// <summary>
+    /// Unknown is 0 and None is 1, so an unset action differs from an explicit "no action".
+    /// </summary>
+    public enum ProgrammingJobAction
+    {
+        Unknown,
+        None,
+        InsertKey,
+        Wait,
+        RemoteKey,
+        Done,
+        ConnectCylinder,
+        DisconnectCylinder
+    }
+}

@@ -1,0 +1,45 @@
+namespace Types.Services.Customization.Fields {
+	/// <summary>
+	/// Values are fixed and not contiguous: 0x18 and 0x19 are unused, so AdminToolAAKeyList is
+	/// 0x1a. Renumbering would change any stored or compared integer value.
+	/// </summary>
+	public enum DataModelFieldCollection {
+		None = 0,
+		SystemList = 0x1,
+		UserList = 0x2,
+		KeyList = 0x3,
+		KeyHolderList = 0x4,
+		CylinderList = 0x5,
+		SystemKeyList = 0x6,
+		OverdueKeyList = 0x7,
+		KeyholderListKeyCard = 0x8,
+		DailyWorkKeyList = 0x9,
+		CurrentKeyListKeyHolderCard = 0xa,
+		HistoricKeyListKeyHolderCard = 0xb,
+		DownloaderList = 0xc,
+		BootloaderList = 0xd,
+		CKeyList = 0xe,
+		PDList = 0xf,
+		FirmwareList = 0x10,
+		KeyListCLIQ = 0x11,
+		KeyListCLIQGo = 0x12,
+		KeyListA5 = 0x13,
+		CylinderListCLIQ = 0x14,
+		AdminToolUserList = 0x15,
+		AdminToolInstallationList = 0x16,
+		AdminToolDatabaseUpdateList = 0x17,
+		AdminToolAAKeyList = 0x1a,
+		ElectronicProductList = 0x1b,
+		CustomerList = 0x1c,
+		LockChartCLIQGo_Cylinders = 0x1d,
+		LockChartCLIQ_Cylinders = 0x1e,
+		LockChart_Cylinders = 0x1f,
+		LockChartCLIQGo_Keys = 0x20,
+		LockChartCLIQ_Keys = 0x21,
+		LockChart_Keys = 0x22,
+		CylindersOpenedByKeyList = 0x23,
+		KeysThatOpenCylList = 0x24,
+		OpenFileDialog = 0x25,
+		RemotePDList = 0x26,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Types.Services.Users.UserRights {
+	/// <summary>
+	/// Zero is Unknown, so an unset item is neither a group nor a boolean right.
+	/// </summary>
+	public enum UserRightItemMode {
+		Unknown = 0,
+		ItemGroup = 0x1,
+		Boolean = 0x2,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Types.Views {
+	/// <summary>
+	/// Single is zero, so a default tile is single size; values are ordinal, not size multiples.
+	/// </summary>
+	public enum TileSize {
+		Single = 0,
+		Double = 0x1,
+		Quadruple = 0x2,
+	}
+}
