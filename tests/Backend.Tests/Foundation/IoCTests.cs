@@ -1,0 +1,65 @@
+using CustomExceptions.General.IoC;
+using IoCContainer;
+using Xunit;
+
+namespace Backend.Tests.Foundation
+{
+    public interface IWidget { }
+    public class Widget : IWidget { }
+    public interface IHolder { IWidget Widget { get; } }
+    public class Holder : IHolder
+    {
+        public Holder(IWidget widget) { Widget = widget; }
+        public IWidget Widget { get; }
+    }
+
+    [Collection("IoC")]
+    public class IoCTests
+    {
+        public IoCTests() { IoC.UnregisterAllComponents(); }
+
+        [Fact]
+        public void SingletonResolvesToOneInstanceAndInstancedToNewOnes()
+        {
+            IoC.RegisterComponent<IWidget, Widget>().Instanced(InstancingMode.Singleton);
+            IoC.RegisterComponent<IHolder, Holder>().Instanced(InstancingMode.Instanced);
+
+            IHolder first = IoC.Resolve<IHolder>();
+            IHolder second = IoC.Resolve<IHolder>();
+
+            Assert.NotSame(first, second);
+            Assert.Same(first.Widget, second.Widget);
+            Assert.Same(IoC.Resolve<IWidget>(), first.Widget);
+        }
+
+        [Fact]
+        public void IndexedAndUnregisteredComponentsCannotBeResolved()
+        {
+            IoC.RegisterComponent(typeof(IWidget), typeof(Widget), InstancingMode.Indexed);
+
+            Assert.Throws<IoCCannotResolveTypeException>(() => IoC.Resolve<IWidget>());
+            Assert.Throws<IoCCannotResolveTypeException>(() => IoC.Resolve<IHolder>());
+        }
+
+        [Fact]
+        public void GroupedAndNamedComponentsResolveOnlyUnderTheirGroupAndName()
+        {
+            IoC.RegisterComponent<IWidget, Widget>().Grouped("views").Named("main");
+
+            Assert.NotNull(IoC.Resolve<IWidget>("views", "main", new IoCParameterData()));
+            Assert.Null(IoC.Resolve<IWidget>("", "main", new IoCParameterData()));
+            Assert.Null(IoC.Resolve<IWidget>("views", "", new IoCParameterData()));
+        }
+
+        [Fact]
+        public void SuppliedParametersChooseTheConstructor()
+        {
+            IoC.RegisterComponent<IHolder, Holder>();
+            var widget = new Widget();
+
+            IHolder holder = IoC.Resolve<IHolder>(new IoCParameterData("widget", widget));
+
+            Assert.Same(widget, holder.Widget);
+        }
+    }
+}
