@@ -1,6 +1,5 @@
 namespace Strings.SpecificStringGroups
 {
-	using Library.Base;
 	using System.ComponentModel;
 
 	public partial class StringGroup_CustomExceptions : StringGroupBase

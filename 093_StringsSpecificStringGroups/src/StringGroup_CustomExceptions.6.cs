@@ -2,12 +2,8 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-using Strings.Attributes;
 
-using Strings.Extensions;
-using Strings.Extensions.Stringizer;
 
-using Strings.StringBases;
 #endregion
 
 namespace Strings.SpecificStringGroups

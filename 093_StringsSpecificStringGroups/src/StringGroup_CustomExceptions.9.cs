@@ -1,7 +1,6 @@
 #region Using statements
 
 using System.ComponentModel;
-using Strings.Interfaces;
 
 #endregion Using statements
 

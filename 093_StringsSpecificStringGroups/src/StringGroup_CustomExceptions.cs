@@ -1,4 +1,3 @@
-using Strings.Interfaces;
 
 
 namespace Strings.SpecificStringGroups

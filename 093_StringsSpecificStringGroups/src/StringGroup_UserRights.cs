@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
 
-using Common.DataCarriers;
-using Common.Constants;
 
 namespace Strings.SpecificStringGroups
 {

@@ -1,7 +1,6 @@
 using System;
 
 using CustomExceptions.FileServices.Base;
-using CustomExceptions.Base.Helpers;
 
 namespace CustomExceptions.FileServices
 {

@@ -1,7 +1,6 @@
 using System;
 
 using CustomExceptions.Entities.AACompanyCode.Base;
-using CustomExceptions.Base.Helpers;
 
 namespace CustomExceptions.Entities.AACompanyCode
 {

@@ -1,5 +1,4 @@
 using System;
-using CustomExceptions.Utilities.Data;
 using CustomExceptions.Entities.KeyAccesses.Base;
 
 namespace CustomExceptions.Entities.AuditEvents

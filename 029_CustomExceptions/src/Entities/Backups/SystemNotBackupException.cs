@@ -1,6 +1,5 @@
 using System;
 using OnlineSOs.Entities.Backups;
-using CustomExceptions.Utilities.Data;
 using CustomExceptions.Entities.Backups.Base;
 
 namespace CustomExceptions.Entities.Backups

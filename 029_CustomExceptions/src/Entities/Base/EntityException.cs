@@ -1,6 +1,6 @@
 namespace CustomExceptions.Entities.Base
 {
-    using System;
+    using global::System;
     public class EntityException : Exception
     {
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 
 using CustomExceptions.Entities.Installation.Base;
-using CustomExceptions.Base.Helpers;
 
 namespace CustomExceptions.Entities.Installation
 {

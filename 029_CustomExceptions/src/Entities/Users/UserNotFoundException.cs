@@ -1,7 +1,6 @@
 using System;
 
 using CustomExceptions.Entities.Users.Base;
-using CustomExceptions.Base.Helpers;
 
 namespace CustomExceptions.Entities.Users
 {

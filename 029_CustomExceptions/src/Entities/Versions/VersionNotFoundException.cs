@@ -1,7 +1,6 @@
 using System;
 
 using CustomExceptions.Entities.Versions.Base;
-using CustomExceptions.Base.Helpers;
 
 namespace CustomExceptions.Entities.Versions
 {

@@ -8,7 +8,7 @@ namespace CustomExceptions.Entities.Misc.Base
     /// </summary>
     public class MiscBaseException : EntityException
     {
-        public MiscBaseException(System.Exception innerException)
+        public MiscBaseException(global::System.Exception innerException)
             : base(innerException)
         {
         }

@@ -1,7 +1,6 @@
 using System;
 
 using CustomExceptions.Entities.Users.UserRights.Base;
-using CustomExceptions.Base.Helpers;
 using OnlineSOs.Enumerations.UserRights;
 using Types.Services.Users.UserRights;
 

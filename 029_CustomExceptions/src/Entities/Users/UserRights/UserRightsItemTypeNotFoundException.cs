@@ -2,7 +2,6 @@ using System;
 
 using CustomExceptions.Entities.Users.UserRights.Base;
 using Interfaces.Services.Users;
-using CustomExceptions.Base.Helpers;
 using Types.Services.Users.UserRights;
 
 namespace CustomExceptions.Entities.Users.UserRights

@@ -1,7 +1,6 @@
 using System;
 
 using CustomExceptions.General.IoC.IoCLoader.Base;
-using CustomExceptions.Base.Helpers;
 
 namespace CustomExceptions.General.IoC.IoCLoader
 {
