@@ -202,66 +202,66 @@ namespace Strings.SpecificStringGroups
         }
 
         /// <summary>
-        /// The AbloyMox parsing texts are grouped by the value type that failed to parse: Boolean,
+        /// The BelderiaMox parsing texts are grouped by the value type that failed to parse: Boolean,
         /// date time, integer and string. Record-level failures follow after them.
         /// </summary>
         [DefaultValue( "An error occurred while parsing a Boolean" )]
-        public string ApplicationServices_AbloyMoxBooleanNotValidParsingException
+        public string ApplicationServices_BelderiaMoxBooleanNotValidParsingException
         {
             get
             {
-                return _applicationServices_AbloyMoxBooleanNotValidParsingException;
+                return _applicationServices_BelderiaMoxBooleanNotValidParsingException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxBooleanNotValidParsingException = value;
-                Changed( "ApplicationServices_AbloyMoxBooleanNotValidParsingException" );
+                _applicationServices_BelderiaMoxBooleanNotValidParsingException = value;
+                Changed( "ApplicationServices_BelderiaMoxBooleanNotValidParsingException" );
             }
         }
 
         [DefaultValue( "An error occurred while parsing a date time" )]
-        public string ApplicationServices_AbloyMoxDateTimeNotValidParsingException
+        public string ApplicationServices_BelderiaMoxDateTimeNotValidParsingException
         {
             get
             {
-                return _applicationServices_AbloyMoxDateTimeNotValidParsingException;
+                return _applicationServices_BelderiaMoxDateTimeNotValidParsingException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxDateTimeNotValidParsingException = value;
-                Changed( "ApplicationServices_AbloyMoxDateTimeNotValidParsingException" );
+                _applicationServices_BelderiaMoxDateTimeNotValidParsingException = value;
+                Changed( "ApplicationServices_BelderiaMoxDateTimeNotValidParsingException" );
             }
         }
 
         [DefaultValue( "An error occurred while parsing an integer" )]
-        public string ApplicationServices_AbloyMoxIntegerNotValidParsingException
+        public string ApplicationServices_BelderiaMoxIntegerNotValidParsingException
         {
             get
             {
-                return _applicationServices_AbloyMoxIntegerNotValidParsingException;
+                return _applicationServices_BelderiaMoxIntegerNotValidParsingException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxIntegerNotValidParsingException = value;
-                Changed( "ApplicationServices_AbloyMoxIntegerNotValidParsingException" );
+                _applicationServices_BelderiaMoxIntegerNotValidParsingException = value;
+                Changed( "ApplicationServices_BelderiaMoxIntegerNotValidParsingException" );
             }
         }
 
         [DefaultValue( "An error occurred while parsing a string" )]
-        public string ApplicationServices_AbloyMoxStringNotValidParsingException
+        public string ApplicationServices_BelderiaMoxStringNotValidParsingException
         {
             get
             {
-                return _applicationServices_AbloyMoxStringNotValidParsingException;
+                return _applicationServices_BelderiaMoxStringNotValidParsingException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxStringNotValidParsingException = value;
-                Changed( "ApplicationServices_AbloyMoxStringNotValidParsingException" );
+                _applicationServices_BelderiaMoxStringNotValidParsingException = value;
+                Changed( "ApplicationServices_BelderiaMoxStringNotValidParsingException" );
             }
         }
 
@@ -270,47 +270,47 @@ namespace Strings.SpecificStringGroups
         /// plan. Each member of a pair is a separate property.
         /// </summary>
         [DefaultValue( "An error occurred because the checksum is already parsed" )]
-        public string ApplicationServices_AbloyMoxChecksumAlreadyParsedException
+        public string ApplicationServices_BelderiaMoxChecksumAlreadyParsedException
         {
             get
             {
-                return _applicationServices_AbloyMoxChecksumAlreadyParsedException;
+                return _applicationServices_BelderiaMoxChecksumAlreadyParsedException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxChecksumAlreadyParsedException = value;
-                Changed( "ApplicationServices_AbloyMoxChecksumAlreadyParsedException" );
+                _applicationServices_BelderiaMoxChecksumAlreadyParsedException = value;
+                Changed( "ApplicationServices_BelderiaMoxChecksumAlreadyParsedException" );
             }
         }
 
         [DefaultValue( "An error occurred because the checksum was not found" )]
-        public string ApplicationServices_AbloyMoxChecksumNotFoundException
+        public string ApplicationServices_BelderiaMoxChecksumNotFoundException
         {
             get
             {
-                return _applicationServices_AbloyMoxChecksumNotFoundException;
+                return _applicationServices_BelderiaMoxChecksumNotFoundException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxChecksumNotFoundException = value;
-                Changed( "ApplicationServices_AbloyMoxChecksumNotFoundException" );
+                _applicationServices_BelderiaMoxChecksumNotFoundException = value;
+                Changed( "ApplicationServices_BelderiaMoxChecksumNotFoundException" );
             }
         }
 
         [DefaultValue( "An error occurred because the checksum is not valid" )]
-        public string ApplicationServices_AbloyMoxChecksumNotValidException
+        public string ApplicationServices_BelderiaMoxChecksumNotValidException
         {
             get
             {
-                return _applicationServices_AbloyMoxChecksumNotValidException;
+                return _applicationServices_BelderiaMoxChecksumNotValidException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxChecksumNotValidException = value;
-                Changed( "ApplicationServices_AbloyMoxChecksumNotValidException" );
+                _applicationServices_BelderiaMoxChecksumNotValidException = value;
+                Changed( "ApplicationServices_BelderiaMoxChecksumNotValidException" );
             }
         }
 
@@ -319,32 +319,32 @@ namespace Strings.SpecificStringGroups
         /// already parsed next.
         /// </summary>
         [DefaultValue( "An error occurred because the locking plan was not found" )]
-        public string ApplicationServices_AbloyMoxLockingPlanNotFoundException
+        public string ApplicationServices_BelderiaMoxLockingPlanNotFoundException
         {
             get
             {
-                return _applicationServices_AbloyMoxLockingPlanNotFoundException;
+                return _applicationServices_BelderiaMoxLockingPlanNotFoundException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxLockingPlanNotFoundException = value;
-                Changed( "ApplicationServices_AbloyMoxLockingPlanNotFoundException" );
+                _applicationServices_BelderiaMoxLockingPlanNotFoundException = value;
+                Changed( "ApplicationServices_BelderiaMoxLockingPlanNotFoundException" );
             }
         }
 
         [DefaultValue( "An error occurred because the locking plan is already parsed" )]
-        public string ApplicationServices_AbloyMoxLockingPlanAlreadyParsedException
+        public string ApplicationServices_BelderiaMoxLockingPlanAlreadyParsedException
         {
             get
             {
-                return _applicationServices_AbloyMoxLockingPlanAlreadyParsedException;
+                return _applicationServices_BelderiaMoxLockingPlanAlreadyParsedException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxLockingPlanAlreadyParsedException = value;
-                Changed( "ApplicationServices_AbloyMoxLockingPlanAlreadyParsedException" );
+                _applicationServices_BelderiaMoxLockingPlanAlreadyParsedException = value;
+                Changed( "ApplicationServices_BelderiaMoxLockingPlanAlreadyParsedException" );
             }
         }
 
@@ -353,22 +353,22 @@ namespace Strings.SpecificStringGroups
         /// valid. The notification literal follows the name.
         /// </summary>
         [DefaultValue( "An error occurred because the record ID is not valid" )]
-        public string ApplicationServices_AbloyMoxRecordIDNotValidParsingException
+        public string ApplicationServices_BelderiaMoxRecordIDNotValidParsingException
         {
             get
             {
-                return _applicationServices_AbloyMoxRecordIDNotValidParsingException;
+                return _applicationServices_BelderiaMoxRecordIDNotValidParsingException;
             }
 
             set
             {
-                _applicationServices_AbloyMoxRecordIDNotValidParsingException = value;
-                Changed( "ApplicationServices_AbloyMoxRecordIDNotValidParsingException" );
+                _applicationServices_BelderiaMoxRecordIDNotValidParsingException = value;
+                Changed( "ApplicationServices_BelderiaMoxRecordIDNotValidParsingException" );
             }
         }
 
         /// <summary>
-        /// This wording is identical to the AbloyMox Boolean parsing entry, but the two are
+        /// This wording is identical to the BelderiaMox Boolean parsing entry, but the two are
         /// separate properties. Editing one leaves the other unchanged, so a translation has to set
         /// both.
         /// </summary>
@@ -388,7 +388,7 @@ namespace Strings.SpecificStringGroups
         }
 
         /// <summary>
-        /// Same default text as the AbloyMox date time entry, and still an independent property
+        /// Same default text as the BelderiaMox date time entry, and still an independent property
         /// that has to be edited on its own.
         /// </summary>
         [DefaultValue( "An error occurred while parsing a date time" )]
@@ -407,7 +407,7 @@ namespace Strings.SpecificStringGroups
         }
 
         /// <summary>
-        /// Same default text as the AbloyMox integer entry. It is stored and notified separately.
+        /// Same default text as the BelderiaMox integer entry. It is stored and notified separately.
         /// </summary>
         [DefaultValue( "An error occurred while parsing an integer" )]
         public string ApplicationServices_BakIntegerNotValidParsingException
@@ -425,7 +425,7 @@ namespace Strings.SpecificStringGroups
         }
 
         /// <summary>
-        /// Same default text as the AbloyMox string entry. It is stored and notified separately.
+        /// Same default text as the BelderiaMox string entry. It is stored and notified separately.
         /// </summary>
         [DefaultValue( "An error occurred while parsing a string" )]
         public string ApplicationServices_BakStringNotValidParsingException
@@ -443,7 +443,7 @@ namespace Strings.SpecificStringGroups
         }
 
         /// <summary>
-        /// The Bak checksum entries repeat the AbloyMox checksum wordings. Each is its own property
+        /// The Bak checksum entries repeat the BelderiaMox checksum wordings. Each is its own property
         /// and its own notification.
         /// </summary>
         [DefaultValue( "An error occurred because the checksum is already parsed" )]
@@ -462,7 +462,7 @@ namespace Strings.SpecificStringGroups
         }
 
         /// <summary>
-        /// Same wording as the AbloyMox "checksum was not found" text, kept as a separate property.
+        /// Same wording as the BelderiaMox "checksum was not found" text, kept as a separate property.
         /// </summary>
         [DefaultValue( "An error occurred because the checksum was not found" )]
         public string ApplicationServices_BakChecksumNotFoundException
@@ -480,7 +480,7 @@ namespace Strings.SpecificStringGroups
         }
 
         /// <summary>
-        /// Same wording as the AbloyMox "checksum is not valid" text, kept as a separate property.
+        /// Same wording as the BelderiaMox "checksum is not valid" text, kept as a separate property.
         /// </summary>
         [DefaultValue( "An error occurred because the checksum is not valid" )]
         public string ApplicationServices_BakChecksumNotValidException
@@ -498,7 +498,7 @@ namespace Strings.SpecificStringGroups
         }
 
         /// <summary>
-        /// This is the Bak counterpart to the AbloyMox record ID entry, but it is worded around a
+        /// This is the Bak counterpart to the BelderiaMox record ID entry, but it is worded around a
         /// record tag.
         /// </summary>
         [DefaultValue( "An error occurred because the record tag is not valid" )]

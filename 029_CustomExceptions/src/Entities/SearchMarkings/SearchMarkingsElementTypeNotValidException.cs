@@ -1,6 +1,5 @@
 using System;
 using CustomExceptions.Entities.SearchMarkings.Base;
-using Interfaces.Exceptions;
 
 namespace CustomExceptions.Entities.SearchMarkings
 {

@@ -1,6 +1,5 @@
 using System;
 using CustomExceptions.Entities.System.Base;
-using Interfaces.Exceptions;
 
 namespace CustomExceptions.Entities.System
 {

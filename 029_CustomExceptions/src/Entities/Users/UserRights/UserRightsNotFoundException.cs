@@ -1,5 +1,4 @@
 using System;
-using Interfaces.Exceptions;
 using CustomExceptions.Entities.Users.UserRights.Base;
 
 namespace CustomExceptions.Entities.Users.UserRights

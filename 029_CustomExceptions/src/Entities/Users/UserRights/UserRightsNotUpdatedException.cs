@@ -1,6 +1,5 @@
 using System;
 using CustomExceptions.Entities.Users.Base;
-using Interfaces.Exceptions;
 
 namespace CustomExceptions.Entities.Users.UserRights
 {
