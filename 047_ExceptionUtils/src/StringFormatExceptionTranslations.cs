@@ -31,8 +31,8 @@ namespace ExceptionUtils
         private string Format(string format)
         {
             // Throws FormatException if the message refers to a placeholder index beyond the
-            // supplied arguments.
-            return string.Format(format, _args);
+            // supplied arguments. A lazy argument gives its value, read when the message is formed.
+            return string.Format(format, Array.ConvertAll(_args, a => a is Lazy<string> lazy ? lazy.Value : a));
         }
     }
 }
