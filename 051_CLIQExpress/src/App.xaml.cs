@@ -16,7 +16,7 @@ namespace CLIQ_Express
 
         private void OnStartup(object sender, StartupEventArgs e)
         {
-            var programDependentStrings = new CliqExpressStrings(() => StringHelper.StringGroups);
+            var programDependentStrings = new CliqExpressStrings(() => StringHelper.GetStringGroups(CliqUserLanguageProfile.Default));
 
             _appCommon.OnStartup(new CliqExpressExceptionTranslations(),
                                  InstallationType.ReleaseBranch,

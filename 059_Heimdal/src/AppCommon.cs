@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Threading;
 using Controls.Utils;
 using ExceptionUtils;
-using ExceptionUtils.ExceptionExtensions;
 using Heimdal.Utils;
 using Interfaces.ClassFactory;
 using Interfaces.Managers;

@@ -5,7 +5,6 @@ using Interfaces.Managers.DependancyInjection;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Strings;
-using Strings.StringHelper;
 using System;
 using Interfaces.Entities.General;
 using System.Windows.Threading;

@@ -14,7 +14,7 @@ using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.UI.ElectronicProducts.Bootloaders;
 using LoadOnDemandControllers.UIModel.BootloaderList;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 using Types.Entities.ElectronicProducts;
 using Types.UI;
 using UIModel.ElectronicProducts.Bootloaders;

@@ -1,6 +1,6 @@
 using System;
 using Types.MagneticCard;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 using Interfaces.Services.Translation;
 using Interfaces.ClassFactory;
 

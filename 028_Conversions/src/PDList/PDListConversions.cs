@@ -1,6 +1,6 @@
 using System;
 using Types.PDList;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 using Types.Entities.CLIQ;
 
 namespace Conversions.PDList

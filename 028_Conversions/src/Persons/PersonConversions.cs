@@ -1,6 +1,6 @@
 using System;
 using Types.Entities.Persons;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 
 namespace Conversions.Persons
 {

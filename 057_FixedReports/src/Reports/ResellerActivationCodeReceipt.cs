@@ -8,7 +8,7 @@ using Interfaces.Services.Functionality;
 using IoC;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.FixedReport;
-using Strings.StringHelper;
+using Strings;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;

@@ -4,7 +4,7 @@ using Conversions.Helper;
 using OnlineSOs.Entities.Lockchart;
 using Optional;
 using Optional.Unsafe;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 
 using KeyCylinderGroupMap = System.Collections.Generic.IDictionary<int, Types.Entities.Systems.KeyGroupType>;
 

@@ -1,5 +1,5 @@
 using CustomExceptions.ValueConverters;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 using System;
 using System.Globalization;
 using System.Windows.Data;

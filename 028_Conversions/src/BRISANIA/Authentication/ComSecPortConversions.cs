@@ -1,6 +1,5 @@
 using CLIQAPI.Types.Communication;
 using Strings;
-using Strings.StringHelper;
 using System.Diagnostics.CodeAnalysis;
 using Types.ComSec.General;
 using static Strings.StringHelper.StringGroups;

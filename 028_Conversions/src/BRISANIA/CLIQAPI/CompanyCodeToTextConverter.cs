@@ -1,7 +1,6 @@
 using CLIQAPI.Types.General;
 using CLIQAPI.Utils.Conversions;
 using Strings;
-using Strings.StringHelper;
 using System.Diagnostics.CodeAnalysis;
 using Types.General;
 

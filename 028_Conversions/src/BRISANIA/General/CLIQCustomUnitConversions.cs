@@ -1,4 +1,4 @@
-using Strings.StringHelper;
+using Strings;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Types.General;

@@ -1,5 +1,4 @@
 using Strings;
-using Strings.StringHelper;
 using CustomExceptions.CLIQ.General;
 using System.Diagnostics.CodeAnalysis;
 using Types.General;

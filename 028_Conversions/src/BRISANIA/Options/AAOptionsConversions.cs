@@ -1,4 +1,4 @@
-using CustomExceptions.BRISANIA.Options;
+using CustomExceptions.CLIQ.Options;
 
 namespace Conversions.BRISANIA.Options
 {

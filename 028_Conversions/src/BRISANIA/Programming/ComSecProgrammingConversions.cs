@@ -1,4 +1,4 @@
-using CustomExceptions.Entities.BRISANIA;
+using CustomExceptions.Entities.CLIQ;
 using Types.ComSec.General;
 using Types.ElectronicProducts.ElectronicProductList;
 
@@ -14,7 +14,7 @@ namespace Conversions.BRISANIA.Programming
 		/// </summary>
 		/// <param name="mode">The value to convert.</param>
 		/// <returns>The <see cref="ComSecProgrammingMode"/>.</returns>
-		/// <exception cref="BRISANIAProgrammingModeTypeNotValidException">If the given mode is not defined in the protocol.</exception>
+		/// <exception cref="CLIQProgrammingModeTypeNotValidException">If the given mode is not defined in the protocol.</exception>
 		public static ComSecProgrammingMode IntToProgrammingMode(int mode)
 		{
 			// Only the lower four bits hold the mode
@@ -41,7 +41,7 @@ namespace Conversions.BRISANIA.Programming
 					return ComSecProgrammingMode.PrivateCommandMode;
 
 				default:
-					throw new BRISANIAProgrammingModeTypeNotValidException((byte)mode);
+					throw new CLIQProgrammingModeTypeNotValidException((byte)mode);
 			}
 		}
 

@@ -1,6 +1,6 @@
 using System;
 using Types.Views;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 using CustomExceptions.Services.CustomizationServices.ContextOptions;
 using IoCContainer;
 using Interfaces.Services.ApplicationContext;

@@ -1,5 +1,4 @@
 using Controls.Windows;
-using CustomExceptions.InputExceptions;
 using Telerik.Windows.Controls;
 using ViewModels.SecurityCard;
 

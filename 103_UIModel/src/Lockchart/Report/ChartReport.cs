@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 
 namespace UIModel.Lockchart.Report
 {
