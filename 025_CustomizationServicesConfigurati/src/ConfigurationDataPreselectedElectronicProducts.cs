@@ -7,9 +7,6 @@ using Interfaces.Services;
 using Interfaces.Services.MenuDialog;
 using Interfaces.Managers;
 using Interfaces.Services.ApplicationContext;
-using Types.ClassFactory;
-using Types.Managers;
-using Types.DiagnosisMaster;
 using HQIS;
 using Services.Base;
 

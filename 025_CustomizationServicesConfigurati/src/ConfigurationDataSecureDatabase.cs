@@ -3,14 +3,10 @@
 using System.IO.Ports;
 using Interfaces.Services.MenuDialog;
 using Interfaces.ClassFactory;
-using Types.ClassFactory;
-using Types.Managers;
-using Types.DiagnosisMaster;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services;
 using Interfaces.Managers;
 using CustomizationServices;
-using Types.Communication;
 using HQIS;
 using Services.Base;
 

@@ -8,7 +8,6 @@ using Interfaces.Entities.Columns;
 using Interfaces.Entities.Installations;
 using Optional;
 using Optional.Unsafe;
-using Types.Services.Customization.FieldPositions;
 using Types.Services.Customization.Fields;
 
 namespace DBSchemaUpdater.Plugins

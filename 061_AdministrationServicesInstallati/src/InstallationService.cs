@@ -8,7 +8,6 @@ using Interfaces.Services.Functionality;
 using Interfaces.Services.Installations;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Types.AccessRight;
 using Types.General;
 using Interfaces.Entities.Licence;
 using Interfaces.DataContainers.Specifics;

@@ -6,11 +6,6 @@ using Interfaces.Services.Security.ProtectedEncryptionInfoService;
 using Interfaces.Services.SecurityService.ProtectedEncryptionInfoService;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Types.Commands;
-using Types.Commands.LAO;
-using Types.Commands.StatusCommands;
-using Types.Responses;
-using Types.Responses.Responses.SoftwareDownloader;
 using Types.Services.Encryption;
 
 namespace SecurityServices.ProtectedEncryptionInfoService

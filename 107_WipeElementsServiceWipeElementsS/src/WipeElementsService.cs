@@ -10,7 +10,6 @@ using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataManager.SubscriberData;
-using Types.Session;
 using Types.Wipe;
 
 namespace WipeElementsService.WipeElementsService

@@ -12,7 +12,6 @@ using Types.Dialogs;
 using Commands.CmdParameters.Programming;
 using Interfaces.Entities.Localization;
 using Utilities.Extensions;
-using Types.Entities.Localization;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.General;
 using Strings;

@@ -15,7 +15,6 @@ using ExceptionUtils;
 using Types.Dialogs;
 using Strings;
 using StringGroup_Programming = Strings.StringHelper.StringGroups.StringGroup_Programming;
-using Types.Exceptions;
 using ClassFactory = IoC.ClassFactory;
 using Types.Views;
 using Types.Programming;

@@ -6,7 +6,6 @@ using Interfaces.Entities.General;
 using Interfaces.Entities.Localization;
 using Types.Entities.CLIQ;
 using Types.Entities.General;
-using Types.Entities.Localization;
 
 namespace Commands.Programming
 {

@@ -3,7 +3,6 @@ using Commands.Base;
 using Interfaces.ClassFactory;
 using IoCContainer;
 using System.Windows.Input;
-using Types.Misc;
 
 namespace Commands.UserList
 {

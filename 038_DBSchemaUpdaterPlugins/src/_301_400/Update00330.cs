@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Types.Services.Customization.AdminTool.WindowsService;
 
 using Interfaces.Entities.AdminTool;
 using Interfaces.Entities.AdminTool.Customization;

@@ -4,7 +4,6 @@ using Interfaces.Security;
 using OnlineSOs.Misc;
 using System;
 using System.Security.Cryptography;
-using Types.Security;
 
 namespace DesktopLibrary.Security
 {

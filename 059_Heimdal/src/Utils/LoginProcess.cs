@@ -29,7 +29,6 @@ using System;
 using System.Threading.Tasks;
 using Types.Dialogs;
 using Types.General;
-using Types.Misc;
 using Types.Views;
 
 namespace Heimdal.Utils

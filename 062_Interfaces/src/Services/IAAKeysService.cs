@@ -5,8 +5,6 @@ using OnlineSOs.Misc;
 using OnlineSOs.SecureServerMessages;
 using Optional.Collections;
 using Types.General;
-using Types.General.Selections.ResourceBased;
-using Types.RangeHandler;
 
 namespace Interfaces.Services
 {

@@ -1,11 +1,9 @@
 using OnlineSOs.Enumerations.Backups;
 using OnlineSOs.Misc;
-using Types.Entities.CLIQ.Identifications;
 using Types.Entities.ElectronicProducts;
 using CustomExceptions.Entities.Backups;
 using Interfaces.Entities.Systems;
 using DataModel.Backups;
-using Types.Enumerations.Backups;
 using OnlineSOs.Entities;
 
 namespace OnlineSOUtils.Conversions

@@ -7,7 +7,6 @@ using OnlineSOs.Enumerations.CLIQ.ElectronicProducts;
 using OnlineSOs.Enumerations.Misc;
 using OnlineSOs.Misc;
 using System;
-using Types.Entities.CLIQ.Identifications;
 using Types.Entities.ElectronicProducts;
 using OnlineSOs.Entities;
 

@@ -12,7 +12,6 @@ using Interfaces.Services.Replies;
 using DataModel.Misc.System;
 using DataModel.Systems;
 using DataModel.Systems.SearchMarkings;
-using Types.Entities.Installation;
 using Types.Entities.Systems;
 using Types.Systems;
 using NodaTime;

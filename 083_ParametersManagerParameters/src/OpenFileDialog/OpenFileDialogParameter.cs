@@ -3,7 +3,6 @@ namespace ParametersManager.Parameters.OpenFileDialog
     using System;
     using ParametersManager.Parameters.Base;
     using Interfaces.IO;
-    using Types.IO;
     using System.Collections.ObjectModel;
 
     /// <summary>

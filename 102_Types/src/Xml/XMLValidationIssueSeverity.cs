@@ -1,6 +1,4 @@
 using System.Xml;
-using Types.Station;
-using Types.Store;
 using Types.Wipe;
 
 namespace Types.Xml

@@ -17,7 +17,6 @@ using MessagesManager.Messages.KeyList;
 using MessagesManager.Messages.Main;
 using Optional;
 using Optional.Unsafe;
-using Systems =Types.Entities.Systems.Systems;
 using ViewModels.Frames.CylinderList;
 using ViewModels.Frames.KeyGroupList;
 using ViewModels.Services;

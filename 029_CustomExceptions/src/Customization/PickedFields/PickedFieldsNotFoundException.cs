@@ -1,4 +1,3 @@
-using Types.Customization.Base.PickedFields;
 using CustomExceptions.Customization.PickedFields.Base;
 
 namespace CustomExceptions.Customization.PickedFields

@@ -5,7 +5,6 @@ using Interfaces.ClassFactory;
 using Interfaces.Services.UI;
 using Interfaces.UI;
 using Telerik.Windows.Controls.GridView;
-using Types.PDLocking;
 using Types.Services.Customization.Styles;
 
 namespace Heimdal.StyleSelectors.CKeyList

@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using Types.Entities.Systems;
 using Types.KeyList;
 using Types.Services.Customization.DataTemplates;
-using Types.Services.Customization.SetupOption;
 
 namespace Heimdal.TemplateSelectors.KeyList
 {

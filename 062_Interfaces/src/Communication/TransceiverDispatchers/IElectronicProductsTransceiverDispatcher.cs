@@ -4,7 +4,7 @@ using Interfaces.Entities.ElectronicProducts;
 using Interfaces.Entities.ElectronicProducts.Summaries;
 using Interfaces.Services.ElectronicProducts;
 using Types.ElectronicProducts;
-using Types.ElectronicProducts.Bootloaders;
+using Types.ElectronicProducts.ElectronicProductList;
 using Types.ElectronicProducts.Firmwares;
 using Interfaces.Collections;
 using Types.General;

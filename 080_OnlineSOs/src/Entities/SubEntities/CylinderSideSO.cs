@@ -7,7 +7,6 @@ using OnlineSOs.Enumerations.Cylinders;
 using OnlineSOs.Enumerations.KeyOwners;
 using Optional;
 using System.Runtime.Serialization;
-using Types.ToStrings;
 
 namespace OnlineSOs.Entities.SubEntities
 {

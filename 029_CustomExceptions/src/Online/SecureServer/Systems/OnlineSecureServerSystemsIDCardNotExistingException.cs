@@ -1,4 +1,4 @@
-using _Types = Types.OnlineSecure;
+using _Types = CustomExceptions;
 
 using System;
 

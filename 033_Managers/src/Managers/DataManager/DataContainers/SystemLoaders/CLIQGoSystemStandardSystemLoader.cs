@@ -8,7 +8,6 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
     using MessagesManager.Messages.SystemLoader;
     using MessagesManager.Messages.SystemLoader.SpecificSections;
     using Types.DataContainers.SystemLoaders;
-    using Types.Services.CLIQGo;
 
     /// <summary>
     /// Loads a CLIQ Go system section by section. Each section checks for cancellation before and
