@@ -40,6 +40,14 @@ namespace IoCContainer
 		Singleton,
 		Instanced,
 		Indexed,
+		// Other names the registerers and the configuration loader use for the same modes: one
+		// shared instance, or a new instance on every resolve.
+		SingleInstance = Singleton,
+		Real = Singleton,
+		Instance = Instanced,
+		PerRequest = Instanced,
+		Transient = Instanced,
+		Mock = Instanced,
 	}
 
 	public static class IoC
