@@ -1,6 +1,5 @@
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
-using Interfaces.Managers.ClassFactoryManager;
 using Interfaces.Services.Functionality;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.SetupOptions;
