@@ -7,7 +7,7 @@ using Interfaces.Managers;
 
 using CustomExceptions.General.IoC.IoCLoader;
 
-using Alvelio.Types.General;
+using Types.General;
 using System.Xml;
 using System.Reflection;
 
