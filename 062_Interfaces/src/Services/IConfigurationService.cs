@@ -11,7 +11,7 @@ namespace Interfaces.Services
     using Configuration;
     using ConfigurationService;
     using Entities.ElectronicProducts;
-    using UI.Configuration;
+    using Interfaces.UI.Configuration;
 
     /// <summary>
     /// Configuration sections, most with paired sync and async getters and versioned setters.

@@ -6,8 +6,8 @@ using Types.Views;
 
 namespace Interfaces.Services
 {
-    using UI.Configuration;
-    using UI.Restrictions;
+    using Interfaces.UI.Configuration;
+    using Interfaces.UI.Restrictions;
 
     /// <summary>
     /// Builds context menus and attaches commands and command parameters to the options.

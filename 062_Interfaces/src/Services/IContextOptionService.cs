@@ -6,7 +6,7 @@ using Types.Views;
 
 namespace Interfaces.Services
 {
-    using UI.Configuration;
+    using Interfaces.UI.Configuration;
 
     /// <summary>
     /// Creates context options and resolves their commands and parameters.

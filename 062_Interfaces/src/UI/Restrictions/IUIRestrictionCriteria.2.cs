@@ -7,7 +7,7 @@ namespace Interfaces.UI.Restrictions
     /// <summary>
     /// Each Apply flag turns on the check for the value paired with it.
     /// </summary>
-    public interface IUIRestrictionCriteria
+    public partial interface IUIRestrictionCriteria
     {
         bool ApplyInstallationTypeRestriction { get; set; }
 

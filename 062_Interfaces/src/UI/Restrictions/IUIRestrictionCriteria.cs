@@ -5,7 +5,7 @@ namespace Interfaces.UI.Restrictions
     /// <summary>
     /// The system types and functionality options against which UI options are filtered.
     /// </summary>
-    public interface IUIRestrictionCriteria
+    public partial interface IUIRestrictionCriteria
     {
         SystemType[] SystemTypes { get; set; }
 
