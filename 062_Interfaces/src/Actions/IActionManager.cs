@@ -1,14 +1,8 @@
 using Interfaces.Actions.AAKeysActions;
 using Interfaces.Actions.ElectronicInformation;
-using Interfaces.Actions.ElectronicProducts.Accounts;
 using Interfaces.Actions.ElectronicProducts.Downloaders;
 using Interfaces.Actions.ElectronicProducts.ElectronicProducts;
 using Interfaces.Actions.ElectronicProducts.Firmwares;
-using Interfaces.Actions.ElectronicProducts.Parameterizations.Centauro;
-using Interfaces.Actions.ElectronicProducts.Parameterizations.CLIQCenter;
-using Interfaces.Actions.ElectronicProducts.ProgrammingDevices;
-using Interfaces.Actions.ElectronicProducts.ProgrammingDevices.Authentication;
-using Interfaces.Actions.ElectronicProducts.Radios.WallPlugs;
 using Interfaces.Actions.SystemActions;
 using Interfaces.Services;
 

@@ -5,7 +5,6 @@ using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.Services.ConfigurationService;
 using Interfaces.Services.Systems;
-using Types.Entities.Installations;
 
 namespace Interfaces.Actions
 {

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Interfaces.Services.AAKeys;
 using OnlineSOs.Misc;
 using OnlineSOs.SecureServerMessages;
 using Optional.Collections;
 using Types.General;
-using Types.General.Selections.ResourceBased;
-using Types.RangeHandler;
 
 namespace Interfaces.Services
 {

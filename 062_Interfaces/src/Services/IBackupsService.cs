@@ -1,9 +1,6 @@
 using System.Threading.Tasks;
-using Interfaces.Exceptions;
 using Interfaces.Services.Systems;
 using OnlineSOs.Misc;
-using Types.BackupRequests;
-using Types.Entities.Backups;
 using Types.General;
 
 namespace Interfaces.Services

@@ -10,7 +10,6 @@ using Types;
 
 namespace Interfaces.Services
 {
-    using ElectronicProducts.Fingerprint;
 
     /// <summary>
     /// Local device access over a COM port; it is also a client command processor.

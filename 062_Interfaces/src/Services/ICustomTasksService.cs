@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using Optional;
 using Optional.Collections;
 using Types;
-using Types.Entities.Backups;
 
 namespace Interfaces.Services
 {

@@ -5,7 +5,6 @@ using Interfaces.UI.KeyList;
 using Interfaces.UI.CylinderList;
 using Interfaces.UI.PDList;
 using Interfaces.UI.CKeyList;
-using Interfaces.UI.Keycopy;
 
 using Types.Views;
 

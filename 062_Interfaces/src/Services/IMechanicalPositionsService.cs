@@ -2,7 +2,6 @@ using Interfaces.Collections;
 using Interfaces.Entities.Systems;
 using System.Threading.Tasks;
 
-using Types.Entities.Cylinders;
 using Types.Entities.CLIQ;
 
 namespace Interfaces.Services

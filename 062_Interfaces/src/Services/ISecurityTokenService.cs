@@ -5,7 +5,6 @@ using Interfaces.Misc;
 using Interfaces.SecurityToken;
 using Optional;
 using Types.General;
-using Types.Versions;
 
 namespace Interfaces.Services
 {

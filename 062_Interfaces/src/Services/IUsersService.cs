@@ -13,7 +13,6 @@ using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Types.General;
 using Types.Programming;
-using Types.Replies;
 using Types.Entities.Users;
 
 namespace Interfaces.Services

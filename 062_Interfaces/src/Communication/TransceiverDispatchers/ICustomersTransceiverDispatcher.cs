@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Interfaces.Entities.General;
 using Interfaces.Services.Replies;
 using OnlineSOs.SecureServerMessages;
-using OnlineSOs.Metadata;
 
 namespace Interfaces.Communication.TransceiverDispatchers
 {

@@ -6,7 +6,6 @@ using Optional;
 using System.ServiceModel;
 using OnlineSOs;
 using OnlineSOs.Messages.Cylinders;
-using OnlineSOs.Metadata;
 using OnlineSOs.Misc;
 using OnlineSOs.Enumerations;
 using Types.Entities.Systems;

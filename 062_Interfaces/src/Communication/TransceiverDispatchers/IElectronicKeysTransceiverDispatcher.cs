@@ -8,7 +8,6 @@ using Interfaces.Programming;
 using OnlineSOs;
 using Optional;
 using OnlineSOs.Messages.Cylinders;
-using OnlineSOs.Metadata;
 using OnlineSOs.Misc;
 using Types.Entities.Systems;
 using Types.Programming;

@@ -4,13 +4,10 @@ using Interfaces.Entities.ElectronicProducts;
 using Interfaces.Entities.ElectronicProducts.Summaries;
 using Interfaces.Services.ElectronicProducts;
 using Types.ElectronicProducts;
-using Types.ElectronicProducts.Bootloaders;
 using Types.ElectronicProducts.Firmwares;
 using Interfaces.Collections;
 using Types.General;
-using Interfaces.Entities.ElectronicProductIdentities;
-using OnlineSOs.Entities.ElectronicProductIdentities;
-using static Types.ElectronicProducts.ElectronicProductList;
+using Types.ElectronicProducts.ElectronicProductList;
 using Interfaces.UI.ElectronicProducts.ElectronicProducts;
 
 namespace Interfaces.Communication.TransceiverDispatchers

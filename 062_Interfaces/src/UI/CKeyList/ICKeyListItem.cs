@@ -2,8 +2,6 @@ using Interfaces.Entities.CLIQ;
 using Interfaces.Entities.Misc;
 using Interfaces.Entities.Systems;
 using Types.CKeyList;
-using Types.CLIQProgramming;
-using Types.Entities.Installation;
 using Types.Entities.Systems;
 
 namespace Interfaces.UI.CKeyList

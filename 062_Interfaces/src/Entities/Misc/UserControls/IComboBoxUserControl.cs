@@ -1,6 +1,6 @@
 namespace Interfaces.Entities.Misc.UserControls
 {
-    using System.Collections.ObjectModel;
+    using global::System.Collections.ObjectModel;
 
     /// <summary>
     /// SelectedItem is expected to be one of Items.

@@ -1,6 +1,6 @@
 namespace Interfaces.Entities.Misc.UserControls
 {
-    using System.Collections.ObjectModel;
+    using global::System.Collections.ObjectModel;
 
     /// <summary>
     /// Radio group whose items are held in an observable collection so the view follows adds and

@@ -1,6 +1,5 @@
 using Interfaces.Entities;
 using Interfaces.Entities.Installation;
-using Interfaces.Entities.Revision;
 using Interfaces.Services.Functionality;
 using System.ComponentModel;
 using Types.General;
