@@ -17,7 +17,7 @@ namespace JobManager
         /// The job is finalized in the finally block, so it is released even when the action
         /// throws.
         /// </summary>
-        public async Task ExecuteAsync(Func<Task> action, JobType jobType = JobType.Normal)
+        public async Task ExecuteAsync(Func<Task> action, JobType jobType = JobType.General)
         {
             var job = _jobManager.StartJob(jobType);
             try
@@ -30,7 +30,7 @@ namespace JobManager
             }
         }
 
-        public async Task<T> ExecuteAsync<T>(Func<Task<T>> action, JobType jobType = JobType.Normal)
+        public async Task<T> ExecuteAsync<T>(Func<Task<T>> action, JobType jobType = JobType.General)
         {
             var job = _jobManager.StartJob(jobType);
             try

@@ -15,7 +15,7 @@ namespace Interfaces.Managers
         /// <param name="action">The action.</param>
         /// <param name="jobType"></param>
         /// <returns></returns>
-        Task ExecuteAsync(Func<Task> action, JobType jobType = JobType.Common);
+        Task ExecuteAsync(Func<Task> action, JobType jobType = JobType.General);
 
         /// <summary>
         /// Executes the specified action asynchronously and returns its result.
@@ -24,6 +24,6 @@ namespace Interfaces.Managers
         /// <param name="action">The action.</param>
         /// <param name="jobType"></param>
         /// <returns></returns>
-        Task<T> ExecuteAsync<T>(Func<Task<T>> action, JobType jobType = JobType.Common);
+        Task<T> ExecuteAsync<T>(Func<Task<T>> action, JobType jobType = JobType.General);
     }
 }
