@@ -172,6 +172,16 @@ namespace UIModel.UIRestrictions
 			get { return _UserType; }
 			set { _UserType = value; }
 		}
+
+		/// <summary>
+		/// Tipos de sistema contra los que se filtran las opciones
+		/// </summary>
+		public SystemType[] SystemTypes { get; set; }
+
+		/// <summary>
+		/// Opciones de software de funcionalidad contra las que se filtran las opciones
+		/// </summary>
+		public byte[] FunctionalitySoftwareOptions { get; set; }
 		#endregion
 	}
 }
