@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Interfaces.Services.AAKeys;
 using OnlineSOs.Misc;
 using OnlineSOs.SecureServerMessages;
 using Optional.Collections;
