@@ -1,6 +1,5 @@
 using CLIQAPIBasicCommands.Diagnostics.Parser.Validator;
 using Optional;
-using Optional.Extensions;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 {

@@ -1,6 +1,5 @@
 using System;
 using Optional;
-using Optional.Extensions;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 {

@@ -1,5 +1,4 @@
 using Optional;
-using Optional.Extensions;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Optional;
-using Optional.Extensions;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 {
