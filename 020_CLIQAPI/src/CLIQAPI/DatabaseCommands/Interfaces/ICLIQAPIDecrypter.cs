@@ -1,0 +1,7 @@
+namespace CLIQAPI.DatabaseCommands.Interfaces
+{
+    public interface ICLIQAPIDecrypter
+    {
+        byte[] Decrypt(byte[] data);
+    }
+}

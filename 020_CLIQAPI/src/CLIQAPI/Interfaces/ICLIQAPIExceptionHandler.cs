@@ -1,0 +1,9 @@
+using System;
+
+namespace CLIQAPI.Interfaces
+{
+    public interface ICLIQAPIExceptionHandler
+    {
+        void HandleException(Exception e);
+    }
+}
