@@ -37,7 +37,7 @@ namespace ClientCLIQAPIs
         private readonly ClientCLIQAPICustomCommandClientProcessor _customCommandClientProcessor;
         private readonly ClienCLIQAPIRemotePDCommandClientProcessor _remotePDCommandClientProcessor;
 
-        private readonly CLIQAPIBasicCommands _cliqapiBasicCommands;
+        private readonly BasicCommands.CLIQAPIBasicCommands _cliqapiBasicCommands;
 
         public ClientCLIQAPI(
             IClientCLIQAPICustomCommandProcessorDispatcher customCommandDispatcher,
@@ -45,7 +45,7 @@ namespace ClientCLIQAPIs
             CLIQAPI.PublicIdentity.IPublicIdentity publicIdentity)
         {
             _customCommandClientProcessor = new ClientCLIQAPICustomCommandClientProcessor(customCommandDispatcher);
-            _cliqapiBasicCommands = new CLIQAPIBasicCommands(publicIdentity);
+            _cliqapiBasicCommands = new BasicCommands.CLIQAPIBasicCommands(publicIdentity);
             _remotePDCommandClientProcessor = new ClienCLIQAPIRemotePDCommandClientProcessor(remotePDCommandDispatcher);
         }
 

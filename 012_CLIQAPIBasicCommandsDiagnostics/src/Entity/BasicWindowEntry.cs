@@ -1,6 +1,5 @@
 namespace CLIQAPIBasicCommands.Diagnostics.Entity
 {
-    using CLIQAPITypes.Entity.Schedule;
     using Attribute;
 
     [EntityHeaderAttribute("Basic schedule entry")]

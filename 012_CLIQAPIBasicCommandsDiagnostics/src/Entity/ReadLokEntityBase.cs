@@ -3,9 +3,12 @@ using CLIQAPIBasicCommands.Diagnostics.Entity.Converter;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Entity
 {
-	public class ReadLokEntityBase
+	/// <summary>
+	/// Common columns for key list rows. FCode is shown as a raw number under "Component type".
+	/// </summary>
+	public abstract class ReadLokEntityBase
 	{
-		public ReadLokEntityBase(int index, byte fCode, int groupNumber, int unitNumber)
+		protected ReadLokEntityBase(int index, byte fCode, int groupNumber, int unitNumber)
 		{
 			Index = index;
 			FCode = fCode;

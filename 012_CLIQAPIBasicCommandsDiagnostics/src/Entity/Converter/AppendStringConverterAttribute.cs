@@ -5,7 +5,7 @@ namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
     /// <summary>
     /// An attribute that prints the value followed by a units string, for example "5 V".
     /// </summary>
-    public class AppendStringConverterAttribute : Attribute, IEntityFieldConverter
+    public class AppendStringConverterAttribute : System.Attribute, IEntityFieldConverter
     {
         private readonly string _units;
 

@@ -6,8 +6,16 @@ using CLIQAPIBasicCommands.Complex.Sw.Entity;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 {
+    /// <summary>
+    /// A converter that has all data about an Entity Field and converts it into a <see cref="ValueEntityWithOptionalComment"/>.
+    /// </summary>
     public interface IEntityFieldConverter
     {
+        /// <summary>
+        /// Converts the specified entity.
+        /// </summary>
+        /// <param name="entity">The entity we wish to convert.</param>
+        /// <returns>A <see cref="ValueEntityWithOptionalComment"/> value entity with an optional comment entity.</returns>
         ValueEntityWithOptionalComment Convert<T>(T entity);
     }
 
