@@ -63,7 +63,7 @@ namespace OnlineSOUtils.Conversions
             aaKey.Deleted = aaKeySO.Deleted;
             // Only the assigned product's ID comes back; the ElectronicProductAssigned object
             // itself is not filled in.
-            aaKey.Ref_IDElectronicProductAssigned = aaKeySO.IDElectronicProductAssigned;
+            aaKey.Ref_IDElectronicProductAssigned = aaKeySO.IDElectronicProductAssigned ?? 0;
             aaKey.Lockings = MiscSOConversions.EntityLockingsSOToEntityLocking(aaKeySO.Lockings);
             aaKey.AACompanyCode = GeneralCLIQSOConversions.AACompanyCodeSOToAACompanyCode(aaKeySO.AACompanyCode);
             // An invalid type or mode throws here after the earlier fields were set, so the partly

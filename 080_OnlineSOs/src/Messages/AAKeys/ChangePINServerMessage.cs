@@ -7,19 +7,19 @@ namespace OnlineSOs.Messages.AAKeys
 	/// Client request to change a key's PIN. NewPIN uses a protected string type rather than a
 	/// plain string.
 	/// </summary>
-	[System.Runtime.Serialization.DataContract()]
+	[global::System.Runtime.Serialization.DataContract()]
 	public class ChangePINServerMessage
 	{
-		[System.Runtime.Serialization.DataMember()]
+		[global::System.Runtime.Serialization.DataMember()]
 		public string AccessToken { get; set; }
 
-		[System.Runtime.Serialization.DataMember()]
+		[global::System.Runtime.Serialization.DataMember()]
 		public TokenKeySO TokenKey { get; set; }
 
-		[System.Runtime.Serialization.DataMember()] 
+		[global::System.Runtime.Serialization.DataMember()] 
 		public ProtectedStringSerializable NewPIN { get; set; }
 
-		[System.Runtime.Serialization.DataMember()]
+		[global::System.Runtime.Serialization.DataMember()]
 		public AuthenticationData AuthenticationData { get; set; }
 
 		/// <summary>

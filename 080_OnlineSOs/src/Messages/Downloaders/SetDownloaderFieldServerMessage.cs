@@ -4,7 +4,7 @@ namespace OnlineSOs.Messages.Downloaders
     /// Request to change one field of a downloader. The old and new values travel together, along
     /// with a record version.
     /// </summary>
-    [System.Runtime.Serialization.DataContract()]
+    [global::System.Runtime.Serialization.DataContract()]
     public class SetDownloaderFieldServerMessage
     {
 
@@ -21,22 +21,22 @@ namespace OnlineSOs.Messages.Downloaders
             this.NewValue = "";
         }
 
-        [System.Runtime.Serialization.DataMember()]
+        [global::System.Runtime.Serialization.DataMember()]
         public string AccessToken { get; set; }
 
-        [System.Runtime.Serialization.DataMember()]
+        [global::System.Runtime.Serialization.DataMember()]
         public int IDDownloader { get; set; }
 
-        [System.Runtime.Serialization.DataMember()]
+        [global::System.Runtime.Serialization.DataMember()]
         public int RecordVersion { get; set; }
 
-        [System.Runtime.Serialization.DataMember()]
+        [global::System.Runtime.Serialization.DataMember()]
         public int IDField { get; set; }
 
-        [System.Runtime.Serialization.DataMember()]
+        [global::System.Runtime.Serialization.DataMember()]
         public string OldValue { get; set; }
 
-        [System.Runtime.Serialization.DataMember()]
+        [global::System.Runtime.Serialization.DataMember()]
         public string NewValue { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace OnlineSOs.Replies.SecurityToken
             AccessToken = accessToken;
         }
 
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public string AccessToken { get; set; }
     }
 }
