@@ -1,6 +1,5 @@
 using System;
 using IoCContainer;
-using Interfaces.View;
 using Interfaces.Managers;
 
 namespace CellStyleSelectorManager

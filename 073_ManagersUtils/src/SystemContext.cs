@@ -1,4 +1,3 @@
-using Interfaces.Entities.SearchCriteria;
 using Interfaces.Entities.Systems;
 using Interfaces.Managers;
 using Interfaces.DataContainers;

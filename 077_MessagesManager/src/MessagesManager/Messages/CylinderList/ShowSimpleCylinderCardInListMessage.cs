@@ -1,4 +1,3 @@
-using Interfaces.General;
 using Interfaces.Managers;
 using Types.General;
 

@@ -1,5 +1,4 @@
 using Interfaces.Managers;
-using Interfaces.UI.SystemLocking;
 using Types.Entities.Misc;
 
 namespace MessagesManager.Messages.General

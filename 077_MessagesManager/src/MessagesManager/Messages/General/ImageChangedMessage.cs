@@ -1,5 +1,4 @@
 using Interfaces.Managers;
-using Interfaces.UI.Controls;
 using System;
 using Types.Views;
 

@@ -1,5 +1,4 @@
 using Interfaces.Entities.Systems;
-using Interfaces.General;
 using Interfaces.Managers;
 using Types.General;
 

@@ -9,7 +9,6 @@ namespace DataManager.DataContainers.EntityContainers.Specifics
     using Interfaces.Entities.EntityRanges;
     using Interfaces.Services.Systems;
     using Types.General;
-    using Types.Messaging;
 
     /// <summary>
     /// Holds no data of its own; every call is forwarded to the backups dispatcher of a transceiver

@@ -5,8 +5,8 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
     using Interfaces.Managers;
     using Interfaces.Services;
     using Interfaces.Services.CLIQGo;
-    using MessagesManager.Messages.SystemLoader;
-    using MessagesManager.Messages.SystemLoader.SpecificSections;
+    using global::MessagesManager.Messages.SystemLoader;
+    using global::MessagesManager.Messages.SystemLoader.SpecificSections;
     using Types.DataContainers.SystemLoaders;
     using Types.Services.CLIQGo;
 

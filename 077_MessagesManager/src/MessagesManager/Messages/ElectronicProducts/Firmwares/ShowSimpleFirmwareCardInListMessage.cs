@@ -1,5 +1,4 @@
 using Interfaces.Entities.ElectronicProducts;
-using Interfaces.General;
 using Interfaces.Managers;
 using Types.General;
 

@@ -115,7 +115,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             {
                 Transceiver.MechanicalKeysDispatcher.CancelLoad();
             }
-            DownloadStatus = ContainerDownloadStatus.NotDownloaded;
+            DownloadStatus = ContainerDownloadStatus.None;
             DataList.Clear();
         }
         /// <summary>
@@ -128,7 +128,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             {
                 case ContainerDownloadStatus.Downloaded:
                     break;
-                case ContainerDownloadStatus.NotDownloaded:
+                case ContainerDownloadStatus.None:
                     // Status is set before the task is stored, so a concurrent caller can see
                     // Downloading while the task field is still null; the spin below waits for it
                     // to be assigned.
@@ -153,7 +153,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
         /// </summary>
         public async void CheckDataIsLoaded()
         {
-            if (DownloadStatus == ContainerDownloadStatus.NotDownloaded)
+            if (DownloadStatus == ContainerDownloadStatus.None)
             {
                 await this.LoadElectronicKeysAsync();
             }
@@ -186,7 +186,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
                 IElectronicKey electronicKey = null;
                 switch (operation)
                 {
-                    case ChangeTrackerOperation.Create:
+                    case ChangeTrackerOperation.Add:
                         // Create and Update read the current cached entity by ID; Delete needs
                         // only the ID because the entity may no longer be cached.
                         electronicKey = DataList.GetByID(id);
@@ -216,11 +216,11 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
         {
             await ApplyOperationAsync(ChangeTrackerOperation.Update, electronicKey);
             UpdateRecordCache(electronicKey, DataList.GetByID(electronicKey.ID));
-            MessageManager.Send(new MessagesManager.Messages.ElectronicKey.ElectronicKeyUpdatedMessage(electronicKey, false));
+            MessageManager.Send(new global::MessagesManager.Messages.ElectronicKey.ElectronicKeyUpdatedMessage(electronicKey, false));
         }
         public async Task CreateElectronicKeyAsync(IElectronicKey electronicKey)
         {
-            await ApplyOperationAsync(ChangeTrackerOperation.Create, electronicKey);
+            await ApplyOperationAsync(ChangeTrackerOperation.Add, electronicKey);
             AddRecordToCache(electronicKey);
         }
         /// <summary>

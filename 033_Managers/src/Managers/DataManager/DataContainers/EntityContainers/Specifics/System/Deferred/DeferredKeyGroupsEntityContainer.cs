@@ -100,7 +100,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             {
                 Transceiver.MechanicalKeysDispatcher.CancelLoad();
             }
-            DownloadStatus = ContainerDownloadStatus.NotDownloaded;
+            DownloadStatus = ContainerDownloadStatus.None;
             DataList.Clear();
         }
         /// <summary>
@@ -113,7 +113,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             {
                 case ContainerDownloadStatus.Downloaded:
                     break;
-                case ContainerDownloadStatus.NotDownloaded:
+                case ContainerDownloadStatus.None:
                     // Status is set before the task is stored, which is why the Downloading branch
                     // spins until the field is non-null.
                     DownloadStatus = ContainerDownloadStatus.Downloading;
@@ -134,7 +134,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
         /// </summary>
         public async void CheckDataIsLoaded()
         {
-            if (DownloadStatus == ContainerDownloadStatus.NotDownloaded)
+            if (DownloadStatus == ContainerDownloadStatus.None)
             {
                 await this.LoadKeyGroupsAsync();
             }
@@ -169,7 +169,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
                 {
                     // For Create, the group is only looked up in the cache; no server call is made
                     // for it here.
-                    case ChangeTrackerOperation.Create:
+                    case ChangeTrackerOperation.Add:
                         keyGroup = DataList.GetByID(id);
                         break;
                     case ChangeTrackerOperation.Update:

@@ -68,7 +68,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             {
                 Transceiver.LocalPDsDispatcher.CancelLoad();
             }
-            DownloadStatus = ContainerDownloadStatus.NotDownloaded;
+            DownloadStatus = ContainerDownloadStatus.None;
             DataList.Clear();
         }
         public async Task LoadLocalPDsAsync()
@@ -77,7 +77,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             {
                 case ContainerDownloadStatus.Downloaded:
                     break;
-                case ContainerDownloadStatus.NotDownloaded:
+                case ContainerDownloadStatus.None:
                     // Status is set before the task is assigned; concurrent callers spin until the
                     // task exists and then await it.
                     DownloadStatus = ContainerDownloadStatus.Downloading;
@@ -98,7 +98,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
         /// </summary>
         public async void CheckDataIsLoaded()
         {
-            if (DownloadStatus == ContainerDownloadStatus.NotDownloaded)
+            if (DownloadStatus == ContainerDownloadStatus.None)
             {
                 await this.LoadLocalPDsAsync();
             }
@@ -131,7 +131,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
                 ILocalPD localPD = null;
                 switch (operation)
                 {
-                    case ChangeTrackerOperation.Create:
+                    case ChangeTrackerOperation.Add:
                         localPD = DataList.GetByID(id);
                         await Transceiver.LocalPDsDispatcher.CreateLocalPDAsync(localPD);
                         break;
@@ -156,7 +156,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
         }
         public async Task CreateLocalPDAsync(ILocalPD localPD)
         {
-            await ApplyOperationAsync(ChangeTrackerOperation.Create, localPD);
+            await ApplyOperationAsync(ChangeTrackerOperation.Add, localPD);
             AddRecordToCache(localPD);
         }
         /// <summary>

@@ -8,7 +8,6 @@ using Interfaces.DataContainers.ChangeTracker;
 using Interfaces.Services;
 using Interfaces.Collections;
 using Interfaces.Communication;
-using Interfaces.Entities.Client;
 using Interfaces.Entities.Systems;
 using Interfaces.Entities.Base;
 using CustomExceptions.Managers.DataManager.ChangeTracker;
@@ -76,16 +75,16 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             }
             // Resets to NoData, so the next LoadMechanicalKeysAsync or CheckDataIsLoaded downloads
             // again.
-            DownloadStatus = ContainerDownloadStatus.NoData;
+            DownloadStatus = ContainerDownloadStatus.None;
             DataList.Clear();
         }
         public async Task LoadMechanicalKeysAsync()
         {
             switch (DownloadStatus)
             {
-                case ContainerDownloadStatus.DataLoaded:
+                case ContainerDownloadStatus.Downloaded:
                     return;
-                case ContainerDownloadStatus.NoData:
+                case ContainerDownloadStatus.None:
                     DownloadStatus = ContainerDownloadStatus.Downloading;
                     // The status is set to Downloading first, so a second caller goes to the
                     // Downloading branch instead of starting another load.
@@ -93,7 +92,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
                     DataList = await _LoadMechanicalKeysTask;
                     // Set only after the await, so DataLoaded means DataList holds the downloaded
                     // keys. If the load throws, the status stays Downloading.
-                    DownloadStatus = ContainerDownloadStatus.DataLoaded;
+                    DownloadStatus = ContainerDownloadStatus.Downloaded;
                     break;
                 case ContainerDownloadStatus.Downloading:
                     // Spins until the task field is set, because DownloadStatus becomes
@@ -110,7 +109,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
         {
             // After a load started here, the Downloading check below is false unless the load
             // threw.
-            if (DownloadStatus == ContainerDownloadStatus.NoData)
+            if (DownloadStatus == ContainerDownloadStatus.None)
             {
                 await LoadMechanicalKeysAsync();
             }
@@ -144,7 +143,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
                 IMechanicalKey mechanicalKey = null;
                 switch (operation)
                 {
-                    case ChangeTrackerOperation.Create:
+                    case ChangeTrackerOperation.Add:
                         mechanicalKey = DataList.GetByID(ID);
                         await Transceiver.MechanicalKeysDispatcher.CreateMechanicalKeyAsync(mechanicalKey);
                         break;

@@ -1,0 +1,73 @@
+using System.Threading.Tasks;
+using Interfaces.ClassFactory;
+using Interfaces.Collections;
+using Interfaces.DataContainers.ChangeTracker;
+using Interfaces.Entities.Base;
+using Managers.DataManager.DataContainers.EntityContainers.DeferredChangeTrackers;
+using Types.EntityContainers;
+
+namespace Managers.DataManager.DataContainers.EntityContainers.Base.Deferred
+{
+    /// <summary>
+    /// Base of the entity containers that cache one system's entities in DataList and send the
+    /// tracked changes to the server only when the system is saved.
+    /// </summary>
+    public abstract class DeferredCacheEntityListContainer<TEntity>
+        where TEntity : IEntitySimpleIdentifiable, ICopyableEntity<TEntity>
+    {
+        protected DeferredCacheEntityListContainer(IClassFactory classFactory)
+        {
+            DataList = classFactory.Entities.GenerateEntityList<TEntity>();
+            ChangeTracker = new DeferredChangeTracker(typeof(TEntity));
+        }
+
+        public IEntityList<TEntity> DataList { get; protected set; }
+
+        protected ContainerDownloadStatus DownloadStatus { get; set; }
+
+        protected DeferredChangeTracker ChangeTracker { get; }
+
+        /// <summary>
+        /// Told that the system has unsaved changes; null when the system context is no indicator.
+        /// </summary>
+        protected IPendingChangesIndicator PendingChangesIndicator { get; set; }
+
+        /// <summary>
+        /// Records the change for the next save and marks the system as having pending changes.
+        /// </summary>
+        protected Task ApplyOperationAsync(ChangeTrackerOperation operation, TEntity entity)
+        {
+            ChangeTracker.TrackChange(entity.ID, operation);
+            if (PendingChangesIndicator != null)
+            {
+                PendingChangesIndicator.PendingChanges = true;
+            }
+            return Task.FromResult(0);
+        }
+
+        protected void AddRecordToCache(TEntity entity)
+        {
+            DataList.Add(entity);
+        }
+
+        /// <summary>
+        /// Copies the new values onto the cached record, so views bound to it keep their object.
+        /// </summary>
+        protected void UpdateRecordCache(TEntity entity, TEntity cachedEntity)
+        {
+            if (!ReferenceEquals(entity, cachedEntity))
+            {
+                entity.CopyTo(cachedEntity);
+            }
+        }
+
+        protected void DeleteRecordFromCache(TEntity entity)
+        {
+            TEntity cachedEntity = DataList.TryToGetByID(entity.ID);
+            if (cachedEntity != null)
+            {
+                DataList.Remove(cachedEntity);
+            }
+        }
+    }
+}
