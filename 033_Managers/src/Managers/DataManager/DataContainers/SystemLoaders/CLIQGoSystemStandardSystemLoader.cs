@@ -4,11 +4,9 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
     using Managers.DataManager.DataContainers.SystemLoaders.Base;
     using Interfaces.Managers;
     using Interfaces.Services;
-    using Interfaces.Services.CLIQGo;
     using global::MessagesManager.Messages.SystemLoader;
     using global::MessagesManager.Messages.SystemLoader.SpecificSections;
     using Types.DataContainers.SystemLoaders;
-    using Types.Services.CLIQGo;
 
     /// <summary>
     /// Loads a CLIQ Go system section by section. Each section checks for cancellation before and

@@ -1,4 +1,6 @@
+using System;
 using System.Threading.Tasks;
+using CustomExceptions.Managers.DataManager.ChangeTracker;
 using Interfaces.ClassFactory;
 using Interfaces.Collections;
 using Interfaces.DataContainers.ChangeTracker;
@@ -43,6 +45,62 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Base.Deferred
                 PendingChangesIndicator.PendingChanges = true;
             }
             return Task.FromResult(0);
+        }
+
+        private Task<IEntityList<TEntity>> _LoadTask;
+
+        /// <summary>
+        /// Fetches DataList once: a caller arriving while the fetch runs awaits the same task, and
+        /// a loaded list is kept until the status is reset to None. If the fetch throws, the
+        /// status goes back to None so the next call fetches again.
+        /// </summary>
+        protected async Task LoadDataListAsync(Func<Task<IEntityList<TEntity>>> fetch)
+        {
+            if (DownloadStatus == ContainerDownloadStatus.None)
+            {
+                DownloadStatus = ContainerDownloadStatus.Downloading;
+                _LoadTask = fetch();
+                try
+                {
+                    DataList = await _LoadTask;
+                }
+                catch
+                {
+                    DownloadStatus = ContainerDownloadStatus.None;
+                    throw;
+                }
+                DownloadStatus = ContainerDownloadStatus.Downloaded;
+            }
+            else if (DownloadStatus == ContainerDownloadStatus.Downloading)
+            {
+                await _LoadTask;
+            }
+        }
+
+        /// <summary>
+        /// Sends the tracked changes in order, then clears the tracker. Adds and updates send the
+        /// cached entity; a delete sends only its ID. If a call throws, the tracker is kept.
+        /// </summary>
+        protected async Task SaveTrackedChangesAsync(Func<TEntity, Task> add, Func<TEntity, Task> update, Func<int, Task> delete)
+        {
+            foreach (PendingChangeInfo change in ChangeTracker.GetPendingChanges())
+            {
+                switch (change.Operation)
+                {
+                    case ChangeTrackerOperation.Add:
+                        await add(DataList.GetByID(change.ID));
+                        break;
+                    case ChangeTrackerOperation.Update:
+                        await update(DataList.GetByID(change.ID));
+                        break;
+                    case ChangeTrackerOperation.Delete:
+                        await delete(change.ID);
+                        break;
+                    default:
+                        throw new ChangeTrackerOperationNotValidException(change.Operation, GetType());
+                }
+            }
+            ChangeTracker.Clear();
         }
 
         protected void AddRecordToCache(TEntity entity)
