@@ -3,7 +3,6 @@ using Interfaces.Managers;
 using System;
 using System.Threading.Tasks;
 using Types;
-using Types.Entities.Systems.Tasks;
 
 namespace Commands
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Input;
 using Commands.Base;
 using Commands.CmdParameters.Fields;
-using Exceptions;
 using Interfaces.Actions;
 using Interfaces.Commands;
 using Interfaces.GetFieldResults;

@@ -4,7 +4,6 @@ using IoCContainer;
 using MessagesManager;
 using MessagesManager.Messages.ViewManager;
 using Parameters;
-using ParametersManager.Parameters.General;
 using Types.General;
 using Types.Views;
 using Interfaces.Commands;

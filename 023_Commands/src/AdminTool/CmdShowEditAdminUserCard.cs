@@ -2,7 +2,6 @@ using Interfaces.ClassFactory;
 using Commands.Base;
 using Commands.CmdParameters.Lists.UserList;
 using IoCContainer;
-using MessagesManager.Messages.Cards;
 using Types.General;
 
 namespace Commands.AdminTool

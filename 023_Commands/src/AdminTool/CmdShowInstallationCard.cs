@@ -2,10 +2,7 @@ using Commands.CmdParameters.AdminTool;
 using Commands.Base;
 using IoCContainer;
 using MessagesManager;
-using MessagesManager.Messages.InstallationList;
-using MessagesManager.Messages.InstallationManager;
 using Parameters;
-using ParametersManager.Parameters.InstallationList;
 using Types.General;
 using Types.Views;
 

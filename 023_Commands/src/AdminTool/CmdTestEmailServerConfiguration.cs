@@ -3,7 +3,6 @@ using Commands.CmdParameters.AdminTool;
 using IoCContainer;
 using MessagesManager;
 using MessagesManager.Messages.Dialogs;
-using MessagesManager.Messages.EmailConfigurationView;
 using MessagesManager.Messages.General;
 using Parameters;
 using ParametersManager.Parameters.Admintool;

@@ -5,7 +5,6 @@ using Commands.CmdParameters.UserList;
 using Interfaces.Actions;
 using IoCContainer;
 using MessagesManager;
-using MessagesManager.Messages.UserList;
 using ParametersManager.Parameters.Admintool;
 using Types.Entities.Users;
 

@@ -14,9 +14,10 @@ namespace Commands.Base
     /// <summary>
     /// Base of the commands: a derived command hands its delegates to the fields below and this
     /// class runs them for ICommand. The static factory and command manager are set once at
-    /// startup.
+    /// startup. Bound properties of a command (such as a menu entry's visibility) notify through
+    /// the base.
     /// </summary>
-    public abstract class CmdBase : ICommandBase
+    public abstract class CmdBase : NotifyPropertyChangedBase, ICommandBase
     {
         #region Static dependencies
 

@@ -2,7 +2,6 @@ using Commands.Base;
 using Commands.CmdParameters.Lists.CKeyList;
 using IoCContainer;
 using Interfaces.ClassFactory;
-using Interfaces.ClassFactory.Managers;
 using System.Windows.Input;
 using Types.CKeyList;
 using Types.General;

@@ -4,9 +4,7 @@ namespace Commands.CLIQ
     using CmdParameters.CLIQ;
     using IoCContainer;
     using Interfaces.ClassFactory;
-    using Interfaces.ClassFactory.Managers;
     using Interfaces.Services.ApplicationContext;
-    using Interfaces.Services.Services;
     using System.Windows.Input;
 
     /// <summary>

@@ -3,7 +3,6 @@ using Commands.CmdParameters.Lists.KeyList;
 using IoCContainer;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
-using Interfaces.ClassFactory.Managers;
 using System.Windows.Input;
 using Types.CylinderList;
 using Types.General;

@@ -3,7 +3,6 @@ using Commands.Base;
 using Commands.CmdParameters.Misc;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
-using Interfaces.Entities.AuditEvent;
 using Interfaces.Services;
 using Types.General;
 

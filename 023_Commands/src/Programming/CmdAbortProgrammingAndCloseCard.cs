@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Input;
 using Commands.Base;
-using Interfaces.Messages.Base;
-using ApplicationContextService = ApplicationContext.Service;
 using ParametersManager.Parameters.Programming;
 using Types;
 using Types.Programming;
@@ -10,9 +8,6 @@ using Types.Views;
 using MessagesManager.Messages.Programming;
 using Types.Dialogs;
 using Commands.CmdParameters.Programming;
-using Interfaces.Entities.Localization;
-using Utilities.Extensions;
-using Types.Entities.Localization;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.General;
 using Strings;

@@ -1,24 +1,14 @@
 using Interfaces.Entities.CLIQ;
 using Interfaces.Entities.General;
-using Interfaces.Entities.Localization;
 using Interfaces.Entities.Systems;
-using Interfaces.Messages.System;
 using Interfaces.Services;
 using Strings;
 using Types;
 using Types.Dialogs;
 using Types.Entities.CLIQ;
 using Types.Entities.General;
-using Types.Entities.Localization;
 using Types.Entities.Systems;
-using Types.Entities.Systems.CLIQ;
-using Types.Entities.Systems.GoCWMSystems;
-using Types.Exceptions;
-using Types.Exceptions.CLIQ;
 using Types.Views;
-using Utilities.Logging;
-using ApplicationContextService = ApplicationContext.Service;
-using ClassFactory = IoC.ClassFactory;
 using Commands.Base;
 using Commands.CmdParameters.Programming;
 

@@ -3,11 +3,9 @@ using Commands.Base;
 using Commands.CmdParameters.Programming;
 using Interfaces.Actions.SystemActions;
 using Interfaces.Entities.CLIQ;
-using Interfaces.Entities.Localization;
 using Interfaces.Entities.Systems;
 using Interfaces.Entities.Systems.Cylinders;
 
-using ApplicationContextService = ApplicationContext.Service;
 using MessagesManager.Messages.Programming;
 using Types.Programming;
 

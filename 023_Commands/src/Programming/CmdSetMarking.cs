@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Input;
 using Commands.Base;
-using Interfaces.Messages.Base;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.General;
-using ApplicationContextService = ApplicationContext.Service;
 using ParametersManager.Parameters.Programming;
 using Types;
 using Commands.CmdParameters.Programming;
@@ -15,8 +13,6 @@ using ExceptionUtils;
 using Types.Dialogs;
 using Strings;
 using StringGroup_Programming = Strings.StringHelper.StringGroups.StringGroup_Programming;
-using Types.Exceptions;
-using ClassFactory = IoC.ClassFactory;
 using Types.Views;
 using Types.Programming;
 

@@ -3,10 +3,8 @@ using Commands.Base;
 using Commands.CmdParameters.Programming;
 using Interfaces.Entities.CLIQ;
 using Interfaces.Entities.General;
-using Interfaces.Entities.Localization;
 using Types.Entities.CLIQ;
 using Types.Entities.General;
-using Types.Entities.Localization;
 
 namespace Commands.Programming
 {

@@ -4,7 +4,6 @@ using Interfaces.Services;
 using Optional.Unsafe;
 using Types.Dialogs;
 using Types.Views;
-using UIModel.MessageDialog;
 using Strings.StringHelper.StringGroups;
 
 namespace Commands.Programming

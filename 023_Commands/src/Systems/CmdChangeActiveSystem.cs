@@ -1,5 +1,4 @@
 using Commands.CmdParameters.Systems;
-using Commands.Resources;
 using System;
 using System.Windows.Input;
 using Interfaces.ClassFactory;

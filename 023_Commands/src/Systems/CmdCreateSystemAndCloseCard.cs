@@ -2,7 +2,6 @@ using Commands.CmdParameters.Systems;
 using Interfaces.Services.Functionality;
 using System;
 using System.Windows.Input;
-using Types.Functionality;
 using Types.General;
 
 namespace Commands.Systems

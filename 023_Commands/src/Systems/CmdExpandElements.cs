@@ -3,7 +3,6 @@ using System;
 using System.Windows.Input;
 using Types.ElectronicProducts.RemotePDList;
 using Types.General;
-using Types.Masterkeys;
 
 namespace Commands.Systems
 {

@@ -1,5 +1,4 @@
 using Commands.CmdParameters.Systems;
-using Commands.Resources;
 using Interfaces.ClassFactory;
 using Interfaces.Commands;
 using Interfaces.Services.ApplicationContext;

@@ -1,4 +1,3 @@
-using Commands.ImportSystemViews.CmdParameters;
 using Interfaces.Services.ApplicationContext;
 using Commands.Base;
 using Interfaces.ClassFactory;

@@ -1,7 +1,6 @@
 using Commands.CmdParameters.Systems;
 using Interfaces.ClassFactory;
 using Optional;
-using Types.Entities.Installations;
 using Types.Entities.Systems;
 using Utilities;
 using Commands.Base;

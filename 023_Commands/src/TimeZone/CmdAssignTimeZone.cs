@@ -1,4 +1,3 @@
-using Actions.TimeZoneActions;
 using Commands.Base;
 using Commands.CmdParameters.TimeZone;
 using Interfaces.ClassFactory;

@@ -1,4 +1,3 @@
-using ActionManager;
 using Commands.Base;
 using System;
 

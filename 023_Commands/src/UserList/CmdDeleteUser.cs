@@ -1,7 +1,5 @@
-using ActionManager;
 using Commands.Base;
 using Commands.CmdParameters.UserList;
-using SystemContext;
 using System.Windows.Input;
 using Types.Entities.Users;
 

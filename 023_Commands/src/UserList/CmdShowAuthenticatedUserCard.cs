@@ -1,9 +1,7 @@
-using ActionManager;
 using Commands.Base;
 using Interfaces.ClassFactory;
 using IoCContainer;
 using System.Windows.Input;
-using Types.Misc;
 
 namespace Commands.UserList
 {

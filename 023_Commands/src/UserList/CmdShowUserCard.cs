@@ -1,4 +1,3 @@
-using ActionManager;
 using Commands.Base;
 using Commands.CmdParameters.Lists.UserList;
 using Interfaces.ClassFactory;

@@ -1,6 +1,5 @@
 using Commands.Base;
 using System.Windows.Input;
-using Types.Misc;
 
 namespace Commands.WipeCenter
 {

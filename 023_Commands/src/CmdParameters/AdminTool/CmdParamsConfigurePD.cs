@@ -1,4 +1,3 @@
-using Types.Entities.Installation;
 
 namespace Commands.CmdParameters.AdminTool
 {

@@ -1,7 +1,6 @@
 using System;
 
 using Interfaces.Actions;
-using Interfaces.Authentication;
 using Interfaces.ClassFactory;
 using Interfaces.Commands;
 using Interfaces.Managers;

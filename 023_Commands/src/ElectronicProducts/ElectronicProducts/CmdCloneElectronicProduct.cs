@@ -2,7 +2,6 @@ using Commands.Base;
 using Commands.CmdParameters.ElectronicProducts.ElectronicProducts;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.UI.ElectronicProducts.ElectronicProducts;
-using IoC;
 using System.Windows.Input;
 using Types.ElectronicProducts.ElectronicProductList;
 

@@ -5,7 +5,6 @@ using Interfaces.ClassFactory;
 using Interfaces.Commands;
 using Interfaces.LoadOnDemanController.UIModel;
 using Interfaces.UI.ElectronicProducts.ElectronicProducts;
-using IoC;
 using System.Windows.Input;
 
 namespace Commands.ElectronicProducts.ElectronicProducts

@@ -10,7 +10,7 @@ using Microsoft.Win32;
 using System;
 using System.Windows.Input;
 using Types.Views;
-using static Types.ElectronicProducts.ElectronicProductList;
+using Types.ElectronicProducts.ElectronicProductList;
 
 namespace Commands.ElectronicProducts.ElectronicProducts
 {

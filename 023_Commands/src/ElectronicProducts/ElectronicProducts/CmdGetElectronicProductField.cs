@@ -3,7 +3,6 @@ using Commands.CmdParameters.Fields;
 using Interfaces.Actions;
 using Interfaces.Commands;
 using Interfaces.GetFieldResults;
-using IoC;
 using Messages.ElectronicProducts.ElectronicProducts;
 using System.Windows.Input;
 

@@ -3,7 +3,6 @@ using Commands.CmdParameters.Fields;
 using Interfaces.Actions;
 using Interfaces.Commands;
 using Interfaces.Entities.ElectronicProducts;
-using IoC;
 using Strings.StringHelper.StringGroups;
 using System.Windows.Input;
 

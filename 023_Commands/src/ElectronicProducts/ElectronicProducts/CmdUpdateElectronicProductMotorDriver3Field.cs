@@ -3,7 +3,7 @@ using Commands.CmdParameters.Fields;
 using Interfaces.Entities.ElectronicProducts;
 using System;
 using System.Windows.Input;
-using static Types.ElectronicProducts.ElectronicProductList;
+using Types.ElectronicProducts.ElectronicProductList;
 
 namespace Commands.ElectronicProducts.ElectronicProducts
 {

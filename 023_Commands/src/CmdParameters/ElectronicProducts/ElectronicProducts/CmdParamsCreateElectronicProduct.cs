@@ -1,4 +1,3 @@
-using CustomExceptions.AAException.Common.CLIQInstallationManager.ElectronicProducts;
 using Interfaces.Commands;
 using Interfaces.UI.ElectronicProducts.ElectronicProducts;
 using Optional;

@@ -1,4 +1,3 @@
-using Interfaces.RPC.Service;
 using Interfaces.UI.ElectronicProducts.Downloaders;
 
 namespace Commands.CmdParameters.Lists.DownloaderList

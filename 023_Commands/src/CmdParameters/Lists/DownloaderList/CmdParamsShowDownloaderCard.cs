@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using Interfaces.RPC.Service;
 using Interfaces.UI.ElectronicProducts.Downloaders;
 using Types.ElectronicProducts.DownloaderList;
 using Types.General;
