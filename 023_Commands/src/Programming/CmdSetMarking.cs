@@ -12,7 +12,7 @@ using Interfaces.Actions.SystemActions;
 using ExceptionUtils;
 using Types.Dialogs;
 using Strings;
-using StringGroup_Programming = Strings.StringHelper.StringGroups.StringGroup_Programming;
+using static Strings.StringHelper.StringGroups;
 using Types.Views;
 using Types.Programming;
 

@@ -4,7 +4,7 @@ using Interfaces.Services;
 using Optional.Unsafe;
 using Types.Dialogs;
 using Types.Views;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 
 namespace Commands.Programming
 {

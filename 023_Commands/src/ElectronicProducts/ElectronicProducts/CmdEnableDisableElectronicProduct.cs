@@ -1,7 +1,7 @@
 using Commands.Base;
 using Commands.CmdParameters.ElectronicProducts.ElectronicProducts;
 using Interfaces.UI.ElectronicProducts.ElectronicProducts;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 using System.Windows.Input;
 using Types.ElectronicProducts.ElectronicProductList;
 

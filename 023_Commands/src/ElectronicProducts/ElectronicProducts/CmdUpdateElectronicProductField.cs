@@ -3,7 +3,7 @@ using Commands.CmdParameters.Fields;
 using Interfaces.Actions;
 using Interfaces.Commands;
 using Interfaces.Entities.ElectronicProducts;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 using System.Windows.Input;
 
 namespace Commands.ElectronicProducts.ElectronicProducts
