@@ -1,8 +1,6 @@
 using Interfaces.Entities.CLIQ;
 using Interfaces.Entities.General;
-using Interfaces.Entities.Localization;
 using Interfaces.Entities.Systems;
-using Interfaces.Messages.System;
 using Interfaces.Services;
 using Strings;
 using Types;
@@ -11,9 +9,6 @@ using Types.Entities.CLIQ;
 using Types.Entities.General;
 using Types.Entities.Systems;
 using Types.Views;
-using Utilities.Logging;
-using ApplicationContextService = ApplicationContext.Service;
-using ClassFactory = IoC.ClassFactory;
 using Commands.Base;
 using Commands.CmdParameters.Programming;
 
