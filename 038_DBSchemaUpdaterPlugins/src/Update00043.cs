@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Interfaces.Entities.AdminTool;
 using DBSchemaUpdaterCommon;
 using DBSchemaUpdater.Utils.Misc;
-using DBSchemaUpdaterCommon.Exceptions;
 
 namespace DBSchemaUpdater.Plugins
 {

@@ -5,10 +5,8 @@ using Utilities;
 using Interfaces.Entities;
 using Interfaces.Entities.AdminTool;
 
-using DBSchemaUpdater.Types;
 using DBSchemaUpdater.Utils.Misc;
 
-using DBSchemaUpdater.CustomExceptions;
 
 namespace DBSchemaUpdater.Plugins
 {

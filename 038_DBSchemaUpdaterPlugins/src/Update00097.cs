@@ -4,11 +4,8 @@ using DBSchemaUpdater.Utils.Misc;
 using DBSchemaUpdaterCommon;
 using Interfaces.Collections;
 using Interfaces.Entities.AdminTool;
-using Interfaces.Entities.Columns;
-using Interfaces.Entities.Installations;
 using Optional;
 using Optional.Unsafe;
-using Types.Services.Customization.FieldPositions;
 using Types.Services.Customization.Fields;
 
 namespace DBSchemaUpdater.Plugins

@@ -5,7 +5,6 @@ using System.Data.Entity;
 
 using Interfaces.Entities.AdminTool;
 
-using DBSchemaUpdater.Utils.MiscConstants;
 using DBSchemaUpdater.Utils.Misc;
 
 namespace DBSchemaUpdater.Plugins

@@ -5,7 +5,6 @@ using Interfaces.Entities.AdminTool;
 
 using DBSchemaUpdaterCommon;
 
-using DBSchemaUpdater.Utils.MiscConstants;
 using DBSchemaUpdater.Utils.Misc;
 
 namespace DBSchemaUpdater.Plugins

@@ -1,6 +1,5 @@
 using Interfaces.Entities.AdminTool;
 using System;
-using Interfaces.Utilities;
 using DBSchemaUpdaterCommon;
 using DBSchemaUpdater.Utils.Misc;
 

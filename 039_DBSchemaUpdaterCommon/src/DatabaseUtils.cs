@@ -21,7 +21,7 @@ namespace DBSchemaUpdaterCommon
         /// <returns>True if connection is ready to execute a command,
         /// False otherwise.
         /// </returns>
-        public static bool IsConnectionReadyForExecuteACommand(object connection)
+        public static bool IsConnectionReadyForExecuteACommand(this object connection)
         {
             if (connection == null)
             {
@@ -77,7 +77,7 @@ namespace DBSchemaUpdaterCommon
         /// </summary>
         /// <param name="connection">Connection, used with no
         /// particular expectation about its provided data type.</param>
-        /// <param name="nonQueryString">String that contains an arbitrary query
+        /// <param name="commandString">String that contains an arbitrary query
         /// to be executed.
         /// It is the responsibility of the caller to make sure that the argument
         /// is not null.</param>
@@ -85,9 +85,9 @@ namespace DBSchemaUpdaterCommon
         /// execution faults the returned Task.
         /// </returns>
         public static async Task<bool> ExecuteNonQuery(
-            object connection, string nonQueryString)
+            this object connection, string commandString)
         {
-            SqlCommand cmd = new SqlCommand(nonQueryString, (SqlConnection)connection);
+            SqlCommand cmd = new SqlCommand(commandString, (SqlConnection)connection);
             cmd.CommandType = CommandType.Text;
             // Timeout is in seconds, so 600 allows ten minutes, which suits long schema changes;
             // the query helpers below keep the 30-second default.

@@ -33,7 +33,7 @@ EXEC sp_executesql @ConcatenatedDrops
         /// </summary>
         /// <param name="tableName">Name of the table.</param>
         /// <param name="columnName">Name of the column.</param>
-        public static string CreateDropConstraintsFor(string tableName, string columnName)
+        public static string CreateDropConstraintsFor(this string tableName, string columnName)
         {
             return string.Format(DropConstraintsPattern, EscapeLiteral(tableName), EscapeLiteral(columnName));
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 
-using Common.Constants;
 
 using Interfaces.Entities.AdminTool;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Common;
 using System.Data.OleDb;
-using DBSchemaUpdaterRes = DBSchemaUpdater.Resources.Resources;
 using Interfaces.Entities.AdminTool;
 using DBSchemaUpdater.Utils.Misc;
 using DBSchemaUpdater.Utils;

@@ -1,6 +1,5 @@
 using System;
 
-using Interfaces.Controllers;
 using Interfaces.Entities.AdminTool;
  
 using DBSchemaUpdaterCommon;

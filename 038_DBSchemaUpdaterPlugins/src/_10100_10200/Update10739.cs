@@ -1,8 +1,5 @@
 using DBSchemaUpdater.Utils.Misc;
 using System;
-using STCatalogue = DBSchemaUpdater.Types.SystemTables.Catalogue;
-using STCatalogueLanguages = DBSchemaUpdater.Types.SystemTables.CatalogueLanguages;
-using STCatalogueTexts = DBSchemaUpdater.Types.SystemTables.CatalogueTexts;
 using DBSchemaUpdaterCommon;
 using Interfaces.Entities.AdminTool;
 namespace DBSchemaUpdater.Plugins._10100_10200

@@ -1,12 +1,9 @@
-using Interfaces.Observers;
 using System;
 using System.Threading.Tasks;
 using DBSchemaUpdaterCommon;
-using System.Data.SqlServerCe;
 using System.Data.SqlClient;
 using Interfaces.Entities.AdminTool;
 using DBSchemaUpdater.Utils.Misc;
-using DBSchemaUpdater.Configuration;
 using Utilities;
 using TransceiverUtils;
 

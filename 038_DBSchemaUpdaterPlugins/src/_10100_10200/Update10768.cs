@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using DBSchemaUpdater.Interfaces.Entities.AdminTool;
+using Interfaces.Entities.AdminTool;
 using DBSchemaUpdater.Utils.Misc;
 using DBSchemaUpdaterCommon;
 

@@ -5,7 +5,6 @@ using DBSchemaUpdaterCommon;
 using DBSchemaUpdater.Utils;
 using DataModel;
 using CustomExceptions;
-using Utilities.Extensions;
 
 namespace DBSchemaUpdater.Plugins._10100_10200 {
     public class Update10784 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin {

@@ -1,5 +1,5 @@
 using System;
-using Utils.Misc;
+using DBSchemaUpdater.Utils.Misc;
 using DBSchemaUpdaterCommon;
 using System.Threading.Tasks;
 

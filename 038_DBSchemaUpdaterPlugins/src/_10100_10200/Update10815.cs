@@ -2,7 +2,6 @@ using System;
 
 using DBSchemaUpdater.Utils;
 using DBSchemaUpdater.Utils.Misc;
-using DBSchemaUpdater.Utils.Windows.UI.ThreadSafe;
 using Interfaces.Entities.AdminTool;
 using DBSchemaUpdaterCommon;
 

@@ -3,7 +3,6 @@ using System.Linq;
 
 using DBSchemaUpdater.Utils;
 using DBSchemaUpdater.Utils.Misc;
-using DBSchemaUpdater.Utils.Windows.UI.ThreadSafe;
 using Interfaces.Entities.AdminTool;
 using DBSchemaUpdaterCommon;
 

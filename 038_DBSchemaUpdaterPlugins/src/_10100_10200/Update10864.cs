@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading.Tasks;
 
 using Interfaces.Entities.AdminTool;
-using Types.Exceptions;
 using Types.Entities.Misc;
 
 namespace DBSchemaUpdater.Plugins._10100_10200

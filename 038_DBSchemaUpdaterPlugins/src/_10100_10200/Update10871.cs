@@ -2,13 +2,9 @@ using System;
 using System.Linq;
 using System.Reflection;
 using CustomExceptions;
-using DBSchemaUpdater.Exceptions;
-using DBSchemaUpdater.Utils.TransceiverLink;
 using DBSchemaUpdater.Utils.Misc;
 using Interfaces.Entities.AdminTool;
 using DBSchemaUpdaterCommon;
-using DBSchemaUpdaterCommon.CustomExceptions;
-using DBSchemaUpdaterCommon.Utils;
 using Interfaces;
 using Utilities;
 

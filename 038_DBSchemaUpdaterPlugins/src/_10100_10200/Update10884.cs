@@ -6,9 +6,7 @@ using System.Data.SqlClient;
 namespace DBSchemaUpdater.Plugins._10100_10200
 {
     using DBSchemaUpdaterCommon;
-    using DBSchemaUpdater.Utils.Logs;
     using Interfaces.Entities.AdminTool;
-    using DBSchemaUpdater.Api;
 
     public class Update10884 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
     {

@@ -6,9 +6,7 @@ using System.Data.SqlClient;
 namespace DBSchemaUpdater.Plugins._10100_10200
 {
     using DBSchemaUpdaterCommon;
-    using DBSchemaUpdater.Utils.Logs;
     using Interfaces.Entities.AdminTool;
-    using DBSchemaUpdater.Api;
 
     /// <summary>
     /// Step that creates [keyAccesses].[GetKeyAccessesByID]. A second run fails on CREATE and

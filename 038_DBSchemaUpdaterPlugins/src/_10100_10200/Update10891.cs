@@ -7,9 +7,7 @@ using System.Linq;
 namespace DBSchemaUpdater.Plugins._10100_10200
 {
     using DBSchemaUpdaterCommon;
-    using DBSchemaUpdater.Utils.Logs;
     using Interfaces.Entities.AdminTool;
-    using DBSchemaUpdater.Api;
 
     /// <summary>
     /// One migration step; applying it replaces the body of [cylinders].[CreateCylindersRange]. The

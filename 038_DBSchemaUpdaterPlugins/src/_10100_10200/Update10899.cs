@@ -5,11 +5,7 @@ using System.Threading.Tasks;
 using CustomExceptions;
 using DBSchemaUpdaterCommon;
 using DBSchemaUpdater.Utils.Misc;
-using DBSchemaUpdater.Utils.Base;
-using DBSchemaUpdater.Exceptions;
 using Interfaces.Entities.AdminTool;
-using Ixrafen;
-using Ixrafen.Utilities;
 
 namespace DBSchemaUpdater.Plugins._10100_10200
     {

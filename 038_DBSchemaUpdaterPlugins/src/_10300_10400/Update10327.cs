@@ -1,4 +1,3 @@
-using Exceptions;
 using System;
 using DBSchemaUpdater.Utils.Misc;
 using DBSchemaUpdater.Utils;

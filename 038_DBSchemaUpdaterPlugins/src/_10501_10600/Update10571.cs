@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 
 using Interfaces.Entities.AdminTool;
-using DBSchemaUpdater.Utils.Log;
 using DBSchemaUpdater.Utils.Misc;
 using DBSchemaUpdaterCommon;
 

@@ -1,7 +1,6 @@
 namespace DBSchemaUpdater.Plugins._15100_15199 {
     using System;
     using Interfaces.Entities.AdminTool;
-    using Interfaces.Logs;
     using DBSchemaUpdaterCommon;
     using DBSchemaUpdater.Utils.Misc;
     
@@ -92,7 +91,6 @@ namespace DBSchemaUpdater.Plugins._15100_15199 {
 namespace DBSchemaUpdater.Plugins._15100_15199 {
     using System;
     using Interfaces.Entities.AdminTool;
-    using Interfaces.Logs;
     using DBSchemaUpdaterCommon;
     using DBSchemaUpdater.Utils.Misc;
     
@@ -191,7 +189,6 @@ END;";
 namespace DBSchemaUpdater.Plugins._15100_15199 {
     using System;
     using Interfaces.Entities.AdminTool;
-    using Interfaces.Logs;
     using DBSchemaUpdaterCommon;
     using DBSchemaUpdater.Utils.Misc;
     
@@ -310,7 +307,6 @@ END;";
 namespace DBSchemaUpdater.Plugins._15100_15199 {
     using System;
     using Interfaces.Entities.AdminTool;
-    using Interfaces.Logs;
     using DBSchemaUpdaterCommon;
     using DBSchemaUpdater.Utils.Misc;
     
@@ -398,7 +394,6 @@ namespace DBSchemaUpdater.Plugins._15100_15199 {
 namespace DBSchemaUpdater.Plugins._15100_15199 {
     using System;
     using Interfaces.Entities.AdminTool;
-    using Interfaces.Logs;
     using DBSchemaUpdaterCommon;
     using DBSchemaUpdater.Utils.Misc;
     

@@ -1,7 +1,6 @@
 namespace DBSchemaUpdater.Plugins._201_300 {
     using System;
     using Interfaces.Entities.AdminTool;
-    using Interfaces.Logs;
     using DBSchemaUpdaterCommon;
     using DBSchemaUpdater.Utils.Misc;
     
@@ -167,7 +166,6 @@ END;");
 namespace DBSchemaUpdater.Plugins._201_300 {
     using System;
     using Interfaces.Entities.AdminTool;
-    using Interfaces.Logs;
     using DBSchemaUpdaterCommon;
     using DBSchemaUpdater.Utils.Misc;
     
@@ -266,7 +264,6 @@ END;");
 namespace DBSchemaUpdater.Plugins._201_300 {
     using System;
     using Interfaces.Entities.AdminTool;
-    using Interfaces.Logs;
     using DBSchemaUpdaterCommon;
     using DBSchemaUpdater.Utils.Misc;
     
@@ -391,7 +388,6 @@ IF @ConstraintName IS NOT NULL
 namespace DBSchemaUpdater.Plugins._201_300 {
     using System;
     using Interfaces.Entities.AdminTool;
-    using Interfaces.Logs;
     using DBSchemaUpdaterCommon;
     using DBSchemaUpdater.Utils.Misc;
     

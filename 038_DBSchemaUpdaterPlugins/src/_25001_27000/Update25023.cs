@@ -8,7 +8,6 @@ namespace DBSchemaUpdater.Plugins._25001_27000
         // Framework
         using Interfaces;
         using Interfaces.Entities.AdminTool; 
-        using Interfaces.Models.AdminTool; 
         using Types; 
 
         // DBSchemaUpdater

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Common_DB.DatabaseUpdate;
 
 using DBSchemaUpdater.Utils.Misc;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-using Common_DB.DatabaseUpdate;
 
 using DBSchemaUpdater.Utils;
 using DBSchemaUpdater.Utils.Misc;

@@ -1,4 +1,3 @@
-using Common_DB.DatabaseUpdate;
 
 using DBSchemaUpdater.Utils.Misc;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using Common_DB.DatabaseUpdate;
 
 using DBSchemaUpdater.Utils.Misc;
 

@@ -1,8 +1,6 @@
 using System;
 using DBSchemaUpdaterCommon;
-using DBSchemaUpdaterCommon.Exceptions;
 using DBSchemaUpdater.Utils.Misc;
-using DBSchemaUpdater.DataModel.Exceptions;
 using Interfaces.Entities.AdminTool;
 
 namespace DBSchemaUpdater.Plugins._29001_30000

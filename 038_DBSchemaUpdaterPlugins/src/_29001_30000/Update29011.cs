@@ -3,7 +3,6 @@ using System.Linq;
 using DBSchemaUpdaterCommon;
 using DBSchemaUpdater.Utils.Misc;
 using Interfaces.Entities.AdminTool;
-using Interfaces.Facade;
 
 namespace DBSchemaUpdater.Plugins._29001_30000
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using Types.Services.Customization.AdminTool.WindowsService;
 
 using Interfaces.Entities.AdminTool;
-using Interfaces.Entities.AdminTool.Customization;
 
 using DBSchemaUpdater.Utils.Misc;
 

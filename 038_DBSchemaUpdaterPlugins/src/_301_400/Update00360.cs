@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using DBSchemaUpdater.Utils.Misc;
-using DBSchemaUpdater.Utils.Cloning;
 using Interfaces.Entities.AdminTool;
 using DBSchemaUpdaterCommon;
 

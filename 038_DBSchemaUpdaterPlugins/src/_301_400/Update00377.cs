@@ -1,7 +1,6 @@
 namespace DBSchemaUpdater.Plugins._301_400
 {
    using System;
-   using Interfaces.Database;
    using Utils.Misc;
    using DBSchemaUpdaterCommon;
    using Interfaces.Entities.AdminTool;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DBSchemaUpdater.Utils.Misc;
 using DBSchemaUpdaterCommon;
 using Interfaces.Entities.AdminTool;
-using Interfaces.Enums.AdminTool;
 
 namespace DBSchemaUpdater.Plugins._301_400
 {

@@ -2,7 +2,6 @@ using System;
 using DBSchemaUpdater.Utils.Misc;
 using DBSchemaUpdaterCommon;
 using Interfaces.Entities.AdminTool;
-using Interfaces.Enums.AdminTool;
 
 namespace DBSchemaUpdater.Plugins._301_400
 {

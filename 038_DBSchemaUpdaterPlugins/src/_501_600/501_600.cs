@@ -7,7 +7,6 @@ using System.Threading;
 using DBSchemaUpdaterCommon;
 using DBSchemaUpdater.Utils;
 using DBSchemaUpdater.Utils.Misc;
-using DBSchemaUpdater.Utils.Misc.Exceptions;
 using Interfaces.Entities.AdminTool;
 
 using Optional;

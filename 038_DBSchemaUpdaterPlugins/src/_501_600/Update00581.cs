@@ -1,6 +1,5 @@
 using System;
 using DBSchemaUpdater.Utils.Misc;
-using DBSchemaUpdater.Utils.Security;
 using DBSchemaUpdaterCommon;
 using Interfaces.Entities.AdminTool;
 

@@ -6,7 +6,6 @@ using Interfaces.Entities.AdminTool;
 
 
 using DBSchemaUpdater;
-using DBSchemaUpdater.Entities;
 using DBSchemaUpdater.Plugins;
 using DBSchemaUpdater.Utils.Misc;
 

@@ -1,14 +1,13 @@
 using System;
 using System.Threading.Tasks;
-using DBSchemaUpdater.Resources;
 using DBSchemaUpdater.Utils.Misc;
 using Interfaces.Entities.AdminTool;
 using DBSchemaUpdaterCommon;
 using System.Windows;
-using Utilities = DBSchemaUpdater.Utils;
 
 namespace DBSchemaUpdater.Plugins._601_700
 {
+    using Utilities = DBSchemaUpdater.Utils;
     /// <summary>
     /// Each plugin applies exactly one schema change and reports success as a bool, never as an
     /// exception. Its place in the upgrade order comes from SchemaVersion.

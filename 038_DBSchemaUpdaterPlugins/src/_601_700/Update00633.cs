@@ -3,13 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Utils = DBSchemaUpdater.Utils.Misc;
-using DataModelEnums = Interfaces.Entities.DataModel.Enums;
 using DBSchemaUpdaterCommon;
 using Interfaces.Entities.AdminTool;
 
 namespace DBSchemaUpdater.Plugins._601_700
 {
+    using Utils = DBSchemaUpdater.Utils.Misc;
    public class Update00633 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
    {
       #region Private Fields

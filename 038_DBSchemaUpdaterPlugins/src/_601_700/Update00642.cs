@@ -1,13 +1,12 @@
 using DataModel;
 using System;
 using System.Threading.Tasks;
-using Utils = DBSchemaUpdater.Utils.Misc;
-using DataModelEnums = Interfaces.Entities.DataModel.Enums;
 using DBSchemaUpdaterCommon;
 using Interfaces.Entities.AdminTool;
 
 namespace DBSchemaUpdater.Plugins._601_700
 {
+    using Utils = DBSchemaUpdater.Utils.Misc;
    public class Update00642 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
    {
       #region Private Fields

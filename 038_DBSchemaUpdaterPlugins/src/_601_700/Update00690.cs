@@ -1,5 +1,4 @@
 using System;
-using DataModel.Globalization;
 
 namespace DBSchemaUpdater.Plugins._601_700
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using CommonSqlTemplate;
 using DBSchemaUpdater.Utils;
-using Interfaces.Entities.Logger;
 
 namespace DBSessionsSchemaUpdater.Utils
 {

@@ -79,4 +79,25 @@ namespace DBSchemaUpdater.Utils.Misc
 	{
 		SqlTableBuilder WithCascadeDelete();
 	}
+
+	/// <summary>
+	/// After a column: another column, or the primary key constraint.
+	/// </summary>
+	internal interface ISqlPrimaryColumnConstraintBuilder : ISqlTableColumnBuilder, ISqlPrimaryConstraintBuilder
+	{
+	}
+
+	/// <summary>
+	/// After a primary key field: another field, or a foreign key constraint.
+	/// </summary>
+	internal interface ISqlConstraintsBuilder : ISqlPrimaryConstraintFieldBuilder, ISqlForeignConstraintBuilder
+	{
+	}
+
+	/// <summary>
+	/// After a referenced field: another one, cascade delete, a further foreign key, or Build.
+	/// </summary>
+	internal interface ISqlForeignKeyConstraintBuilder : ISqlReferenceConstraintFieldBuilder, ISqlForeignKeyCascadeDeleteBuilder, ISqlForeignConstraintBuilder
+	{
+	}
 }
