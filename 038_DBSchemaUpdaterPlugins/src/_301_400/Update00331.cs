@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 
 using Interfaces.Entities.AdminTool;
-using Interfaces.Entities.AdminTool.Customization;
 
 using DBSchemaUpdater.Utils.Misc;
 
