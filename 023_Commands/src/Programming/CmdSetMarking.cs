@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Input;
 using Commands.Base;
-using Interfaces.Messages.Base;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.General;
-using ApplicationContextService = ApplicationContext.Service;
 using ParametersManager.Parameters.Programming;
 using Types;
 using Commands.CmdParameters.Programming;
@@ -14,9 +12,7 @@ using Interfaces.Actions.SystemActions;
 using ExceptionUtils;
 using Types.Dialogs;
 using Strings;
-using StringGroup_Programming = Strings.StringHelper.StringGroups.StringGroup_Programming;
-using Types.Exceptions;
-using ClassFactory = IoC.ClassFactory;
+using static Strings.StringHelper.StringGroups;
 using Types.Views;
 using Types.Programming;
 
