@@ -1,5 +1,4 @@
 using System;
-using OnlineSOs.Entities.Backups;
 using CustomExceptions.Entities.Backups.Base;
 
 namespace CustomExceptions.Entities.Backups

@@ -1,5 +1,4 @@
 using System;
-using OnlineSOs.Entities.Enums;
 using CustomExceptions.Entities.CKeys.Base;
 
 namespace CustomExceptions.Entities.CKeys

@@ -45,7 +45,7 @@ namespace CustomExceptions.Online.Authorization {
         /// </summary>
         /// <returns>Returns a String with data from current object</returns>
         public override string ToString() {
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
 
             // None marks "no right supplied" and is left out of the text. Any other value is
             // written by its enum name, for example "Right = " followed by that name.

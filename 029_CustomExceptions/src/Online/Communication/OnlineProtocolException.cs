@@ -36,7 +36,7 @@ namespace CustomExceptions.Online.Communication {
         /// <returns>Returns a String with data from current object</returns>
         public override string ToString() {
 
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
             // The message is added only when it is not null or empty; otherwise the text holds
             // just the base data.
             if (!string.IsNullOrEmpty(this.Message)) {

@@ -74,7 +74,7 @@ namespace CustomExceptions.Online.Edit {
         /// <returns>Returns a String with data from current object</returns>
         public override string ToString() {
 
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
             // The category and the field are checked separately. For example, ("Users", 5) adds
             // "Category = Users" and "IDField = 5", and (null, 5) adds only the field.
             if (!string.IsNullOrEmpty(Category)) {

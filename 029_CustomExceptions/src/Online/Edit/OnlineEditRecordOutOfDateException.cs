@@ -44,7 +44,7 @@ namespace CustomExceptions.Online.Edit {
         /// <returns>Returns a String with data from current object</returns>
         public override string ToString() {
 
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
             // A category is written only when it is neither null nor empty.
             if (!string.IsNullOrEmpty(Category)) {
                 exceptionData.AddCustomData("Category = " + this.Category.ToString());

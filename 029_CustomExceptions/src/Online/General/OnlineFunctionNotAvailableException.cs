@@ -37,7 +37,7 @@ namespace CustomExceptions.Online.General {
         /// <returns>Returns a String with data from current object</returns>
         public override string ToString() {
 
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
             // The name is written only when it is not null or empty. For example, "Export" adds
             // "FunctionName = Export".
             if (!string.IsNullOrEmpty(this.FunctionName)) {

@@ -48,7 +48,7 @@ namespace CustomExceptions.Online.OnlineSession {
         /// <returns>Returns a string with all data from current object</returns>
         public override string ToString() {
 
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
 
             // The session type is added only when it differs from the 255 marker. For example, 3
             // adds "SessionType = 3".

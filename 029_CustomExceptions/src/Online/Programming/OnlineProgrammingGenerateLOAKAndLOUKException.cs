@@ -80,7 +80,7 @@ namespace CustomExceptions.Online.Programming {
 
             // ExceptionData is built from this instance and then gets one extra line per
             // identifier that was supplied.
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
 
             // Each identifier is checked against the marker on its own, so any subset may appear.
             // For example, (12, int.MinValue, 7) adds "ID Installation = 12" and "ID Cylinder = 7"

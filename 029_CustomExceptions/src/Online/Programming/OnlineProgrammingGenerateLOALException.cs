@@ -79,7 +79,7 @@ namespace CustomExceptions.Online.Programming {
 
             // ExceptionData is built from this instance and then gets one extra line per
             // identifier that was supplied.
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
 
             // The order of the added lines is always installation, system, then key. For example,
             // (3, 1, 40) adds "ID Installation = 3", "ID System = 1" and "ID Key = 40".

@@ -64,7 +64,7 @@ namespace CustomExceptions.Online.Programming {
         /// about current object</returns>
         public override string ToString() {
             // Each version is written only when it is not null, so either one may appear alone.
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
 
 
             if (this.CurrentFirmwareversion != null) {

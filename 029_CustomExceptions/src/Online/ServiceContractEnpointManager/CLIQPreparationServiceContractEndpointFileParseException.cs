@@ -37,7 +37,7 @@ namespace CustomExceptions.Online.ServiceContractEnpointManager
     /// <returns></returns>
     public override string ToString()
     {
-      Types.OnlineSecure.ExceptionData exceptionData = new Types.OnlineSecure.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
 
       // An empty message adds no custom line, but the ExceptionData built from this object still
       // uses Message.

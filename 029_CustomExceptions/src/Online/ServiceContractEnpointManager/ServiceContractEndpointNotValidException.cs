@@ -35,7 +35,7 @@ namespace CustomExceptions.Online.ServiceContractEnpointManager
     /// <returns></returns>
     public override string ToString()
     {
-      Types.OnlineSecure.ExceptionData exceptionData = new Types.OnlineSecure.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
 
       // An empty contract name adds no custom line.
       if (!Contract.Equals(""))

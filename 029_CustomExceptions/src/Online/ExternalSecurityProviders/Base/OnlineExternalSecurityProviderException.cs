@@ -45,7 +45,7 @@ namespace CustomExceptions.Online.ExternalSecurityProviders.Base {
         /// <returns>Returns a String with data from current object</returns>
         public override string ToString() {
 
-            Online.Base.ExceptionData exceptionData = new Online.Base.ExceptionData(this);
+            ExceptionData exceptionData = new ExceptionData(this);
 
             // The code is added only when it is not int.MinValue. For example, -5 adds "Error Code
             // = -5", and int.MinValue adds nothing.

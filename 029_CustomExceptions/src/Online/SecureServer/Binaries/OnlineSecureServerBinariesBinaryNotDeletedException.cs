@@ -32,7 +32,7 @@ namespace CustomExceptions.Online.SecureServer.Binaries
     
     public override string ToString()
     {
-      Types.OnlineSecure.ExceptionData exceptionData = new Types.OnlineSecure.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
       
       // Every real id is printed, including 0 and negative values other than int.MinValue.
       if (IDDownloader != int.MinValue)

@@ -34,7 +34,7 @@ namespace CustomExceptions.Online.SecureServer.OperationContext
     
     public override string ToString()
     {
-      Types.OnlineSecure.ExceptionData exceptionData = new Types.OnlineSecure.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
       
       // Every value from the byte constructor is printed, including 0.
       if (Operation != int.MinValue)

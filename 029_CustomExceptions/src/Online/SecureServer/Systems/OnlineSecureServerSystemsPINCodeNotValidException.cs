@@ -17,7 +17,7 @@ namespace CustomExceptions.Online.SecureServer.Systems
     public override string ToString()
     {
       // Uses ExceptionData output with no custom lines added.
-      return new Types.OnlineSecure.ExceptionData(this).ToString();
+      return new ExceptionData(this).ToString();
     }
   }
 }

@@ -42,7 +42,7 @@ namespace CustomExceptions.Online.Validation.Users
     public override string ToString()
     {
       // ExceptionData builds the base text, and the custom lines below are added to it.
-      Types.OnlineSecure.ExceptionData exceptionData = new Types.OnlineSecure.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
 
       // A real IDSystem of -255 is indistinguishable from "not set" and is never printed.
       if (IDSystem != -255)

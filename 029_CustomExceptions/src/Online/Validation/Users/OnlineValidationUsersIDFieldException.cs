@@ -40,7 +40,7 @@ namespace CustomExceptions.Online.Validation.Users
     /// <returns></returns>
     public override string ToString()
     {
-      Types.OnlineSecure.ExceptionData exceptionData = new Types.OnlineSecure.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
 
       // An actual IDField of -255 is treated as unset and is not printed.
       if (IDField != -255)

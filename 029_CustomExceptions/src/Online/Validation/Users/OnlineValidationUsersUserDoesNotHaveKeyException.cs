@@ -66,7 +66,7 @@ namespace CustomExceptions.Online.Validation.Users
     {
       // The IDs are added in a fixed order of installation, user, key. Each is checked on its own,
       // so a partial set prints only the IDs that were given.
-      Types.OnlineSecure.ExceptionData exceptionData = new Types.OnlineSecure.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
       
       if (IDInstallation != -255)
         exceptionData.AddCustomData("IDInstallation = " + IDInstallation.ToString());

@@ -37,7 +37,7 @@ namespace CustomExceptions.Online.Validation.Users
     
     public override string ToString()
     {
-      Types.OnlineSecure.ExceptionData exceptionData = new Types.OnlineSecure.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
       
       // An empty string passes this check, unlike in the UsernameAlreadyExist exception.
       if (Username != null)
