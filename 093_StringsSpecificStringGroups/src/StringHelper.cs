@@ -1,4 +1,4 @@
-using Interfaces.ClassFactory;
+using System;
 using Interfaces.Services.IO.LanguagesService;
 using Strings.SpecificStringGroups;
 
@@ -9,11 +9,14 @@ namespace Strings
     /// without passing the service around. ClassFactory must be set at startup before any text is
     /// read.
     /// </summary>
-    public static class StringHelper
+    public static partial class StringHelper
     {
-        public static IClassFactory ClassFactory { get; set; }
+        /// <summary>
+        /// Gives the languages service; set with the class factory (StringHelper.ClassFactory.cs).
+        /// </summary>
+        private static Func<ILanguagesService> _languagesService;
 
-        private static ILanguagesService LanguagesService => ClassFactory.Managers.ServiceManager().GetService<ILanguagesService>();
+        private static ILanguagesService LanguagesService => _languagesService();
 
         /// <summary>
         /// The string groups of the given CLIQ language profile: Default gives the groups of the
