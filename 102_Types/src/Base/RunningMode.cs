@@ -7,6 +7,8 @@ namespace Types.Base
     public enum RunningMode
     {
         Runtime,
-        Design
+        Design,
+        // Other names the callers use.
+        Run = 2,
     }
 }

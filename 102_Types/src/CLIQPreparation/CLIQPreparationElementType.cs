@@ -10,6 +10,11 @@ namespace Types.CLIQPreparation
         Key = 2,
         Cylinder = 3,
         WallPD = 4,
-        MobilePD = 5
+        MobilePD = 5,
+        // Other names the callers use.
+        Code = 6,
+        KeyControl = 7,
+        KeyNoControl = 8,
+        Unknown = 9,
     }
 }

@@ -7,6 +7,12 @@ namespace Types.CylinderList
     {
         Unknown = 0,
         CylinderCLIQExpress = 1,
-        CylinderKeybank = 2
+        CylinderKeybank = 2,
+        // Other names the callers use.
+        Chamber = 3,
+        Cylinder = 4,
+        CylinderComponent = 5,
+        CylinderItem = 6,
+        FolderItem = 7,
     }
 }

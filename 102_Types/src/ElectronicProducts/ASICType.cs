@@ -8,6 +8,13 @@ namespace Types.ElectronicProducts
         Unknown = 0,
         ASIC1 = 1,
         ASIC2 = 2,
-        RemotePD = 3
+        RemotePD = 3,
+        // Other names the callers use.
+        ASIC2200 = 4,
+        BlueTooth = 5,
+        CLIQGO = 6,
+        Common = 7,
+        G2I2C = 8,
+        SerialPort = 9,
     }
 }

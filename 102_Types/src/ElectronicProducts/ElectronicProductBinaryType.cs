@@ -8,6 +8,10 @@ namespace Types.ElectronicProducts
         Unknown = 0,
         Bootloader = 1,
         Downloader = 2,
-        Firmware = 3
+        Firmware = 3,
+        // Other names the callers use.
+        App = 4,
+        Binary = 5,
+        Cod = 6,
     }
 }

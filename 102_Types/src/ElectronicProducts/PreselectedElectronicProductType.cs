@@ -19,6 +19,21 @@ namespace Types.ElectronicProducts
         CLIQGoKeyBLE = 10,
         DynamicKeyBLE = 11,
         NormalKeyBLE = 12,
-        CKeyBLE = 13
+        CKeyBLE = 13,
+        // Other names the callers use.
+        BleLock = 14,
+        BleLockProgrammingAdapter = 15,
+        Cylinder = 16,
+        EasyMobileProgrammingDevice = 17,
+        ExternalPowerSupply = 18,
+        FixedBleMobileProgrammingDevice = 19,
+        Handle = 20,
+        MobileProgrammingDevice = 21,
+        Module = 22,
+        None = 23,
+        PCProgrammingDevice = 24,
+        Padlock = 25,
+        RemoteProgrammingDevice = 26,
+        WallReader = 27,
     }
 }

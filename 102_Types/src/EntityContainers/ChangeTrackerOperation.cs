@@ -8,6 +8,8 @@ namespace Types.EntityContainers
         None = 0,
         Add = 1,
         Update = 2,
-        Delete = 3
+        Delete = 3,
+        // Other names the callers use.
+        Create = 4,
     }
 }

@@ -7,6 +7,10 @@ namespace Types.EntityContainers
     {
         None = 0,
         Downloading = 1,
-        Downloaded = 2
+        Downloaded = 2,
+        // Other names the callers use.
+        DataLoaded = 3,
+        NoData = 4,
+        NotDownloaded = 5,
     }
 }

@@ -11,6 +11,8 @@ namespace Types.FixedReports
         ResellerActivationCodeReceipt = 3,
         PINCodesReceipt = 4,
         CKeyPINPUKListReceipt = 5,
-        LockchartReport = 6
+        LockchartReport = 6,
+        // Other names the callers use.
+        Customer_Activation_Code = 7,
     }
 }

@@ -41,6 +41,12 @@ namespace Types.General
         /// Unknown is 255, the maximum byte value. Values 30 to 254 are free, so a new code should
         /// take 30 and stay below 255.
         /// </summary>
-        Unknown = 255
+        Unknown = 255,
+        // Other names the callers use: an alias stands for the member spelled alike.
+        Ikon = IKON,
+        Solid = SOLID,
+        AAKeso = 256,
+        DoubleEmpty = 257,
+        Empty = 258,
     }
 }

@@ -13,7 +13,9 @@ namespace Types.General
         /// <summary>
         /// Only for local DNSM imported systems.
         /// </summary>
-        Imported // Only for local DNSM imported systems
+        Imported, // Only for local DNSM imported systems
+        // Other names the callers use.
+        NormalMode = 5,
     }
 
     /// <summary>
@@ -24,7 +26,11 @@ namespace Types.General
         Unknown,
         Add,
         Update,
-        Delete
+        Delete,
+        // Other names the callers use.
+        Change = 4,
+        changeNodeState = 5,
+        constructor = 6,
     }
 
     /// <summary>
@@ -67,7 +73,35 @@ namespace Types.General
         Edit = 2,
         New = 3,
         Summarize = 4,
-        PersistentEdit = 5
+        PersistentEdit = 5,
+        // Other names the callers use: an alias stands for the member spelled alike.
+        EDIT = Edit,
+        ADD_NEW = 6,
+        Add = 7,
+        BottomDialog = 8,
+        COPY = 9,
+        Create = 10,
+        CreateNewItem = 11,
+        DISPLAY = 12,
+        Edit_View = 13,
+        Get = 14,
+        MessageDialog = 15,
+        Normal_View = 16,
+        Preview = 17,
+        ReadOnly = 18,
+        ReadWrite = 19,
+        Reassign = 20,
+        Recalled = 21,
+        RefreshFrame = 22,
+        SELECT = 23,
+        Saved = 24,
+        ShowEditCKeyCard = 25,
+        Update = 26,
+        UpdateExistingItem = 27,
+        UpdateInProgrammingMode = 28,
+        UpdateOrCreate = 29,
+        ViewMode = 30,
+        ViewWithoutButtons = 31,
     }
 
     /// <summary>

@@ -9,6 +9,13 @@ namespace Types.General
         Unknown = 0,
         None = 1,
         Factory = 7,
-        CLIQExpress = 8
+        CLIQExpress = 8,
+        // Other names the callers use.
+        ActivityCS = 9,
+        ActivitySD = 10,
+        AdditionalInformationProgramType = 11,
+        CreateKeyProgramType = 12,
+        ExtendExpiryDateProgramType = 13,
+        Host = 14,
     }
 }

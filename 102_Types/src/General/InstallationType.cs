@@ -9,6 +9,22 @@ namespace Types.General
         Unknown = 0,
         AdministrationTool = 1,
         Factory = 5,
-        CLIQExpress = 7
+        CLIQExpress = 7,
+        // Other names the callers use.
+        Basic = 8,
+        CLIQConnect = 9,
+        CLIQConnectPC = 10,
+        CLIQSD = 11,
+        CLIQServerAppCS = 12,
+        CLIQWeb = 13,
+        DPlusMini = 14,
+        EditServerSystems = 15,
+        FieldStation = 16,
+        LockingSystem = 17,
+        Normal = 18,
+        Offline = 19,
+        Physical = 20,
+        ReleaseBranch = 21,
+        Reseller = 22,
     }
 }

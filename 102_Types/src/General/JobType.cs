@@ -736,5 +736,24 @@ namespace Types.General
 	    /// existing number as it is.
 	    /// </summary>
 	    DispatcherGetCylinderGroups,
+	    // Other names the callers use.
+	    CKeyManage = 658,
+	    Cliq10NetGetInstallationSharedLogsForUsers = 659,
+	    CmdDeleteElectronicKey = 660,
+	    CmdDeleteSelectedKeys = 661,
+	    CmdUpdateCLIQAPIProgIDData = 662,
+	    CmdUpdateElectronicKeyFirmworkAndTag = 663,
+	    Common = 664,
+	    CylinderExport = 665,
+	    CylinderInventory = 666,
+	    DownloadConfiguration = 667,
+	    ExportCylinderAccessListRange = 668,
+	    ExportLockingSystemReport = 669,
+	    GenerateDiagnosticReport = 670,
+	    Normal = 671,
+	    PDSetupCapturingPort = 672,
+	    RestoreBackup = 673,
+	    SelectExternalElectronicProductFile = 674,
+	    System = 675,
 	}
 }

@@ -6,6 +6,8 @@ namespace Types.HandOutIn
     public enum DailyWorkKeyType
     {
         Unknown,
-        MechanicalKey
+        MechanicalKey,
+        // Other names the callers use.
+        CLIQGoKey = 2,
     }
 }

@@ -7,6 +7,15 @@ namespace Types.KeyList
     {
         Unknown,
         KeyGroup,
-        ElectronicKey
+        ElectronicKey,
+        // Other names the callers use.
+        CLIQRemoteElectronicKey = 3,
+        ELECTRONIC_KEY_ITEM_TYPE = 4,
+        FolderItem = 5,
+        Key = 6,
+        KeyGroupNode = 7,
+        KeyItem = 8,
+        KeyNode = 9,
+        Keys = 10,
     }
 }

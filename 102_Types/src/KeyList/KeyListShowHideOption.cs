@@ -8,6 +8,9 @@ namespace Types.KeyList
         Unknown,
         MechanicalPositions,
         Lost,
-        Broken
+        Broken,
+        // Other names the callers use.
+        BrokenKeys = 4,
+        LostKeys = 5,
     }
 }

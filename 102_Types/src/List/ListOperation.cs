@@ -6,6 +6,12 @@ namespace Types.List
     public enum ListOperation
     { 
         None,
-        SyncScrollBarY
+        SyncScrollBarY,
+        // Other names the callers use.
+        Down = 2,
+        IncPos = 3,
+        Position = 4,
+        Scroll = 5,
+        addedRange = 6,
     }
 }

@@ -7,6 +7,8 @@ namespace Types.MagneticCard
     {
         Unknown,
         Read,
-        Write
+        Write,
+        // Other names the callers use.
+        ReadData = 3,
     }
 }

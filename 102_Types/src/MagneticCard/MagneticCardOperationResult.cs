@@ -6,6 +6,8 @@ namespace Types.MagneticCard
     public enum MagneticCardOperationResult
     {
         Success,
-        Fail
+        Fail,
+        // Other names the callers use.
+        InvalidReadData = 2,
     }
 }

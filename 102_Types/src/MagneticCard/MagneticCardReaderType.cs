@@ -7,6 +7,10 @@ namespace Types.MagneticCard
     {
         Unknown,
         Generic,
-        MSREYD647
+        MSREYD647,
+        // Other names the callers use.
+        EvisionTS390ZT = 3,
+        Intex = 4,
+        MedeaLine = 5,
     }
 }

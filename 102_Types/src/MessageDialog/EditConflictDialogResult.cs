@@ -7,6 +7,9 @@ namespace Types.MessageDialog
     {
         KeepCurrent,
         KeepMine,
-        Cancel
+        Cancel,
+        // Other names the callers use.
+        KeepDBValue = 3,
+        KeepInScreenValue = 4,
     }
 }

@@ -11,6 +11,21 @@ namespace Types.PDList
         MobilePDNode,
         LocalPD,
         MobilePD,
-        WallPD
+        WallPD,
+        // Other names the callers use.
+        CLIQ = 7,
+        ClientPD = 8,
+        GroupedPD = 9,
+        LocalPDsNode = 10,
+        LocalSelectedPD = 11,
+        Mobile = 12,
+        PDGroup = 13,
+        RemoteMobilePD = 14,
+        RemotePD = 15,
+        RemotePDsNode = 16,
+        RemoteWallPD = 17,
+        Stationary = 18,
+        StationaryWallmount = 19,
+        TenantPD = 20,
     }
 }

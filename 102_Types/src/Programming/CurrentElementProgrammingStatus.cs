@@ -51,6 +51,13 @@ namespace Types.Programming
         DefineMarking,
         SetNormalSchedule,
         BuildLOAL,
-        ProgLOAL
+        ProgLOAL,
+        // Other names the callers use.
+        CheckingInsertedElement = 43,
+        DownloadFirmware = 44,
+        ProgramAAMode = 45,
+        ProgramNormalSchedule = 46,
+        ShowPINAndPUK = 47,
+        WriteExpirationTime = 48,
     }
 }

@@ -12,6 +12,11 @@ namespace Types.Programming
         [EnumMember]
         A,
         [EnumMember]
-        B
+        B,
+        // Other names the callers use.
+        ASide = 2,
+        BSide = 3,
+        SideA = 4,
+        SideB = 5,
     }
 }

@@ -15,6 +15,13 @@ namespace Types.Programming
         DynamicKey,
         NormalKey,
         Cylinder,
-        RemotePD
+        RemotePD,
+        // Other names the callers use.
+        CPD = 11,
+        Key = 12,
+        MobileCompact = 13,
+        MobileCylinder = 14,
+        PORCHCardKey = 15,
+        RPD = 16,
     }
 }

@@ -12,6 +12,13 @@ namespace Types.Programming
         RemoteKey,
         Done,
         ConnectCylinder,
-        DisconnectCylinder
+        DisconnectCylinder,
+        // Other names the callers use.
+        Insert = 8,
+        InsertClaim = 9,
+        PresentElement = 10,
+        Remove = 11,
+        RemoveClaim = 12,
+        RemoveKey = 13,
     }
 }

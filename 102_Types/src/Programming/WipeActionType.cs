@@ -9,6 +9,16 @@ namespace Types.Programming
         InsertElement,
         Wiping,
         RemoveElement,
-        Done
+        Done,
+        // Other names the callers use.
+        Insert = 5,
+        InsertClaim = 6,
+        InsertKey = 7,
+        Manual = 8,
+        None = 9,
+        PaperKeys = 10,
+        Remove = 11,
+        RemoveKey = 12,
+        WipingElement = 13,
     }
 }

@@ -8,5 +8,9 @@ namespace Types.Sessions {
 		Administrator = 0x1,
 		MasterAAKeyReplacement = 0x2,
 		UsePaperKeys = 0x3,
+		// Other names the callers use.
+		Audit = 256,
+		Delivery = 257,
+		Session = 258,
 	}
 }

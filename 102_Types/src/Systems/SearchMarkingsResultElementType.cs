@@ -8,5 +8,11 @@ namespace Types.Systems {
 		Cylinder = 0x2,
 		CKey = 0x3,
 		RemotePD = 0x4,
+		// Other names the callers use.
+		ComponentCylinder = 5,
+		ComponentKey = 6,
+		Installation = 7,
+		RemotePDPort = 8,
+		System = 9,
 	}
 }

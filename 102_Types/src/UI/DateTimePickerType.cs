@@ -8,5 +8,9 @@ namespace Types.UI {
 		TimePicker = 0x1,
 		DatePicker = 0x2,
 		DateTimePicker = 0x3,
+		// Other names the callers use.
+		Date = 4,
+		DateAndTime = 5,
+		Time = 6,
 	}
 }

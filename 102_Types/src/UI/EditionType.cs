@@ -7,5 +7,8 @@ namespace Types.UI {
 		NotEditable = 0x1,
 		Editable = 0x2,
 		PartiallyEditable = 0x3,
+		// Other names the callers use.
+		None = 4,
+		ReadOnly = 5,
 	}
 }

@@ -6,5 +6,16 @@ namespace Types.UI {
 		None = 0,
 		Closed = 0x1,
 		Opened = 0x2,
+		// Other names the callers use.
+		Blank = 3,
+		Close = 4,
+		Collapsed = 5,
+		Contracted = 6,
+		Expanded = 7,
+		Loaded = 8,
+		Minus = 9,
+		Open = 10,
+		Plus = 11,
+		Unedited = 12,
 	}
 }

@@ -5,5 +5,8 @@ namespace Types.UI {
 	public enum TargetIconType {
 		List = 0,
 		Card = 0x1,
+		// Other names the callers use.
+		General = 2,
+		Table = 3,
 	}
 }

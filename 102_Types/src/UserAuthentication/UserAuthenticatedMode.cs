@@ -6,5 +6,9 @@ namespace Types.UserAuthentication {
 		Normal = 0,
 		AAKeyReplacement = 0x1,
 		PaperKeys = 0x2,
+		// Other names the callers use.
+		NotAuthenticated = 3,
+		PINCode = 4,
+		PhoneNumber = 5,
 	}
 }

@@ -20,5 +20,18 @@ namespace Types.UserAuthentication {
 		/// </summary>
 		AAReplacementProcessStarted = 0xa,
 		UsePaperKeysStarted = 0xb,
+		// Other names the callers use.
+		AdminSignatureInvalid = 12,
+		AuthenticationExpired = 13,
+		AuthenticationInvalid = 14,
+		CountryCodeInvalid = 15,
+		CountryCodeRequired = 16,
+		NotOnlineUser = 17,
+		PINCodeInvalid = 18,
+		PINCodeRequired = 19,
+		TagAuthenticated = 20,
+		TagNotAuthenticated = 21,
+		UnknownUser = 22,
+		UserLoginPasswordInvalid = 23,
 	}
 }

@@ -6,5 +6,7 @@ namespace Types.Views {
 		Ok = 0,
 		Cancel = 0x1,
 		Exit = 0x2,
+		// Other names the callers use: an alias stands for the member spelled alike.
+		OK = Ok,
 	}
 }

@@ -16,5 +16,11 @@ namespace Types.Views {
 		Administration = 0xa,
 		OtherAdministration = 0xb,
 		SimpleCategory = 0xc,
+		// Other names the callers use.
+		AdministrationCategory = 13,
+		Application = 14,
+		Empty = 15,
+		LanguageSubCategory = 16,
+		OptionsCategory = 17,
 	}
 }

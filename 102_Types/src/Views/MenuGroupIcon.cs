@@ -6,5 +6,9 @@ namespace Types.Views {
 		Program = 0,
 		System = 0x1,
 		Setup = 0x2,
+		// Other names the callers use.
+		CreateAndEditProgram = 3,
+		EditSystem = 4,
+		Settings = 5,
 	}
 }

@@ -25,5 +25,20 @@ namespace Types.Views {
 		FileDesigner = 0x12,
 		SystemList = 0x13,
 		KeyHolderList = 0x14,
+		// Other names the callers use.
+		AvailableKeyList = 21,
+		ContactData = 22,
+		CylinderList = 23,
+		LanguageManagement = 24,
+		NewLockingSystem = 25,
+		OldSystemIntegration = 26,
+		OperationLocations = 27,
+		OperationLocationsInfoCard = 28,
+		OperationLocationsSettings = 29,
+		ProgrammedElectronicKeys = 30,
+		ProgrammedStandardProgrammingDevices = 31,
+		ResetElectronicKeys = 32,
+		Settings = 33,
+		UserAccessList = 34,
 	}
 }

@@ -8,5 +8,7 @@ namespace Types.Views {
 		Information = 0x2,
 		Question = 0x3,
 		UnderConstruction = 0x4,
+		// Other names the callers use.
+		Default = 5,
 	}
 }

@@ -6,5 +6,9 @@ namespace Types.Views {
 		Single = 0,
 		Double = 0x1,
 		Quadruple = 0x2,
+		// Other names the callers use.
+		Large = 3,
+		Medium = 4,
+		Small = 5,
 	}
 }

@@ -9,6 +9,8 @@ namespace Types.Wipe
         /// <summary>
         /// Takes the value 2, one after Key.
         /// </summary>
-        Cylinder
+        Cylinder,
+        // Other names the callers use.
+        LocalUser = 3,
     }
 }

@@ -6,6 +6,9 @@ namespace Types.ComSec.General
     public enum ComSecAuthenticationStatus
     {
         NotAuthenticated = 0,
-        Authenticated = 1
+        Authenticated = 1,
+        // Other names the callers use.
+        OK = 2,
+        SystemNotRegistered = 3,
     }
 }

@@ -16,6 +16,18 @@ namespace Types.ComSec.General
         AES = 8,
         UnEncKdes = 9,
         Kfw = 10,
-        UnEncKfw = 11
+        UnEncKfw = 11,
+        // Other names the callers use.
+        AES_AA_COMMON = 12,
+        DES_AA_COMMON = 13,
+        DES_D_KEY = 14,
+        DES_GENERAL_KEY = 15,
+        DES_INDUSTRIAL_USER_KEY = 16,
+        DES_LEVEL_1_C = 17,
+        DES_LEVEL_2_C = 18,
+        DES_LEVEL_3_C = 19,
+        DES_SYSTEM_KEY = 20,
+        DES_TEMPORARY_KEY = 21,
+        DES_USER_KEY = 22,
     }
 }

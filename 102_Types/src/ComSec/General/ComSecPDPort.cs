@@ -9,6 +9,11 @@ namespace Types.ComSec.General
         Key = 2,
         Cylinder = 3,
         RemotePD = 4,
-        PD = 5
+        PD = 5,
+        // Other names the callers use.
+        CylinderPort = 6,
+        KeyPort = 7,
+        RemotePDPort = 8,
+        SystemKeyPort = 9,
     }
 }

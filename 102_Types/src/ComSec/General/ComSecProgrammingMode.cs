@@ -10,6 +10,12 @@ namespace Types.ComSec.General
         AAProtected = 0x001,
         DProtected = 0x002,
         CProtected = 0x003,
-        Functional = 0x004
+        Functional = 0x004,
+        // Other names the callers use.
+        DiagnosticAndRelearn = 5,
+        NoMode = 6,
+        PrivateCommandMode = 7,
+        ProgramA4SmartPromb = 8,
+        ProgrammingAndAuthorization = 9,
     }
 }

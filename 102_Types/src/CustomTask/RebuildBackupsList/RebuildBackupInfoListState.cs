@@ -7,6 +7,10 @@ namespace Types.CustomTask.RebuildBackupsList
     {
         None = 0,
         Pending = 1,
-        Processing = 2
+        Processing = 2,
+        // Other names the callers use.
+        Completed = 3,
+        InProgress = 4,
+        NotStarted = 5,
     }
 }

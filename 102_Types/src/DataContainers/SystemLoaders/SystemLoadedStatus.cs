@@ -10,6 +10,13 @@ namespace Types.DataContainers.SystemLoaders
         Loaded,
         RequestedCancel,
         Cancelled,
-        ErrorLoading
+        ErrorLoading,
+        // Other names the callers use.
+        CancelPending = 6,
+        LoadingCancelled = 7,
+        LoadingSystemData = 8,
+        NotReady = 9,
+        SystemDataLoadingFailed = 10,
+        SystemLoaded = 11,
     }
 }

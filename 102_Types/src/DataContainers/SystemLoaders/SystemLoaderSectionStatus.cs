@@ -7,6 +7,12 @@ namespace Types.DataContainers.SystemLoaders
         /// </summary>
         NotLoaded,
         Loaded,
-        Ignored
+        Ignored,
+        // Other names the callers use.
+        Completed = 3,
+        NotReady = 4,
+        NotRequired = 5,
+        NotStarted = 6,
+        Ready = 7,
     }
 }

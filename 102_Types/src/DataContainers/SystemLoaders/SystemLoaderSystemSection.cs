@@ -16,6 +16,9 @@ namespace Types.DataContainers.SystemLoaders
         ElectronicKeys,
         RemotePDs,
         LocalPDs,
-        CKeys
+        CKeys,
+        // Other names the callers use.
+        MechanicalPlanning = 11,
+        MobileKeys = 12,
     }
 }

@@ -8,6 +8,11 @@ namespace Types.ElectronicProducts.ElectronicProductList
         None = 0,
         LastVersion = 1,
         Selected = 2,
-        All = 3
+        All = 3,
+        // Other names the callers use.
+        ExportToCLIQWeb = 4,
+        ExportToSM3 = 5,
+        ExportToSM6 = 6,
+        ExportToSM8 = 7,
     }
 }

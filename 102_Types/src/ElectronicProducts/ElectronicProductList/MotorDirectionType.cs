@@ -7,6 +7,11 @@ namespace Types.ElectronicProducts.ElectronicProductList
     {
         Unknown = -1,
         Normal = 0,
-        Reversed = 1
+        Reversed = 1,
+        // Other names the callers use.
+        EuropeanLocks = 2,
+        NorthAmericanLocks = 3,
+        Pull = 4,
+        Push = 5,
     }
 }

@@ -8,6 +8,12 @@ namespace Types.ElectronicProducts.Firmwares
         None = 0,
         Normal = 1,
         KeyUpdater = 2,
-        Unknown = 3
+        Unknown = 3,
+        // Other names the callers use.
+        BatteryOptions = 4,
+        FastOptions = 5,
+        MultipleFCodes = 6,
+        NormalFirmware = 7,
+        SingleFcode = 8,
     }
 }

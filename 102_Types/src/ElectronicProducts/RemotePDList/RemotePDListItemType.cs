@@ -9,6 +9,16 @@ namespace Types.ElectronicProducts.RemotePDList
         NodeWallPD = 1,
         NodeMobilePD = 2,
         WallPD = 3,
-        MobilePD = 4
+        MobilePD = 4,
+        // Other names the callers use.
+        DongleMobilePD = 5,
+        DongleWallPD = 6,
+        Installation = 7,
+        Product = 8,
+        RemoteMobilePD = 9,
+        RemoteWallPD = 10,
+        Session = 11,
+        SmartCard = 12,
+        WALL = 13,
     }
 }

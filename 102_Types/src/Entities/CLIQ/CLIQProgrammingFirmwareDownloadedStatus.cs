@@ -10,6 +10,18 @@ namespace Types.Entities.CLIQ
         Downloaded = 0x02,
         CouldDowngrade = 0x03,
         Skipped = 0x04,
-        AlreadyCorrect = 0x05
+        AlreadyCorrect = 0x05,
+        // Other names the callers use.
+        AlreadyDownloaded = 6,
+        CLIQAirConnectFirmware = 7,
+        Downloading = 8,
+        DownloadingAwaitingContinuation = 9,
+        ForcedToDownload = 10,
+        JCUnmanagedFirmware = 11,
+        ManagedCLIQAirConnectFirmware = 12,
+        ManagedJCFirmware = 13,
+        NotDownloaded = 14,
+        NotTouched = 15,
+        UnmanagedJCFirmware = 16,
     }
 }

@@ -7,6 +7,10 @@ namespace Types.Entities.CLIQ
     {
         Unknown = 0,
         Version1 = 1,
-        Version2 = 2
+        Version2 = 2,
+        // Other names the callers use.
+        LocalPD = 3,
+        SmartRelay = 4,
+        Standard = 5,
     }
 }

@@ -7,6 +7,12 @@ namespace Types.Entities.CLIQ
     {
         Unknown = 0x00,
         Wall = 0x01,
-        Mobile = 0x02
+        Mobile = 0x02,
+        // Other names the callers use.
+        Handheld = 3,
+        SmallStationary = 4,
+        SmartRelay = 5,
+        Standard = 6,
+        WALL_MOUNTED_CLIQ_REMOTE = 7,
     }
 }

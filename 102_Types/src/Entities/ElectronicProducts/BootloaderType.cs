@@ -8,6 +8,15 @@ namespace Types.Entities.ElectronicProducts
     {
         Unknown = 0x00,
         WallPD = 0x01,
-        MobilePD = 0x02
+        MobilePD = 0x02,
+        // Other names the callers use.
+        ElectronicProductBootloader = 3,
+        FirmwareUpdater = 4,
+        Mobile = 5,
+        NotValid = 6,
+        Programmer = 7,
+        RemotePDBootloader = 8,
+        Unknow = 9,
+        Wall = 10,
     }
 }

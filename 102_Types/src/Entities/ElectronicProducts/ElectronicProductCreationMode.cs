@@ -9,6 +9,11 @@ namespace Types.Entities.ElectronicProducts
         Manually = 0x01,
         FileImported = 0x02,
         SystemImported = 0x03,
-        Converted = 0x04
+        Converted = 0x04,
+        // Other names the callers use.
+        Finger = 5,
+        Master = 6,
+        None = 7,
+        Standard = 8,
     }
 }

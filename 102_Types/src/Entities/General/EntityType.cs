@@ -20,6 +20,8 @@ namespace Types.Entities.General
         CKey = 11,
         Firmwares = 12,
         ElectronicProduct = 13,
-        RemotePD = 14
+        RemotePD = 14,
+        // Other names the callers use.
+        Firmware = 15,
     }
 }

@@ -9,6 +9,18 @@ namespace Types.Entities.General
         CurrentMaster = 1,
         Replacement = 2,
         OldMaster = 4,
-        Normal = 10
+        Normal = 10,
+        // Other names the callers use.
+        AAKey = 11,
+        AccessAuthorization = 12,
+        Axessory = 13,
+        CLIQConnectKey = 14,
+        CommunicationKey = 15,
+        FixedFunctionKey = 16,
+        Hotel = 17,
+        IdentificationKey = 18,
+        Key = 19,
+        None = 20,
+        One = 21,
     }
 }

@@ -15,6 +15,9 @@ namespace Types.Entities.Misc
         Canceled = 6,
         RestoredSystem = 7,
         Preparing = 8,
-        WaitingBackupKey = 9
+        WaitingBackupKey = 9,
+        // Other names the callers use.
+        Executing = 10,
+        NotStarted = 11,
     }
 }

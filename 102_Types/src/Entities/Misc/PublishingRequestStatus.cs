@@ -9,6 +9,11 @@ namespace Types.Entities.Misc
         Pending = 1,
         Processing = 2,
         Published = 3,
-        Failed = 4
+        Failed = 4,
+        // Other names the callers use.
+        Canceled = 5,
+        Checking = 6,
+        Completed = 7,
+        ProcessingOnline = 8,
     }
 }

@@ -7,6 +7,9 @@ namespace Types.Entities.Misc
     {
         Root = 0,
         Group = 1,
-        Item = 2
+        Item = 2,
+        // Other names the callers use.
+        DayOfWeek = 3,
+        Holiday = 4,
     }
 }

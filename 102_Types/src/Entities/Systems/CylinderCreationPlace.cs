@@ -7,6 +7,12 @@ namespace Types.Entities.Systems
     {
         Unknown = 0,
         Factory = 1,
-        Locally = 2
+        Locally = 2,
+        // Other names the callers use.
+        Cylinders = 3,
+        KeyCutting = 4,
+        Lab = 5,
+        Manufacturer = 6,
+        None = 7,
     }
 }

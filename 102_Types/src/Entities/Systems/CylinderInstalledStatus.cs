@@ -7,6 +7,12 @@ namespace Types.Entities.Systems
     {
         Unknown = 0,
         Stock = 1,
-        Installed = 2
+        Installed = 2,
+        // Other names the callers use.
+        InStock = 3,
+        New = 4,
+        None = 5,
+        NotInstalled = 6,
+        Previous = 7,
     }
 }

@@ -7,6 +7,9 @@ namespace Types.Entities.Systems
     {
         Unknown = 0,
         Active = 1,
-        Disabled = 2
+        Disabled = 2,
+        // Other names the callers use.
+        Inactive = 3,
+        None = 4,
     }
 }

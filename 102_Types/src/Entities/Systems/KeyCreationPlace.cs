@@ -7,6 +7,11 @@ namespace Types.Entities.Systems
     {
         Unknown = 0,
         Factory = 1,
-        Locally = 2
+        Locally = 2,
+        // Other names the callers use.
+        DK = 3,
+        ES = 4,
+        Electronic = 5,
+        LockingSystems = 6,
     }
 }

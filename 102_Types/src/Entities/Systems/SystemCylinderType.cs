@@ -7,6 +7,13 @@ namespace Types.Entities.Systems
     {
         Unknown = 0x00,
         eCLIQ = 0x01,
-        Others = 0x02
+        Others = 0x02,
+        // Other names the callers use.
+        Axial = 3,
+        C3000 = 4,
+        C4000 = 5,
+        PaperFactorySystemJob = 6,
+        Radial = 7,
+        Undefined = 8,
     }
 }

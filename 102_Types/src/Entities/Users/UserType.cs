@@ -9,6 +9,26 @@ namespace Types.Entities.Users
         Administrator = 1,
         SuperUser = 2,
         User = 3,
-        MasterAdminTool = 4
+        MasterAdminTool = 4,
+        // Other names the callers use: an alias stands for the member spelled alike.
+        Superuser = SuperUser,
+        Admin = 5,
+        CLIQServer = 6,
+        Client = 7,
+        Delivery = 8,
+        Expired = 9,
+        HomeMaster = 10,
+        IndependentAdmin = 11,
+        InstallationLocksmith = 12,
+        Locked = 13,
+        Locksmith = 14,
+        Manager = 15,
+        Normal = 16,
+        NormalUser = 17,
+        OTPPresentationInMapUser = 18,
+        OTPUser = 19,
+        OfflineUser = 20,
+        OnlineUser = 21,
+        Standard = 22,
     }
 }

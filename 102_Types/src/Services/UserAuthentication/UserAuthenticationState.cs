@@ -8,5 +8,10 @@ namespace Types.Services.UserAuthentication {
 		Authenticated = 0x2,
 		ReAuthenticating = 0x3,
 		InvalidSession = 0x4,
+		// Other names the callers use.
+		Authenticating_No_PasswordExpired = 5,
+		Authenticating_PasswordExpired = 6,
+		Busy = 7,
+		IdleTimeout = 8,
 	}
 }

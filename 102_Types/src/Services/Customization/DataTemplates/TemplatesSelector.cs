@@ -38,6 +38,24 @@ namespace Types.Services.Customization.DataTemplates
         AuditEvent,
         AuditEventData,
         MaintenanceList,
-        RemotePDList
+        RemotePDList,
+        // Other names the callers use.
+        AAKeyList = 34,
+        AuditEventListDataItem = 35,
+        AuditEventListItem = 36,
+        BootloaderListItem = 37,
+        CylinderListItem = 38,
+        DCSCertificateListItem = 39,
+        DownloaderListItem = 40,
+        ElectronicProductListItem = 41,
+        FirmwareListItem = 42,
+        KeyListGoItem = 43,
+        KeyListItem = 44,
+        MaintenanceListItem = 45,
+        RemotePDListItem = 46,
+        SelectionBootloaderListItem = 47,
+        SelectionDownloaderListItem = 48,
+        SelectionElectronicProductListItem = 49,
+        SelectionFirmwareListItem = 50,
     }
 }

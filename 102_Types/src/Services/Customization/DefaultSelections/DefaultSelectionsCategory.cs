@@ -6,6 +6,8 @@ namespace Types.Services.Customization.DefaultSelections
     public enum DefaultSelectionsCategory
     {
         Unknown,
-        Paths
+        Paths,
+        // Other names the callers use.
+        BasicLock = 2,
     }
 }

@@ -542,6 +542,12 @@ namespace Types.Services.Customization.Fields
         OpenFileDialog_DateModified,
         OpenFileDialog_Type,
         OpenFileDialog_Size,
-        OpenFileDialog_DateCreated
+        OpenFileDialog_DateCreated,
+        // Other names the callers use.
+        UserAAGuidCredentialPlateColor = 342,
+        UserAAGuidCredentialPlateModel = 343,
+        UserAAGuidCredentialPlateNumber = 344,
+        UserAAGuidCredentialPlateState = 345,
+        UserNameField = 346,
     }
 }

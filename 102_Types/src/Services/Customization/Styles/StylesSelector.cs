@@ -26,5 +26,12 @@ namespace Types.Services.Customization.Styles {
 		OpenFileDialog = 0x12,
 		RichTextBox = 0x13,
 		RemotePDList = 0x14,
+		// Other names the callers use.
+		AAKeyList = 21,
+		KeyList_Lite = 22,
+		OnlineSOBootloaderList = 23,
+		OnlineSODownloaderList = 24,
+		OnlineSOElectronicProductList = 25,
+		OnlineSOFirmwareList = 26,
 	}
 }

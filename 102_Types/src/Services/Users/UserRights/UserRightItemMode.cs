@@ -6,5 +6,10 @@ namespace Types.Services.Users.UserRights {
 		Unknown = 0,
 		ItemGroup = 0x1,
 		Boolean = 0x2,
+		// Other names the callers use.
+		AllowedIfMatchesAll = 3,
+		Data = 4,
+		InstantiatedRightItem = 5,
+		Submit = 6,
 	}
 }

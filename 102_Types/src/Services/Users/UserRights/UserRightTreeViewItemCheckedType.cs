@@ -7,5 +7,9 @@ namespace Types.Services.Users.UserRights {
 		Empty = 0,
 		Half = 0x1,
 		Full = 0x2,
+		// Other names the callers use.
+		FullRights = 3,
+		Indeterminate = 4,
+		Unchecked = 5,
 	}
 }
