@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Interfaces.Exceptions;
 using Interfaces.Services.Systems;
 using OnlineSOs.Misc;
 using Types.General;
