@@ -13,5 +13,7 @@ namespace Types.ElectronicProducts.ElectronicProductList
         NorthAmericanLocks = 3,
         Pull = 4,
         Push = 5,
+        CCW = 6,
+        CW = 7,
     }
 }

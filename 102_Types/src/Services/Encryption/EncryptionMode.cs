@@ -6,5 +6,6 @@ namespace Types.Services.Encryption {
 	public enum EncryptionMode {
 		ECB = 0,
 		CBC = 0x1,
+		GCM = 0x2,
 	}
 }
