@@ -1,4 +1,3 @@
-using CLIQAPITypes;
 using Interfaces.Entities.Systems;
 using Interfaces.Entities.Systems.Cylinders;
 using Interfaces.Programming;
