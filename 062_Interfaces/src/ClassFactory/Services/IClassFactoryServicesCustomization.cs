@@ -40,7 +40,7 @@ namespace Interfaces.ClassFactory.Services
         /// The parent links a collection to the option that owns it, which gives the nesting for
         /// submenus.
         /// </summary>
-        IContextOptionCollection GenerateContextOptionCollection(IContextOption parent);
+        IContextOptionCollection GenerateContextOptionCollection(IContextOption parent = null);
         IContextMenuCollection GenerateContextMenuCollection();
         ITopMenuCollection GenerateTopMenuCollection();
         IFastButtonsCollection GenerateFastButtonsCollection();

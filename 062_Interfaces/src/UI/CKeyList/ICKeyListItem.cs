@@ -16,7 +16,7 @@ namespace Interfaces.UI.CKeyList
 
         int IDSystem { get; }
 
-        object Item { get; }
+        ICKey Item { get; }
 
         ISystem System { get; }
 

@@ -114,7 +114,7 @@ namespace Interfaces.UI.CKeyList
 		/// <summary>
 		/// Objeto representado por el elemento
 		/// </summary>
-		public object Item => _cKey;
+		public ICKey Item => _cKey;
 		#endregion
 
 		#region INCLUDED PROPERTIES
