@@ -5,8 +5,6 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
     using CustomExceptions.Online.Validation.GetFieldValues;
     using OnlineSOUtils.Conversions;
 
-    using Types = Interfaces.Types;
-
     /// <summary>
     /// Convert Model to View or View to Client
     /// </summary>
