@@ -66,7 +66,7 @@ namespace ClientCLIQAPIs
         /// </summary>
         public void CloseComport()
         {
-            CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+            CLIQAPIComPortManager.ComPortManager.CloseCommunication();
         }
 
 
@@ -85,7 +85,7 @@ namespace ClientCLIQAPIs
                 // The 400 ms pauses are kept around opening, reading and leaving so the device is
                 // given time between steps.
                 System.Threading.Thread.Sleep(400);
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.OpenCommunication(comPort, comPortSpeed);
+                CLIQAPIComPortManager.ComPortManager.OpenCommunication(comPort, comPortSpeed);
 
                 System.Threading.Thread.Sleep(400);
                 var elementIdentity = _cliqapiBasicCommands.ReadElementIdentity(CLIQAPIPDPort.PD_PORT_D_LOCALPD);
@@ -100,17 +100,17 @@ namespace ClientCLIQAPIs
             {
                 // This retry and the two below call the method again with no limit, so a device
                 // that keeps failing this way keeps the loop going.
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
                 return CheckCommunication(comPort, comPortSpeed);
             }
             catch (CLIQAPIComPortCannotBeClosedException)
             {
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
                 return CheckCommunication(comPort, comPortSpeed);
             }
             catch (CLIQAPIQueryAndResponseReceivedWrongCommandAddressException)
             {
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
                 return CheckCommunication(comPort, comPortSpeed);
             }
             catch
@@ -122,7 +122,7 @@ namespace ClientCLIQAPIs
             {
                 // Runs after every path, including after a retry returns, so the port is always
                 // closed on the way out.
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
             }
 
             // Reached only when the identity read returned null without throwing.
@@ -156,7 +156,7 @@ namespace ClientCLIQAPIs
         /// <returns></returns>
         public int GetComPortTimeOut()
         {
-            return CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.ReceivingTimeOut;
+            return CLIQAPIComPortManager.ComPortManager.ReceivingTimeOut;
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace ClientCLIQAPIs
         {
             // Changes the shared port manager, so the new value applies to every later call, not
             // just this instance.
-            CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.ReceivingTimeOut = timeOut;
+            CLIQAPIComPortManager.ComPortManager.ReceivingTimeOut = timeOut;
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace ClientCLIQAPIs
         {
             // Each call opens the port with the stored settings and closes it in finally, even
             // when the read throws.
-            CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
+            CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
 
             try
             {
@@ -203,7 +203,7 @@ namespace ClientCLIQAPIs
             }
             finally
             {
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
             }
         }
 
@@ -213,7 +213,7 @@ namespace ClientCLIQAPIs
         /// <returns>LocalPD time</returns>
         public CLIQAPIElementExtendedDateTime ReadLocalPDTime()
         {
-            CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
+            CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
 
             try
             {
@@ -221,13 +221,13 @@ namespace ClientCLIQAPIs
             }
             finally
             {
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
             }
         }
 
         public void WriteLocalPDTime(DateTime dateTime)
         {
-            CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
+            CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
 
             try
             {
@@ -235,7 +235,7 @@ namespace ClientCLIQAPIs
             }
             finally
             {
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
             }
         }
 
@@ -263,7 +263,7 @@ namespace ClientCLIQAPIs
 
         public void WriteLocalPDOptions(CLIQAPILocalPDWriteOptions pdOptions)
         {
-            CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
+            CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
 
             try
             {
@@ -271,25 +271,25 @@ namespace ClientCLIQAPIs
             }
             finally
             {
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
             }
         }
 
         public List<int> GetComPortList()
         {
-            return CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.GetComPortList();
+            return CLIQAPIComPortManager.ComPortManager.GetComPortList();
         }
 
         public List<int> GetComPortSpeedList()
         {
-            return CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.GetComPortSpeedList();
+            return CLIQAPIComPortManager.ComPortManager.GetComPortSpeedList();
         }
 
         public CLIQAPIElementIdentityExtended ReadElementIdentity(CLIQAPIPDPort pdPort)
         {
             try
             {
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
+                CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
 
                 // Gives the device 400 ms after opening before the identity request is sent.
                 System.Threading.Thread.Sleep(400);
@@ -300,7 +300,7 @@ namespace ClientCLIQAPIs
                 }
                 finally
                 {
-                    CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                    CLIQAPIComPortManager.ComPortManager.CloseCommunication();
 
                     // The pause after closing delays the return so an immediate next call does not
                     // reopen the port too soon.
@@ -318,7 +318,7 @@ namespace ClientCLIQAPIs
 
         public CLIQAPIElementVersion ReadElementVersion(CLIQAPIPDPort pdPort)
         {
-            CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
+            CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
 
             try
             {
@@ -326,13 +326,13 @@ namespace ClientCLIQAPIs
             }
             finally
             {
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
             }
         }
 
         public CLIQAPIActiveApplicationType ReadElementActiveApplication(CLIQAPIPDPort pdPort)
         {
-            CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
+            CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
 
             try
             {
@@ -340,7 +340,7 @@ namespace ClientCLIQAPIs
             }
             finally
             {
-                CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                CLIQAPIComPortManager.ComPortManager.CloseCommunication();
             }
         }
 
@@ -350,7 +350,7 @@ namespace ClientCLIQAPIs
         /// </summary>
         public List<CLIQAPIClientCommandProcessedResult> ProcessClientCommands(List<byte[]> commandsToProcess, bool closePortAfter = true)
         {
-            CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
+            CLIQAPIComPortManager.ComPortManager.OpenCommunication(_comPort, _comPortSpeed);
 
             try
             {
@@ -367,7 +367,7 @@ namespace ClientCLIQAPIs
                     // remote PD (0x90); the first match handles it.
                     if (IsLocalPDCommand(comm))
                     {
-                        commandResult = CLIQAPIClientCommandProcessor.CLIQAPIClientCommandProcessor.ClientCommandProcessor.ProcessClientCommand(comm);
+                        commandResult = CLIQAPIClientCommandProcessor.ClientCommandProcessor.ProcessClientCommand(comm);
                         result.Add(commandResult);
                     }
                     else if (_customCommandClientProcessor.IsCustomCommand(comm))
@@ -410,7 +410,7 @@ namespace ClientCLIQAPIs
             finally
             {
                 if(closePortAfter == true)
-                    CLIQAPIComPortManager.CLIQAPIComPortManager.ComPortManager.CloseCommunication();
+                    CLIQAPIComPortManager.ComPortManager.CloseCommunication();
             }
         }
 

@@ -9,6 +9,26 @@ namespace CLIQAPI.Types.Communication
         Key = 2,
         Cylinder = 3,
         RemotePD = 4,
-        PD = 5
+        PD = 5,
+        /// <summary>
+        /// The same ports under the names the frame builders and parsers use: ports 1 to 3 and 5
+        /// by number, and port 5 as the local PD itself.
+        /// </summary>
+        Port1 = SystemKey,
+        Port2 = Key,
+        Port3 = Cylinder,
+        Port5 = PD,
+        LocalPD1 = SystemKey,
+        LocalPD2 = Key,
+        LocalPD3 = Cylinder,
+        LocalPD = PD,
+        PD5 = PD,
+        PD_PORT_D_LOCALPD = PD,
+        /// <summary>
+        /// The element ports as the diagnostics command factory names them.
+        /// </summary>
+        PD12 = SystemKey,
+        PD13 = Key,
+        PD14 = Cylinder
     }
 }

@@ -7,6 +7,12 @@ namespace CLIQAPI.Types.Communication
     {
         Short,
         Integer,
-        WithBlockNumber
+        WithBlockNumber,
+        /// <summary>
+        /// The same types by number, as the diagnostics command factory names them.
+        /// </summary>
+        Zero = Short,
+        One = Integer,
+        Two = WithBlockNumber
     }
 }

@@ -6,6 +6,7 @@ namespace CLIQAPI.Types.Encryption
         /// ECB is 0 and so is the default value.
         /// </summary>
         ECB,
-        CBC
+        CBC,
+        CFB
     }
 }

@@ -39,6 +39,10 @@ namespace CLIQAPI.Types.General
         Keso = 26,
         CorbinRusswin = 27,
         BelderiaUK = 28,
-        BelderiaUS = 29
+        BelderiaUS = 29,
+        /// <summary>
+        /// The generic company under the name the identity callers use.
+        /// </summary>
+        AAGENERIC = Generic
     }
 }

@@ -30,6 +30,44 @@ namespace CLIQAPI.Types.General
         ProgrammingDevice = 21,
         LowCostProgrammingDevice = 22,
         WallPD = 23,
-        MobilePD = 24
+        MobilePD = 24,
+        /// <summary>
+        /// Names the callers use for codes above: the same value under a second name.
+        /// </summary>
+        TemporaryKey = DynamicKey,
+        IndustrialLock = InsdustrialLock,
+        /// <summary>
+        /// Further element codes named by the diagnostics and identity callers, numbered on from 25.
+        /// </summary>
+        Asic2FCI_NoProgramming = 25,
+        Asic2FCI_ProgrammablePowerSupply = 26,
+        Asic2FCI_InactiveProgrammablePowerSupply = 27,
+        Asic2FCI_ProgrammablePowerSupply_S_20 = 28,
+        Asic2FCI_ProgrammablePower_MobilePanel = 29,
+        Asic2FCI_ProgrammablePowerSupply_S_19 = 30,
+        Asic2FCI_ProgrammablePowerSupply_3028 = 31,
+        Asic2FCI_Depositing = 32,
+        Asic2FCI_Depositing_M = 33,
+        Asic2FCI_Dispensing_N = 34,
+        Asic2FCI_Depositing_N = 35,
+        Asic2FCI_Depositing_P = 36,
+        Asic2FCI_DepositingCoinOrLockPanel = 37,
+        Asic2FCI_DepositingCoin_NT = 38,
+        Asic2FCI_CashChanger = 39,
+        Asic2FCI_Depositing_MT = 40,
+        AuditKConfigurationAndNkAudit = 41,
+        CLIQ_GO_REMOTE = 42,
+        EngineeringModeFCodeOn = 43,
+        F4_SessionBackup = 44,
+        FCODE_MODULE_REMOTE_VML_CODELOADER = 45,
+        LOCALPD_01F = 46,
+        LOCALPD_02F = 47,
+        LockReservedForSkl = 48,
+        LockWithKrmInExternalMemory = 49,
+        NormalKeyWithAkInExternalMemory = 50,
+        SKLCurentLimitedEncrypted = 51,
+        SKLCurrentLimitedPromgramming = 52,
+        SysSetEmbedded = 53,
+        TK = 54
     }
 }

@@ -9,6 +9,13 @@ namespace CLIQAPI.Types.General
         AAProtected = 1,
         DProtected = 2,
         CProtected = 3,
-        Functional = 4
+        Functional = 4,
+        /// <summary>
+        /// Modes named by the remote PD and token key callers, numbered on from 5.
+        /// </summary>
+        ProgrammingModeMKSFCodeGroup = 5,
+        CLIQCLIPPrimitive = 6,
+        CLIQCLIPMKS = 7,
+        EngineeringMode = 8
     }
 }

@@ -14,7 +14,7 @@ namespace CLIQAPI.Utils.Encryption
     // **********************
     // * Private properties *
     // **********************
-    private CLIQAPIEncryptionMethod _Method = CLIQAPIEncryptionMethod.AES128;
+    private CLIQAPIEncryptionMethod _Method = CLIQAPIEncryptionMethod.AES;
     private CLIQAPIEncryptionMode _Mode;
     private CLIQAPIProtectedBytes _EncryptionKey;
     private CLIQAPIProtectedBytes _IV;
@@ -64,7 +64,7 @@ namespace CLIQAPI.Utils.Encryption
           {
             return EncryptDES(data);
           }
-        case CLIQAPIEncryptionMethod.AES128:
+        case CLIQAPIEncryptionMethod.AES:
           {
             return EncryptAES(data);
           }
@@ -82,7 +82,7 @@ namespace CLIQAPI.Utils.Encryption
           {
             return DecryptDES(data);
           }
-        case CLIQAPIEncryptionMethod.AES128:
+        case CLIQAPIEncryptionMethod.AES:
           {
             return DecryptAES(data);
           }
@@ -139,6 +139,13 @@ namespace CLIQAPI.Utils.Encryption
         case CLIQAPIEncryptionMode.CBC:
           {
             Rijndael.Mode = CipherMode.CBC;
+            break;
+          }
+        case CLIQAPIEncryptionMode.CFB:
+          {
+            // 8-bit feedback: the output is as long as the input, so no padding is added.
+            Rijndael.Mode = CipherMode.CFB;
+            Rijndael.FeedbackSize = 8;
             break;
           }
         default:
@@ -203,6 +210,13 @@ namespace CLIQAPI.Utils.Encryption
         case CLIQAPIEncryptionMode.CBC:
           {
             Rijndael.Mode = CipherMode.CBC;
+            break;
+          }
+        case CLIQAPIEncryptionMode.CFB:
+          {
+            // 8-bit feedback: the output is as long as the input, so no padding is added.
+            Rijndael.Mode = CipherMode.CFB;
+            Rijndael.FeedbackSize = 8;
             break;
           }
         default:

@@ -210,10 +210,10 @@ namespace CLIQAPI.Utils.ExceptionUtils
 							throw new CLIQAPI.Initialization.CLIQAPIInitializationFinalizationErrorException();
 
 						case 102:
-							throw new CLIQAPI.Initialization.CLIQAPIInitializationInitializeSecurityModuleException();
+							throw new CLIQAPI.Initialization.CLIQAPIInitializationInitializeSecurityModuleException(null, null);
 
 						case 103:
-							throw new CLIQAPI.Initialization.CLIQAPIInitializationInitializeCommunicationsModuleException();
+							throw new CLIQAPI.Initialization.CLIQAPIInitializationInitializeCommunicationsModuleException(null, null);
 
 						case 1500:
 							throw new CLIQAPI.Exceptions.Managers.Software.CLIQAPISoftwareManagerCreateSoftwareException();

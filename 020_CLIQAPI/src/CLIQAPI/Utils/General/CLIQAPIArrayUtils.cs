@@ -66,7 +66,7 @@ namespace CLIQAPI.Utils.General
             // A null array is reported as out of range, not as a null argument.
             if (array == null)
             {
-                throw new CLIQAPIValueOutOfRangeException("ArrayLength");
+                throw new CLIQAPIValueOutOfRangeException("ArrayLength", null);
             }
 
             int actualLength = array.Length;

@@ -202,7 +202,7 @@ namespace CLIQAPI.Utils.QueryAndResponse
         {
             switch (command[0])
             {
-                case 0x84: return CLIQAPIQueryResponseType.CLIQ;
+                case 0x84: return CLIQAPIQueryResponseType.LocalPD;
                 case 0x98: return CLIQAPIQueryResponseType.Custom;
                 case 0x92: return CLIQAPIQueryResponseType.RemotePD;
                 default: return CLIQAPIQueryResponseType.Unknown;
