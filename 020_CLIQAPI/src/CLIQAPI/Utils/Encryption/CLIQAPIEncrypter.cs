@@ -143,9 +143,9 @@ namespace CLIQAPI.Utils.Encryption
           }
         case CLIQAPIEncryptionMode.CFB:
           {
-            // 8-bit feedback: the output is as long as the input, so no padding is added.
+            // Full-block feedback, so the data is padded to whole blocks as in CBC.
             Rijndael.Mode = CipherMode.CFB;
-            Rijndael.FeedbackSize = 8;
+            Rijndael.FeedbackSize = 128;
             break;
           }
         default:
@@ -214,9 +214,9 @@ namespace CLIQAPI.Utils.Encryption
           }
         case CLIQAPIEncryptionMode.CFB:
           {
-            // 8-bit feedback: the output is as long as the input, so no padding is added.
+            // Full-block feedback, so the data is padded to whole blocks as in CBC.
             Rijndael.Mode = CipherMode.CFB;
-            Rijndael.FeedbackSize = 8;
+            Rijndael.FeedbackSize = 128;
             break;
           }
         default:
