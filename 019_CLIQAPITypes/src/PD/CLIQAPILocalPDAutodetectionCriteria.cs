@@ -7,6 +7,10 @@ namespace CLIQAPI.Types.PD
         /// </summary>
         Both,
         LocalPDv1Only,
-        LocalPDv2Only
+        LocalPDv2Only,
+        /// <summary>
+        /// Any local PD on a virtual COM port of the FTDI USB serial driver.
+        /// </summary>
+        DRIVER_NAME_FTDI
     }
 }
