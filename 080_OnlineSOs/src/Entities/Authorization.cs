@@ -1,4 +1,3 @@
-using Types.Structural.ApplicationLayer.Attributes;
 
 namespace OnlineSOs.Entities
 {

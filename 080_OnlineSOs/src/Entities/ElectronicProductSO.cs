@@ -1,8 +1,5 @@
-using CLIQAPITypes;
 using OnlineSOs.Entities.SubEntities.CLIQ;
 using OnlineSOs.Entities.SubEntities.CLIQ.ElectronicProducts;
-using OnlineSOs.Entities.SubEntities.CLIQ.Events.Wifi;
-using OnlineSOs.Entities.SubEntities.CLIQ.Keys;
 using OnlineSOs.Enumerations.ASIC;
 using OnlineSOs.Enumerations.CLIQ.ElectronicProducts;
 using OnlineSOs.Enumerations.General;

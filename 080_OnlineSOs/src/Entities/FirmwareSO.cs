@@ -1,9 +1,6 @@
-using CLIQAPITypes;
 using OnlineSOs.Entities.SubEntities.CLIQ;
 using OnlineSOs.Entities.SubEntities.CLIQ.ElectronicProducts;
 using OnlineSOs.Entities.SubEntities.CLIQ.ElectronicProducts.Firmwares;
-using OnlineSOs.Entities.SubEntities.CLIQ.Events.Wifi;
-using OnlineSOs.Entities.SubEntities.CLIQ.Keys;
 using OnlineSOs.Enumerations.General;
 using System;
 using System.Runtime.Serialization;

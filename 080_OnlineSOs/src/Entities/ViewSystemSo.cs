@@ -5,7 +5,6 @@ using Optional;
 using OnlineSOs.Misc.Systems;
 using OnlineSOs.Enumerations.Systems;
 using OnlineSOs.Entities.SubEntities.Users;
-using Types.ToStrings;
 
 namespace OnlineSOs.Entities
 {

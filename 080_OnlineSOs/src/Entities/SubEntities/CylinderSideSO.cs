@@ -1,13 +1,10 @@
 using OnlineSOs.Entities.SubEntities.CLIQ;
 using OnlineSOs.Entities.SubEntities.CLIQ.Programming;
 using OnlineSOs.Entities.SubEntities.General;
-using OnlineSOs.Entities.SubEntities.PublishedFiles;
 using OnlineSOs.Enumerations.CLIQ.Programming;
 using OnlineSOs.Enumerations.Cylinders;
-using OnlineSOs.Enumerations.KeyOwners;
 using Optional;
 using System.Runtime.Serialization;
-using Types.ToStrings;
 
 namespace OnlineSOs.Entities.SubEntities
 {

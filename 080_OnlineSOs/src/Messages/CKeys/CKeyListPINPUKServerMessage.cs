@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using OnlineSOs.Misc.Keys;
 using OnlineSOs.Misc.TokenKey;
 
 namespace OnlineSOs.Messages.CKeys

@@ -1,5 +1,4 @@
 using OnlineSOs.Entities.SubEntities.CLIQ;
-using OnlineSOs.Exceptions;
 using System;
 using System.Runtime.Serialization;
 

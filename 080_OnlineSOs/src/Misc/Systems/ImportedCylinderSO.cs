@@ -1,4 +1,3 @@
-using OnlineSOs.Exceptions;
 using System;
 using System.Runtime.Serialization;
 

@@ -2,7 +2,6 @@ using OnlineSOs.Entities.SubEntities.CLIQ;
 using OnlineSOs.Enumerations.CLIQ.Programming;
 using OnlineSOs.Enumerations.General;
 using OnlineSOs.Enumerations.Programming;
-using OnlineSOs.Exceptions;
 using System;
 
 namespace OnlineSOs.MulticommandResults.MulticommandResultSecureDataClasses

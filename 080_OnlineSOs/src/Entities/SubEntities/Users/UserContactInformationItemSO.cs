@@ -2,7 +2,6 @@ using System;
 using OnlineSOs.Entities.SubEntities;
 using System.Runtime.Serialization;
 using OnlineSOs.Enumerations.Users;
-using OnlineSOs.BusinessServices.Providers.KeyProviders.KeyMechanics.Utils;
 using Optional;
 
 namespace OnlineSOs.Entities.SubEntities.Users
