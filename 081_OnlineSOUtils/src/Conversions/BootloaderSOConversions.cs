@@ -4,7 +4,6 @@ using Interfaces.Entities.ElectronicProducts;
 using Interfaces.Entities.Misc;
 using OnlineSOs.Enumerations.Bootloaders;
 using OnlineSOs.Enumerations.CLIQ.ElectronicProducts;
-using OnlineSOs.Enumerations.Misc;
 using OnlineSOs.Misc;
 using System;
 using Types.Entities.CLIQ.Identifications;

@@ -4,7 +4,6 @@ using CustomExceptions.Entities.Firmwares;
 using DataModel.ElectronicProducts;
 using Interfaces.Entities.ElectronicProducts;
 using OnlineSOs.Entities;
-using OnlineSOs.Entities.SubEntities.ElectronicProducts;
 using OnlineSOs.Enumerations.ASIC;
 using OnlineSOs.Enumerations.CLIQ.ElectronicProducts;
 using OnlineSOs.Enumerations.ElectronicProducts.Firmwares;

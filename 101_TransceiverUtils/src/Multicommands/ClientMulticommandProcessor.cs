@@ -39,7 +39,7 @@ namespace TransceiverUtils.Multicommands
             , IPINPUKShowingManager pinpukShowingManager
             , IMessageDialog messageDialogManager
             , ILoggerService logger
-            , MulticommandServerReply serverReply, AACompanyCodeSO aaCompanyCode = AACompanyCodeSO.None)
+            , MulticommandServerReply serverReply, AACompanyCodeSO aaCompanyCode = AACompanyCodeSO.Unknown)
         {
             while(!serverReply.Done)
             {
@@ -115,7 +115,7 @@ namespace TransceiverUtils.Multicommands
             , IPINCodeShowingManager pinCodeShowingManager
             , IMessageDialog messageDialogManager
             , ILoggerService logger
-            , MulticommandServerReply serverReply, AACompanyCodeSO aaCompanyCode = AACompanyCodeSO.None)
+            , MulticommandServerReply serverReply, AACompanyCodeSO aaCompanyCode = AACompanyCodeSO.Unknown)
         {
             while (!serverReply.Done)
             {
