@@ -6,7 +6,6 @@ using OnlineSOs.Enumerations.Bootloaders;
 using OnlineSOs.Enumerations.CLIQ.ElectronicProducts;
 using OnlineSOs.Misc;
 using System;
-using Types.Entities.CLIQ.Identifications;
 using Types.Entities.ElectronicProducts;
 using OnlineSOs.Entities;
 
