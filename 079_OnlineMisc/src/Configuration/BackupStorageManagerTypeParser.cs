@@ -7,7 +7,7 @@ namespace OnlineMisc.Configuration
 	{
 		public Option<BackupStorageManagerType> Parse(string value)
 		{
-			// Matching ignores case. Any other value, including empty text, maps to None instead
+			// Matching ignores case. Any other value, including empty text, maps to Unknown instead
 			// of failing.
 			switch (value.ToUpper())
 			{
@@ -16,7 +16,7 @@ namespace OnlineMisc.Configuration
 				case "AMAZONS3":
 					return BackupStorageManagerType.AmazonS3.Some();
 				default:
-					return BackupStorageManagerType.None.Some();
+					return BackupStorageManagerType.Unknown.Some();
 			}
 		}
 	}
