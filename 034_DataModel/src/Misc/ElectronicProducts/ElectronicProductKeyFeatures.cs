@@ -1,6 +1,6 @@
 namespace DataModel.Misc.ElectronicProducts
 {
-    using System.ComponentModel;
+    using global::System.ComponentModel;
 
     using Interfaces.Entities.ElectronicProducts.ElectronicProductsFeatures;
     using OnlineSOs.Enumerations.ElectronicProducts;
