@@ -92,7 +92,7 @@ namespace ManagersUtils
             set { _NumCylinders = value; }
         }
 
-        private OpeningSystemMode _OpeningSystemMode = OpeningSystemMode.NormalMode;
+        private OpeningSystemMode _OpeningSystemMode = OpeningSystemMode.Open;
 
         public OpeningSystemMode OpeningSystemMode
         {

@@ -214,7 +214,7 @@ namespace Managers.MessagesManager
                     if (item.Dispatcher == null)
                         ((Action<TMessage>)item.Action)(message);
                     else
-                        item.Dispatcher.RunSync((Action<TMessage>)item.Action, message);
+                        item.Dispatcher.RunSync((Action<TMessage>)item.Action, new object[] { message });
                 }
             }
         }
@@ -234,7 +234,7 @@ namespace Managers.MessagesManager
                     if (item.Dispatcher == null)
                         ((Action<TMessage>)item.Action)(message);
                     else
-                        item.Dispatcher.RunAsync((Action<TMessage>)item.Action, message);
+                        item.Dispatcher.RunAsync((Action<TMessage>)item.Action, new object[] { message });
                 }
             }
         }
