@@ -4,8 +4,7 @@ using Interfaces.Services;
 using Optional.Unsafe;
 using Types.Dialogs;
 using Types.Views;
-using UIModel.MessageDialog;
-using Strings.StringHelper.StringGroups;
+using static Strings.StringHelper.StringGroups;
 
 namespace Commands.Programming
 {
