@@ -13,7 +13,7 @@ namespace DBSchemaUpdater.Plugins._29001_30000
             return (global::Interfaces.Entities.AdminTool.IDatabaseUpdatePlugin)MemberwiseClone();
         }
 
-        public override Guid ID { get; } = GuidUtils.Create(GuidUtils.DnsNamespace, typeof(Update29006).ToString());
+        public override Guid ID { get; } = GuidUtils.Create(GuidUtils.DnsNamespace, typeof(Update29033).ToString());
         public override int SchemaVersion => 29033;
         public override DateTime ReleaseDateTime => new DateTime(2019, 11, 17);
         public override string Description => "Create tables to store elements additional data";
