@@ -1,0 +1,7 @@
+namespace Types.Services.Logger {
+	/// <summary>
+	/// What the logger service opens its file with (ILoggerService.Open).
+	/// </summary>
+	public class LogFileParameters {
+	}
+}
