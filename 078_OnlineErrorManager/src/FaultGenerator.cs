@@ -2086,7 +2086,7 @@ namespace OnlineErrorManager
                 {
                     ThrowHeimdalServicesFault(e.Message, 2078);
                 }
-                if (e is OnlineValidationInstallationsInstallationsIDInstallationException)
+                if (e is OnlineValidationInstallationsIDInstallationException)
                 {
                     ThrowHeimdalServicesFault(e.Message, 157);
                 }

@@ -6,7 +6,7 @@ namespace CustomExceptions.Online.Validation.ElectronicKeys
     /// <summary>
     /// Reports a key that is not valid for a system, with the installation and system identifiers.
     /// </summary>
-    public class OnlineValidationGeneralBRISANIAGoElectronicKeyNotValidForThisSystemException : Base.OnlineValidationException
+    public class OnlineValidationGeneralCLIQGoElectronicKeyNotValidForThisSystemException : Base.OnlineValidationException
     {
         /// <summary>
         /// Both identifiers use int.MinValue as "not set"; each is printed only when it differs
@@ -16,12 +16,12 @@ namespace CustomExceptions.Online.Validation.ElectronicKeys
         int _IDSystem = int.MinValue;
 
 
-        public OnlineValidationGeneralBRISANIAGoElectronicKeyNotValidForThisSystemException(Exception innerException = null)
+        public OnlineValidationGeneralCLIQGoElectronicKeyNotValidForThisSystemException(Exception innerException = null)
             : base(innerException)
         {
         }
 
-        public OnlineValidationGeneralBRISANIAGoElectronicKeyNotValidForThisSystemException(int idInstallation, int idSystem, Exception innerException = null)
+        public OnlineValidationGeneralCLIQGoElectronicKeyNotValidForThisSystemException(int idInstallation, int idSystem, Exception innerException = null)
             : base(innerException)
         {
             this._IDInstallation = idInstallation;
