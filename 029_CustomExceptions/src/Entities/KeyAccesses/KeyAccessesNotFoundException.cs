@@ -16,9 +16,9 @@ namespace CustomExceptions.Entities.KeyAccesses
         private int _IDSystem = int.MinValue;
         private int _IDKey = int.MinValue;
         /// <summary>
-        /// The key type starts as Undefined when the parameterless constructor is used.
+        /// The key type starts as Unknown when the parameterless constructor is used.
         /// </summary>
-        private KeyTypeAccessesSO _KeyType = KeyTypeAccessesSO.Undefined;
+        private KeyTypeAccessesSO _KeyType = KeyTypeAccessesSO.Unknown;
 
         #endregion FIELDS
 
