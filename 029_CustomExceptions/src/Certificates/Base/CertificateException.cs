@@ -8,6 +8,6 @@ namespace CustomExceptions.Certificates.Base
         /// <summary>
         /// Passes an empty message, so Message is empty rather than the framework default.
         /// </summary>
-        public CertificateException(Exception innerException) : this(string.Empty, innerException) { }
+        public CertificateException(Exception innerException = null) : this(string.Empty, innerException) { }
     }
 }
