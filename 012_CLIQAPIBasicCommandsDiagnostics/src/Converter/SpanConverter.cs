@@ -4,9 +4,9 @@ using System.Text;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Converter
 {
-	public class SpanConverter
+	public static class SpanConverter
 	{
-		public static short ConvertToShort(Span<byte> span)
+		public static short ConvertToShort(this Span<byte> span)
 		{
 			return span.Length switch
 			{
@@ -16,7 +16,7 @@ namespace CLIQAPIBasicCommands.Diagnostics.Converter
 			};
 		}
 
-		public static ushort ConvertToUnsignedShort(Span<byte> span)
+		public static ushort ConvertToUnsignedShort(this Span<byte> span)
 		{
 			if (span.Length == 2)
 			{
@@ -26,7 +26,7 @@ namespace CLIQAPIBasicCommands.Diagnostics.Converter
 			throw new ArgumentException(Message(span));
 		}
 
-		public static int ConvertToInt(Span<byte> span)
+		public static int ConvertToInt(this Span<byte> span)
 		{
 			return span.Length switch
 			{
@@ -36,13 +36,13 @@ namespace CLIQAPIBasicCommands.Diagnostics.Converter
 			};
 		}
 
-		public static string ConvertToString(Span<byte> span)
+		public static string ConvertToString(this Span<byte> span)
 		{
 			// Every byte is decoded as ASCII, with no trimming of trailing zero bytes.
 			return Encoding.ASCII.GetString(span.ToArray());
 		}
 
-		public static byte ConvertToByte(Span<byte> span)
+		public static byte ConvertToByte(this Span<byte> span)
 		{
 			if (span.Length != 1)
 			{

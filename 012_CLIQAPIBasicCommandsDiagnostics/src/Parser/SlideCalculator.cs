@@ -23,7 +23,7 @@ public static class SlideCalculator
     /// This utility helps to keep track of parsing positions in byte arrays
     /// while extracting fields sequentially with variable field lengths.
     /// </remarks>
-    public static (int Start, int Length) CalculateSlide((int Start, int Length) slide, int length)
+    public static (int Start, int Length) CalculateSlide(this (int Start, int Length) slide, int length)
     {
         // The next field begins right after the current one, e.g. (5, 2) with length 3 gives (7,
         // 3).

@@ -29,6 +29,26 @@ namespace CLIQAPI.Types.Communication
         /// </summary>
         PD12 = SystemKey,
         PD13 = Key,
-        PD14 = Cylinder
+        PD14 = Cylinder,
+        /// <summary>
+        /// The element ports as the diagnostics reports, parsers and port texts name them.
+        /// </summary>
+        SystemKeyPort = SystemKey,
+        KeyPort = Key,
+        CylinderPort = Cylinder,
+        RemotePDPort = RemotePD,
+        REM = RemotePD,
+        PD_KEY_MASTER = SystemKey,
+        PD_KEY_NORMAL = Key,
+        PD_LOCK = Cylinder,
+        DataPort = Cylinder,
+        FRONTEND_PDPORT = SystemKey,
+        BACKEND1_PDPORT = Key,
+        BACKEND2_PDPORT = Cylinder,
+        /// <summary>
+        /// Ports outside the programming device: an external and a mobile one.
+        /// </summary>
+        EXT = 6,
+        MOB = 7
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using CLIQAPIBasicCommands.Complex.Sw.Entity;
 using CLIQAPIBasicCommands.Diagnostics.Entity.Converter;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Entity.Attribute

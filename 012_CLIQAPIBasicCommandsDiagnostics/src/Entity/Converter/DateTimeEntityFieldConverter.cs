@@ -1,6 +1,4 @@
 using System;
-using CLIQDateTimeConverters;
-using CLIQDateTimeConverters.CLIQAPIAdapter;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 {

@@ -1,4 +1,5 @@
 using Optional;
+using Optional.Unsafe;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;

@@ -1,8 +1,5 @@
 using Optional;
 using static Optional.OptionExtensions;
-using CLIQDateTimeConverters;
-using CLIQDateTimeConverters.CLIQAPIAdapter;
-using CLIQAPIBasicCommands.Complex.Sw.Entity;
 
 namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 {
