@@ -8,6 +8,12 @@ namespace CLIQAPI.Types.Communication
     {
         SystemKey = 1,
         Key = 2,
-        Cylinder = 3
+        Cylinder = 3,
+        /// <summary>
+        /// The three element families of the ASIC2 function codes, by the port their elements sit in.
+        /// </summary>
+        PDCU2 = SystemKey,
+        CustomerCoin = Key,
+        PDCU3 = Cylinder
     }
 }

@@ -8,6 +8,10 @@ namespace CLIQAPI.Types.General
         Unknown,
         Factory,
         Distributor,
-        Customer
+        Customer,
+        /// <summary>
+        /// The customer software under the installation's name.
+        /// </summary>
+        CLIQConnectPC = Customer
     }
 }
