@@ -1,5 +1,5 @@
 using OnlineSOs.Enumerations.ASIC;
-using OnlineSOs.Enumerations.BRISANIA.ElectronicProducts;
+using OnlineSOs.Enumerations.CLIQ.ElectronicProducts;
 using Strings;
 using Types.ElectronicProducts.ElectronicProductList;
 using Types.ElectronicProducts.Firmwares;
