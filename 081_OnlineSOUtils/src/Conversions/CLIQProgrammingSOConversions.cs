@@ -1,6 +1,5 @@
 using CustomExceptions.Entities.CLIQ;
 using DataModel.Misc.CLIQ;
-using DataModel.Misc.Optional;
 using Interfaces.Entities.CLIQ;
 using OnlineSOs.Entities.SubEntities.CLIQ.Programming;
 using OnlineSOs.Enumerations.CLIQ.Programming;
