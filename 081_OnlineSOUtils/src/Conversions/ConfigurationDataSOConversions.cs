@@ -3,7 +3,6 @@ using CustomizationServices.ConfigurationService;
 using CustomizationServices.ConfigurationService.ConfigurationDataParts;
 using CustomizationServices.Generic;
 using Interfaces.ClassFactory;
-using Interfaces.Entities.Codes.SecretCodes;
 using Interfaces.Services.ConfigurationService;
 using Interfaces.UI.Configuration;
 using OnlineSOs.Entities;

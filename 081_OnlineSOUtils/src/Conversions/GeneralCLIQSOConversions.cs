@@ -3,7 +3,6 @@ using CustomExceptions.Entities.AACompanyCode;
 using CustomExceptions.Entities.CKeys;
 using CustomExceptions.Entities.Systems;
 using Interfaces.Entities.CLIQ;
-using Interfaces.Misc.CLIQ;
 using OnlineSOs.Entities.SubEntities.CLIQ;
 using OnlineSOs.Enumerations.General;
 
@@ -39,7 +38,7 @@ namespace OnlineSOUtils.Conversions
         }
 
         /// <summary>
-        /// Unknown bytes either throw or, when throwExceptionIfNotValid is false, fall back to NoSA
+        /// Unknown bytes either throw or, when throwExceptionIfNotValid is false, fall back to Unknown
         /// so callers can tolerate bad data.
         /// </summary>
         public static AACompanyCodeSO ByteToAACompanyCodeSO(byte aaCompanyCode, bool throwExceptionIfNotValid = true)
@@ -53,7 +52,7 @@ namespace OnlineSOUtils.Conversions
             {
                 throw new AACompanyCodeNotValidException(aaCompanyCode);
             }
-            return AACompanyCodeSO.NoSA;
+            return AACompanyCodeSO.Unknown;
         }
 
         /// <summary>
