@@ -1,5 +1,4 @@
 using CustomExceptions.Online.SecureServer.OperationContext;
-using OnlineSOs.Enumerations.Multicommand.Status.Shared;
 using SecureSessionManagement.MulticommandStatus;
 using System.Linq;
 

@@ -6,8 +6,6 @@ using OnlineSOs.Enumerations.SecureServer;
 using OnlineSOs.Enumerations.UserAuthentication;
 using OnlineSOs.MulticommandResults.MulticommandResultSecureDataClasses;
 using OnlineSOUtils.Conversions;
-using OnlineSOUtils.Conversions.CLIQ;
-using OnlineSOUtils.Conversions.GenericCLIQ;
 using SecureSessionManagement.SecureOperationContexts.OperationContextDataClasses;
 using CLIQAPI.Utils.Conversions;
 using CustomExceptions.Online.SecureServer.OperationContext;
