@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Conversions.Helper;
 using OnlineSOs.Entities.Lockchart;
 using Optional;
 using Optional.Unsafe;

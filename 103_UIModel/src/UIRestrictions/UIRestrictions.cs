@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CustomExceptions.UIModel.Restrictions;
 using Interfaces.Entities.Systems;
-using Interfaces.Exceptions;
 using Interfaces.Services.Users;
 using Interfaces.UI.Restrictions;
 using Types.Entities.Systems;

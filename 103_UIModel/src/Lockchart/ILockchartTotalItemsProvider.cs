@@ -1,0 +1,10 @@
+using System.Threading.Tasks;
+using OnlineSOs.Entities.Lockchart;
+
+namespace UIModel.Lockchart
+{
+    public interface ILockchartTotalItemsProvider
+    {
+        Task<LockchartTotalItems> GetTotalItems();
+    }
+}

@@ -1,0 +1,6 @@
+namespace UIModel.Lockchart
+{
+    public interface ILockchartTotalItemsProviderWithUpdates : ILockchartTotalItemsProvider, ILockchartTotalItemsUpdatesSource
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace UIModel.Lockchart.Services
+{
+    public interface ILockchartServiceWithTotalItems<TOffsets, TFragment> : ILockchartService<TOffsets, TFragment>, ILockchartTotalItemsProvider
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace UIModel.Lockchart.UiItems
+{
+    public interface ILoadableLockchartItemFactory
+    {
+        ILoadableLockchartAuthorizationItem CreateAuthorizationItem();
+
+        ILoadableLockchartHeaderItem CreateHeaderItem();
+    }
+}

@@ -1,0 +1,9 @@
+namespace UIModel.Lockchart.UiItems
+{
+    public interface ILockchartAuthorizationItem
+    {
+        bool IsSelected { get; set; }
+
+        void ChangeAuthorization();
+    }
+}

@@ -1,0 +1,7 @@
+namespace UIModel.Lockchart.UiItems
+{
+    public interface ILockchartHeaderItem
+    {
+        bool IsSelected { get; set; }
+    }
+}
