@@ -1,5 +1,4 @@
 using Interfaces.ClassFactory;
-using Interfaces.General; 
 using Interfaces.Security;
 using OnlineSOs.Misc;
 using System;

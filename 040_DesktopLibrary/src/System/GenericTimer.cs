@@ -3,7 +3,7 @@ using System.Timers;
 using Interfaces.Misc;
 
 
-namespace DesktopLibrary.System
+namespace DesktopLibrary.SystemDesktop
 {
     /// <summary>
     /// Elapsed is raised on a thread-pool thread, so the callback has to marshal any UI work

@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using Interfaces.Misc;
 
-namespace DesktopLibrary.System
+namespace DesktopLibrary.SystemDesktop
 {
     /// <summary>
     /// Clipboard calls need an STA thread; SetText returns before the background copy completes.

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace DesktopLibrary.System
+namespace DesktopLibrary.SystemDesktop
 {
 	/// <summary>
 	/// Each Run starts a new background STA thread, which does not keep the process alive.

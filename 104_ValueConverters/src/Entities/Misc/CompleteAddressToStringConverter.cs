@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using System.Globalization;
-using Interfaces.Entities.Misc.Address;
 
 namespace ValueConverters.Entities.Misc
 {

@@ -1,0 +1,14 @@
+// Stand-in for Telerik's WPF localization manager (Telerik UI for WPF), which no registry serves:
+// the program sets the one instance the controls would ask for their texts.
+namespace Telerik.Windows.Controls
+{
+    public class LocalizationManager
+    {
+        public static LocalizationManager Manager { get; set; } = new LocalizationManager();
+
+        /// <summary>
+        /// The text for a key; null leaves the control's own text.
+        /// </summary>
+        public virtual string GetStringOverride(string key) => null;
+    }
+}
