@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Backend.Tests.ClientCLIQAPIs
 {
-    public class ClientCommandProcessorTests
+    public class ClientCLIQAPICommandProcessingTests
     {
         private class Dispatcher : IClientCLIQAPICustomCommandProcessorDispatcher, IClientCLIQAPIRemotePDCommandProcessorDispatcher
         {
