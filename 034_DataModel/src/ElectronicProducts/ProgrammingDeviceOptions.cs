@@ -12,7 +12,6 @@ using Interfaces.Entities.Installation;
 using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
-using Interfaces.Services.Misc;
 using Strings;
 using Utilities;
 using static Strings.StringHelper.StringGroups;
