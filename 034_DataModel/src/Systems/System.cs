@@ -14,6 +14,7 @@ using Optional.Unsafe;
 using System.Threading;
 using Optional;
 using DataModel.Misc;
+using DataModel.Misc.System;
 
 namespace DataModel.Systems
 {

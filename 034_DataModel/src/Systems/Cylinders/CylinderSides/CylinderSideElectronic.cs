@@ -8,6 +8,7 @@ using Interfaces.ClassFactory;
 using Interfaces.Entities.CLIQ;
 using Interfaces.Entities.Systems.Cylinders;
 using DataModel.Misc.CLIQ;
+using DataModel.Systems.CLIQ;
 using Utilities;
 
 namespace DataModel.Systems.Cylinders.CylinderSides
