@@ -13,6 +13,7 @@ using Interfaces.Services;
 using Managers.DataManager.DataContainers.EntityContainers.Specifics.System.Deferred;
 using Managers.DataManager.DataContainers.Specifics;
 using Moq;
+using Types.Entities.Systems;
 using Xunit;
 using DataManagerClass = Managers.DataManager.DataManager;
 
@@ -52,6 +53,26 @@ namespace Backend.Tests.Managers
             manager.DestroyDataContainerForSystem(context.Object);
             systemContainer.Verify(c => c.ClearData());
             Assert.Throws<DataContainerNotFoundForSystemException>(() => manager.DestroyDataContainerForSystem(context.Object));
+        }
+
+        [Fact]
+        public void SystemContainersAreMadeOnlyForCLIQSystemsAndLinkedToTheirContext()
+        {
+            var goContainer = new Mock<ICLIQGoSystemDataContainer>();
+            var factory = new Mock<IClassFactory>();
+            factory.Setup(f => f.Containers.DataContainers.ResolveDataContainer<ICLIQGoSystemDataContainer>()).Returns(goContainer.Object);
+            var manager = new DataManagerClass(factory.Object);
+            var context = SystemContext(1, 5);
+            context.SetupProperty(c => c.DataContainer);
+            var system = new Mock<ISystem>();
+
+            system.Setup(s => s.SystemType).Returns(SystemType.Mechanical);
+            Assert.Throws<DataContainerCannotBeCreatedForSystemTypeException>(() => manager.PrepareDataContainerForSystem(system.Object, context.Object));
+
+            system.Setup(s => s.SystemType).Returns(SystemType.CLIQGo);
+            Assert.Same(goContainer.Object, manager.PrepareDataContainerForSystem(system.Object, context.Object));
+            Assert.Same(goContainer.Object, context.Object.DataContainer);
+            goContainer.VerifySet(c => c.SystemContext = context.Object);
         }
 
         [Fact]
