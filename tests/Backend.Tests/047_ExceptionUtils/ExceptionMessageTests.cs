@@ -3,7 +3,9 @@ using System.Collections.ObjectModel;
 using System.Reflection;
 using System.Threading.Tasks;
 using CustomExceptions.CLIQ.Base;
+using CLIQAPI.Exceptions.TokenKeys;
 using CustomExceptions.Entities.Users;
+using CustomExceptions.Online.Authentication;
 using ExceptionUtils;
 using Interfaces.Services.IO.LanguagesService;
 using Optional;
@@ -52,6 +54,19 @@ namespace Backend.Tests.ExceptionUtils
             texts.EntityException_UserNotFoundException = "The user was not found";
             texts.CLIQException = "CLIQ error";
             texts.UnknownException = "Unknown exception";
+            texts.OnlineException_OnlineAuthenticationTokenKeyNotValidException = "The {0} is not valid";
+            texts.CLIQAPIException_CLIQAPITokenKeyNotFoundException = "Token key not found";
+        }
+
+        [Fact]
+        public void AuthenticationKeyTextsGoToTheirTypesAndTheKeyNameIsFilledIn()
+        {
+            var translations = new StringFormatExceptionTranslations(new WithAuthenticationKeyParameterExceptionTypeTranslations(), new Lazy<string>(() => "authentication key"));
+            var utils = new GeneralExceptionUtils(null, null, null, translations);
+
+            Assert.Equal("The authentication key is not valid", utils.GetExceptionMessage(new OnlineAuthenticationTokenKeyNotValidException()));
+            Assert.Equal("Token key not found", utils.GetExceptionMessage(new CLIQAPITokenKeyNotFoundException()));
+            Assert.False(translations.For(typeof(UserNotFoundException)).HasValue);
         }
 
         [Fact]
