@@ -1,4 +1,4 @@
-using StringGroup_Backups = Strings.StringHelper.StringGroups.StringGroup_Backups;
+using static Strings.StringHelper.StringGroups;
 using ZenriTor.Types;
 
 namespace ZenriTor.CustomExceptions
