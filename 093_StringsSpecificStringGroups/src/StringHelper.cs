@@ -1,4 +1,4 @@
-using System;
+using Interfaces.ClassFactory;
 using Interfaces.Services.IO.LanguagesService;
 using Strings.SpecificStringGroups;
 
@@ -9,14 +9,11 @@ namespace Strings
     /// without passing the service around. ClassFactory must be set at startup before any text is
     /// read.
     /// </summary>
-    public static partial class StringHelper
+    public static class StringHelper
     {
-        /// <summary>
-        /// Gives the languages service; set with the class factory (StringHelper.ClassFactory.cs).
-        /// </summary>
-        private static Func<ILanguagesService> _languagesService;
+        public static IClassFactory ClassFactory { get; set; }
 
-        private static ILanguagesService LanguagesService => _languagesService();
+        private static ILanguagesService LanguagesService => ClassFactory.Managers.ServiceManager().GetService<ILanguagesService>();
 
         /// <summary>
         /// The string groups of the given CLIQ language profile: Default gives the groups of the

@@ -1,36 +1,18 @@
 using System;
-using System.Collections.ObjectModel;
-using System.Reflection;
-using System.Threading.Tasks;
 using CustomExceptions.CLIQ.Base;
 using CLIQAPI.Exceptions.TokenKeys;
 using CustomExceptions.Entities.Users;
 using CustomExceptions.Online.Authentication;
 using ExceptionUtils;
+using Interfaces.ClassFactory;
 using Interfaces.Services.IO.LanguagesService;
+using Moq;
 using Optional;
 using Strings;
 using Xunit;
 
 namespace Backend.Tests.ExceptionUtils
 {
-    /// <summary>The languages service as StringHelper reads it: the groups of the selected language.</summary>
-    internal class GroupsOnlyLanguagesService : ILanguagesService
-    {
-        public GroupsOnlyLanguagesService(StringGroups groups) { StringGroups = groups; }
-        public object StringGroups { get; }
-        public object InvariantStringGroups => StringGroups;
-        public ReadOnlyObservableCollection<ILanguage> Languages => throw new NotImplementedException();
-        public Task LoadLanguagesAsync() => throw new NotImplementedException();
-        public ILanguage GetPrimaryLanguage() => throw new NotImplementedException();
-        public ILanguage GetCurrentLanguage() => throw new NotImplementedException();
-        public Task SetCurrentLanguageAsync(ILanguage language) => throw new NotImplementedException();
-        public Task SetCurrentLanguageAsync(string localizable) => throw new NotImplementedException();
-        public void SetCurrentLanguage(string localizable) => throw new NotImplementedException();
-        public ILanguage GetLanguage(string localizable) => throw new NotImplementedException();
-        public string GetCurrentLanguageLocalizable() => throw new NotImplementedException();
-    }
-
     [Collection("IoC")]
     public class ExceptionMessageTests
     {
@@ -47,9 +29,11 @@ namespace Backend.Tests.ExceptionUtils
 
         public ExceptionMessageTests()
         {
-            // StringHelper takes the languages service from the class factory set at startup.
-            Func<ILanguagesService> service = () => new GroupsOnlyLanguagesService(_groups);
-            typeof(StringHelper).GetField("_languagesService", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, service);
+            // StringHelper reads the texts from the languages service of the class factory set at startup.
+            var languages = Mock.Of<ILanguagesService>(l => l.StringGroups == _groups);
+            var factory = new Mock<IClassFactory>();
+            factory.Setup(f => f.Managers.ServiceManager().GetService<ILanguagesService>()).Returns(languages);
+            StringHelper.ClassFactory = factory.Object;
             var texts = _groups.StringGroup_CustomExceptions;
             texts.EntityException_UserNotFoundException = "The user was not found";
             texts.CLIQException = "CLIQ error";
