@@ -1,6 +1,7 @@
 using System.ServiceModel;
 using CustomExceptions.Entities.Users;
 using CustomExceptions.General;
+using CustomExceptions.Online.Validation.DataTypes;
 using CustomExceptions.Online.ExternalSecurityProviders;
 using OnlineErrorManager;
 using OnlineSOs.Faults;
@@ -11,12 +12,15 @@ namespace Backend.Tests.OnlineErrors
     public class ErrorCodesTests
     {
         [Fact]
-        public void ServiceFaultCodeComesBackAsTheSameException()
+        public void ServiceFaultCodeAndParameterComeBackAsTheSameException()
         {
             var fault = Assert.Throws<FaultException<HeimdalServicesFault>>(() => FaultGenerator.ThrowHeimdalServicesFault(new UserNotFoundException()));
-
             Assert.Equal((int)OnlineErrorCodesUsersManagerType.NotFound, fault.Detail.FaultCode);
             Assert.Throws<UserNotFoundException>(() => ErrorCodesToExceptionsGenerator.ErrorCodeToException(fault.Detail.FaultCode, fault.Detail.FaultParameter));
+
+            fault = Assert.Throws<FaultException<HeimdalServicesFault>>(() => FaultGenerator.ThrowHeimdalServicesFault(new OnlineValidationDataTypesByteArrayLengthNotValidException(16)));
+            var back = Assert.Throws<OnlineValidationDataTypesByteArrayLengthNotValidException>(() => ErrorCodesToExceptionsGenerator.ErrorCodeToException(fault.Detail.FaultCode, fault.Detail.FaultParameter));
+            Assert.Equal(16, back.MaxLength);
         }
 
         [Fact]
