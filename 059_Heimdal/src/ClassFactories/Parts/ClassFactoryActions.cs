@@ -20,7 +20,7 @@ using Actions.InstallationActions;
 using Actions.UserAuthentication;
 using Actions.SecurityTokenActions;
 
-using Heimdal.InternationalPhoneCodes;
+using InternationalPhoneCodes;
 
 namespace Heimdal.ClassFactories.Parts
 {

@@ -15,5 +15,7 @@ namespace Types.ElectronicProducts.ElectronicProductList
         Push = 5,
         CCW = 6,
         CW = 7,
+        Clockwise = CW,
+        CounterClockwise = CCW,
     }
 }
