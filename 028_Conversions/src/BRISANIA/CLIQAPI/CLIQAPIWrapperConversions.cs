@@ -5,7 +5,6 @@ using CustomExceptions.Entities.AACompanyCode;
 using CustomExceptions.Entities.Installation;
 using Types.General;
 using CLIQAPI.Types.Communication;
-using CLIQAPI.Types.Configuration;
 using CLIQAPI.Types.General;
 
 namespace Conversions.BRISANIA.CLIQAPI
