@@ -146,10 +146,10 @@ namespace CLIQAPIBasicCommands.Diagnostics.Entity
     /// </summary>
     public IEnumerable<ElementOption> Options { get; }
 
-    public ElementOptionCollection(string name, int value, IEnumerable<ElementOption> options)
+    public ElementOptionCollection(string flag, int rawValue, IEnumerable<ElementOption> options)
     {
-      Name = name;
-      Value = value;
+      Name = flag;
+      Value = rawValue;
       Options = options;
     }
   }
