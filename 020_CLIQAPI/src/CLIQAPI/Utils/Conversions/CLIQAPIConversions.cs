@@ -23,7 +23,8 @@ namespace CLIQAPI.Utils.Conversions
         private const byte AuthenticatedFlag = 0x80;
 
         /// <summary>
-        /// Baud rates selected by the local PD's one-byte setting, in code order.
+        /// Baud rates selected by the local PD's one-byte setting, in code order: the speeds the
+        /// port manager offers (ComPortManager.GetComPortSpeedList).
         /// </summary>
         private static readonly int[] LocalPDBaudRates = { 9600, 19200, 38400, 57600, 115200 };
 
