@@ -17,9 +17,10 @@ namespace CLIQAPI.Utils.Conversions
     public static class CLIQAPIConversions
     {
         /// <summary>
-        /// Bit 7 of the mode byte carries the authentication flag; the lower bits hold the
-        /// programming mode.
+        /// The low four bits of the mode byte hold the programming mode (as the diagnostics parser
+        /// reads it); bit 7 carries the authentication flag.
         /// </summary>
+        private const byte ProgrammingModeMask = 0x0F;
         private const byte AuthenticatedFlag = 0x80;
 
         /// <summary>
@@ -50,7 +51,7 @@ namespace CLIQAPI.Utils.Conversions
 
         public static CLIQAPIProgrammingMode ByteToProgrammingMode(byte mode)
         {
-            return ToDefined<CLIQAPIProgrammingMode>((byte)(mode & ~AuthenticatedFlag), () => new CLIQAPICLIQProgrammingModeNotValidException());
+            return ToDefined<CLIQAPIProgrammingMode>((byte)(mode & ProgrammingModeMask), () => new CLIQAPICLIQProgrammingModeNotValidException());
         }
 
         public static byte ProgrammingModeToByte(CLIQAPIProgrammingMode programmingMode)
