@@ -15,5 +15,11 @@ namespace OnlineSOs.CLIQPreparationTypes
 		WallPD = 4,
 		/// <summary>Mobile PD</summary>
 		MobilePD = 5,
+
+		// Names the conversions use.
+		Code = 6,
+		KeyControl = 7,
+		KeyNoControl = 8,
+		Unknown = 9
 	}
 }

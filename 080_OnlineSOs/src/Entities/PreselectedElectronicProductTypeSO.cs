@@ -33,6 +33,21 @@ namespace OnlineSOs.Entities
 		/// <summary>
 		/// CKey with BLE technology.
 		/// </summary>
-		CKeyBLE = 13
+		CKeyBLE = 13,
+
+		// Names the conversions use.
+		BleLock = 14,
+		BleLockProgrammingAdapter = 15,
+		Cylinder = 16,
+		EasyMobileProgrammingDevice = 17,
+		ExternalPowerSupply = 18,
+		FixedBleMobileProgrammingDevice = 19,
+		Handle = 20,
+		MobileProgrammingDevice = 21,
+		Module = 22,
+		PCProgrammingDevice = 23,
+		Padlock = 24,
+		RemoteProgrammingDevice = 25,
+		WallReader = 26
 	}
 }

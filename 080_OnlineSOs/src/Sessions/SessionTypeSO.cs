@@ -7,6 +7,11 @@ namespace OnlineSOs.Sessions {
 		Normal                   = 0,
 		Administrator            = 1,
 		MasterAAKeyReplacement   = 2,
-		UsePaperKeys             = 3
+		UsePaperKeys             = 3,
+
+		// Names the conversions use.
+		Audit = 4,
+		Delivery = 5,
+		Session = 6
 	}
 }

@@ -1,4 +1,3 @@
-using CustomExceptions.Entities.ElectronicProducts.BootloaderExceptions;
 using DataModel.ElectronicProducts;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.Entities.Misc;

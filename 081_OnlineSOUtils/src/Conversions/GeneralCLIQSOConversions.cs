@@ -1,7 +1,6 @@
 using CustomExceptions.CLIQ.General;
 using CustomExceptions.Entities.AACompanyCode;
 using CustomExceptions.Entities.CKeys;
-using CustomExceptions.Entities.Systems;
 using Interfaces.Entities.CLIQ;
 using OnlineSOs.Entities.SubEntities.CLIQ;
 using OnlineSOs.Enumerations.General;

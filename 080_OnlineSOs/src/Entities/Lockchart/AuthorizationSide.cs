@@ -6,6 +6,9 @@ namespace OnlineSOs.Entities.Lockchart
 	public enum AuthorizationSide
 	{
 		A,
-		B
+		B,
+
+		// Names the conversions use.
+		SideA = A
 	}
 }

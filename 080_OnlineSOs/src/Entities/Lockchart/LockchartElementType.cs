@@ -9,6 +9,10 @@ namespace OnlineSOs.Entities.Lockchart
 		Key,
 		KeyGroup,
 		Cylinder,
-		CylinderGroup
+		CylinderGroup,
+
+		// Names the conversions use.
+		Lockchart = 4,
+		LockchartGroup = 5
 	}
 }

@@ -20,6 +20,14 @@ namespace OnlineSOs.Enumerations.ASIC
 		/// <summary>
 		/// ASIC 3 used on Remote's PD with BLE
 		/// </summary>
-		RemotePD = 3
+		RemotePD = 3,
+
+		// Names the conversions use.
+		ASIC2200 = RemotePD,
+		CLIQGO = ASIC2,
+		Common = ASIC1,
+		Omega = ASIC1,
+		Rijndael = ASIC2,
+		Sigma = RemotePD
 	}
 }

@@ -16,6 +16,14 @@ namespace OnlineSOs.Enumerations.Bootloaders
 		/// <summary>
 		/// Bootloader for remote PD type Mobile.
 		/// </summary>
-		MobilePD = 2
+		MobilePD = 2,
+		/// <summary>
+		/// Names the conversions use: the byte codes 1 and 2, and 0 for a type not valid or not
+		/// defined yet.
+		/// </summary>
+		FirmwareUpdater = WallPD,
+		Programmer = MobilePD,
+		NotValid = Unknown,
+		Undefined = Unknown
 	}
 }

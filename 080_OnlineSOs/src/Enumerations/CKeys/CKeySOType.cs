@@ -28,6 +28,13 @@ namespace OnlineSOs.Enumerations.CKeys
 		/// The Current master key that was created on the server is replaced to a new master key, the new master key will be created
 		/// to replace the old key on all the elements where the old key have authorization
 		/// </summary>
-		OldMaster=5
+		OldMaster=5,
+
+		// Names the conversions use.
+		AccessPlanKey = 11,
+		CLIQConnectKey = 12,
+		CLIQKey = 13,
+		CLIQTouchKey = 14,
+		MechanicalKey = 15
 	}
 }

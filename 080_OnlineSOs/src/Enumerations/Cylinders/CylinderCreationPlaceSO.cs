@@ -17,6 +17,11 @@ namespace OnlineSOs.Enumerations.Cylinders
 		/// <summary>
 		/// Cylinders are created locally from the server.
 		/// </summary>
-		Locally=2
+		Locally=2,
+
+		// Names the conversions use.
+		Cylinders = 3,
+		KeyCutting = 4,
+		None = 5
 	}
 }

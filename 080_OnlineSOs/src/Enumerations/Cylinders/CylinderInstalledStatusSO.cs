@@ -17,6 +17,10 @@ namespace OnlineSOs.Enumerations.Cylinders
 		/// <summary>
 		/// Cylinder is installed in a door.
 		/// </summary>
-		Installed=2
+		Installed=2,
+
+		// Names the conversions use.
+		None = 3,
+		NotInstalled = 4
 	}
 }

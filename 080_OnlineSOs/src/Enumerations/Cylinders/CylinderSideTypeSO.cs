@@ -24,7 +24,10 @@ namespace OnlineSOs.Enumerations.Cylinders
 		/// <summary>
 		/// Side is an electronic
 		/// </summary>
-		Electronic=4
+		Electronic=4,
+
+		// Names the conversions use.
+		CLIQCompact = 5
 
 	}
 }

@@ -29,7 +29,12 @@ namespace OnlineSOs.Enumerations.Cylinders
 		/// With four side types per side there are 16 pairs, numbered 1 to 16. Zero is left for
 		/// Unknown.
 		/// </summary>
-		NoneNone=16
+		NoneNone=16,
+
+		// Names the conversions use.
+		None = 17,
+		OneSide = 18,
+		TwoSides = 19
 		
 	}
 }

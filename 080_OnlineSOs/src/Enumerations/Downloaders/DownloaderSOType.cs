@@ -16,6 +16,10 @@ namespace OnlineSOs.Enumerations.Downloaders
 		/// <summary>
 		/// ASIC2 downloader type.
 		/// </summary>
-		ASIC2=2
+		ASIC2=2,
+
+		// Names the conversions use.
+		KLVTen = ASIC2,
+		KLVTwo = ASIC1
 	}
 }

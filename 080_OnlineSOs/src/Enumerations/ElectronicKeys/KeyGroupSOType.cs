@@ -17,6 +17,10 @@ namespace OnlineSOs.Enumerations.ElectronicKeys
 		/// Temporary key, key has a limited period of 12 hour to programm the electronic product after that it return to the
 		/// same state as created.
 		/// </summary>
-		Temporary=2
+		Temporary=2,
+
+		// Names the conversions use.
+		Electronical = 3,
+		Mechanical = 4
 	}
 }

@@ -22,5 +22,11 @@ namespace OnlineSOs.Enumerations.ElectronicProducts
 		/// All the electronic products that are no inactive are chosen.
 		/// </summary>
 		All=3,
+
+		// Names the conversions use.
+		ExportToCLIQWeb = 4,
+		ExportToSM3 = 5,
+		ExportToSM6 = 6,
+		ExportToSM8 = 7
 	}
 }

@@ -16,5 +16,9 @@ namespace OnlineSOs.Enumerations.ElectronicProducts
 		/// Responding to the programming button is strammt to release.
 		/// </summary> 
 		NoPairing = 1,
+
+		// Names the conversions use.
+		NormalMode = 2,
+		SecureMode = 3
 	}
 }

@@ -20,6 +20,11 @@ namespace OnlineSOs.Enumerations.Installation
 		/// <summary>
 		/// Installation is on CLIQ Express installation.
 		/// </summary>
-		CLIQExpress=7
+		CLIQExpress=7,
+
+		// Names the conversions use.
+		LockingSystem = 8,
+		Physical = 9,
+		Reseller = 10
 	}
 }

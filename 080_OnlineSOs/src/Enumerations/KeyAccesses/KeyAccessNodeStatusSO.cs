@@ -16,6 +16,10 @@ namespace OnlineSOs.Enumerations.KeyAccesses
 		/// <summary>
 		/// Closed access on the node.
 		/// </summary>
-		Closed=2
+		Closed=2,
+
+		// Names the conversions use.
+		Collapsed = 3,
+		Expanded = 4
 	}
 }

@@ -12,6 +12,10 @@ namespace OnlineSOs.Enumerations.KeyAccesses
 		/// <summary>
 		/// Authorizations list are the details of the key including 
 		/// </summary>
-		Raw=1
+		Raw=1,
+
+		// Names the conversions use.
+		LocalList = 2,
+		MasterList = 3
 	}
 }

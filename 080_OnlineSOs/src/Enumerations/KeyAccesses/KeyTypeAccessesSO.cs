@@ -15,6 +15,11 @@ namespace OnlineSOs.Enumerations.KeyAccesses
 		/// An unknown type was received. That can happen for old clients that doesn't know about the specified key
 		/// type.
 		/// </summary>
-		Unknown = 3
+		Unknown = 3,
+
+		// Names the conversions use.
+		Invite = 4,
+		Normal = 5,
+		Over = 6
 	}
 }

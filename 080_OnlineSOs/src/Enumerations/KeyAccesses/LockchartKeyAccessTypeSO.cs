@@ -41,6 +41,19 @@ namespace OnlineSOs.Enumerations.KeyAccesses
 		Mechanical_Off = 65,
 		Mechanical_On = 66,
 		Mechanical_DKOn = 67,
-		Mechanical_Mechanical = 68
+		Mechanical_Mechanical = 68,
+
+		// Names the conversions use.
+		ABsideAlwaysOpenOnline = 69,
+		AlwaysOpenOnline = 70,
+		OpenABsideOnlineBlocked = 71,
+		OpenABsideOnlineOnline = 72,
+		OpenAsideOnlineBSideBlocked = 73,
+		OpenAsideOnlineBSideOnline = 74,
+		OpenBsideOnlineASideBlocked = 75,
+		OpenBsideOnlineASideOnline = 76,
+		OpenOnline = 77,
+		OpenOnlineBlocked = 78,
+		OpenOnlineOnline = 79
 	}
 }

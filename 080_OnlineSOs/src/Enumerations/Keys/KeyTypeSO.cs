@@ -14,6 +14,10 @@ namespace OnlineSOs.Enumerations.Keys
 		/// <summary>
 		/// Key attribute has an electronic product attached.
 		/// </summary>
-		ElectronicKey=2
+		ElectronicKey=2,
+
+		// Names the conversions use.
+		Normal = 3,
+		Over = 4
 	}
 }

@@ -17,6 +17,10 @@ namespace OnlineSOs.Enumerations.Programming
 		/// <summary>
 		/// B cylinder side
 		/// </summary>
-		B=3
+		B=3,
+
+		// Names the conversions use.
+		SideA = A,
+		SideB = B
 	}
 }

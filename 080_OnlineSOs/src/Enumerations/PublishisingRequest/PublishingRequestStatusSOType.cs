@@ -24,6 +24,12 @@ namespace OnlineSOs.Enumerations.PublishisingRequest
 		/// <summary>
 		/// Publishing request status, the publishing system failed.
 		/// </summary>
-		Failed=4
+		Failed=4,
+
+		// Names the conversions use.
+		Canceled = 5,
+		Checking = 6,
+		Completed = 7,
+		ProcessingOnline = 8
 	}
 }

@@ -9,6 +9,10 @@ namespace OnlineSOs.Enumerations.RemotePDs
 		/// Starts at 1, so a zero value does not match any type.
 		/// </summary>
 		WallPD = 1,
-		MobilePD = 2
+		MobilePD = 2,
+
+		// Names the conversions use.
+		Handheld = 3,
+		SmallStationary = 4
 	}
 }

@@ -15,6 +15,12 @@ namespace OnlineSOs.Enumerations.SearchMarkings
 		Cylinders = 1,
 		Keys = 2,
 		CKeys = 3,
-		RemotePDs = 4
+		RemotePDs = 4,
+
+		// Names the conversions use.
+		ElectronicKey = 5,
+		KeySet = 6,
+		MechanicalKey = 7,
+		System = 8
 	}
 }

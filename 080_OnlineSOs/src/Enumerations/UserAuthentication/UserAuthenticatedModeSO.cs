@@ -17,5 +17,10 @@ namespace OnlineSOs.Enumerations.UserAuthentication
 		/// Server is authenticating a user on manage paper keys.
 		/// </summary>
 		PaperKeys = 2,
+
+		// Names the conversions use.
+		None = Normal,
+		PINCode = AAKeyReplacement,
+		PhoneNumber = PaperKeys
 	}
 }

@@ -52,6 +52,20 @@ namespace OnlineSOs.Enumerations.UserAuthentication
 		/// <summary>
 		/// Paper key mode was started, the administrator password changed also.
 		/// </summary>
-		UsePaperKeysStarted=11
+		UsePaperKeysStarted=11,
+
+		// Names the conversions use.
+		AdminSignatureInvalid = 12,
+		AuthenticationExpired = 13,
+		AuthenticationInvalid = 14,
+		CountryCodeInvalid = 15,
+		CountryCodeRequired = 16,
+		NotOnlineUser = 17,
+		PINCodeInvalid = 18,
+		PINCodeRequired = 19,
+		TagAuthenticated = 20,
+		TagNotAuthenticated = 21,
+		UnknownUser = 22,
+		UserLoginPasswordInvalid = 23
 	}
 }

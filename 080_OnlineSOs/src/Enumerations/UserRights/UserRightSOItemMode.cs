@@ -10,6 +10,9 @@ namespace OnlineSOs.Enumerations.UserRights
         /// <summary>First and second group items depends on group status values of <see cref="UserRightSOStatus"/></summary>
         ItemGroup=1,
         /// <summary>First item value overwrite the second one</summary>
-        Boolean=2
+        Boolean=2,
+
+        // Names the conversions use.
+        OwnerRefArrayLong = 3
     }
 }

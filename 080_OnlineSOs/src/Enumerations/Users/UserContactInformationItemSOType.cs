@@ -33,6 +33,22 @@ namespace OnlineSOs.Enumerations.Users
         WebPage=6,
 
         /// <summary>Main email address (must be device is used for notifications).</summary>
-        MainEmail=7
+        MainEmail=7,
+
+		// Names the conversions use.
+		Allocation = 8,
+		AlternativeEmail = 9,
+		CELLPHONE = 10,
+		CELLPHONE24H = 11,
+		FAX = 12,
+		FaxNumber = 13,
+		FixedPhoneNumber = 14,
+		MAIL = 15,
+		MobilePhoneNumber = 16,
+		PHONE = 17,
+		SKYPE = 18,
+		UNKNOWN = 19,
+		USERDEFINED = 20,
+		Url = 21
 	}
 }

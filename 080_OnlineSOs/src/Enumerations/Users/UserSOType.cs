@@ -20,6 +20,13 @@ namespace OnlineSOs.Enumerations.Users
 		/// <summary>
 		/// Regular user with reduced rights to operate.
 		/// </summary>
-		User=3
+		User=3,
+
+		// Names the conversions use.
+		Admin = 4,
+		Client = SuperUser,
+		Delivery = User,
+		Guest = 5,
+		Null = 6
 	}
 }

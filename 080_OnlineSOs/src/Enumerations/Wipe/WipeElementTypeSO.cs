@@ -6,6 +6,9 @@ namespace OnlineSOs.Enumerations.Wipe
 	public enum WipeElementTypeSO
 	{
 		Key=1,
-		Cylinder=2
+		Cylinder=2,
+
+		// Names the conversions use.
+		LocalUser = 3
 	}
 }

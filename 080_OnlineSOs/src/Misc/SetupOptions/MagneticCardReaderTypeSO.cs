@@ -6,6 +6,12 @@ namespace OnlineSOs.Misc.SetupOptions
 	public enum MagneticCardReaderTypeSO
 	{
 		Generic = 1,
-		MSREYD647 = 2
+		MSREYD647 = 2,
+
+		// Names the conversions use.
+		Intex = 3,
+		MPR35 = 5,
+		MedeaLine = 4,
+		Postnet = 6
 	}
 }

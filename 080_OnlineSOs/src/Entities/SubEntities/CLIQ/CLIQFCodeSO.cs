@@ -113,6 +113,34 @@ namespace OnlineSOs.Entities.SubEntities.CLIQ
 		/// <summary>
 		/// BLE Programming Device
 		/// </summary>
-		LowCostProgrammingDevice = 21
+		LowCostProgrammingDevice = 21,
+
+		F4_SessionBackup = 22,
+
+		// Codes of the CLIQ F values; GeneralCLIQSOConversions maps them to their bytes.
+		EClockDefaultTimezone = 23,
+		DaylightSavingTime = 24,
+		CustomTimeSync = 25,
+		EClockDSTProfile1 = 26,
+		AccessLiftSchedule = 27,
+		CylinderIdentification = 28,
+		EventLifeDays = 29,
+		MaximumEventsBulk = 30,
+		MaximumOfflineKeyValidityTime = 31,
+		MaximumEventsCollectedAtChange = 32,
+		MinimumEventsCollectedOncePerWeek = 33,
+		EClockDSTProfile2 = 34,
+		CLIQConnectKeyValidationHours = 35,
+		OccasionalUserValidationHours = 36,
+		EventCodeForKeyInProgrammer = 37,
+		ReplacementInterval = 38,
+		OpenClosedLockMixedDoorSystem = 39,
+		EClockDSTProfile3 = 40,
+		ConfigurationDeviceReplaceInterval = 41,
+		CustomCalendar = 42,
+		SystemReactivationPeriodInSeconds = 43,
+		NoFValue = 44,
+
+		Unknown = 45
 	}
 }

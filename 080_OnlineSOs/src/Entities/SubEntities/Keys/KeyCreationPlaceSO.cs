@@ -16,6 +16,10 @@ namespace OnlineSOs.Entities.SubEntities.Keys
 		/// <summary>
 		/// Local keys, keys generated in server because system was created in VA or some other application
 		/// </summary>
-		Locally = 2
+		Locally = 2,
+
+		// Names the conversions use.
+		Electronic = 3,
+		LockingSystems = 4
 	}
 }

@@ -28,6 +28,16 @@ namespace OnlineSOs.Enumerations.CLIQ.ElectronicProducts
 		/// <summary>
 		/// The electronic product has been created when converting from ASIC2 to ASIC3 or back
 		/// </summary>
-		Converted=4
+		Converted=4,
+
+		// Names the conversions use.
+		Development = Converted,
+		FileCreationAutomaticBySystem = Converted,
+		FileCreationManuallyByUser = SystemImported,
+		ManuallyByUser = FileImported,
+		Manufacturing = Manually,
+		Military = FileImported,
+		Production = Manually,
+		Test = SystemImported
 	}
 }

@@ -52,6 +52,24 @@ namespace OnlineSOs.Enumerations.CLIQ.ElectronicProducts
 		/// <summary>
 		/// ASIC2 industrial key product
 		/// </summary>
-		ASIC2IndustrialKey = 10
+		ASIC2IndustrialKey = 10,
+
+		// Names the conversions use.
+		ApplicationKey33 = ASIC2IndustrialKey,
+		BleCylinder = 11,
+		Cylinder = ASIC2AAKey,
+		EasyMobileProgrammingDevice = 12,
+		FixedBleMobileProgrammingDevice = 13,
+		Key3 = WallPD,
+		Key6 = MobilePD,
+		Module = 14,
+		PCProgrammingDevice = 15,
+		RemoteRim6x3ProfileHalfCylinder = ASIC2DKey,
+		RemoteRim6x3ProfileHalfCylinderReverseSide = ASIC2IndustrialLock,
+		RemoteRim6x91ProfileHalfCylinder = ASIC2CKey,
+		RemoteRim6x91ProfileHalfCylinderReverseSide = ASIC2DynamicKey,
+		RemoteRim6x93ProfileHalfCylinder = ASIC2NormalLock,
+		RemoteRim6x93ProfileHalfCylinderReverseSide = ASIC2NormalKey,
+		WallReader = 16
 	}
 }

@@ -16,6 +16,10 @@ namespace OnlineSOs.Enumerations.CLIQ.ElectronicProducts
 		/// <summary>
 		/// Reverse direction of the forward.
 		/// </summary>
-		Reversed=1
+		Reversed=1,
+
+		// Names the conversions use.
+		Pull = Reversed,
+		Push = Normal
 	}
 }

@@ -14,6 +14,13 @@ namespace OnlineSOs.Enumerations.CLIQ.Programming
 		Downloaded=2,
 		CouldDowngrade=3,
 		Skipped=4,
-		AlreadyCorrect=5
+		AlreadyCorrect=5,
+
+		// Names the conversions use.
+		AlreadyDownloaded = 6,
+		Downloading = 7,
+		DownloadingAwaitingContinuation = 8,
+		ForcedToDownload = 9,
+		NotDownloaded = 10
 	}
 }

@@ -29,6 +29,13 @@ namespace OnlineSOs.Enumerations.CLIQ.Programming
 		/// <summary>
 		/// Create the key as not producted.
 		/// </summary>
-		NotProduced
+		NotProduced,
+
+		// Names the conversions use.
+		DynamicProgramming = 5,
+		NormalProgramming = 6,
+		ProgrammingMode_Yes = 7,
+		RescueProgramming = 8,
+		RescueProgrammingWithContinuation = 9
 	}
 }

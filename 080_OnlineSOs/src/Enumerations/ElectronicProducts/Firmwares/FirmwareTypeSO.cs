@@ -29,6 +29,13 @@ namespace OnlineSOs.Enumerations.ElectronicProducts.Firmwares
 		/// <summary>
 		/// Mobile PD
 		/// </summary>
-		MobilePD = 5
+		MobilePD = 5,
+
+		// Names the conversions use.
+		Factory = ASIC2Key,
+		PreProdCLIQ = MobilePD,
+		PreProdComBase = WallPD,
+		PreProdUSBBase = ASIC2Cylinder,
+		Production = ASIC2SystemKey
 	}
 }

@@ -20,6 +20,13 @@ namespace OnlineSOs.Enumerations.ElectronicProducts.Firmwares
 		/// <summary>
 		/// Unknown case
 		/// </summary>
-		Unknown=3
+		Unknown=3,
+
+		// Names the conversions use.
+		Delay = Normal,
+		RemotePDMultipleFCode = KeyUpdater,
+		RemotePDNotSupported = 4,
+		RemotePDSingleFCode = Normal,
+		ShortPulse = KeyUpdater
 	}
 }
