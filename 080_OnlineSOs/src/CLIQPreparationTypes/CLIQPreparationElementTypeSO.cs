@@ -20,6 +20,7 @@ namespace OnlineSOs.CLIQPreparationTypes
 		Code = 6,
 		KeyControl = 7,
 		KeyNoControl = 8,
-		Unknown = 9
+		Unknown = 9,
+		NotInitialized = 0
 	}
 }

@@ -59,7 +59,7 @@ namespace OnlineSOUtils.IANATimeZones
             DateTimeZone timeZoneInfo = GetTimeZoneInfo(timeZoneName);
             // The zoned time is turned back into an Instant before the lookup, so this finds the
             // interval containing the current moment.
-            ZonedDateTime currentZonedDateTime = SystemClock.Instance.Now.InZone(timeZoneInfo);
+            ZonedDateTime currentZonedDateTime = SystemClock.Instance.GetCurrentInstant().InZone(timeZoneInfo);
             ZoneInterval zonedBasedCurrentZoneInterval = timeZoneInfo.GetZoneInterval(Instant.FromDateTimeOffset(currentZonedDateTime.ToOffsetDateTime().ToDateTimeOffset()));
 
             // Compares Start with MaxValue, not MinValue, so the result holds for nearly any
@@ -73,7 +73,7 @@ namespace OnlineSOUtils.IANATimeZones
                 return false;
 
             DateTimeZone timeZoneInfo = GetTimeZoneInfo(timeZoneName);
-            ZonedDateTime currentZonedDateTime = SystemClock.Instance.Now.InZone(timeZoneInfo);
+            ZonedDateTime currentZonedDateTime = SystemClock.Instance.GetCurrentInstant().InZone(timeZoneInfo);
             ZoneInterval zonedBasedCurrentZoneInterval = timeZoneInfo.GetZoneInterval(Instant.FromDateTimeOffset(currentZonedDateTime.ToOffsetDateTime().ToDateTimeOffset()));
 
             return zonedBasedCurrentZoneInterval.End != Instant.MaxValue;
@@ -92,7 +92,7 @@ namespace OnlineSOUtils.IANATimeZones
             DateTime dateTime = new DateTime();
 
             DateTimeZone timeZoneInfo = GetTimeZoneInfo(timeZoneName);
-            ZonedDateTime currentZonedDateTime = SystemClock.Instance.Now.InZone(timeZoneInfo);
+            ZonedDateTime currentZonedDateTime = SystemClock.Instance.GetCurrentInstant().InZone(timeZoneInfo);
 
             ZoneInterval zonedBasedCurrentZoneInterval = timeZoneInfo.GetZoneInterval(Instant.FromDateTimeOffset(currentZonedDateTime.ToOffsetDateTime().ToDateTimeOffset()));
 
@@ -138,7 +138,7 @@ namespace OnlineSOUtils.IANATimeZones
             DateTime dateTime = new DateTime();
 
             DateTimeZone timeZoneInfo = GetTimeZoneInfo(timeZoneName);
-            ZonedDateTime currentZonedDateTime = SystemClock.Instance.Now.InZone(timeZoneInfo);
+            ZonedDateTime currentZonedDateTime = SystemClock.Instance.GetCurrentInstant().InZone(timeZoneInfo);
 
             ZoneInterval zonedBasedCurrentZoneInterval = timeZoneInfo.GetZoneInterval(Instant.FromDateTimeOffset(currentZonedDateTime.ToOffsetDateTime().ToDateTimeOffset()));
 

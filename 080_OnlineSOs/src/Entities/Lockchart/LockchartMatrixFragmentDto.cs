@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Optional;
 using Optional.Collections;
+using OnlineSOs.Misc.Systems;
 
 namespace OnlineSOs.Entities.Lockchart
 {

@@ -55,7 +55,7 @@ namespace OnlineSOs.Entities.Lockchart
 
         public static CylinderElementStateDto Create(bool isSideAProgrammed, bool? isSideBProgrammed, CylinderProgrammingInfoSo info)
         {
-            return new CylinderElementStateDto(new CylinderSideProgrammingState(isSideAProgrammed, info.SideA), new CylinderSideProgrammingState(isSideBProgrammed, info.SideB), info.IsExported);
+            return new CylinderElementStateDto(new CylinderSideProgrammingState(isSideAProgrammed, (CylinderSideType)info.SideA), new CylinderSideProgrammingState(isSideBProgrammed, (CylinderSideType)info.SideB), info.IsExported);
         }
 
         /// <summary>

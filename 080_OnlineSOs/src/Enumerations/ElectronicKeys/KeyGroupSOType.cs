@@ -21,6 +21,7 @@ namespace OnlineSOs.Enumerations.ElectronicKeys
 
 		// Names the conversions use.
 		Electronical = 3,
-		Mechanical = 4
+		Mechanical = 4,
+		Key_Primary = 5
 	}
 }

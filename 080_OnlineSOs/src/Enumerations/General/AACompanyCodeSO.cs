@@ -47,6 +47,9 @@ namespace OnlineSOs.Enumerations.General
 		BelderiaUS	= 0x1d,
 
 		// Official value for not defined company code
-		Unknown = 0xFF
+		Unknown = 0xFF,
+
+		// Name the secure session contexts use.
+		NotDefined = Unknown
 	}
 }

@@ -21,6 +21,7 @@ namespace OnlineSOs.Enumerations.Programming
 
 		// Names the conversions use.
 		SideA = A,
-		SideB = B
+		SideB = B,
+		Primary = A
 	}
 }

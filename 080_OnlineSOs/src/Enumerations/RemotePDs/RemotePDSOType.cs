@@ -13,6 +13,7 @@ namespace OnlineSOs.Enumerations.RemotePDs
 
 		// Names the conversions use.
 		Handheld = 3,
-		SmallStationary = 4
+		SmallStationary = 4,
+		Unknown = 0
 	}
 }

@@ -12,6 +12,10 @@ namespace OnlineSOs.Enumerations.Security
 		/// <summary>
 		/// Use CBC encryption mode.
 		/// </summary>
-		CBC=1
+		CBC=1,
+
+		// Names the conversions use.
+		ElectronicCodeBook = ECB,
+		CipherBlockChaining = CBC
 	}
 }

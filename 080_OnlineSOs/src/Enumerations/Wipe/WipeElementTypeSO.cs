@@ -9,6 +9,7 @@ namespace OnlineSOs.Enumerations.Wipe
 		Cylinder=2,
 
 		// Names the conversions use.
-		LocalUser = 3
+		LocalUser = 3,
+		Unknown = 0
 	}
 }

@@ -32,7 +32,7 @@ namespace OnlineSOs.Messages.Accesses {
         /// </summary>
         static bool IsValid(AuthorizationElementIdentityDto id) {
             if (id != null && id.IsValid()) {
-                if (id.KeyElementType == AuthorizationElementTypeDto.KeyGroup) {
+                if (id.KeyElementType == LockchartElementType.KeyGroup) {
                     return id.KeyGroupParentId.HasValue;
                 }
 

@@ -70,6 +70,7 @@ namespace OnlineSOs.Enumerations.CLIQ.ElectronicProducts
 		RemoteRim6x91ProfileHalfCylinderReverseSide = ASIC2DynamicKey,
 		RemoteRim6x93ProfileHalfCylinder = ASIC2NormalLock,
 		RemoteRim6x93ProfileHalfCylinderReverseSide = ASIC2NormalKey,
-		WallReader = 16
+		WallReader = 16,
+		None = Unknown
 	}
 }
