@@ -13,6 +13,6 @@ namespace OnlineSOs.Enumerations.UserRights
         Boolean=2,
 
         // Names the conversions use.
-        OwnerRefArrayLong = 3
+        OwnerRefArrayLong = Boolean
     }
 }
