@@ -19,23 +19,25 @@ namespace Commands.Base
     /// </summary>
     public abstract class CmdBase : NotifyPropertyChangedBase, ICommandBase
     {
-        #region Static dependencies
+        #region Dependencies
 
         public static IWPFCommandManager WPFCommandManager { get; set; }
 
         public static IClassFactory ClassFactory { get; set; }
 
-        protected static IActionManager ActionManager => ClassFactory.Managers.ActionManager();
+        protected IActionManager ActionManager => ClassFactory.Managers.ActionManager();
 
-        protected static IMessageManager MessageManager => ClassFactory.Managers.MessageManager();
+        protected IMessageManager MessageManager => ClassFactory.Managers.MessageManager();
 
-        protected static IParameterManager ParameterManager => ClassFactory.Managers.ParameterManager();
+        protected IParameterManager ParameterManager => ClassFactory.Managers.ParameterManager();
 
-        protected static IJobManager JobManager => ClassFactory.Managers.JobManager();
+        protected IJobManager JobManager => ClassFactory.Managers.JobManager();
 
-        protected static IApplicationContextService ApplicationContextService => ClassFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
+        protected IServiceManager ServiceManager => ClassFactory.Managers.ServiceManager();
 
-        protected static IMessageDialog MessageDialog => ClassFactory.Dialogs.GenerateMessageDialog();
+        protected IApplicationContextService ApplicationContextService => ServiceManager.GetService<IApplicationContextService>();
+
+        protected IMessageDialog MessageDialog => ClassFactory.Dialogs.GenerateMessageDialog();
 
         #endregion
 

@@ -4,6 +4,7 @@ using Interfaces.Services;
 using Optional.Unsafe;
 using Types.Dialogs;
 using Types.Views;
+using UIModel.MessageDialog;
 using static Strings.StringHelper.StringGroups;
 
 namespace Commands.Programming

@@ -8,6 +8,7 @@ using IoCContainer;
 using Types.General;
 using Types.Services.Users.UserRights;
 using Utilities;
+using OnlineSOUtils.Utils;
 
 namespace Commands.Systems
 {

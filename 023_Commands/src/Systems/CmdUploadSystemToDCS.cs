@@ -47,7 +47,7 @@ namespace Commands.Systems
 
             // The right is checked only at execute time, so the command can look enabled to a user
             // without the right.
-            if (UserRightsUtils.CanPerformAction(Types.Services.Users.UserRights.UserRightItemType.UpdateOnlyAdd_DcsSystemRestAPI, showReadOnlyNotification: true) == false)
+            if (UserRightsUtils.CanPerformAction(Types.Services.Users.UserRights.UserRightItemType.UpdateOnlyAdd_DcsSystemRestAPI, showMessage: true) == false)
                 return;
 
             var cmdParams = (CmdParamsUploadSystemToDCS)parameter;

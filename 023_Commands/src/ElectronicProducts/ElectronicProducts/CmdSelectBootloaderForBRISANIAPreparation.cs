@@ -39,7 +39,7 @@ namespace Commands.ElectronicProducts.ElectronicProducts
                 return false;
 
             // Check if bootloader is in a mode that can change.
-            CmdParamsSelectBootloaderForBRISANIAPreparation cmdParameters = (CmdParamsSelectBootloaderForBRISANIAPreparation)parameter;
+            CmdParamsSelectBootloaderForCLIQPreparation cmdParameters = (CmdParamsSelectBootloaderForCLIQPreparation)parameter;
             // The bootloader can be picked only in a mode other than normal view or edit view.
             if(cmdParameters.Mode == UIBehaviour.Normal_View || cmdParameters.Mode == UIBehaviour.Edit_View)
                 return false;            
@@ -59,10 +59,10 @@ namespace Commands.ElectronicProducts.ElectronicProducts
                 return;
 
             // BootloaderType from the parameter chooses which bootloader is selected.
-            CmdParamsSelectBootloaderForBRISANIAPreparation cmdParameters = (CmdParamsSelectBootloaderForBRISANIAPreparation)parameter;
+            CmdParamsSelectBootloaderForCLIQPreparation cmdParameters = (CmdParamsSelectBootloaderForCLIQPreparation)parameter;
 
             // Select bootloader
-            ActionManager.BootloadersActions.SelectBootloaderForBRISANIAPreparation(cmdParameters.BootloaderType);
+            ActionManager.BootloadersActions.SelectBootloaderForCLIQPreparation(cmdParameters.BootloaderType);
         }
 
         #endregion

@@ -39,7 +39,7 @@ namespace Commands.ElectronicProducts.ElectronicProducts
                 return false;
 
             // Check if downloader is in a mode that can change.
-            CmdParamsSelectDownloaderForBRISANIAPreparation cmdParameters = (CmdParamsSelectDownloaderForBRISANIAPreparation)parameter;
+            CmdParamsSelectDownloaderForCLIQPreparation cmdParameters = (CmdParamsSelectDownloaderForCLIQPreparation)parameter;
             // The downloader can be picked only in a mode other than normal view or edit view.
             if(cmdParameters.Mode == UIBehaviour.Normal_View || cmdParameters.Mode == UIBehaviour.Edit_View)
                 return false;            
@@ -60,10 +60,10 @@ namespace Commands.ElectronicProducts.ElectronicProducts
 
             // The parameter supplies only the mode checked above; the downloader action takes no
             // arguments.
-            CmdParamsSelectDownloaderForBRISANIAPreparation cmdParameters = (CmdParamsSelectDownloaderForBRISANIAPreparation)parameter;
+            CmdParamsSelectDownloaderForCLIQPreparation cmdParameters = (CmdParamsSelectDownloaderForCLIQPreparation)parameter;
 
             // Select downloader
-            ActionManager.DownloadersActions.SelectDownloaderForBRISANIAPreparation();
+            ActionManager.DownloadersActions.SelectDownloaderForCLIQPreparation();
         }
 
         #endregion

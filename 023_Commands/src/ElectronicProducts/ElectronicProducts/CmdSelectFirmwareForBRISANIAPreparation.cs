@@ -39,7 +39,7 @@ namespace Commands.ElectronicProducts.ElectronicProducts
                 return false;
 
             // Check if firmware is in a mode that can change.
-            CmdParamsSelectFirmwareForBRISANIAPreparation cmdParameters = (CmdParamsSelectFirmwareForBRISANIAPreparation)parameter;
+            CmdParamsSelectFirmwareForCLIQPreparation cmdParameters = (CmdParamsSelectFirmwareForCLIQPreparation)parameter;
             // The firmware can be picked only in a mode other than normal view or edit view.
             if(cmdParameters.Mode == UIBehaviour.Normal_View || cmdParameters.Mode == UIBehaviour.Edit_View)
                 return false;            
@@ -59,10 +59,10 @@ namespace Commands.ElectronicProducts.ElectronicProducts
                 return;
 
             // FirmwareType from the parameter chooses which firmware is selected.
-            CmdParamsSelectFirmwareForBRISANIAPreparation cmdParameters = (CmdParamsSelectFirmwareForBRISANIAPreparation)parameter;
+            CmdParamsSelectFirmwareForCLIQPreparation cmdParameters = (CmdParamsSelectFirmwareForCLIQPreparation)parameter;
 
             // Select firmware
-            ActionManager.FirmwareActions.SelectFirmwareForBRISANIAPreparation(cmdParameters.FirmwareType);
+            ActionManager.FirmwareActions.SelectFirmwareForCLIQPreparation(cmdParameters.FirmwareType);
         }
 
         #endregion
