@@ -86,7 +86,22 @@ namespace Commands.Base
             return _CanExecuteMethod == null || _CanExecuteMethod(parameter);
         }
 
-        public virtual async void Execute(object parameter)
+        /// <summary>
+        /// The synchronous delegate runs in the caller's call; the task-returning one is started
+        /// and not awaited.
+        /// </summary>
+        public virtual void Execute(object parameter)
+        {
+            if (_ExecuteTaskMethod == null)
+            {
+                _ExecuteMethod?.Invoke(parameter);
+                return;
+            }
+
+            StartExecuteAsync(parameter);
+        }
+
+        private async void StartExecuteAsync(object parameter)
         {
             await ExecuteAsync(parameter);
         }
