@@ -14,6 +14,8 @@ using Interfaces.Entities.General;
 using Interfaces.Entities.Systems;
 using Interfaces.Managers;
 using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using Interfaces.UI.Lockchart;
 using MessagesManager.Messages.ElectronicKey;
 using MessagesManager.Messages.Systems;
 using Moq;
@@ -112,6 +114,25 @@ namespace Backend.Tests.Commands
 
             issue.Verify(i => i.Show(), Times.Once());
             _messages.Verify(m => m.Send(It.IsAny<CustomerUpdatedMessage>()), Times.Never());
+        }
+
+        [Theory]
+        [InlineData(true, 1)]
+        [InlineData(false, 0)]
+        public async Task CloseActiveSystemClosesOnlyWhenTheLockchartLetsItLeave(bool canLeave, int closes)
+        {
+            var saver = Mock.Of<ILockchartPendingChangesSaver>(s => s.CanLeave() == Task.FromResult(canLeave));
+            var context = Mock.Of<ISystemContext>(c => c.LockchartPendingChangesSaver == Option.Some(saver));
+            var appContext = new Mock<IApplicationContextService> { DefaultValue = DefaultValue.Mock };
+            appContext.Setup(a => a.Systems.OpenedSystems.ActiveSystem).Returns(context);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>()).Returns(appContext.Object);
+            var systemsActions = new Mock<ISystemsActions>();
+            systemsActions.Setup(a => a.CloseCurrentSystemAsync()).Returns(Task.CompletedTask);
+            _actions.Setup(a => a.SystemsActions).Returns(systemsActions.Object);
+
+            await new CmdCloseActiveSystem(RunningIndicator()).ExecuteAsync(null);
+
+            systemsActions.Verify(a => a.CloseCurrentSystemAsync(), Times.Exactly(closes));
         }
 
         private static CmdParamsDeleteSelectedKeys GroupToDelete(int groupId)
