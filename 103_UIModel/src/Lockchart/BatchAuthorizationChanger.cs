@@ -170,7 +170,7 @@ namespace UIModel.Lockchart
         private IDictionary<LockchartAuthorizationElementIdentityDto, PendingAuthorizationChange> Changes(AuthorizationSide side)
         {
             // Any side other than Key maps to the cylinder-side collection.
-            return side != AuthorizationSide.Key ? _changesB : _changesA;
+            return side != AuthorizationSide.A ? _changesB : _changesA;
         }
 
         /// <inheritdoc />
@@ -255,17 +255,17 @@ namespace UIModel.Lockchart
             {
                 // Cylinder-typed changes are announced before key-typed ones, each for key side
                 // then cylinder side.
-                var filteredChangesA = FilteredChanges(LockchartElementType.Cylinder, AuthorizationSide.Key);
-                NotifyAuthorizationChanged(filteredChangesA, AuthorizationSide.Key);
+                var filteredChangesA = FilteredChanges(LockchartElementType.Cylinder, AuthorizationSide.A);
+                NotifyAuthorizationChanged(filteredChangesA, AuthorizationSide.A);
 
-                var filteredChangesB = FilteredChanges(LockchartElementType.Cylinder, AuthorizationSide.Cylinder);
-                NotifyAuthorizationChanged(filteredChangesB, AuthorizationSide.Cylinder);
+                var filteredChangesB = FilteredChanges(LockchartElementType.Cylinder, AuthorizationSide.B);
+                NotifyAuthorizationChanged(filteredChangesB, AuthorizationSide.B);
 
-                var keyChangesA = FilteredChanges(LockchartElementType.Key, AuthorizationSide.Key);
-                NotifyAuthorizationChanged(keyChangesA, AuthorizationSide.Key);
+                var keyChangesA = FilteredChanges(LockchartElementType.Key, AuthorizationSide.A);
+                NotifyAuthorizationChanged(keyChangesA, AuthorizationSide.A);
 
-                var keyChangesB = FilteredChanges(LockchartElementType.Key, AuthorizationSide.Cylinder);
-                NotifyAuthorizationChanged(keyChangesB, AuthorizationSide.Cylinder);
+                var keyChangesB = FilteredChanges(LockchartElementType.Key, AuthorizationSide.B);
+                NotifyAuthorizationChanged(keyChangesB, AuthorizationSide.B);
 
                 return ChangeResult.Successful;
             }
@@ -293,8 +293,8 @@ namespace UIModel.Lockchart
         private IReadOnlyCollection<AuthorizationChangeDto> GetChanges()
         {
             // Key-side changes come first in the list, followed by cylinder-side ones.
-            var changesA = _changesA.Values.Select(c => c.ToDto(AuthorizationSide.Key))
-                .Concat(_changesB.Values.Select(c => c.ToDto(AuthorizationSide.Cylinder)));
+            var changesA = _changesA.Values.Select(c => c.ToDto(AuthorizationSide.A))
+                .Concat(_changesB.Values.Select(c => c.ToDto(AuthorizationSide.B)));
 
             return changesA.ToList();
         }
