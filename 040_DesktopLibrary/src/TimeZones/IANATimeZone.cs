@@ -21,7 +21,7 @@ namespace DesktopLibrary.TimeZones
         public string GetCompleteGMTFromString(string name)
         {
             var tzNda = DateTimeZoneProviders.Tzdb[name];
-            ZonedDateTime now = SystemClock.Instance.Now.InZone(tzNda);
+            ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
             // Shape is local time, zone id and current offset, e.g. "... Asia/Kolkata (UTC
             // +05:30)".
             return now.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + " " + now.Zone.ToString() + " (UTC " + now.Offset.ToString() + ")";
@@ -30,7 +30,7 @@ namespace DesktopLibrary.TimeZones
         public string GetGMTFromString(string name)
         {
             var tzNda = DateTimeZoneProviders.Tzdb[name];
-            ZonedDateTime now = SystemClock.Instance.Now.InZone(tzNda);
+            ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
             return "(UTC " + now.Offset.ToString() + ")";
         }
 
@@ -42,11 +42,11 @@ namespace DesktopLibrary.TimeZones
                 return DateTime.Now;
             }
             var tzNda = DateTimeZoneProviders.Tzdb[systemTimeZone];
-            ZonedDateTime now = SystemClock.Instance.Now.InZone(tzNda);
+            ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
             // Only systemTimeZone shapes the result, but homeTimeZone is still looked up, so an
             // unknown home id also throws.
             var tzNdaHome = DateTimeZoneProviders.Tzdb[homeTimeZone];
-            ZonedDateTime nowHome = SystemClock.Instance.Now.InZone(tzNdaHome);
+            ZonedDateTime nowHome = SystemClock.Instance.GetCurrentInstant().InZone(tzNdaHome);
             // The DateTime holds the zone's wall-clock time with Kind Unspecified.
             return now.ToDateTimeOffset().DateTime;
         }
@@ -58,7 +58,7 @@ namespace DesktopLibrary.TimeZones
                 return DateTime.Now;
             }
             var tzNda = DateTimeZoneProviders.Tzdb[name];
-            ZonedDateTime now = SystemClock.Instance.Now.InZone(tzNda);
+            ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
             return now.ToDateTimeOffset().DateTime;
         }
 
@@ -74,7 +74,7 @@ namespace DesktopLibrary.TimeZones
             }
             DateTime startOfDST = new DateTime();
             var tzNda = DateTimeZoneProviders.Tzdb[name];
-            ZonedDateTime now = SystemClock.Instance.Now.InZone(tzNda);
+            ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
             ZoneInterval interval = tzNda.GetZoneInterval(Instant.FromDateTimeOffset(now.ToOffsetDateTime().ToDateTimeOffset()));
 
             try
@@ -122,7 +122,7 @@ namespace DesktopLibrary.TimeZones
             }
             DateTime endOfDST = new DateTime();
             var tzNda = DateTimeZoneProviders.Tzdb[name];
-            ZonedDateTime now = SystemClock.Instance.Now.InZone(tzNda);
+            ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
             ZoneInterval interval = tzNda.GetZoneInterval(Instant.FromDateTimeOffset(now.ToOffsetDateTime().ToDateTimeOffset()));
 
             try
@@ -164,7 +164,7 @@ namespace DesktopLibrary.TimeZones
                 return false;
             }
             var tzNda = DateTimeZoneProviders.Tzdb[name];
-            ZonedDateTime now = SystemClock.Instance.Now.InZone(tzNda);
+            ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
             return tzNda.GetZoneInterval(Instant.FromDateTimeOffset(now.ToOffsetDateTime().ToDateTimeOffset())).Start != Instant.MaxValue;
         }
 
@@ -175,7 +175,7 @@ namespace DesktopLibrary.TimeZones
                 return false;
             }
             var tzNda = DateTimeZoneProviders.Tzdb[name];
-            ZonedDateTime now = SystemClock.Instance.Now.InZone(tzNda);
+            ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
             return tzNda.GetZoneInterval(Instant.FromDateTimeOffset(now.ToOffsetDateTime().ToDateTimeOffset())).End != Instant.MaxValue;
         }
     }

@@ -45,7 +45,7 @@ namespace Controls.Boxes
 			// Registered with handledEventsToo so the cut, copy and paste block applies even when
 			// the command was already handled further down.
 			AddHandler(
-				CommandManager.PreviewCanExecuteEvent,
+				System.Windows.Input.CommandManager.PreviewCanExecuteEvent,
 				new CanExecuteRoutedEventHandler(MagneticCardReaderTextBox_PreviewCanExecute),
 				true);
 

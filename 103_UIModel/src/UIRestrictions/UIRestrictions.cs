@@ -192,7 +192,7 @@ namespace UIModel.UIRestrictions
 			// devolver false.
 			if (typeof(TObjectType) != _CustomType)
 			{
-				throw new UICustomFunctionTypeNotMatchesWithPreviousException(_CustomType, typeof(TObjectType));
+				throw new UICustomFunctionTypeNotMatchesWithPreviousException(_CustomType, typeof(TObjectType), null);
 			}
 
 			for (int i = 0, l = _CustomRestrictions.Count; i < l; ++i)

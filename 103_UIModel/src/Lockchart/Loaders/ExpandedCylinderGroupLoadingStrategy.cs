@@ -51,7 +51,7 @@ namespace UIModel.Lockchart.Loaders
             Coordinates dataCoordinates)
         {
             // Wraps the target so key rows are grouped vertically using the key group states.
-            return GroupingLockchartMatrixFragmentFactory.CreateForVerticalGroups(
+            return GroupingLockchartMatrixFragmentFactory.CreateForVerticalGroups<KeyGroupLockchartMatrixFragmentDto>(
                 target,
                 _keyGroupStateContainer,
                 _visibleKeyGroupMappings,

@@ -49,7 +49,7 @@ namespace UIModel.Lockchart.Loaders
         {
             // Wraps the target so cylinder columns are grouped horizontally using the cylinder
             // group states.
-            return GroupingLockchartMatrixFragmentFactory.CreateForHorizontalGroups(
+            return GroupingLockchartMatrixFragmentFactory.CreateForHorizontalGroups<CylinderGroupLockchartMatrixFragmentDto>(
                 target,
                 _cylinderGroupStateContainer,
                 _visibleCylinderGroupMappings,

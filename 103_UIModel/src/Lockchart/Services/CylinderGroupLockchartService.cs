@@ -70,8 +70,8 @@ namespace UIModel.Lockchart.Services
 				_dispatcher.GetLockchartFragment(_installationId, _systemId,
 					keyGroupId: offsets.KeyGroupId,
 					cylinderGroupId: offsets.CylinderGroupId,
-					keyMatrixSize: new DataSizeSo {Skip = offsets.KeyOffset, Take = dataSize.Y},
-					cylinderMatrixSize: new DataSizeSo {Skip = offsets.CylinderOffset, Take = dataSize.X}));
+					keyDataSize: new DataSizeSo {Skip = offsets.KeyOffset, Take = dataSize.Y},
+					cylinderDataSize: new DataSizeSo {Skip = offsets.CylinderOffset, Take = dataSize.X}));
 			return _mapper.Map(so, offsets.KeyGroupId);
 		}
 
