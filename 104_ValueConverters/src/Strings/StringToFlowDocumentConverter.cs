@@ -7,7 +7,7 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Media;
 
-namespace ValueConverters.Strings
+namespace ValueConverters.StringConversion
 {
     /// <summary>
     /// Builds a FlowDocument with one paragraph per line of text. Lines ending in ":." become bold
