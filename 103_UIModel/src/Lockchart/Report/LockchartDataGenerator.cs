@@ -95,7 +95,7 @@ namespace UIModel.Lockchart.Report
                     new KeysArrangement
                     {
                         GroupsIds = new List<int> { DefaultSupportedGroup },
-                        IncludeOrExcludeGroups = Inclusion.Included
+                        IncludeOrExcludeGroups = Inclusion.Include
                     },
                     PageIndex.From(pageIndex),
                     DownloadPageSize,
