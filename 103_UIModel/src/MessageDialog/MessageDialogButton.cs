@@ -1,13 +1,16 @@
 using Interfaces.UI.MessageDialog;
 using Types.Dialogs;
+using UIModel.Base;
 
 namespace UIModel.MessageDialog
 {
     /// <summary>
-    /// A button of a message dialog; the class factory builds it with the "buttonType" value.
+    /// One button of a message dialog; the focused one is the default.
     /// </summary>
-    public class MessageDialogButton : IMessageDialogButton
+    public class MessageDialogButton : UIBase, IMessageDialogButton
     {
+        private bool _IsFocused;
+
         public MessageDialogButton(MessageDialogButtonType buttonType)
         {
             ButtonType = buttonType;
@@ -15,6 +18,14 @@ namespace UIModel.MessageDialog
 
         public MessageDialogButtonType ButtonType { get; }
 
-        public bool IsFocused { get; set; }
+        public bool IsFocused
+        {
+            get { return _IsFocused; }
+            set
+            {
+                _IsFocused = value;
+                Changed(nameof(IsFocused));
+            }
+        }
     }
 }

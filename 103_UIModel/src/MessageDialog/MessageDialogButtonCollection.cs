@@ -6,8 +6,8 @@ using Types.Dialogs;
 namespace UIModel.MessageDialog
 {
     /// <summary>
-    /// The buttons of a message dialog, in the order given; each button comes from the class
-    /// factory, which is set at startup.
+    /// The buttons of a message dialog, in the order given; the class factory set at start-up
+    /// builds them.
     /// </summary>
     public class MessageDialogButtonCollection : IMessageDialogButtonCollection
     {
@@ -15,14 +15,13 @@ namespace UIModel.MessageDialog
 
         public MessageDialogButtonCollection(params MessageDialogButtonType[] buttons)
         {
-            Buttons = new ObservableCollection<IMessageDialogButton>();
-            foreach (MessageDialogButtonType button in buttons)
+            foreach (var button in buttons)
             {
                 AddButton(button);
             }
         }
 
-        public ObservableCollection<IMessageDialogButton> Buttons { get; }
+        public ObservableCollection<IMessageDialogButton> Buttons { get; } = new ObservableCollection<IMessageDialogButton>();
 
         public void AddButton(MessageDialogButtonType button)
         {
@@ -30,11 +29,11 @@ namespace UIModel.MessageDialog
         }
 
         /// <summary>
-        /// Focuses the button of the given type and no other.
+        /// Focuses the button of that type and no other.
         /// </summary>
         public void SetDefaultButton(MessageDialogButtonType buttonType)
         {
-            foreach (IMessageDialogButton button in Buttons)
+            foreach (var button in Buttons)
             {
                 button.IsFocused = button.ButtonType == buttonType;
             }
