@@ -4,11 +4,8 @@ using System.IO.Ports;
 using System.Linq;
 using Interfaces.ClassFactory;
 using Interfaces.Services;
-using Interfaces.Services.MenuDialog;
 using Interfaces.Managers;
 using Interfaces.Services.ApplicationContext;
-using HQIS;
-using Services.Base;
 
 #endregion // Using directives -----------------------------------------
 

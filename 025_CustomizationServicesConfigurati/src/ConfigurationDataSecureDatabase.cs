@@ -1,14 +1,11 @@
 #region Using directives ----------------------------------------------
 
 using System.IO.Ports;
-using Interfaces.Services.MenuDialog;
 using Interfaces.ClassFactory;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services;
 using Interfaces.Managers;
 using CustomizationServices;
-using HQIS;
-using Services.Base;
 
 #endregion // Using directives -----------------------------------------
 

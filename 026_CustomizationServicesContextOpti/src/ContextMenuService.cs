@@ -6,14 +6,13 @@ using Types.Views;
 using UIModel.Base;
 using CustomExceptions.Services.CustomizationServices.ContextOptions;
 using Interfaces.Managers;
-using MessagesManager.Base;
 using Interfaces.UI.Restrictions;
 using MessagesManager.Messages.LanguageSelector;
 using System.Windows.Input;
 
 namespace CustomizationServices.ContextOptionsService
 {
-    public partial class ContextMenuService : ContextOptionService, IContextMenuService
+    public partial class ContextMenuService : ContextOptionService.ContextOptionService, IContextMenuService
     {
         /// <summary>
         /// This is the collection that the command setters and RefreshLanguage act on. Every

@@ -1,4 +1,3 @@
-using ApplicationState;
 using ContextOptionService;
 using Interfaces.Managers;
 using Interfaces.Services;

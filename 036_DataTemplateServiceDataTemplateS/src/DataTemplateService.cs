@@ -3,7 +3,6 @@ using System.Windows;
 using Types.Services.Customization.DataTemplates;
 using Interfaces.Services;
 using Interfaces.Services.UI;
-using Interfaces.Dto;
 using Interfaces.ClassFactory;
 using System.Windows.Controls.Primitives;
 

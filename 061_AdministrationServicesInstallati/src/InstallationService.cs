@@ -9,7 +9,6 @@ using Interfaces.Services.Installations;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Types.General;
-using Interfaces.Entities.Licence;
 using Interfaces.DataContainers.Specifics;
 using CustomExceptions.DataManager;
 

@@ -1,13 +1,10 @@
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
 using Interfaces.DataContainers;
-using Interfaces.DataContainers.EntityContainers.Specifics.HumanResource;
 using Interfaces.DataContainers.EntityContainers.Specifics.System;
 using Interfaces.Entities.Systems;
 using Interfaces.Services;
 using Interfaces.Services.Base;
-using Interfaces.Services.Parameters.Systems;
-using Interfaces.Services.Results.Base;
 using System.Threading.Tasks;
 
 namespace MechanicalKeysServices

@@ -1,7 +1,5 @@
 using Interfaces.ClassFactory;
 using Interfaces.Communication;
-using Interfaces.Services.Communication;
-using Interfaces.Services.Encryption.AES;
 using Interfaces.Services.Security.ProtectedEncryptionInfoService;
 using Interfaces.Services.SecurityService.ProtectedEncryptionInfoService;
 using System.Collections.Generic;

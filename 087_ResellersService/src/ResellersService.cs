@@ -1,14 +1,12 @@
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
 using Interfaces.Communication;
-using Interfaces.Controllers;
 using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
 using Interfaces.Entities;
 using Interfaces.Entities.General;
-using Interfaces.Logging.Categories;
 using Interfaces.Services;
 using System.Threading.Tasks;
 

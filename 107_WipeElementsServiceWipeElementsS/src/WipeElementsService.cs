@@ -2,14 +2,11 @@ using System.Threading.Tasks;
 using Interfaces.ClassFactory;
 using Interfaces.Communication;
 using Interfaces.DataContainers.Specifics;
-using Interfaces.DataManager;
-using Interfaces.DataManager.Subscriber;
 using Interfaces.Services;
 using CustomExceptions.DataManager;
 using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
-using Interfaces.DataManager.SubscriberData;
 using Types.Wipe;
 
 namespace WipeElementsService.WipeElementsService
