@@ -15,5 +15,12 @@ namespace OnlineSOs.CLIQPreparationTypes
 		WallPD = 4,
 		/// <summary>Mobile PD</summary>
 		MobilePD = 5,
+
+		// Names the conversions use.
+		Code = 6,
+		KeyControl = 7,
+		KeyNoControl = 8,
+		Unknown = 9,
+		NotInitialized = 0
 	}
 }
