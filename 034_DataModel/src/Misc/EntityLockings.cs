@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Interfaces.ClassFactory;
 using Interfaces.Entities.Misc;
 using Types.Entities.Misc;
 using Utilities;
@@ -12,6 +13,8 @@ namespace DataModel.Misc
 	/// </summary>
 	public class EntityLockings : PropertyChangedNotifierSource, IEntityLockings
 	{
+		public static IClassFactory ClassFactory { get; set; }
+
 		private bool _CurrentlyHandOut;
 		private bool _HistoricalHandOut;
 		private bool _Calculated;
