@@ -17,6 +17,10 @@ namespace OnlineSOs.Enumerations.AAKeys
 		/// <summary>
 		/// RKey "Restore Key" have authorization to full programming the DCS
 		/// </summary>
-		RKey = 2
+		RKey = 2,
+
+		// Names the conversions use.
+		Additional = AAKey,
+		Master = RKey
 	}
 }

@@ -30,6 +30,12 @@ namespace OnlineSOs.Enumerations.AAKeys
 		/// <summary>
 		/// Normal key that can't create keys and can't be upgraded to master or sub-master.
 		/// </summary>
-		Normal=10
+		Normal=10,
+
+		// Names the conversions use.
+		CommunicationKey = CurrentMaster,
+		IdentificationKey = Replacement,
+		FixedFunctionKey = OldMaster,
+		CLIQConnectKey = Normal
 	}
 }

@@ -17,10 +17,14 @@ namespace OnlineSOs.Enumerations.CLIQ.Programming
 		AlreadyCorrect=5,
 
 		// Names the conversions use.
-		AlreadyDownloaded = 6,
-		Downloading = 7,
-		DownloadingAwaitingContinuation = 8,
-		ForcedToDownload = 9,
-		NotDownloaded = 10
+		AlreadyDownloaded = Downloaded,
+		Downloading = Skipped,
+		DownloadingAwaitingContinuation = AlreadyCorrect,
+		ForcedToDownload = CouldDowngrade,
+		NotDownloaded = None,
+		EmptyOrInvalidFirmware = 6,
+		NoNeedToBeDownloaded = 7,
+		NotApplicable = 8,
+		NotSank = 9
 	}
 }

@@ -32,10 +32,10 @@ namespace OnlineSOs.Enumerations.CLIQ.Programming
 		NotProduced,
 
 		// Names the conversions use.
-		DynamicProgramming = 5,
-		NormalProgramming = 6,
+		DynamicProgramming = Functional,
+		NormalProgramming = Unprogrammed,
 		ProgrammingMode_Yes = 7,
-		RescueProgramming = 8,
-		RescueProgrammingWithContinuation = 9
+		RescueProgramming = Produced,
+		RescueProgrammingWithContinuation = NotProduced
 	}
 }
