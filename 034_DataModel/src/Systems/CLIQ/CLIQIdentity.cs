@@ -34,5 +34,14 @@ namespace DataModel.Systems.CLIQ
 			target.Group = Group;
 			target.ID = ID;
 		}
+
+		/// <summary>
+		/// Takes the group and ID of the given identity; an element whose identity cannot be
+		/// replaced copies into the one it holds this way.
+		/// </summary>
+		public void SetData(ICLIQIdentity source)
+		{
+			source.CopyTo(this);
+		}
 	}
 }

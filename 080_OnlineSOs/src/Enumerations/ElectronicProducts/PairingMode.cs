@@ -19,6 +19,7 @@ namespace OnlineSOs.Enumerations.ElectronicProducts
 
 		// Names the conversions use.
 		NormalMode = 2,
-		SecureMode = 3
+		SecureMode = 3,
+		AvgDir = 4
 	}
 }
