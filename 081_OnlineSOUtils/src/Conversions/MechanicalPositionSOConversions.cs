@@ -33,9 +33,7 @@ namespace OnlineSOUtils.Conversions
             mechanicalPosition.HasMechanicalKeys = mechanicalPositionSO.HasMechanicalKeys;
             mechanicalPosition.ID = mechanicalPositionSO.ID;
             mechanicalPosition.IDAux = mechanicalPositionSO.IDAux;
-            // Both the system and the installation references get IDInstallation, so the two
-            // always carry the same value after this conversion.
-            mechanicalPosition.Ref_IDSystem = mechanicalPositionSO.IDInstallation;
+            mechanicalPosition.Ref_IDSystem = mechanicalPositionSO.IDSystem;
             mechanicalPosition.Ref_IDInstallation = mechanicalPositionSO.IDInstallation;
             // The lockings are converted by the shared misc conversion; a null or empty list is
             // handled there, not here.
