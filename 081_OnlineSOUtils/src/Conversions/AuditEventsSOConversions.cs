@@ -1,7 +1,6 @@
 using CustomExceptions.Entities.AuditEvents;
 using DataModel.AuditEvents.Events.Base;
 using Interfaces.Entities.AuditEvents;
-using Interfaces.Entities.AuditEvents.Events.Base;
 using Interfaces.Entities.Misc;
 using OnlineSOs.AuditEvents.Enumerations;
 using OnlineSOs.AuditEvents.Events.Base;

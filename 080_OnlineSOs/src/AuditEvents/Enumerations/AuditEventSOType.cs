@@ -148,5 +148,37 @@ namespace OnlineSOs.AuditEvents.Enumerations
 		/// Set card version.
 		/// </summary>
 		SetCardVersion=30,
+
+		// Names the conversions use.
+		CLIQLocalOperation = 31,
+		CardAppLogInLogOut = 32,
+		CardCreation = 33,
+		CardDeletion = 34,
+		CardReplacing = 35,
+		InstallationCreation = CreateInstallation,
+		InstallationDeletion = 37,
+		InstallationImport = 38,
+		InstallationReplacing = 39,
+		InstallationReplacingPartial = 40,
+		InstallationSharingApproval = 41,
+		InstallationSharingRequest = 42,
+		InstallationSharingStop = 43,
+		LocalBackupCreation = 44,
+		LocalBackupExportation = 45,
+		LocalBackupRestoration = 46,
+		LocalBackupRollback = 47,
+		LocalPDAudit = 48,
+		LogIn = Login,
+		NotUsed = None,
+		PdSetBattery = 51,
+		PdSetNotes = 52,
+		RemoteFirmwareUpdate = 53,
+		RemoteOperation = 54,
+		RemotePDAudit = 55,
+		RemoteSecurityKeysUpdate = 56,
+		UserCreation = CreateUser,
+		UserDeletion = DeleteUser,
+		UserMasterCardReplacing = 59,
+		UserWebAppLogInLogOut = 60
 	}
 }
