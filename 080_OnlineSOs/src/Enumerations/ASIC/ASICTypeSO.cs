@@ -28,6 +28,8 @@ namespace OnlineSOs.Enumerations.ASIC
 		Common = ASIC1,
 		Omega = ASIC1,
 		Rijndael = ASIC2,
-		Sigma = RemotePD
+		Sigma = RemotePD,
+		NONE = Unknown,
+		SecondGenerationMIFARE = 4
 	}
 }

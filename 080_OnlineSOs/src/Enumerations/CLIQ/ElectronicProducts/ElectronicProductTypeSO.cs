@@ -71,6 +71,16 @@ namespace OnlineSOs.Enumerations.CLIQ.ElectronicProducts
 		RemoteRim6x93ProfileHalfCylinder = ASIC2NormalLock,
 		RemoteRim6x93ProfileHalfCylinderReverseSide = ASIC2NormalKey,
 		WallReader = 16,
-		None = Unknown
+		None = Unknown,
+		NONE = Unknown,
+		Apex = 17,
+		NanoIOPX1 = 18,
+		NanoIOPX2 = 19,
+		NanoIOPX3 = 20,
+		NanoIORX485 = 21,
+		NanoIORXUSB = 22,
+		PDRemote = 23,
+		iButton = 24,
+		iButtonReader = 25
 	}
 }

@@ -20,6 +20,10 @@ namespace OnlineSOs.Enumerations.CLIQ.ElectronicProducts
 
 		// Names the conversions use.
 		Pull = Reversed,
-		Push = Normal
+		Push = Normal,
+
+		// Codes the conflict handling writes: 0 is MP, 1 is MN.
+		MP = Normal,
+		MN = Reversed
 	}
 }
