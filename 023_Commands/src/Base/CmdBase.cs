@@ -19,23 +19,25 @@ namespace Commands.Base
     /// </summary>
     public abstract class CmdBase : NotifyPropertyChangedBase, ICommandBase
     {
-        #region Static dependencies
+        #region Dependencies
 
         public static IWPFCommandManager WPFCommandManager { get; set; }
 
         public static IClassFactory ClassFactory { get; set; }
 
-        protected static IActionManager ActionManager => ClassFactory.Managers.ActionManager();
+        protected IActionManager ActionManager => ClassFactory.Managers.ActionManager();
 
-        protected static IMessageManager MessageManager => ClassFactory.Managers.MessageManager();
+        protected IMessageManager MessageManager => ClassFactory.Managers.MessageManager();
 
-        protected static IParameterManager ParameterManager => ClassFactory.Managers.ParameterManager();
+        protected IParameterManager ParameterManager => ClassFactory.Managers.ParameterManager();
 
-        protected static IJobManager JobManager => ClassFactory.Managers.JobManager();
+        protected IJobManager JobManager => ClassFactory.Managers.JobManager();
 
-        protected static IApplicationContextService ApplicationContextService => ClassFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
+        protected IServiceManager ServiceManager => ClassFactory.Managers.ServiceManager();
 
-        protected static IMessageDialog MessageDialog => ClassFactory.Dialogs.GenerateMessageDialog();
+        protected IApplicationContextService ApplicationContextService => ServiceManager.GetService<IApplicationContextService>();
+
+        protected IMessageDialog MessageDialog => ClassFactory.Dialogs.GenerateMessageDialog();
 
         #endregion
 
@@ -84,7 +86,22 @@ namespace Commands.Base
             return _CanExecuteMethod == null || _CanExecuteMethod(parameter);
         }
 
-        public virtual async void Execute(object parameter)
+        /// <summary>
+        /// The synchronous delegate runs in the caller's call; the task-returning one is started
+        /// and not awaited.
+        /// </summary>
+        public virtual void Execute(object parameter)
+        {
+            if (_ExecuteTaskMethod == null)
+            {
+                _ExecuteMethod?.Invoke(parameter);
+                return;
+            }
+
+            StartExecuteAsync(parameter);
+        }
+
+        private async void StartExecuteAsync(object parameter)
         {
             await ExecuteAsync(parameter);
         }
