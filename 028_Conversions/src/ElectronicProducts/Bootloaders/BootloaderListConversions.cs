@@ -111,7 +111,7 @@ namespace Conversions.ElectronicProducts.Bootloaders
 			// Splitting on spaces with empty entries removed and joining again collapses repeated
 			// spaces, so an empty mode or username leaves no double gap. The time uses "hh", a 12
 			// hour clock with no AM or PM marker, so 13:05:00 shows as 01:05:00.
-			return string.Join(" ", string.Format("{0} by {1} on {2} at {3}", creationInfo.Mode, creationInfo.Username, creationInfo.DateTime.Date.ToString("d"), creationInfo.DateTime.ToString("hh:mm:ss")).Split(new string[] { " " }, System.StringSplitOptions.RemoveEmptyEntries));
+			return string.Join(" ", string.Format("{0} by {1} on {2} at {3}", creationInfo.Mode, creationInfo.Username, creationInfo.DateTime.Date.ToString("d"), creationInfo.DateTime.ToString("hh:mm:ss")).Split(new string[] { " " }, global::System.StringSplitOptions.RemoveEmptyEntries));
 		}
 	}
 }
