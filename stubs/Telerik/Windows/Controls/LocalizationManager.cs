@@ -5,10 +5,5 @@ namespace Telerik.Windows.Controls
     public class LocalizationManager
     {
         public static LocalizationManager Manager { get; set; } = new LocalizationManager();
-
-        /// <summary>
-        /// The text for a key; null leaves the control's own text.
-        /// </summary>
-        public virtual string GetStringOverride(string key) => null;
     }
 }
