@@ -25,7 +25,6 @@ namespace Telerik.Windows.Controls.GridView
 
     public enum GridViewNewRowPosition
     {
-        None,
         Top,
         Bottom
     }
