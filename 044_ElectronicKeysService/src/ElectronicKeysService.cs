@@ -14,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Types.Programming;
+using UIModel.EntityRanges;
 
 namespace ElectronicKeysService
 {
