@@ -453,7 +453,7 @@ namespace Alvelio
                         throw new IoCLoaderComponentInstancingModeNotValid(mode.InnerText, null);
                     }
 
-                    instMode = InstancingMode.Mock;
+                    instMode = (InstancingMode)Enum.Parse(typeof(InstancingMode), mode.InnerText);
                 }
 
 
@@ -719,8 +719,15 @@ namespace Alvelio
                     try
                     {
                         // Dictionary.Add throws on a duplicate key; that exception is the
-                        // duplicate-name signal.
-                        _Types.Add(RemoveGenericSuffix(t.Name), t);
+                        // duplicate-name signal. One assembly may hold one short name in several
+                        // namespaces: those types are found by their full names as well.
+                        string name = RemoveGenericSuffix(t.Name);
+                        if (_Types.TryGetValue(name, out Type held) && held.Assembly == t.Assembly)
+                        {
+                            _Types[RemoveGenericSuffix(held.FullName)] = held;
+                            name = RemoveGenericSuffix(t.FullName);
+                        }
+                        _Types.Add(name, t);
                     }
                     catch (Exception e)
                     {
