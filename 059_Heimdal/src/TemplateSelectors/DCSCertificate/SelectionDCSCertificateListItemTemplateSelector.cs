@@ -1,5 +1,4 @@
 using Interfaces.ClassFactory;
-using Interfaces.CylinderList.UIModel;
 using Interfaces.Services.UI;
 using System.Windows;
 using System.Windows.Controls;

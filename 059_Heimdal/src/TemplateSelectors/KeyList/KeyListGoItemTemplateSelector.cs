@@ -1,5 +1,4 @@
 using Interfaces.ClassFactory;
-using Interfaces.Entities.Certificates;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.SetupOptions;
