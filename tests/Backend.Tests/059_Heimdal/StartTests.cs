@@ -1,5 +1,7 @@
 using System.Net.Security;
-using Heimdal;
+using CustomExceptions.Entities.Users.UserRights;
+using Heimdal.ClassFactories.Services;
+using Heimdal.SecurityServices.UsersServices.UserRights;
 using Heimdal.Utils;
 using Interfaces.ClassFactory;
 using Interfaces.DataContainers;
@@ -7,6 +9,7 @@ using Interfaces.DataContainers.Specifics;
 using Interfaces.Managers;
 using Moq;
 using Types.General;
+using Types.Services.Users.UserRights;
 using Xunit;
 
 namespace Backend.Tests.Heimdal
@@ -35,6 +38,24 @@ namespace Backend.Tests.Heimdal
             var callback = RemoteCertificateValidationCallbackFactory.Create(new SelfSignedCertificateIdentity());
 
             Assert.False(callback(null, null, null, SslPolicyErrors.RemoteCertificateNameMismatch));
+        }
+
+        [Fact]
+        public void AGroupOfUserRightsIsAllowedOnlyWhenEveryRightUnderItIs()
+        {
+            var users = new ClassFactoryServicesUsers();
+            var rights = new UserRightItems(null);
+            var root = rights.AddUserRight(users.GenerateUserRightRootItem(UserRightItemType.Root, "root", ""));
+            var keys = rights.AddUserRight(root, users.GenerateUserRightItemGroupItem(UserRightItemType.Keys, "keys", "", true));
+            rights.AddUserRight(keys, users.GenerateUserRightBooleanItem(UserRightItemType.Keys_CreateKey, "create", "", true, true));
+            rights.AddUserRight(keys, users.GenerateUserRightBooleanItem(UserRightItemType.Keys_DeleteKey, "delete", "", true, false));
+
+            Assert.False(rights.Get(UserRightItemType.Root).Allowed());
+            Assert.True(rights.HasRight(UserRightItemType.Keys_CreateKey));
+            rights.Get(UserRightItemType.Keys_DeleteKey).Allow();
+            Assert.True(rights.HasRight(UserRightItemType.Keys));
+            Assert.Equal(4, rights.GetList().Count);
+            Assert.Throws<UserRightsItemTypeNotFoundException>(() => rights.Get(UserRightItemType.Cylinders));
         }
     }
 }
