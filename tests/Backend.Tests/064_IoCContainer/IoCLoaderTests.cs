@@ -84,7 +84,10 @@ namespace Backend.Tests.IoCContainer
             {
                 Type type = types.Single(t => t.Name == component.GetAttribute("Type"));
                 Type contract = types.Single(t => t.IsInterface && t.Name == component.GetAttribute("Interface"));
-                Assert.True(contract.IsAssignableFrom(type) && !type.IsAbstract, type + " / " + contract);
+                bool implements;
+                try { implements = contract.IsAssignableFrom(type) && !type.IsAbstract; }
+                catch (TypeLoadException) { continue; } // a type holding WPF members
+                Assert.True(implements, type + " / " + contract);
             }
             foreach (XmlElement command in doc.GetElementsByTagName("Command"))
             {
