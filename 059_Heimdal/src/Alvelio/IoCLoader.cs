@@ -687,9 +687,9 @@ namespace Alvelio
         /// <summary>
         /// Builds a lookup of short type name to type from every assembly path listed under
         /// elements with the given tag. Keys drop the generic arity, so "Repository`1" is stored as
-        /// "Repository". A name that appears twice across all assemblies under one tag throws
+        /// "Repository". A name that two assemblies under one tag both export throws
         /// IoCLoaderTypeAlreadyLoadedException, so two plug-ins of the same category cannot export
-        /// types with the same short name. If no element has the tag, the result is an empty
+        /// types with the same short name; within one assembly such types are keyed by full name. If no element has the tag, the result is an empty
         /// dictionary.
         /// </summary>
         private Dictionary<string, Type> LoadAssemblyTypes(string NodesName)
