@@ -1,4 +1,3 @@
-using ClientCLIQAPI.Common.Interfaces;
 using CustomExceptions.Customization.ConfigurationData;
 using CustomExceptions.Customization.SetupOptions;
 using CustomExceptions.Entities.AAKeys;
