@@ -14,7 +14,7 @@ namespace Heimdal.ClassFactories.Parts
 	public class ClassFactoryEntities : IClassFactoryEntities
 	{
 		public T GenerateEntity<T>() => IoC.Resolve<T>();
-	    public IEntityList<T> GenerateEntityList<T>() => new EntityList<T>(IoC.Resolve<IClassFactory>());
+	    public IEntityList<T> GenerateEntityList<T>() => new Collections.EntityList<T>(IoC.Resolve<IClassFactory>());
         public IEntityCompositeList<T> GenerateEntityCompositeList<T>() => new EntityCompositeList<T>(IoC.Resolve<IClassFactory>());
         public IEntityView<T> GenerateEntityView<T>(IEntityList<T> entityList) => new EntityViewDesktop<T>(entityList);
         public Interfaces.Entities.Misc.IEntityLockings GenerateEntityLockings() => IoC.Resolve<Interfaces.Entities.Misc.IEntityLockings>();
