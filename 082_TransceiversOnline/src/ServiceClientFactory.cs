@@ -36,7 +36,7 @@ namespace Transceivers.Online
             where TClient : ClientBase<TInterface>
             where TInterface : class
         {
-            var binding = BindingFactory.GenerateHeimdalServiceBinding();
+            var binding = BindingFactory.GenerateAlvelioServiceBinding();
             // The product is computed in int before widening, so messageSizeMb must stay at or
             // below 2047.
             binding.MaxReceivedMessageSize = messageSizeMb * BytesInMegabyte;

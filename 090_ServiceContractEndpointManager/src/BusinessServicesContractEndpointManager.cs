@@ -48,7 +48,7 @@ namespace ServiceContractEndpointManager
                     // The serviceName text is for the error message only. It does not always match
                     // the path segment: "User Authentication" has a space, the path does not.
                     // Changing it has no effect on routing.
-                    throw new ServiceContractEndpointNotValidException(serviceName: "User Authentication", innerException: ex);
+                    throw new ServiceContractEndpointNotValidException(contract: "User Authentication", innerException: ex);
                 }
             }
         }
@@ -61,7 +61,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}UsersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Users", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Users", innerException: ex); }
             }
         }
 
@@ -73,7 +73,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}InstallationsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Installations", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Installations", innerException: ex); }
             }
         }
 
@@ -85,7 +85,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}ConfigurationServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Configuration", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Configuration", innerException: ex); }
             }
         }
 
@@ -97,7 +97,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}InstallationRightsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "InstallationRights", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "InstallationRights", innerException: ex); }
             }
         }
 
@@ -109,7 +109,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}SetupOptionsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "SetupOptions", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "SetupOptions", innerException: ex); }
             }
         }
 
@@ -121,7 +121,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}CountersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Counters", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Counters", innerException: ex); }
             }
         }
 
@@ -133,7 +133,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}CompanyCountersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "CompanyCounters", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "CompanyCounters", innerException: ex); }
             }
         }
 
@@ -145,7 +145,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}CustomersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Customers", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Customers", innerException: ex); }
             }
         }
 
@@ -157,7 +157,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}EncryptionKeysServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Encryption Keys", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Encryption Keys", innerException: ex); }
             }
         }
 
@@ -169,7 +169,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}SystemsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Systems", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Systems", innerException: ex); }
             }
         }
 
@@ -181,7 +181,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}BrandingCodesServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "BrandingCodes", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "BrandingCodes", innerException: ex); }
             }
         }
 
@@ -193,7 +193,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}DefaultSelectionsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Default Selections", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Default Selections", innerException: ex); }
             }
         }
 
@@ -208,7 +208,7 @@ namespace ServiceContractEndpointManager
                     // change the case to match the property.
                     return new EndpointAddress(new Uri($"{_BaseAddress}PickedfieldsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Pickedfields", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Pickedfields", innerException: ex); }
             }
         }
 
@@ -220,7 +220,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}AAKeysServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "AAKeys", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "AAKeys", innerException: ex); }
             }
         }
 
@@ -232,7 +232,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}ResellersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Resellers", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Resellers", innerException: ex); }
             }
         }
 
@@ -244,7 +244,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}DownloadersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Downloaders", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Downloaders", innerException: ex); }
             }
         }
 
@@ -256,7 +256,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}BootloadersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Bootloaders", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Bootloaders", innerException: ex); }
             }
         }
 
@@ -268,7 +268,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}InstallationCountersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "InstallationCounters", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "InstallationCounters", innerException: ex); }
             }
         }
 
@@ -280,7 +280,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}FirmwaresServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Firmwares", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Firmwares", innerException: ex); }
             }
         }
 
@@ -292,7 +292,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}ElectronicProductsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "ElectronicProducts", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "ElectronicProducts", innerException: ex); }
             }
         }
 
@@ -304,7 +304,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}ElectronicKeysServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Electronic Keys", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Electronic Keys", innerException: ex); }
             }
         }
 
@@ -316,7 +316,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}KeyGroupsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Key Groups", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Key Groups", innerException: ex); }
             }
         }
 
@@ -328,7 +328,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}CylindersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Cylinders", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Cylinders", innerException: ex); }
             }
         }
 
@@ -340,7 +340,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}CylinderGroupsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "CylinderGroups", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "CylinderGroups", innerException: ex); }
             }
         }
 
@@ -352,7 +352,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}CKeysServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "CKeys", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "CKeys", innerException: ex); }
             }
         }
 
@@ -364,7 +364,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}MechanicalPositionsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "MechanicalPositions", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "MechanicalPositions", innerException: ex); }
             }
         }
 
@@ -376,7 +376,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}MulticommandServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Multicommand", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Multicommand", innerException: ex); }
             }
         }
 
@@ -388,7 +388,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}TestServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Test", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Test", innerException: ex); }
             }
         }
 
@@ -400,7 +400,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}OthersServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Others", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Others", innerException: ex); }
             }
         }
 
@@ -412,7 +412,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}CryptoServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Crypto", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Crypto", innerException: ex); }
             }
         }
 
@@ -424,7 +424,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}KeyAccessesServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "KeyAccesses", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "KeyAccesses", innerException: ex); }
             }
         }
 
@@ -440,7 +440,7 @@ namespace ServiceContractEndpointManager
                 }
                 catch (Exception ex)
                 {
-                    throw new ServiceContractEndpointNotValidException(serviceName: "Statistics", innerException: ex);
+                    throw new ServiceContractEndpointNotValidException(contract: "Statistics", innerException: ex);
                 }
             }
         }
@@ -458,7 +458,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}PublishingServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Publishing", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Publishing", innerException: ex); }
             }
         }
 
@@ -470,7 +470,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}MaintenanceServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Maintenance", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Maintenance", innerException: ex); }
             }
         }
 
@@ -482,7 +482,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}WipeServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Wipe", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Wipe", innerException: ex); }
             }
         }
 
@@ -494,7 +494,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}BackupsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Backups", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Backups", innerException: ex); }
             }
         }
 
@@ -506,7 +506,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}RemotePDsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "RemotePDs", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "RemotePDs", innerException: ex); }
             }
         }
 
@@ -518,7 +518,7 @@ namespace ServiceContractEndpointManager
                 {
                     return new EndpointAddress(new Uri($"{_BaseAddress}DiagnosticsServiceContract/"));
                 }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(serviceName: "Diagnostics", innerException: ex); }
+                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Diagnostics", innerException: ex); }
             }
         }
 

@@ -1,4 +1,4 @@
-namespace Transceivers.Online.AlvelioBusinessServicesClient {
+namespace Transceivers.Online.HeimdalBusinessServicesClient {
     using System.Diagnostics;
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]

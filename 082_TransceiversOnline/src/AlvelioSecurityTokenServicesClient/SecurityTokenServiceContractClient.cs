@@ -1,4 +1,4 @@
-namespace Transceivers.Online.AlvelioSecurityTokenServicesClient {
+namespace Transceivers.Online.HeimdalSecurityTokenServicesClient {
     using System.Diagnostics;
 
     /// <summary>

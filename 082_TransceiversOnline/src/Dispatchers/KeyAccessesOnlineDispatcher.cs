@@ -75,7 +75,7 @@ namespace Transceivers.Online.Dispatchers
             {
                 if (_client == null)
                 {
-                    var binding = BindingFactory.GenerateHeimdalServiceBinding();
+                    var binding = BindingFactory.GenerateAlvelioServiceBinding();
                     // 0x2000000 is 33,554,432 bytes (32 MiB). Lockchart fragments can be large, so
                     // the message size and the reader quotas are all raised to this value.
                     binding.MaxReceivedMessageSize = 0x2000000L;
@@ -101,7 +101,7 @@ namespace Transceivers.Online.Dispatchers
             {
                 if (_multicommandClient == null)
                 {
-                    var binding = BindingFactory.GenerateHeimdalServiceBinding();
+                    var binding = BindingFactory.GenerateAlvelioServiceBinding();
                     // 0x1FB0000 is 33,226,752 bytes, which is 327,680 bytes below the 32 MiB
                     // reader quotas set on the next lines.
                     binding.MaxReceivedMessageSize = 0x1FB0000L;

@@ -4,7 +4,6 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
 
     using CustomExceptions.Online.Validation.GetFieldValues;
 
-    using Types = Interfaces.Types;
 
     /// <summary>
     /// Convert Model to View or View to Client

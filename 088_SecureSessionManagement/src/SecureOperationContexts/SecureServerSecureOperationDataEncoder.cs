@@ -10,7 +10,6 @@ using SecureSessionManagement.SecureOperationContexts.OperationContextDataClasse
 using CLIQAPI.Utils.Conversions;
 using CustomExceptions.Online.SecureServer.OperationContext;
 using System.Text;
-using CLIQAPIInterfaces;
 using System;
 using CLIQAPIUtils.DataProtection;
 using OnlineSOs.Enumerations;

@@ -15,7 +15,7 @@ namespace SecureSessionManagement.OperationContextManager.OperationContextDataCl
 
         public Option<int> GetAsInteger()
         {
-            return Some(_index);
+            return _index.Some();
         }
 
         public byte[] GetAsByteArray()

@@ -49,11 +49,11 @@ namespace SecureSessionManagement.OperationContextManager.OperationContextDataCl
         /// </summary>
         public byte[] GenerateAuthenticationCommand(ICliqApiCommandFactory commandFactory)
         {
-            if (AuthenticationType.Equals(AuthenticationType.PIN))
+            if (AuthenticationType.Equals(AuthenticationType.Pin))
             {
                 return commandFactory.GenerateAuthenticationPINCommand(PinOrPuk.Value, SessionKeyA2.GetData());
             }
-            if (AuthenticationType.Equals(AuthenticationType.PUK))
+            if (AuthenticationType.Equals(AuthenticationType.Puk))
             {
                 return commandFactory.GenerateAuthenticationPUKCommand(PinOrPuk.Value, SessionKeyA2.GetData());
             }

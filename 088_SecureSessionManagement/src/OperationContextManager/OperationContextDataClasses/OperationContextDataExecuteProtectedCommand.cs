@@ -246,20 +246,20 @@ namespace SecureSessionManagement.OperationContextManager.OperationContextDataCl
         {
             if (index.HasValue && indexType.HasValue)
             {
-                if (indexType.ValueOrDefault() == IndexType.ShortIndex)
+                if (indexType.ValueOrDefault() == IndexType.Short)
                 {
                     // The value is cast to short, so values outside -32768..32767 keep only the
                     // low 16 bits, for example 70000 becomes 4464.
                     return new ShortProtectedCommandIndex((short) index.ValueOrDefault());
                 }
 
-                if (indexType.ValueOrDefault() == IndexType.IntegerIndex)
+                if (indexType.ValueOrDefault() == IndexType.Integer)
                 {
                     // This type is built from the full int value.
                     return new IntProtectedCommandIndex(index.ValueOrDefault());
                 }
 
-                if (indexType.ValueOrDefault() == IndexType.BlockNumber)
+                if (indexType.ValueOrDefault() == IndexType.WithBlockNumber)
                 {
                     return new BlockNumberProtectedCommandIndex((short) index.ValueOrDefault());
                 }

@@ -10,7 +10,6 @@ using CLIQAPI.Types.Diagnostics;
 using CLIQAPIUtils.DataProtection;
 using SecureSessionManagement.MulticommandStatus;
 using OnlineSOs.Entities.SubEntities.CLIQ;
-using CLIQAPI.Types.Diagnostics.HardwareConfiguration;
 
 namespace SecureSessionManagement.SecureOperationContexts.OperationContextDataClasses
 {

@@ -18,10 +18,9 @@ namespace SecureSessionManagement.SecureOperationContexts.OperationContextDataCl
 	public class OperationContextDataProgramRemotePD : BasedOnSystemExistenceOperationContext
 	{
 		/// <summary>
-		/// Stays null until the caller assigns a status object, so readers must check for null
-		/// before the first assignment.
+		/// None until the caller assigns a status.
 		/// </summary>
-		MulticommandStatusProgramRemotePD _Status = null;
+		MulticommandStatusProgramRemotePD _Status = MulticommandStatusProgramRemotePD.None;
 
 		RemotePDSOType _RemotePDType = RemotePDSOType.Unknown;
 

@@ -16,7 +16,7 @@ namespace SecureSessionManagement.SecureOperationContexts.OperationContextDataCl
 	/// </summary>
 	public class OperationContextDataWipeElement
 	{
-		MulticommandStatusWipeElement _Status = null;
+		MulticommandStatusWipeElement _Status = MulticommandStatusWipeElement.None;
 
 		AACompanyCodeSO _AACompanyCode = AACompanyCodeSO.Unknown;
 		WipeElementTypeSO _ElementType = WipeElementTypeSO.Unknown;
