@@ -5,14 +5,13 @@ using Interfaces.Services.ApplicationContext;
 using ApplicationServices.ApplicationContextService;
 using Types.Views;
 using Interfaces.Services.ApplicationContext.SubInterfaces;
-using ApplicationServices.ApplicationContextServicea.SubServices;
+using ApplicationServices.ApplicationContextService.SubServices;
 
 // LoadOnDemand stuff
 using ApplicationContextService.LoadOnDemand;
 using Interfaces.LoadOnDemand;
 
 // Selected list items
-using Interfaces.Services.ApplicationContext.SubInterfaces.SelectedListItems;
 using ApplicationContextService.SubServices;
 
 namespace ApplicationServices.ApplicationContextServices

@@ -19,6 +19,13 @@ namespace CustomExceptions.Services.CustomizationServices.ContextOptions
             this._ContextOptionType = contextOptionType;
         }
 
+        /// <summary>
+        /// For a lookup by position, where no option type was asked for.
+        /// </summary>
+        public ContextOptionNotFoundException() : this(ContextOptionType.None)
+        {
+        }
+
         #region Properties
 
         public ContextOptionType ContextOptionType
