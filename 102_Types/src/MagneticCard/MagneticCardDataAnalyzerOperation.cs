@@ -9,6 +9,6 @@ namespace Types.MagneticCard
         Read,
         Write,
         // Other names the callers use.
-        ReadData = 3,
+        ReadData = Read,
     }
 }

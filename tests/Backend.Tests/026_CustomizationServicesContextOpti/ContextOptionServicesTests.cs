@@ -1,0 +1,87 @@
+using System;
+using CustomExceptions.Services.CustomizationServices.ContextOptions;
+using CustomizationServices.ContextOptionsService;
+using Interfaces.ClassFactory;
+using Interfaces.UI.ContextOptions;
+using Interfaces.UI.Restrictions;
+using Moq;
+using Types.General;
+using Types.Views;
+using UIModel.UIRestrictions;
+using Xunit;
+
+namespace Backend.Tests.CustomizationServicesContextOpti
+{
+    public class ContextOptionServicesTests
+    {
+        private readonly IClassFactory _factory;
+
+        public ContextOptionServicesTests()
+        {
+            var factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
+            factory.Setup(f => f.Services.Customization.GenerateContextOption(It.IsAny<IClassFactory>()))
+                .Returns((IClassFactory c) => new ContextOption(c));
+            factory.Setup(f => f.Services.Customization.GenerateContextOptionCollection(It.IsAny<IContextOption>()))
+                .Returns((IContextOption parent) => new ContextOptionCollection(parent));
+            factory.Setup(f => f.UI.GenerateUIRestrictions()).Returns(() => new UIRestrictions());
+            _factory = factory.Object;
+        }
+
+        private static IUIRestrictionCriteria ForInstallation(InstallationType type)
+        {
+            var criteria = new Mock<IUIRestrictionCriteria>();
+            criteria.SetupGet(c => c.ApplyInstallationTypeRestriction).Returns(true);
+            criteria.SetupGet(c => c.InstallationType).Returns(type);
+            return criteria.Object;
+        }
+
+        [Fact]
+        public void AContextMenuIsBuiltForItsListAndAnUnknownListIsRefused()
+        {
+            var service = new ContextMenuService(_factory);
+
+            IContextOptionCollection menu = service.CreateContextMenuCollection(ContextOptionsCollectionType.AdminTool_UserList, null);
+
+            Assert.Equal(ContextOptionsCollectionType.AdminTool_UserList, menu.ContextOptionsCollectionType);
+            Assert.Equal(3, menu.GetContextOption(ContextOptionType.ImportFromCSV).SubItems.GetNumContextOptions());
+            Assert.Throws<ContextOptionCollectionNotSupportedException>(() => service.CreateContextMenuCollection(ContextOptionsCollectionType.None, null));
+        }
+
+        [Fact]
+        public void RestrictedOptionsAreDisabledOrRemovedDownTheWholeTree()
+        {
+            var service = new ContextMenuService(_factory);
+            IContextOptionCollection menu = service.CreateContextMenuCollection(ContextOptionsCollectionType.AdminTool_UserList, null);
+            IContextOption import = menu.GetContextOption(ContextOptionType.ImportFromCSV);
+            IContextOption update = import.SubItems.GetContextOption(ContextOptionType.ImportFromCSV_Update);
+            update.RestrictForInstallationType(InstallationType.CLIQConnect);
+
+            service.ApplyRestrictions(menu, ForInstallation(InstallationType.CLIQConnect));
+            Assert.False(update.IsEnabled);
+            Assert.True(import.IsEnabled);
+
+            service.ApplyRestrictions(menu, ForInstallation(InstallationType.CLIQConnect), true);
+            Assert.Equal(2, import.SubItems.GetNumContextOptions());
+        }
+
+        [Fact]
+        public void FastButtonsOpenASubmenuAndGoBackToTheCategories()
+        {
+            var service = new FastButtonsService(_factory);
+            IContextOptionCollection buttons = service.GetFastButtonsCollection(ContextOptionsCollectionType.CKeyList, null);
+            Assert.Equal(2, buttons.GetNumContextOptions());
+            IContextOption keyType = buttons.GetContextOption(ContextOptionType.KeyType);
+
+            service.GoToSubItems(keyType);
+            Assert.Equal(3, buttons.GetNumContextOptions());
+            Assert.False(buttons[0].IsVisible);
+            Assert.True(keyType.IsVisible);
+
+            service.BackToParentContextOption(keyType.SubItems.GetContextOption(ContextOptionType.PaintKeyType));
+            Assert.Equal(2, buttons.GetNumContextOptions());
+            Assert.True(buttons[0].IsVisible && buttons[1].IsVisible);
+
+            Assert.Throws<NotSupportedException>(() => service.GetFastButtonsCollection(ContextOptionsCollectionType.None, null));
+        }
+    }
+}
