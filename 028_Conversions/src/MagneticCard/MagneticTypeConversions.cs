@@ -1,7 +1,6 @@
 using System;
 using Types.MagneticCard;
 using static Strings.StringHelper.StringGroups;
-using Interfaces.Services.Translation;
 using Interfaces.ClassFactory;
 
 namespace Conversions.MagneticCard

@@ -16,9 +16,9 @@ namespace DataModel.Misc.ElectronicProducts
 		private bool _SupportCLIQGO = true;
 		private bool _ForCLIQConnectKeys = false;
 		/// <summary>
-		/// Null until set; Clone and CopyTo pass the same reference along, so copies share it.
+		/// None until set.
 		/// </summary>
-		private RemotePDOptionsType _RemotePDOptions = null;
+		private RemotePDOptionsType _RemotePDOptions = RemotePDOptionsType.None;
 
 
 		#region IFirmwareFeatures Methods
