@@ -453,7 +453,7 @@ namespace Alvelio
                         throw new IoCLoaderComponentInstancingModeNotValid(mode.InnerText, null);
                     }
 
-                    instMode = InstancingMode.Mock;
+                    instMode = (InstancingMode)Enum.Parse(typeof(InstancingMode), mode.InnerText);
                 }
 
 
@@ -687,9 +687,9 @@ namespace Alvelio
         /// <summary>
         /// Builds a lookup of short type name to type from every assembly path listed under
         /// elements with the given tag. Keys drop the generic arity, so "Repository`1" is stored as
-        /// "Repository". A name that appears twice across all assemblies under one tag throws
+        /// "Repository". A name that two assemblies under one tag both export throws
         /// IoCLoaderTypeAlreadyLoadedException, so two plug-ins of the same category cannot export
-        /// types with the same short name. If no element has the tag, the result is an empty
+        /// types with the same short name; within one assembly such types are keyed by full name. If no element has the tag, the result is an empty
         /// dictionary.
         /// </summary>
         private Dictionary<string, Type> LoadAssemblyTypes(string NodesName)
@@ -719,8 +719,15 @@ namespace Alvelio
                     try
                     {
                         // Dictionary.Add throws on a duplicate key; that exception is the
-                        // duplicate-name signal.
-                        _Types.Add(RemoveGenericSuffix(t.Name), t);
+                        // duplicate-name signal. One assembly may hold one short name in several
+                        // namespaces: those types are found by their full names as well.
+                        string name = RemoveGenericSuffix(t.Name);
+                        if (_Types.TryGetValue(name, out Type held) && held.Assembly == t.Assembly)
+                        {
+                            _Types[RemoveGenericSuffix(held.FullName)] = held;
+                            name = RemoveGenericSuffix(t.FullName);
+                        }
+                        _Types.Add(name, t);
                     }
                     catch (Exception e)
                     {
