@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Xml;
 using Alvelio;
 using Backend.Tests.Foundation;
+using CustomExceptions.General.IoC;
+using CustomExceptions.General.IoC.IoCLoader;
 using IoCContainer;
 using Xunit;
 
@@ -64,6 +66,17 @@ namespace Backend.Tests.IoCContainer
 
             Assert.IsType<First.Gadget>(IoC.Resolve<IFirstGadget>());
             Assert.IsType<Second.Gadget>(IoC.Resolve<ISecondGadget>());
+        }
+
+        [Fact]
+        public void AComponentTypeTheAssemblyLacksIsReportedByNameAndStopsTheLoad()
+        {
+            var e = Assert.Throws<IoCLoaderComponentTypeNotFoundException>(() =>
+                LoadComponents("<Component Type=\"Gizmo\" Interface=\"IWidget\" />" +
+                               "<Component Type=\"Holder\" Interface=\"IHolder\" />"));
+
+            Assert.Equal("Gizmo", e.TypeName);
+            Assert.Throws<IoCCannotResolveTypeException>(() => IoC.Resolve<IHolder>());
         }
 
         /// <summary>
