@@ -41,7 +41,7 @@ namespace Backend.Tests.Heimdal
         }
 
         [Fact]
-        public void AGroupOfUserRightsIsAllowedOnlyWhenEveryRightUnderItIs()
+        public void AGroupOfUserRightsIsAllowedOnlyWhenEveryRightUnderItIsAndShowsHalfCheckedOtherwise()
         {
             var users = new ClassFactoryServicesUsers();
             var rights = new UserRightItems(null);
@@ -52,6 +52,8 @@ namespace Backend.Tests.Heimdal
 
             Assert.False(rights.Get(UserRightItemType.Root).Allowed());
             Assert.True(rights.HasRight(UserRightItemType.Keys_CreateKey));
+            root.SetTreeViewItemInitialState();
+            Assert.Equal(UserRightTreeViewItemCheckedType.Half, keys.CheckedType);
             rights.Get(UserRightItemType.Keys_DeleteKey).Allow();
             Assert.True(rights.HasRight(UserRightItemType.Keys));
             Assert.Equal(4, rights.GetList().Count);
