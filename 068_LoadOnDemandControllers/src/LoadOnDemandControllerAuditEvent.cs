@@ -3,7 +3,6 @@ namespace LoadOnDemandControllers
     using System;
     using System.Windows.Threading;
 
-    using DataModel.AuditEvents.Events.Authnetication;
     using DataModel.AuditEvents.Events.Base;
 
     using Interfaces.ClassFactory;

@@ -3,7 +3,6 @@ namespace LoadOnDemandControllers
     using System;
     using System.Windows.Threading;
 
-    using DataModel.Backups;
 
     using Interfaces.ClassFactory;
     using Interfaces.Entities.EntityRanges;

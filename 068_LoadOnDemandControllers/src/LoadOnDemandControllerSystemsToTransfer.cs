@@ -8,8 +8,8 @@ namespace LoadOnDemandControllers
     using Interfaces.Managers;
     using Interfaces.Services;
     using Interfaces.UI.Systems;
-    using UIModel.EntityRanges;
-    using UIModel.Systems;
+    using global::UIModel.EntityRanges;
+    using global::UIModel.Systems;
 
     /// <summary>
     /// Pages an installation's systems into the list, wrapping each one as an entry that carries a

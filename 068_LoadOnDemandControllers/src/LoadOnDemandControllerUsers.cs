@@ -9,7 +9,7 @@ namespace LoadOnDemandControllers
     using OnlineSOs.Misc;
     using Strings;
     using Types.Views;
-    using UIModel.EntityRanges;
+    using global::UIModel.EntityRanges;
 
     /// <summary>
     /// Pages an installation's users into the list and finds or replaces users in the visible and

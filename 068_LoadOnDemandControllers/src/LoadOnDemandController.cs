@@ -1,0 +1,401 @@
+namespace LoadOnDemandControllers
+{
+    using System;
+    using System.Collections.Generic;
+
+    using Interfaces.ClassFactory;
+    using Interfaces.ClassFactory.Parts;
+    using Interfaces.Collections;
+    using Interfaces.Entities.EntityRanges;
+    using Interfaces.Services;
+
+    using Types.List;
+
+    using Utilities;
+
+    /// <summary>
+    /// Paged list: a buffer of records read through LoadData around Position, and the window of
+    /// NumVisibleItems records shown from Position on (1-based). The buffer is read again when the
+    /// window crosses one of its thresholds.
+    /// </summary>
+    public abstract class LoadOnDemandController<T> : PropertyChangedNotifierSource, IDisposable
+    {
+        public const int DefaultBufferSize = 100;
+
+        private readonly IClassFactory _ClassFactory;
+        private readonly ISystemContext _SystemContext;
+        private IDispatchingObservableCollection<T> _VisibleItems;
+        private IDispatchingObservableCollection<T> _BufferItems;
+        private readonly LoadOnDemandBufferInfo _BufferInfo = new LoadOnDemandBufferInfo { BufferSize = DefaultBufferSize, Position = 1, BufferTopThreshold = -1, BufferBottomThreshold = -1 };
+        private int _NumVisibleItems;
+        private int _IncPosition;
+        private ListOperation _Operation;
+
+        protected LoadOnDemandController(IClassFactory classfactory, ISystemContext systemContext = null, bool initialize = false)
+        {
+            this._ClassFactory = classfactory;
+            this._SystemContext = systemContext;
+            if (initialize)
+            {
+                this.Initialize();
+            }
+        }
+
+        protected IClassFactory ClassFactory => this._ClassFactory;
+
+        protected IClassFactoryCommands ClassFactoryCommands => this._ClassFactory.Commands;
+
+        public LoadOnDemandBufferInfo BufferInfo => this._BufferInfo;
+
+        public IDispatchingObservableCollection<T> VisibleItems => this._VisibleItems ?? (this._VisibleItems = this.ClassFactory.General.Collections.GenerateDispatchingObservableCollection<T>());
+
+        public IDispatchingObservableCollection<T> BufferItems => this._BufferItems ?? (this._BufferItems = this.ClassFactory.General.Collections.GenerateDispatchingObservableCollection<T>());
+
+        public bool Error { get; set; }
+
+        public bool Initializating { get; set; }
+
+        public bool Initialized { get; set; }
+
+        public bool SettingUXList { get; set; }
+
+        public bool ConcurrencyErrorDetected { get; private set; }
+
+        public bool RecoveringSelection { get; set; }
+
+        /// <summary>
+        /// True while the controller itself moves the window, so the owner does not take the
+        /// selection changes that follow as the user's.
+        /// </summary>
+        public bool RecoveringSelectionImpersonate { get; private set; }
+
+        /// <summary>
+        /// 1-based position of the last selected record, or null.
+        /// </summary>
+        public int? LastSelectedPosition { get; set; }
+
+        public double TotalRecords => this.BufferInfo.TotalRecords;
+
+        /// <summary>
+        /// 1-based position of the first visible record; setting it moves the window, reading the
+        /// buffer again when needed.
+        /// </summary>
+        public int Position
+        {
+            get
+            {
+                return this.BufferInfo.Position;
+            }
+
+            set
+            {
+                this.BufferInfo.Position = Math.Max(1, value);
+                this.RefreshVisibleItems();
+                this.Changed(nameof(this.Position));
+            }
+        }
+
+        /// <summary>
+        /// Scroll offset from the first page: Position - 1.
+        /// </summary>
+        public int IncPosition
+        {
+            get
+            {
+                return this._IncPosition;
+            }
+
+            set
+            {
+                this._IncPosition = value;
+                if (this.Position != value + 1)
+                {
+                    this.Position = value + 1;
+                }
+
+                this.Changed(nameof(this.IncPosition));
+            }
+        }
+
+        public int NumVisibleItems
+        {
+            get
+            {
+                return this._NumVisibleItems;
+            }
+
+            set
+            {
+                this._NumVisibleItems = value;
+                this.RefreshVisibleItems();
+                this.Changed(nameof(this.NumVisibleItems));
+            }
+        }
+
+        public ListOperation Operation
+        {
+            get
+            {
+                return this._Operation;
+            }
+
+            set
+            {
+                this._Operation = value;
+                this.Changed(nameof(this.Operation));
+            }
+        }
+
+        /// <summary>
+        /// Reads records fromRange..toRange (1-based, inclusive); null when the read failed.
+        /// </summary>
+        public abstract ILoadOnDemandDataReadInformation<T> LoadData(int fromRange, int toRange);
+
+        public virtual void SetExtraDataToItem(T item)
+        {
+        }
+
+        /// <summary>
+        /// Reads the first buffer and shows the first window.
+        /// </summary>
+        public void Initialize()
+        {
+            this.Initializating = true;
+            this.VisibleItems.Clear();
+            this.BufferInfo.Position = 1;
+            bool read = this.ReadBuffer(1);
+            this.Initializating = false;
+            if (!read)
+            {
+                return;
+            }
+
+            this.Initialized = true;
+            this.SettingUXList = false;
+            this.RefreshVisibleItems();
+            this.Changed(nameof(this.Position));
+        }
+
+        /// <summary>
+        /// Empties the list so that its owner initializes it again.
+        /// </summary>
+        public void Reset()
+        {
+            this.Initialized = false;
+            this.Initializating = false;
+            this.SettingUXList = false;
+            this.ConcurrencyErrorDetected = false;
+            this.BufferItems.Clear();
+            this.VisibleItems.Clear();
+            this.BufferInfo.Position = 1;
+            this.BufferInfo.BufferTop = 0;
+            this.BufferInfo.BufferBottom = 0;
+            this.BufferInfo.BufferTopThreshold = -1;
+            this.BufferInfo.BufferBottomThreshold = -1;
+            this.BufferInfo.TotalRecords = 0;
+            this._IncPosition = 0;
+        }
+
+        public virtual void Dispose()
+        {
+            this._BufferItems?.Clear();
+            this._VisibleItems?.Clear();
+        }
+
+        /// <summary>
+        /// Returns the thresholds of a buffer read from position with bufferSize rows: a quarter of
+        /// the buffer (plus margin) inside each end; 0 at the top when the buffer starts at the first
+        /// record and totalRecords at the bottom when it reaches the last one, as nothing is left to
+        /// read there.
+        /// </summary>
+        public Tuple<int, int> CalculateBufferThresholds(int position, int bufferSize, int totalRecords, int margin)
+        {
+            int bottom = Math.Min(position + bufferSize - 1, totalRecords);
+            int quarter = bufferSize / 4;
+            int top = position <= 1 ? 0 : position + quarter + margin;
+            int bottomThreshold = bottom >= totalRecords ? totalRecords : Math.Max(top, bottom - quarter - margin);
+            return Tuple.Create(top, bottomThreshold);
+        }
+
+        /// <summary>
+        /// Moves the window so that LastSelectedPosition is visible.
+        /// </summary>
+        public void RePositionLastSelected()
+        {
+            if (!this.LastSelectedPosition.HasValue)
+            {
+                return;
+            }
+
+            int last = this.LastSelectedPosition.Value;
+            if (last < this.Position)
+            {
+                this.MoveWindow(last);
+            }
+            else if (this.NumVisibleItems > 0 && last > this.Position + this.NumVisibleItems - 1)
+            {
+                this.MoveWindow(Math.Max(1, last - this.NumVisibleItems + 1));
+            }
+        }
+
+        /// <summary>
+        /// A null last slot is a ghost row, not a record.
+        /// </summary>
+        public bool LastItemIsGhostItem()
+        {
+            return this.VisibleItems.Count > 0 && this.VisibleItems[this.VisibleItems.Count - 1] == null;
+        }
+
+        /// <summary>
+        /// Index in VisibleItems of the last record shown, or -1.
+        /// </summary>
+        public int GetLastIndexVisible()
+        {
+            for (int i = this.VisibleItems.Count - 1; i >= 0; i--)
+            {
+                if (this.VisibleItems[i] != null)
+                {
+                    return i;
+                }
+            }
+
+            return -1;
+        }
+
+        /// <summary>
+        /// Removes a record from the buffer and the window, and fills the window again.
+        /// </summary>
+        public void RemoveItem(T item)
+        {
+            if (item == null)
+            {
+                return;
+            }
+
+            if (this.BufferItems.Remove(item))
+            {
+                this.BufferInfo.TotalRecords = Math.Max(0, this.BufferInfo.TotalRecords - 1);
+                this.BufferInfo.BufferBottom--;
+            }
+
+            this.VisibleItems.Remove(item);
+            int lastTop = Math.Max(1, (int)this.TotalRecords - this.NumVisibleItems + 1);
+            this.MoveWindow(Math.Min(this.Position, lastTop));
+        }
+
+        /// <summary>
+        /// count records were added at the end and the whole list fits the window: reads it again
+        /// from the first record.
+        /// </summary>
+        public void AddItemsWithoutScroll(int count)
+        {
+            this.ReadAddedItems(count, 1);
+        }
+
+        /// <summary>
+        /// count records were added at the end: reads the tail and moves the window to show it.
+        /// </summary>
+        public void AddItemsWithScroll(int count)
+        {
+            this.ReadAddedItems(count, Math.Max(1, (int)this.TotalRecords + count - this.NumVisibleItems + 1));
+        }
+
+        private void ReadAddedItems(int count, int newPosition)
+        {
+            int expected = (int)this.TotalRecords + count;
+            this.ConcurrencyErrorDetected = false;
+            if (!this.ReadBuffer(Math.Max(1, expected - this.BufferInfo.BufferSize + 1)))
+            {
+                return;
+            }
+
+            // Another user changed the list meanwhile: the records read are not the ones counted.
+            this.ConcurrencyErrorDetected = (int)this.TotalRecords != expected;
+            this.MoveWindow(newPosition);
+            this.IncPosition = this.Position - 1;
+        }
+
+        private void MoveWindow(int position)
+        {
+            this.RecoveringSelectionImpersonate = true;
+            try
+            {
+                this.Position = position;
+            }
+            finally
+            {
+                this.RecoveringSelectionImpersonate = false;
+            }
+        }
+
+        /// <summary>
+        /// Reads BufferSize records from fromRange into the buffer and sets its bounds and
+        /// thresholds; false when LoadData failed.
+        /// </summary>
+        private bool ReadBuffer(int fromRange)
+        {
+            int size = this.BufferInfo.BufferSize;
+            ILoadOnDemandDataReadInformation<T> info = this.LoadData(fromRange, fromRange + size - 1);
+            if (info == null)
+            {
+                return false;
+            }
+
+            this.BufferItems.Clear();
+            foreach (T item in info.Data ?? new List<T>())
+            {
+                this.BufferItems.Add(item);
+            }
+
+            this.BufferInfo.TotalRecords = info.TotalRecords;
+            this.BufferInfo.BufferTop = fromRange;
+            this.BufferInfo.BufferBottom = fromRange + this.BufferItems.Count - 1;
+            Tuple<int, int> thresholds = this.CalculateBufferThresholds(fromRange, size, info.TotalRecords, 0);
+            this.BufferInfo.BufferTopThreshold = thresholds.Item1;
+            this.BufferInfo.BufferBottomThreshold = thresholds.Item2;
+            return true;
+        }
+
+        /// <summary>
+        /// Shows records Position..Position + NumVisibleItems - 1, reading a buffer centred on the
+        /// window first when the window crosses a threshold or leaves the buffer.
+        /// </summary>
+        private void RefreshVisibleItems()
+        {
+            if (!this.Initialized || this.NumVisibleItems <= 0)
+            {
+                return;
+            }
+
+            BufferInfoWindow(out int first, out int last);
+            LoadOnDemandBufferInfo info = this.BufferInfo;
+            bool outside = first < info.BufferTop || last > info.BufferBottom;
+            if (outside || first < info.BufferTopThreshold || last > info.BufferBottomThreshold)
+            {
+                int from = Math.Max(1, first - ((info.BufferSize - this.NumVisibleItems) / 2));
+                if (!this.ReadBuffer(from))
+                {
+                    return;
+                }
+
+                BufferInfoWindow(out first, out last);
+            }
+
+            this.VisibleItems.Clear();
+            for (int position = first; position <= last; position++)
+            {
+                int index = position - this.BufferInfo.BufferTop;
+                if (index >= 0 && index < this.BufferItems.Count)
+                {
+                    this.VisibleItems.Add(this.BufferItems[index]);
+                }
+            }
+        }
+
+        private void BufferInfoWindow(out int first, out int last)
+        {
+            first = this.Position;
+            last = Math.Min(first + this.NumVisibleItems - 1, (int)this.TotalRecords);
+        }
+    }
+}
