@@ -3,6 +3,7 @@ namespace LoadOnDemandControllers
     using System;
     using System.Windows.Threading;
 
+    using DataModel.AuditEvents.Events.Authnetication;
     using DataModel.AuditEvents.Events.Base;
 
     using Interfaces.ClassFactory;

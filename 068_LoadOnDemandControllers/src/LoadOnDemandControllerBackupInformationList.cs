@@ -3,6 +3,7 @@ namespace LoadOnDemandControllers
     using System;
     using System.Windows.Threading;
 
+    using DataModel.Backups;
 
     using Interfaces.ClassFactory;
     using Interfaces.Entities.EntityRanges;

@@ -17,6 +17,7 @@ namespace LoadOnDemandControllers
     using Interfaces.UI.CKeyList;
 
     using Messages.LoadOnDemand;
+    using Messages.System;
 
     using MessagesManager.Messages.Dialogs;
     using MessagesManager.Messages.FrameManager;

@@ -1,7 +1,6 @@
 namespace LoadOnDemandControllers
 {
     using System;
-    using DataModel.EntityRanges;
     using Interfaces.Entities.EntityRanges;
     using Interfaces.Entities.Installation;
     using Interfaces.Entities.Systems;
