@@ -1,7 +1,6 @@
 using DataModel.General;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.EntityRanges;
-using Interfaces.Managers.DependancyInjection;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Strings;
