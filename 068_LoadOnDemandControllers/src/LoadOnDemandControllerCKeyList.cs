@@ -17,7 +17,6 @@ namespace LoadOnDemandControllers
     using Interfaces.UI.CKeyList;
 
     using Messages.LoadOnDemand;
-    using Messages.System;
 
     using MessagesManager.Messages.Dialogs;
     using MessagesManager.Messages.FrameManager;
