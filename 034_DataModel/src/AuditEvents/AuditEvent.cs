@@ -24,6 +24,15 @@ namespace DataModel.AuditEvents.Events.Base
 			EventData = eventData;
 		}
 
+		/// <summary>
+		/// An event not stored yet: no ID and no event data.
+		/// </summary>
+		public AuditEvent(AuditEventType eventType, DateTime eventDateTime, string username, string cymenex,
+			int userIDInstallation, int userID, int eventResult)
+			: this(0, eventType, eventDateTime, username, cymenex, userIDInstallation, userID, eventResult, null)
+		{
+		}
+
 		public int ID { get; set; }
 		public AuditEventType EventType { get; set; }
 		public DateTime EventDateTime { get; set; }
