@@ -85,7 +85,7 @@ namespace DataModel.Systems
 		public bool Active { get { return _Active; } set { _Active = value; Changed("Active"); } }
 		public ICLIQProgrammingInformation CLIQProgrammingInformation { get { return _CLIQProgrammingInformation; } set { _CLIQProgrammingInformation = value; Changed("CLIQProgrammingInformation"); } }
 		public int Ref_IDElectronicProductAssigned { set { _Ref_IDElectronicProductAssigned = value; Changed("ElectronicProductAssigned"); } }
-		public IElectronicProduct ElectronicProductAssigned => _Ref_IDElectronicProductAssigned == 0 ? null : System.ClassFactory.Managers.ServiceManager().GetService<IElectronicProductsService>().GetElectronicProductByID(_Ref_IDElectronicProductAssigned);
+		public IElectronicProduct ElectronicProductAssigned => _Ref_IDElectronicProductAssigned == 0 ? null : DataModel.Systems.System.ClassFactory.Managers.ServiceManager().GetService<IElectronicProductsService>().GetElectronicProductByID(_Ref_IDElectronicProductAssigned);
 		public int RecordVersion { get { return _RecordVersion; } set { _RecordVersion = value; Changed("RecordVersion"); } }
 		public bool ForCLIQConnect { get { return _ForCLIQConnect; } set { _ForCLIQConnect = value; Changed("ForCLIQConnect"); } }
 		public bool NotPublished { get { return _NotPublished; } set { _NotPublished = value; Changed("NotPublished"); } }
