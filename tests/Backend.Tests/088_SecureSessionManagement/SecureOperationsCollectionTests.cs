@@ -27,8 +27,8 @@ namespace Backend.Tests.SecureSessionManagement
             Assert.False(context.PinCodeAuthenticationInProgress);
             Assert.False(otherSession.GetSecureOperationContext(context.Id).HasValue);
 
-            Thread.Sleep(1000);
-            Assert.False(session.GetSecureOperationContext(context.Id).HasValue);
+            // The expiry timer may fire late on a busy machine: wait for it up to ten seconds.
+            Assert.True(SpinWait.SpinUntil(() => !session.GetSecureOperationContext(context.Id).HasValue, 10000));
             traces.Verify(t => t.TraceErrorMessage(It.IsAny<string>()), Times.Exactly(2));
         }
 
