@@ -43,6 +43,16 @@ namespace OnlineSOs.Enumerations.Backups
 		Preparing=8,
 
 		/// <summary>Backup upload is complete and systems are waiting for a Backup Key to be used.</summary>
-		WaitingBackupKey = 9
+		WaitingBackupKey = 9,
+
+		// Names the conversions use.
+		CheckingPermissionExternalBackup = 10,
+		WaitingForConnection = 11,
+		ConnectionFailed = 12,
+		Backuping = 13,
+		BackupInterrupted = 14,
+		Completed = 15,
+		Available = 16,
+		OnProcess = 17
 	}
 }

@@ -16,6 +16,11 @@ namespace OnlineSOs.Enumerations.Backups
 		/// <summary>
 		/// Used to restore a backup.
 		/// </summary>
-		Restore = 2
+		Restore = 2,
+
+		// Names the conversions use: an immediate backup is a manual one, a scheduled backup an
+		// automatic one.
+		InmediateBackup = Manual,
+		ScheduledBackup = Automatic
 	}
 }
