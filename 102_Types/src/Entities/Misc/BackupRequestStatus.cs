@@ -19,5 +19,13 @@ namespace Types.Entities.Misc
         // Other names the callers use.
         Executing = 10,
         NotStarted = 11,
+        CheckingPermissionExternalBackup = 12,
+        WaitingForConnection = 13,
+        ConnectionFailed = 14,
+        Backuping = 15,
+        BackupInterrupted = 16,
+        Completed = 17,
+        Available = 18,
+        OnProcess = 19,
     }
 }

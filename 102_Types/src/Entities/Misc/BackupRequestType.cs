@@ -7,6 +7,10 @@ namespace Types.Entities.Misc
     {
         Manual = 0,
         Automatic = 1,
-        Restore = 2
+        Restore = 2,
+        // The names the request conversions use: an immediate backup is the manual one, a
+        // scheduled backup the automatic one.
+        InmediateBackup = Manual,
+        ScheduledBackup = Automatic
     }
 }
