@@ -1,6 +1,5 @@
 using System.Linq;
 using OnlineSOs.Enumerations;
-using OnlineSOs.Extensions;
 using OnlineSOs.Messages.Cylinders;
 using OnlineSOs.Messages.ElectronicKeys;
 using Optional;

@@ -6,6 +6,7 @@ using OnlineSOs.Entities;
 using OnlineSOs.Messages.Cylinders;
 using Transceivers.Online.Dispatchers;
 using Transceivers.Online.Dispatchers.PagedDataSource;
+using Transceivers.Online.Dispatchers.PagedDataSource.ListDataPageProvider;
 using ViewModels.Frames.KeyGroupList;
 
 namespace ViewModels.Frames.CylinderList.DataModel

@@ -1,0 +1,17 @@
+using System;
+
+namespace Interfaces.Entities.Base
+{
+    /// <summary>
+    /// Event data holding one value.
+    /// </summary>
+    public class EventArgs<T> : EventArgs
+    {
+        public EventArgs(T value)
+        {
+            Value = value;
+        }
+
+        public T Value { get; }
+    }
+}
