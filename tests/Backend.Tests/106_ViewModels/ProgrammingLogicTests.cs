@@ -5,6 +5,9 @@ using Interfaces.ClassFactory;
 using Interfaces.Managers;
 using Interfaces.Programming;
 using Moq;
+using Optional;
+using Types.Programming;
+using ViewModels.ProgrammingCard;
 using ViewModels.ProgrammingCard.Logic;
 using ViewModels.ProgrammingCard.Logic.ProgrammingResults;
 using Xunit;
@@ -62,6 +65,24 @@ namespace Backend.Tests.ViewModels
             new DefaultProgrammingResult(key, parameter).Display(ui.Object);
 
             Assert.Equal(new[] { "pinpuk", "replaced", "remove", "pinpuk", "remove", "remove" }, shown);
+        }
+            [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public async Task The_card_marking_goes_with_the_call_only_when_the_element_asks_for_one(bool asks)
+        {
+            var card = new VMSimpleProgrammingCard { Marking = "M-1", Reprogram = true };
+            var ui = new Mock<IProgrammingResultUiProcessor>().Object;
+            var result = new Mock<IProgrammingResult>();
+            var element = new Mock<IProgrammableElement>();
+            element.Setup(e => e.ShouldAskToProvideMarking).Returns(asks);
+            element.Setup(e => e.CallServiceProgramming(It.IsAny<Option<string>>(), true)).ReturnsAsync(result.Object);
+
+            await new UiProgrammingSteps(card, ui).ExecuteProgrammingSteps(element.Object);
+
+            element.Verify(e => e.CallServiceProgramming(asks ? Option.Some("M-1") : Option.None<string>(), true));
+            result.Verify(r => r.Display(ui));
+            Assert.Equal(ProgrammingActionType.Programming, card.ProgrammingState);
         }
     }
 }
