@@ -9,6 +9,9 @@ namespace ViewModels.Frames.CylinderList
     /// </summary>
     public interface IListBoxItemId
     {
+        /// <summary>The group id, or null for a row that stands for no group.</summary>
+        int? GetId();
+
         void AddTo(KeysArrangement arrangement, Inclusion selectionMode);
 
         void AddTo(CylinderArrangement arrangement, IdsSelectionObserver idsSelectionObserver);

@@ -17,6 +17,8 @@ namespace ViewModels.Frames.KeyGroupList
 
         public int Id { get; }
 
+        public int? GetId() => Id;
+
         public void AddTo(KeysArrangement arrangement, Inclusion selectionMode)
         {
             if (selectionMode == Inclusion.Include)

@@ -17,6 +17,8 @@ namespace ViewModels.Frames.KeyGroupList
 
         public LegacyCylinderGroupType GroupType { get; }
 
+        public int? GetId() => null;
+
         public void AddTo(KeysArrangement arrangement, Inclusion selectionMode)
         {
         }
