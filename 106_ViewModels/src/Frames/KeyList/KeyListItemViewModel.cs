@@ -1,27 +1,20 @@
-using Commands.Base;
 using Interfaces.Entities.CLIQ;
 using Interfaces.Entities.Systems;
 using Types.Programming;
 using ViewModels.Frames.CylinderList;
-using ViewModels.Frames.KeyGroupList;
 
 namespace ViewModels.Frames.KeyList
 {
     /// <summary>
     /// An electronic key row; refilled from the key when it is updated.
     /// </summary>
-    public class KeyListItemViewModel : NotifyPropertyChangedBase, IFilterableListBoxItem
+    public class KeyListItemViewModel : ElementListItemViewModel
     {
-        private string _highlightText;
-
         public KeyListItemViewModel(IElectronicKey key)
+            : base(key.ID)
         {
-            Id = key.ID;
-            Identity = new IntIdentity(Id);
             FillFrom(key);
         }
-
-        public int Id { get; }
 
         public IElectronicKey Key { get; private set; }
 
@@ -32,18 +25,6 @@ namespace ViewModels.Frames.KeyList
         public bool Programmed => (Key.CLIQProgrammingInformation as ICLIQBaseProgrammingInformation)?.Programmed ?? false;
 
         public ProgrammingElectronicKey ProgrammingElectronicKey => new ProgrammingElectronicKey(Id, Key.ForCLIQConnect, Key.Ref_IDKeyGroup);
-
-        public string HighlightText
-        {
-            get => _highlightText;
-            set
-            {
-                _highlightText = value;
-                OnPropertyChanged();
-            }
-        }
-
-        public IListBoxItemId Identity { get; }
 
         public void FillFrom(IElectronicKey key)
         {
