@@ -990,7 +990,7 @@ namespace ViewModels.Frames
 
         private void OnCKeyUpdated(CurrentCKeyUpdatedMessage msg)
         {
-            RefreshCKeyUpdated(msg.CKey, msg.CLIQConnectChanged);
+            RefreshCKeyUpdated((ICKey)msg.CKey, msg.CLIQConnectChanged);
             Changed("Data");
             Changed(nameof(SelectedCKey));
         }
