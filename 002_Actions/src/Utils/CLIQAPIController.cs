@@ -12,19 +12,19 @@ namespace Actions.Utils
 
         #region Fields
 
-        private System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenRemotePDIsRemoved;
+        private global::System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenRemotePDIsRemoved;
 
-        private System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenRemotePDIsInserted;
+        private global::System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenRemotePDIsInserted;
 
-        private System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenCylinderIsRemoved;
+        private global::System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenCylinderIsRemoved;
 
-        private System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenCylinderIsInserted;
+        private global::System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenCylinderIsInserted;
 
-        private System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenKeyInPort2IsRemoved;
+        private global::System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenKeyInPort2IsRemoved;
 
-        private System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenKeyInPort2IsInserted;
+        private global::System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenKeyInPort2IsInserted;
 
-        private System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted;
+        private global::System.ComponentModel.BackgroundWorker BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted;
 
         /// <summary>
         /// The service of CLIQAPI
@@ -116,12 +116,12 @@ namespace Actions.Utils
                 return;
             }
 
-            this.BackgroundWorkerForDetectWhenRemotePDIsRemoved = new System.ComponentModel.BackgroundWorker();
+            this.BackgroundWorkerForDetectWhenRemotePDIsRemoved = new global::System.ComponentModel.BackgroundWorker();
             // Without this setting, CancelAsync on the worker would throw instead of setting
             // CancellationPending.
             this.BackgroundWorkerForDetectWhenRemotePDIsRemoved.WorkerSupportsCancellation = true;
-            this.BackgroundWorkerForDetectWhenRemotePDIsRemoved.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenRemotePDIsRemoved_DoWork);
-            this.BackgroundWorkerForDetectWhenRemotePDIsRemoved.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenRemotePDIsRemoved_RunWorkerCompleted);
+            this.BackgroundWorkerForDetectWhenRemotePDIsRemoved.DoWork += new global::System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenRemotePDIsRemoved_DoWork);
+            this.BackgroundWorkerForDetectWhenRemotePDIsRemoved.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenRemotePDIsRemoved_RunWorkerCompleted);
             // RunWorkerAsync should be called from the UI thread so the completed handler, and the
             // events it raises, come back on that thread.
             this.BackgroundWorkerForDetectWhenRemotePDIsRemoved.RunWorkerAsync();
@@ -137,10 +137,10 @@ namespace Actions.Utils
                 return;
             }
 
-            this.BackgroundWorkerForDetectWhenRemotePDIsInserted = new System.ComponentModel.BackgroundWorker();
+            this.BackgroundWorkerForDetectWhenRemotePDIsInserted = new global::System.ComponentModel.BackgroundWorker();
             this.BackgroundWorkerForDetectWhenRemotePDIsInserted.WorkerSupportsCancellation = true;
-            this.BackgroundWorkerForDetectWhenRemotePDIsInserted.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenRemotePDIsInserted_DoWork);
-            this.BackgroundWorkerForDetectWhenRemotePDIsInserted.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenRemotePDIsInserted_RunWorkerCompleted);
+            this.BackgroundWorkerForDetectWhenRemotePDIsInserted.DoWork += new global::System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenRemotePDIsInserted_DoWork);
+            this.BackgroundWorkerForDetectWhenRemotePDIsInserted.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenRemotePDIsInserted_RunWorkerCompleted);
             this.BackgroundWorkerForDetectWhenRemotePDIsInserted.RunWorkerAsync();
         }
 
@@ -154,10 +154,10 @@ namespace Actions.Utils
                 return;
             }
 
-            this.BackgroundWorkerForDetectWhenCylinderIsRemoved = new System.ComponentModel.BackgroundWorker();
+            this.BackgroundWorkerForDetectWhenCylinderIsRemoved = new global::System.ComponentModel.BackgroundWorker();
             this.BackgroundWorkerForDetectWhenCylinderIsRemoved.WorkerSupportsCancellation = true;
-            this.BackgroundWorkerForDetectWhenCylinderIsRemoved.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenCylinderIsRemoved_DoWork);
-            this.BackgroundWorkerForDetectWhenCylinderIsRemoved.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenCylinderIsRemoved_RunWorkerCompleted);
+            this.BackgroundWorkerForDetectWhenCylinderIsRemoved.DoWork += new global::System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenCylinderIsRemoved_DoWork);
+            this.BackgroundWorkerForDetectWhenCylinderIsRemoved.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenCylinderIsRemoved_RunWorkerCompleted);
             this.BackgroundWorkerForDetectWhenCylinderIsRemoved.RunWorkerAsync();
         }
 
@@ -171,10 +171,10 @@ namespace Actions.Utils
                 return;
             }
 
-            this.BackgroundWorkerForDetectWhenCylinderIsInserted = new System.ComponentModel.BackgroundWorker();
+            this.BackgroundWorkerForDetectWhenCylinderIsInserted = new global::System.ComponentModel.BackgroundWorker();
             this.BackgroundWorkerForDetectWhenCylinderIsInserted.WorkerSupportsCancellation = true;
-            this.BackgroundWorkerForDetectWhenCylinderIsInserted.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenCylinderIsInserted_DoWork);
-            this.BackgroundWorkerForDetectWhenCylinderIsInserted.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenCylinderIsInserted_RunWorkerCompleted);
+            this.BackgroundWorkerForDetectWhenCylinderIsInserted.DoWork += new global::System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenCylinderIsInserted_DoWork);
+            this.BackgroundWorkerForDetectWhenCylinderIsInserted.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenCylinderIsInserted_RunWorkerCompleted);
             this.BackgroundWorkerForDetectWhenCylinderIsInserted.RunWorkerAsync();
         }
 
@@ -188,10 +188,10 @@ namespace Actions.Utils
                 return;
             }
 
-            this.BackgroundWorkerForDetectWhenKeyInPort2IsRemoved = new System.ComponentModel.BackgroundWorker();
+            this.BackgroundWorkerForDetectWhenKeyInPort2IsRemoved = new global::System.ComponentModel.BackgroundWorker();
             this.BackgroundWorkerForDetectWhenKeyInPort2IsRemoved.WorkerSupportsCancellation = true;
-            this.BackgroundWorkerForDetectWhenKeyInPort2IsRemoved.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenKeyInPort2IsRemoved_DoWork);
-            this.BackgroundWorkerForDetectWhenKeyInPort2IsRemoved.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenKeyInPort2IsRemoved_RunWorkerCompleted);
+            this.BackgroundWorkerForDetectWhenKeyInPort2IsRemoved.DoWork += new global::System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenKeyInPort2IsRemoved_DoWork);
+            this.BackgroundWorkerForDetectWhenKeyInPort2IsRemoved.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenKeyInPort2IsRemoved_RunWorkerCompleted);
             this.BackgroundWorkerForDetectWhenKeyInPort2IsRemoved.RunWorkerAsync();
         }
 
@@ -205,10 +205,10 @@ namespace Actions.Utils
                 return;
             }
 
-            this.BackgroundWorkerForDetectWhenKeyInPort2IsInserted = new System.ComponentModel.BackgroundWorker();
+            this.BackgroundWorkerForDetectWhenKeyInPort2IsInserted = new global::System.ComponentModel.BackgroundWorker();
             this.BackgroundWorkerForDetectWhenKeyInPort2IsInserted.WorkerSupportsCancellation = true;
-            this.BackgroundWorkerForDetectWhenKeyInPort2IsInserted.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenKeyInPort2IsInserted_DoWork);
-            this.BackgroundWorkerForDetectWhenKeyInPort2IsInserted.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenKeyInPort2IsInserted_RunWorkerCompleted);
+            this.BackgroundWorkerForDetectWhenKeyInPort2IsInserted.DoWork += new global::System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenKeyInPort2IsInserted_DoWork);
+            this.BackgroundWorkerForDetectWhenKeyInPort2IsInserted.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenKeyInPort2IsInserted_RunWorkerCompleted);
             this.BackgroundWorkerForDetectWhenKeyInPort2IsInserted.RunWorkerAsync();
         }
 
@@ -222,10 +222,10 @@ namespace Actions.Utils
                 return;
             }
 
-            this.BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted = new System.ComponentModel.BackgroundWorker();
+            this.BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted = new global::System.ComponentModel.BackgroundWorker();
             this.BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted.WorkerSupportsCancellation = true;
-            this.BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenTokenKeyInPort1IsInserted_DoWork);
-            this.BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenTokenKeyInPort1IsInserted_RunWorkerCompleted);
+            this.BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted.DoWork += new global::System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDetectWhenTokenKeyInPort1IsInserted_DoWork);
+            this.BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerDetectWhenTokenKeyInPort1IsInserted_RunWorkerCompleted);
             this.BackgroundWorkerForDetectWhenTokenKeyInPort1IsInserted.RunWorkerAsync();
         }
 
@@ -394,11 +394,11 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenRemotePDIsRemoved_DoWork(object sender, System.ComponentModel.DoWorkEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenRemotePDIsRemoved_DoWork(object sender, global::System.ComponentModel.DoWorkEventArgs eventArgs)
         {
             // The cast yields null if the sender is not a BackgroundWorker, which would throw on
             // the next line and end the watch through the error path.
-            System.ComponentModel.BackgroundWorker backgroundWorker = sender as System.ComponentModel.BackgroundWorker;
+            global::System.ComponentModel.BackgroundWorker backgroundWorker = sender as global::System.ComponentModel.BackgroundWorker;
             while (true)
             {
                 // Cancellation is checked only here, at the top of each pass. A request made
@@ -413,7 +413,7 @@ namespace Actions.Utils
 
                 // Each pass waits KTime before polling, so the first result comes at least 200 ms
                 // after start and polls come about five times a second at most.
-                System.Threading.Thread.Sleep(CLIQAPIController.KTime);
+                global::System.Threading.Thread.Sleep(CLIQAPIController.KTime);
                 try
                 {
                     // This watch only queries the remote programming device manager and never
@@ -425,7 +425,7 @@ namespace Actions.Utils
                         break;
                     }
                 }
-                catch (System.Exception exception)
+                catch (global::System.Exception exception)
                 {
                     // Any failure of the lookup is logged and polling continues, so a lookup that
                     // keeps failing never ends the watch on its own. Only cancellation stops it.
@@ -440,7 +440,7 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenRemotePDIsRemoved_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenRemotePDIsRemoved_RunWorkerCompleted(object sender, global::System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
         {
             // RunWorkerCompleted runs on the thread that started the worker when that thread has a
             // synchronization context, such as the WPF dispatcher, so subscribers may update the
@@ -485,9 +485,9 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenRemotePDIsInserted_DoWork(object sender, System.ComponentModel.DoWorkEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenRemotePDIsInserted_DoWork(object sender, global::System.ComponentModel.DoWorkEventArgs eventArgs)
         {
-            System.ComponentModel.BackgroundWorker backgroundWorker = sender as System.ComponentModel.BackgroundWorker;
+            global::System.ComponentModel.BackgroundWorker backgroundWorker = sender as global::System.ComponentModel.BackgroundWorker;
             while (true)
             {
                 if (backgroundWorker.CancellationPending)
@@ -496,7 +496,7 @@ namespace Actions.Utils
                     return;
                 }
 
-                System.Threading.Thread.Sleep(CLIQAPIController.KTime);
+                global::System.Threading.Thread.Sleep(CLIQAPIController.KTime);
                 try
                 {
                     // Blocking on Result keeps the worker thread busy until the lookup returns.
@@ -509,7 +509,7 @@ namespace Actions.Utils
                         break;
                     }
                 }
-                catch (System.Exception exception)
+                catch (global::System.Exception exception)
                 {
                     ExceptionUtils.GeneralExceptionUtilsFacade.LogException(exception);
                     continue;
@@ -522,7 +522,7 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenRemotePDIsInserted_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenRemotePDIsInserted_RunWorkerCompleted(object sender, global::System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
         {
             if (eventArgs.Cancelled == true)
             {
@@ -562,9 +562,9 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenCylinderIsRemoved_DoWork(object sender, System.ComponentModel.DoWorkEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenCylinderIsRemoved_DoWork(object sender, global::System.ComponentModel.DoWorkEventArgs eventArgs)
         {
-            System.ComponentModel.BackgroundWorker backgroundWorker = sender as System.ComponentModel.BackgroundWorker;
+            global::System.ComponentModel.BackgroundWorker backgroundWorker = sender as global::System.ComponentModel.BackgroundWorker;
             while (true)
             {
                 if (backgroundWorker.CancellationPending)
@@ -573,7 +573,7 @@ namespace Actions.Utils
                     return;
                 }
 
-                System.Threading.Thread.Sleep(CLIQAPIController.KTime);
+                global::System.Threading.Thread.Sleep(CLIQAPIController.KTime);
                 try
                 {
                     // A COM connection left open from an earlier exchange is closed before each
@@ -597,7 +597,7 @@ namespace Actions.Utils
                 {
                     break;
                 }
-                catch (System.Exception exception)
+                catch (global::System.Exception exception)
                 {
                     // Any other failure is logged and polling continues. The finally block still
                     // runs first and closes the port.
@@ -622,7 +622,7 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenCylinderIsRemoved_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenCylinderIsRemoved_RunWorkerCompleted(object sender, global::System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
         {
             if (eventArgs.Cancelled == true)
             {
@@ -662,9 +662,9 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenCylinderIsInserted_DoWork(object sender, System.ComponentModel.DoWorkEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenCylinderIsInserted_DoWork(object sender, global::System.ComponentModel.DoWorkEventArgs eventArgs)
         {
-            System.ComponentModel.BackgroundWorker backgroundWorker = sender as System.ComponentModel.BackgroundWorker;
+            global::System.ComponentModel.BackgroundWorker backgroundWorker = sender as global::System.ComponentModel.BackgroundWorker;
             while (true)
             {
                 if (backgroundWorker.CancellationPending)
@@ -673,7 +673,7 @@ namespace Actions.Utils
                     return;
                 }
 
-                System.Threading.Thread.Sleep(CLIQAPIController.KTime);
+                global::System.Threading.Thread.Sleep(CLIQAPIController.KTime);
 
                 // Check if is an old communication
                 if (CLIQAPIComPortManager.ComPortManager.IsCommunicationOpened())
@@ -701,7 +701,7 @@ namespace Actions.Utils
                         break;
                     }
                 }
-                catch (System.Exception exception)
+                catch (global::System.Exception exception)
                 {
                     // Failures other than an unknown-command reply are logged and polling
                     // continues, so only cancellation or an exception from the port close ends the
@@ -724,7 +724,7 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenCylinderIsInserted_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenCylinderIsInserted_RunWorkerCompleted(object sender, global::System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
         {
             if (eventArgs.Cancelled == true)
             {
@@ -764,9 +764,9 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenKeyInPort2IsRemoved_DoWork(object sender, System.ComponentModel.DoWorkEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenKeyInPort2IsRemoved_DoWork(object sender, global::System.ComponentModel.DoWorkEventArgs eventArgs)
         {
-            System.ComponentModel.BackgroundWorker backgroundWorker = sender as System.ComponentModel.BackgroundWorker;
+            global::System.ComponentModel.BackgroundWorker backgroundWorker = sender as global::System.ComponentModel.BackgroundWorker;
             while (true)
             {
                 if (backgroundWorker.CancellationPending)
@@ -775,7 +775,7 @@ namespace Actions.Utils
                     return;
                 }
 
-                System.Threading.Thread.Sleep(CLIQAPIController.KTime);
+                global::System.Threading.Thread.Sleep(CLIQAPIController.KTime);
 
                 // Check if is an old communication
                 if (CLIQAPIComPortManager.ComPortManager.IsCommunicationOpened())
@@ -798,7 +798,7 @@ namespace Actions.Utils
                 {
                     break;
                 }
-                catch (System.Exception exception)
+                catch (global::System.Exception exception)
                 {
                     // Other failures are logged and polling continues after the finally block
                     // closes the port.
@@ -822,7 +822,7 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenKeyInPort2IsRemoved_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenKeyInPort2IsRemoved_RunWorkerCompleted(object sender, global::System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
         {
             if (eventArgs.Cancelled == true)
             {
@@ -861,9 +861,9 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenKeyInPort2IsInserted_DoWork(object sender, System.ComponentModel.DoWorkEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenKeyInPort2IsInserted_DoWork(object sender, global::System.ComponentModel.DoWorkEventArgs eventArgs)
         {
-            System.ComponentModel.BackgroundWorker backgroundWorker = sender as System.ComponentModel.BackgroundWorker;
+            global::System.ComponentModel.BackgroundWorker backgroundWorker = sender as global::System.ComponentModel.BackgroundWorker;
             while (true)
             {
                 if (backgroundWorker.CancellationPending)
@@ -872,7 +872,7 @@ namespace Actions.Utils
                     return;
                 }
 
-                System.Threading.Thread.Sleep(CLIQAPIController.KTime);
+                global::System.Threading.Thread.Sleep(CLIQAPIController.KTime);
 
                 // Check if is an old communication
                 if (CLIQAPIComPortManager.ComPortManager.IsCommunicationOpened())
@@ -897,7 +897,7 @@ namespace Actions.Utils
                         break;
                     }
                 }
-                catch (System.Exception exception)
+                catch (global::System.Exception exception)
                 {
                     // Other failures are logged and polling continues after the port is closed in
                     // the finally block.
@@ -919,7 +919,7 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenKeyInPort2IsInserted_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenKeyInPort2IsInserted_RunWorkerCompleted(object sender, global::System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
         {
             if (eventArgs.Cancelled == true)
             {
@@ -957,9 +957,9 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenTokenKeyInPort1IsInserted_DoWork(object sender, System.ComponentModel.DoWorkEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenTokenKeyInPort1IsInserted_DoWork(object sender, global::System.ComponentModel.DoWorkEventArgs eventArgs)
         {
-            System.ComponentModel.BackgroundWorker backgroundWorker = sender as System.ComponentModel.BackgroundWorker;
+            global::System.ComponentModel.BackgroundWorker backgroundWorker = sender as global::System.ComponentModel.BackgroundWorker;
             while (true)
             {
                 if (backgroundWorker.CancellationPending)
@@ -968,7 +968,7 @@ namespace Actions.Utils
                     return;
                 }
 
-                System.Threading.Thread.Sleep(CLIQAPIController.KTime);
+                global::System.Threading.Thread.Sleep(CLIQAPIController.KTime);
 
                 // Check if is an old communication
                 if (CLIQAPIComPortManager.ComPortManager.IsCommunicationOpened())
@@ -1018,7 +1018,7 @@ namespace Actions.Utils
                         break;
                     }
                 }
-                catch (System.Exception exception)
+                catch (global::System.Exception exception)
                 {
                     // A failed read is logged and polling continues, so an unreadable token key
                     // keeps the watch running until it is cancelled.
@@ -1040,7 +1040,7 @@ namespace Actions.Utils
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private void BackgroundWorkerDetectWhenTokenKeyInPort1IsInserted_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
+        private void BackgroundWorkerDetectWhenTokenKeyInPort1IsInserted_RunWorkerCompleted(object sender, global::System.ComponentModel.RunWorkerCompletedEventArgs eventArgs)
         {
             if (eventArgs.Cancelled == true)
             {
