@@ -1,0 +1,7 @@
+namespace Actions.DiagnosticsReport
+{
+    public interface IAsicAwareRegistrar
+    {
+        void RegisterAsic2Elements(IDebuggingContentCollector contentCollector);
+    }
+}

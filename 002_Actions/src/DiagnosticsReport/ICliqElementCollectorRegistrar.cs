@@ -1,0 +1,7 @@
+namespace Actions.DiagnosticsReport
+{
+    public interface ICliqElementCollectorRegistrar
+    {
+        void RegisterElements(IDebuggingContentCollector contentCollector);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Actions.DiagnosticsReport
+{
+    public interface IDebuggingContentCollectorFactory
+    {
+        IDebuggingContentCollector Create();
+    }
+}

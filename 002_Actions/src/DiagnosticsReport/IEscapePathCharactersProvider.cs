@@ -1,0 +1,7 @@
+namespace Actions.DiagnosticsReport
+{
+    public interface IEscapePathCharactersProvider
+    {
+        string Escape(string str);
+    }
+}

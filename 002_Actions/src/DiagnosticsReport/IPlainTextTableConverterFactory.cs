@@ -1,0 +1,9 @@
+using CLIQAPIBasicCommands;
+
+namespace Actions.DiagnosticsReport
+{
+    public interface IPlainTextTableConverterFactory
+    {
+        IPlainTextTableConverter Create();
+    }
+}
