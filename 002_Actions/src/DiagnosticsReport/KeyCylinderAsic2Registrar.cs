@@ -18,5 +18,17 @@ namespace Actions.DiagnosticsReport
             _collectorRegistrar = collectorRegistrar;
             _diagnosticsProvider = diagnosticsProvider;
         }
+
+        public void RegisterElements(IDebuggingContentCollector contentCollector)
+        {
+            _collectorRegistrar.AddToCollector(_diagnosticsProvider.GetLogicalGroup, contentCollector);
+            _collectorRegistrar.AddToCollector(_diagnosticsProvider.GetWaferData, contentCollector);
+            _collectorRegistrar.AddToCollector(_diagnosticsProvider.GetCalibrationData, contentCollector);
+            _collectorRegistrar.AddToCollector(_diagnosticsProvider.GetHardwareConfigurationData, contentCollector);
+            _collectorRegistrar.AddToCollector(_diagnosticsProvider.GetHardwareTestDateData, contentCollector);
+            _collectorRegistrar.AddToCollector(_diagnosticsProvider.GetBoardManufacturingData, contentCollector);
+            _collectorRegistrar.AddToCollector(_diagnosticsProvider.GetHardwareData, contentCollector);
+            _collectorRegistrar.AddToCollector(_diagnosticsProvider.GetFirmwareData, contentCollector);
+        }
     }
 }

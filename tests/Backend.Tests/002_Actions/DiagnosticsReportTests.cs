@@ -55,6 +55,29 @@ namespace Backend.Tests.Actions
             Assert.StartsWith(first + Environment.NewLine + Environment.NewLine, content.ToString());
         }
 
+        private class ReadingRegistrar : ICliqActionRegistrar
+        {
+            public void AddToCollector<T>(Func<T> action, IDebuggingContentCollector contentCollector) where T : class
+            {
+                contentCollector.Add(action());
+            }
+        }
+
+        [Fact]
+        public void KeyCylinderRegistrarAddsEveryAsic2ReadOfTheElement()
+        {
+            var provider = new Mock<IKeyCylinderDiagnosticsProvider>();
+            var wafer = new WaferDataEntity(2020, 1, 2, new byte[0], 3, 4, 5);
+            provider.Setup(p => p.GetWaferData()).Returns(wafer);
+            var collector = new Mock<IDebuggingContentCollector>();
+
+            new KeyCylinderAsic2Registrar(new ReadingRegistrar(), provider.Object).RegisterElements(collector.Object);
+
+            collector.Verify(c => c.Add(wafer), Times.Once);
+            provider.Verify(p => p.GetFirmwareData(), Times.Once);
+            provider.Verify(p => p.GetLogicalGroup(), Times.Once);
+        }
+
         [Fact]
         public void ReportNameLosesCharactersAFileNameCannotHold()
         {
