@@ -42,7 +42,6 @@ using Types.Services.Customization.DataTemplates;
 using Types.Services.Customization.Styles;
 using Types.Views;
 using Utilities;
-using Utilities.Extensions;
 using ViewModels.Base;
 
 namespace ViewModels.Frames
