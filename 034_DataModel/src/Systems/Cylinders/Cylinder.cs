@@ -49,8 +49,8 @@ namespace DataModel.Systems.Cylinders
 		}
 
 		public int ID { get { return _ID; } set { _ID = value; Changed(nameof(ID)); } }
-		public int Ref_IDInstallation => _System.Ref_IDInstallation;
-		public int Ref_IDSystem => _System.ID;
+		public int Ref_IDInstallation => _System?.Ref_IDInstallation ?? 0;
+		public int Ref_IDSystem => _System?.ID ?? 0;
 		public ISystem System => _System;
 		public string Name { get { return _Name; } set { _Name = value; Changed(nameof(Name)); } }
 		public string SecondName { get { return _SecondName; } set { _SecondName = value; Changed(nameof(SecondName)); } }
