@@ -1,5 +1,6 @@
 using Interfaces.Entities.Systems;
 using DataModel.Systems;
+using DataModel.Misc.System;
 using OnlineSOs.Entities;
 
 namespace OnlineSOUtils.Conversions
