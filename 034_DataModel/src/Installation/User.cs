@@ -14,8 +14,8 @@ using Utilities;
 namespace DataModel.Installation
 {
 	/// <summary>
-	/// A user of an installation. Installation and access key are looked up by their ids when read
-	/// (no key for id 0); name and contact information start empty, not null.
+	/// An application user of an installation. Installation and key are looked up by their ids
+	/// through the services when read; name and contact information start empty, not null.
 	/// </summary>
 	public class User : PropertyChangedNotifierSource, IUser
 	{
@@ -37,23 +37,23 @@ namespace DataModel.Installation
 		private int _RecordVersion;
 		private Guid _Guid;
 
-		public int Ref_IDInstallation { get { return _Ref_IDInstallation; } set { _Ref_IDInstallation = value; Changed(nameof(Ref_IDInstallation)); Changed(nameof(Installation)); } }
+		public int Ref_IDInstallation { get { return _Ref_IDInstallation; } set { _Ref_IDInstallation = value; Changed("Ref_IDInstallation"); } }
 		public IInstallation Installation => FindersFactory.CreateInstallationFinder()(_Ref_IDInstallation);
-		public int ID { get { return _ID; } set { _ID = value; Changed(nameof(ID)); } }
-		public string Username { get { return _Username; } set { _Username = value; Changed(nameof(Username)); } }
-		public IPersonName Name { get { return _Name; } set { _Name = value; Changed(nameof(Name)); } }
-		public UserType UserType { get { return _UserType; } set { _UserType = value; Changed(nameof(UserType)); } }
-		public byte[] Image { get { return _Image; } set { _Image = value; Changed(nameof(Image)); } }
-		public IContactInformation ContactInformation { get { return _ContactInformation; } set { _ContactInformation = value; Changed(nameof(ContactInformation)); } }
-		public bool Active { get { return _Active; } set { _Active = value; Changed(nameof(Active)); } }
-		public bool Deleted { get { return _Deleted; } set { _Deleted = value; Changed(nameof(Deleted)); } }
-		public bool LoggedIn { get { return _LoggedIn; } set { _LoggedIn = value; Changed(nameof(LoggedIn)); } }
-		public string Notes { get { return _Notes; } set { _Notes = value; Changed(nameof(Notes)); } }
-		public string Language { get { return _Language; } set { _Language = value; Changed(nameof(Language)); } }
-		public int Ref_IDKey { get { return _Ref_IDKey; } set { _Ref_IDKey = value; Changed(nameof(Ref_IDKey)); Changed(nameof(Key)); } }
+		public int ID { get { return _ID; } set { _ID = value; Changed("ID"); } }
+		public string Username { get { return _Username; } set { _Username = value; Changed("Username"); } }
+		public IPersonName Name { get { return _Name; } set { _Name = value; Changed("Name"); } }
+		public UserType UserType { get { return _UserType; } set { _UserType = value; Changed("UserType"); } }
+		public byte[] Image { get { return _Image; } set { _Image = value; Changed("Image"); } }
+		public IContactInformation ContactInformation { get { return _ContactInformation; } set { _ContactInformation = value; Changed("ContactInformation"); } }
+		public bool Active { get { return _Active; } set { _Active = value; Changed("Active"); } }
+		public bool Deleted { get { return _Deleted; } set { _Deleted = value; Changed("Deleted"); } }
+		public bool LoggedIn { get { return _LoggedIn; } set { _LoggedIn = value; Changed("LoggedIn"); } }
+		public string Notes { get { return _Notes; } set { _Notes = value; Changed("Notes"); } }
+		public string Language { get { return _Language; } set { _Language = value; Changed("Language"); } }
+		public int Ref_IDKey { get { return _Ref_IDKey; } set { _Ref_IDKey = value; Changed("Ref_IDKey"); } }
 		public IAAKey Key => _Ref_IDKey == 0 ? null : Systems.System.ClassFactory.Managers.ServiceManager().GetService<IAAKeysService>().GetAAKeyByID(_Ref_IDKey);
-		public int RecordVersion { get { return _RecordVersion; } set { _RecordVersion = value; Changed(nameof(RecordVersion)); } }
-		public Guid Guid { get { return _Guid; } set { _Guid = value; Changed(nameof(Guid)); } }
+		public int RecordVersion { get { return _RecordVersion; } set { _RecordVersion = value; Changed("RecordVersion"); } }
+		public Guid Guid { get { return _Guid; } set { _Guid = value; Changed("Guid"); } }
 
 		event PropertyChangedEventHandler IUser.OnChanged
 		{
@@ -69,7 +69,7 @@ namespace DataModel.Installation
 		}
 
 		/// <summary>
-		/// Name, contact information and image are copied into new objects.
+		/// Name and contact information are copied into new objects.
 		/// </summary>
 		public void CopyTo(IUser target)
 		{
@@ -78,7 +78,7 @@ namespace DataModel.Installation
 			target.Username = Username;
 			target.Name = Name?.Clone();
 			target.UserType = UserType;
-			target.Image = (byte[])Image?.Clone();
+			target.Image = Image;
 			target.ContactInformation = ContactInformation?.Clone();
 			target.Active = Active;
 			target.Deleted = Deleted;
