@@ -54,13 +54,6 @@ namespace DataModel.Systems
 			remove { PropertyChanged -= value; }
 		}
 
-		public IMechanicalKey Clone()
-		{
-			IMechanicalKey output = new MechanicalKey();
-			CopyTo(output);
-			return output;
-		}
-
 		/// <summary>
 		/// The lockings are copied into a new object.
 		/// </summary>
