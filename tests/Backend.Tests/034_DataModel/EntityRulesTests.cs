@@ -13,7 +13,7 @@ using Types.ElectronicProducts.Firmwares;
 using Types.Entities.Systems;
 using Xunit;
 
-namespace Backend.Tests.DataModel
+namespace Backend.Tests.DataModelTests
 {
 	public class EntityRulesTests
 	{

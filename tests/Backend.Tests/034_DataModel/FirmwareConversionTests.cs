@@ -6,7 +6,7 @@ using OnlineSOUtils.Conversions;
 using Types.ElectronicProducts.Firmwares;
 using Xunit;
 
-namespace Backend.Tests.DataModel
+namespace Backend.Tests.DataModelTests
 {
 	public class FirmwareConversionTests
 	{
