@@ -2,6 +2,7 @@ using System.ComponentModel;
 using DataModel.Misc;
 using DataModel.Systems;
 using DataModel.Systems.CLIQ;
+using Interfaces.ClassFactory;
 using Interfaces.Entities.CLIQ;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.Entities.General;
@@ -21,6 +22,8 @@ namespace DataModel.General
 	/// </summary>
 	public class AAKey : PropertyChangedNotifierSource, IAAKey
 	{
+		public static IClassFactory ClassFactory { get; set; }
+
 		private int _ID;
 		private int _Ref_IDInstallation;
 		private string _Name;

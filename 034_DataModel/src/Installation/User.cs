@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using DataModel.Misc;
 using DataModel.Systems;
+using Interfaces.ClassFactory;
 using Interfaces.Entities.General;
 using Interfaces.Entities.Installation;
 using Interfaces.Entities.Misc;
@@ -18,6 +19,8 @@ namespace DataModel.Installation
 	/// </summary>
 	public class User : PropertyChangedNotifierSource, IUser
 	{
+		public static IClassFactory ClassFactory { get; set; }
+
 		private int _Ref_IDInstallation;
 		private int _ID;
 		private string _Username;

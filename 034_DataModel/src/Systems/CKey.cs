@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using DataModel.Misc;
 using DataModel.Systems.CLIQ;
+using Interfaces.ClassFactory;
 using Interfaces.Entities.CLIQ;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.Entities.Installation;
@@ -19,6 +20,8 @@ namespace DataModel.Systems
 	/// </summary>
 	public class CKey : PropertyChangedNotifierSource, ICKey
 	{
+		public static IClassFactory ClassFactory { get; set; }
+
 		private readonly ISystem _GivenSystem;
 		private Func<int, int, ISystem> _SystemFinder;
 		private int _ID;
