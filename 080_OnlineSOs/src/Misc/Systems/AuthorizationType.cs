@@ -15,6 +15,13 @@ namespace OnlineSOs.Misc.Systems
 		/// <summary>The cyliner authorization which tells that only the cylinder side must be programmed.</summary>
         [EnumMember] CylinderOnly = 3,
 		/// <summary>The mechanical authorization type is undocumented.</summary>
-        [EnumMember] Mechanical = 4
+        [EnumMember] Mechanical = 4,
+		// Other names the lockchart and its converters use.
+		[EnumMember] None = 0,
+		[EnumMember] Blocked = 5,
+		[EnumMember] Free = 6,
+		[EnumMember] InUse_OtherProgram = 7,
+		[EnumMember] InUse_Self = 8,
+		[EnumMember] NotAvailable_Customer = 9
     }
 }
