@@ -691,7 +691,7 @@ namespace IoCContainer
             CollectParameters(new Object[] { parameterName, parameterValue });
         }
 
-        public IoCParameterData(Object[] parameterData)
+        public IoCParameterData(params Object[] parameterData)
         {
             _Parameters = new Dictionary<string, Object>();
             _Used = new Dictionary<string, Object>();
