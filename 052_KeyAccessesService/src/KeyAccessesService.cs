@@ -6,6 +6,13 @@ namespace KeyAccessesService
 {
     public class KeyAccessesService : IKeyAccessesService, ISystemIndexedService
     {
+        /// <summary>
+        /// The service manager creates the service and then hands it the system context.
+        /// </summary>
+        public KeyAccessesService()
+        {
+        }
+
         public KeyAccessesService(ISystemContext systemContext)
         {
             SystemContext = systemContext;
