@@ -7,13 +7,15 @@ using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.IO.LanguagesService;
 using IoCContainer;
 using Types.General;
+using Types.Views;
 
 namespace Heimdal
 {
     /// <summary>
     /// Sets the program going: registers what the IoC configuration names, creates the class
     /// factory with what the program hands in, hands the factory to the static holders and the
-    /// program type to the application context, and gives the data manager its data containers.
+    /// program type to the application context, gives the data manager its data containers and
+    /// shows the main window.
     /// </summary>
     public class ApplicationController : IApplicationController
     {
@@ -66,6 +68,10 @@ namespace Heimdal
 
             DefaultDataContainersLoader.LoadDefaultDataContainers(classFactory);
             DefaultDataContainersLoader.LoadSpecificsDataContainers(classFactory, _programType);
+
+            // The application definition names no start window: the program's main window is
+            // shown once everything it reads is in place.
+            classFactory.Views.Show(classFactory.Views.Generate(ViewType.VMain_CLIQExpress));
         }
 
         public void Stop()
