@@ -258,6 +258,11 @@ namespace IoCContainer
 
         private static I ResolveComponent<I>(IoCComponent component, IoCParameterData parameterData, InstancingMode instanceMode)
         {
+            // A singleton once made is handed out as it is, whatever values made it.
+            if (instanceMode == InstancingMode.Singleton && component.SingletonInstance != null)
+            {
+                return (I)component.SingletonInstance;
+            }
             Type implementation = component.Implementation;
             ConstructorInfo ctorInfo = null;
             int numParameters = -1;
