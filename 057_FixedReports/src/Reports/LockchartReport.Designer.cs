@@ -4,7 +4,6 @@ namespace FixedReports.Reports
     using Interfaces.FixedReports;
     using Telerik.Reporting;
     using UIModel.Lockchart.Report;
-    using global::FixedReports.Reports.Lockchart;
     using Interfaces.Managers;
     using Interfaces.IO;
     using MessagesManager.Messages.FixedReport;

@@ -5,7 +5,6 @@ using Interfaces.FixedReports;
 using Interfaces.IO;
 using Interfaces.Services;
 using Interfaces.Services.Functionality;
-using IoC;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.FixedReport;
 using Strings;

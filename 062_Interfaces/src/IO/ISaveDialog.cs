@@ -13,7 +13,7 @@ namespace Interfaces.IO
 
         void CloseBinaryWriter(BinaryWriter bw);
             
-        IFile SaveIFileDialog(string fileName, string filters, IFile file);
+        IFile SaveIFileDialog(string fileName, string filters, IFile file = null);
 
     }
 }
