@@ -12,6 +12,17 @@ using Interfaces.FixedReports;
 using Interfaces.IO;
 using Interfaces.MagneticCards;
 using Interfaces.Managers;
+using Interfaces.Communication.TransceiverDispatchers;
+using Interfaces.Entities.Systems.Cylinders;
+using OnlineSOs;
+using OnlineSOs.Entities.Lockchart;
+using OnlineSOs.Messages.Accesses;
+using OnlineSOs.Messages.Cylinders;
+using OnlineSOs.Messages.ElectronicKeys;
+using OnlineSOs.Misc.Systems;
+using Types.Entities.Systems;
+using UIModel.Lockchart.Report;
+using System.Collections.Generic;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.Functionality;
@@ -175,6 +186,44 @@ namespace Backend.Tests.FixedReports
             Assert.Contains("SYS-9", text);
             Assert.Contains("ID-3", text);
             Assert.Contains("1 1234 2 5678", text);
+        }
+
+        [Fact]
+        public void TheLockchartReportIsRenderedWithTheSystemsKeysCylindersAndAccesses()
+        {
+            var system = Mock.Of<ISystem>(s => s.SystemNo == "SYS-9" && s.ID == 4 && s.Customer == Option.None<ICustomer>());
+            var reseller = Mock.Of<IReseller>(r => r.DisplayName == "Nordic Locks" && r.ID == 2);
+            var side = Mock.Of<ICylinderSide>(d => d.SideType == CylinderSideType.Electronic && d.Length == "30");
+            var keys = new Mock<IElectronicKeysTransceiverDispatcher>();
+            keys.Setup(k => k.GetElectronicKeysRangeBySystem(It.IsAny<KeysArrangement>(), It.IsAny<PageIndex>(), It.IsAny<int>(), system)).Returns(new RangeInformation<IElectronicKey>
+            {
+                Elements = { Mock.Of<IElectronicKey>(k => k.ID == 11 && k.Name == "Caretaker" && k.Marking == "K-11") }, Total = 1
+            });
+            var cylinders = new Mock<ICylindersTransceiverDispatcher>();
+            cylinders.Setup(c => c.GetCylindersRangeBySystem(system, It.IsAny<PageIndex>(), It.IsAny<int>(), null, It.IsAny<Option<string>>())).Returns(new RangeInformation<ICylinder>
+            {
+                Elements = { Mock.Of<ICylinder>(c => c.ID == 21 && c.Name == "Boiler room" && c.Marking == "C-21" && c.ASide == side && c.BSide == side) }, Total = 1
+            });
+            var accesses = new Mock<IKeyAccessesTransceiverDispatcher>();
+            accesses.Setup(a => a.GetLockchartTotalItems(2, 4)).Returns(new LockchartTotalItemsSo { ElementCount = 1, CylinderCount = 1 });
+            accesses.Setup(a => a.GetLockchartFragment(2, 4, 1, It.IsAny<DataSizeSo>(), It.IsAny<DataSizeSo>())).Returns(new LockchartFragmentSo
+            {
+                Keys = new List<KeyProgrammingInfoSo> { new KeyProgrammingInfoSo { Id = 11 } },
+                Cylinders = new List<CylinderProgrammingInfoSo> { new CylinderProgrammingInfoSo { Id = 21 } },
+                Authorizations = new List<LockchartAuthorizationItemSo> { new LockchartAuthorizationItemSo { ElementId = 11, CylinderId = 21, SideA = AuthorizationType.Full } }
+            });
+            var report = new LockchartReport(new LockchartDataGenerator(system, reseller, keys.Object, cylinders.Object, accesses.Object), Printer(), new Mock<IMessageManager>().Object, Mock.Of<IPrinterDialog>());
+            var renderings = 0;
+            report.Rendered += (sender, e) => renderings++;
+
+            Printer().PrintToPdf(report);
+
+            var text = PdfText();
+            Assert.Equal(1, renderings);
+            Assert.Contains("SYS-9", text);
+            Assert.Contains("Caretaker", text);
+            Assert.Contains("Boiler room", text);
+            Assert.Contains("30, 30", text);
         }
 
         [Fact]

@@ -8,9 +8,17 @@ using System.Globalization;
 
 namespace Telerik.Reporting.Processing
 {
+    /// <summary>An item being processed, its data object and the item that holds it.</summary>
+    internal class ProcessingScope
+    {
+        public ProcessingScope Parent;
+        public object DataObject;
+    }
+
     internal class DataContext
     {
         public object Item;
+        public ProcessingScope Scope;
         public int RowNumber;
         public int PageNumber;
         public int PageCount;
@@ -22,6 +30,14 @@ namespace Telerik.Reporting.Processing
             var copy = (DataContext)MemberwiseClone();
             copy.Item = item;
             copy.RowNumber = rowNumber;
+            return copy;
+        }
+
+        /// <summary>The context of an item held by the current one, whose data object is the current item.</summary>
+        public DataContext Enter()
+        {
+            var copy = (DataContext)MemberwiseClone();
+            copy.Scope = new ProcessingScope { Parent = Scope, DataObject = Item };
             return copy;
         }
     }
@@ -160,6 +176,8 @@ namespace Telerik.Reporting.Processing
                     if (path.Count < 2) throw new FormatException("Parameter name missing in " + _text);
                     _context.Parameters.TryGetValue(path[1], out var parameter);
                     return path.Count > 2 && path[2] == "Value" ? parameter : ReadMembers(parameter, path, 2);
+                case "ReportItem":
+                    return ReadScope(path);
                 case "PageNumber":
                     return _context.PageNumber;
                 case "PageCount":
@@ -173,6 +191,36 @@ namespace Telerik.Reporting.Processing
                 default:
                     throw new NotSupportedException("Unknown name " + path[0] + " in expression " + _text);
             }
+        }
+
+        /// <summary>
+        /// "ReportItem.Parent.Parent.DataObject.Label": the data object of the item so many levels up;
+        /// where that data object has no such member, the nearest item further up whose data has it.
+        /// </summary>
+        private object ReadScope(List<string> path)
+        {
+            var scope = _context.Scope;
+            var index = 1;
+            for (; index < path.Count && path[index] == "Parent"; index++)
+            {
+                scope = scope?.Parent ?? scope;
+            }
+            if (index >= path.Count || path[index] != "DataObject")
+            {
+                throw new NotSupportedException("Only the data object of a report item can be read: " + _text);
+            }
+
+            for (; scope != null; scope = scope.Parent)
+            {
+                try
+                {
+                    return ReadMembers(scope.DataObject, path, index + 1);
+                }
+                catch (MissingMemberException) when (scope.Parent != null)
+                {
+                }
+            }
+            return null;
         }
 
         private static object ReadMembers(object value, List<string> path, int start)

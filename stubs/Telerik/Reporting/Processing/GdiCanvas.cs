@@ -1,5 +1,6 @@
 // Stand-in for the reporting library's print rendering (not served by any registry): draws the
 // laid-out pages on a printer's page with System.Drawing, in points.
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
@@ -62,9 +63,20 @@ namespace Telerik.Reporting.Processing
             }
         }
 
-        public void DrawBeziers(Color color, double width, PointF[] points)
+        public void DrawBeziers(Color color, double width, Color fill, IList<PointF[]> runs)
         {
-            using (var pen = new Pen(color, (float)width)) _graphics.DrawBeziers(pen, points);
+            using (var path = new GraphicsPath())
+            using (var pen = new Pen(color, (float)width))
+            using (var brush = new SolidBrush(fill))
+            {
+                foreach (var run in runs)
+                {
+                    path.AddBeziers(run);
+                }
+                path.CloseFigure();
+                _graphics.FillPath(brush, path);
+                _graphics.DrawPath(pen, path);
+            }
         }
     }
 }

@@ -136,9 +136,22 @@ namespace Telerik.Reporting.Processing
             }
         }
 
-        public void DrawBeziers(Color color, double width, PointF[] points)
+        public void DrawBeziers(Color color, double width, Color fill, IList<PointF[]> runs)
         {
-            _graphics.DrawBeziers(new XPen(ToX(color), width), points.Select(p => new XPoint(p.X, p.Y)).ToArray());
+            var path = new XGraphicsPath();
+            foreach (var run in runs)
+            {
+                path.AddBeziers(run.Select(p => new XPoint(p.X, p.Y)).ToArray());
+            }
+            path.CloseFigure();
+            if (fill.A > 0)
+            {
+                _graphics.DrawPath(new XPen(ToX(color), width), new XSolidBrush(ToX(fill)), path);
+            }
+            else
+            {
+                _graphics.DrawPath(new XPen(ToX(color), width), path);
+            }
         }
     }
 

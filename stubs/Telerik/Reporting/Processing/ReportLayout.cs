@@ -20,7 +20,8 @@ namespace Telerik.Reporting.Processing
         void DrawLine(Color color, double width, BorderType type, PointF from, PointF to);
         void DrawString(string text, ResolvedStyle style, RectangleF rect, double angle);
         void DrawImage(byte[] image, RectangleF rect);
-        void DrawBeziers(Color color, double width, PointF[] points);
+        /// <summary>A closed outline of Bezier runs, filled unless the fill is transparent.</summary>
+        void DrawBeziers(Color color, double width, Color fill, IList<PointF[]> runs);
     }
 
     internal class LayoutPage
@@ -178,6 +179,7 @@ namespace Telerik.Reporting.Processing
                 return _y;
             }
 
+            context = context.Enter();
             var style = ResolveStyle(section, new ResolvedStyle(), context);
             var top = _y;
             var width = (float)(_report.Width.Value > 0 ? _report.Width.ToPoints() : _pageWidth - _left * 2);
@@ -235,7 +237,9 @@ namespace Telerik.Reporting.Processing
 
         private static bool Holds(Filter filter, DataContext context)
         {
-            var left = ExpressionEvaluator.Evaluate(filter.Expression, context);
+            // A filter's expression is an expression with or without its leading '='.
+            var expression = filter.Expression.TrimStart();
+            var left = ExpressionEvaluator.Evaluate(expression.StartsWith("=", StringComparison.Ordinal) ? expression : "=" + expression, context);
             var right = ExpressionEvaluator.Evaluate(filter.Value, context);
             var leftText = ExpressionEvaluator.ToText(left, CultureInfo.InvariantCulture);
             var rightText = ExpressionEvaluator.ToText(right, CultureInfo.InvariantCulture);
@@ -287,13 +291,17 @@ namespace Telerik.Reporting.Processing
         /// <summary>Draws one item in the given box; returns the bottom it reached (tables grow).</summary>
         private float DrawItem(ReportItem item, RectangleF rect, DataContext context, ResolvedStyle parentStyle, bool mayBreak)
         {
+            context = context.Enter();
             var style = ResolveStyle(item, parentStyle, context);
             if (!item.Visible || !style.Visible)
             {
                 return rect.Top;
             }
 
-            Fill(style, rect);
+            if (!(item is Shape))
+            {
+                Fill(style, rect);
+            }
             var inner = RectangleF.FromLTRB(rect.Left + (float)style.Padding[3], rect.Top + (float)style.Padding[0], rect.Right - (float)style.Padding[1], rect.Bottom - (float)style.Padding[2]);
             var bottom = rect.Bottom;
             switch (item)
@@ -317,10 +325,9 @@ namespace Telerik.Reporting.Processing
                 case Shape shape when shape.ShapeType != null:
                     var lineColor = style.LineColor;
                     var lineWidth = style.LineWidth;
-                    foreach (var points in shape.ShapeType.GetBeziers(inner).ToList())
-                    {
-                        Page.Operations.Add(c => c.DrawBeziers(lineColor, lineWidth, points));
-                    }
+                    var fill = style.Background;
+                    var runs = shape.ShapeType.GetBeziers(inner).ToList();
+                    Page.Operations.Add(c => c.DrawBeziers(lineColor, lineWidth, fill, runs));
                     break;
                 case Table table:
                     bottom = Math.Max(bottom, DrawTable(table, rect, context, style, mayBreak));
