@@ -10,6 +10,7 @@ using Interfaces.Entities.Misc;
 using Interfaces.Entities.Systems;
 using Interfaces.FixedReports;
 using Interfaces.IO;
+using IoCContainer;
 using Interfaces.MagneticCards;
 using Interfaces.Managers;
 using Interfaces.Communication.TransceiverDispatchers;
@@ -103,6 +104,28 @@ namespace Backend.Tests.FixedReports
             Assert.Contains("Nordic Locks", text);
             Assert.Contains("91234567", text);
             Assert.DoesNotContain("+", text);
+        }
+
+        /// <summary>The printer dialog the receipt resolves, closed by the user without a choice.</summary>
+        private class CancelledPrinterDialog : IPrinterDialog
+        {
+            public object ShowDialog() => null;
+        }
+
+        [Fact]
+        public void PrintingDirectlyWithTheDialogCancelledPrintsNothingAndStillClosesTheViewer()
+        {
+            IoC.UnregisterAllComponents();
+            IoC.RegisterComponent(typeof(IPrinterDialog), typeof(CancelledPrinterDialog), InstancingMode.Instanced);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IInstallationRightsService>().System.CanCreateCLIQGoSystems).Returns(true);
+            var installation = Mock.Of<IInstallation>(i => i.Reseller == Mock.Of<IReseller>(r => r.ActivationCode == "AC7781QX"));
+
+            new ResellerActivationCodeReceipt(_factory.Object, installation, Printer(), Mock.Of<IInternationalPhoneCodesService>(), true);
+
+            Assert.Null(_pdf);
+            _factory.Verify(f => f.Dialogs.GenerateSaveDialog(), Times.Never);
+            _factory.Verify(f => f.Managers.ActionManager().FixedReportsActions.CloseReportViewer());
+            IoC.UnregisterAllComponents();
         }
 
         private static IPinPukListItem Key(int group, int id, string name, string pin, string puk) =>
