@@ -43,6 +43,7 @@ namespace Telerik.Reporting.Processing
         private readonly DataContext _context;
         private readonly List<LayoutPage> _pages = new List<LayoutPage>();
         private float _pageWidth, _pageHeight, _left, _top, _bottom, _y;
+        private LayoutPage Page;
 
         private ReportLayout(Report report, IDictionary<string, object> parameters)
         {
@@ -62,8 +63,6 @@ namespace Telerik.Reporting.Processing
             layout.Lay();
             return layout._pages;
         }
-
-        private LayoutPage Page;
 
         private void Lay()
         {
@@ -226,13 +225,26 @@ namespace Telerik.Reporting.Processing
             }
             foreach (var rule in item.ConditionalFormatting)
             {
-                if (rule.Filters.All(f => Holds(f, context)))
+                if (rule.Filters.All(f => HoldsOrFails(f, context)))
                 {
                     style.Apply(rule.Style);
                     if (rule.StopIfTrue) break;
                 }
             }
             return style;
+        }
+
+        /// <summary>A filter whose expression cannot be read for this item does not hold.</summary>
+        private static bool HoldsOrFails(Filter filter, DataContext context)
+        {
+            try
+            {
+                return Holds(filter, context);
+            }
+            catch (Exception e) when (e is FormatException || e is MissingMemberException || e is NotSupportedException || e is InvalidCastException)
+            {
+                return false;
+            }
         }
 
         private static bool Holds(Filter filter, DataContext context)
