@@ -16,6 +16,7 @@ namespace Backend.Tests.TimeZones
             Assert.Equal(TimeZoneName.Etc_GMTPlus5, formatter.Format("Etc/GMT-5Z"));
             Assert.Equal("America/Port-au-Prince", formatter.Format(TimeZoneName.America_Port_au_Prince));
             Assert.Equal(TimeZoneName.America_Argentina_Buenos_Aires, formatter.Format("America/Argentina/Buenos_Aires"));
+            Assert.All(TimeZonesExtension.TimeZones, zone => Assert.Equal(zone, formatter.Format(formatter.Format(zone))));
         }
 
         [Fact]
