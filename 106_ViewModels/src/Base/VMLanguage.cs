@@ -1,6 +1,5 @@
 using System;
 using Interfaces.Services.IO.LanguagesService;
-using Utilities;
 
 namespace ViewModels.Base
 {
@@ -8,7 +7,7 @@ namespace ViewModels.Base
     /// Base of the view models: gives the view the strings of the current language, tells it of
     /// changed properties and is disposed with it.
     /// </summary>
-    public abstract class VMLanguage : PropertyChangedNotifierSource, IDisposable
+    public abstract class VMLanguage : VMBase
     {
         private readonly Func<ILanguagesService> _languagesService;
 
@@ -25,14 +24,5 @@ namespace ViewModels.Base
         /// The language service is asked on each read, so the strings follow a language change.
         /// </summary>
         public object StringGroups => _languagesService?.Invoke().StringGroups;
-
-        public virtual void Dispose()
-        {
-            Dispose(true);
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-        }
     }
 }

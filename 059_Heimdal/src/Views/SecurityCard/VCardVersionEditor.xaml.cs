@@ -1,6 +1,5 @@
 using Controls.Windows;
 using Telerik.Windows.Controls;
-using ViewModels.SecurityCard;
 
 //---------------------------------------------------------------------------//
 namespace Heimdal.Views.SecurityCard

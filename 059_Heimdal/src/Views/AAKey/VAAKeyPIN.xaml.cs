@@ -1,0 +1,12 @@
+using Controls.Windows;
+
+namespace Heimdal.Views.AAKey
+{
+    public partial class VAAKeyPIN : MoveableWindow
+    {
+        public VAAKeyPIN()
+        {
+            InitializeComponent();
+        }
+    }
+}

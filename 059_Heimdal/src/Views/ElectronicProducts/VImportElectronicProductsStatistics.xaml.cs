@@ -1,0 +1,12 @@
+using Controls.Windows;
+
+namespace Heimdal.Views.ElectronicProducts
+{
+    public partial class VImportElectronicProductsStatistics : MoveableWindow
+    {
+        public VImportElectronicProductsStatistics()
+        {
+            InitializeComponent();
+        }
+    }
+}

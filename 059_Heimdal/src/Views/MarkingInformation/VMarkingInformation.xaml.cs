@@ -1,0 +1,12 @@
+using Controls.Windows;
+
+namespace Heimdal.Views.MarkingInformation
+{
+    public partial class VMarkingInformation : MoveableWindow
+    {
+        public VMarkingInformation()
+        {
+            InitializeComponent();
+        }
+    }
+}

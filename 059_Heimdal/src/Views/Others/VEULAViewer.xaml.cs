@@ -1,0 +1,12 @@
+using Controls.Windows;
+
+namespace Heimdal.Views.Others
+{
+    public partial class VEULAViewer : MoveableWindow
+    {
+        public VEULAViewer()
+        {
+            InitializeComponent();
+        }
+    }
+}

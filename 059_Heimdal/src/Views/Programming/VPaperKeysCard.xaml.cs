@@ -1,0 +1,12 @@
+using Controls.Windows;
+
+namespace Heimdal.Views.Programming
+{
+    public partial class VPaperKeysCard : MoveableWindow
+    {
+        public VPaperKeysCard()
+        {
+            InitializeComponent();
+        }
+    }
+}

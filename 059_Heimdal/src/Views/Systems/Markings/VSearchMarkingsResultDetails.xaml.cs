@@ -1,0 +1,12 @@
+using Controls.Windows;
+
+namespace Heimdal.Views.Systems.Markings
+{
+    public partial class VSearchMarkingsResultDetails : MoveableWindow
+    {
+        public VSearchMarkingsResultDetails()
+        {
+            InitializeComponent();
+        }
+    }
+}

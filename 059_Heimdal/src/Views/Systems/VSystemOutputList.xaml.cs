@@ -1,0 +1,12 @@
+using Controls.Windows;
+
+namespace Heimdal.Views.Systems
+{
+    public partial class VSystemOutputList : MoveableWindow
+    {
+        public VSystemOutputList()
+        {
+            InitializeComponent();
+        }
+    }
+}

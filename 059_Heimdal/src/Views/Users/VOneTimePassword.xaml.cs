@@ -1,0 +1,12 @@
+using Controls.Windows;
+
+namespace Heimdal.Views.Users
+{
+    public partial class VOneTimePassword : MoveableWindow
+    {
+        public VOneTimePassword()
+        {
+            InitializeComponent();
+        }
+    }
+}
