@@ -14,7 +14,6 @@ namespace ViewModels.TimeZones
     {
         private readonly IClassFactory _classFactory;
         private readonly ITimeZoneService _timeZoneService;
-        private IIANATimeZoneItem _selectedTimeZone;
 
         public VMSelectTimeZones(IClassFactory classFactory, ITimeZoneService timeZoneService)
         {
@@ -27,15 +26,5 @@ namespace ViewModels.TimeZones
         /// The top level of the tree: the areas, each holding its locations.
         /// </summary>
         public ObservableCollection<IIANATimeZoneItem> TimeZones => _timeZoneService.TimeZoneItems.Items;
-
-        public IIANATimeZoneItem SelectedTimeZone
-        {
-            get => _selectedTimeZone;
-            set
-            {
-                _selectedTimeZone = value;
-                Changed(nameof(SelectedTimeZone));
-            }
-        }
     }
 }
