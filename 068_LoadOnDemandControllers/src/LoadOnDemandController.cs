@@ -18,61 +18,24 @@ namespace LoadOnDemandControllers
     /// NumVisibleItems records shown from Position on (1-based). The buffer is read again when the
     /// window crosses one of its thresholds.
     /// </summary>
-    public abstract class LoadOnDemandController<T> : PropertyChangedNotifierSource, IDisposable
+    public abstract class LoadOnDemandController<T> : LoadOnDemandControllerBase<T>
     {
-        public const int DefaultBufferSize = 100;
-
-        private readonly IClassFactory _ClassFactory;
-        private readonly ISystemContext _SystemContext;
-        private IDispatchingObservableCollection<T> _VisibleItems;
-        private IDispatchingObservableCollection<T> _BufferItems;
-        private readonly LoadOnDemandBufferInfo _BufferInfo = new LoadOnDemandBufferInfo { BufferSize = DefaultBufferSize, Position = 1, BufferTopThreshold = -1, BufferBottomThreshold = -1 };
-        private int _NumVisibleItems;
         private int _IncPosition;
-        private ListOperation _Operation;
 
         protected LoadOnDemandController(IClassFactory classfactory, ISystemContext systemContext = null, bool initialize = false)
+            : base(classfactory)
         {
-            this._ClassFactory = classfactory;
-            this._SystemContext = systemContext;
             if (initialize)
             {
                 this.Initialize();
             }
         }
 
-        protected IClassFactory ClassFactory => this._ClassFactory;
-
-        protected IClassFactoryCommands ClassFactoryCommands => this._ClassFactory.Commands;
-
-        public LoadOnDemandBufferInfo BufferInfo => this._BufferInfo;
-
-        public IDispatchingObservableCollection<T> VisibleItems => this._VisibleItems ?? (this._VisibleItems = this.ClassFactory.General.Collections.GenerateDispatchingObservableCollection<T>());
-
-        public IDispatchingObservableCollection<T> BufferItems => this._BufferItems ?? (this._BufferItems = this.ClassFactory.General.Collections.GenerateDispatchingObservableCollection<T>());
-
-        public bool Error { get; set; }
-
-        public bool Initializating { get; set; }
-
-        public bool Initialized { get; set; }
-
-        public bool SettingUXList { get; set; }
-
-        public bool ConcurrencyErrorDetected { get; private set; }
-
-        public bool RecoveringSelection { get; set; }
-
         /// <summary>
         /// True while the controller itself moves the window, so the owner does not take the
         /// selection changes that follow as the user's.
         /// </summary>
         public bool RecoveringSelectionImpersonate { get; private set; }
-
-        /// <summary>
-        /// 1-based position of the last selected record, or null.
-        /// </summary>
-        public int? LastSelectedPosition { get; set; }
 
         public double TotalRecords => this.BufferInfo.TotalRecords;
 
@@ -117,34 +80,6 @@ namespace LoadOnDemandControllers
             }
         }
 
-        public int NumVisibleItems
-        {
-            get
-            {
-                return this._NumVisibleItems;
-            }
-
-            set
-            {
-                this._NumVisibleItems = value;
-                this.RefreshVisibleItems();
-                this.Changed(nameof(this.NumVisibleItems));
-            }
-        }
-
-        public ListOperation Operation
-        {
-            get
-            {
-                return this._Operation;
-            }
-
-            set
-            {
-                this._Operation = value;
-                this.Changed(nameof(this.Operation));
-            }
-        }
 
         /// <summary>
         /// Reads records fromRange..toRange (1-based, inclusive); null when the read failed.
@@ -158,7 +93,7 @@ namespace LoadOnDemandControllers
         /// <summary>
         /// Reads the first buffer and shows the first window.
         /// </summary>
-        public void Initialize()
+        public override void Initialize()
         {
             this.Initializating = true;
             this.VisibleItems.Clear();
@@ -196,26 +131,7 @@ namespace LoadOnDemandControllers
             this._IncPosition = 0;
         }
 
-        public virtual void Dispose()
-        {
-            this._BufferItems?.Clear();
-            this._VisibleItems?.Clear();
-        }
 
-        /// <summary>
-        /// Returns the thresholds of a buffer read from position with bufferSize rows: a quarter of
-        /// the buffer (plus margin) inside each end; 0 at the top when the buffer starts at the first
-        /// record and totalRecords at the bottom when it reaches the last one, as nothing is left to
-        /// read there.
-        /// </summary>
-        public Tuple<int, int> CalculateBufferThresholds(int position, int bufferSize, int totalRecords, int margin)
-        {
-            int bottom = Math.Min(position + bufferSize - 1, totalRecords);
-            int quarter = bufferSize / 4;
-            int top = position <= 1 ? 0 : position + quarter + margin;
-            int bottomThreshold = bottom >= totalRecords ? totalRecords : Math.Max(top, bottom - quarter - margin);
-            return Tuple.Create(top, bottomThreshold);
-        }
 
         /// <summary>
         /// Moves the window so that LastSelectedPosition is visible.
@@ -238,29 +154,6 @@ namespace LoadOnDemandControllers
             }
         }
 
-        /// <summary>
-        /// A null last slot is a ghost row, not a record.
-        /// </summary>
-        public bool LastItemIsGhostItem()
-        {
-            return this.VisibleItems.Count > 0 && this.VisibleItems[this.VisibleItems.Count - 1] == null;
-        }
-
-        /// <summary>
-        /// Index in VisibleItems of the last record shown, or -1.
-        /// </summary>
-        public int GetLastIndexVisible()
-        {
-            for (int i = this.VisibleItems.Count - 1; i >= 0; i--)
-            {
-                if (this.VisibleItems[i] != null)
-                {
-                    return i;
-                }
-            }
-
-            return -1;
-        }
 
         /// <summary>
         /// Removes a record from the buffer and the window, and fills the window again.
@@ -350,7 +243,7 @@ namespace LoadOnDemandControllers
             this.BufferInfo.TotalRecords = info.TotalRecords;
             this.BufferInfo.BufferTop = fromRange;
             this.BufferInfo.BufferBottom = fromRange + this.BufferItems.Count - 1;
-            Tuple<int, int> thresholds = this.CalculateBufferThresholds(fromRange, size, info.TotalRecords, 0);
+            Tuple<int, int> thresholds = this.CalculateBufferThresholds(fromRange, size, (int)info.TotalRecords, 0);
             this.BufferInfo.BufferTopThreshold = thresholds.Item1;
             this.BufferInfo.BufferBottomThreshold = thresholds.Item2;
             return true;
@@ -360,7 +253,7 @@ namespace LoadOnDemandControllers
         /// Shows records Position..Position + NumVisibleItems - 1, reading a buffer centred on the
         /// window first when the window crosses a threshold or leaves the buffer.
         /// </summary>
-        private void RefreshVisibleItems()
+        protected override void RefreshVisibleItems()
         {
             if (!this.Initialized || this.NumVisibleItems <= 0)
             {

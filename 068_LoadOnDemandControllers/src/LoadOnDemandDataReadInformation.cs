@@ -22,7 +22,7 @@ namespace LoadOnDemandControllers
         /// Count of all matching records, not of Data, so it can exceed Data.Count when only one
         /// chunk is loaded.
         /// </summary>
-        public int TotalRecords { get; set; }
+        public double TotalRecords { get; set; }
      
         #endregion
     }

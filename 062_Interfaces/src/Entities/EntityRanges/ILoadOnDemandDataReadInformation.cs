@@ -8,6 +8,6 @@ namespace Interfaces.Entities.EntityRanges
     public interface ILoadOnDemandDataReadInformation<T>
     {
         List<T> Data { set; get; }
-        int TotalRecords { set; get; }
+        double TotalRecords { set; get; }
     }
 }
