@@ -218,8 +218,8 @@ namespace LoadOnDemandControllers
         /// <summary>
         /// Moves the window forwardItemsToMove rows down (up when negative). With positionSet the
         /// caller has already set Position; with populate the buffers the new window needs are read
-        /// first. A move shorter than the window shifts it row by row, a longer one (or one after a
-        /// buffer was read) fills it again.
+        /// (a long move: before filling the window again; a move shorter than the window: after
+        /// shifting it row by row, filling it again when a buffer was read).
         /// </summary>
         public void MoveList(int forwardItemsToMove, bool positionSet, bool populate, bool notify = false)
         {
@@ -231,19 +231,12 @@ namespace LoadOnDemandControllers
             if (this.Initialized && forwardItemsToMove != 0 && this.NumVisibleItems > 0)
             {
                 bool goDown = forwardItemsToMove > 0;
-                this._BufferRead = false;
-                if (populate)
+                if (this.VisibleItems.Count == 0 || Math.Abs(forwardItemsToMove) >= this.NumVisibleItems)
                 {
-                    this.CheckIfItIsNeededPopulate(forwardItemsToMove, (int)this.Position);
-                    if (this.ConcurrencyErrorDetected)
+                    if (!populate || this.Populate(forwardItemsToMove))
                     {
-                        return;
+                        this.FillVisibleItems(goDown);
                     }
-                }
-
-                if (this._BufferRead || this.VisibleItems.Count == 0 || Math.Abs(forwardItemsToMove) >= this.NumVisibleItems)
-                {
-                    this.FillVisibleItems(goDown);
                 }
                 else
                 {
@@ -255,7 +248,22 @@ namespace LoadOnDemandControllers
                         }
                     }
 
-                    this.RecalculateVisible(goDown, forwardItemsToMove);
+                    // Rows moved out of a buffer read again are other objects now: the window is
+                    // filled from the new buffers.
+                    this._BufferRead = false;
+                    if (populate && !this.Populate(forwardItemsToMove))
+                    {
+                        return;
+                    }
+
+                    if (this._BufferRead)
+                    {
+                        this.FillVisibleItems(goDown);
+                    }
+                    else
+                    {
+                        this.RecalculateVisible(goDown, forwardItemsToMove);
+                    }
                 }
             }
 
@@ -263,6 +271,15 @@ namespace LoadOnDemandControllers
             {
                 this.Changed(nameof(this.Position));
             }
+        }
+
+        /// <summary>
+        /// Reads the buffers the window at Position needs; false when the data changed meanwhile.
+        /// </summary>
+        private bool Populate(int forwardItemsToMove)
+        {
+            this.CheckIfItIsNeededPopulate(forwardItemsToMove, (int)this.Position);
+            return !this.ConcurrencyErrorDetected;
         }
 
         /// <summary>

@@ -10,7 +10,6 @@ using MessagesManager.Messages.Programming;
 using ViewModels.Base;
 using ViewModels.Frames.CylinderList;
 using ViewModels.Frames.KeyList;
-using ViewModels.Resources.Strings;
 using Interfaces.Services;
 using Interfaces.ClassFactory.Parts;
 using MessagesManager.Messages.CylinderList;

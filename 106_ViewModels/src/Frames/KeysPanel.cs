@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Actions.Programming;
 using Commands;
 using Commands.Base;
 using Commands.CmdParameters.Lists.KeyList;

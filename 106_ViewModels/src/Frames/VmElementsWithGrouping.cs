@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Input;
 using Commands;
 using Commands.Annotations;
+using CanBeNullAttribute = JetBrains.Annotations.CanBeNullAttribute;
 using Commands.Base;
 using Interfaces.Controls;
 using Interfaces.Managers;

@@ -33,6 +33,18 @@ namespace ViewModels.Frames.CylinderList
 
         public void Deselect(int id) => Change(id, false);
 
+        /// <summary>
+        /// Checks (or unchecks) every group, the legacy and mechanical rows included.
+        /// </summary>
+        public void SelectAll(bool selected)
+        {
+            SelectionMode = selected ? Inclusion.Exclude : Inclusion.Include;
+            _items.Clear();
+            _selectLegacyElectronic = null;
+            _selectMechanical = null;
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         public void LegacyGroupSelectionChanged(LegacyCylinderGroupType groupType, bool selected)
         {
             if (groupType == LegacyCylinderGroupType.Electronical)

@@ -1,7 +1,6 @@
 using System;
 using Commands.Base;
 using OnlineSOs.Enumerations;
-using OnlineSOs.Extensions;
 using OnlineSOs.Messages.Cylinders;
 using Optional;
 using Transceivers.Online.Dispatchers.PagedDataSource;
