@@ -2,11 +2,9 @@ using System.Windows.Controls;
 
 using System.Windows;
 
-using CLIQAPITypes;
 
 using Controls.RecordableUserControl;
 
-using Resources;
 
 using Strings;
 
