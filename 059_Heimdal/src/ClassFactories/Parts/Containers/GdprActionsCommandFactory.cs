@@ -13,7 +13,6 @@ using Polly.Timeout;
 using Polly.Wrap;
 using Strings;
 using ViewModels;
-using ViewModels.Interfaces;
 using ViewModels.SystemCard;
 
 namespace Heimdal.ClassFactories.Parts.Containers

@@ -1,5 +1,4 @@
 using System;
-using ViewModels.Interfaces;
 using ViewModels.SystemCard;
 
 namespace Heimdal.ClassFactories.Parts.Containers

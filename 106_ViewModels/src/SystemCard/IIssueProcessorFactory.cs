@@ -1,0 +1,7 @@
+namespace ViewModels.SystemCard
+{
+    public interface IIssueProcessorFactory
+    {
+        IServerRequestResultsProcessor Create();
+    }
+}
