@@ -1,12 +1,14 @@
+using Interfaces.Entities.Systems;
+
 namespace ViewModels.SystemCard
 {
     /// <summary>
-    /// What follows a server request once it has succeeded or failed.
+    /// What follows a request on a system once it has succeeded or failed.
     /// </summary>
     public interface IServerRequestResultsProcessor
     {
-        void Succeeded();
+        void Succeeded(ISystem system);
 
-        void Failed();
+        void Failed(ISystem system);
     }
 }

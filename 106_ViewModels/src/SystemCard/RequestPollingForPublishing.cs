@@ -39,11 +39,11 @@ namespace ViewModels.SystemCard
             catch (RequestIssueException e)
             {
                 e.Issue.Show();
-                processor.Failed();
+                processor.Failed(system);
                 return;
             }
 
-            processor.Succeeded();
+            processor.Succeeded(system);
         }
     }
 }

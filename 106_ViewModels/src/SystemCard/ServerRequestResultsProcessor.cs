@@ -1,9 +1,10 @@
 using System.Windows.Input;
+using Interfaces.Entities.Systems;
 
 namespace ViewModels.SystemCard
 {
     /// <summary>
-    /// Runs a command after a request: only when it succeeded, or whenever it finished.
+    /// Runs a command on the system after a request: only when it succeeded, or whenever it finished.
     /// </summary>
     public class ServerRequestResultsProcessor : IServerRequestResultsProcessor
     {
@@ -20,13 +21,13 @@ namespace ViewModels.SystemCard
 
         public static IServerRequestResultsProcessor WithFinishedCommand(ICommand command) => new ServerRequestResultsProcessor(command, true);
 
-        public void Succeeded() => _command.Execute(null);
+        public void Succeeded(ISystem system) => _command.Execute(system);
 
-        public void Failed()
+        public void Failed(ISystem system)
         {
             if (_onFailureToo)
             {
-                _command.Execute(null);
+                _command.Execute(system);
             }
         }
     }
