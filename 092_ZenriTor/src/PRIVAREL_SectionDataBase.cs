@@ -1,6 +1,4 @@
 using System;
-using Interfaces.ExtensionMethod.IO;
-using OnlineSOUtils.IO;
 using ZenriTor.CustomExceptions;
 
 namespace ZenriTor

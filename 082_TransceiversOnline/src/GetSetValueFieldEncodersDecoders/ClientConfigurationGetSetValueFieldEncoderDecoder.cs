@@ -4,7 +4,7 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
 
     using CustomExceptions.Online.Validation.GetFieldValues;
 
-    using Types = Interfaces.Types;
+    using Types = Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
 
     /// <summary>
     /// Convert Model to View or View to Client

@@ -90,7 +90,7 @@ namespace SecureSessionManagement.SecureOperationContexts
                 // SerialNo is written as an unsigned 32-bit value here, whereas the RemotePD
                 // variant below stores the serial as a string. The two layouts are not
                 // interchangeable.
-                case MulticommandOperation.CLIQPreparationForProgram:
+                case MulticommandOperation.CLIQPreparation:
                     // Context data for CLIQPreparation.
                     var contextDataCLIQPreparation = context.GetContextData<OperationContextDataCLIQPreparation>();
                     writer.WriteByte(CLIQPreparationSOConversions.CLIQPreparationElementTypeSOToByte(contextDataCLIQPreparation.ElementType));
@@ -101,7 +101,7 @@ namespace SecureSessionManagement.SecureOperationContexts
                     break;
                 // RemotePD preparation layout: element type byte, serial string, MAC string,
                 // marking string.
-                case MulticommandOperation.CLIQPreparationForProgramRemotePD:
+                case MulticommandOperation.CLIQPreparationRemotePD:
                     // Context data for CLIQPreparation.
                     var contextDataCLIQPreparationRemotePD = context.GetContextData<OperationContextDataCLIQPreparationRemotePD>();
                     writer.WriteByte(CLIQPreparationSOConversions.CLIQPreparationElementTypeSOToByte(contextDataCLIQPreparationRemotePD.ElementType));
@@ -113,7 +113,7 @@ namespace SecureSessionManagement.SecureOperationContexts
                     break;
                 // The previous key state is kept so the deletion can be related back to the state
                 // the key had before. DecodeDeleteAAKey reads it into AAKeyPreviousSecureStat.
-                case MulticommandOperation.DeleteAAKeyBySerialNumber:
+                case MulticommandOperation.DeleteAAKey:
                     // Context data for DeleteAAKey.
                     var contextDataDeleteAAKey = context.GetContextData<OperationContextDataDeleteAAKey>();
 
@@ -122,7 +122,7 @@ namespace SecureSessionManagement.SecureOperationContexts
 
                     break;
                 // Same two-integer layout as the AA key deletion, applied to the R key.
-                case MulticommandOperation.DeleteRKeyBySerialNumber:
+                case MulticommandOperation.DeleteRKey:
                     // Context data for DeleteRKey.
                     var contextDataDeleteRKey = context.GetContextData<OperationContextDataDeleteRKey>();
 
@@ -133,7 +133,7 @@ namespace SecureSessionManagement.SecureOperationContexts
                 // The ID card string and the availability flag are always written. The card block
                 // after them is present only when the flag is true, so the decoder must read the
                 // flag before deciding whether to read anything more.
-                case MulticommandOperation.GenerateNewPINCodesBatch:
+                case MulticommandOperation.GenerateNewPINCodeBatch:
                     // Context data for GenerateNewPINCodesBatch.
                     var contextDataGenerateNewPINCodeBatch = context.GetContextData<OperationContextDataGenerateNewPINCodeBatch>();
 
@@ -437,7 +437,7 @@ namespace SecureSessionManagement.SecureOperationContexts
                     }
 
                     break;
-                case MulticommandOperation.ListPINPUKFromCylinder:
+                case MulticommandOperation.CKeyListPINPUK:
                     // Context data for ListPINPUKFromCylinder.
                     var contextDataCKeyListPINPUK = context.GetContextData<OperationContextManagerClasses.OperationContextDataCKeyListPINPUK>();
 

@@ -53,9 +53,9 @@ namespace ZenriTor.Conversions
                 case 8:
                     return PRIVAREL_SoftwareModel.ssmDPlus;
                 case 9:
-                    return PRIVAREL_SoftwareModel.ssmCLIQPlannerSBBClient;
+                    return PRIVAREL_SoftwareModel.ssmCLIQPlannerZENMETORClient;
                 case 10:
-                    return PRIVAREL_SoftwareModel.ssmCLIQPlannerSBBCentral;
+                    return PRIVAREL_SoftwareModel.ssmCLIQPlannerZENMETORCentral;
                 default:
                     return PRIVAREL_SoftwareModel.ssmUnknwon;
             }

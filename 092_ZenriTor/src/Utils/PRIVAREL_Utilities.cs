@@ -34,9 +34,10 @@ namespace ZenriTor.Utils
             Array.Copy(newData, 0, destArray, oldLength, bytesToAdd);
         }
 
-        public static void CopyArrayIntoArray(byte[] sourceArray, int sourceIndex, ref byte[] destArray, int destIndex, int bytesToCopy)
+        public static int CopyArrayIntoArray(byte[] sourceArray, int sourceIndex, ref byte[] destArray, int destIndex, int bytesToCopy)
         {
             Array.Copy(sourceArray, sourceIndex, destArray, destIndex, bytesToCopy);
+            return sourceIndex + bytesToCopy;
         }
 
         public static byte[] ConcatenateTwoArrays(byte[] bytes1, byte[] bytes2)

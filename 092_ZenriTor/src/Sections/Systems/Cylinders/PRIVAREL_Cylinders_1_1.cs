@@ -1,11 +1,7 @@
 using OnlineSOs;
-using OnlineSOs.Cylinders;
-using OnlineSOs.Interfaces;
-using OnlineSOs.Systems;
 using Strings;
 
 using OnlineSOUtils.Logging;
-using ZenriTor.StorageTypes;
 
 namespace ZenriTor.Sections.Systems.Cylinders
 {

@@ -1,8 +1,5 @@
 using System;
 using OnlineSOs;
-using OnlineSOs.Cylinders;
-using OnlineSOs.Interfaces;
-using OnlineSOs.Systems;
 
 using OnlineSOUtils.Logging;
 

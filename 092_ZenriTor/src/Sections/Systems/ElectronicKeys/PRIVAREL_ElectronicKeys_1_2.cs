@@ -1,7 +1,4 @@
 using OnlineSOs;
-using OnlineSOs.Cylinders;
-using OnlineSOs.Interfaces;
-using OnlineSOs.Systems;
 
 using OnlineSOUtils.Logging;
 

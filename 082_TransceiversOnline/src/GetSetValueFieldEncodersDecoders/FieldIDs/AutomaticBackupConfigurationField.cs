@@ -1,0 +1,13 @@
+namespace Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs
+{
+    /// <summary>
+    /// Field ids that the client's get/set value encoder and decoder switch on.
+    /// </summary>
+    public enum AutomaticBackupConfigurationField
+    {
+        IsActive = 1,
+        ShowDialog,
+        Time,
+        TimeIntervalForCLIQBackup
+    }
+}

@@ -1,0 +1,17 @@
+namespace Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs
+{
+    /// <summary>
+    /// Field ids that the client's get/set value encoder and decoder switch on.
+    /// </summary>
+    public enum ElectronicProductField
+    {
+        InternalName = 1,
+        CylinderFactor,
+        SlotKeyFactor,
+        KeyValidations,
+        KeyFirmwaresDuplication,
+        KeyActivityLogRetention,
+        Deleted,
+        Comments
+    }
+}

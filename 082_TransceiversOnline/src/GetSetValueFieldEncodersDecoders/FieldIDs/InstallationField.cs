@@ -1,0 +1,12 @@
+namespace Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs
+{
+    /// <summary>
+    /// Field ids that the client's get/set value encoder and decoder switch on.
+    /// </summary>
+    public enum InstallationField
+    {
+        InternalName = 1,
+        Company,
+        Suspended
+    }
+}

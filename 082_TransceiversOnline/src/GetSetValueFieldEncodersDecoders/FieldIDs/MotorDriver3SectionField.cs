@@ -1,0 +1,11 @@
+namespace Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs
+{
+    /// <summary>
+    /// Field ids of a motor driver section; the encoder accepts the closed range from the first to the last member.
+    /// </summary>
+    public enum MotorDriver3SectionField
+    {
+        Current = 1,
+        HallSensorsSupervisionMethod
+    }
+}
