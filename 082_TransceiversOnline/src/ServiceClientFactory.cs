@@ -32,6 +32,34 @@ namespace Transceivers.Online
 
 
 
+        public HeimdalBusinessServicesClient.IStatisticsServiceContract CreateStatisticsService()
+        {
+            var endpoint = _endpointManager.BusinessServices.StatisticsEndpoint;
+            return Create<HeimdalBusinessServicesClient.StatisticsServiceContractClient, HeimdalBusinessServicesClient.IStatisticsServiceContract>(
+                b => new HeimdalBusinessServicesClient.StatisticsServiceContractClient(b, endpoint), 5);
+        }
+
+        public HeimdalBusinessServicesClient.IBrandingCodesServiceContract CreateBrandingCodesService()
+        {
+            var endpoint = _endpointManager.BusinessServices.BrandingCodesEndpoint;
+            return Create<HeimdalBusinessServicesClient.BrandingCodesServiceContractClient, HeimdalBusinessServicesClient.IBrandingCodesServiceContract>(
+                b => new HeimdalBusinessServicesClient.BrandingCodesServiceContractClient(b, endpoint), 5);
+        }
+
+        public HeimdalBusinessServicesClient.IOthersServiceContract CreateOthersService()
+        {
+            var endpoint = _endpointManager.BusinessServices.OthersEndpoint;
+            return Create<HeimdalBusinessServicesClient.OthersServiceContractClient, HeimdalBusinessServicesClient.IOthersServiceContract>(
+                b => new HeimdalBusinessServicesClient.OthersServiceContractClient(b, endpoint), 5);
+        }
+
+        public IAdministratorCustomTasksServiceContract CreateAdministratorCustomTasksService()
+        {
+            var endpoint = _endpointManager.AdministratorServices.CustomTasksEndpoint;
+            return Create<AdministratorCustomTasksServiceContractClient, IAdministratorCustomTasksServiceContract>(
+                b => new AdministratorCustomTasksServiceContractClient(b, endpoint), 5);
+        }
+
         private TClient Create<TClient, TInterface>(Func<Binding, TClient> creator, int messageSizeMb)
             where TClient : ClientBase<TInterface>
             where TInterface : class

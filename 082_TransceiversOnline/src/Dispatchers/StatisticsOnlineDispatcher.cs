@@ -1,0 +1,43 @@
+using System.Threading.Tasks;
+using Interfaces.ClassFactory;
+using Interfaces.Communication.TransceiverDispatchers;
+using Interfaces.Entities.Systems;
+using OnlineSOs.Messages.Statistics;
+using OnlineSOUtils.Conversions;
+using Transceivers.Online.HeimdalBusinessServicesClient;
+using Types.General;
+
+namespace Transceivers.Online.Dispatchers
+{
+    /// <summary>
+    /// Asks the statistics service for a system's statistics, as a job of the job manager.
+    /// </summary>
+    public class StatisticsOnlineDispatcher : OnlineDispatcherBase, IStatisticsTransceiverDispatcher
+    {
+        private IStatisticsServiceContract _client;
+
+        public StatisticsOnlineDispatcher(IClassFactory classFactory) : this(classFactory, null)
+        {
+        }
+
+        /// <param name="client">The service to call; null builds it from the endpoint manager on first use.</param>
+        public StatisticsOnlineDispatcher(IClassFactory classFactory, IStatisticsServiceContract client) : base(classFactory)
+        {
+            _client = client;
+        }
+
+        private IStatisticsServiceContract Client
+        {
+            get { return _client ?? (_client = ClientFactory.CreateStatisticsService()); }
+        }
+
+        public Task<ISystemStatistics> GetSystemStatisticsAsync(int idInstallation, int idSystem)
+        {
+            return Task.Run(() => Runner.RunWithTokenRefresh(() =>
+            {
+                var msg = new GetSystemStatisticsServerMessage { AccessToken = GetAccessToken(), IDInstallation = idInstallation, IDSystem = idSystem };
+                return StatisticsSOConversions.SystemStatisticsSOToSystemStatistics(Client.GetSystemStatistics(msg));
+            }, null, JobType.DispatcherGetSystemStatisticsAsync));
+        }
+    }
+}
