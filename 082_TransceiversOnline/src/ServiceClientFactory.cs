@@ -53,6 +53,13 @@ namespace Transceivers.Online
                 b => new HeimdalBusinessServicesClient.OthersServiceContractClient(b, endpoint), 5);
         }
 
+        public HeimdalBusinessServicesClient.ICustomersServiceContract CreateCustomersService()
+        {
+            var endpoint = _endpointManager.BusinessServices.CustomersEndpoint;
+            return Create<HeimdalBusinessServicesClient.CustomersServiceContractClient, HeimdalBusinessServicesClient.ICustomersServiceContract>(
+                b => new HeimdalBusinessServicesClient.CustomersServiceContractClient(b, endpoint), 5);
+        }
+
         public IAdministratorCustomTasksServiceContract CreateAdministratorCustomTasksService()
         {
             var endpoint = _endpointManager.AdministratorServices.CustomTasksEndpoint;

@@ -6,10 +6,12 @@ using Moq;
 using OnlineSOs.Entities;
 using OnlineSOs.Entities.SubEntities.System;
 using OnlineSOs.Messages.BrandingCode;
+using OnlineSOs.Messages.Customers;
 using OnlineSOs.Messages.Others;
 using OnlineSOs.Misc;
 using OnlineSOs.Replies.Others;
 using Transceivers.Online.Dispatchers;
+using Transceivers.Online.GetSetValueFieldEncodersDecoders;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Xunit;
 
@@ -55,6 +57,19 @@ namespace Backend.Tests.TransceiversOnline
 
             dispatcher.SetUserHasReadEULAAsync(1, 2).Wait();
             service.Verify(s => s.SetUserHasReadEULA(It.Is<CheckUserHasReadEULAServerMessage>(m => m.AccessToken == "t-2")));
+        }
+
+        [Fact]
+        public void ACustomerFieldIsSentWithItsValuesEncoded()
+        {
+            var service = new Mock<ICustomersServiceContract>();
+            service.Setup(s => s.SetCustomerField(It.IsAny<SetCustomerFieldServerMessage>())).Returns(6);
+            var dispatcher = new CustomersOnlineDispatcher(ClassFactory("t-3"), service.Object);
+
+            Assert.Equal(6, dispatcher.SetCustomerFieldAsync(1, 2, 5, (int)GetFieldValueFieldsIDs.AutomaticUpdates, false, true, "ES").Result);
+
+            service.Verify(s => s.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m =>
+                m.AccessToken == "t-3" && m.IDCustomer == 2 && m.RecordVersion == 5 && m.OldValue == "F" && m.NewValue == "T" && m.CountryCode == "ES")));
         }
     }
 }
