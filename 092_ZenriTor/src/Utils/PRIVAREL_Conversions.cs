@@ -817,9 +817,9 @@ namespace ZenriTor.Utils
 
 
             // B-side identity and programming details are copied only for a B side that is neither
-            // Mechanical nor NoKeywayNoComponent. For those two types, and for a missing B side,
+            // Mechanical nor None (no keyway, no component). For those two types, and for a missing B side,
             // the fields keep their section defaults.
-            if (cylinderSO.BSide != null && cylinderSO.BSide.SideType != CylinderSideTypeSO.Mechanical && cylinderSO.BSide.SideType != CylinderSideTypeSO.NoKeywayNoComponent)
+            if (cylinderSO.BSide != null && cylinderSO.BSide.SideType != CylinderSideTypeSO.Mechanical && cylinderSO.BSide.SideType != CylinderSideTypeSO.None)
             {
                 section.CLIQIdentityB_Group = cylinderSO.BSide.CLIQIdentity.Group;
                 section.CLIQIdentityB_ID = cylinderSO.BSide.CLIQIdentity.ID;
@@ -978,7 +978,7 @@ namespace ZenriTor.Utils
                              Suffix = userSO.PersonName.Suffix,
                              UserType = (byte)userSO.UserType,
                              UserImage = userSO.Image,
-                             ContactInformation = UserContactInformationSOParser.ContactInformationItemsListToRaw(userSO.ContactInformationItems),
+                             ContactInformation = TransceiverUtils.ContactInformationParser.ContactInformationToRaw(TransceiverUtils.ContactInformationParser.ContactInformationItemsToIContactInformation(userSO.ContactInformationItems)),
                              Active = userSO.Active, 
                              LoggedIn = userSO.LoggedIn,
                              Notes = userSO.Notes,                            
