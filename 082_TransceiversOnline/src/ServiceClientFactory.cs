@@ -60,6 +60,13 @@ namespace Transceivers.Online
                 b => new HeimdalBusinessServicesClient.CustomersServiceContractClient(b, endpoint), 5);
         }
 
+        public HeimdalBusinessServicesClient.IMaintenanceServiceContract CreateMaintenanceService()
+        {
+            var endpoint = _endpointManager.BusinessServices.MaintenanceEndpoint;
+            return Create<HeimdalBusinessServicesClient.MaintenanceServiceContractClient, HeimdalBusinessServicesClient.IMaintenanceServiceContract>(
+                b => new HeimdalBusinessServicesClient.MaintenanceServiceContractClient(b, endpoint), 5);
+        }
+
         public IAdministratorCustomTasksServiceContract CreateAdministratorCustomTasksService()
         {
             var endpoint = _endpointManager.AdministratorServices.CustomTasksEndpoint;

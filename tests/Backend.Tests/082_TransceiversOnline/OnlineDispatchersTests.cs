@@ -1,3 +1,4 @@
+using System;
 using Interfaces.ClassFactory;
 using Interfaces.Managers;
 using Interfaces.Services.ApplicationContext;
@@ -7,8 +8,10 @@ using OnlineSOs.Entities;
 using OnlineSOs.Entities.SubEntities.System;
 using OnlineSOs.Messages.BrandingCode;
 using OnlineSOs.Messages.Customers;
+using OnlineSOs.Messages.Maintenance;
 using OnlineSOs.Messages.Others;
 using OnlineSOs.Misc;
+using OnlineSOs.Replies.Maintenance;
 using OnlineSOs.Replies.Others;
 using Transceivers.Online.Dispatchers;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders;
@@ -70,6 +73,20 @@ namespace Backend.Tests.TransceiversOnline
 
             service.Verify(s => s.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m =>
                 m.AccessToken == "t-3" && m.IDCustomer == 2 && m.RecordVersion == 5 && m.OldValue == "F" && m.NewValue == "T" && m.CountryCode == "ES")));
+        }
+
+        [Fact]
+        public void MaintenanceWindowsAreAskedAsOfNowAndNoAnswerGivesNone()
+        {
+            var service = new Mock<IMaintenanceServiceContract>();
+            var reply = new MaintenanceListServerReply();
+            reply.MaintenanceList.Add(new MaintenanceItemSO { ID = 4, Message = "m" });
+            service.SetupSequence(s => s.GetMaintenanceWindowsToInform(It.Is<GetMaintenanceListServerMessage>(m => m.AccessToken == "t-4" && m.DateNow > DateTime.Now.AddMinutes(-1))))
+                   .Returns(reply).Returns((MaintenanceListServerReply)null);
+            var dispatcher = new MaintenanceOnlineDispatcher(ClassFactory("t-4"), service.Object);
+
+            Assert.Equal("m", Assert.Single(dispatcher.GetMaintenanceWindowsToInformAsync().Result).Message);
+            Assert.Empty(dispatcher.GetMaintenanceWindowsToInformAsync().Result);
         }
     }
 }

@@ -80,6 +80,8 @@ namespace Interfaces.Managers.EndpointManagerContracts
 
         EndpointAddress StatisticsEndpoint { get; }
 
+        EndpointAddress MaintenanceEndpoint { get; }
+
         EndpointAddress PublishingEndPoint { get; }
 
         EndpointAddress MaintenanceEndPoint { get; }
