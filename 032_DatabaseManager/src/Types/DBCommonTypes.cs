@@ -58,7 +58,12 @@ namespace DatabaseManager.Types
         /// <summary>
         /// Data type for storing a GUID 
         /// </summary>
-        GUID
+        GUID,
+
+        /// <summary>
+        /// Entity id, an integer
+        /// </summary>
+        ENTITY_ID = Integer
     }
 
     /// <summary>

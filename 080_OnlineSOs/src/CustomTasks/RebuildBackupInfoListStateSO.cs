@@ -19,5 +19,10 @@ namespace OnlineSOs.CustomTasks
 		/// Backup rebuild process is running.
 		/// </summary>
 		Processing = 2,
+
+		// Names the conversions use, valued as in RebuildBackupInfoListState.
+		Completed = 3,
+		InProgress = 4,
+		NotStarted = 5,
 	}
 }

@@ -1,15 +1,18 @@
 using Conversions.Hexadecimal;
+using CustomExceptions.Entities.General;
 using DataModel.Misc;
 using Interfaces.Entities.Misc;
 using OnlineSOs.Entities.SubEntities;
 using OnlineSOs.Entities.SubEntities.General;
+using OnlineSOs.Enumerations.General;
 using TransceiverUtils.Converters.General;
+using Types.General;
 
 namespace OnlineSOUtils.Conversions
 {
     /// <summary>
     /// Conversions of the small parts that many service objects share: lockings, address, person
-    /// name and hexadecimal text.
+    /// name, hexadecimal text and the program that made a change.
     /// </summary>
     public static class MiscSOConversions
     {
@@ -79,5 +82,33 @@ namespace OnlineSOUtils.Conversions
         public static string BytesToHexadecimal(byte[] data) => HexadecimalConversions.BytesToHexadecimal(data);
 
         public static byte[] HexadecimalToBytes(string data) => HexadecimalConversions.HexadecimalToBytes(data);
+
+        /// <summary>
+        /// The program that made a system change travels under the same names; a name the
+        /// service does not know throws.
+        /// </summary>
+        public static HistoricalProgramSOType HistoricalProgramToHistoricalProgramSO(HistoricalProgramType programType)
+        {
+            switch (programType)
+            {
+                case HistoricalProgramType.Unknown: return HistoricalProgramSOType.Unknown;
+                case HistoricalProgramType.None: return HistoricalProgramSOType.None;
+                case HistoricalProgramType.Factory: return HistoricalProgramSOType.Factory;
+                case HistoricalProgramType.CLIQExpress: return HistoricalProgramSOType.CLIQExpress;
+                default: throw new HistoricalProgramTypeNotValidException((byte)programType);
+            }
+        }
+
+        public static HistoricalProgramType HistoricalProgramSOToHistoricalProgram(HistoricalProgramSOType programType)
+        {
+            switch (programType)
+            {
+                case HistoricalProgramSOType.Unknown: return HistoricalProgramType.Unknown;
+                case HistoricalProgramSOType.None: return HistoricalProgramType.None;
+                case HistoricalProgramSOType.Factory: return HistoricalProgramType.Factory;
+                case HistoricalProgramSOType.CLIQExpress: return HistoricalProgramType.CLIQExpress;
+                default: throw new HistoricalProgramTypeNotValidException((byte)programType);
+            }
+        }
     }
 }

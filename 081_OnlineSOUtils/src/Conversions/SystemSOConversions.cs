@@ -282,7 +282,7 @@ namespace OnlineSOUtils.Conversions
             creationInfo.Username = creationInfoSO.Username;
             // ToLocalTime treats an Unspecified Kind as UTC and leaves a Local Kind unchanged.
             // Transfer-object times are therefore read as UTC unless already marked local.
-            creationInfo.DateTime = creationInfoSO.DateTime.ToLocalTime();
+            creationInfo.DateTime = creationInfoSO.DateTime.ToLocalTime() ?? DateTime.MinValue;
             creationInfo.IDInstallationCreated = creationInfoSO.IDInstallationCreated;
 
             return (creationInfo);
@@ -323,7 +323,7 @@ namespace OnlineSOUtils.Conversions
             exportingCMXInfo.Version = exportingCMXInfoSO.Version;
             // As in the other inbound conversions, the time is shifted to local time. An
             // Unspecified Kind is assumed to be UTC.
-            exportingCMXInfo.DateTime = exportingCMXInfoSO.DateTime.ToLocalTime();
+            exportingCMXInfo.DateTime = exportingCMXInfoSO.DateTime.ToLocalTime() ?? DateTime.MinValue;
             exportingCMXInfo.ResultCode = exportingCMXInfoSO.ResultCode;
             exportingCMXInfo.Status = PublishRequestSOConversions.PublishingRequestStatusSOToPublishingRequestStatus(exportingCMXInfoSO.Status);
 
@@ -390,8 +390,8 @@ namespace OnlineSOUtils.Conversions
             ISystemBackupInformation systemBackupInformation = new SystemBackupInformation();
             // These are the inverse of the UTC conversion applied when building the transfer
             // object.
-            systemBackupInformation.LastBackupDateTime = systemBackupInformationSO.LastBackupDateTime.ToLocalTime();
-            systemBackupInformation.LastFailedBackupAttemptDateTime = systemBackupInformationSO.LastFailedBackupAttemptDateTime.ToLocalTime();
+            systemBackupInformation.LastBackupDateTime = systemBackupInformationSO.LastBackupDateTime.ToLocalTime() ?? DateTime.MinValue;
+            systemBackupInformation.LastFailedBackupAttemptDateTime = systemBackupInformationSO.LastFailedBackupAttemptDateTime.ToLocalTime() ?? DateTime.MinValue;
             systemBackupInformation.LastFailedBackupAttemptResultCode = systemBackupInformationSO.LastFailedBackupAttemptResultCode;
             systemBackupInformation.Status = BackupRequestSOConversions.BackupRequestStatusSOToBackupRequestStatus(systemBackupInformationSO.Status);
 
@@ -428,7 +428,7 @@ namespace OnlineSOUtils.Conversions
             ISystemRestoreInformation systemRestoreInformation = new SystemRestoreInformation();
             // The inverse of the ToUniversalTime applied in
             // SystemRestoreInformationToSystemRestoreInformationSO.
-            systemRestoreInformation.RequestedDateTime = systemRestoreInformationSO.RequestedDateTime.ToLocalTime();
+            systemRestoreInformation.RequestedDateTime = systemRestoreInformationSO.RequestedDateTime.ToLocalTime() ?? DateTime.MinValue;
             systemRestoreInformation.Status = BackupRequestSOConversions.BackupRequestStatusSOToBackupRequestStatus(systemRestoreInformationSO.Status);
 
             return (systemRestoreInformation);
@@ -463,7 +463,7 @@ namespace OnlineSOUtils.Conversions
         public static ISystemImportingInformation SystemImportingInformationSOToSystemImportingInformation(SystemImportingInformationSO importingInfoSO)
         {
             ISystemImportingInformation importingInfo = new SystemImportingInformation();
-            importingInfo.DateTime = importingInfoSO.DateTime.ToLocalTime();
+            importingInfo.DateTime = importingInfoSO.DateTime.ToLocalTime() ?? DateTime.MinValue;
             importingInfo.ProgramType = HistoricalProgramSOToHistoricalProgram(importingInfoSO.ProgramType);
             importingInfo.Username = importingInfoSO.Username;
 
@@ -622,7 +622,7 @@ namespace OnlineSOUtils.Conversions
             systemInUseInfo.Ref_IDInstallation = systemInUseInfoSO.IDInstallation;
             systemInUseInfo.InUse = systemInUseInfoSO.InUse;
             // This is converted to local time, matching the other inbound timestamps.
-            systemInUseInfo.InUseSince = systemInUseInfoSO.InUseSince.ToLocalTime();
+            systemInUseInfo.InUseSince = systemInUseInfoSO.InUseSince.ToLocalTime() ?? DateTime.MinValue;
 
             return (systemInUseInfo);
         }

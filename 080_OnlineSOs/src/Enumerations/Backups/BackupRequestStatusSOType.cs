@@ -53,6 +53,18 @@ namespace OnlineSOs.Enumerations.Backups
 		BackupInterrupted = 14,
 		Completed = 15,
 		Available = 16,
-		OnProcess = 17
+		OnProcess = 17,
+
+		// Names the byte conversion of BackupSOConversions uses.
+		NotUsed = 18,
+		Submitted = 19,
+		Started = 20,
+		FilesCommitted = 21,
+		FilesRolledBack = 22,
+		Commited = 23,
+		Error = 24,
+		RequestCompleted = 25,
+		TimedOut = 26,
+		NotCompleted = 27
 	}
 }

@@ -21,6 +21,9 @@ namespace OnlineSOs.Enumerations.SearchMarkings
 		ElectronicKey = 5,
 		KeySet = 6,
 		MechanicalKey = 7,
-		System = 8
+		System = 8,
+		Installation = 9,
+		ComponentCylinder = 10,
+		ComponentKey = 11
 	}
 }

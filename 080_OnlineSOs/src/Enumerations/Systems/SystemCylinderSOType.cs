@@ -7,6 +7,10 @@ namespace OnlineSOs.Enumerations.Systems
 	{
 		Unknown=0,
 		eCLIQ=1,
-		Others=2
+		Others=2,
+		// Names the conversions use, valued as in SystemCylinderType.
+		Axial = 3,
+		Radial = 7,
+		Undefined = 8
 	}
 }

@@ -20,6 +20,11 @@ namespace OnlineSOs.Enumerations.Systems
 		/// <summary>
 		/// New type compared to the old platform, local manager system.
 		/// </summary>
-		LocalManager=4
+		LocalManager=4,
+
+		// Names the conversions use, valued as in SystemType.
+		LSM = 28,
+		SmartInstaller = 43,
+		eCLIQ = 50
 	}
 }

@@ -16,7 +16,7 @@ namespace CustomExceptions.Entities.Misc.ContactInformation
 
         #region CONSTRUCTORS
 
-        public ContactInformationParsingException(byte[] bytes, Exception innerException = null)
+        public ContactInformationParsingException(byte[] bytes = null, Exception innerException = null)
             : base(innerException)
         {
             // The array reference is stored as passed, with no null check, so Bytes may be null.
