@@ -21,7 +21,7 @@ namespace Types.Entities.Misc
         AlternativeEmail = 9,
         CELLPHONE = 10,
         CELLPHONE24H = 11,
-        CustomType = 12,
+        CustomType = Custom,
         FaxNumber = 13,
         FixedPhoneNumber = 14,
         MAIL = 15,
@@ -34,7 +34,7 @@ namespace Types.Entities.Misc
         Others = 22,
         SKYPE = 23,
         Skype = 24,
-        USERDEFINED = 25,
+        USERDEFINED = Custom,
         Url = 26,
         Work = 27,
     }
