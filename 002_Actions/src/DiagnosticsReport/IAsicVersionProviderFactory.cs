@@ -1,0 +1,9 @@
+using CLIQAPI.Types.Communication;
+
+namespace Actions.DiagnosticsReport
+{
+    public interface IAsicVersionProviderFactory
+    {
+        IAsicVersionProvider Create(CLIQAPIPDPort port);
+    }
+}

@@ -1,0 +1,49 @@
+using System.Threading.Tasks;
+using Commands.Base;
+using Interfaces.Commands;
+using Interfaces.LoadOnDemanController.UIModel;
+using Types.ElectronicProducts.RemotePDList;
+
+namespace Commands.RemotePDList
+{
+    /// <summary>
+    /// Creates a remote PD of the selected list item's type in the given system.
+    /// </summary>
+    public class CmdCreateRemotePDListItem : CmdBase
+    {
+        public CmdCreateRemotePDListItem()
+        {
+            _CanExecuteMethod = OnCanExecute;
+            _ExecuteTaskMethod = OnExecuteAsync;
+        }
+
+        public bool OnCanExecute(object parameter)
+        {
+            var p = parameter as ICmdParamsCreateRemotePDListItem;
+            return p?.SystemContext != null && !p.SystemContext.System.IsImported && GetItemType(p.SelectedItem) != RemotePDListItemType.Unknown;
+        }
+
+        private async Task OnExecuteAsync(object parameter)
+        {
+            if (!OnCanExecute(parameter))
+                return;
+
+            var p = (ICmdParamsCreateRemotePDListItem)parameter;
+            await ActionManager.SystemActions(p.SystemContext).RemotePDsActions.CreateRemotePD(GetItemType(p.SelectedItem));
+        }
+
+        /// <summary>
+        /// A node creates a remote PD of the kind it groups; an item creates one of its own kind.
+        /// </summary>
+        private static RemotePDListItemType GetItemType(object selectedItem)
+        {
+            var type = (selectedItem as IRemotePDListItemMultiLevel)?.RemotePDListItem?.ItemType ?? RemotePDListItemType.Unknown;
+            switch (type)
+            {
+                case RemotePDListItemType.NodeWallPD: return RemotePDListItemType.WallPD;
+                case RemotePDListItemType.NodeMobilePD: return RemotePDListItemType.MobilePD;
+                default: return type;
+            }
+        }
+    }
+}
