@@ -215,6 +215,8 @@ namespace Actions.Systems
                 newCustomer.Email = customer.Email;
                 newCustomer.MobilePhone = customer.MobilePhone;
                 newCustomer.PrefixPhone = customer.PrefixPhone;
+                // The prefix is kept as the country's ISO code; the server also wants its dialling code.
+                newCustomer.CountryCode = _phoneCodesService.GetInternationalPhoneCodeByIso(customer.PrefixPhone)?.CountryCode ?? string.Empty;
                 newCustomer.PrivateEndUser = customer.PrivateEndUser;
                 CopyAddress(customer.Address, a => newCustomer.Address1 = a, a => newCustomer.Address2 = a, a => newCustomer.City = a, a => newCustomer.ZipCode = a, a => newCustomer.State = a, a => newCustomer.Country = a);
             }
@@ -405,7 +407,7 @@ namespace Actions.Systems
                 idCardNo = card.CardId;
             }
 
-            ParameterManager.AddParameter(new ShowSystemCardParameter(system, UIBehaviour.CreateNewItem, false, string.Empty, idCardNo));
+            ParameterManager.AddParameter(new ShowSystemCardParameter(system, UIBehaviour.Add, false, string.Empty, idCardNo));
             MessageManager.Send(new OpenViewMessage(ViewType.SystemCard));
 
             return Task.CompletedTask;

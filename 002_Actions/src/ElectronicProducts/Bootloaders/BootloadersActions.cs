@@ -1,0 +1,75 @@
+using System.Threading.Tasks;
+using Interfaces.Actions.ElectronicProducts.Downloaders;
+using Interfaces.ClassFactory;
+using Interfaces.Entities.ElectronicProducts;
+using Interfaces.LoadOnDemanController.UIModel;
+using Interfaces.Services;
+using Interfaces.Services.IO.LanguagesService;
+using Interfaces.UI.ElectronicProducts.Bootloaders;
+using MessagesManager.Messages.ElectronicProducts.Bootloaders;
+using ParametersManager.Parameters.ElectronicProducts;
+using ParametersManager.Parameters.ElectronicProducts.Bootloader;
+using Types.Entities.ElectronicProducts;
+using Types.General;
+using Types.Views;
+using UIModel.ElectronicProducts;
+
+namespace Actions.ElectronicProducts.Bootloders
+{
+    public class BootloadersActions : ElectronicProductActionsBase, IBootloadersActions
+    {
+        public BootloadersActions(IClassFactory classFactory, IProgramDependentStrings programDependentStrings) : base(classFactory, programDependentStrings)
+        {
+        }
+
+        private IBootloadersService BootloadersService => GetService<IBootloadersService>();
+
+        public void ShowNewBootloaderCard(IBootloaderListItemMultiLevel currentBootloaderListItem)
+        {
+            ShowFrame(new ShowBootloaderCardParameter(ClassFactory, currentBootloaderListItem, UIBehaviour.Create, FrameType.BootloadersList), FrameType.SimpleNewBootloaderCard);
+        }
+
+        public async Task CreateBootloaderAsync(IBootloader bootloader, byte[] binaryData)
+        {
+            var created = await BootloadersService.CreateBootloaderAsync(new NewElectronicProductInformation
+            {
+                BootloaderType = bootloader.BootloaderType,
+                Name = bootloader.Name,
+                VersionMajor = bootloader.Version?.Major ?? 0,
+                VersionMinor = bootloader.Version?.Minor ?? 0,
+                VersionStamp = bootloader.Version?.Stamp ?? 0,
+                Filename = bootloader.Filename,
+                BinaryData = binaryData,
+                Active = bootloader.Active,
+                Notes = bootloader.Notes,
+            });
+
+            MessageManager.Send(new BootloaderCreatedMessage(created));
+            CloseFrame(FrameType.SimpleNewBootloaderCard);
+        }
+
+        public async Task DeleteSelectedBootloaderAsync(IBootloaderListItem selectedFirmwares)
+        {
+            await BootloadersService.DeleteBootloaderAsync(selectedFirmwares.ID);
+            MessageManager.Send(new BootloaderDeletedMessage(selectedFirmwares));
+        }
+
+        public void SetBootloaderField(IBootloader bootloader, int idInstallation, int idBootloader, int idField, object oldValue, object newValue)
+        {
+            // A refused edit shows the bootloader as the server still holds it.
+            SetField(() => BootloadersService.SetBootloaderField(idBootloader, bootloader.RecordVersion, idField, oldValue, newValue),
+                v => bootloader.RecordVersion = v,
+                () => MessageManager.Send(new BootloaderChangedMessage(bootloader)),
+                () => MessageManager.Send(new BootloaderChangedMessage(BootloadersService.GetBootloaderByID(idBootloader))));
+        }
+
+        public void LaunchBootloaderSelection(IBootloader bootloader) => SelectBootloaderForElectronicProduct(bootloader?.BootloaderType ?? BootloaderType.Unknown);
+
+        public void SelectBootloaderForCLIQPreparation(BootloaderType bootloaderType) => SelectBootloaderForElectronicProduct(bootloaderType);
+
+        public void SelectBootloaderForElectronicProduct(BootloaderType bootloaderType)
+        {
+            OpenView(new BootloaderSelectionCardParameter(bootloaderType), ViewType.BootloaderSelectionCard);
+        }
+    }
+}

@@ -1,0 +1,122 @@
+using System.Threading.Tasks;
+using Conversions.BRISANIA.CLIQAPI;
+using DataModel.SecurityToken;
+using Interfaces.Actions;
+using Interfaces.ClassFactory;
+using Interfaces.Managers;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using Interfaces.Services.IO.LanguagesService;
+using Interfaces.Utils;
+using MessagesManager.Messages.UserAuthentication;
+using MessagesManager.Messages.ViewManager;
+using OnlineSOs.Misc;
+using ParametersManager.Parameters.Admintool;
+using ParametersManager.Parameters.UserAuthentication;
+using Types.General;
+using Types.UserAuthentication;
+using Types.Views;
+
+namespace Actions.UserAuthentication
+{
+    /// <summary>
+    /// Logs the user in with the key inserted in the programming device and the PIN (or PUK)
+    /// typed for it; the session keeps the tokens the server answers with.
+    /// </summary>
+    public class UserAuthenticationActions : ActionBase, IUserAuthenticationActions, IPINPUKShowingManager
+    {
+        private readonly IClassFactory _classFactory;
+        private readonly IProgramDependentStrings _programDependentStrings;
+
+        public UserAuthenticationActions(IClassFactory classFactory, IProgramDependentStrings programDependentStrings)
+        {
+            _classFactory = classFactory;
+            _programDependentStrings = programDependentStrings;
+        }
+
+        private IParameterManager ParameterManager => _classFactory.Managers.ParameterManager();
+
+        private IServiceManager ServiceManager => _classFactory.Managers.ServiceManager();
+
+        /// <summary>
+        /// Without a typed PIN (or PUK) the key card is shown first; closing it without one logs
+        /// nobody in.
+        /// </summary>
+        public async Task<bool> LaunchLogin(InstallationType programType, bool isPuk)
+        {
+            var code = TakeTypedCode(isPuk);
+            if (code == null)
+            {
+                AskForCode(isPuk ? ViewType.KeyPukUserAuthenticationCard : ViewType.KeyUserAuthenticationCard);
+                code = TakeTypedCode(isPuk);
+            }
+
+            if (code == null)
+                return false;
+
+            var identity = ServiceManager.GetService<ICLIQAPIService>().GetTokenKeyElementIdentity();
+            var tokenKey = new TokenKey
+            {
+                AACompany = CLIQAPIWrapperConversions.CLIQAPIAACompanyToAACompanyCode(identity.AACompany),
+                FCode = CLIQAPIWrapperConversions.CLIQAPIFCodeToFCode(identity.FCode),
+                Group = identity.Group,
+                CYMENEX = identity.CYMENEX,
+                UID = identity.UID,
+            };
+
+            var authentication = await ServiceManager.GetService<ISecurityTokenService>().GetAccessTokenAsync(programType,
+                typeof(UserAuthenticationActions).Assembly.GetName().Version, tokenKey.AACompany, tokenKey.FCode,
+                tokenKey.CYMENEX, tokenKey.Group, tokenKey.UID, code);
+
+            if (authentication == null || authentication.AuthenticationResult != UserAuthenticationResult.Authenticated)
+                return false;
+
+            var session = ServiceManager.GetService<IApplicationContextService>().Session;
+            session.AccessToken = authentication.AccessToken;
+            session.RefreshToken = authentication.RefreshToken;
+            session.TokenKey = tokenKey;
+
+            _classFactory.Managers.MessageManager().Send(new UserAuthenticatedMessage(authentication.Username));
+
+            return true;
+        }
+
+        /// <summary>
+        /// Shows the key's PIN card and returns the PIN typed there, or null when none was typed.
+        /// </summary>
+        public ProtectedString ShowKeyPINCard()
+        {
+            AskForCode(ViewType.KeyUserAuthenticationCard);
+            return TakeTypedCode(false);
+        }
+
+        private void AskForCode(ViewType viewType)
+        {
+            ParameterManager.AddParameter(new KeyUserAuthenticationParameter(null, viewType, true, false, false));
+            _classFactory.Managers.MessageManager().Process(new OpenViewMessage(viewType));
+        }
+
+        /// <summary>
+        /// A typed code is used once: it is taken out of the parameters as it is read.
+        /// </summary>
+        private ProtectedString TakeTypedCode(bool isPuk)
+        {
+            if (isPuk)
+            {
+                if (!ParameterManager.ExistsParameter<UserTypedInPUKAndNewPINParameter>())
+                    return null;
+
+                var typed = ParameterManager.GetParameter<UserTypedInPUKAndNewPINParameter>();
+                ParameterManager.DeleteParameter(typed);
+                return typed.PUK;
+            }
+
+            if (!ParameterManager.ExistsParameter<UserTypedInPINParameter>())
+                return null;
+
+            var pin = ParameterManager.GetParameter<UserTypedInPINParameter>();
+            ParameterManager.DeleteParameter(pin);
+            return pin.PIN;
+        }
+    }
+}
