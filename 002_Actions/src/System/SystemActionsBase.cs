@@ -10,7 +10,7 @@ namespace Actions.System
 {
     /// <summary>
     /// The actions of one opened system. Each set of sub-actions is made on first use for this
-    /// system's context and kept until DestroyActions; the list actions are built here, the others
+    /// system's context and kept until DestroyActions; the list and remote PD actions are built here, the others
     /// come from the container, bound to the context.
     /// </summary>
     public abstract class SystemActionsBase : ActionBase, ISystemActions
@@ -31,11 +31,11 @@ namespace Actions.System
 
         public IKeyGroupsActions KeyGroupsActions => Get(Generate<IKeyGroupsActions>);
 
-        public IRemotePDsActions RemotePDsActions => Get(Generate<IRemotePDsActions>);
+        public IRemotePDsActions RemotePDsActions => Get<IRemotePDsActions>(() => new RemotePDsActions(_classFactory, _systemContext));
 
         public ILocalPDsActions LocalPDsActions => Get(Generate<ILocalPDsActions>);
 
-        public IKeyListActions KeyListActions => Get(Generate<IKeyListActions>);
+        public IKeyListActions KeyListActions => Get<IKeyListActions>(() => new KeyListActions(_classFactory, _systemContext));
 
         public ICylinderListActions CylinderListActions => Get<ICylinderListActions>(() => new CylinderListActions(_classFactory, _systemContext));
 

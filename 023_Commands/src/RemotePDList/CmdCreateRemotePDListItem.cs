@@ -2,7 +2,9 @@ using System.Threading.Tasks;
 using Commands.Base;
 using Interfaces.Commands;
 using Interfaces.LoadOnDemanController.UIModel;
+using Conversions.RemotePDs;
 using Types.ElectronicProducts.RemotePDList;
+using Types.Entities.CLIQ;
 
 namespace Commands.RemotePDList
 {
@@ -20,7 +22,7 @@ namespace Commands.RemotePDList
         public bool OnCanExecute(object parameter)
         {
             var p = parameter as ICmdParamsCreateRemotePDListItem;
-            return p?.SystemContext != null && !p.SystemContext.System.IsImported && GetItemType(p.SelectedItem) != RemotePDListItemType.Unknown;
+            return p?.SystemContext != null && !p.SystemContext.System.IsImported && RemotePDListConversions.RemotePDListItemTypeToRemotePDType(GetItemType(p.SelectedItem)) != RemotePDType.Unknown;
         }
 
         private async Task OnExecuteAsync(object parameter)
@@ -33,15 +35,16 @@ namespace Commands.RemotePDList
         }
 
         /// <summary>
-        /// A node creates a remote PD of the kind it groups; an item creates one of its own kind.
+        /// A node creates a remote PD of the kind it groups; a remote PD item creates one more of
+        /// its own kind, named by its node's type.
         /// </summary>
         private static RemotePDListItemType GetItemType(object selectedItem)
         {
             var type = (selectedItem as IRemotePDListItemMultiLevel)?.RemotePDListItem?.ItemType ?? RemotePDListItemType.Unknown;
             switch (type)
             {
-                case RemotePDListItemType.NodeWallPD: return RemotePDListItemType.WallPD;
-                case RemotePDListItemType.NodeMobilePD: return RemotePDListItemType.MobilePD;
+                case RemotePDListItemType.DongleWallPD: return RemotePDListItemType.RemoteWallPD;
+                case RemotePDListItemType.DongleMobilePD: return RemotePDListItemType.RemoteMobilePD;
                 default: return type;
             }
         }

@@ -1,4 +1,7 @@
+using System.Threading.Tasks;
+using Actions;
 using Commands.Base;
+using Commands.CmdParameters.Lists.RemotePDList;
 using Commands.CmdParameters.Fields;
 using Commands.CmdParameters.General;
 using Commands.CmdParameters.RemotePD;
@@ -8,6 +11,10 @@ using Commands.RemotePDList;
 using Interfaces.ClassFactory;
 using Interfaces.LoadOnDemanController.UIModel;
 using Interfaces.Managers;
+using Interfaces.Services;
+using Types.ElectronicProducts.RemotePDList;
+using Types.Entities.CLIQ;
+using Types.Entities.Systems;
 using Interfaces.UI.RemotePD;
 using MessagesManager.Messages.Dialogs;
 using Moq;
@@ -27,11 +34,12 @@ namespace Backend.Tests.Commands
     {
         private readonly Mock<IMessageManager> _messages = new Mock<IMessageManager>();
 
+        private readonly Mock<IClassFactory> _factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
+
         public ActionCommandsTests()
         {
-            var factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
-            factory.Setup(f => f.Managers.MessageManager()).Returns(_messages.Object);
-            CmdBase.ClassFactory = factory.Object;
+            _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages.Object);
+            CmdBase.ClassFactory = _factory.Object;
         }
 
         [Fact]
@@ -73,6 +81,33 @@ namespace Backend.Tests.Commands
             Assert.False(cmd.OnCanExecute(Edit("a", "")));
             Assert.False(cmd.OnCanExecute(Edit("a", "a")));
             Assert.True(cmd.OnCanExecute(Edit("a", "b")));
+        }
+    
+
+        private static IRemotePDListItemMultiLevel Selected(RemotePDListItemType type)
+        {
+            var node = new Mock<IRemotePDListItemMultiLevel>();
+            node.Setup(n => n.RemotePDListItem.ItemType).Returns(type);
+            return node.Object;
+        }
+
+        [Fact]
+        public async Task NewRemotePDIsOfTheSelectedNodeOrItemKindAndGoesToTheSystemsList()
+        {
+            var remotePDs = new Mock<IRemotePDsService>();
+            var context = new Mock<ISystemContext> { DefaultValue = DefaultValue.Mock };
+            context.Setup(c => c.System.SystemType).Returns(SystemType.Standard);
+            context.Setup(c => c.ServicesCache.RemotePDsService).Returns(remotePDs.Object);
+            _factory.Setup(f => f.Actions.GenerateStandardCLIQSystemActions(context.Object)).Returns(new global::Actions.System.StandardCLIQSystemActions(_factory.Object, context.Object));
+            _factory.Setup(f => f.Managers.ActionManager()).Returns(new ActionManager(_factory.Object));
+            var cmd = new CmdCreateRemotePDListItem();
+
+            await cmd.ExecuteAsync(new CmdParamsCreateRemotePDListItem { SystemContext = context.Object, SelectedItem = Selected(RemotePDListItemType.RemoteWallPD) });
+            await cmd.ExecuteAsync(new CmdParamsCreateRemotePDListItem { SystemContext = context.Object, SelectedItem = Selected(RemotePDListItemType.DongleMobilePD) });
+
+            remotePDs.Verify(r => r.CreateRemotePDAsync(RemotePDType.Wall), Times.Once);
+            remotePDs.Verify(r => r.CreateRemotePDAsync(RemotePDType.Mobile), Times.Once);
+            Assert.False(cmd.CanExecute(new CmdParamsCreateRemotePDListItem { SystemContext = context.Object, SelectedItem = Selected(RemotePDListItemType.Session) }));
         }
     }
 }

@@ -1,0 +1,79 @@
+using System.Threading.Tasks;
+using Conversions.RemotePDs;
+using Interfaces.Actions.SystemActions;
+using Interfaces.ClassFactory;
+using Interfaces.Entities.Systems;
+using Interfaces.Managers;
+using Interfaces.Services;
+using Messages.RemotePDs;
+using MessagesManager.Messages.RemotePDList;
+using Optional;
+using Types.ElectronicProducts.RemotePDList;
+
+namespace Actions.System.SubActions
+{
+    /// <summary>
+    /// Creates, edits, deletes and programs the remote PDs of one system through its remote PDs
+    /// service; the remote PD list hears of each change.
+    /// </summary>
+    public class RemotePDsActions : ActionBase, IRemotePDsActions
+    {
+        private readonly IClassFactory _classFactory;
+        private readonly ISystemContext _systemContext;
+
+        public RemotePDsActions(IClassFactory classFactory, ISystemContext systemContext)
+        {
+            _classFactory = classFactory;
+            _systemContext = systemContext;
+        }
+
+        private IRemotePDsService RemotePDsService => _systemContext.ServicesCache.RemotePDsService;
+
+        private IMessageManager MessageManager => _classFactory.Managers.MessageManager();
+
+        public async Task CreateRemotePD(RemotePDListItemType type)
+        {
+            var remotePD = await RemotePDsService.CreateRemotePDAsync(RemotePDListConversions.RemotePDListItemTypeToRemotePDType(type));
+            MessageManager.Send(new RemotePDCreatedMessage(remotePD));
+        }
+
+        public async Task CreateRemotePDRange(RemotePDListItemType type, int quantity)
+        {
+            var remotePDType = RemotePDListConversions.RemotePDListItemTypeToRemotePDType(type);
+            int created = await RemotePDsService.CreateRemotePDRangeAsync(remotePDType, quantity);
+            MessageManager.Send(new RemotePDCreateRangeMessage(remotePDType, created, quantity));
+        }
+
+        public async Task DeleteRemotePD(IRemotePD remotePD)
+        {
+            await RemotePDsService.DeleteRemotePDAsync(remotePD.ID);
+            MessageManager.Send(new RemotePDDeletedMessage(remotePD));
+        }
+
+        /// <summary>
+        /// A refused edit puts the old value back in the card.
+        /// </summary>
+        public async Task SetRemotePDField(IRemotePD remotePD, int idRemotePD, int idField, object oldValue, object newValue)
+        {
+            try
+            {
+                remotePD.RecordVersion = await RemotePDsService.SetRemotePDField(idRemotePD, remotePD.RecordVersion, idField, oldValue, newValue);
+            }
+            catch
+            {
+                MessageManager.Send(new RemotePDFieldCancelUpdateMessage(idField, oldValue));
+                throw;
+            }
+
+            MessageManager.Send(new RemotePDChangedMessage(remotePD));
+        }
+
+        /// <summary>
+        /// Starts the programming and returns; the remote PD keeps its marking.
+        /// </summary>
+        public void ProgramRemotePDAsync(IRemotePD remotePD)
+        {
+            RemotePDsService.ProgramRemotePDAsync(remotePD.ID, Option.None<string>());
+        }
+    }
+}
