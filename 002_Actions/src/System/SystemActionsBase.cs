@@ -10,7 +10,7 @@ namespace Actions.System
 {
     /// <summary>
     /// The actions of one opened system. Each set of sub-actions is made on first use for this
-    /// system's context and kept until DestroyActions; the list and remote PD actions are built here, the others
+    /// system's context and kept until DestroyActions; the list, remote PD, local PD and save actions are built here, the others
     /// come from the container, bound to the context.
     /// </summary>
     public abstract class SystemActionsBase : ActionBase, ISystemActions
@@ -33,7 +33,7 @@ namespace Actions.System
 
         public IRemotePDsActions RemotePDsActions => Get<IRemotePDsActions>(() => new RemotePDsActions(_classFactory, _systemContext));
 
-        public ILocalPDsActions LocalPDsActions => Get(Generate<ILocalPDsActions>);
+        public ILocalPDsActions LocalPDsActions => Get<ILocalPDsActions>(() => new LocalPDsActions(_classFactory, _systemContext));
 
         public IKeyListActions KeyListActions => Get<IKeyListActions>(() => new KeyListActions(_classFactory, _systemContext));
 
@@ -41,7 +41,7 @@ namespace Actions.System
 
         public IPDListActions PDListActions => Get<IPDListActions>(() => new PDListActions(_classFactory, _systemContext));
 
-        public ISaveSystemActions SaveSystemActions => Get(Generate<ISaveSystemActions>);
+        public ISaveSystemActions SaveSystemActions => Get<ISaveSystemActions>(() => new SaveSystemActions(_classFactory, _systemContext));
 
         public ICKeysActions CKeysActions => Get(Generate<ICKeysActions>);
 

@@ -180,6 +180,24 @@ namespace Backend.Tests.Actions
         }
 
         [Fact]
+        public async Task SavingASystemSavesOnlyTheServicesWithPendingChanges()
+        {
+            var keyGroups = new Mock<IKeyGroupsService>();
+            keyGroups.Setup(k => k.AreTherePendingChanges()).Returns(true);
+            var localPDs = new Mock<ILocalPDsService>();
+            var context = new Mock<ISystemContext> { DefaultValue = DefaultValue.Mock };
+            context.SetupProperty(c => c.PendingChanges, true);
+            context.Setup(c => c.ServicesCache.KeyGroupsService).Returns(keyGroups.Object);
+            context.Setup(c => c.ServicesCache.LocalPDsService).Returns(localPDs.Object);
+
+            await new global::Actions.System.MechanicalSystemActions(_factory.Object, context.Object).SaveSystemActions.SaveSystem();
+
+            keyGroups.Verify(k => k.SavePendingChanges(), Times.Once);
+            localPDs.Verify(l => l.SavePendingChanges(), Times.Never);
+            Assert.False(context.Object.PendingChanges);
+        }
+
+        [Fact]
         public void AccessTokenRefreshStoresTheNewTokenOrReportsThatItCannot()
         {
             var tokens = Service<ISecurityTokenService>();

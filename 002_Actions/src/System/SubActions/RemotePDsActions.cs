@@ -3,7 +3,6 @@ using Conversions.RemotePDs;
 using Interfaces.Actions.SystemActions;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Systems;
-using Interfaces.Managers;
 using Interfaces.Services;
 using Messages.RemotePDs;
 using MessagesManager.Messages.RemotePDList;
@@ -16,20 +15,13 @@ namespace Actions.System.SubActions
     /// Creates, edits, deletes and programs the remote PDs of one system through its remote PDs
     /// service; the remote PD list hears of each change.
     /// </summary>
-    public class RemotePDsActions : ActionBase, IRemotePDsActions
+    public class RemotePDsActions : SystemSubActionsBase, IRemotePDsActions
     {
-        private readonly IClassFactory _classFactory;
-        private readonly ISystemContext _systemContext;
-
-        public RemotePDsActions(IClassFactory classFactory, ISystemContext systemContext)
+        public RemotePDsActions(IClassFactory classFactory, ISystemContext systemContext) : base(classFactory, systemContext)
         {
-            _classFactory = classFactory;
-            _systemContext = systemContext;
         }
 
-        private IRemotePDsService RemotePDsService => _systemContext.ServicesCache.RemotePDsService;
-
-        private IMessageManager MessageManager => _classFactory.Managers.MessageManager();
+        private IRemotePDsService RemotePDsService => Services.RemotePDsService;
 
         public async Task CreateRemotePD(RemotePDListItemType type)
         {
