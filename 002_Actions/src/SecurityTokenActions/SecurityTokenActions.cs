@@ -67,8 +67,11 @@ namespace Actions.SecurityTokenActions
             IsWaiting = true;
             try
             {
-                return _classFactory.Managers.ActionManager().UserAuthenticationActions
-                    .LaunchLogin(ApplicationContextService.Installation.ProgramType, false).Result;
+                // The login runs off the caller's thread, so waiting for it here cannot block the
+                // thread its continuations need.
+                var programType = ApplicationContextService.Installation.ProgramType;
+                var userAuthenticationActions = _classFactory.Managers.ActionManager().UserAuthenticationActions;
+                return Task.Run(() => userAuthenticationActions.LaunchLogin(programType, false)).Result;
             }
             finally
             {

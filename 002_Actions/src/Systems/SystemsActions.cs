@@ -15,6 +15,7 @@ using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.Replies;
 using Interfaces.UI.Systems;
+using ExceptionUtils;
 using Messages.Order;
 using Messages.Systems;
 using MessagesManager.Messages.Dialogs;
@@ -302,8 +303,28 @@ namespace Actions.Systems
             if (string.IsNullOrEmpty(orderId))
                 return;
 
-            var system = SystemsService.OpenSystemByOrderIdAsync(orderId).Result;
-            system.MatchSome(s => OpenSystem(() => s, OpenMethod.ByOrder(orderId)));
+            Run(async () =>
+            {
+                var system = await SystemsService.OpenSystemByOrderIdAsync(orderId);
+                system.MatchSome(s => OpenSystem(() => s, OpenMethod.ByOrder(orderId)));
+            });
+        }
+
+        /// <summary>
+        /// Runs the work of a member that returns at once; its errors are logged and shown, as
+        /// the caller does not wait for it.
+        /// </summary>
+        private static async void Run(Func<Task> work)
+        {
+            try
+            {
+                await work();
+            }
+            catch (Exception e)
+            {
+                GeneralExceptionUtilsFacade.LogException(e);
+                GeneralExceptionUtilsFacade.ShowExceptionMessage(e);
+            }
         }
 
         public ISystemContext BeginOpenSystem(ISystem system)
@@ -371,8 +392,11 @@ namespace Actions.Systems
                 return;
 
             var system = active.System;
-            BeginCloseSystemAsync(active).Wait();
-            TryToOpenSystem(system);
+            Run(async () =>
+            {
+                await BeginCloseSystemAsync(active);
+                TryToOpenSystem(system);
+            });
         }
 
         #endregion
@@ -456,11 +480,14 @@ namespace Actions.Systems
 
         public void SearchMarkings(ISearchMarkingsInformation markingInformation)
         {
-            var results = SystemsService.SearchMarkingsAsync(markingInformation).Result;
-            var installationType = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.InstallationType;
+            Run(async () =>
+            {
+                var results = await SystemsService.SearchMarkingsAsync(markingInformation);
+                var installationType = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.InstallationType;
 
-            ParameterManager.AddParameter(new ShowSearchMarkingsResultsParameter(results));
-            MessageManager.Send(new OpenViewMessage(installationType.IsExpress() ? ViewType.SearchMarkingsResultsExpress : ViewType.SearchMarkingsResultsFactory));
+                ParameterManager.AddParameter(new ShowSearchMarkingsResultsParameter(results));
+                MessageManager.Send(new OpenViewMessage(installationType.IsExpress() ? ViewType.SearchMarkingsResultsExpress : ViewType.SearchMarkingsResultsFactory));
+            });
         }
 
         /// <summary>
@@ -469,9 +496,18 @@ namespace Actions.Systems
         /// </summary>
         public void ExportSIQFile(ISystem system)
         {
-            try
+            Run(async () =>
             {
-                var content = _classFactory.Managers.ServiceManager().GetService<IDiagnosticsService>().GetSIQFileAsync(system.Ref_IDInstallation, system.ID).Result;
+                byte[] content;
+                try
+                {
+                    content = await _classFactory.Managers.ServiceManager().GetService<IDiagnosticsService>().GetSIQFileAsync(system.Ref_IDInstallation, system.ID);
+                }
+                catch (Exception e)
+                {
+                    throw new CustomExceptions.General.Others.ExportSIQFileException(e);
+                }
+
                 var saveDialog = _classFactory.Dialogs.GenerateSaveDialog();
                 var fileName = saveDialog.SaveFileDialog();
 
@@ -481,11 +517,7 @@ namespace Actions.Systems
                 var writer = saveDialog.OpenBinaryWriter(fileName);
                 writer.Write(content);
                 saveDialog.CloseBinaryWriter(writer);
-            }
-            catch (Exception e)
-            {
-                throw new CustomExceptions.General.Others.ExportSIQFileException(e);
-            }
+            });
         }
 
         #endregion
