@@ -1,7 +1,7 @@
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
 
-namespace Actions.Transceivers
+namespace Actions.TransceiverActions
 {
     /// <summary>
     /// Connects the program's transceiver to the server.
