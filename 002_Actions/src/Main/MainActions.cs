@@ -10,9 +10,16 @@ namespace Actions.Main
     /// </summary>
     public class MainActions : ActionBase, IMainActions
     {
+        private readonly IClassFactory _classFactory;
+
+        public MainActions(IClassFactory classFactory)
+        {
+            _classFactory = classFactory;
+        }
+
         public void GeneralMenuOptionChanged(IContextOption contextOption)
         {
-            IoCContainer.IoC.Resolve<IClassFactory>().Managers.MessageManager().Send(new GeneralMenuOptionChangedMessage(contextOption));
+            _classFactory.Managers.MessageManager().Send(new GeneralMenuOptionChangedMessage(contextOption));
         }
     }
 }

@@ -8,9 +8,16 @@ namespace Actions.TransceiverActions
     /// </summary>
     public class TransceiverActions : ActionBase, ITransceiverActions
     {
+        private readonly IClassFactory _classFactory;
+
+        public TransceiverActions(IClassFactory classFactory)
+        {
+            _classFactory = classFactory;
+        }
+
         public bool Connect()
         {
-            return IoCContainer.IoC.Resolve<IClassFactory>().General.Communications.GenerateTransceiver().Connect();
+            return _classFactory.General.Communications.GenerateTransceiver().Connect();
         }
     }
 }

@@ -1,0 +1,48 @@
+using System.Threading.Tasks;
+using CLIQAPI.Types.Communication;
+using Interfaces.Actions.ElectronicInformation;
+using Interfaces.ClassFactory;
+using Interfaces.Services;
+using MessagesManager.Messages.ViewManager;
+using ParametersManager.Parameters.ElectronicInformation;
+using Types.Views;
+
+namespace Actions.ElectronicInformation
+{
+    /// <summary>
+    /// Shows what the element on a port of the programming device reports about itself, and
+    /// writes its diagnostics report.
+    /// </summary>
+    public class ElectronicInformationActions : ActionBase, IElectronicInformationActions
+    {
+        private readonly IClassFactory _classFactory;
+
+        public ElectronicInformationActions(IClassFactory classFactory)
+        {
+            _classFactory = classFactory;
+        }
+
+        public void ShowElectronicInformationSelectPort()
+        {
+            _classFactory.Managers.MessageManager().Send(new OpenViewMessage(ViewType.ElectronicInformationPortSelection));
+        }
+
+        /// <summary>
+        /// The card shows the identity read from the element on the port when it is asked for.
+        /// </summary>
+        public void ShowElectronicInformationCard(CLIQAPIPDPort port)
+        {
+            var identity = _classFactory.Managers.ServiceManager().GetService<ICLIQAPIService>().GetElementCLIQAPIElementIdentityExtended(port);
+
+            _classFactory.Managers.ParameterManager().AddParameter(new ShowElectronicInformationParameter(identity, port));
+            _classFactory.Managers.MessageManager().Send(new OpenViewMessage(ViewType.ElectronicInformationCard));
+        }
+
+        public void ShowElectronicInformationRemotePDCard(CLIQAPIPDPort port) => ShowElectronicInformationCard(port);
+
+        public Task GenerateDiagnosticReportAsync(CLIQAPIPDPort port)
+        {
+            return _classFactory.CreateDiagnosticReport().GenerateAsync(port);
+        }
+    }
+}
