@@ -210,6 +210,25 @@ namespace Backend.Tests.Actions
         }
 
         [Fact]
+        public async Task ResellerActivationCodeIsPrintedDirectlyOnlyWhenAsked()
+        {
+            var installation = new Mock<Interfaces.Entities.Installation.IInstallation>().Object;
+            var printed = new Mock<Interfaces.FixedReports.IFixedReport>();
+            var shown = new Mock<Interfaces.FixedReports.IFixedReport>();
+            _factory.Setup(f => f.FixedReports.GenerateFixedReport(global::Types.FixedReports.FixedReportType.ResellerActivationCodeReceipt, installation, true)).Returns(printed.Object);
+            _factory.Setup(f => f.FixedReports.GenerateFixedReport(global::Types.FixedReports.FixedReportType.ResellerActivationCodeReceipt, installation, false)).Returns(shown.Object);
+            var actions = new global::Actions.FixedReportsActions.FixedReportsActions(_factory.Object);
+
+            await actions.ShowResellerActivationCodeReport(installation, true);
+            await actions.ShowResellerActivationCodeReport(installation);
+
+            printed.Verify(r => r.ShowReportPrintDirectly(), Times.Once);
+            printed.Verify(r => r.ShowReport(), Times.Never);
+            shown.Verify(r => r.ShowReport(), Times.Once);
+            Assert.Equal(actions.GetReportFilename(), new global::Actions.FixedReportsActions.FixedReportsActions(_factory.Object).GetReportFilename());
+        }
+
+        [Fact]
         public void AccessTokenRefreshStoresTheNewTokenOrReportsThatItCannot()
         {
             var tokens = Service<ISecurityTokenService>();
