@@ -229,6 +229,23 @@ namespace Backend.Tests.Actions
         }
 
         [Fact]
+        public async Task GeneratorCardCreatesTheGeneratorWhenThereIsNoneAndEditsItOtherwise()
+        {
+            var generators = Service<ISystemCYMENEXGeneratorService>();
+            var stored = new Mock<ISystemCYMENEXGenerator>().Object;
+            var fresh = new Mock<ISystemCYMENEXGenerator>().Object;
+            generators.SetupSequence(g => g.GetSystemCYMENEXGeneratorAsync()).ReturnsAsync((ISystemCYMENEXGenerator)null).ReturnsAsync(stored);
+            _factory.Setup(f => f.Entities.GenerateEntity<ISystemCYMENEXGenerator>()).Returns(fresh);
+            var actions = new global::Actions.SystemCYMENEXGenerator.SystemCYMENEXGeneratorActions(_factory.Object);
+
+            await actions.ShowSystemCYMENEXGeneratorCard();
+            await actions.ShowSystemCYMENEXGeneratorCard();
+
+            _parameters.Verify(p => p.AddParameter(It.Is<ParametersManager.Parameters.SystemCYMENEXGenerator.SystemCYMENEXGeneratorCardParameter>(x => x.SystemCYMENEXGenerator == fresh && x.Mode == UIBehaviour.Create)), Times.Once);
+            _parameters.Verify(p => p.AddParameter(It.Is<ParametersManager.Parameters.SystemCYMENEXGenerator.SystemCYMENEXGeneratorCardParameter>(x => x.SystemCYMENEXGenerator == stored && x.Mode == UIBehaviour.Update)), Times.Once);
+        }
+
+        [Fact]
         public void AccessTokenRefreshStoresTheNewTokenOrReportsThatItCannot()
         {
             var tokens = Service<ISecurityTokenService>();
