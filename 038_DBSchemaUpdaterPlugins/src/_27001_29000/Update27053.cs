@@ -41,7 +41,7 @@ namespace DBSchemaUpdater.Plugins._27001_29000
 			var installationRightToAdd = new byte[] { 30, 0, 1 };
 			// Only installations of this type receive the new right. Running this step twice would
 			// add the bytes twice.
-			var selectRows = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, $@"SELECT [ID], [Functionality] FROM [dbo].[Installations] WHERE [InstallationType] = {(int)Interfaces.Misc.InstallationType.ACDocuStaff}").Result;
+			var selectRows = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, $@"SELECT [ID], [Functionality] FROM [dbo].[Installations] WHERE [InstallationType] = {(int)(global::Types.General.InstallationType.ACDocuStaff)}").Result;
 			foreach (var dict in selectRows)
 			{
 				var id = (int)dict["ID"];

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using DBSchemaUpdater.Utils.Misc;
 using Interfaces.Entities.AdminTool;
+using Types.Services.Customization.AdminTool.WindowsService;
 using Types.Services.Customization.Fields;
 
 namespace DBSchemaUpdater.Plugins._301_400

@@ -26,5 +26,6 @@ namespace Types.General
         Physical = 20,
         ReleaseBranch = 21,
         Reseller = 22,
+        ACDocuStaff = 23,
     }
 }
