@@ -1,0 +1,14 @@
+using Controls.Windows;
+using ViewModels.Order;
+
+namespace Heimdal.Views.Order
+{
+    public partial class VOpenSystemByOrderIdCard : MoveableWindow
+    {
+        public VOpenSystemByOrderIdCard(VmOpenSystemByOrderIdCard vm)
+        {
+            InitializeComponent();
+            DataContext = vm;
+        }
+    }
+}
