@@ -4,6 +4,7 @@ using Commands;
 using Interfaces.Managers;
 using Interfaces.UI.MessageDialog;
 using MessagesManager.Messages.Dialogs;
+using ParametersManager.Parameters.Dialogs;
 using Types.Dialogs;
 using Types.Views;
 using ViewModels.Base;
@@ -11,47 +12,35 @@ using ViewModels.Base;
 namespace ViewModels.Dialogs
 {
     /// <summary>
-    /// View model of the message dialog: shows the text, caption and buttons it is given, and
-    /// hands back the button the user pressed.
+    /// View model of the message dialog: shows the type, caption, text and buttons that the
+    /// message dialog parameter holds when it is made, and hands back the button the user pressed.
     /// </summary>
     public class VMMessage : VMBase
     {
         private readonly IMessageManager _messageManager;
-        private MessageDialogType _messageType;
-        private string _caption = "";
-        private string _text = "";
-        private ObservableCollection<IMessageDialogButton> _buttons = new ObservableCollection<IMessageDialogButton>();
 
-        public VMMessage(IMessageManager messageManager)
+        public VMMessage(IMessageManager messageManager, IParameterManager parameterManager)
         {
             _messageManager = messageManager;
             CmdButtonPressed = RelayCommand.CreateFrom(parameter => parameter is MessageDialogButtonType,
                                                        parameter => ButtonPressed((MessageDialogButtonType)parameter));
+            if (parameterManager.ExistsParameter<MessageDialogParameter>())
+            {
+                var dialog = parameterManager.GetParameter<MessageDialogParameter>();
+                MessageType = dialog.MessageType;
+                Caption = dialog.Caption;
+                Text = dialog.Text;
+                Buttons = dialog.Buttons?.Buttons ?? Buttons;
+            }
         }
 
-        public MessageDialogType MessageType
-        {
-            get => _messageType;
-            set { _messageType = value; Changed(nameof(MessageType)); }
-        }
+        public MessageDialogType MessageType { get; }
 
-        public string Caption
-        {
-            get => _caption;
-            set { _caption = value; Changed(nameof(Caption)); }
-        }
+        public string Caption { get; } = "";
 
-        public string Text
-        {
-            get => _text;
-            set { _text = value; Changed(nameof(Text)); }
-        }
+        public string Text { get; } = "";
 
-        public ObservableCollection<IMessageDialogButton> Buttons
-        {
-            get => _buttons;
-            set { _buttons = value; Changed(nameof(Buttons)); }
-        }
+        public ObservableCollection<IMessageDialogButton> Buttons { get; } = new ObservableCollection<IMessageDialogButton>();
 
         /// <summary>
         /// Bound to each button, with the button's type as parameter.
@@ -62,7 +51,7 @@ namespace ViewModels.Dialogs
         /// The result is processed at once, so the dialog that waits for it has it before the
         /// view is closed.
         /// </summary>
-        public void ButtonPressed(MessageDialogButtonType buttonType)
+        private void ButtonPressed(MessageDialogButtonType buttonType)
         {
             _messageManager.Process(new MessageDialogResultMessage(buttonType));
             _messageManager.Send(new CloseViewMessage(ViewType.MessageDialog));

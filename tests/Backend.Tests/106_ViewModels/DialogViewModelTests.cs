@@ -4,8 +4,11 @@ using Interfaces.ClassFactory;
 using Interfaces.Entities.Misc;
 using Interfaces.Managers;
 using Interfaces.Services;
+using Interfaces.UI.MessageDialog;
 using MessagesManager.Messages.Dialogs;
 using Moq;
+using ParametersManager;
+using ParametersManager.Parameters.Dialogs;
 using Types.Dialogs;
 using Types.Views;
 using ViewModels.Dialogs;
@@ -17,7 +20,7 @@ namespace Backend.Tests.ViewModels
     public class DialogViewModelTests
     {
         [Fact]
-        public void A_pressed_button_is_handed_back_before_the_message_dialog_closes()
+        public void The_message_dialog_shows_its_parameter_and_hands_back_the_pressed_button_before_it_closes()
         {
             var order = new List<string>();
             var messageManager = new Mock<IMessageManager>();
@@ -25,13 +28,33 @@ namespace Backend.Tests.ViewModels
                           .Callback<MessageDialogResultMessage>(m => order.Add("result " + m.ButtonType));
             messageManager.Setup(m => m.Send(It.IsAny<CloseViewMessage>()))
                           .Callback<CloseViewMessage>(m => order.Add("close " + m.ViewType));
-            var vm = new VMMessage(messageManager.Object);
+            var buttons = new Mock<IMessageDialogButtonCollection>();
+            buttons.Setup(b => b.Buttons).Returns(new ObservableCollection<IMessageDialogButton>());
+            var parameters = new ParameterManager();
+            parameters.AddParameter(new MessageDialogParameter(MessageDialogType.Question, "Caption", "Text", buttons.Object));
 
+            var vm = new VMMessage(messageManager.Object, parameters);
+
+            Assert.Equal(MessageDialogType.Question, vm.MessageType);
+            Assert.Equal("Text", vm.Text);
+            Assert.Same(buttons.Object.Buttons, vm.Buttons);
             Assert.False(vm.CmdButtonPressed.CanExecute("Yes"));
-            Assert.True(vm.CmdButtonPressed.CanExecute(MessageDialogButtonType.No));
             vm.CmdButtonPressed.Execute(MessageDialogButtonType.No);
-
             Assert.Equal(new[] { "result " + MessageDialogButtonType.No, "close " + ViewType.MessageDialog }, order);
+        }
+
+        [Fact]
+        public void The_rich_text_dialog_shows_the_link_of_its_parameter_and_closes_its_own_view()
+        {
+            var messageManager = new Mock<IMessageManager>();
+            var parameters = new ParameterManager();
+            parameters.AddParameter(new RichTextMessageDialogParameter("Header", "Caption", "https://example.org/", "Body", "Footer", "Link"));
+
+            var vm = new VMRichTextMessage(messageManager.Object, parameters);
+            vm.CmdClose.Execute(null);
+
+            Assert.Equal(new[] { "Header", "https://example.org/", "Body", "Footer", "Link" }, new[] { vm.Text, vm.URL, vm.Text1, vm.Text2, vm.Text3 });
+            messageManager.Verify(m => m.Send(It.Is<CloseViewMessage>(c => c.ViewType == ViewType.RichTextMessageDialogView)));
         }
 
         [Fact]
