@@ -1,17 +1,22 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using Commands.Base;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Misc;
 using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.UI.MessageDialog;
 using MessagesManager.Messages.Dialogs;
+using MessagesManager.Messages.MagneticCard;
 using Moq;
 using ParametersManager;
 using ParametersManager.Parameters.Dialogs;
+using ParametersManager.Parameters.MagneticCard;
 using Types.Dialogs;
+using Types.MagneticCard;
 using Types.Views;
 using ViewModels.Dialogs;
+using ViewModels.MagneticCard;
 using ViewModels.TimeZones;
 using Xunit;
 
@@ -55,6 +60,28 @@ namespace Backend.Tests.ViewModels
 
             Assert.Equal(new[] { "Header", "https://example.org/", "Body", "Footer", "Link" }, new[] { vm.Text, vm.URL, vm.Text1, vm.Text2, vm.Text3 });
             messageManager.Verify(m => m.Send(It.Is<CloseViewMessage>(c => c.ViewType == ViewType.RichTextMessageDialogView)));
+        }
+
+        [Fact]
+        public void A_swiped_card_closes_the_swipe_window_only_with_a_card_version_and_reaches_the_waiting_action()
+        {
+            var messageManager = new Mock<IMessageManager>();
+            var classFactory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
+            Mock.Get(classFactory.Object.Managers).Setup(m => m.MessageManager()).Returns(messageManager.Object);
+            CmdBase.ClassFactory = classFactory.Object;
+            var parameters = new ParameterManager();
+            parameters.AddParameter(new SwipeMagneticCardOperationTextParameter(MagneticCardOperation.ReadCYMENEX));
+            var vm = new VMSwipeMagneticCard(parameters);
+
+            vm.OnCardSwiped("CARD-7");
+            bool closesWithoutVersion = vm.CmdCloseMagneticCardSwipeOrTypeIn.CanExecute(vm.CmdParamsCloseMagneticCardSwipeOrTypeIn);
+            vm.CardVersion = 3;
+            vm.CmdCloseMagneticCardSwipeOrTypeIn.Execute(vm.CmdParamsCloseMagneticCardSwipeOrTypeIn);
+
+            Assert.Equal(MagneticCardOperation.ReadCYMENEX, vm.Operation);
+            Assert.False(closesWithoutVersion);
+            messageManager.Verify(m => m.Process(It.Is<SystemIdCardEnteredMessage>(c => c.CardId == "CARD-7" && c.CardVersion == 3)));
+            messageManager.Verify(m => m.Send(It.Is<CloseViewMessage>(c => c.ViewType == ViewType.MagneticCardSwipeOrTypeIn)));
         }
 
         [Fact]
