@@ -80,7 +80,8 @@ namespace Types.General
         Add = 7,
         BottomDialog = 8,
         COPY = 9,
-        Create = 10,
+        // Update and Create follow each other: callers check that a mode lies between them.
+        Create = 33,
         CreateNewItem = 11,
         DISPLAY = 12,
         Edit_View = 13,
@@ -96,7 +97,7 @@ namespace Types.General
         SELECT = 23,
         Saved = 24,
         ShowEditCKeyCard = 25,
-        Update = 26,
+        Update = 32,
         UpdateExistingItem = 27,
         UpdateInProgrammingMode = 28,
         UpdateOrCreate = 29,
