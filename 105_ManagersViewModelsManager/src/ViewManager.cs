@@ -1,21 +1,34 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Interfaces.ClassFactory;
 using Interfaces.Managers;
+using MessagesManager.Messages.Dialogs;
+using MessagesManager.Messages.ViewManager;
+using ParametersManager.Parameters.Dialogs;
+using Types.Views;
 
 namespace Managers.ViewModelsManager
 {
     /// <summary>
     /// Registers the views that the IoC configuration names, through the registerer that the
-    /// class factory hands out on the first registration.
+    /// class factory hands out on the first registration. From its creation it opens the view
+    /// that an open view or message dialog message asks for, modally, and closes the open views
+    /// of the type that a close view message names.
     /// </summary>
     public class ViewManager : IViewManager
     {
         private readonly IClassFactory _ClassFactory;
         private IViewRegisterer _ViewRegisterer;
+        private readonly List<object> _OpenViews = new List<object>();
 
         public ViewManager(IClassFactory classFactory)
         {
             _ClassFactory = classFactory;
+            IMessageManager messageManager = classFactory.Managers.MessageManager();
+            messageManager.Subscribe<OpenViewMessage>(message => Open(message.ViewType));
+            messageManager.Subscribe<CloseViewMessage>(OnCloseView);
+            messageManager.Subscribe<ShowMessageDialogViewMessage>(OnShowMessageDialog);
         }
 
         private IViewRegisterer ViewRegisterer =>
@@ -29,6 +42,35 @@ namespace Managers.ViewModelsManager
         public void RegisterView(Type type)
         {
             ViewRegisterer.RegisterView(type);
+        }
+
+        /// <summary>
+        /// The view counts as open until its modal show returns, that is until it is closed.
+        /// </summary>
+        private void Open(ViewType viewType)
+        {
+            object view = _ClassFactory.Views.Generate(viewType);
+            _OpenViews.Add(view);
+            _ClassFactory.Views.ShowDialog(view);
+            _OpenViews.Remove(view);
+        }
+
+        /// <summary>
+        /// A view's name starts with the signature of its type, whatever id follows it.
+        /// </summary>
+        private void OnCloseView(CloseViewMessage message)
+        {
+            string signature = _ClassFactory.Views.GetSignature(message.ViewType);
+            foreach (object view in _OpenViews.Where(v => _ClassFactory.Views.GetSignature(v).StartsWith(signature)).ToList())
+            {
+                _ClassFactory.Views.Close(view);
+            }
+        }
+
+        private void OnShowMessageDialog(ShowMessageDialogViewMessage message)
+        {
+            _ClassFactory.Managers.ParameterManager().AddParameter(new MessageDialogParameter(message.MessageType, message.Caption, message.Text, message.Buttons));
+            Open(ViewType.MessageDialog);
         }
     }
 }
