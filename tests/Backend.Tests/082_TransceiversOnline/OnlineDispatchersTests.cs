@@ -4,10 +4,12 @@ using Interfaces.Managers;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.ApplicationContext.SubInterfaces;
 using Moq;
+using OnlineSOs.CustomTasks;
 using OnlineSOs.Entities;
 using OnlineSOs.Entities.SubEntities.System;
 using OnlineSOs.Messages.BrandingCode;
 using OnlineSOs.Messages.Customers;
+using OnlineSOs.Messages.CustomTasks;
 using OnlineSOs.Messages.Maintenance;
 using OnlineSOs.Messages.Others;
 using OnlineSOs.Misc;
@@ -15,6 +17,7 @@ using OnlineSOs.Replies.Maintenance;
 using OnlineSOs.Replies.Others;
 using Transceivers.Online.Dispatchers;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders;
+using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Xunit;
 
@@ -87,6 +90,19 @@ namespace Backend.Tests.TransceiversOnline
 
             Assert.Equal("m", Assert.Single(dispatcher.GetMaintenanceWindowsToInformAsync().Result).Message);
             Assert.Empty(dispatcher.GetMaintenanceWindowsToInformAsync().Result);
+        }
+
+        [Fact]
+        public void StartingTheBackupListRebuildGivesTheTasksState()
+        {
+            var service = new Mock<IAdministratorCustomTasksServiceContract>();
+            service.Setup(s => s.StartRebuildingBackupInfoList(It.Is<StartRebuildingBackupInfoListServerMessage>(m => m.AccessToken == "t-5")))
+                   .Returns(new RebuildBackupInfoListSO { RebuildBackupListTaskInProgress = true, RebuildStartedBy = "adm", RebuildState = RebuildBackupInfoListStateSO.InProgress });
+            var dispatcher = new CustomTasksOnlineDispatcher(ClassFactory("t-5"), service.Object);
+
+            var state = dispatcher.StartRebuildingBackupInfoListAsync().Result;
+            Assert.True(state.RebuildBackupListTaskInProgress);
+            Assert.Equal("adm", state.RebuildStartedBy);
         }
     }
 }

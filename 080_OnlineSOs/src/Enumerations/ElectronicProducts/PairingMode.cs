@@ -20,6 +20,8 @@ namespace OnlineSOs.Enumerations.ElectronicProducts
 		// Names the conversions use.
 		NormalMode = 2,
 		SecureMode = 3,
-		AvgDir = 4
+		AvgDir = 4,
+		// Name the backup section's default uses.
+		SoftwareDriven = 5
 	}
 }

@@ -45,6 +45,8 @@ namespace OnlineSOs.Enumerations.General
 		GarsaLia = 0x1b,
 		BelderiaUK = 0x1c,
 		BelderiaUS	= 0x1d,
+		// The company whose code the lockchart's multicommands carry; the next free code.
+		ProtecsCylindersCompany = 0x1e,
 
 		// Official value for not defined company code
 		Unknown = 0xFF,
