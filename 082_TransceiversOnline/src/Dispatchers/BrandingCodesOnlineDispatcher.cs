@@ -11,23 +11,15 @@ namespace Transceivers.Online.Dispatchers
     /// <summary>
     /// Looks a branding code up on the branding codes service; an unknown code gives null.
     /// </summary>
-    public class BrandingCodesOnlineDispatcher : OnlineDispatcherBase, IBrandingCodesTransceiverDispatcher
+    public class BrandingCodesOnlineDispatcher : OnlineDispatcherBase<IBrandingCodesServiceContract>, IBrandingCodesTransceiverDispatcher
     {
-        private IBrandingCodesServiceContract _client;
-
         public BrandingCodesOnlineDispatcher(IClassFactory classFactory) : this(classFactory, null)
         {
         }
 
         /// <param name="client">The service to call; null builds it from the endpoint manager on first use.</param>
-        public BrandingCodesOnlineDispatcher(IClassFactory classFactory, IBrandingCodesServiceContract client) : base(classFactory)
+        public BrandingCodesOnlineDispatcher(IClassFactory classFactory, IBrandingCodesServiceContract client) : base(classFactory, client, f => f.CreateBrandingCodesService())
         {
-            _client = client;
-        }
-
-        private IBrandingCodesServiceContract Client
-        {
-            get { return _client ?? (_client = ClientFactory.CreateBrandingCodesService()); }
         }
 
         public IBrandingCode GetBrandingCodeByCode(int code)

@@ -13,23 +13,15 @@ namespace Transceivers.Online.Dispatchers
     /// Starts the rebuild of the backup information list on the administrator service and reads
     /// its state.
     /// </summary>
-    public class CustomTasksOnlineDispatcher : OnlineDispatcherBase, ICustomTasksTransceiverDispatcher
+    public class CustomTasksOnlineDispatcher : OnlineDispatcherBase<IAdministratorCustomTasksServiceContract>, ICustomTasksTransceiverDispatcher
     {
-        private IAdministratorCustomTasksServiceContract _client;
-
         public CustomTasksOnlineDispatcher(IClassFactory classFactory) : this(classFactory, null)
         {
         }
 
         /// <param name="client">The service to call; null builds it from the endpoint manager on first use.</param>
-        public CustomTasksOnlineDispatcher(IClassFactory classFactory, IAdministratorCustomTasksServiceContract client) : base(classFactory)
+        public CustomTasksOnlineDispatcher(IClassFactory classFactory, IAdministratorCustomTasksServiceContract client) : base(classFactory, client, f => f.CreateAdministratorCustomTasksService())
         {
-            _client = client;
-        }
-
-        private IAdministratorCustomTasksServiceContract Client
-        {
-            get { return _client ?? (_client = ClientFactory.CreateAdministratorCustomTasksService()); }
         }
 
         public Task<IRebuildBackupInfoList> GetRebuildingBackInfoListStateAsync()

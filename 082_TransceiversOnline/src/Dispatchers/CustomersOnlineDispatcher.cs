@@ -15,23 +15,15 @@ namespace Transceivers.Online.Dispatchers
     /// Customer calls on the customers service. A field's old and new values travel as the text
     /// the client customers encoder gives them.
     /// </summary>
-    public class CustomersOnlineDispatcher : OnlineDispatcherBase, ICustomersTransceiverDispatcher
+    public class CustomersOnlineDispatcher : OnlineDispatcherBase<ICustomersServiceContract>, ICustomersTransceiverDispatcher
     {
-        private ICustomersServiceContract _client;
-
         public CustomersOnlineDispatcher(IClassFactory classFactory) : this(classFactory, null)
         {
         }
 
         /// <param name="client">The service to call; null builds it from the endpoint manager on first use.</param>
-        public CustomersOnlineDispatcher(IClassFactory classFactory, ICustomersServiceContract client) : base(classFactory)
+        public CustomersOnlineDispatcher(IClassFactory classFactory, ICustomersServiceContract client) : base(classFactory, client, f => f.CreateCustomersService())
         {
-            _client = client;
-        }
-
-        private ICustomersServiceContract Client
-        {
-            get { return _client ?? (_client = ClientFactory.CreateCustomersService()); }
         }
 
         public Task<ICustomer> GetCustomerByIDAsync(int idCustomer)

@@ -14,23 +14,15 @@ namespace Transceivers.Online.Dispatchers
     /// <summary>
     /// Asks the maintenance service for the maintenance windows to announce as of now.
     /// </summary>
-    public class MaintenanceOnlineDispatcher : OnlineDispatcherBase, IMaintenanceTransceiverDispatcher
+    public class MaintenanceOnlineDispatcher : OnlineDispatcherBase<IMaintenanceServiceContract>, IMaintenanceTransceiverDispatcher
     {
-        private IMaintenanceServiceContract _client;
-
         public MaintenanceOnlineDispatcher(IClassFactory classFactory) : this(classFactory, null)
         {
         }
 
         /// <param name="client">The service to call; null builds it from the endpoint manager on first use.</param>
-        public MaintenanceOnlineDispatcher(IClassFactory classFactory, IMaintenanceServiceContract client) : base(classFactory)
+        public MaintenanceOnlineDispatcher(IClassFactory classFactory, IMaintenanceServiceContract client) : base(classFactory, client, f => f.CreateMaintenanceService())
         {
-            _client = client;
-        }
-
-        private IMaintenanceServiceContract Client
-        {
-            get { return _client ?? (_client = ClientFactory.CreateMaintenanceService()); }
         }
 
         /// <summary>

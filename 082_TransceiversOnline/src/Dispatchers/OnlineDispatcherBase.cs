@@ -1,3 +1,4 @@
+using System;
 using Interfaces.ClassFactory;
 using Interfaces.Services.ApplicationContext;
 
@@ -5,19 +6,22 @@ namespace Transceivers.Online.Dispatchers
 {
     /// <summary>
     /// What the online dispatchers share: the session's access token, the job runner and the
-    /// factory of the service clients, each taken from the class factory on first use.
+    /// service client, each taken from the class factory on first use unless given.
     /// </summary>
-    public abstract class OnlineDispatcherBase
+    public abstract class OnlineDispatcherBase<TClient> where TClient : class
     {
         private readonly IClassFactory _classFactory;
         private IApplicationContextService _applicationContextService;
         private WebJobRunner _runner;
-        private ServiceClientFactory _clientFactory;
+        private readonly Func<ServiceClientFactory, TClient> _createClient;
+        private TClient _client;
 
-        protected OnlineDispatcherBase(IClassFactory classFactory, WebJobRunner runner = null)
+        /// <param name="client">The service to call; null builds it with createClient from the endpoint manager on first use.</param>
+        protected OnlineDispatcherBase(IClassFactory classFactory, TClient client, Func<ServiceClientFactory, TClient> createClient)
         {
             _classFactory = classFactory;
-            _runner = runner;
+            _client = client;
+            _createClient = createClient;
         }
 
         protected IClassFactory ClassFactory
@@ -30,9 +34,9 @@ namespace Transceivers.Online.Dispatchers
             get { return _runner ?? (_runner = new WebJobRunner(_classFactory.Managers.JobManager())); }
         }
 
-        protected ServiceClientFactory ClientFactory
+        protected TClient Client
         {
-            get { return _clientFactory ?? (_clientFactory = new ServiceClientFactory(_classFactory.Managers.ServiceContractEndpointManager())); }
+            get { return _client ?? (_client = _createClient(new ServiceClientFactory(_classFactory.Managers.ServiceContractEndpointManager()))); }
         }
 
         private IApplicationContextService ApplicationContextService

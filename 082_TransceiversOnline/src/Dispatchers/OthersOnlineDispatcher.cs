@@ -13,23 +13,15 @@ namespace Transceivers.Online.Dispatchers
     /// The EULA calls. The server knows the user from the access token, so the installation and
     /// user ids are not sent.
     /// </summary>
-    public class OthersOnlineDispatcher : OnlineDispatcherBase, IOthersTransceiverDispatcher
+    public class OthersOnlineDispatcher : OnlineDispatcherBase<IOthersServiceContract>, IOthersTransceiverDispatcher
     {
-        private IOthersServiceContract _client;
-
         public OthersOnlineDispatcher(IClassFactory classFactory) : this(classFactory, null)
         {
         }
 
         /// <param name="client">The service to call; null builds it from the endpoint manager on first use.</param>
-        public OthersOnlineDispatcher(IClassFactory classFactory, IOthersServiceContract client) : base(classFactory)
+        public OthersOnlineDispatcher(IClassFactory classFactory, IOthersServiceContract client) : base(classFactory, client, f => f.CreateOthersService())
         {
-            _client = client;
-        }
-
-        private IOthersServiceContract Client
-        {
-            get { return _client ?? (_client = ClientFactory.CreateOthersService()); }
         }
 
         public Task<IEULAManagementItem> CheckUserHasReadEULAAsync(int idInstallation, int idUser)

@@ -12,23 +12,15 @@ namespace Transceivers.Online.Dispatchers
     /// <summary>
     /// Asks the statistics service for a system's statistics, as a job of the job manager.
     /// </summary>
-    public class StatisticsOnlineDispatcher : OnlineDispatcherBase, IStatisticsTransceiverDispatcher
+    public class StatisticsOnlineDispatcher : OnlineDispatcherBase<IStatisticsServiceContract>, IStatisticsTransceiverDispatcher
     {
-        private IStatisticsServiceContract _client;
-
         public StatisticsOnlineDispatcher(IClassFactory classFactory) : this(classFactory, null)
         {
         }
 
         /// <param name="client">The service to call; null builds it from the endpoint manager on first use.</param>
-        public StatisticsOnlineDispatcher(IClassFactory classFactory, IStatisticsServiceContract client) : base(classFactory)
+        public StatisticsOnlineDispatcher(IClassFactory classFactory, IStatisticsServiceContract client) : base(classFactory, client, f => f.CreateStatisticsService())
         {
-            _client = client;
-        }
-
-        private IStatisticsServiceContract Client
-        {
-            get { return _client ?? (_client = ClientFactory.CreateStatisticsService()); }
         }
 
         public Task<ISystemStatistics> GetSystemStatisticsAsync(int idInstallation, int idSystem)
