@@ -62,7 +62,7 @@ namespace Transceivers.Online
 
         public HeimdalBusinessServicesClient.IMaintenanceServiceContract CreateMaintenanceService()
         {
-            var endpoint = _endpointManager.BusinessServices.MaintenanceEndpoint;
+            var endpoint = _endpointManager.BusinessServices.MaintenanceEndPoint;
             return Create<HeimdalBusinessServicesClient.MaintenanceServiceContractClient, HeimdalBusinessServicesClient.IMaintenanceServiceContract>(
                 b => new HeimdalBusinessServicesClient.MaintenanceServiceContractClient(b, endpoint), 5);
         }

@@ -445,15 +445,6 @@ namespace ServiceContractEndpointManager
             }
         }
 
-        public EndpointAddress MaintenanceEndpoint
-        {
-            get
-            {
-                try { return new EndpointAddress(new Uri($"{_BaseAddress}MaintenanceServiceContract/")); }
-                catch (Exception ex) { throw new ServiceContractEndpointNotValidException(contract: "Maintenance", innerException: ex); }
-            }
-        }
-
         /// <summary>
         /// Named "EndPoint" with a capital P, unlike the earlier getters. The property name has to
         /// match the interface member, so renaming it here alone would break the interface

@@ -80,8 +80,6 @@ namespace Interfaces.Managers.EndpointManagerContracts
 
         EndpointAddress StatisticsEndpoint { get; }
 
-        EndpointAddress MaintenanceEndpoint { get; }
-
         EndpointAddress PublishingEndPoint { get; }
 
         EndpointAddress MaintenanceEndPoint { get; }
