@@ -67,6 +67,13 @@ namespace Transceivers.Online
                 b => new HeimdalBusinessServicesClient.MaintenanceServiceContractClient(b, endpoint), 5);
         }
 
+        public HeimdalBusinessServicesClient.IWipeServiceContract CreateWipeService()
+        {
+            var endpoint = _endpointManager.BusinessServices.WipeEndPoint;
+            return Create<HeimdalBusinessServicesClient.WipeServiceContractClient, HeimdalBusinessServicesClient.IWipeServiceContract>(
+                b => new HeimdalBusinessServicesClient.WipeServiceContractClient(b, endpoint), 5);
+        }
+
         public IAdministratorCustomTasksServiceContract CreateAdministratorCustomTasksService()
         {
             var endpoint = _endpointManager.AdministratorServices.CustomTasksEndpoint;

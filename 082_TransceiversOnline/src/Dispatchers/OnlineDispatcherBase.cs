@@ -1,6 +1,15 @@
 using System;
 using Interfaces.ClassFactory;
+using Interfaces.PDCommandProcessor;
+using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
+using Interfaces.Utils;
+using OnlineSOs.Misc.TokenKey;
+using OnlineSOs.Replies.Special;
+using OnlineSOUtils.Conversions;
+using TransceiverUtils.Multicommands;
+using TransceiversUtils.Online;
+using Transceivers.Online.HeimdalBusinessServicesClient;
 
 namespace Transceivers.Online.Dispatchers
 {
@@ -15,6 +24,8 @@ namespace Transceivers.Online.Dispatchers
         private WebJobRunner _runner;
         private readonly Func<ServiceClientFactory, TClient> _createClient;
         private TClient _client;
+        private ClientMulticommandProcessor _multicommandProcessor;
+        private IMulticommandResultsServiceClient _multicommandClient;
 
         /// <param name="client">The service to call; null builds it with createClient from the endpoint manager on first use.</param>
         protected OnlineDispatcherBase(IClassFactory classFactory, TClient client, Func<ServiceClientFactory, TClient> createClient)
@@ -22,6 +33,34 @@ namespace Transceivers.Online.Dispatchers
             _classFactory = classFactory;
             _client = client;
             _createClient = createClient;
+        }
+
+        /// <summary>
+        /// The processor that runs the client commands of a multicommand reply; set by the
+        /// dispatchers whose calls answer with one.
+        /// </summary>
+        protected ClientMulticommandProcessor MulticommandProcessor
+        {
+            set { _multicommandProcessor = value; }
+        }
+
+        /// <summary>
+        /// The service the command results go back to; null builds the business multicommand
+        /// client on first use.
+        /// </summary>
+        protected IMulticommandResultsServiceClient MulticommandClient
+        {
+            get
+            {
+                if (_multicommandClient == null)
+                {
+                    var client = new BusinessMulticommandServiceContractClient(BindingFactory.GenerateAlvelioServiceBinding(), _classFactory.Managers.ServiceContractEndpointManager().BusinessServices.MulticommandEndpoint);
+                    client.ClientCredentials.ClientCertificate.Certificate = BindingFactory.GetClientCertificate();
+                    _multicommandClient = client;
+                }
+                return _multicommandClient;
+            }
+            set { _multicommandClient = value; }
         }
 
         protected IClassFactory ClassFactory
@@ -42,6 +81,25 @@ namespace Transceivers.Online.Dispatchers
         private IApplicationContextService ApplicationContextService
         {
             get { return _applicationContextService ?? (_applicationContextService = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>()); }
+        }
+
+        protected TokenKeySO GetTokenKey()
+        {
+            return TokenKeySOConversions.TokenKeyToTokenKeySO(ApplicationContextService.Session.TokenKey);
+        }
+
+        /// <summary>
+        /// Runs the client commands of a reply (the key's commands, with the PIN/PUK prompts and
+        /// messages they need) until the server is done, and gives the last reply.
+        /// </summary>
+        protected MulticommandServerReply ProcessMulticommandServerReply(MulticommandServerReply reply)
+        {
+            var serviceManager = _classFactory.Managers.ServiceManager();
+            return _multicommandProcessor.ProcessClientCommands(
+                ApplicationContextService.Session.AccessToken, MulticommandClient,
+                serviceManager.GetService<ICLIQAPIService>(),
+                (IPINPUKShowingManager)_classFactory.Managers.ActionManager().UserAuthenticationActions,
+                _classFactory.Dialogs.GenerateMessageDialog(), serviceManager.GetService<ILoggerService>(), reply);
         }
 
         /// <summary>
