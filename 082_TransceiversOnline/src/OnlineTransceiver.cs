@@ -8,7 +8,6 @@ namespace Transceivers.Online {
     using TimeZoneService;
     using TimeZoneServices.TimeZoneService;
     using TransceiverUtils.Multicommands;
-    using TransceiversUtils.Communication.ClientRelatedServices;
     using TransceiversUtils.Online;
 
     /// <summary>
