@@ -62,9 +62,16 @@ namespace Transceivers.Online
 
         public HeimdalBusinessServicesClient.IMaintenanceServiceContract CreateMaintenanceService()
         {
-            var endpoint = _endpointManager.BusinessServices.MaintenanceEndpoint;
+            var endpoint = _endpointManager.BusinessServices.MaintenanceEndPoint;
             return Create<HeimdalBusinessServicesClient.MaintenanceServiceContractClient, HeimdalBusinessServicesClient.IMaintenanceServiceContract>(
                 b => new HeimdalBusinessServicesClient.MaintenanceServiceContractClient(b, endpoint), 5);
+        }
+
+        public HeimdalBusinessServicesClient.IWipeServiceContract CreateWipeService()
+        {
+            var endpoint = _endpointManager.BusinessServices.WipeEndPoint;
+            return Create<HeimdalBusinessServicesClient.WipeServiceContractClient, HeimdalBusinessServicesClient.IWipeServiceContract>(
+                b => new HeimdalBusinessServicesClient.WipeServiceContractClient(b, endpoint), 5);
         }
 
         public IAdministratorCustomTasksServiceContract CreateAdministratorCustomTasksService()
