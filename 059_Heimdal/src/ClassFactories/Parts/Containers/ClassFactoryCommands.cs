@@ -3,7 +3,6 @@ namespace Heimdal.ClassFactories.Parts.Containers
     using System;
     using System.Collections.ObjectModel;
     using System.Windows.Input;
-    using ClientCLIQAPI;
     using Commands;
     using Commands.BootloaderList;
     using Commands.CmdParameters.ContactInfo;
