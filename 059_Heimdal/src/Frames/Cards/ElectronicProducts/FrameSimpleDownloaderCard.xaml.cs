@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Heimdal.Frames.Cards.ElectronicProducts
+{
+    /// <summary>
+    /// Plainest frame: its data context is the view model the class factory hands it.
+    /// </summary>
+    public partial class FrameSimpleDownloaderCard : UserControl
+    {
+        public FrameSimpleDownloaderCard()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Heimdal.Frames.Cards
+{
+    /// <summary>
+    /// Plainest frame: its data context is the view model the class factory hands it.
+    /// </summary>
+    public partial class FrameSimpleCylinderCard : UserControl
+    {
+        public FrameSimpleCylinderCard()
+        {
+            InitializeComponent();
+        }
+    }
+}

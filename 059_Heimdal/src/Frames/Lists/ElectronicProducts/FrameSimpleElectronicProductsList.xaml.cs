@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Heimdal.Frames.Lists.ElectronicProducts
+{
+    /// <summary>
+    /// Plainest frame: its data context is the view model the class factory hands it.
+    /// </summary>
+    public partial class FrameSimpleElectronicProductsList : UserControl
+    {
+        public FrameSimpleElectronicProductsList()
+        {
+            InitializeComponent();
+        }
+    }
+}
