@@ -6,12 +6,14 @@ using Interfaces.ClassFactory;
 using Moq;
 using OnlineSOs.Enumerations;
 using OnlineSOs.Messages.Cylinders;
+using OnlineSOs.Messages.ElectronicKeys;
 using Optional;
 using Transceivers.Online.Dispatchers.PagedDataSource;
 using Transceivers.Online.Dispatchers.PagedDataSource.ListDataPageProvider;
 using ViewModels.Frames.CylinderList;
 using ViewModels.Frames.CylinderList.DataModel;
 using ViewModels.Frames.KeyGroupList;
+using ViewModels.Frames.KeyList;
 using Xunit;
 
 namespace Backend.Tests.ViewModels
@@ -152,6 +154,63 @@ namespace Backend.Tests.ViewModels
             all.AllSelected = true;
             Assert.Equal(Inclusion.Exclude, observer.SelectionMode);
             Assert.Empty(observer.Items);
+        }
+
+        // Keys and key groups read from two mocked page providers, in the grouped key list the
+        // program builds for a system.
+        [Fact]
+        public void TheGroupedKeyListAsksForTheKeysOfTheCheckedAndSelectedGroupsWithBothFiltersAndSortings()
+        {
+            var keyRequests = new List<KeyArrangementWithGrouping>();
+            var keys = new Mock<IDataPageProvider<KeyArrangementWithGrouping>>();
+            keys.Setup(k => k.GetDataPageAsync(It.IsAny<PageIndex>(), It.IsAny<int>(), It.IsAny<KeyArrangementWithGrouping>()))
+                .Returns((PageIndex p, int size, KeyArrangementWithGrouping a) =>
+                {
+                    keyRequests.Add(a);
+                    return Task.FromResult(new DataPage<IFilterableListBoxItem>(new List<IFilterableListBoxItem> { new Row(40, "key") }, 1, 1, 0));
+                });
+            var groups = new Mock<IDataPageProvider<ArrangementData<GroupSortingField>>>();
+            groups.Setup(g => g.GetDataPageAsync(It.IsAny<PageIndex>(), It.IsAny<int>(), It.IsAny<ArrangementData<GroupSortingField>>()))
+                .ReturnsAsync(new DataPage<IFilterableListBoxItem>(new List<IFilterableListBoxItem> { new Row(7, "g7"), new Row(8, "g8") }, 2, 2, 0));
+            var observer = new IdsSelectionObserver();
+            var keySource = new PagedDataSource<KeyArrangementWithGrouping>(keys.Object, new KeyArrangementWithGrouping { Arrangement = new KeysArrangement() }, 3, _exceptions.Object);
+            var groupSource = new PagedDataSource<ArrangementData<GroupSortingField>>(groups.Object, ArrangementData<GroupSortingField>.Default, 3, _exceptions.Object);
+            var groupList = new SelectableDataSource<IArrangeableDataSource<ArrangementData<GroupSortingField>>>(groupSource, false);
+            var groupFilter = new FilterableDataSource(groupSource);
+            var groupSorting = SortingItemCollectionFactory.GroupsSortingItems();
+            var list = new GroupedElementListViewModel<KeyArrangementWithGrouping>(
+                new SelectableDataSource<IArrangeableDataSource<KeyArrangementWithGrouping>>(keySource, false), groupList,
+                new FilterableDataSource(keySource), groupFilter, SortingItemCollectionFactory.ElementSortingItems(), groupSorting, observer, new KeyArrangementFactory());
+
+            // Unchecking group 8 excludes it; selecting group 8 takes it back in.
+            observer.Deselect(8);
+            Assert.Equal(new[] { 8 }, keyRequests.Last().Arrangement.GroupsIds);
+            groupList.SelectedItem = groupSource.Items[1];
+            Assert.Empty(keyRequests.Last().Arrangement.GroupsIds);
+
+            groupFilter.FilterText = "g";
+            list.FilterableDataSource.FilterText = "k";
+            groupSorting.First().Command.Execute(null);
+            list.GroupItems = true;
+            var last = keyRequests.Last();
+            Assert.True(last.IsGrouping);
+            Assert.Equal(Option.Some("g"), last.Arrangement.GroupsFilter);
+            Assert.Equal(Option.Some("k"), last.Arrangement.ElementsFilter);
+            Assert.Equal(SortingMode.Ascending, last.Arrangement.GroupsSorting);
+            Assert.Equal(Inclusion.Exclude, last.Arrangement.IncludeOrExcludeGroups);
+
+            // Reset clears the key side only: the group filter and sorting stay.
+            list.Reset();
+            last = keyRequests.Last();
+            Assert.False(last.IsGrouping);
+            Assert.Equal(Option.None<string>(), last.Arrangement.ElementsFilter);
+            Assert.Equal(Option.Some("g"), last.Arrangement.GroupsFilter);
+
+            // Once disposed, a group change reads no keys any more.
+            int before = keyRequests.Count;
+            list.Dispose();
+            observer.Deselect(7);
+            Assert.Equal(before, keyRequests.Count);
         }
     }
 }
