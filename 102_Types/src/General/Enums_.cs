@@ -28,9 +28,9 @@ namespace Types.General
         Update,
         Delete,
         // Other names the callers use.
-        Change = 4,
-        changeNodeState = 5,
-        constructor = 6,
+        Change = Update,
+        changeNodeState = Update,
+        constructor = Add,
     }
 
     /// <summary>

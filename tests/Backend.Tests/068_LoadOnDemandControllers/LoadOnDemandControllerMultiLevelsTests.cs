@@ -38,7 +38,7 @@ namespace Backend.Tests.LoadOnDemandControllers
                     _reads.Add(Tuple.Create(type, from, to));
                     int total = _counts[type];
                     var bootloaders = Enumerable.Range(from, Math.Max(0, Math.Min(to, total) - from + 1))
-                        .Select(n => Mock.Of<IBootloader>(b => b.ID == (type == BootloaderType.Wall ? 1000 : 2000) + n && b.BootloaderType == BootloaderType.WallPD)).ToList();
+                        .Select(n => Mock.Of<IBootloader>(b => b.ID == (type == BootloaderType.Wall ? 1000 : 2000) + n && b.BootloaderType == type)).ToList();
                     return Mock.Of<IBootloadersRangeInformation>(r => r.TotalBootloaders == total && r.Bootloaders == bootloaders);
                 });
             var collections = new Mock<IClassFactoryGeneralCollections>();
@@ -64,20 +64,57 @@ namespace Backend.Tests.LoadOnDemandControllers
         }
 
         [Fact]
-        public void TheNodesAreReadFirstAndAnOpenedNodeShowsItsChildrenBelowIt()
+        public void AnOpenedNodeShowsItsChildrenBelowItAndTheWindowMovesThroughThemReadingThemOnDemand()
         {
             var c = Controller();
             c.Initialize();
             Assert.True(c.Initialized);
             Assert.Equal(2, c.TotalRecords);
             Assert.Equal(2, c.VisibleItems.Count);
-            int wall = c.VisibleItems[0].BootloaderListItem.ID;
+            int wall = c.VisibleItems[0].BootloaderListItem.ID, mobile = c.VisibleItems[1].BootloaderListItem.ID;
 
             // The first hundred children are read; nine fit below the node.
             Open(c, wall);
             Assert.Equal(Tuple.Create(BootloaderType.Wall, 1, 100), _reads.Single());
             Assert.Equal(132, c.TotalRecords);
             Assert.Equal(new[] { wall }.Concat(Wall(1, 9)), Rows(c));
+
+            // Display row 5 is the node's 4th child; a short move shifts the window row by row.
+            c.Position = 5;
+            Assert.Equal(Wall(4, 10), Rows(c));
+            c.Position = 4;
+            Assert.Equal(Wall(3, 10), Rows(c));
+            Assert.Single(_reads);
+
+            // Past the end the window stops at the last full one (row 123, the 122nd child); the
+            // children are read again ending at the last one, as the row lies past the threshold.
+            c.Position = 200;
+            Assert.Equal(123, c.Position);
+            Assert.Equal(Tuple.Create(BootloaderType.Wall, 31, 130), _reads.Last());
+            Assert.Equal(Wall(122, 9).Concat(new[] { mobile }), Rows(c));
+            c.Position = 122;
+            Assert.Equal(Wall(121, 10), Rows(c));
+            Assert.Equal(2, _reads.Count);
+        }
+
+        [Fact]
+        public void ARemovedChildLeavesARowForTheNextOneAndClosingTheNodeLeavesTheNodes()
+        {
+            var c = Controller();
+            c.Initialize();
+            int wall = c.VisibleItems[0].BootloaderListItem.ID, mobile = c.VisibleItems[1].BootloaderListItem.ID;
+            Open(c, wall);
+
+            _counts[BootloaderType.Wall] = 129;
+            var removed = Mock.Of<IBootloader>(b => b.ID == 1003 && b.BootloaderType == BootloaderType.WallPD);
+            c.RemoveItemFromNode(new global::UIModel.ElectronicProducts.Bootloaders.BootloaderListItem(Mock.Of<IClassFactory>(), removed));
+            Assert.Equal(131, c.TotalRecords);
+            Assert.Equal(new[] { wall, 1001, 1002 }.Concat(Wall(4, 7)), Rows(c));
+
+            var node = c.BufferItems.Single(i => i.BootloaderListItem.ID == wall);
+            _nodeStatusChanged(new StatusChangedForNodeInBootloaderListMessage(node, ListNodeState.Closed));
+            Assert.Equal(2, c.TotalRecords);
+            Assert.Equal(new[] { wall, mobile }, Rows(c));
         }
     }
 }

@@ -12,11 +12,11 @@ namespace Types.Entities.ElectronicProducts
         // Other names the callers use.
         ElectronicProductBootloader = 3,
         FirmwareUpdater = 4,
-        Mobile = 5,
+        Mobile = MobilePD,
         NotValid = 6,
         Programmer = 7,
         RemotePDBootloader = 8,
-        Unknow = 9,
-        Wall = 10,
+        Unknow = Unknown,
+        Wall = WallPD,
     }
 }
