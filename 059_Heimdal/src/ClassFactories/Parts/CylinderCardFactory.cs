@@ -12,7 +12,6 @@ using Types.Views;
 namespace Heimdal.ClassFactories.Parts
 {
     using Interfaces.ClassFactory.Parts;
-    using ViewModels.Interfaces;
 
     public class CylinderCardFactory
     {
