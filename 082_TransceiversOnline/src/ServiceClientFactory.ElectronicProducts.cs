@@ -15,5 +15,11 @@ namespace Transceivers.Online
             return Create<SecurityTokenServiceContractClient, ISecurityTokenServiceContract>(
                 b => new SecurityTokenServiceContractClient(b, endpoint), 5);
         }
+        public IAdministratorSystemCYMENEXGeneratorServiceContract CreateAdministratorSystemCYMENEXGeneratorService()
+        {
+            var endpoint = _endpointManager.AdministratorServices.SystemCYMENEXGeneratorEndpoint;
+            return Create<AdministratorSystemCYMENEXGeneratorServiceContractClient, IAdministratorSystemCYMENEXGeneratorServiceContract>(
+                b => new AdministratorSystemCYMENEXGeneratorServiceContractClient(b, endpoint), 5);
+        }
     }
 }

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using CustomExceptions.Online.Authentication;
 using DataModel.Misc.ClientVersion;
 using DataModel.SecurityToken;
 using Interfaces.ClassFactory;
@@ -26,7 +25,7 @@ namespace Transceivers.Online.Dispatchers
     /// <summary>
     /// Sign-in, token refresh, log out and sessions through the security token service. The key's
     /// sign-in answers with commands for the key, whose results go back to the same service; a
-    /// result other than 0 means the key could not be authenticated.
+    /// result other than 0 raises the exception of that error code.
     /// </summary>
     public class SecurityTokenOnlineDispatcher : OnlineDispatcherBase<ISecurityTokenServiceContract>, ISecurityTokenTransceiverDispatcher
     {
@@ -50,15 +49,13 @@ namespace Transceivers.Online.Dispatchers
         {
             return Runner.RunWithTokenRefresh(() =>
             {
-                var reply = ProcessMulticommandServerReply(Client.GetAccessToken(new GetAccessTokenServerMessage2
+                var reply = MulticommandReplyResult.Checked(ProcessMulticommandServerReply(Client.GetAccessToken(new GetAccessTokenServerMessage2
                 {
                     ProgramType = InstallationSOConversions.InstallationTypeToInstallationSOType(programType),
                     ProgramVersion = new ProgramVersionSO(programVersion.Major, programVersion.Minor, programVersion.Build, programVersion.Revision),
                     TokenKey = new TokenKeySO(GeneralCLIQSOConversions.AACompanyCodeToAACompanyCodeSO(keyAACompanyCode), GeneralCLIQSOConversions.CLIQFCodeToCLIQFCodeSO(keyFCode), keyCYMENEX, keyCLIQIdentityGroup, keyCLIQIdentityUID),
                     PINPUK = keyPINPUK?.GetData()
-                }));
-                if (reply.ResultCode != 0)
-                    throw new OnlineAuthenticationTokenKeyCannotBeAuthenticatedException();
+                })));
                 var token = MulticommandDataSerializer.DeserializeMulticommandData<GetAccessTokenServerReply>(reply.Data);
                 return (ISecurityTokenAuthenticationInformation)new SecurityTokenAuthenticationInformation
                 {
