@@ -79,5 +79,11 @@ namespace Transceivers.Online
             return Create<HeimdalBusinessServicesClient.DiagnosticsServiceContractClient, HeimdalBusinessServicesClient.IDiagnosticsServiceContract>(
                 b => new HeimdalBusinessServicesClient.DiagnosticsServiceContractClient(b, endpoint), 5);
         }
+        public HeimdalBusinessServicesClient.IElectronicProductsServiceContract CreateElectronicProductsService()
+        {
+            var endpoint = _endpointManager.BusinessServices.ElectronicProductsEndpoint;
+            return Create<HeimdalBusinessServicesClient.ElectronicProductsServiceContractClient, HeimdalBusinessServicesClient.IElectronicProductsServiceContract>(
+                b => new HeimdalBusinessServicesClient.ElectronicProductsServiceContractClient(b, endpoint), 5);
+        }
     }
 }
