@@ -85,5 +85,11 @@ namespace Transceivers.Online
             return Create<HeimdalBusinessServicesClient.ElectronicProductsServiceContractClient, HeimdalBusinessServicesClient.IElectronicProductsServiceContract>(
                 b => new HeimdalBusinessServicesClient.ElectronicProductsServiceContractClient(b, endpoint), 5);
         }
+        public Interfaces.PDCommandProcessor.IMulticommandResultsServiceClient CreateBusinessMulticommandService()
+        {
+            var endpoint = _endpointManager.BusinessServices.MulticommandEndpoint;
+            return Create<HeimdalBusinessServicesClient.BusinessMulticommandServiceContractClient, HeimdalBusinessServicesClient.IBusinessMulticommandServiceContract>(
+                b => new HeimdalBusinessServicesClient.BusinessMulticommandServiceContractClient(b, endpoint), 5);
+        }
     }
 }

@@ -31,6 +31,7 @@ namespace Transceivers.Online.Dispatchers
         {
             _runner = runner;
             MulticommandProcessor = clientMulticommandProcessor;
+            MulticommandClient = new LazyMulticommandResultsClient(() => new ServiceClientFactory(ClassFactory.Managers.ServiceContractEndpointManager()).CreateBusinessMulticommandService());
         }
 
         public Task<byte[]> GetSIQFileAsync(int idInstallation, int idSystem)

@@ -39,6 +39,7 @@ namespace Transceivers.Online.Dispatchers
         public RemotePDsOnlineDispatcher(IClassFactory classFactory, ClientMulticommandProcessor clientMulticommandProcessor, IRemotePDsServiceContract client) : base(classFactory, client, f => f.CreateRemotePDsService())
         {
             MulticommandProcessor = clientMulticommandProcessor;
+            MulticommandClient = new LazyMulticommandResultsClient(() => new ServiceClientFactory(ClassFactory.Managers.ServiceContractEndpointManager()).CreateBusinessMulticommandService());
         }
 
         public IRemotePDsSummaryByType GetRemotePDsSummaryByType(int idInstallation, int idSystem)

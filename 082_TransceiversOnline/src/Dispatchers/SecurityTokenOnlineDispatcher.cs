@@ -51,7 +51,7 @@ namespace Transceivers.Online.Dispatchers
             {
                 var reply = MulticommandReplyResult.Checked(ProcessMulticommandServerReply(Client.GetAccessToken(new GetAccessTokenServerMessage2
                 {
-                    ProgramType = InstallationSOConversions.InstallationTypeToInstallationSOType(programType),
+                    ProgramType = ProgramTypeSOConversions.ProgramTypeToInstallationSOType(programType),
                     ProgramVersion = new ProgramVersionSO(programVersion.Major, programVersion.Minor, programVersion.Build, programVersion.Revision),
                     TokenKey = new TokenKeySO(GeneralCLIQSOConversions.AACompanyCodeToAACompanyCodeSO(keyAACompanyCode), GeneralCLIQSOConversions.CLIQFCodeToCLIQFCodeSO(keyFCode), keyCYMENEX, keyCLIQIdentityGroup, keyCLIQIdentityUID),
                     PINPUK = keyPINPUK?.GetData()
@@ -137,7 +137,7 @@ namespace Transceivers.Online.Dispatchers
             {
                 var reply = Client.GetRequiredClientVersionText(new GetRequiredClientVersionTextServerMessage
                 {
-                    ProgramType = InstallationSOConversions.InstallationTypeToInstallationSOType(programType),
+                    ProgramType = ProgramTypeSOConversions.ProgramTypeToInstallationSOType(programType),
                     AACompanyCode = aaCompanyCode
                 });
                 bool express = programType == InstallationType.CLIQExpress;
@@ -159,7 +159,7 @@ namespace Transceivers.Online.Dispatchers
             {
                 var reply = Client.StartUsingPaperKeys(new StartUsingPaperKeysServerMessage
                 {
-                    ProgramType = InstallationSOConversions.InstallationTypeToInstallationSOType(programType),
+                    ProgramType = ProgramTypeSOConversions.ProgramTypeToInstallationSOType(programType),
                     AACompanyCode = GeneralCLIQSOConversions.AACompanyCodeToAACompanyCodeSO(companyCode)
                 });
                 return (ISecurityTokenAuthenticationInformation)new SecurityTokenAuthenticationInformation
