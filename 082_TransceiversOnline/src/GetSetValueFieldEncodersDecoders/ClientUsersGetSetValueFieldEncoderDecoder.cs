@@ -9,6 +9,15 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
     public static class ClientUsersGetSetValueFieldEncoderDecoder
     {
         /// <summary>
+        /// Encode the value field to send: the texts as they are, the active flag as a boolean value.
+        /// </summary>
+        public static string EncodeValueField(int idField, object value)
+        {
+            return (UserField)idField == UserField.UserIsActive ? ClientGetSetValueFieldEncoderDecoder.EncodeBooleanValue(value)
+                : EncodeValueFieldToVisualize(idField, value);
+        }
+
+        /// <summary>
         /// Encode the value field to Visualize in GUI: the texts as they are, the active flag as
         /// its text.
         /// </summary>
