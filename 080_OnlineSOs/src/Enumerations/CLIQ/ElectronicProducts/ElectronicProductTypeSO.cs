@@ -81,6 +81,13 @@ namespace OnlineSOs.Enumerations.CLIQ.ElectronicProducts
 		NanoIORXUSB = 22,
 		PDRemote = 23,
 		iButton = 24,
-		iButtonReader = 25
+		iButtonReader = 25,
+
+		// Short names of the ASIC2 products the electronic product list uses.
+		AAKey = ASIC2AAKey,
+		CKey = ASIC2CKey,
+		LNLock = ASIC2NormalLock,
+		LDKey = ASIC2DynamicKey,
+		LNKey = ASIC2NormalKey
 	}
 }
