@@ -20,6 +20,9 @@ namespace OnlineSOs.Enumerations.ElectronicProducts
 		// Names the conversions use.
 		NormalMode = 2,
 		SecureMode = 3,
-		AvgDir = 4
+		AvgDir = 4,
+
+		// The default a backup's electronic product section starts from.
+		SoftwareDriven = 5
 	}
 }
