@@ -6,7 +6,7 @@ namespace OnlineSOs.Enumerations.General
 	public enum AACompanyCodeSO
 	{
 		/// <summary>
-		/// The values are byte-sized codes from 0x00 to 0x1D. 0xFF is kept for Unknown, so a new
+		/// The values are byte-sized codes from 0x00 to 0x1E. 0xFF is kept for Unknown, so a new
 		/// code must fall between them.
 		/// </summary>
 		Generic = 0x00,
@@ -45,6 +45,8 @@ namespace OnlineSOs.Enumerations.General
 		GarsaLia = 0x1b,
 		BelderiaUK = 0x1c,
 		BelderiaUS	= 0x1d,
+		// The company the key accesses dispatcher runs its client commands for, the next free code.
+		ProtecsCylindersCompany = 0x1e,
 
 		// Official value for not defined company code
 		Unknown = 0xFF,
