@@ -21,8 +21,7 @@ namespace OnlineSOs.Enumerations.ElectronicProducts
 		NormalMode = 2,
 		SecureMode = 3,
 		AvgDir = 4,
-
-		// The default a backup's electronic product section starts from.
+		// Name the backup section's default uses.
 		SoftwareDriven = 5
 	}
 }
