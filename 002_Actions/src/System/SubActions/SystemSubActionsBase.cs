@@ -2,6 +2,9 @@ using Interfaces.ClassFactory;
 using Interfaces.DataContainers.Others;
 using Interfaces.Managers;
 using Interfaces.Services;
+using MessagesManager.Messages.ViewManager;
+using ParametersManager.Parameters.Programming;
+using Types.Views;
 
 namespace Actions.System.SubActions
 {
@@ -24,5 +27,14 @@ namespace Actions.System.SubActions
         protected IServicesCache Services => SystemContext.ServicesCache;
 
         protected IMessageManager MessageManager => ClassFactory.Managers.MessageManager();
+
+        /// <summary>
+        /// The programming card reads the element from the parameter and programs it.
+        /// </summary>
+        protected void ShowProgrammingCard(ShowProgrammingCardParameter parameter)
+        {
+            ClassFactory.Managers.ParameterManager().AddParameter(parameter);
+            MessageManager.Send(new OpenViewMessage(ViewType.ProgrammingCard));
+        }
     }
 }

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Threading.Tasks;
+using Actions.System.SubActions;
+using Heimdal.ClassFactories.Parts;
+using Interfaces.Actions;
+using Interfaces.Actions.SystemActions;
+using Interfaces.ClassFactory;
+using Interfaces.Entities.Systems;
+using Interfaces.Entities.Systems.Cylinders;
+using Interfaces.Managers;
+using Interfaces.Services;
+using Interfaces.UI;
+using IoCContainer;
+using Messages.CylinderList;
+using Messages.KeyList;
+using MessagesManager.Messages.Cylinder;
+using MessagesManager.Messages.ViewManager;
+using Moq;
+using ParametersManager.Parameters.Programming;
+using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
+using Types.Views;
+using Xunit;
+
+namespace Backend.Tests.Actions
+{
+    /// <summary>
+    /// The sub-actions of an opened system as the system actions take them from the container,
+    /// bound to the system's context, with the services mocked.
+    /// </summary>
+    [Collection("IoC")]
+    public class ActionSetsTests : IDisposable
+    {
+        private readonly Mock<IClassFactory> _factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
+        private readonly Mock<IMessageManager> _messages = new Mock<IMessageManager>();
+        private readonly Mock<IParameterManager> _parameters = new Mock<IParameterManager>();
+        private readonly Mock<ISystemContext> _context = new Mock<ISystemContext> { DefaultValue = DefaultValue.Mock };
+        private readonly ISystemActions _system;
+
+        public ActionSetsTests()
+        {
+            IoC.UnregisterAllComponents();
+            IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
+            IoC.RegisterComponent(typeof(ICylindersActions), typeof(CylindersActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(IKeyGroupsActions), typeof(KeyGroupsActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(IElectronicKeysActions), typeof(ElectronicKeysActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(ICKeysActions), typeof(CKeysActions), InstancingMode.Instanced);
+            _factory.Setup(f => f.Actions).Returns(new ClassFactoryActions(null));
+            _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages.Object);
+            _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters.Object);
+            _context.SetupProperty(c => c.PendingChanges, false);
+            _system = new global::Actions.System.StandardCLIQSystemActions(_factory.Object, _context.Object);
+        }
+
+        public void Dispose() => IoC.UnregisterAllComponents();
+
+        private Mock<ICylinder> Cylinder(int id, int recordVersion)
+        {
+            var cylinder = new Mock<ICylinder>();
+            cylinder.SetupProperty(c => c.RecordVersion, recordVersion);
+            cylinder.SetupProperty(c => c.Broken, false);
+            cylinder.Setup(c => c.ID).Returns(id);
+            return cylinder;
+        }
+
+        [Fact]
+        public async Task CylinderFieldEditKeepsTheServersRecordVersionAndARefusedOnePutsTheOldValueBack()
+        {
+            var cylinders = new Mock<ICylindersService>();
+            _context.Setup(c => c.ServicesCache.CylindersService).Returns(cylinders.Object);
+            var cylinder = Cylinder(4, 2);
+            cylinders.Setup(s => s.SetCylinderFieldAsync(4, 2, 1, "a", "b")).ReturnsAsync(3);
+            cylinders.Setup(s => s.SetCylinderFieldAsync(4, 3, 8, "x", "y")).ThrowsAsync(new InvalidOperationException());
+
+            Assert.Same(_system.CylindersActions, _system.CylindersActions);
+            await _system.CylindersActions.SetCylinderFieldAsync(cylinder.Object, 4, 1, "a", "b");
+            await Assert.ThrowsAsync<InvalidOperationException>(() => _system.CylindersActions.SetCylinderFieldAsync(cylinder.Object, 4, 8, "x", "y"));
+
+            Assert.Equal(3, cylinder.Object.RecordVersion);
+            _messages.Verify(m => m.Send(It.Is<CylinderUpdatedMessage>(u => u.Cylinder == cylinder.Object)), Times.Once);
+            _messages.Verify(m => m.Send(It.Is<CylinderFieldCancelUpdateMessage>(c => c.IDField == 8 && (string)c.DBValue == "x")), Times.Once);
+        }
+
+        [Fact]
+        public async Task MarkingCylindersBrokenChangesOnlyThoseNotBrokenYetAndLeavesTheSystemToSave()
+        {
+            var cylinders = new Mock<ICylindersService>();
+            _context.Setup(c => c.ServicesCache.CylindersService).Returns(cylinders.Object);
+            var whole = Cylinder(1, 0);
+            var broken = Cylinder(2, 0);
+            broken.Object.Broken = true;
+            cylinders.Setup(s => s.GetCylinderByIDAsync(1)).ReturnsAsync(whole.Object);
+            cylinders.Setup(s => s.GetCylinderByIDAsync(2)).ReturnsAsync(broken.Object);
+            var items = new ObservableCollection<object>();
+            foreach (int id in new[] { 1, 2 })
+            {
+                var item = new Mock<IListItem>();
+                item.Setup(i => i.ID).Returns(id);
+                items.Add(item.Object);
+            }
+
+            await _system.CylindersActions.SetCylinderAsBrokenAsync(items);
+
+            Assert.True(whole.Object.Broken);
+            Assert.True(_context.Object.PendingChanges);
+            _messages.Verify(m => m.Send(It.IsAny<CylinderUpdatedMessage>()), Times.Once);
+        }
+
+        [Fact]
+        public void KeyGroupFieldIsReadByTheServersFieldId()
+        {
+            var keyGroups = new Mock<IKeyGroupsService>();
+            _context.Setup(c => c.ServicesCache.KeyGroupsService).Returns(keyGroups.Object);
+            var group = new Mock<IKeyGroup>();
+            group.Setup(g => g.Name).Returns("Staff");
+            group.Setup(g => g.Notes).Returns("Night shift");
+            keyGroups.Setup(k => k.GetKeyGroupByID(6, false)).Returns(group.Object);
+
+            var result = _system.KeyGroupsActions.GetKeyGroupField(1, 2, 6, (int)KeyGroupField.Description);
+
+            Assert.Equal("Night shift", result.Value);
+            Assert.Equal(6, result.IDKeyGroup);
+        }
+
+        [Fact]
+        public async Task KeyRangeIsAnnouncedFromTheFirstIdTheServerGives()
+        {
+            var keys = new Mock<IElectronicKeysService>();
+            _context.Setup(c => c.ServicesCache.ElectronicKeysService).Returns(keys.Object);
+            keys.Setup(k => k.CreateElectronicKeysRangeAsync(5, 3, false)).ReturnsAsync(40);
+
+            await _system.ElectronicKeysActions.CreateCWMElectronicKeyRange(5, 3, false);
+
+            _messages.Verify(m => m.Send(It.Is<ElectronicKeyRangeCreatedMessage>(r => r.GroupId == 5 && string.Join(",", r.Ids) == "40,41,42")), Times.Once);
+        }
+
+        [Fact]
+        public void ProgrammingACKeyOpensTheProgrammingCardWithTheKey()
+        {
+            var cKey = new Mock<ICKey>();
+            cKey.Setup(c => c.ID).Returns(9);
+
+            _system.CKeysActions.ProgramCKeyAsync(cKey.Object);
+
+            _parameters.Verify(p => p.AddParameter(It.Is<ShowProgrammingCardParameter>(s => s.ElementID == 9 && s.Item == cKey.Object)), Times.Once);
+            _messages.Verify(m => m.Send(It.Is<OpenViewMessage>(v => v.ViewType == ViewType.ProgrammingCard)), Times.Once);
+        }
+    }
+}
