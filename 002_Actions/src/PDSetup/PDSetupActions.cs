@@ -9,6 +9,7 @@ using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.SetupOptions;
 using MessagesManager.Messages.ElectronicProducts;
 using MessagesManager.Messages.GeneralDateTime;
+using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager;
 using ParametersManager.Parameters.ElectronicProducts;
 using Types.General;

@@ -8,6 +8,7 @@ using Interfaces.Services.SetupOptions.SubParts;
 using Interfaces.Services.SetupOptions.SubParts.ComputerSetupOptionsParts;
 using Interfaces.Services.SetupOptions.SubParts.InstallationSetupOptionsParts;
 using Interfaces.Services.SetupOptions.SubParts.IUserSetupOptionsParts;
+using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
 using Types.KeyList;

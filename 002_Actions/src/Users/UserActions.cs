@@ -15,6 +15,7 @@ using Messages.Users;
 using MessagesManager.Messages.LanguageSelector;
 using MessagesManager.Messages.Systems;
 using MessagesManager.Messages.Users;
+using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager;
 using ParametersManager.Parameters.UserList;
 using Types.Entities.Users;

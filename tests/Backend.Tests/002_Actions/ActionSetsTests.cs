@@ -8,6 +8,7 @@ using Interfaces.Actions.SystemActions;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Systems;
 using Interfaces.Entities.Systems.Cylinders;
+using Interfaces.Entities.Installation;
 using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.UI;
@@ -15,6 +16,7 @@ using IoCContainer;
 using Messages.CylinderList;
 using Messages.KeyList;
 using MessagesManager.Messages.Cylinder;
+using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager;
 using Moq;
 using ParametersManager.Parameters.Programming;
@@ -45,6 +47,9 @@ namespace Backend.Tests.Actions
             IoC.RegisterComponent(typeof(IKeyGroupsActions), typeof(KeyGroupsActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(IElectronicKeysActions), typeof(ElectronicKeysActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(ICKeysActions), typeof(CKeysActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(IUserActions), typeof(global::Actions.Users.UserActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(ISetupOptionsActions), typeof(global::Actions.SetupOptions.SetupOptionsActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(IPDSetupActions), typeof(global::Actions.PDSetup.PDSetupActions), InstancingMode.Instanced);
             _factory.Setup(f => f.Actions).Returns(new ClassFactoryActions(null));
             _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages.Object);
             _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters.Object);
@@ -53,6 +58,13 @@ namespace Backend.Tests.Actions
         }
 
         public void Dispose() => IoC.UnregisterAllComponents();
+
+        private Mock<TService> Service<TService>() where TService : class
+        {
+            var service = new Mock<TService> { DefaultValue = DefaultValue.Mock };
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<TService>()).Returns(service.Object);
+            return service;
+        }
 
         private Mock<ICylinder> Cylinder(int id, int recordVersion)
         {
@@ -144,6 +156,76 @@ namespace Backend.Tests.Actions
 
             _parameters.Verify(p => p.AddParameter(It.Is<ShowProgrammingCardParameter>(s => s.ElementID == 9 && s.Item == cKey.Object)), Times.Once);
             _messages.Verify(m => m.Send(It.Is<OpenViewMessage>(v => v.ViewType == ViewType.ProgrammingCard)), Times.Once);
+        }
+
+        [Fact]
+        public void RefusedUserFieldEditPutsTheOldValueBackInTheCard()
+        {
+            var users = Service<IUsersService>();
+            var user = new Mock<IUser>();
+            user.SetupProperty(u => u.RecordVersion, 5);
+            users.Setup(u => u.SetUserField(1, 2, 5, 3, "old", "new")).Returns(6);
+            users.Setup(u => u.SetUserField(1, 2, 6, 4, "x", "y")).Throws(new InvalidOperationException());
+            var actions = new global::Actions.ActionManager(_factory.Object).UserActions;
+
+            actions.SetUserField(user.Object, 1, 2, 3, "old", "new");
+            Assert.Throws<InvalidOperationException>(() => actions.SetUserField(user.Object, 1, 2, 4, "x", "y"));
+
+            Assert.Equal(6, user.Object.RecordVersion);
+            _messages.Verify(m => m.Send(It.Is<Messages.Users.UserFieldCancelUpdateMessage>(c => c.IDField == 4)), Times.Once);
+        }
+
+        [Fact]
+        public async Task IssuedKeyGoesToTheUserWhoseKeyListIsOpen()
+        {
+            var users = Service<IUsersService>();
+            var user = new Mock<IUser>().Object;
+            var key = new Mock<Interfaces.Entities.General.IAAKey>().Object;
+            _parameters.Setup(p => p.GetParameter<ParametersManager.Parameters.UserList.ShowUserIssuableKeyListParameter>())
+                .Returns(new ParametersManager.Parameters.UserList.ShowUserIssuableKeyListParameter(user));
+
+            await new global::Actions.ActionManager(_factory.Object).UserActions.IssueKeyToUserAsync(key);
+
+            users.Verify(u => u.IssueKeyToUserAsync(key, user), Times.Once);
+            _messages.Verify(m => m.Send(It.Is<CloseViewMessage>(v => v.ViewType == ViewType.IssuableKeys)), Times.Once);
+        }
+
+        [Fact]
+        public void SavingOnlyTheComputerOptionsKeepsThePortAndLeavesTheInstallationAlone()
+        {
+            var options = Service<Interfaces.Services.SetupOptions.ISetupOptionsService>();
+            var context = Service<Interfaces.Services.ApplicationContext.IApplicationContextService>();
+            context.Setup(c => c.Computer.IDComputer).Returns("PC1");
+            var computer = new Mock<Interfaces.Services.SetupOptions.SubParts.ComputerSetupOptionsParts.IComputerSetupOptionsCombinedData>();
+            computer.Setup(c => c.LocalPDPort).Returns(3);
+            computer.Setup(c => c.LocalPDPortSpeed).Returns(9600);
+            var installation = new Mock<Interfaces.Services.SetupOptions.SubParts.InstallationSetupOptionsParts.IInstallationSetupOptionsCombinedData>().Object;
+
+            new global::Actions.ActionManager(_factory.Object).SetupOptionsActions.SaveSetupOptions(installation, null, computer.Object, global::Types.SetupOptions.SetupOptionsUpdateMode.Computer);
+
+            options.Verify(o => o.ComputerOptions.SaveLocalPDComputerSetupOptionsAsync("PC1", 3, 9600), Times.Once);
+            options.Verify(o => o.InstallationOptions.SetOptionsFromCombinedData(It.IsAny<Interfaces.Services.SetupOptions.SubParts.InstallationSetupOptionsParts.IInstallationSetupOptionsCombinedData>()), Times.Never);
+            _messages.Verify(m => m.Send(It.Is<CloseViewMessage>(v => v.ViewType == ViewType.SetupOptions)), Times.Once);
+        }
+
+        [Fact]
+        public async Task PortCaptureKeepsTheFirstPortAndSpeedThatAnswerAndEndsItsJob()
+        {
+            var cliqApi = Service<ICLIQAPIService>();
+            cliqApi.Setup(c => c.GetComPortList()).Returns(new System.Collections.Generic.List<int> { 1, 4 });
+            cliqApi.Setup(c => c.GetComPortSpeedList()).Returns(new System.Collections.Generic.List<int> { 9600, 57600 });
+            cliqApi.Setup(c => c.CheckCommunication(4, 57600)).Returns(true);
+            var jobs = new Mock<IJobManager>();
+            _factory.Setup(f => f.Managers.JobManager()).Returns(jobs.Object);
+            var options = new Mock<Interfaces.Entities.ElectronicProducts.IProgrammingDeviceOptions>();
+            options.SetupAllProperties();
+
+            await new global::Actions.ActionManager(_factory.Object).PDSetupActions.CapturingPortPDSetupAsync(options.Object);
+
+            Assert.Equal(4, options.Object.CommPort);
+            Assert.Equal(57600, options.Object.CommSpeed);
+            jobs.Verify(j => j.StartJob(global::Types.General.JobType.PDSetupCapturingPort), Times.Once);
+            jobs.Verify(j => j.FinalizeJob(It.IsAny<IJob>()), Times.Once);
         }
     }
 }
