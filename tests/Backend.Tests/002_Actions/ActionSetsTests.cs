@@ -50,6 +50,7 @@ namespace Backend.Tests.Actions
             IoC.RegisterComponent(typeof(IUserActions), typeof(global::Actions.Users.UserActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(ISetupOptionsActions), typeof(global::Actions.SetupOptions.SetupOptionsActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(IPDSetupActions), typeof(global::Actions.PDSetup.PDSetupActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(Interfaces.Actions.ElectronicProducts.ElectronicProducts.IElectronicProductActions), typeof(global::Actions.ElectronicProducts.ElectronicProducts.ElectronicProductActions), InstancingMode.Instanced);
             _factory.Setup(f => f.Actions).Returns(new ClassFactoryActions(null));
             _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages.Object);
             _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters.Object);
@@ -226,6 +227,24 @@ namespace Backend.Tests.Actions
             Assert.Equal(57600, options.Object.CommSpeed);
             jobs.Verify(j => j.StartJob(global::Types.General.JobType.PDSetupCapturingPort), Times.Once);
             jobs.Verify(j => j.FinalizeJob(It.IsAny<IJob>()), Times.Once);
+        }
+
+        [Fact]
+        public void ElectronicProductFieldEditKeepsTheServersRecordVersionAndARefusedOnePutsTheOldValueBack()
+        {
+            var products = Service<IElectronicProductsService>();
+            var product = new Mock<Interfaces.Entities.ElectronicProducts.IElectronicProduct>();
+            product.SetupProperty(p => p.RecordVersion, 1);
+            products.Setup(p => p.SetElectronicProductOptionField(7, 1, 2, "a", "b")).Returns(2);
+            products.Setup(p => p.SetElectronicProductMotorDriver2Field(7, 2, 5, 10, 20)).Throws(new InvalidOperationException());
+            var actions = new global::Actions.ActionManager(_factory.Object).ElectronicProductActions;
+
+            actions.SetElectronicProductOptionField(product.Object, 7, 2, "a", "b");
+            Assert.Throws<InvalidOperationException>(() => actions.SetElectronicProductMotor2Field(product.Object, 7, 5, 10, 20));
+
+            Assert.Equal(2, product.Object.RecordVersion);
+            _messages.Verify(m => m.Send(It.IsAny<MessagesManager.Messages.ElectronicProducts.ElectronicProducts.ElectronicProductChangedMessage>()), Times.Once);
+            _messages.Verify(m => m.Send(It.Is<Messages.ElectronicProducts.ElectronicProducts.ElectronicProductFieldCancelUpdateMessage>(c => c.IDField == 5)), Times.Once);
         }
     }
 }
