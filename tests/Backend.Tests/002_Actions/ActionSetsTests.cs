@@ -19,6 +19,8 @@ using MessagesManager.Messages.Cylinder;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager;
 using Moq;
+using OnlineSOs.Misc;
+using OnlineSOs.SecureServerMessages;
 using ParametersManager.Parameters.Programming;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
 using Types.Views;
@@ -50,6 +52,7 @@ namespace Backend.Tests.Actions
             IoC.RegisterComponent(typeof(IUserActions), typeof(global::Actions.Users.UserActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(ISetupOptionsActions), typeof(global::Actions.SetupOptions.SetupOptionsActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(IPDSetupActions), typeof(global::Actions.PDSetup.PDSetupActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(Interfaces.Actions.AAKeysActions.IAAKeysActions), typeof(global::Actions.AAKeys.AAKeysActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(Interfaces.Actions.ElectronicProducts.ElectronicProducts.IElectronicProductActions), typeof(global::Actions.ElectronicProducts.ElectronicProducts.ElectronicProductActions), InstancingMode.Instanced);
             _factory.Setup(f => f.Actions).Returns(new ClassFactoryActions(null));
             _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages.Object);
@@ -245,6 +248,21 @@ namespace Backend.Tests.Actions
             Assert.Equal(2, product.Object.RecordVersion);
             _messages.Verify(m => m.Send(It.IsAny<MessagesManager.Messages.ElectronicProducts.ElectronicProducts.ElectronicProductChangedMessage>()), Times.Once);
             _messages.Verify(m => m.Send(It.Is<Messages.ElectronicProducts.ElectronicProducts.ElectronicProductFieldCancelUpdateMessage>(c => c.IDField == 5)), Times.Once);
+        }
+
+        [Fact]
+        public void AAKeyPinChangesOnlyWhenTheTwoNewPinsAgreeAndAuthenticatesWithTheCurrentPin()
+        {
+            var aaKeys = Service<IAAKeysService>();
+            var actions = new global::Actions.ActionManager(_factory.Object).AAKeysActions;
+            var current = ProtectedString.From("111111");
+
+            actions.ValidateChangeAAKeyPin(current, ProtectedString.From("222222"), ProtectedString.From("333333"));
+            actions.ValidateChangeAAKeyPin(current, ProtectedString.From("222222"), ProtectedString.From("222222"));
+
+            aaKeys.Verify(a => a.ChangeAAKeyPin(It.IsAny<AuthenticationData>(), It.IsAny<ProtectedString>()), Times.Once);
+            aaKeys.Verify(a => a.ChangeAAKeyPin(It.Is<AuthenticationData>(d => d.AuthenticationType == AuthenticationType.Pin && d.PinOrPukValue.Value == "111111"),
+                It.Is<ProtectedString>(p => p.GetData() == "222222")), Times.Once);
         }
     }
 }
