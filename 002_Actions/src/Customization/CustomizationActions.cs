@@ -1,0 +1,101 @@
+using System.Threading.Tasks;
+using Interfaces.Actions;
+using Interfaces.ClassFactory;
+using Interfaces.Entities.ElectronicProducts;
+using Interfaces.Managers;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using Interfaces.UI.Configuration;
+using MessagesManager.Messages.Customization;
+using MessagesManager.Messages.Dialogs;
+using MessagesManager.Messages.ElectronicProducts.ElectronicProducts;
+using MessagesManager.Messages.FrameManager;
+using OnlineSOs.Misc;
+using Types.Views;
+
+namespace Actions.Customization
+{
+    /// <summary>
+    /// The frames the main window shows, and the installation's configuration: the DCS
+    /// connection, the e-mail server, the preselected electronic products and the CLIQ
+    /// preparation settings.
+    /// </summary>
+    public class CustomizationActions : ActionBase, ICustomizationActions
+    {
+        private readonly IClassFactory _classFactory;
+
+        public CustomizationActions(IClassFactory classFactory)
+        {
+            _classFactory = classFactory;
+        }
+
+        private IConfigurationService ConfigurationService => _classFactory.Managers.ServiceManager().GetService<IConfigurationService>();
+
+        private IMessageManager MessageManager => _classFactory.Managers.MessageManager();
+
+        public void ShowFrame(FrameType frameType)
+        {
+            MessageManager.Send(new ShowFrameMessage(frameType));
+        }
+
+        /// <summary>
+        /// The address and certificate are sent when they changed, the deployment environment when
+        /// it changed; the settings as they now stand are then announced.
+        /// </summary>
+        public async void UpdateDCSSettings(string url, byte[] certificateID, bool DCSURLOrDescriptionChanged, bool DCSDeploymentEnvironmentChanged, IDCSDeploymentEnvironmentInformation DCSDeploymentEnvironmentInformation, bool closeView, int recordVersion)
+        {
+            IConfigurationService configuration = ConfigurationService;
+            if (DCSURLOrDescriptionChanged)
+            {
+                var installation = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation;
+                await configuration.UpdateDCSSettingsAsync(url, certificateID, installation.AACompanyCode);
+            }
+
+            if (DCSDeploymentEnvironmentChanged)
+            {
+                configuration.SetDCSDeploymentEnvironment(recordVersion, DCSDeploymentEnvironmentInformation);
+            }
+
+            MessageManager.Send(new DCSSettingsChangedMessage(configuration.GetConfigurationDataDCS()));
+            if (closeView)
+            {
+                MessageManager.Send(new CloseViewMessage(ViewType.UpdateDCS));
+            }
+        }
+
+        public async Task UpdateEmailServerInformationAsync(string emailServerUsername, ProtectedString emailServerPassword, string emailServer, int emailServerPort, int recordVersion)
+        {
+            var emailServerConfiguration = ConfigurationService.GetConfigurationDataEmailServer();
+            emailServerConfiguration.EmailServerUsername = emailServerUsername;
+            emailServerConfiguration.EmailServerPassword = emailServerPassword;
+            emailServerConfiguration.EmailServer = emailServer;
+            emailServerConfiguration.EmailServerPort = emailServerPort;
+            emailServerConfiguration.RecordVersion = await ConfigurationService.SetConfigurationDataEmailServerAsync(recordVersion, emailServerConfiguration);
+            MessageManager.Send(new CloseViewMessage(ViewType.EmailConfigurationCard));
+        }
+
+        /// <summary>
+        /// A product that is not set is sent as id 0.
+        /// </summary>
+        public async Task SetPreSelectedElectronicProductsAsync(int recordVersion, int preselectedElectronicProductTypeIndex, IElectronicProduct oldElectronicProduct, IElectronicProduct newElectronicProduct)
+        {
+            await ConfigurationService.SetConfigurationDataPreselectedElectronicProductAsync(recordVersion, preselectedElectronicProductTypeIndex, oldElectronicProduct?.ID ?? 0, newElectronicProduct?.ID ?? 0);
+            MessageManager.Send(new PreSelectedElectronicProductSavedMessage());
+        }
+
+        public Task TestEmailServerConnection(string smtpServerAddress, int smtpServerPort)
+        {
+            return ConfigurationService.TestEmailServerConnection(smtpServerAddress, smtpServerPort);
+        }
+
+        public Task SetCLIQPreparationFieldAsync(int recordVersion, int idField, object oldValue, object newValue)
+        {
+            return ConfigurationService.SetConfigurationDataCLIQPreparationSettingsAsync(recordVersion, idField, oldValue, newValue);
+        }
+
+        public void SetCLIQPreparationForceFieldAsync(int recordVersion, int idField, object oldValue, object newValue)
+        {
+            ConfigurationService.SetConfigurationDataCLIQPreparationSettings(recordVersion, idField, oldValue, newValue);
+        }
+    }
+}
