@@ -52,6 +52,7 @@ namespace Backend.Tests.Actions
             IoC.RegisterComponent(typeof(IUserActions), typeof(global::Actions.Users.UserActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(ISetupOptionsActions), typeof(global::Actions.SetupOptions.SetupOptionsActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(IPDSetupActions), typeof(global::Actions.PDSetup.PDSetupActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(IProgrammingActions), typeof(global::Actions.Programming.ProgrammingActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(Interfaces.Actions.AAKeysActions.IAAKeysActions), typeof(global::Actions.AAKeys.AAKeysActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(Interfaces.Actions.ElectronicProducts.ElectronicProducts.IElectronicProductActions), typeof(global::Actions.ElectronicProducts.ElectronicProducts.ElectronicProductActions), InstancingMode.Instanced);
             _factory.Setup(f => f.Actions).Returns(new ClassFactoryActions(null));
@@ -263,6 +264,35 @@ namespace Backend.Tests.Actions
             aaKeys.Verify(a => a.ChangeAAKeyPin(It.IsAny<AuthenticationData>(), It.IsAny<ProtectedString>()), Times.Once);
             aaKeys.Verify(a => a.ChangeAAKeyPin(It.Is<AuthenticationData>(d => d.AuthenticationType == AuthenticationType.Pin && d.PinOrPukValue.Value == "111111"),
                 It.Is<ProtectedString>(p => p.GetData() == "222222")), Times.Once);
+        }
+
+        [Fact]
+        public async Task CombinedProgrammingCountsEachKindOfMarkedElementAndCLIQGoLeavesOutCKeysAndPDs()
+        {
+            var context = Service<Interfaces.Services.ApplicationContext.IApplicationContextService>();
+            context.Setup(c => c.Systems.OpenedSystems.ActiveSystem).Returns(_context.Object);
+            var keys = new Mock<IElectronicKeysService>();
+            keys.Setup(k => k.GetElectronicKeysToProgramAsync()).ReturnsAsync(new System.Collections.Generic.SortedSet<global::Types.Programming.ProgrammingElectronicKey>
+                { new global::Types.Programming.ProgrammingElectronicKey(1, false, 1), new global::Types.Programming.ProgrammingElectronicKey(-2, true, 1) });
+            var cylinders = new Mock<ICylindersService>();
+            cylinders.Setup(c => c.GetCylindersToProgramAsync()).ReturnsAsync(new System.Collections.Generic.HashSet<global::Types.Programming.ProgrammingCylinderSideWithId>
+                { new global::Types.Programming.ProgrammingCylinderSideWithId(5, global::Types.Programming.ProgrammingCylinderSide.A), new global::Types.Programming.ProgrammingCylinderSideWithId(5, global::Types.Programming.ProgrammingCylinderSide.B) });
+            var cKeys = new Mock<ICKeysService>();
+            cKeys.Setup(c => c.GetCKeysToProgramAsync()).ReturnsAsync(new System.Collections.Generic.Dictionary<int, string> { { 3, "" }, { -4, "" }, { -6, "" } });
+            _context.Setup(c => c.ServicesCache.ElectronicKeysService).Returns(keys.Object);
+            _context.Setup(c => c.ServicesCache.CylindersService).Returns(cylinders.Object);
+            _context.Setup(c => c.ServicesCache.CKeysService).Returns(cKeys.Object);
+            var remotePDs = new Mock<IRemotePDsService>();
+            remotePDs.Setup(r => r.GetRemotePDsToProgramAsync()).ReturnsAsync(new System.Collections.Generic.Dictionary<int, string>());
+            _context.Setup(c => c.ServicesCache.RemotePDsService).Returns(remotePDs.Object);
+            var actions = new global::Actions.ActionManager(_factory.Object).ProgrammingActions;
+
+            await actions.ShowCWMCombinedProgrammingCard();
+            await actions.ShowCLIQGoCombinedProgrammingCard();
+
+            _parameters.Verify(p => p.AddParameter(It.Is<ProgrammingElementsOptionsParameter>(o => o.NrKeys == 2 && o.NumCLIQConnectKeys == 1 && o.NrCyls == 1 && o.NrCylsSides == 2 && o.NrCKeys == 3 && o.NumCLIQConnectCKeys == 2)), Times.Once);
+            _parameters.Verify(p => p.AddParameter(It.Is<ProgrammingElementsOptionsParameter>(o => o.NrCKeys == 0 && !o.ProgramCKeys && o.ProgramCyls)), Times.Once);
+            cKeys.Verify(c => c.GetCKeysToProgramAsync(), Times.Once);
         }
     }
 }
