@@ -53,6 +53,8 @@ namespace Backend.Tests.Actions
             IoC.RegisterComponent(typeof(ISetupOptionsActions), typeof(global::Actions.SetupOptions.SetupOptionsActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(IPDSetupActions), typeof(global::Actions.PDSetup.PDSetupActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(IProgrammingActions), typeof(global::Actions.Programming.ProgrammingActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(IEntityActions), typeof(global::Actions.Entities.EntityActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(Interfaces.Actions.ElectronicProducts.Firmwares.IFirmwareListActions), typeof(global::Actions.ElectronicProducts.Firmwares.FirmwareListActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(Interfaces.Actions.AAKeysActions.IAAKeysActions), typeof(global::Actions.AAKeys.AAKeysActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(Interfaces.Actions.ElectronicProducts.ElectronicProducts.IElectronicProductActions), typeof(global::Actions.ElectronicProducts.ElectronicProducts.ElectronicProductActions), InstancingMode.Instanced);
             _factory.Setup(f => f.Actions).Returns(new ClassFactoryActions(null));
@@ -293,6 +295,47 @@ namespace Backend.Tests.Actions
             _parameters.Verify(p => p.AddParameter(It.Is<ProgrammingElementsOptionsParameter>(o => o.NrKeys == 2 && o.NumCLIQConnectKeys == 1 && o.NrCyls == 1 && o.NrCylsSides == 2 && o.NrCKeys == 3 && o.NumCLIQConnectCKeys == 2)), Times.Once);
             _parameters.Verify(p => p.AddParameter(It.Is<ProgrammingElementsOptionsParameter>(o => o.NrCKeys == 0 && !o.ProgramCKeys && o.ProgramCyls)), Times.Once);
             cKeys.Verify(c => c.GetCKeysToProgramAsync(), Times.Once);
+        }
+
+        [Fact]
+        public async Task DeletedEntityComesBackThroughItsOwnServiceAndAnUnknownOneChangesNothing()
+        {
+            var keyGroups = new Mock<IKeyGroupsService>();
+            _context.Setup(c => c.ServicesCache.KeyGroupsService).Returns(keyGroups.Object);
+            var group = new Mock<IKeyGroup>().Object;
+            var actions = new global::Actions.ActionManager(_factory.Object).EntityActions;
+
+            await actions.SetEntityAsNotDeleted(_context.Object, "not an entity");
+            Assert.False(_context.Object.PendingChanges);
+            await actions.SetEntityAsNotDeleted(_context.Object, group);
+
+            keyGroups.Verify(k => k.SetKeyGroupAsNotDeletedAsync(group), Times.Once);
+            Assert.True(_context.Object.PendingChanges);
+        }
+
+        [Fact]
+        public async Task EnablingAndDisablingFirmwaresTurnsEachSelectedOneTheOtherWay()
+        {
+            var firmwares = Service<IFirmwaresService>();
+            var active = new Mock<Interfaces.Entities.ElectronicProducts.IFirmware>();
+            active.SetupProperty(f => f.Active, true);
+            var inactive = new Mock<Interfaces.Entities.ElectronicProducts.IFirmware>();
+            inactive.SetupProperty(f => f.Active, false);
+            firmwares.Setup(f => f.GetFirmwareByID(1)).Returns(active.Object);
+            firmwares.Setup(f => f.GetFirmwareByID(2)).Returns(inactive.Object);
+            var selected = new ObservableCollection<object>();
+            foreach (int id in new[] { 1, 2 })
+            {
+                var item = new Mock<Interfaces.UI.ElectronicProducts.Firmwares.IFirmwareListItem>();
+                item.Setup(i => i.ID).Returns(id);
+                selected.Add(item.Object);
+            }
+
+            await new global::Actions.ActionManager(_factory.Object).FirmwareListActions.EnableDisableFirmwareAsync(null, selected);
+
+            Assert.False(active.Object.Active);
+            Assert.True(inactive.Object.Active);
+            firmwares.Verify(f => f.UpdateFirmwareAsync(It.IsAny<Interfaces.Entities.ElectronicProducts.IFirmware>()), Times.Exactly(2));
         }
     }
 }
