@@ -1,0 +1,80 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using Interfaces.Actions.ElectronicProducts.Downloaders;
+using Interfaces.ClassFactory;
+using Interfaces.Entities.ElectronicProducts;
+using Interfaces.Services;
+using Interfaces.UI.ElectronicProducts.Downloaders;
+using MessagesManager.Messages.ElectronicProducts.Downloaders;
+using Types.ElectronicProducts.DownloaderList;
+using Types.UI;
+
+namespace Actions.ElectronicProducts.Downloaders
+{
+    /// <summary>
+    /// The downloader list: a node opens with the downloaders under it and closes without them;
+    /// the selected downloaders are deleted, enabled or disabled.
+    /// </summary>
+    public class DownloaderListActions : ViewActionsBase, IDownloaderListActions
+    {
+        public DownloaderListActions(IClassFactory classFactory) : base(classFactory)
+        {
+        }
+
+        private IDownloadersService DownloadersService => GetService<IDownloadersService>();
+
+        public async Task DeleteSelectedDownloadersAsync(IDownloader downloader)
+        {
+            await DownloadersService.DeleteDownloaderAsync(downloader.ID);
+            MessageManager.Send(new DownloaderDeletedMessage(downloader));
+        }
+
+        /// <summary>
+        /// Each selected downloader turns from active to inactive or back.
+        /// </summary>
+        public async Task EnableDisableDownloadersAsync(IDownloaderListItems list, ObservableCollection<object> selectedDownloaders)
+        {
+            foreach (IDownloaderListItem item in selectedDownloaders.OfType<IDownloaderListItem>().ToList())
+            {
+                IDownloader downloader = DownloadersService.GetDownloaderByID(item.ID);
+                downloader.Active = !downloader.Active;
+                await DownloadersService.UpdateDownloaderAsync(downloader);
+                MessageManager.Send(new DownloaderChangedMessage(downloader));
+            }
+        }
+
+        public Task OpenNode(IDownloaderListItems list, IDownloaderListItem downloaderListItem)
+        {
+            int total = DownloadersService.GetDownloadersRange(1, 1).TotalDownloaders;
+            int position = list.FindItemPosition(downloaderListItem);
+            foreach (IDownloader downloader in DownloadersService.GetDownloadersRange(1, total).Downloaders)
+            {
+                list.InsertDownloader(++position, downloader);
+            }
+
+            downloaderListItem.NodeState = ListNodeState.Opened;
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// The rows after the node, up to the next node, are removed.
+        /// </summary>
+        public void CloseNode(IDownloaderListItems list, IDownloaderListItem downloaderListItem)
+        {
+            int position = list.FindItemPosition(downloaderListItem) + 1;
+            while (position < list.Data.Count && !IsNode(list.Get(position).ItemType))
+            {
+                list.RemoveItem(position);
+            }
+
+            downloaderListItem.NodeState = ListNodeState.Closed;
+        }
+
+        private static bool IsNode(DownloaderListItemType itemType)
+        {
+            return itemType == DownloaderListItemType.NodeASIC1 || itemType == DownloaderListItemType.NodeASIC2
+                || itemType == DownloaderListItemType.AllDownloaders || itemType == DownloaderListItemType.Category;
+        }
+    }
+}
