@@ -54,6 +54,12 @@ namespace Backend.Tests.Actions
             IoC.RegisterComponent(typeof(IPDSetupActions), typeof(global::Actions.PDSetup.PDSetupActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(IProgrammingActions), typeof(global::Actions.Programming.ProgrammingActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(IEntityActions), typeof(global::Actions.Entities.EntityActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(ICustomizationActions), typeof(global::Actions.Customization.CustomizationActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(ITimeZoneActions), typeof(global::Actions.TimeZones.TimeZoneActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(IWipeCenterActions), typeof(global::Actions.WipeCenter.WipeCenterActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(IAuditEventActions), typeof(global::Actions.AuditEvents.AuditEventActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(IAddressActions), typeof(global::Actions.Persons.AddressActions), InstancingMode.Instanced);
+            IoC.RegisterComponent(typeof(Interfaces.Actions.ElectronicProducts.Downloaders.IDownloaderListActions), typeof(global::Actions.ElectronicProducts.Downloaders.DownloaderListActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(Interfaces.Actions.ElectronicProducts.Firmwares.IFirmwareListActions), typeof(global::Actions.ElectronicProducts.Firmwares.FirmwareListActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(Interfaces.Actions.AAKeysActions.IAAKeysActions), typeof(global::Actions.AAKeys.AAKeysActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(Interfaces.Actions.ElectronicProducts.ElectronicProducts.IElectronicProductActions), typeof(global::Actions.ElectronicProducts.ElectronicProducts.ElectronicProductActions), InstancingMode.Instanced);
@@ -336,6 +342,52 @@ namespace Backend.Tests.Actions
             Assert.False(active.Object.Active);
             Assert.True(inactive.Object.Active);
             firmwares.Verify(f => f.UpdateFirmwareAsync(It.IsAny<Interfaces.Entities.ElectronicProducts.IFirmware>()), Times.Exactly(2));
+        }
+
+        [Fact]
+        public void MainWindowFramesCardsAndFiltersAreAskedForByMessage()
+        {
+            var manager = new global::Actions.ActionManager(_factory.Object);
+            var filter = new Interfaces.Entities.Misc.AuditEventsFilterInformation();
+            var address = new Mock<Interfaces.Entities.Misc.IAddress>().Object;
+
+            manager.CustomizationActions.ShowFrame(FrameType.KeyList);
+            manager.TimeZoneActions.AssignTimeZone("Europe/Berlin", "+01:00");
+            manager.WipeCenterActions.WipeKey();
+            manager.AuditEventActions.FilterAuditEventList(filter);
+            manager.AddressActions.UpdateAddressAndCloseCard(address, default(global::Types.Entities.Misc.AddressType), null);
+
+            _messages.Verify(m => m.Send(It.Is<MessagesManager.Messages.FrameManager.ShowFrameMessage>(f => f.FrameType == FrameType.KeyList)), Times.Once);
+            _messages.Verify(m => m.Send(It.Is<MessagesManager.Messages.TimeZone.TimeZoneAssignedMessage>(t => t.SelectedTimeZone == "Europe/Berlin")), Times.Once);
+            _messages.Verify(m => m.Send(It.Is<CloseViewMessage>(v => v.ViewType == ViewType.SelectTimeZone)), Times.Once);
+            _parameters.Verify(p => p.AddParameter(It.Is<ParametersManager.Parameters.Programming.IsProgrammingOrWipeParameter>(w => w.IsWipe)), Times.Once);
+            _messages.Verify(m => m.Send(It.Is<MessagesManager.Messages.General.AuditEventListFiltered>(a => a.AuditEventsFilterInformation == filter && !a.ToShowInformation)), Times.Once);
+            _messages.Verify(m => m.Send(It.Is<MessagesManager.Messages.General.AddressChangedMessage>(a => a.Address == address)), Times.Once);
+        }
+
+        [Fact]
+        public void ClosingADownloaderNodeRemovesTheRowsUpToTheNextNode()
+        {
+            var rows = new System.Collections.Generic.List<Interfaces.UI.ElectronicProducts.Downloaders.IDownloaderListItem>();
+            foreach (var type in new[] { global::Types.ElectronicProducts.DownloaderList.DownloaderListItemType.NodeASIC1, global::Types.ElectronicProducts.DownloaderList.DownloaderListItemType.ASIC1,
+                global::Types.ElectronicProducts.DownloaderList.DownloaderListItemType.ASIC1, global::Types.ElectronicProducts.DownloaderList.DownloaderListItemType.NodeASIC2, global::Types.ElectronicProducts.DownloaderList.DownloaderListItemType.ASIC2 })
+            {
+                var row = new Mock<Interfaces.UI.ElectronicProducts.Downloaders.IDownloaderListItem>();
+                row.Setup(r => r.ItemType).Returns(type);
+                row.SetupProperty(r => r.NodeState, global::Types.UI.ListNodeState.Opened);
+                rows.Add(row.Object);
+            }
+            var data = new ObservableCollection<Interfaces.UI.ElectronicProducts.Downloaders.IDownloaderListItem>(rows);
+            var list = new Mock<Interfaces.UI.ElectronicProducts.Downloaders.IDownloaderListItems>();
+            list.Setup(l => l.Data).Returns(data);
+            list.Setup(l => l.FindItemPosition(It.IsAny<Interfaces.UI.ElectronicProducts.Downloaders.IDownloaderListItem>())).Returns<Interfaces.UI.ElectronicProducts.Downloaders.IDownloaderListItem>(i => data.IndexOf(i));
+            list.Setup(l => l.Get(It.IsAny<int>())).Returns<int>(i => data[i]);
+            list.Setup(l => l.RemoveItem(It.IsAny<int>())).Callback<int>(i => data.RemoveAt(i));
+
+            new global::Actions.ActionManager(_factory.Object).DownloaderListActions.CloseNode(list.Object, rows[0]);
+
+            Assert.Equal(new[] { rows[0], rows[3], rows[4] }, data);
+            Assert.Equal(global::Types.UI.ListNodeState.Closed, rows[0].NodeState);
         }
     }
 }
