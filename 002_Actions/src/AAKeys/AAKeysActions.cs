@@ -26,7 +26,7 @@ namespace Actions.AAKeys
     /// <summary>
     /// The AA keys and R keys of the installations: their card, fields, PIN and PUK, and the
     /// programming and replacement of keys. Field edits go to the server, which answers with the
-    /// new record version; a refused edit puts the old value back in the card.
+    /// new record version; a refused edit puts the old value back in the card; one that met another user's edit asks which to keep.
     /// </summary>
     public class AAKeysActions : ActionBase, IAAKeysActions
     {
@@ -135,6 +135,11 @@ namespace Actions.AAKeys
             try
             {
                 aaKey.RecordVersion = AAKeysService.SetAAKeyField(idAAKey, aaKey.RecordVersion, idField, oldValue, newValue);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleAAKeysEditConflict(aaKey, idInstallation, idAAKey, idField, newValue);
+                return;
             }
             catch
             {

@@ -27,7 +27,8 @@ namespace Actions.Users
     /// <summary>
     /// The users of the installation: their cards, fields, rights and the keys issued to them.
     /// Field edits go to the server, which answers with the new record version; a refused edit
-    /// puts the old value back in the card.
+    /// puts the old value back in the card, and one that met another user's edit asks which to
+    /// keep.
     /// </summary>
     public class UserActions : ActionBase, IUserActions
     {
@@ -146,6 +147,11 @@ namespace Actions.Users
             try
             {
                 user.RecordVersion = UsersService.SetUserField(idInstallation, idUser, user.RecordVersion, idField, oldValue, newValue);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleUsersEditConflict(UsersService.GetUserByID(idInstallation, idUser), user, idInstallation, idUser, idField, newValue);
+                return;
             }
             catch
             {

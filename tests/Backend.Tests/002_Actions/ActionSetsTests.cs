@@ -389,5 +389,27 @@ namespace Backend.Tests.Actions
             Assert.Equal(new[] { rows[0], rows[3], rows[4] }, data);
             Assert.Equal(global::Types.UI.ListNodeState.Closed, rows[0].NodeState);
         }
+
+        [Fact]
+        public void UserFieldEditThatMetAnotherEditAsksWhichToKeepAndKeepsTheStoredOne()
+        {
+            var users = Service<IUsersService>();
+            var user = new Mock<IUser>();
+            user.SetupProperty(u => u.RecordVersion, 5);
+            var stored = new Mock<IUser>();
+            stored.Setup(u => u.Notes).Returns("stored");
+            users.Setup(u => u.SetUserField(1, 2, 5, 6, "old", "mine")).Throws(new global::CustomExceptions.Online.Edit.OnlineEditConflictException());
+            users.Setup(u => u.GetUserByID(1, 2)).Returns(stored.Object);
+            var dialog = new Mock<Interfaces.Dialogs.IEditConflictDialog>();
+            dialog.Setup(d => d.ShowEditConflict(It.IsAny<global::Types.Entities.General.EntityType>(), "2", 6, "stored", "mine")).Returns(global::Types.MessageDialog.EditConflictDialogResult.KeepDBValue);
+            _factory.Setup(f => f.Dialogs.GenerateEditConflictDialog()).Returns(dialog.Object);
+            global::Actions.Utils.HandlerConflicts.ClassFactory = _factory.Object;
+
+            new global::Actions.ActionManager(_factory.Object).UserActions.SetUserField(user.Object, 1, 2, 6, "old", "mine");
+
+            dialog.Verify(d => d.ShowEditConflict(It.IsAny<global::Types.Entities.General.EntityType>(), "2", 6, "stored", "mine"), Times.Once);
+            _messages.Verify(m => m.Send(It.Is<MessagesManager.Messages.Users.UserUpdatedMessage>(u => u.User == stored.Object)), Times.Once);
+            _messages.Verify(m => m.Send(It.IsAny<Messages.Users.UserFieldCancelUpdateMessage>()), Times.Never);
+        }
     }
 }

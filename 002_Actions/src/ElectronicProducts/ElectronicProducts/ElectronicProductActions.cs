@@ -24,7 +24,7 @@ namespace Actions.ElectronicProducts.ElectronicProducts
     /// <summary>
     /// The electronic products of the installation: their card, each group of fields, the
     /// preselected products, and export and import. Field edits go to the server, which answers
-    /// with the new record version; a refused edit puts the old value back in the card.
+    /// with the new record version; a refused edit puts the old value back in the card; one that met another user's edit asks which to keep.
     /// </summary>
     public class ElectronicProductActions : ElectronicProductActionsBase, IElectronicProductActions
     {
@@ -34,47 +34,66 @@ namespace Actions.ElectronicProducts.ElectronicProducts
 
         private IElectronicProductsService ElectronicProductsService => GetService<IElectronicProductsService>();
 
-        private void SetField(IElectronicProduct electronicProduct, int idField, object oldValue, Func<int> setField)
+        /// <summary>
+        /// An edit that met another user's edit is handed, with the product as stored now, to the
+        /// conflict handling of its group of fields.
+        /// </summary>
+        private void SetField(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue, Func<int> setField,
+            Action<IElectronicProduct, IElectronicProduct, int, int, object> conflict)
         {
-            SetField(setField,
-                v => electronicProduct.RecordVersion = v,
-                () => MessageManager.Send(new ElectronicProductChangedMessage(electronicProduct)),
-                () => MessageManager.Send(new ElectronicProductFieldCancelUpdateMessage(idField, oldValue)));
+            try
+            {
+                SetField(setField,
+                    v => electronicProduct.RecordVersion = v,
+                    () => MessageManager.Send(new ElectronicProductChangedMessage(electronicProduct)),
+                    () => MessageManager.Send(new ElectronicProductFieldCancelUpdateMessage(idField, oldValue)));
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                conflict(ElectronicProductsService.GetElectronicProductByID(idElectronicProduct), electronicProduct, idElectronicProduct, idField, newValue);
+            }
         }
 
         public void SetElectronicProductGeneralFieldAsync(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue)
         {
-            SetField(electronicProduct, idField, oldValue, () => ElectronicProductsService.SetElectronicProductGeneralField(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue));
+            SetField(electronicProduct, idElectronicProduct, idField, oldValue, newValue, () => ElectronicProductsService.SetElectronicProductGeneralField(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue),
+                Utils.HandlerConflicts.HandleElectronicProductGeneralConflict);
         }
 
         public void SetElectronicProductOptionField(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue)
         {
-            SetField(electronicProduct, idField, oldValue, () => ElectronicProductsService.SetElectronicProductOptionField(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue));
+            SetField(electronicProduct, idElectronicProduct, idField, oldValue, newValue, () => ElectronicProductsService.SetElectronicProductOptionField(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue),
+                Utils.HandlerConflicts.HandleElectronicProductOptionsEditConflict);
         }
 
         public void SetElectronicProductListSizesField(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue)
         {
-            SetField(electronicProduct, idField, oldValue, () => ElectronicProductsService.SetElectronicProductListSizesField(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue));
+            SetField(electronicProduct, idElectronicProduct, idField, oldValue, newValue, () => ElectronicProductsService.SetElectronicProductListSizesField(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue),
+                Utils.HandlerConflicts.HandleElectronicProductListSizesEditConflict);
         }
 
         public void SetElectronicProductKeyFirmwareDataSettingsField(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue)
         {
-            SetField(electronicProduct, idField, oldValue, () => ElectronicProductsService.SetElectronicProductKeyFirmwareDataSettingsField(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue));
+            SetField(electronicProduct, idElectronicProduct, idField, oldValue, newValue, () => ElectronicProductsService.SetElectronicProductKeyFirmwareDataSettingsField(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue),
+                Utils.HandlerConflicts.HandleElectronicProductKeyFirmwareDataSettingsEditConflict);
         }
 
         public void SetElectronicProductMotor1Field(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue)
         {
-            SetField(electronicProduct, idField, oldValue, () => ElectronicProductsService.SetElectronicProductMotorDriver1Field(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue));
+            SetField(electronicProduct, idElectronicProduct, idField, oldValue, newValue, () => ElectronicProductsService.SetElectronicProductMotorDriver1Field(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue),
+                Utils.HandlerConflicts.HandleElectronicProductMotor1EditConflict);
         }
 
         public void SetElectronicProductMotor2Field(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue)
         {
-            SetField(electronicProduct, idField, oldValue, () => ElectronicProductsService.SetElectronicProductMotorDriver2Field(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue));
+            SetField(electronicProduct, idElectronicProduct, idField, oldValue, newValue, () => ElectronicProductsService.SetElectronicProductMotorDriver2Field(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue),
+                Utils.HandlerConflicts.HandleElectronicProductMotor2EditConflict);
         }
 
         public void SetElectronicProductMotor3Field(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue)
         {
-            SetField(electronicProduct, idField, oldValue, () => ElectronicProductsService.SetElectronicProductMotorDriver3Field(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue));
+            SetField(electronicProduct, idElectronicProduct, idField, oldValue, newValue, () => ElectronicProductsService.SetElectronicProductMotorDriver3Field(idElectronicProduct, electronicProduct.RecordVersion, idField, oldValue, newValue),
+                Utils.HandlerConflicts.HandleElectronicProductMotor3EditConflict);
         }
 
         public void SetElectronicProductMotorDriver(IElectronicProduct electronicProduct, int idElectronicProduct, short oldValue, short newValue)

@@ -17,7 +17,8 @@ namespace Actions.System.SubActions
 {
     /// <summary>
     /// The C-keys of one opened system. Field ids are those the server's C-key fields take; a
-    /// refused edit puts the old value back in the list.
+    /// refused edit puts the old value back in the list; one that met another user's edit asks
+    /// which to keep.
     /// </summary>
     public class CKeysActions : SystemSubActionsBase, ICKeysActions
     {
@@ -32,6 +33,11 @@ namespace Actions.System.SubActions
             try
             {
                 cKey.RecordVersion = await CKeysService.SetCKeyFieldAsync(idCKey, cKey.RecordVersion, idField, oldValue, newValue);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleCKeyEditConflict(CKeysService.GetCKeyByID(idCKey), cKey, idCKey, idField, newValue);
+                return;
             }
             catch
             {

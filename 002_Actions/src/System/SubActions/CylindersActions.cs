@@ -21,7 +21,7 @@ namespace Actions.System.SubActions
 {
     /// <summary>
     /// The cylinders of one opened system: field edits go to the server, which answers with the
-    /// new record version; a refused edit puts the old value back in the list.
+    /// new record version; a refused edit puts the old value back in the list; one that met another user's edit asks which to keep.
     /// </summary>
     public class CylindersActions : SystemSubActionsBase, ICylindersActions
     {
@@ -33,19 +33,34 @@ namespace Actions.System.SubActions
 
         public Task SetCylinderFieldAsync(ICylinder cylinder, int idCylinder, int idField, object oldValue, object newValue)
         {
-            return UpdateAsync(cylinder, idField, oldValue, () => CylindersService.SetCylinderFieldAsync(idCylinder, cylinder.RecordVersion, idField, oldValue, newValue));
+            return UpdateAsync(cylinder, idField, oldValue, () => CylindersService.SetCylinderFieldAsync(idCylinder, cylinder.RecordVersion, idField, oldValue, newValue),
+                reload =>
+                {
+                    Utils.HandlerConflicts.HandleCylinderEditConflict(reload, cylinder, idCylinder, idField, newValue);
+                    return Task.CompletedTask;
+                });
         }
 
         public Task SetCylinderTypeAsync(ICylinder cylinder, int idCylinder, object oldValue, object newValue)
         {
-            return UpdateAsync(cylinder, (int)CylinderField.SidesType, oldValue, () => CylindersService.SetCylinderFieldAsync(idCylinder, cylinder.RecordVersion, oldValue, newValue));
+            return UpdateAsync(cylinder, (int)CylinderField.SidesType, oldValue, () => CylindersService.SetCylinderFieldAsync(idCylinder, cylinder.RecordVersion, oldValue, newValue),
+                reload => Utils.HandlerConflicts.HandleCylinderTypeEditConflictAsync(reload, cylinder, idCylinder, newValue));
         }
 
-        private async Task UpdateAsync(ICylinder cylinder, int idField, object oldValue, global::System.Func<Task<int>> update)
+        /// <summary>
+        /// An edit that met another user's edit is handed, with the cylinder as stored now, to the
+        /// conflict handling.
+        /// </summary>
+        private async Task UpdateAsync(ICylinder cylinder, int idField, object oldValue, global::System.Func<Task<int>> update, global::System.Func<ICylinder, Task> conflict)
         {
             try
             {
                 cylinder.RecordVersion = await update();
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                await conflict(CylindersService.GetCylinderByID(cylinder.ID));
+                return;
             }
             catch
             {

@@ -19,7 +19,7 @@ namespace Actions.System.SubActions
 {
     /// <summary>
     /// The electronic keys of one opened system. Field ids are those the server's electronic key
-    /// fields take; a refused edit puts the old value back in the list.
+    /// fields take; a refused edit puts the old value back in the list; one that met another user's edit asks which to keep.
     /// </summary>
     public class ElectronicKeysActions : SystemSubActionsBase, IElectronicKeysActions
     {
@@ -39,6 +39,11 @@ namespace Actions.System.SubActions
             try
             {
                 electronicKey.RecordVersion = await ElectronicKeysService.SetElectronicKeyFieldAsync(idElecKey, electronicKey.RecordVersion, idField, oldValue, newValue);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleElectronicKeyConflict(ElectronicKeysService.GetElectronicKeyByID(idElecKey), electronicKey, idElecKey, idField, newValue);
+                return;
             }
             catch
             {

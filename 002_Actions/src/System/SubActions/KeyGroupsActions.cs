@@ -17,7 +17,7 @@ namespace Actions.System.SubActions
 {
     /// <summary>
     /// The key groups of one opened system. Field ids are those the server's key group fields
-    /// take.
+    /// take; an edit that met another user's edit asks which to keep.
     /// </summary>
     public class KeyGroupsActions : SystemSubActionsBase, IKeyGroupsActions
     {
@@ -36,7 +36,16 @@ namespace Actions.System.SubActions
 
         public async Task UpdateKeyGroupFieldAsync(IKeyGroup keyGroup, int idKeyGroup, int idField, object oldValue, object newValue)
         {
-            keyGroup.RecordVersion = await KeyGroupsService.SetKeyGroupFieldAsync(idKeyGroup, keyGroup.RecordVersion, idField, oldValue, newValue);
+            try
+            {
+                keyGroup.RecordVersion = await KeyGroupsService.SetKeyGroupFieldAsync(idKeyGroup, keyGroup.RecordVersion, idField, oldValue, newValue);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleKeyGroupConflict(KeyGroupsService.GetKeyGroupByID(idKeyGroup), keyGroup, idKeyGroup, idField, newValue);
+                return;
+            }
+
             MessageManager.Send(new KeyGroupUpdatedMessage(keyGroup));
         }
 
