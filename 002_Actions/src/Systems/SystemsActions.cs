@@ -79,38 +79,47 @@ namespace Actions.Systems
 
         /// <summary>
         /// The server answers with the new record version; a refused edit puts the old value back
-        /// in the card.
+        /// in the card, and one that met another user's edit asks which to keep.
         /// </summary>
         public async Task UpdateSystemFieldAsync(ISystem system, int idInstallation, int idSystem, int idField, object oldValue, object newValue)
         {
             await UpdateSystemAsync(system, idField, oldValue,
-                () => SystemsService.SetSystemFieldAsync(idInstallation, idSystem, system.RecordVersion, idField, oldValue, newValue));
+                () => SystemsService.SetSystemFieldAsync(idInstallation, idSystem, system.RecordVersion, idField, oldValue, newValue),
+                () => Utils.HandlerConflicts.HandleSystemsEditConflict(SystemsService.GetSystemByID(idInstallation, idSystem), system, idInstallation, idSystem, idField, newValue));
         }
 
         public async Task SetSystemImageAsync(ISystem system, int idInstallation, int idSystem, int recordVersion, object oldImage, object newImage)
         {
             await UpdateSystemAsync(system, (int)SystemField.Image, oldImage,
-                () => SystemsService.SetSystemImageAsync(idInstallation, idSystem, recordVersion, oldImage, newImage));
+                () => SystemsService.SetSystemImageAsync(idInstallation, idSystem, recordVersion, oldImage, newImage),
+                () => Utils.HandlerConflicts.HandleSystemsImageEditConflict(system, idInstallation, idSystem, recordVersion, (int)SystemField.Image, oldImage, newImage));
         }
 
         public async Task UpdateSystemCreationDateAsync(ISystem system, int idInstallation, int idSystem, DateTime oldValue, DateTime newValue)
         {
             await UpdateSystemAsync(system, (int)SystemField.CreationInfo, oldValue,
-                () => SystemsService.SetSystemCreationDateAsync(idInstallation, idSystem, system.RecordVersion, oldValue, newValue));
+                () => SystemsService.SetSystemCreationDateAsync(idInstallation, idSystem, system.RecordVersion, oldValue, newValue),
+                () => Utils.HandlerConflicts.HandleSystemsCreationDateEditConflict(system, idInstallation, idSystem, system.RecordVersion, (int)SystemField.CreationInfo, oldValue, newValue));
             MessageManager.Send(new CurrentSystemCreationInformationUpdatedMessage(system));
         }
 
         public async Task UpdateSystemTimeZoneAsync(ISystem system, int idInstallation, int idSystem, string oldTimeZone, string newTimeZone, string gmt)
         {
             await UpdateSystemAsync(system, (int)SystemField.SystemTimeZone, oldTimeZone,
-                () => SystemsService.SetSystemTimeZoneAsync(idInstallation, idSystem, system.RecordVersion, oldTimeZone, newTimeZone));
+                () => SystemsService.SetSystemTimeZoneAsync(idInstallation, idSystem, system.RecordVersion, oldTimeZone, newTimeZone),
+                () => Utils.HandlerConflicts.HandleSystemsTimezoneEditConflict(system, idInstallation, idSystem, system.RecordVersion, (int)SystemField.SystemTimeZone, oldTimeZone, newTimeZone, gmt));
         }
 
-        private async Task UpdateSystemAsync(ISystem system, int idField, object oldValue, Func<Task<int>> update)
+        private async Task UpdateSystemAsync(ISystem system, int idField, object oldValue, Func<Task<int>> update, Action conflict)
         {
             try
             {
                 system.RecordVersion = await update();
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                conflict();
+                return;
             }
             catch
             {
