@@ -48,14 +48,21 @@ namespace Actions.ElectronicProducts
         }
 
         /// <summary>
-        /// setField returns the record version the server gives the entity after the edit.
+        /// setField returns the record version the server gives the entity after the edit. An edit
+        /// that met another user's edit goes to conflict, where one is given; any other refusal to
+        /// cancelled.
         /// </summary>
-        protected void SetField(Func<int> setField, Action<int> setRecordVersion, Action changed, Action cancelled)
+        protected void SetField(Func<int> setField, Action<int> setRecordVersion, Action changed, Action cancelled, Action conflict = null)
         {
             int recordVersion;
             try
             {
                 recordVersion = setField();
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException) when (conflict != null)
+            {
+                conflict();
+                return;
             }
             catch
             {

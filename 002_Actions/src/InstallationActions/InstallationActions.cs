@@ -99,13 +99,19 @@ namespace Actions.InstallationActions
         }
 
         /// <summary>
-        /// A refused edit puts the old value back in the card.
+        /// A refused edit puts the old value back in the card; one that met another user's edit
+        /// asks which to keep.
         /// </summary>
         public void SetInstallationField(IInstallation installation, int idInstallation, int idField, object oldValue, object newValue)
         {
             try
             {
                 installation.RecordVersion = InstallationService.SetInstallationField(idInstallation, installation.RecordVersion, idField, oldValue, newValue);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleInstallationsEditConflict(InstallationService.GetInstallationByID(idInstallation), installation, idInstallation, idField, newValue);
+                return;
             }
             catch
             {
@@ -123,6 +129,11 @@ namespace Actions.InstallationActions
             try
             {
                 rights = await InstallationRightsService.SetInstallationRightFieldAsync(installation.ID, current.RecordVersion, oldValue, newValue, idInstallationRight);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleInstallationRightsEditConflict(installation.ID, InstallationRightsService.GetInstallationRightsByID(installation.ID));
+                return;
             }
             catch
             {

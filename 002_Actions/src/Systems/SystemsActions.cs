@@ -136,6 +136,11 @@ namespace Actions.Systems
             {
                 customer.RecordVersion = await CustomersService.SetCustomerFieldAsync(idInstallation, idCustomer, customer.RecordVersion, idField, oldValue, newValue, countryCode);
             }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleCustomerEditConflict(await CustomersService.GetCustomerByIDAsync(idCustomer), customer, idInstallation, idCustomer, idField, newValue);
+                return;
+            }
             catch
             {
                 MessageManager.Send(new CustomerFieldCancelUpdateMessage(idField, oldValue, customer));

@@ -60,7 +60,8 @@ namespace Actions.ElectronicProducts.Bootloders
             SetField(() => BootloadersService.SetBootloaderField(idBootloader, bootloader.RecordVersion, idField, oldValue, newValue),
                 v => bootloader.RecordVersion = v,
                 () => MessageManager.Send(new BootloaderChangedMessage(bootloader)),
-                () => MessageManager.Send(new BootloaderChangedMessage(BootloadersService.GetBootloaderByID(idBootloader))));
+                () => MessageManager.Send(new BootloaderChangedMessage(BootloadersService.GetBootloaderByID(idBootloader))),
+                () => Utils.HandlerConflicts.HandleBootloadersEditConflict(BootloadersService.GetBootloaderByID(idBootloader), bootloader, idInstallation, idBootloader, idField, newValue));
         }
 
         public void LaunchBootloaderSelection(IBootloader bootloader) => SelectBootloaderForElectronicProduct(bootloader?.BootloaderType ?? BootloaderType.Unknown);

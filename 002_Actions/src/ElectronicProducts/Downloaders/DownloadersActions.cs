@@ -29,7 +29,8 @@ namespace Actions.ElectronicProducts.Downloaders
             SetField(() => DownloadersService.SetDownloaderField(idDownloader, downloader.RecordVersion, idField, oldValue, newValue),
                 v => downloader.RecordVersion = v,
                 () => MessageManager.Send(new DownloaderChangedMessage(downloader)),
-                () => MessageManager.Send(new DownloaderFieldCancelUpdateMessage(idField, oldValue, downloader)));
+                () => MessageManager.Send(new DownloaderFieldCancelUpdateMessage(idField, oldValue, downloader)),
+                () => Utils.HandlerConflicts.HandleDownloadersEditConflict(DownloadersService.GetDownloaderByID(idDownloader), downloader, idInstallation, idDownloader, idField, newValue));
         }
 
         public void ShowNewDownloaderCard()

@@ -41,17 +41,11 @@ namespace Actions.ElectronicProducts.ElectronicProducts
         private void SetField(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue, Func<int> setField,
             Action<IElectronicProduct, IElectronicProduct, int, int, object> conflict)
         {
-            try
-            {
-                SetField(setField,
-                    v => electronicProduct.RecordVersion = v,
-                    () => MessageManager.Send(new ElectronicProductChangedMessage(electronicProduct)),
-                    () => MessageManager.Send(new ElectronicProductFieldCancelUpdateMessage(idField, oldValue)));
-            }
-            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
-            {
-                conflict(ElectronicProductsService.GetElectronicProductByID(idElectronicProduct), electronicProduct, idElectronicProduct, idField, newValue);
-            }
+            SetField(setField,
+                v => electronicProduct.RecordVersion = v,
+                () => MessageManager.Send(new ElectronicProductChangedMessage(electronicProduct)),
+                () => MessageManager.Send(new ElectronicProductFieldCancelUpdateMessage(idField, oldValue)),
+                () => conflict(ElectronicProductsService.GetElectronicProductByID(idElectronicProduct), electronicProduct, idElectronicProduct, idField, newValue));
         }
 
         public void SetElectronicProductGeneralFieldAsync(IElectronicProduct electronicProduct, int idElectronicProduct, int idField, object oldValue, object newValue)

@@ -29,7 +29,8 @@ namespace Actions.ElectronicProducts.Firmwares
             SetField(() => FirmwaresService.SetFirmwareField(idFirmware, firmware.RecordVersion, idField, oldValue, newValue),
                 v => firmware.RecordVersion = v,
                 () => MessageManager.Send(new FirmwareChangedMessage(firmware)),
-                () => MessageManager.Send(new FirmwareFieldCancelUpdateMessage(idField, oldValue)));
+                () => MessageManager.Send(new FirmwareFieldCancelUpdateMessage(idField, oldValue)),
+                () => Utils.HandlerConflicts.HandleFirmwaresEditConflict(FirmwaresService.GetFirmwareByID(idFirmware), firmware, idInstallation, idFirmware, idField, newValue));
         }
 
         public void SelectFirmwareForCLIQPreparation(FirmwareType firmwareType) => LaunchSelection(firmwareType);

@@ -43,13 +43,19 @@ namespace Actions.System.SubActions
         }
 
         /// <summary>
-        /// A refused edit puts the old value back in the card.
+        /// A refused edit puts the old value back in the card; one that met another user's edit
+        /// asks which to keep.
         /// </summary>
         public async Task SetRemotePDField(IRemotePD remotePD, int idRemotePD, int idField, object oldValue, object newValue)
         {
             try
             {
                 remotePD.RecordVersion = await RemotePDsService.SetRemotePDField(idRemotePD, remotePD.RecordVersion, idField, oldValue, newValue);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleRemotePDConflict(RemotePDsService.GetRemotePDByID(idRemotePD), remotePD, idRemotePD, idField, newValue);
+                return;
             }
             catch
             {
