@@ -53,7 +53,15 @@ namespace Actions.Customization
 
             if (DCSDeploymentEnvironmentChanged)
             {
-                configuration.SetDCSDeploymentEnvironment(recordVersion, DCSDeploymentEnvironmentInformation);
+                try
+                {
+                    configuration.SetDCSDeploymentEnvironment(recordVersion, DCSDeploymentEnvironmentInformation);
+                }
+                catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+                {
+                    Utils.HandlerConflicts.HandleDCSSettingsConflict(configuration.GetConfigurationDataDCS());
+                    return;
+                }
             }
 
             MessageManager.Send(new DCSSettingsChangedMessage(configuration.GetConfigurationDataDCS()));
@@ -70,7 +78,16 @@ namespace Actions.Customization
             emailServerConfiguration.EmailServerPassword = emailServerPassword;
             emailServerConfiguration.EmailServer = emailServer;
             emailServerConfiguration.EmailServerPort = emailServerPort;
-            emailServerConfiguration.RecordVersion = await ConfigurationService.SetConfigurationDataEmailServerAsync(recordVersion, emailServerConfiguration);
+            try
+            {
+                emailServerConfiguration.RecordVersion = await ConfigurationService.SetConfigurationDataEmailServerAsync(recordVersion, emailServerConfiguration);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleEmailConfigurationConflict(ConfigurationService.GetConfigurationDataEmailServer());
+                return;
+            }
+
             MessageManager.Send(new CloseViewMessage(ViewType.EmailConfigurationCard));
         }
 
@@ -79,7 +96,16 @@ namespace Actions.Customization
         /// </summary>
         public async Task SetPreSelectedElectronicProductsAsync(int recordVersion, int preselectedElectronicProductTypeIndex, IElectronicProduct oldElectronicProduct, IElectronicProduct newElectronicProduct)
         {
-            await ConfigurationService.SetConfigurationDataPreselectedElectronicProductAsync(recordVersion, preselectedElectronicProductTypeIndex, oldElectronicProduct?.ID ?? 0, newElectronicProduct?.ID ?? 0);
+            try
+            {
+                await ConfigurationService.SetConfigurationDataPreselectedElectronicProductAsync(recordVersion, preselectedElectronicProductTypeIndex, oldElectronicProduct?.ID ?? 0, newElectronicProduct?.ID ?? 0);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandlePreSelectedElectronicProductsConfigurationConflict(await ConfigurationService.GetConfigurationDataPreselectedElectronicProductsAsync());
+                return;
+            }
+
             MessageManager.Send(new PreSelectedElectronicProductSavedMessage());
         }
 

@@ -41,7 +41,17 @@ namespace Actions.SystemCYMENEXGenerator
 
         public async Task UpdateAndCloseSystemCYMENEXGeneratorCard(ISystemCYMENEXGenerator systemCYMENEXGenerator, int recordVersion)
         {
-            systemCYMENEXGenerator.RecordVersion = await Service.SetSystemCYMENEXGenerateAsync(recordVersion, systemCYMENEXGenerator);
+            try
+            {
+                systemCYMENEXGenerator.RecordVersion = await Service.SetSystemCYMENEXGenerateAsync(recordVersion, systemCYMENEXGenerator);
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                // Another user saved first: the card shows what is stored now.
+                Utils.HandlerConflicts.HandleSystemCYMENEXGeneratorConflict(await Service.GetSystemCYMENEXGeneratorAsync());
+                return;
+            }
+
             ChangedAndClosed(systemCYMENEXGenerator);
         }
 
