@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using CustomExceptions.Entities.Bootloaders;
 using Interfaces.ClassFactory;
 using Interfaces.Collections;
 using Interfaces.Communication.TransceiverDispatchers;
@@ -113,7 +114,7 @@ namespace Transceivers.Online.Dispatchers
                     BinaryData = newBootloaderInformation.BinaryData,
                     Active = newBootloaderInformation.Active,
                     Notes = newBootloaderInformation.Notes
-                })));
+                })), () => new BootloadersNotCreatedException());
                 return BootloaderSOConversions.BootloaderSOToBootloader(MulticommandDataSerializer.DeserializeMulticommandData<BootloaderSO>(reply.Data));
             }, null, JobType.DispatcherCreateBootloaderAsync));
         }
@@ -127,7 +128,7 @@ namespace Transceivers.Online.Dispatchers
                     AccessToken = GetAccessToken(),
                     TokenKey = GetTokenKey(),
                     IDBootloader = idBootloader
-                })));
+                })), () => new BootloadersNotDeletedException());
                 return true;
             }, false, JobType.DispatcherDeleteBootloaderAsync));
         }

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using CustomExceptions.General.Others;
 using CLIQAPI.Types.Communication;
 using Interfaces.ClassFactory;
 using Interfaces.Communication.TransceiverDispatchers;
@@ -16,7 +17,7 @@ namespace Transceivers.Online.Dispatchers
     /// <summary>
     /// The SIQ file of a system and the protected commands of the element in the programming
     /// device, through the diagnostics service. Both answer with commands for the element, run
-    /// before the reply's data is read; a result other than 0 raises the exception of its code.
+    /// before the reply's data is read; a result other than 0 raises the operation's exception.
     /// </summary>
     public class DiagnosticsOnlineDispatcher : OnlineDispatcherBase<IDiagnosticsServiceContract>, IDiagnosticsTransceiverDispatcher
     {
@@ -44,7 +45,7 @@ namespace Transceivers.Online.Dispatchers
                     TokenKey = GetTokenKey(),
                     IDInstallation = idInstallation,
                     IDSystem = idSystem
-                })));
+                })), () => new ExportSIQFileException());
                 return MulticommandDataSerializer.DeserializeMulticommandData<byte[]>(reply.Data);
             }, null, JobType.GetSIQFile));
         }
@@ -53,7 +54,7 @@ namespace Transceivers.Online.Dispatchers
         {
             return _runner.RunWithTokenRefresh(() =>
             {
-                var reply = MulticommandReplyResult.Checked(ProcessMulticommandServerReply(Client.ExecuteProtectedCommand(new ExecuteProtectedCommandMessage
+                var reply = ProcessMulticommandServerReply(Client.ExecuteProtectedCommand(new ExecuteProtectedCommandMessage
                 {
                     AccessToken = GetAccessToken(),
                     TokenKey = GetTokenKey(),
@@ -61,7 +62,8 @@ namespace Transceivers.Online.Dispatchers
                     CommandCode = protectedCommand.CommandCode,
                     Index = protectedCommand.Index,
                     IndexType = protectedCommand.IndexType.Map(DiagnosticsSOConversions.ProtectedCommandIndexTypeToIndexType)
-                })));
+                }));
+                MulticommandReplyResult.Checked(reply, () => new ExecuteProtectedCommandException(protectedCommand.CommandCode, reply.ResultCode));
                 return MulticommandDataSerializer.DeserializeMulticommandData<ExecuteProtectedCommandsServerReply>(reply.Data);
             }, null, JobType.DispatcherExecuteProtectedCommand);
         }

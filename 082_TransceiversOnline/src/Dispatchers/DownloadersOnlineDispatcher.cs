@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using CustomExceptions.Entities.Downloaders;
 using Interfaces.ClassFactory;
 using Interfaces.Collections;
 using Interfaces.Communication.TransceiverDispatchers;
@@ -102,7 +103,7 @@ namespace Transceivers.Online.Dispatchers
                     BinaryData = newDownloaderInformation.BinaryData,
                     Active = newDownloaderInformation.Active,
                     Notes = newDownloaderInformation.Notes
-                })));
+                })), () => new DownloadersNotCreatedException());
                 return DownloaderSOConversions.DownloaderSOToDownloader(MulticommandDataSerializer.DeserializeMulticommandData<DownloaderSO>(reply.Data));
             }, null, JobType.DispatcherCreateDownloaderAsync));
         }
@@ -131,7 +132,7 @@ namespace Transceivers.Online.Dispatchers
                     AccessToken = GetAccessToken(),
                     TokenKey = GetTokenKey(),
                     IDDownloader = idDownloader
-                })));
+                })), () => new DownloadersNotDeletedException());
                 return true;
             }, false, JobType.DispatcherDeleteDownloaderAsync));
         }

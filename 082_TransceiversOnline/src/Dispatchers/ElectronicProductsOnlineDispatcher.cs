@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using CustomExceptions.Entities.ElectronicProducts;
 using DataModel.ElectronicProducts.CreateNew;
 using Interfaces.ClassFactory;
 using Interfaces.Collections;
@@ -183,7 +184,7 @@ namespace Transceivers.Online.Dispatchers
         {
             return Task.Run(() => Runner.RunWithTokenRefresh(() =>
             {
-                var reply = MulticommandReplyResult.Checked(ProcessMulticommandServerReply(Client.CreateElectronicProduct(ToCreateMessage(electronicProduct))));
+                var reply = MulticommandReplyResult.Checked(ProcessMulticommandServerReply(Client.CreateElectronicProduct(ToCreateMessage(electronicProduct))), () => new ElectronicProductsNotCreatedException());
                 return ElectronicProductSOConversions.ElectronicProductSOToElectronicProduct(MulticommandDataSerializer.DeserializeMulticommandData<ElectronicProductSO>(reply.Data));
             }, null, JobType.DispatcherCreateNewElectronicProductAsync));
         }
@@ -222,7 +223,7 @@ namespace Transceivers.Online.Dispatchers
                     AccessToken = GetAccessToken(),
                     TokenKey = GetTokenKey(),
                     IDElectronicProduct = idElectronicProduct
-                })));
+                })), () => new ElectronicProductsNotDeletedException());
                 return true;
             }, false, JobType.DispatcherDeleteElectronicProductAsync));
         }
@@ -236,14 +237,15 @@ namespace Transceivers.Online.Dispatchers
         {
             return Task.Run(() => Runner.RunWithTokenRefresh(() =>
             {
-                var reply = MulticommandReplyResult.Checked(ProcessMulticommandServerReply(Client.ExportElectronicProducts(new ExportElectronicProductsServerMessage
+                var reply = ProcessMulticommandServerReply(Client.ExportElectronicProducts(new ExportElectronicProductsServerMessage
                 {
                     AccessToken = GetAccessToken(),
                     TokenKey = GetTokenKey(),
                     ExportOptions = ElectronicProductSOConversions.ExportOptionsToExportOptionsElectronicProductSOType(exportOptions),
                     ElectronicProductType = ElectronicProductSOConversions.ElectronicProductNodeTypeToElectronicProductTypeSO(selectedElectronicProduct.ItemType),
                     IDElectronicProduct = selectedElectronicProduct.ID
-                })));
+                }));
+                MulticommandReplyResult.Checked(reply, () => new ElectronicProductsExportException(reply.ResultCode));
                 return MulticommandDataSerializer.DeserializeMulticommandData<byte[]>(reply.Data);
             }, null, JobType.DispatcherExportElectronicProductsAsync));
         }
@@ -252,13 +254,14 @@ namespace Transceivers.Online.Dispatchers
         {
             return Task.Run(() => Runner.RunWithTokenRefresh(() =>
             {
-                var reply = MulticommandReplyResult.Checked(ProcessMulticommandServerReply(Client.ImportElectronicProducts(new ImportElectronicProductsWithOperationDataServerMessage
+                var reply = ProcessMulticommandServerReply(Client.ImportElectronicProducts(new ImportElectronicProductsWithOperationDataServerMessage
                 {
                     AccessToken = GetAccessToken(),
                     TokenKey = GetTokenKey(),
                     FileData = fileData,
                     OverwriteExisting = overWriteExisting
-                })));
+                }));
+                MulticommandReplyResult.Checked(reply, () => new ElectronicProductsImportException(reply.ResultCode));
                 return ElectronicProductSOConversions.ElectronicProductImportStatisticsSOToElectronicProductImportStatistics(
                     MulticommandDataSerializer.DeserializeMulticommandData<ImportElectronicProductsStatisticsSO>(reply.Data));
             }, null, JobType.DispatcherImportElectronicProductsAsync));

@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using CustomExceptions.Entities.Firmwares;
 using Interfaces.ClassFactory;
 using Interfaces.Collections;
 using Interfaces.Communication.TransceiverDispatchers;
@@ -155,7 +156,7 @@ namespace Transceivers.Online.Dispatchers
                     RemotePDOptionsType = FirmwareSOConversions.RemotePDOptionsTypeToRemotePDOptionsTypeSO(newFirmwareInformation.RemotePDOptionsType),
                     ASICType = FirmwareSOConversions.ASICTypeToASICTypeSO(newFirmwareInformation.ASICType),
                     ForCLIQConnectKeys = newFirmwareInformation.ForCLIQConnectKeys
-                })));
+                })), () => new FirmwaresNotCreatedException());
                 return FirmwareSOConversions.FirmwareSOToFirmware(MulticommandDataSerializer.DeserializeMulticommandData<FirmwareSO>(reply.Data));
             }, null, JobType.DispatcherCreateFirmwareAsync));
         }
@@ -169,7 +170,7 @@ namespace Transceivers.Online.Dispatchers
                     AccessToken = GetAccessToken(),
                     TokenKey = GetTokenKey(),
                     IDFirmware = idFirmware
-                })));
+                })), () => new FirmwaresNotDeletedException());
                 return true;
             }, false, JobType.DispatcherDeleteFirmwareAsync));
         }

@@ -1,18 +1,18 @@
-using OnlineErrorManager;
+using System;
 using OnlineSOs.Replies.Special;
 
 namespace Transceivers.Online.Dispatchers
 {
     /// <summary>
-    /// The result of a processed multicommand reply: a code other than 0 is the server's error
-    /// code, raised as the project's exception for it.
+    /// The result of a processed multicommand reply: a code other than 0 raises the operation's
+    /// own exception.
     /// </summary>
     internal static class MulticommandReplyResult
     {
-        public static MulticommandServerReply Checked(MulticommandServerReply reply)
+        public static MulticommandServerReply Checked(MulticommandServerReply reply, Func<Exception> error)
         {
             if (reply.ResultCode != 0)
-                ErrorCodesToExceptionsGenerator.ErrorCodeToException(reply.ResultCode);
+                throw error();
             return reply;
         }
     }

@@ -14,6 +14,7 @@ using OnlineSOs.Messages.RemotePDs;
 using OnlineSOs.Replies.RemotePDs;
 using OnlineSOUtils.Conversions;
 using OnlineSOUtils.Utils;
+using OnlineErrorManager;
 using Optional;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders;
 using Transceivers.Online.HeimdalBusinessServicesClient;
@@ -171,7 +172,7 @@ namespace Transceivers.Online.Dispatchers
         {
             return Task.Run(() => Runner.RunWithTokenRefresh(() =>
             {
-                var reply = MulticommandReplyResult.Checked(ProcessMulticommandServerReply(Client.ProgramRemotePD(new ProgramRemotePDServerMessage
+                var reply = ProcessMulticommandServerReply(Client.ProgramRemotePD(new ProgramRemotePDServerMessage
                 {
                     AccessToken = GetAccessToken(),
                     TokenKey = GetTokenKey(),
@@ -180,7 +181,10 @@ namespace Transceivers.Online.Dispatchers
                     IDRemotePD = idRemotePD,
                     Marking = marking,
                     ReprogramRemotePD = reprogramRemotePD
-                })));
+                }));
+                // No exception stands for a failed programming: the result is the server's error code.
+                if (reply.ResultCode != 0)
+                    ErrorCodesToExceptionsGenerator.ErrorCodeToException(reply.ResultCode);
                 var programmed = MulticommandDataSerializer.DeserializeMulticommandData<ProgramRemotePDServerReply>(reply.Data);
                 return (IRemotePDProgrammingResult)new RemotePDProgrammingResult { RemotePD = RemotePDSOConversions.RemotePDSOToRemotePD(programmed.RemotePD) };
             }, null));

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using CustomExceptions.Online.Authentication;
 using DataModel.Misc.ClientVersion;
 using DataModel.SecurityToken;
 using Interfaces.ClassFactory;
@@ -25,7 +26,7 @@ namespace Transceivers.Online.Dispatchers
     /// <summary>
     /// Sign-in, token refresh, log out and sessions through the security token service. The key's
     /// sign-in answers with commands for the key, whose results go back to the same service; a
-    /// result other than 0 raises the exception of that error code.
+    /// result other than 0 means the key could not be authenticated.
     /// </summary>
     public class SecurityTokenOnlineDispatcher : OnlineDispatcherBase<ISecurityTokenServiceContract>, ISecurityTokenTransceiverDispatcher
     {
@@ -55,7 +56,7 @@ namespace Transceivers.Online.Dispatchers
                     ProgramVersion = new ProgramVersionSO(programVersion.Major, programVersion.Minor, programVersion.Build, programVersion.Revision),
                     TokenKey = new TokenKeySO(GeneralCLIQSOConversions.AACompanyCodeToAACompanyCodeSO(keyAACompanyCode), GeneralCLIQSOConversions.CLIQFCodeToCLIQFCodeSO(keyFCode), keyCYMENEX, keyCLIQIdentityGroup, keyCLIQIdentityUID),
                     PINPUK = keyPINPUK?.GetData()
-                })));
+                })), () => new OnlineAuthenticationTokenKeyCannotBeAuthenticatedException());
                 var token = MulticommandDataSerializer.DeserializeMulticommandData<GetAccessTokenServerReply>(reply.Data);
                 return (ISecurityTokenAuthenticationInformation)new SecurityTokenAuthenticationInformation
                 {
