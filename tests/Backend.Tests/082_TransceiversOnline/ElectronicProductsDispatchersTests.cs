@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CLIQAPI.Types.Communication;
+using CustomExceptions.Entities.Firmwares;
 using DataModel.SecurityToken;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
@@ -16,6 +17,7 @@ using OnlineSOs.Enumerations.ElectronicProducts.Firmwares;
 using OnlineSOs.Enumerations.Installation;
 using OnlineSOs.Enumerations.UserAuthentication;
 using OnlineSOs.Messages.Diagnostic;
+using OnlineSOs.Messages.Downloaders;
 using OnlineSOs.Messages.Firmwares;
 using OnlineSOs.Messages.UserAuthentication;
 using OnlineSOs.Misc;
@@ -38,6 +40,7 @@ using Xunit;
 
 namespace Backend.Tests.TransceiversOnline
 {
+    [Collection("IoC")]
     public class ElectronicProductsDispatchersTests
     {
         private static IClassFactory ClassFactory()
@@ -71,15 +74,21 @@ namespace Backend.Tests.TransceiversOnline
         }
 
         [Fact]
-        public void ANewFirmwareIsSentWithTheSessionKeyAndReadFromTheLastReply()
+        public void ANewFirmwareIsReadFromTheLastReplyAndAFailedDeletionRaisesItsException()
         {
             var service = new Mock<IAdministratorFirmwaresServiceContract>();
             service.Setup(s => s.CreateFirmware(It.Is<CreateFirmwareServerMessage>(m => m.AccessToken == "t-9" && m.TokenKey.CYMENEX == "C1" && m.Name == "fw")))
                    .Returns(Done(0, typeof(FirmwareSO), new FirmwareSO { ID = 77, Name = "fw", ASICType = ASICTypeSO.CLIQGO, FirmwareType = FirmwareTypeSO.Production }));
+            service.Setup(s => s.DeleteFirmware(It.Is<DeleteFirmwareServerMessage>(m => m.IDFirmware == 77))).Returns(Done(5));
             var dispatcher = new FirmwaresOnlineDispatcher(ClassFactory(), new ClientMulticommandProcessor(null), service.Object, null, Mock.Of<IMulticommandResultsServiceClient>());
 
             var info = Mock.Of<Interfaces.Services.Replies.INewFirmwareInformation>(i => i.Name == "fw" && i.FirmwareType == FirmwareType.Production && i.ASICType == ASICType.CLIQGO);
             Assert.Equal(77, dispatcher.CreateFirmwareAsync(info).Result.ID);
+
+            // The runner hands on what it does not handle; the general handler is a mock here.
+            global::ExceptionUtils.GeneralExceptionUtilsFacade.ClassFactory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock }.Object;
+            var error = Assert.Throws<AggregateException>(() => dispatcher.DeleteFirmwareAsync(77).Wait());
+            Assert.IsType<FirmwaresNotDeletedException>(error.InnerException);
         }
 
         [Fact]
