@@ -46,8 +46,8 @@ namespace OnlineSOUtils.Conversions
         }
 
         /// <summary>
-        /// Converts a service-message result back to the internal result. Any value outside the
-        /// twelve named members throws, with the value cast to a byte for the exception.
+        /// Converts a service-message result back to the internal result, by name. Any value
+        /// outside the named members throws, with the value cast to a byte for the exception.
         /// </summary>
         public static UserAuthenticationResult ServerToUserAuthenticationResult(UserAuthenticationServerResult result)
         {
@@ -65,6 +65,18 @@ namespace OnlineSOUtils.Conversions
                 case UserAuthenticationServerResult.PINCodeInvalid: return UserAuthenticationResult.PINCodeInvalid;
                 case UserAuthenticationServerResult.CountryCodeRequired: return UserAuthenticationResult.CountryCodeRequired;
                 case UserAuthenticationServerResult.CountryCodeInvalid: return UserAuthenticationResult.CountryCodeInvalid;
+                case UserAuthenticationServerResult.Error: return UserAuthenticationResult.Error;
+                case UserAuthenticationServerResult.Authenticated: return UserAuthenticationResult.Authenticated;
+                case UserAuthenticationServerResult.UsernameOrPasswordNotValid: return UserAuthenticationResult.UsernameOrPasswordNotValid;
+                case UserAuthenticationServerResult.UserTypeNotValid: return UserAuthenticationResult.UserTypeNotValid;
+                case UserAuthenticationServerResult.UserNotActive: return UserAuthenticationResult.UserNotActive;
+                case UserAuthenticationServerResult.UserNotAllowedOnThisInstallation: return UserAuthenticationResult.UserNotAllowedOnThisInstallation;
+                case UserAuthenticationServerResult.UserInstallationNotActive: return UserAuthenticationResult.UserInstallationNotActive;
+                case UserAuthenticationServerResult.UserAlreadyLoggedIn: return UserAuthenticationResult.UserAlreadyLoggedIn;
+                case UserAuthenticationServerResult.UserNotFound: return UserAuthenticationResult.UserNotFound;
+                case UserAuthenticationServerResult.UserDeleted: return UserAuthenticationResult.UserDeleted;
+                case UserAuthenticationServerResult.AAReplacementProcessStarted: return UserAuthenticationResult.AAReplacementProcessStarted;
+                case UserAuthenticationServerResult.UsePaperKeysStarted: return UserAuthenticationResult.UsePaperKeysStarted;
                 default:
                     throw new UserAuthenticationResultNotValidException((byte)result);
             }
@@ -177,6 +189,9 @@ namespace OnlineSOUtils.Conversions
                 case SessionTypeSO.Session: return SessionType.Session;
                 case SessionTypeSO.Administrator: return SessionType.Administrator;
                 case SessionTypeSO.Audit: return SessionType.Audit;
+                case SessionTypeSO.Normal: return SessionType.Normal;
+                case SessionTypeSO.MasterAAKeyReplacement: return SessionType.MasterAAKeyReplacement;
+                case SessionTypeSO.UsePaperKeys: return SessionType.UsePaperKeys;
                 default:
                     throw new CustomExceptions.Online.OnlineSession.OnlineSessionSessionTypeNotValidException();
             }

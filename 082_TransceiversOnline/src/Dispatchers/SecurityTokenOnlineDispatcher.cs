@@ -100,7 +100,7 @@ namespace Transceivers.Online.Dispatchers
                 {
                     Username = reply.Username,
                     NumberOfActiveSessions = reply.SessionCount,
-                    FirstSessionInformation = reply.SessionCount == 0 ? null : new SecurityTokenSessionInformation
+                    FirstSessionInformation = new SecurityTokenSessionInformation
                     {
                         Username = reply.Username,
                         SessionType = SessionSOConversions.SessionTypeSOToSessionType(reply.SessionType),
