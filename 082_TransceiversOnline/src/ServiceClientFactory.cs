@@ -7,7 +7,7 @@ namespace Transceivers.Online
     using Interfaces.Managers;
     using TransceiversUtils.Online;
 
-    public class ServiceClientFactory
+    public partial class ServiceClientFactory
     {
         /// <summary>
         /// This is 1024 * 1024. For example, 5 MB gives 5,242,880 bytes.
