@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using CustomExceptions.Entities.ElectronicKeys;
-using DataModel.Programming;
+using UIModel.Replies;
 using Interfaces.ClassFactory;
 using Interfaces.Collections;
 using Interfaces.Communication.TransceiverDispatchers;
