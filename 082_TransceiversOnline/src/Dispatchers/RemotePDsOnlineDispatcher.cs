@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using DataModel.Programming;
+using UIModel.Replies;
 using Interfaces.ClassFactory;
 using Interfaces.Collections;
 using Interfaces.Communication.TransceiverDispatchers;
