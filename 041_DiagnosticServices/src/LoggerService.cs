@@ -42,19 +42,13 @@ namespace DiagnosticServices
 
         public bool ShowTime => _Parameters?.ShowTime ?? true;
 
-        private RollingFileTraceListener Listener
-        {
-            get
-            {
-                if (_Listener == null)
-                {
-                    _Listener = UseCustomLogsFolder
-                        ? new RollingFileTraceListener(Path.Combine(CustomLogsFolder, DefaultFileTemplate))
-                        : new TemplatedTraceListener(DefaultFileTemplate);
-                }
-                return _Listener;
-            }
-        }
+        /// <summary>
+        /// The opened file's listener; while none is open, the daily file of the folder now chosen.
+        /// </summary>
+        private RollingFileTraceListener Listener =>
+            _Listener ?? (UseCustomLogsFolder
+                ? new RollingFileTraceListener(Path.Combine(CustomLogsFolder, DefaultFileTemplate))
+                : new TemplatedTraceListener(DefaultFileTemplate));
 
         public void Flush()
         {
