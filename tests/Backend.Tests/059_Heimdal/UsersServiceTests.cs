@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Backend.Tests.Heimdal
 {
-    public class HSvc2UsersServiceTests
+    public class UsersServiceTests
     {
         /// <summary>
         /// The conflict handler reloads the user with the awaitable lookup, which must reach the

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Backend.Tests.ClientCLIQAPIs
 {
-    public class HSvc2CLIQAPIServiceTests
+    public class CLIQAPIServiceTests
     {
         /// <summary>
         /// With no programming device on the port, reading the token key fails with a device API
