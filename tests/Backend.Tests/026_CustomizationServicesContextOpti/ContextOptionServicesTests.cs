@@ -2,6 +2,7 @@ using System;
 using CustomExceptions.Services.CustomizationServices.ContextOptions;
 using CustomizationServices.ContextOptionsService;
 using Interfaces.ClassFactory;
+using Interfaces.Services;
 using Interfaces.UI.ContextOptions;
 using Interfaces.UI.Restrictions;
 using Moq;
@@ -23,6 +24,7 @@ namespace Backend.Tests.CustomizationServicesContextOpti
                 .Returns((IClassFactory c) => new ContextOption(c));
             factory.Setup(f => f.Services.Customization.GenerateContextOptionCollection(It.IsAny<IContextOption>()))
                 .Returns((IContextOption parent) => new ContextOptionCollection(parent));
+            factory.Setup(f => f.Services.Customization.GenerateTopMenuCollection()).Returns(() => new TopMenuCollection());
             factory.Setup(f => f.UI.GenerateUIRestrictions()).Returns(() => new UIRestrictions());
             _factory = factory.Object;
         }
@@ -82,6 +84,59 @@ namespace Backend.Tests.CustomizationServicesContextOpti
             Assert.True(buttons[0].IsVisible && buttons[1].IsVisible);
 
             Assert.Throws<NotSupportedException>(() => service.GetFastButtonsCollection(ContextOptionsCollectionType.None, null));
+        }
+
+        [Fact]
+        public void TheKeyListMenuIsFoundByTheShowHideCommandsAndGoesAwayWhenRemoved()
+        {
+            ISimpleTopMenuService service = new SimpleTopMenuService(_factory);
+            service.AddSimpleTopMenu(ContextOptionsCollectionType.Lockchart, null);
+            service.AddSimpleTopMenu(ContextOptionsCollectionType.KeyList, null, true);
+
+            IContextOptionCollection active = service.GetActiveSimpleTopMenu();
+            Assert.Equal(ContextOptionsCollectionType.KeyListTopMenu, active.ContextOptionsCollectionType);
+            IContextOption lost = service.GetSimpleTopMenu(ContextOptionsCollectionType.KeyListTopMenu).GetContextOption(ContextOptionType.ShowHideLostKeys);
+            Assert.True(lost.IsCheckable);
+
+            service.SetActiveSimpleTopMenu(ContextOptionsCollectionType.Lockchart);
+            Assert.Equal(ContextOptionsCollectionType.LockchartTopMenu, service.GetActiveSimpleTopMenu().ContextOptionsCollectionType);
+
+            service.RemoveSimpleTopMenu(ContextOptionsCollectionType.Lockchart);
+            Assert.False(service.ExistSimpleTopMenu(ContextOptionsCollectionType.LockchartTopMenu));
+            Assert.Null(service.GetActiveSimpleTopMenu());
+            Assert.True(service.ExistSimpleTopMenu(ContextOptionsCollectionType.KeyList));
+        }
+
+        [Fact]
+        public void RefreshedRestrictionsEnableWhatTheNewCriteriaAllow()
+        {
+            ISimpleTopMenuService service = new SimpleTopMenuService(_factory);
+            service.AddSimpleTopMenu(ContextOptionsCollectionType.KeyList, null, true);
+            IContextOptionCollection menu = service.GetActiveSimpleTopMenu();
+            IContextOption broken = menu.GetContextOption(ContextOptionType.ShowHideBrokenKeys);
+            broken.RestrictForInstallationType(InstallationType.CLIQConnect);
+
+            service.RefreshRestrictionsActiveSimpleTopMenu(menu, ForInstallation(InstallationType.CLIQConnect));
+            Assert.False(broken.IsEnabled);
+
+            service.RefreshRestrictionsActiveSimpleTopMenu(menu, ForInstallation(InstallationType.Factory));
+            Assert.True(broken.IsEnabled);
+        }
+
+        [Fact]
+        public void CommandsAreKeptOneAnOptionType()
+        {
+            IContextOptionCommandsService service = new ContextOptionCommandsService();
+            var first = Mock.Of<IContextOptionCommand>();
+            var second = Mock.Of<IContextOptionCommand>();
+
+            service.AddContextOptionCommand(ContextOptionType.CreateKey, first);
+            service.AddContextOptionCommand(ContextOptionType.CreateKey, second);
+
+            Assert.Same(second, service.GetContextOptionCommand(ContextOptionType.CreateKey));
+            Assert.Null(service.GetContextOptionCommand(ContextOptionType.DeleteSelected));
+            Assert.True(service.DeleteContextOptionCommand(ContextOptionType.CreateKey));
+            Assert.False(service.ExistsContextOptionCommand(ContextOptionType.CreateKey));
         }
     }
 }
