@@ -4,8 +4,11 @@ using System.Linq;
 using Interfaces.ClassFactory;
 using Interfaces.Managers;
 using MessagesManager.Messages.Dialogs;
+using Messages.ViewManager.ProgressBar;
 using MessagesManager.Messages.ViewManager;
+using MessagesManager.Messages.ViewManager.FixedReports;
 using ParametersManager.Parameters.Dialogs;
+using ParametersManager.Parameters.FixedReports;
 using Types.Views;
 
 namespace Managers.ViewModelsManager
@@ -13,8 +16,10 @@ namespace Managers.ViewModelsManager
     /// <summary>
     /// Registers the views that the IoC configuration names, through the registerer that the
     /// class factory hands out on the first registration. From its creation it opens the view
-    /// that an open view or message dialog message asks for, modally, and closes the open views
-    /// of the type that a close view message names.
+    /// that an open view, dialog or fixed report message asks for, modally, with the message's
+    /// data in the parameter manager for its view model; the progress bar view is shown
+    /// modelessly, while its tasks run. It closes the open views of the type that a close view
+    /// message names.
     /// </summary>
     public class ViewManager : IViewManager
     {
@@ -29,6 +34,11 @@ namespace Managers.ViewModelsManager
             messageManager.Subscribe<OpenViewMessage>(message => Open(message.ViewType));
             messageManager.Subscribe<CloseViewMessage>(OnCloseView);
             messageManager.Subscribe<ShowMessageDialogViewMessage>(OnShowMessageDialog);
+            messageManager.Subscribe<ShowConfirmOperationDialogViewMessage>(OnShowConfirmOperationDialog);
+            messageManager.Subscribe<ShowEditConflictDialogViewMessage>(OnShowEditConflictDialog);
+            messageManager.Subscribe<ShowFixedReportMessage>(OnShowFixedReport);
+            messageManager.Subscribe<ShowIndeterministicProgressBarViewMessage>(message => ShowProgressBar());
+            messageManager.Subscribe<HideIndeterministicProgressBarViewMessage>(message => OnCloseView(new CloseViewMessage(ViewType.IndeterministicProgressBar)));
         }
 
         private IViewRegisterer ViewRegisterer =>
@@ -64,6 +74,7 @@ namespace Managers.ViewModelsManager
             foreach (object view in _OpenViews.Where(v => _ClassFactory.Views.GetSignature(v).StartsWith(signature)).ToList())
             {
                 _ClassFactory.Views.Close(view);
+                _OpenViews.Remove(view);
             }
         }
 
@@ -71,6 +82,42 @@ namespace Managers.ViewModelsManager
         {
             _ClassFactory.Managers.ParameterManager().AddParameter(new MessageDialogParameter(message.MessageType, message.Caption, message.Text, message.Buttons));
             Open(ViewType.MessageDialog);
+        }
+
+        private void OnShowConfirmOperationDialog(ShowConfirmOperationDialogViewMessage message)
+        {
+            _ClassFactory.Managers.ParameterManager().AddParameter(new ConfirmOperationDialogParameter(message.ConfirmationWord));
+            Open(ViewType.ConfirmOperationDialog);
+        }
+
+        /// <summary>
+        /// The item names the view it is shown in: the simple one or the one with both values.
+        /// </summary>
+        private void OnShowEditConflictDialog(ShowEditConflictDialogViewMessage message)
+        {
+            _ClassFactory.Managers.ParameterManager().AddParameter(new EditConflictInformationParameter(message.EditConflictItem));
+            Open(message.EditConflictItem.ViewType);
+        }
+
+        private void OnShowFixedReport(ShowFixedReportMessage message)
+        {
+            _ClassFactory.Managers.ParameterManager().AddParameter(new FixedReportParameter(message.Type, message.Parameter, message.PrintDirectly));
+            Open(ViewType.ReportViewer);
+        }
+
+        /// <summary>
+        /// Every new task asks for the progress bar view; one is shown until it is closed.
+        /// </summary>
+        private void ShowProgressBar()
+        {
+            string signature = _ClassFactory.Views.GetSignature(ViewType.IndeterministicProgressBar);
+            if (_OpenViews.Any(v => _ClassFactory.Views.GetSignature(v).StartsWith(signature)))
+            {
+                return;
+            }
+            object view = _ClassFactory.Views.Generate(ViewType.IndeterministicProgressBar);
+            _OpenViews.Add(view);
+            _ClassFactory.Views.Show(view);
         }
     }
 }

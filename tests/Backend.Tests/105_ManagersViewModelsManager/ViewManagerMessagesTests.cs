@@ -1,7 +1,12 @@
+using System;
+using Backend.Tests.Collections;
+using DesktopLibrary.Dialogs;
+using FixedReports.Misc;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
 using Interfaces.Misc;
 using Interfaces.UI.MessageDialog;
+using Interfaces.UI.ProgressBar;
 using Managers.MessagesManager;
 using Managers.ViewModelsManager;
 using MessagesManager.Messages.Dialogs;
@@ -9,14 +14,27 @@ using MessagesManager.Messages.ViewManager;
 using Moq;
 using ParametersManager;
 using ParametersManager.Parameters.Dialogs;
+using ParametersManager.Parameters.FixedReports;
 using Types.Dialogs;
+using Types.Entities.General;
+using Types.FixedReports;
+using Types.MessageDialog;
 using Types.Views;
+using UIModel.ProgressBar;
+using ViewModels.Dialogs;
+using ViewModels.EditConflict;
+using ViewModels.ProgressBar;
 using Xunit;
 
 namespace Backend.Tests.ManagersViewModelsManager
 {
+    /// <summary>
+    /// The view manager joined by the real message manager to the desktop dialogs and the
+    /// dialogs' view models; the views are mocks, each answered by its view model while shown.
+    /// </summary>
     public class ViewManagerMessagesTests
     {
+        private readonly Mock<IClassFactory> _factory = new Mock<IClassFactory>();
         private readonly Mock<IClassFactoryViews> _views = new Mock<IClassFactoryViews>();
         private readonly ParameterManager _parameters = new ParameterManager();
         private readonly MessageManager _messages;
@@ -24,15 +42,14 @@ namespace Backend.Tests.ManagersViewModelsManager
 
         public ViewManagerMessagesTests()
         {
-            var factory = new Mock<IClassFactory>();
-            factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
-            _messages = new MessageManager(factory.Object);
-            factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);
-            factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters);
-            factory.Setup(f => f.Views).Returns(_views.Object);
+            _factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
+            _messages = new MessageManager(_factory.Object);
+            _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);
+            _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters);
+            _factory.Setup(f => f.Views).Returns(_views.Object);
             _views.Setup(v => v.GetSignature(It.IsAny<ViewType>())).Returns<ViewType>(t => t + "_");
             _views.Setup(v => v.GetSignature(_view)).Returns(ViewType.VMessage + "_");
-            new ViewManager(factory.Object);
+            new ViewManager(_factory.Object);
         }
 
         [Fact]
@@ -88,6 +105,86 @@ namespace Backend.Tests.ManagersViewModelsManager
             Assert.Equal(ViewType.VSwipeMagneticCard, ViewType.MagneticCardSwipeOrTypeIn);
             Assert.Equal(ViewType.VKeyUserAuthentication, ViewType.AAKeyUserAuthenticationWindow);
             Assert.Equal(ViewType.VKeyPukUserAuthentication, ViewType.PinPukChangeView);
+        }
+
+        private void ShowsAs(ViewType viewType)
+        {
+            _views.Setup(v => v.Generate(viewType)).Returns(_view);
+            _views.Setup(v => v.GetSignature(_view)).Returns(viewType + "_");
+        }
+
+        [Fact]
+        public void Confirm_operation_returns_what_the_dialog_answered_once_the_word_is_typed()
+        {
+            ShowsAs(ViewType.ConfirmOperationDialog);
+            bool confirmableWithWrongWord = true;
+            bool cancel = false;
+            _views.Setup(v => v.ShowDialog(_view)).Callback(() =>
+            {
+                var vm = new VMConfirmOperation(_messages, _parameters);
+                vm.TypedWord = "delet";
+                confirmableWithWrongWord = vm.CmdConfirm.CanExecute(null);
+                vm.TypedWord = vm.ConfirmationWord;
+                (cancel ? vm.CmdCancel : vm.CmdConfirm).Execute(null);
+            });
+            var dialog = new ConfirmOperationDialogDesktop(_factory.Object);
+
+            bool confirmed = dialog.ConfirmOperation("DELETE");
+            cancel = true;
+            bool confirmedAfterCancel = dialog.ConfirmOperation("DELETE");
+
+            Assert.False(confirmableWithWrongWord);
+            Assert.True(confirmed);
+            Assert.False(confirmedAfterCancel);
+            _views.Verify(v => v.Close(_view), Times.Exactly(2));
+        }
+
+        [Fact]
+        public void An_edit_conflict_returns_the_result_chosen_in_the_view_its_item_names()
+        {
+            ShowsAs(ViewType.EditConflictView);
+            _factory.Setup(f => f.UI.GenerateEditConflictItem(It.IsAny<Guid>(), It.IsAny<ViewType>(), It.IsAny<EntityType>(), It.IsAny<string>(), It.IsAny<int>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<bool>()))
+                    .Returns<Guid, ViewType, EntityType, string, int, string, string, bool>((id, view, type, name, field, current, destiny, cancel) => new EditConflictItem(id, view, type, name, field, current, destiny, cancel));
+            _views.Setup(v => v.ShowDialog(_view)).Callback(() => new VMEditConflict(_messages, _parameters).CmdResult.Execute(EditConflictDialogResult.KeepMine));
+
+            var result = new EditConflictDialog(_factory.Object).ShowEditConflict(EntityType.User, "Ann", 3, "stored", "mine");
+
+            Assert.Equal(EditConflictDialogResult.KeepMine, result);
+            _views.Verify(v => v.Close(_view), Times.Once);
+        }
+
+        [Fact]
+        public void A_fixed_report_hands_its_type_and_parameter_to_the_report_viewer()
+        {
+            ShowsAs(ViewType.ReportViewer);
+            FixedReportParameter shown = null;
+            _views.Setup(v => v.ShowDialog(_view)).Callback(() => shown = _parameters.GetParameter<FixedReportParameter>());
+
+            new FixedReport(_factory.Object, FixedReportType.PINCodesReceipt, "card", true).ShowReportPrintDirectly();
+
+            Assert.Equal(new object[] { FixedReportType.PINCodesReceipt, "card", true }, new[] { shown.Type, shown.Parameter, shown.PrintDirectly });
+        }
+
+        [Fact]
+        public void The_progress_bar_view_is_shown_once_for_its_tasks_and_hidden_after_the_last()
+        {
+            ShowsAs(ViewType.IndeterministicProgressBar);
+            _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<IUIIndeterministicProgressBar>()).Returns(new PlainCollection<IUIIndeterministicProgressBar>());
+            _factory.Setup(f => f.UI.GenerateUIIndeterministicProgressBar(It.IsAny<Guid>())).Returns<Guid>(id => new UIIndeterministicProgressBar(id));
+            VMIndeterministicProgressBar vm = null;
+            _views.Setup(v => v.Show(_view)).Callback(() => vm = new VMIndeterministicProgressBar(_factory.Object));
+            var busy = new BusyDialogDesktop(_factory.Object);
+
+            Guid first = busy.AddTask("Reading");
+            Guid second = busy.AddTask("Writing");
+            busy.UpdateTask(second, "Writing 2");
+            busy.RemoveTask(first);
+
+            Assert.Equal("Writing 2", Assert.Single(vm.List).Text);
+            _views.Verify(v => v.Close(_view), Times.Never);
+            busy.RemoveTask(second);
+            _views.Verify(v => v.Show(_view), Times.Once);
+            _views.Verify(v => v.Close(_view), Times.Once);
         }
     }
 }

@@ -257,6 +257,9 @@ namespace Heimdal.ClassFactories.Parts
 				
 				case ViewType.VMessage:
 					return IoC.Resolve<VMessage>();
+
+				case ViewType.ConfirmOperationDialog:
+					return IoC.Resolve<VConfirmOperation>();
 					
 				case ViewType.VSetupOptions:
 				{

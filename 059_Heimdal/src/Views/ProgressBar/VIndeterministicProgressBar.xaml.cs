@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.ProgressBar;
 
 namespace Heimdal.Views.ProgressBar
 {
     public partial class VIndeterministicProgressBar : MoveableWindow
     {
-        public VIndeterministicProgressBar()
+        public VIndeterministicProgressBar(VMIndeterministicProgressBar viewModel)
         {
             InitializeComponent();
+            DataContext = viewModel;
         }
     }
 }
