@@ -6,9 +6,12 @@ using Interfaces.Managers;
 using MessagesManager.Messages.Dialogs;
 using Messages.ViewManager.ProgressBar;
 using MessagesManager.Messages.ViewManager;
+using MessagesManager.Messages.ViewManager.DateTimePicker;
 using MessagesManager.Messages.ViewManager.FixedReports;
+using ParametersManager.Parameters.DateTimePicker;
 using ParametersManager.Parameters.Dialogs;
 using ParametersManager.Parameters.FixedReports;
+using Types.UI;
 using Types.Views;
 
 namespace Managers.ViewModelsManager
@@ -16,7 +19,7 @@ namespace Managers.ViewModelsManager
     /// <summary>
     /// Registers the views that the IoC configuration names, through the registerer that the
     /// class factory hands out on the first registration. From its creation it opens the view
-    /// that an open view, dialog or fixed report message asks for, modally, with the message's
+    /// that an open view, dialog, date/time picker or fixed report message asks for, modally, with the message's
     /// data in the parameter manager for its view model; the progress bar view is shown
     /// modelessly, while its tasks run. It closes the open views of the type that a close view
     /// message names.
@@ -37,6 +40,9 @@ namespace Managers.ViewModelsManager
             messageManager.Subscribe<ShowConfirmOperationDialogViewMessage>(OnShowConfirmOperationDialog);
             messageManager.Subscribe<ShowEditConflictDialogViewMessage>(OnShowEditConflictDialog);
             messageManager.Subscribe<ShowFixedReportMessage>(OnShowFixedReport);
+            messageManager.Subscribe<ShowDateTimePickerMessage>(message => ShowPicker(DateTimePickerType.DateTimePicker, message.DateTime, message.ID, ViewType.DateTimeCard));
+            messageManager.Subscribe<ShowDatePickerMessage>(message => ShowPicker(DateTimePickerType.DatePicker, message.DateTime, message.ID, ViewType.DateTimeCard));
+            messageManager.Subscribe<ShowTimePickerMessage>(message => ShowPicker(DateTimePickerType.TimePicker, message.DateTime, message.ID, ViewType.TimeCard));
             messageManager.Subscribe<ShowIndeterministicProgressBarViewMessage>(message => ShowProgressBar());
             messageManager.Subscribe<HideIndeterministicProgressBarViewMessage>(message => OnCloseView(new CloseViewMessage(ViewType.IndeterministicProgressBar)));
         }
@@ -103,6 +109,15 @@ namespace Managers.ViewModelsManager
         {
             _ClassFactory.Managers.ParameterManager().AddParameter(new FixedReportParameter(message.Type, message.Parameter, message.PrintDirectly));
             Open(ViewType.ReportViewer);
+        }
+
+        /// <summary>
+        /// The date card serves the date and the date and time pickers; the time card the time one.
+        /// </summary>
+        private void ShowPicker(DateTimePickerType type, DateTime dateTime, string id, ViewType card)
+        {
+            _ClassFactory.Managers.ParameterManager().AddParameter(new DateTimePickerParameter(type, dateTime, id));
+            Open(card);
         }
 
         /// <summary>

@@ -1,18 +1,26 @@
 using System;
 using Interfaces.ClassFactory;
+using Interfaces.Managers;
 using Interfaces.UI.DateTimer;
+using MessagesManager.Messages.DateTimePicker;
+using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager.DateTimePicker;
+using Types.Views;
 
 namespace UIModel.DateTimer
 {
     /// <summary>
-    /// Asks the view manager, by message, to show a picker for the given value. The chosen value
-    /// comes back later in a result message carrying the same id; the methods return the value
-    /// the picker opens with. Without a value the picker opens at the current time.
+    /// Asks the view manager, by message, to show a picker for the given value, and takes the
+    /// value chosen in it from the card's result message carrying the same id: it closes the card
+    /// and hands the value on to the requester in a result message with that id. The methods
+    /// return the chosen value, or the value the picker opened with when the card was closed
+    /// without a choice. Without a value the picker opens at the current time.
     /// </summary>
     public class DateTimePicker : IDateTimePicker
     {
         private readonly IClassFactory _ClassFactory;
+        private string _ID;
+        private DateTime _Chosen;
 
         public DateTimePicker(IClassFactory classFactory)
         {
@@ -25,22 +33,41 @@ namespace UIModel.DateTimer
 
         public DateTime ShowTimePicker(string id = "") => ShowTimePicker(DateTime.Now, id);
 
-        public DateTime ShowDateTimePicker(DateTime dateTime, string id = "")
+        public DateTime ShowDateTimePicker(DateTime dateTime, string id = "") => Show(new ShowDateTimePickerMessage(dateTime, id), dateTime, id);
+
+        public DateTime ShowDatePicker(DateTime dateTime, string id = "") => Show(new ShowDatePickerMessage(dateTime, id), dateTime, id);
+
+        public DateTime ShowTimePicker(DateTime dateTime, string id = "") => Show(new ShowTimePickerMessage(dateTime, id), dateTime, id);
+
+        /// <summary>
+        /// The card is shown modally while the message is processed; the result handlers listen
+        /// only for that time.
+        /// </summary>
+        private DateTime Show<TMessage>(TMessage message, DateTime dateTime, string id) where TMessage : IMessageBase
         {
-            _ClassFactory.Managers.MessageManager().Send(new ShowDateTimePickerMessage(dateTime, id));
-            return dateTime;
+            IMessageManager messageManager = _ClassFactory.Managers.MessageManager();
+            Action<DateTimePickerResultPrivateMessage> onDateTime = result => OnResult(result.DateTime, result.ID, ViewType.DateTimeCard);
+            Action<TimePickerResultPrivateMessage> onTime = result => OnResult(result.DateTime, result.ID, ViewType.TimeCard);
+            _ID = id;
+            _Chosen = dateTime;
+            messageManager.Subscribe(onDateTime);
+            messageManager.Subscribe(onTime);
+            messageManager.Process(message);
+            messageManager.Unsubscribe(onDateTime);
+            messageManager.Unsubscribe(onTime);
+            return _Chosen;
         }
 
-        public DateTime ShowDatePicker(DateTime dateTime, string id = "")
+        private void OnResult(DateTime dateTime, string id, ViewType card)
         {
-            _ClassFactory.Managers.MessageManager().Send(new ShowDatePickerMessage(dateTime, id));
-            return dateTime;
-        }
-
-        public DateTime ShowTimePicker(DateTime dateTime, string id = "")
-        {
-            _ClassFactory.Managers.MessageManager().Send(new ShowTimePickerMessage(dateTime, id));
-            return dateTime;
+            if (id != _ID)
+            {
+                return;
+            }
+            _Chosen = dateTime;
+            IMessageManager messageManager = _ClassFactory.Managers.MessageManager();
+            messageManager.Process(new CloseViewMessage(card));
+            messageManager.Send(new DateTimePickerResultMessage(dateTime, id));
         }
     }
 }

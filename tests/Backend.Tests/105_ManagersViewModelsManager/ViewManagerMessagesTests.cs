@@ -9,6 +9,7 @@ using Interfaces.UI.MessageDialog;
 using Interfaces.UI.ProgressBar;
 using Managers.MessagesManager;
 using Managers.ViewModelsManager;
+using MessagesManager.Messages.DateTimePicker;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager;
 using Moq;
@@ -20,7 +21,9 @@ using Types.Entities.General;
 using Types.FixedReports;
 using Types.MessageDialog;
 using Types.Views;
+using UIModel.DateTimer;
 using UIModel.ProgressBar;
+using ViewModels.DateTimer;
 using ViewModels.Dialogs;
 using ViewModels.EditConflict;
 using ViewModels.ProgressBar;
@@ -184,6 +187,27 @@ namespace Backend.Tests.ManagersViewModelsManager
             _views.Verify(v => v.Close(_view), Times.Never);
             busy.RemoveTask(second);
             _views.Verify(v => v.Show(_view), Times.Once);
+            _views.Verify(v => v.Close(_view), Times.Once);
+        }
+   
+        [Fact]
+        public void A_time_picker_returns_the_time_chosen_in_its_card_and_hands_it_on_with_its_id()
+        {
+            ShowsAs(ViewType.TimeCard);
+            _views.Setup(v => v.ShowDialog(_view)).Callback(() =>
+            {
+                var vm = new VMTimeCard(_messages, _parameters);
+                vm.Time = new TimeSpan(14, 30, 0);
+                _messages.Process(new TimePickerResultPrivateMessage(new DateTime(2001, 1, 1), "other"));
+                vm.CmdAccept.Execute(null);
+            });
+            DateTimePickerResultMessage handedOn = null;
+            _messages.Subscribe<DateTimePickerResultMessage>(m => handedOn = m);
+
+            DateTime chosen = new DateTimePicker(_factory.Object).ShowTimePicker(new DateTime(2026, 5, 4, 9, 0, 0), "start");
+
+            Assert.Equal(new DateTime(2026, 5, 4, 14, 30, 0), chosen);
+            Assert.Equal(new object[] { chosen, "start" }, new object[] { handedOn.DateTime, handedOn.ID });
             _views.Verify(v => v.Close(_view), Times.Once);
         }
     }
