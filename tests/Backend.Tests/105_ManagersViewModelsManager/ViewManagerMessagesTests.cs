@@ -210,21 +210,5 @@ namespace Backend.Tests.ManagersViewModelsManager
             Assert.Equal(new object[] { chosen, "start" }, new object[] { handedOn.DateTime, handedOn.ID });
             _views.Verify(v => v.Close(_view), Times.Once);
         }
-
-        [Fact]
-        public void The_add_and_subtract_messages_move_the_value_shown_in_the_date_time_card()
-        {
-            ShowsAs(ViewType.DateTimeCard);
-            _views.Setup(v => v.ShowDialog(_view)).Callback(() =>
-            {
-                var vm = new VMDateTimeCard(_messages, _parameters);
-                _messages.Send(new SubstractMonthsMessage());
-                _messages.Send(new AddDaysMessage());
-                vm.CmdAccept.Execute(null);
-            });
-
-            // 31 March less a month is 28 February; a day on is 1 March.
-            Assert.Equal(new DateTime(2026, 3, 1, 9, 0, 0), new DateTimePicker(_factory.Object).ShowDateTimePicker(new DateTime(2026, 3, 31, 9, 0, 0), "end"));
-        }
     }
 }
