@@ -32,6 +32,18 @@ namespace FixedReports.Misc
             file.Dispose();
         }
 
+        /// <summary>
+        /// The PDF last saved in the temporary file, which the report viewer shows.
+        /// </summary>
+        public byte[] ReadTemporaryFile()
+        {
+            using (IFile temporaryFile = _classFactory.General.IO.GenerateStorage().GetTempFolder()
+                       .OpenFileToRead(_classFactory.Managers.ActionManager().FixedReportsActions.GetReportFilename()))
+            {
+                return temporaryFile.GetBytes();
+            }
+        }
+
         ///<summary>
         ///	Prepares the temporary report file.
         ///</summary>
@@ -42,7 +54,7 @@ namespace FixedReports.Misc
         {
             return
                 _classFactory.General.IO.GenerateStorage().GetTempFolder()
-                    .GetFile(_classFactory.Managers.ActionManager().FixedReportsActions.GetReportFilename());
+                    .CreateFile(_classFactory.Managers.ActionManager().FixedReportsActions.GetReportFilename(), false);
         }
     }
 }

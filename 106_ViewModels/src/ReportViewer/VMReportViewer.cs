@@ -1,7 +1,10 @@
+using System.IO;
+using FixedReports.Misc;
 using Interfaces.ClassFactory;
 using Interfaces.Managers;
 using ParametersManager.Parameters.FixedReports;
 using Telerik.Windows.Controls;
+using Telerik.Windows.Documents.Fixed;
 using ViewModels.Base;
 
 namespace ViewModels.ReportViewer
@@ -14,6 +17,7 @@ namespace ViewModels.ReportViewer
     {
         public VMReportViewer(IClassFactory classFactory, IParameterManager parameterManager)
         {
+            _classFactory = classFactory;
             if (parameterManager.ExistsParameter<FixedReportParameter>())
             {
                 var fixedReport = parameterManager.GetParameter<FixedReportParameter>();
@@ -23,6 +27,23 @@ namespace ViewModels.ReportViewer
 
         public Telerik.Reporting.Report Report { get; }
 
-        public RadPdfViewer RadPDFViewer { get; set; }
+        private readonly IClassFactory _classFactory;
+        private RadPdfViewer _radPDFViewer;
+
+        /// <summary>
+        /// The viewer shows the PDF the report rendered to the temporary file when it was built.
+        /// </summary>
+        public RadPdfViewer RadPDFViewer
+        {
+            get => _radPDFViewer;
+            set
+            {
+                _radPDFViewer = value;
+                if (Report != null)
+                {
+                    _radPDFViewer.DocumentSource = new PdfDocumentSource(new MemoryStream(new FileReportOutput(_classFactory).ReadTemporaryFile()));
+                }
+            }
+        }
     }
 }
