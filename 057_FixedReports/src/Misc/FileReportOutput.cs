@@ -32,18 +32,6 @@ namespace FixedReports.Misc
             file.Dispose();
         }
 
-        /// <summary>
-        /// The PDF last saved in the temporary file, which the report viewer shows.
-        /// </summary>
-        public byte[] ReadTemporaryFile()
-        {
-            using (IFile temporaryFile = _classFactory.General.IO.GenerateStorage().GetTempFolder()
-                       .OpenFileToRead(_classFactory.Managers.ActionManager().FixedReportsActions.GetReportFilename()))
-            {
-                return temporaryFile.GetBytes();
-            }
-        }
-
         ///<summary>
         ///	Prepares the temporary report file.
         ///</summary>
@@ -54,7 +42,7 @@ namespace FixedReports.Misc
         {
             return
                 _classFactory.General.IO.GenerateStorage().GetTempFolder()
-                    .CreateFile(_classFactory.Managers.ActionManager().FixedReportsActions.GetReportFilename(), false);
+                    .GetFile(_classFactory.Managers.ActionManager().FixedReportsActions.GetReportFilename());
         }
     }
 }

@@ -1,10 +1,7 @@
-using System.IO;
-using FixedReports.Misc;
 using Interfaces.ClassFactory;
 using Interfaces.Managers;
 using ParametersManager.Parameters.FixedReports;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Documents.Fixed;
 using ViewModels.Base;
 
 namespace ViewModels.ReportViewer
@@ -17,7 +14,6 @@ namespace ViewModels.ReportViewer
     {
         public VMReportViewer(IClassFactory classFactory, IParameterManager parameterManager)
         {
-            _classFactory = classFactory;
             if (parameterManager.ExistsParameter<FixedReportParameter>())
             {
                 var fixedReport = parameterManager.GetParameter<FixedReportParameter>();
@@ -27,23 +23,6 @@ namespace ViewModels.ReportViewer
 
         public Telerik.Reporting.Report Report { get; }
 
-        private readonly IClassFactory _classFactory;
-        private RadPdfViewer _radPDFViewer;
-
-        /// <summary>
-        /// The viewer shows the PDF the report rendered to the temporary file when it was built.
-        /// </summary>
-        public RadPdfViewer RadPDFViewer
-        {
-            get => _radPDFViewer;
-            set
-            {
-                _radPDFViewer = value;
-                if (Report != null)
-                {
-                    _radPDFViewer.DocumentSource = new PdfDocumentSource(new MemoryStream(new FileReportOutput(_classFactory).ReadTemporaryFile()));
-                }
-            }
-        }
+        public RadPdfViewer RadPDFViewer { get; set; }
     }
 }

@@ -51,7 +51,7 @@ namespace Backend.Tests.FixedReports
             var languages = Mock.Of<ILanguagesService>(l => l.StringGroups == new StringGroups() && l.InvariantStringGroups == new StringGroups());
             _factory.Setup(f => f.Managers.ServiceManager().GetService<ILanguagesService>()).Returns(languages);
             StringHelper.ClassFactory = _factory.Object;
-            _factory.Setup(f => f.General.IO.GenerateStorage().GetTempFolder().CreateFile(It.IsAny<string>(), false)).Returns(_temporaryFile.Object);
+            _factory.Setup(f => f.General.IO.GenerateStorage().GetTempFolder().GetFile(It.IsAny<string>())).Returns(_temporaryFile.Object);
             _temporaryFile.Setup(f => f.Write(It.IsAny<byte[]>())).Callback<byte[]>(bytes => _pdf = bytes);
         }
 

@@ -2,7 +2,6 @@
 // nothing and only keeps the current page of its document.
 using System;
 using System.Windows.Controls;
-using Telerik.Windows.Documents.Fixed;
 using Telerik.Windows.Documents.Fixed.Model;
 
 namespace Telerik.Windows.Controls
@@ -20,21 +19,6 @@ namespace Telerik.Windows.Controls
                 CurrentPageNumber = 1;
             }
         }
-
-        /// <summary>
-        /// Setting a source shows its document from the first page.
-        /// </summary>
-        public PdfDocumentSource DocumentSource
-        {
-            get => _documentSource;
-            set
-            {
-                _documentSource = value;
-                Document = value?.Document;
-            }
-        }
-
-        private PdfDocumentSource _documentSource;
 
         /// <summary>
         /// One-based number of the page in view.
