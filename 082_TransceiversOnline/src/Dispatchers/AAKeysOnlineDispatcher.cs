@@ -67,19 +67,6 @@ namespace Transceivers.Online.Dispatchers
             return keySO == null ? null : AAKeySOConversions.AAKeySOToAAKey(keySO);
         }
 
-        private MulticommandServerReply Process(MulticommandServerReply reply, Func<Exception> error)
-        {
-            reply = ProcessMulticommandServerReply(reply);
-            if (reply.ResultCode != 0)
-                throw error();
-            return reply;
-        }
-
-        private T ProcessData<T>(MulticommandServerReply reply, Func<Exception> error)
-        {
-            return MulticommandDataSerializer.DeserializeMulticommandData<T>(Process(reply, error).Data);
-        }
-
         private static TResult WithPinPuk<TResult>(TResult result, string pin, string puk) where TResult : ISystemKeyProgrammingResult
         {
             result.PIN = ProtectedString.From(pin);

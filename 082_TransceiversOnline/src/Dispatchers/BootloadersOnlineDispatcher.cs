@@ -46,8 +46,6 @@ namespace Transceivers.Online.Dispatchers
             MulticommandClient = multicommandClient ?? new LazyMulticommandResultsClient(() => Factory.CreateAdministratorMulticommandService());
         }
 
-        private ServiceClientFactory Factory => new ServiceClientFactory(ClassFactory.Managers.ServiceContractEndpointManager());
-
         private IBootloadersServiceContract BootloadersClient => _bootloadersClient ?? (_bootloadersClient = Factory.CreateBootloadersService());
 
         public IBootloadersSummaryByType GetBootloadersSummaryByType()

@@ -43,14 +43,6 @@ namespace Transceivers.Online.Dispatchers
             MulticommandProcessor = clientMulticommandProcessor;
         }
 
-        private T ProcessData<T>(MulticommandServerReply reply, Func<Exception> error)
-        {
-            reply = ProcessMulticommandServerReply(reply);
-            if (reply.ResultCode != 0)
-                throw error();
-            return MulticommandDataSerializer.DeserializeMulticommandData<T>(reply.Data);
-        }
-
         public ICKeysRangeInformation GetCKeysRangeBySystem(int rangeFrom, int rangeTo, ISystem system)
         {
             return Runner.RunWithTokenRefresh<ICKeysRangeInformation>(() =>

@@ -50,11 +50,6 @@ namespace Transceivers.Online.Dispatchers
             _timeZoneService = timeZoneService;
         }
 
-        private ServiceClientFactory Factory
-        {
-            get { return new ServiceClientFactory(ClassFactory.Managers.ServiceContractEndpointManager()); }
-        }
-
         private IInstallationRightsServiceContract InstallationRightsClient
         {
             get { return _installationRightsClient ?? (_installationRightsClient = Factory.CreateInstallationRightsService()); }

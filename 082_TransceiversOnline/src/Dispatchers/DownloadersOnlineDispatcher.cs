@@ -44,8 +44,6 @@ namespace Transceivers.Online.Dispatchers
             MulticommandClient = multicommandClient ?? new LazyMulticommandResultsClient(() => Factory.CreateAdministratorMulticommandService());
         }
 
-        private ServiceClientFactory Factory => new ServiceClientFactory(ClassFactory.Managers.ServiceContractEndpointManager());
-
         private IDownloadersServiceContract DownloadersClient => _downloadersClient ?? (_downloadersClient = Factory.CreateDownloadersService());
 
         public IDownloadersRangeInformation GetDownloadersRange(int rangeFrom, int rangeTo)

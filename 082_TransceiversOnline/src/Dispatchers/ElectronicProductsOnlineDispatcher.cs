@@ -50,8 +50,6 @@ namespace Transceivers.Online.Dispatchers
             MulticommandClient = multicommandClient ?? new LazyMulticommandResultsClient(() => Factory.CreateAdministratorMulticommandService());
         }
 
-        private ServiceClientFactory Factory => new ServiceClientFactory(ClassFactory.Managers.ServiceContractEndpointManager());
-
         private IElectronicProductsServiceContract ElectronicProductsClient => _electronicProductsClient ?? (_electronicProductsClient = Factory.CreateElectronicProductsService());
 
         public IElectronicProductsRangeInformation GetElectronicProductsRangeByType(ElectronicProductType electronicProductType, int rangeFrom, int rangeTo)

@@ -46,8 +46,6 @@ namespace Transceivers.Online.Dispatchers
             MulticommandClient = multicommandClient ?? new LazyMulticommandResultsClient(() => Factory.CreateAdministratorMulticommandService());
         }
 
-        private ServiceClientFactory Factory => new ServiceClientFactory(ClassFactory.Managers.ServiceContractEndpointManager());
-
         private IFirmwaresServiceContract FirmwaresClient => _firmwaresClient ?? (_firmwaresClient = Factory.CreateFirmwaresService());
 
         public IFirmwaresRangeInformation GetFirmwaresRangeByType(FirmwareType firmwareType, int rangeFrom, int rangeTo)

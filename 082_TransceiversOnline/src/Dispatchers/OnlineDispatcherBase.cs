@@ -7,6 +7,7 @@ using Interfaces.Utils;
 using OnlineSOs.Misc.TokenKey;
 using OnlineSOs.Replies.Special;
 using OnlineSOUtils.Conversions;
+using OnlineSOUtils.Utils;
 using TransceiverUtils.Multicommands;
 using TransceiversUtils.Online;
 using Transceivers.Online.HeimdalBusinessServicesClient;
@@ -75,7 +76,12 @@ namespace Transceivers.Online.Dispatchers
 
         protected TClient Client
         {
-            get { return _client ?? (_client = _createClient(new ServiceClientFactory(_classFactory.Managers.ServiceContractEndpointManager()))); }
+            get { return _client ?? (_client = _createClient(Factory)); }
+        }
+
+        protected ServiceClientFactory Factory
+        {
+            get { return new ServiceClientFactory(_classFactory.Managers.ServiceContractEndpointManager()); }
         }
 
         private IApplicationContextService ApplicationContextService
@@ -100,6 +106,23 @@ namespace Transceivers.Online.Dispatchers
                 serviceManager.GetService<ICLIQAPIService>(),
                 (IPINPUKShowingManager)_classFactory.Managers.ActionManager().UserAuthenticationActions,
                 _classFactory.Dialogs.GenerateMessageDialog(), serviceManager.GetService<ILoggerService>(), reply);
+        }
+
+        /// <summary>
+        /// Runs the reply's client commands and gives the last reply; a result code other than 0
+        /// raises the exception the caller names.
+        /// </summary>
+        protected MulticommandServerReply Process(MulticommandServerReply reply, Func<Exception> error)
+        {
+            reply = ProcessMulticommandServerReply(reply);
+            if (reply.ResultCode != 0)
+                throw error();
+            return reply;
+        }
+
+        protected T ProcessData<T>(MulticommandServerReply reply, Func<Exception> error)
+        {
+            return MulticommandDataSerializer.DeserializeMulticommandData<T>(Process(reply, error).Data);
         }
 
         /// <summary>

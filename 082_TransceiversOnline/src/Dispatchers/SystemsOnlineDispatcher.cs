@@ -81,14 +81,6 @@ namespace Transceivers.Online.Dispatchers
             return systemSO == null ? null : SystemSOConversions.SystemSOToSystem(systemSO);
         }
 
-        private T ProcessData<T>(MulticommandServerReply reply, Func<Exception> error)
-        {
-            reply = ProcessMulticommandServerReply(reply);
-            if (reply.ResultCode != 0)
-                throw error();
-            return MulticommandDataSerializer.DeserializeMulticommandData<T>(reply.Data);
-        }
-
         private Task<T> RunAsync<T>(Func<T> call, JobType? jobType = null)
         {
             return Task.Run(() => JobRunner.RunWithTokenRefresh(call, default(T), jobType));
