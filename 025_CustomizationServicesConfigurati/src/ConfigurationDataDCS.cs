@@ -7,9 +7,9 @@ namespace CustomizationServices.ConfigurationService.ConfigurationDataParts
 {
     /// <summary>
     /// ServiceConfiguration Data part for the DCS server; certificate and deployment environment
-    /// start empty, not null.
+    /// start empty, not null. Without its deployment environment it is the DCS connection.
     /// </summary>
-    public class ConfigurationDataDCS : IConfigurationDataDCS
+    public class ConfigurationDataDCS : IConfigurationDataDCS, IConfigurationDataDCSConnection
     {
         public String DCSURL { get; set; }
         public Byte[] DCSCertificateID { get; set; }

@@ -1,10 +1,10 @@
 using System.Threading.Tasks;
+using CustomizationServices.ConfigurationService.ConfigurationDataParts;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.Managers;
 using Interfaces.Services;
-using Interfaces.Services.ApplicationContext;
 using Interfaces.UI.Configuration;
 using MessagesManager.Messages.Customization;
 using MessagesManager.Messages.Dialogs;
@@ -40,28 +40,28 @@ namespace Actions.Customization
 
         /// <summary>
         /// The address and certificate are sent when they changed, the deployment environment when
-        /// it changed; the settings as they now stand are then announced.
+        /// it changed, each under the record version the one before left; the settings as they now
+        /// stand are then announced.
         /// </summary>
-        public async void UpdateDCSSettings(string url, byte[] certificateID, bool DCSURLOrDescriptionChanged, bool DCSDeploymentEnvironmentChanged, IDCSDeploymentEnvironmentInformation DCSDeploymentEnvironmentInformation, bool closeView, int recordVersion)
+        public void UpdateDCSSettings(string url, byte[] certificateID, bool DCSURLOrDescriptionChanged, bool DCSDeploymentEnvironmentChanged, IDCSDeploymentEnvironmentInformation DCSDeploymentEnvironmentInformation, bool closeView, int recordVersion)
         {
             IConfigurationService configuration = ConfigurationService;
-            if (DCSURLOrDescriptionChanged)
+            try
             {
-                var installation = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation;
-                await configuration.UpdateDCSSettingsAsync(url, certificateID, installation.AACompanyCode);
-            }
+                if (DCSURLOrDescriptionChanged)
+                {
+                    recordVersion = configuration.SetConfigurationDataDCSConnection(recordVersion, new ConfigurationDataDCS { DCSURL = url, DCSCertificateID = certificateID });
+                }
 
-            if (DCSDeploymentEnvironmentChanged)
-            {
-                try
+                if (DCSDeploymentEnvironmentChanged)
                 {
                     configuration.SetDCSDeploymentEnvironment(recordVersion, DCSDeploymentEnvironmentInformation);
                 }
-                catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
-                {
-                    Utils.HandlerConflicts.HandleDCSSettingsConflict(configuration.GetConfigurationDataDCS());
-                    return;
-                }
+            }
+            catch (CustomExceptions.Online.Edit.OnlineEditConflictException)
+            {
+                Utils.HandlerConflicts.HandleDCSSettingsConflict(configuration.GetConfigurationDataDCS());
+                return;
             }
 
             MessageManager.Send(new DCSSettingsChangedMessage(configuration.GetConfigurationDataDCS()));

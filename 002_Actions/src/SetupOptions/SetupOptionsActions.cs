@@ -3,6 +3,7 @@ using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.GetFieldResults;
 using Interfaces.Services.ApplicationContext;
+using Interfaces.Services.ApplicationContext.SubInterfaces;
 using Interfaces.Services.SetupOptions;
 using Interfaces.Services.SetupOptions.SubParts;
 using Interfaces.Services.SetupOptions.SubParts.ComputerSetupOptionsParts;
@@ -30,6 +31,11 @@ namespace Actions.SetupOptions
             _classFactory = classFactory;
         }
 
+        /// <summary>
+        /// The user's field of the lock chart's orientation, as FlipLockchartCommand saves it.
+        /// </summary>
+        private const int LockchartFlippedFieldId = 1;
+
         private ISetupOptionsService SetupOptionsService => _classFactory.Managers.ServiceManager().GetService<ISetupOptionsService>();
 
         private IApplicationContextService ApplicationContextService => _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
@@ -45,26 +51,33 @@ namespace Actions.SetupOptions
             _classFactory.Managers.MessageManager().Send(new CloseViewMessage(ViewType.SetupOptions));
         }
 
+        /// <summary>
+        /// The installation part goes last: its service operation may be missing, and that must
+        /// not keep the user and computer parts from being saved.
+        /// </summary>
         private async Task SaveSetupOptionsAsync(IInstallationSetupOptionsCombinedData installationOptions, IUserSetupOptionsCombinedData userOptions,
                 IComputerSetupOptionsCombinedData computerOptions, SetupOptionsUpdateMode mode)
         {
             ISetupOptionsService options = SetupOptionsService;
             bool all = mode == SetupOptionsUpdateMode.All;
 
-            if ((all || mode == SetupOptionsUpdateMode.Installation) && installationOptions != null)
-            {
-                options.InstallationOptions.SetOptionsFromCombinedData(installationOptions);
-                await options.InstallationOptions.SaveInstallationSetupOptionsToDatabaseAsync(ApplicationContextService.Installation.CurrentInstallation.ID);
-            }
-
             if ((all || mode == SetupOptionsUpdateMode.User) && userOptions != null)
             {
                 options.UserOptions.Lockchart.LockchartFlipped = userOptions.LockchartFlipped;
+                await options.UserOptions.SaveUserSetupOptionsFieldAsync(ApplicationContextService.Installation.CurrentInstallation.ID,
+                    ApplicationContextService.User.AuthenticatedUser.ID, LockchartFlippedFieldId, userOptions.LockchartFlipped);
             }
 
             if ((all || mode == SetupOptionsUpdateMode.Computer) && computerOptions != null)
             {
+                options.ComputerOptions.GeneralSettings.HomeTimeZone = computerOptions.ComputerTimeZone;
                 await options.ComputerOptions.SaveLocalPDComputerSetupOptionsAsync(ApplicationContextService.Computer.IDComputer, computerOptions.LocalPDPort, computerOptions.LocalPDPortSpeed);
+            }
+
+            if ((all || mode == SetupOptionsUpdateMode.Installation) && installationOptions != null)
+            {
+                options.InstallationOptions.SetOptionsFromCombinedData(installationOptions);
+                await options.InstallationOptions.SaveInstallationSetupOptionsToDatabaseAsync(ApplicationContextService.Installation.CurrentInstallation.ID);
             }
         }
 
@@ -84,16 +97,18 @@ namespace Actions.SetupOptions
         }
 
         /// <summary>
-        /// The local PD's port and speed, read from this computer's options.
+        /// The local PD's port and speed the program uses, read where CmdUpdatePDSetupField writes
+        /// them and under its fields: the port under field 1, whose encoder takes the port number,
+        /// and the speed under field 2.
         /// </summary>
         public IGetPDSetupFieldResult GetPDSetupField(int idInstallation, int idUser, int idField)
         {
-            IComputerSetupOptionsLocalPD localPD = SetupOptionsService.ComputerOptions.LocalPD;
+            IApplicationContextServiceLocalPDSettings localPD = ApplicationContextService.LocalPDSettings;
             object value;
             switch ((ComputerSetupOptionsField)idField)
             {
-                case ComputerSetupOptionsField.COMPortSpeed: value = localPD.PortSpeed; break;
-                case ComputerSetupOptionsField.ModelNumberCOMPort: value = localPD.Port; break;
+                case ComputerSetupOptionsField.COMPortSpeed: value = localPD.Speed; break;
+                case ComputerSetupOptionsField.CommunicationFormat: value = localPD.Port; break;
                 default: value = null; break;
             }
 

@@ -121,9 +121,10 @@ namespace CustomizationServices.SetupOptionsService
 
         /// <summary>
         /// The local PD's port and speed, also kept in a cache file beside the program; no port
-        /// chosen yet (port 0) is the default.
+        /// chosen yet (port 0) is the default. The class factory makes new ones through the
+        /// container.
         /// </summary>
-        private class LocalPDOptions : IComputerSetupOptionsLocalPD
+        public class LocalPDOptions : IComputerSetupOptionsLocalPD
         {
             public int Port { get; set; }
             public int PortSpeed { get; set; }

@@ -50,6 +50,7 @@ namespace Backend.Tests.ManagersViewModelsManager
             _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);
             _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters);
             _factory.Setup(f => f.Views).Returns(_views.Object);
+            _factory.Setup(f => f.Commands).Returns(Mock.Of<IClassFactoryCommands>());
             _views.Setup(v => v.GetSignature(It.IsAny<ViewType>())).Returns<ViewType>(t => t + "_");
             _views.Setup(v => v.GetSignature(_view)).Returns(ViewType.VMessage + "_");
             new ViewManager(_factory.Object);
@@ -196,7 +197,7 @@ namespace Backend.Tests.ManagersViewModelsManager
             ShowsAs(ViewType.TimeCard);
             _views.Setup(v => v.ShowDialog(_view)).Callback(() =>
             {
-                var vm = new VMTimeCard(_messages, _parameters);
+                var vm = new VMTimeCard(_factory.Object, _messages, _parameters);
                 vm.Time = new TimeSpan(14, 30, 0);
                 _messages.Process(new TimePickerResultPrivateMessage(new DateTime(2001, 1, 1), "other"));
                 vm.CmdAccept.Execute(null);

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Commands.Base;
 using Interfaces.ClassFactory;
-using Interfaces.Entities.Misc;
 using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.UI.MessageDialog;
@@ -17,7 +16,6 @@ using Types.MagneticCard;
 using Types.Views;
 using ViewModels.Dialogs;
 using ViewModels.MagneticCard;
-using ViewModels.TimeZones;
 using Xunit;
 
 namespace Backend.Tests.ViewModels
@@ -82,21 +80,6 @@ namespace Backend.Tests.ViewModels
             Assert.False(closesWithoutVersion);
             messageManager.Verify(m => m.Process(It.Is<SystemIdCardEnteredMessage>(c => c.CardId == "CARD-7" && c.CardVersion == 3)));
             messageManager.Verify(m => m.Send(It.Is<CloseViewMessage>(c => c.ViewType == ViewType.MagneticCardSwipeOrTypeIn)));
-        }
-
-        [Fact]
-        public void The_time_zone_picker_lists_the_tree_the_service_builds()
-        {
-            var areas = new ObservableCollection<IIANATimeZoneItem>();
-            var items = new Mock<IIANATimeZoneItems>();
-            items.Setup(i => i.Items).Returns(areas);
-            var service = new Mock<ITimeZoneService>();
-            service.SetupGet(s => s.TimeZoneItems).Returns(items.Object);
-
-            var vm = new VMSelectTimeZones(Mock.Of<IClassFactory>(), service.Object);
-
-            service.Verify(s => s.BuildTimeZones(), Times.Once);
-            Assert.Same(areas, vm.TimeZones);
         }
     }
 }

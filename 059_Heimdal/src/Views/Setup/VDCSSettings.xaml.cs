@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.Setup;
 
 namespace Heimdal.Views.Setup
 {
     public partial class VDCSSettings : MoveableWindow
     {
-        public VDCSSettings()
+        public VDCSSettings(VMDCSSettings vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

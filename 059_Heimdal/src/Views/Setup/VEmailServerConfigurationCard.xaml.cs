@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.Setup;
 
 namespace Heimdal.Views.Setup
 {
     public partial class VEmailServerConfigurationCard : MoveableWindow
     {
-        public VEmailServerConfigurationCard()
+        public VEmailServerConfigurationCard(VMEmailServerConfigurationCard vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }
