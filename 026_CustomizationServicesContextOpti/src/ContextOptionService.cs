@@ -18,9 +18,14 @@ namespace ContextOptionService
 
         protected IClassFactory ClassFactory { get; }
 
+        /// <summary>
+        /// The option runs the command that the command registry holds for its type, if any.
+        /// </summary>
         public IContextOption NewContextOption(ContextOptionType contextOptionType)
         {
-            return ClassFactory.Services.Customization.GenerateContextOption(ClassFactory).SetContextOptionType(contextOptionType);
+            IContextOption option = ClassFactory.Services.Customization.GenerateContextOption(ClassFactory).SetContextOptionType(contextOptionType);
+            IContextOptionCommand command = ClassFactory.Managers.ServiceManager().GetService<IContextOptionCommandsService>().GetContextOptionCommand(contextOptionType);
+            return command == null ? option : option.SetCommand(command.Command).SetCommandParameter(command.CommandParameter);
         }
 
         public IContextOption NewContextOption(CategoryContextOptionsType categoryType)

@@ -1,15 +1,32 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 using Interfaces.ClassFactory;
 using Interfaces.Managers;
+using Interfaces.Services.ApplicationContext;
+using MessagesManager.Messages.FrameManager;
+using MessagesManager.Messages.Main;
+using Types.Views;
 
 namespace Managers.FramesManager
 {
+    /// <summary>
+    /// Registers the frames that the IoC configuration names, and from its creation switches the
+    /// main window's frame: a show frame message leaves the frame now shown once it lets go, and
+    /// shows the frame of the asked type, generated anew unless the sender wants the one held; a
+    /// remove frame message drops the frame, and if it was shown, the one shown before it comes
+    /// back. Each switch is told by a frame changed message, then a refresh of the top menu.
+    /// </summary>
     public class FrameManager : IFrameManager
     {
         #region Fields
         private IClassFactory _ClassFactory;
         private IFrameRegisterer _FrameRegisterer;
+        /// <summary>
+        /// The frame types held, in the order they were last shown.
+        /// </summary>
+        private readonly List<FrameType> _Shown = new List<FrameType>();
         #endregion
 
         /// <summary>
@@ -19,6 +36,9 @@ namespace Managers.FramesManager
         public FrameManager(IClassFactory classFactory)
         {
             _ClassFactory = classFactory;
+            IMessageManager messageManager = classFactory.Managers.MessageManager();
+            messageManager.Subscribe<ShowFrameMessage>(OnShowFrame);
+            messageManager.Subscribe<RemoveFrameMessage>(OnRemoveFrame);
         }
 
         #region Properties
@@ -57,6 +77,60 @@ namespace Managers.FramesManager
         {
             FrameRegisterer.Register(frameType);
         }
+
+        /// <summary>
+        /// A frame replaced by a new one of its type has its view model disposed; a frame the
+        /// container shares comes back as itself and keeps it.
+        /// </summary>
+        private async void OnShowFrame(ShowFrameMessage message)
+        {
+            if (!await ClassFactory.CreateLeaveFrameConfirmation().CanLeave())
+            {
+                return;
+            }
+
+            IMainFrameManager frames = ClassFactory.Managers.MainFrameManager();
+            object held = frames.GetFrame(message.FrameType);
+            if (held == null || message.RefreshNeeded)
+            {
+                object frame = ClassFactory.Frames.Generate(message.FrameType);
+                if (held != null && held != frame)
+                {
+                    ClassFactory.Frames.RemoveViewModel(held);
+                }
+                frames.AddFrame(message.FrameType, frame);
+            }
+            Activate(message.FrameType);
+        }
+
+        private void OnRemoveFrame(RemoveFrameMessage message)
+        {
+            ClassFactory.Managers.MainFrameManager().RemoveFrame(message.FrameType);
+            _Shown.Remove(message.FrameType);
+            if (ContextService.AdminTool.ActiveFrame == message.FrameType)
+            {
+                Activate(_Shown.LastOrDefault());
+            }
+        }
+
+        /// <summary>
+        /// None, once no frame is held, shows none.
+        /// </summary>
+        private void Activate(FrameType frameType)
+        {
+            _Shown.Remove(frameType);
+            if (frameType != FrameType.None)
+            {
+                _Shown.Add(frameType);
+            }
+            ClassFactory.Managers.MainFrameManager().SetActiveFrame(frameType);
+            ContextService.AdminTool.ActiveFrame = frameType;
+            IMessageManager messageManager = ClassFactory.Managers.MessageManager();
+            messageManager.Send(new FrameChangedMessage(frameType));
+            messageManager.Send(new RefreshSimpleTopMenuMessage(frameType));
+        }
+
+        private IApplicationContextService ContextService => ClassFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
         #endregion
     }
 }

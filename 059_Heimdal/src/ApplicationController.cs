@@ -68,6 +68,7 @@ namespace Heimdal
 
             DefaultDataContainersLoader.LoadDefaultDataContainers(classFactory);
             DefaultDataContainersLoader.LoadSpecificsDataContainers(classFactory, _programType);
+            ContextOptionCommandsLoader.LoadContextOptionCommands(classFactory);
 
             // The application definition names no start window: the program's main window is
             // shown once everything it reads is in place.

@@ -244,10 +244,10 @@ namespace Heimdal.ClassFactories.Parts.Containers
                     return IoC.Resolve<FrameSimpleAAKeyCard>();
 
                 case FrameType.NewDownloaderCard:
-                    return IoC.Resolve<FrameSimpleDownloaderCard>();
+                    return IoC.Resolve<FrameSimpleNewDownloaderCard>();
 
                 case FrameType.DownloaderCard:
-                    return IoC.Resolve<FrameSimpleNewDownloaderCard>();
+                    return IoC.Resolve<FrameSimpleDownloaderCard>();
 
                 case FrameType.FirmwareCard:
                     return IoC.Resolve<FrameSimpleASIC2FirmwareCard>();

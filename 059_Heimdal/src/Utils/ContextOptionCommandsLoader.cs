@@ -1,0 +1,54 @@
+using System.Windows.Input;
+using Commands.CKeyList;
+using Commands.CmdParameters.Lists.CKeyList;
+using Commands.CmdParameters.Lists.KeyList;
+using Commands.CmdParameters.Lists.PDList;
+using Commands.CmdParameters.Programming;
+using Commands.KeyList;
+using Commands.PDList;
+using Commands.Programming;
+using Interfaces.ClassFactory;
+using Interfaces.ClassFactory.Parts;
+using Interfaces.UI.ContextOptions;
+using Types.Entities.Systems;
+using Types.Views;
+
+namespace Heimdal.Utils
+{
+    /// <summary>
+    /// Fills the context option command registry: each option type that a menu offers or a list
+    /// reads gets the command that runs it, with a parameter of its own, which the list showing
+    /// the option fills with its system and selection.
+    /// </summary>
+    public static class ContextOptionCommandsLoader
+    {
+        public static void LoadContextOptionCommands(IClassFactory classFactory)
+        {
+            IClassFactoryCommands commands = classFactory.Commands;
+
+            Add(classFactory, ContextOptionType.CreateKey, commands.ResolveCommand<CmdCreateCKey>(), new CmdParamsCreateCKey(CKeyType.Normal));
+            Add(classFactory, ContextOptionType.CreateMasterKey, commands.ResolveCommand<CmdCreateCKey>(), new CmdParamsCreateCKey(CKeyType.CurrentMaster));
+            Add(classFactory, ContextOptionType.CreateSubmasterKey, commands.ResolveCommand<CmdCreateCKey>(), new CmdParamsCreateCKey(CKeyType.SubMaster));
+            Add(classFactory, ContextOptionType.DeleteSelectedKeys, commands.ResolveCommand<CmdDeleteSelectedCKey>(), new CmdParamsDeleteSelectedCKey());
+            Add(classFactory, ContextOptionType.DeleteSelected, commands.ResolveCommand<CmdDeleteSelectedKeys>(), new CmdParamsDeleteSelectedKeys());
+            Add(classFactory, ContextOptionType.SystemCardCreateKeyGroup, commands.ResolveCommand<CmdCreateNewKeyGroup>(), new CmdParamsCreateNewKeyGroup());
+            Add(classFactory, ContextOptionType.ReprogramElement, commands.ResolveCommand<CmdReprogramElement>(), new CmdParamsReprogramElement());
+            Add(classFactory, ContextOptionType.ReprogramKey, commands.ResolveCommand<CmdReprogramElement>(), new CmdParamsReprogramElement());
+            Add(classFactory, ContextOptionType.ShowHideMechanicalPositions, commands.ResolveCommand<CmdShowHideMechanicalPositions>(), null);
+            Add(classFactory, ContextOptionType.ShowHideLostKeys, commands.ResolveCommand<CmdShowHideLostKeys>(), null);
+            Add(classFactory, ContextOptionType.ShowHideBrokenKeys, commands.ResolveCommand<CmdShowHideBrokenKeys>(), null);
+            Add(classFactory, ContextOptionType.ShowPDCard, commands.ResolveCommand<CmdShowPDCard>(), new CmdParamsShowPDCard());
+            Add(classFactory, ContextOptionType.DeleteSelectedPDs, commands.ResolveCommand<CmdDeleteSelectedPDs>(), new CmdParamsDeleteSelectedPDs());
+            Add(classFactory, ContextOptionType.KeyList, commands.ResolveCommand<CmdShowKeyList>(), null);
+            Add(classFactory, ContextOptionType.CylinderList, commands.ResolveCommand<CmdShowCylinderList>(), null);
+        }
+
+        private static void Add(IClassFactory classFactory, ContextOptionType contextOptionType, ICommand command, object commandParameter)
+        {
+            IContextOptionCommand contextOptionCommand = classFactory.Services.Customization.GenerateContextOptionCommand(classFactory);
+            contextOptionCommand.Command = command;
+            contextOptionCommand.CommandParameter = commandParameter;
+            classFactory.Managers.ServiceManager().GetService<IContextOptionCommandsService>().AddContextOptionCommand(contextOptionType, contextOptionCommand);
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Input;
+using Actions.Customization;
+using Actions.Main;
+using Alvelio.ViewModels;
+using CustomizationServices.ContextOptionsService;
+using Interfaces.Actions;
+using Interfaces.ClassFactory;
+using Interfaces.Controls;
+using Interfaces.Misc;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using Interfaces.Services.SetupOptions;
+using Interfaces.UI.ContextOptions;
+using IoCContainer;
+using Managers.MessagesManager;
+using MessagesManager.Messages.FrameManager;
+using MessagesManager.Messages.General;
+using MessagesManager.Messages.UserAuthentication;
+using Moq;
+using Types.General;
+using Types.Views;
+using UIModel.UIRestrictions;
+using Xunit;
+
+namespace Backend.Tests.ViewModels
+{
+    /// <summary>
+    /// The main window's view model joined by the real message manager to the main and
+    /// customization actions, which ask the frame manager for frames.
+    /// </summary>
+    [Collection("IoC")]
+    public class MainWindowTests
+    {
+        private readonly Mock<IClassFactory> _factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
+        private readonly MessageManager _messages;
+        private readonly List<FrameType> _asked = new List<FrameType>();
+
+        public MainWindowTests()
+        {
+            _factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
+            _messages = new MessageManager(_factory.Object);
+            _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);
+            _factory.Setup(f => f.Actions.GenerateMainActions()).Returns(() => new MainActions(_factory.Object));
+            _factory.Setup(f => f.Actions.GenerateCustomizationActions()).Returns(() => new CustomizationActions(_factory.Object));
+            _messages.Subscribe<ShowFrameMessage>(m => _asked.Add(m.FrameType));
+        }
+
+        [Fact]
+        public void Once_a_user_signs_in_a_general_option_of_the_main_menu_asks_for_its_frame()
+        {
+            _factory.Setup(f => f.Services.Customization.GenerateContextOption(It.IsAny<IClassFactory>())).Returns((IClassFactory c) => new ContextOption(c));
+            _factory.Setup(f => f.Services.Customization.GenerateContextOptionCollection(It.IsAny<IContextOption>())).Returns((IContextOption parent) => new ContextOptionCollection(parent));
+            _factory.Setup(f => f.UI.GenerateUIRestrictions()).Returns(() => new UIRestrictions());
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>()).Returns(new ContextOptionCommandsService());
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IMainTilesService>()).Returns(new MainTilesService(_factory.Object));
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.ProgramType).Returns(InstallationType.CLIQConnect);
+            _factory.Setup(f => f.Commands.ResolveCommand<global::Commands.GeneralOptionsMain.CmdGeneralOptionSelection>()).Returns(() => new global::Commands.GeneralOptionsMain.CmdGeneralOptionSelection());
+            IoC.UnregisterAllComponents();
+            IoC.RegisterComponent(typeof(IActionManager), typeof(global::Actions.ActionManager), InstancingMode.Singleton);
+            try
+            {
+                _factory.Setup(f => f.Managers.ActionManager()).Returns(IoC.Resolve<IActionManager>(new IoCParameterData("classFactory", _factory.Object)));
+                var main = new VMMain_CLIQExpressDesktop(_factory.Object, null, null);
+                Assert.Null(main.MainMenu);
+
+                _messages.Send(new UserAuthenticatedMessage("user"));
+                IContextOption auditTrail = main.MainMenu.GetContextOption(ContextOptionType.Electronic_ShowAuditEventCategory);
+                auditTrail.Command.Execute(auditTrail.CommandParameter);
+
+                Assert.Equal(new List<FrameType> { FrameType.AuditTrailList }, _asked);
+            }
+            finally
+            {
+                IoC.UnregisterAllComponents();
+            }
+        }
+
+        /// <summary>
+        /// The timer and the alert window are faked: the one is the clock, the other WPF.
+        /// </summary>
+        [Fact]
+        public void A_list_out_of_date_is_offered_anew_by_a_desktop_alert_that_closes_once_pressed()
+        {
+            var timer = new Mock<IGenericTimer>();
+            Action elapsed = null;
+            timer.Setup(t => t.Start(TimeSpan.FromMinutes(5), false, It.IsAny<Action>())).Callback<TimeSpan, bool, Action>((i, r, a) => elapsed = a);
+            _factory.Setup(f => f.General.Misc.GenerateGenericTimer()).Returns(timer.Object);
+            var alerts = new Mock<IDesktopAlertManager>();
+            ICommand pressed = null;
+            object shownFor = null;
+            alerts.Setup(a => a.ShowRefreshListAlert(It.IsAny<ICommand>(), It.IsAny<object>())).Callback<ICommand, object>((c, p) => { pressed = c; shownFor = p; });
+            _factory.Setup(f => f.General.Misc.GenerateDesktopAlertManager()).Returns(alerts.Object);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<ISetupOptionsService>().InstallationOptions.HandOutIn.OverdueRefreshTime).Returns(5);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().AdminTool.ActiveFrame).Returns(FrameType.KeyList);
+            _factory.Setup(f => f.Managers.ActionManager().CustomizationActions).Returns(new CustomizationActions(_factory.Object));
+            new VMMain_CLIQExpressDesktop(_factory.Object, null, null);
+
+            _messages.Send(new RefreshTimerListMessage());
+            elapsed();
+            pressed.Execute(shownFor);
+            _messages.Send(new StopTimerAlertMessage());
+
+            alerts.Verify(a => a.CloseRefreshListAlert(), Times.Once());
+            Assert.Equal(new List<FrameType> { FrameType.KeyList }, _asked);
+            timer.Verify(t => t.Stop(), Times.Exactly(2));
+        }
+    }
+}
