@@ -31,7 +31,8 @@ namespace CustomizationServices.ContextOptionsService
                 ContextOptionType.Firmware_ShowFirmwareList, ContextOptionType.ShowDownloadersList, ContextOptionType.ShowBootloadersList,
                 ContextOptionType.Electronic_ShowMappingCategory, ContextOptionType.ShowRemotePD, ContextOptionType.Electronic_ShowAuditEventCategory)
                 .RestrictForInstallationType(InstallationType.FieldStation);
-            AddCategory(tiles, CategoryContextOptionsType.AdministrationCategory, ContextOptionType.AdminToolShowInstallationList, ContextOptionType.AdminToolShowAAKeyList)
+            AddCategory(tiles, CategoryContextOptionsType.AdministrationCategory, ContextOptionType.AdminToolShowInstallationList, ContextOptionType.AdminToolShowUserList,
+                ContextOptionType.AdminToolShowDatabaseUpdateList, ContextOptionType.AdminToolShowAAKeyList)
                 .SubItems.GetContextOption(ContextOptionType.AdminToolShowAAKeyList).RestrictForInstallationType(InstallationType.FieldStation);
             AddCategory(tiles, CategoryContextOptionsType.OptionsCategory, ContextOptionType.ShowComputerSettings, ContextOptionType.ComputerSettings,
                 ContextOptionType.ShowProgrammingDeviceSetup, ContextOptionType.Electronics_ShowAutomaticBackupCategory);

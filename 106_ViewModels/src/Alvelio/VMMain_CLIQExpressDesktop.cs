@@ -212,6 +212,8 @@ namespace Alvelio.ViewModels
                 case ContextOptionType.ShowRemotePD: return FrameType.RemoteProgrammingDeviceList;
                 case ContextOptionType.Electronic_ShowAuditEventCategory: return FrameType.AuditTrailList;
                 case ContextOptionType.AdminToolShowInstallationList: return FrameType.InstallationList;
+                case ContextOptionType.AdminToolShowUserList: return FrameType.AdminToolUserList;
+                case ContextOptionType.AdminToolShowDatabaseUpdateList: return FrameType.AdminToolDatabaseUpdateList;
                 case ContextOptionType.AdminToolShowAAKeyList: return FrameType.AAKeyListFrame;
                 case ContextOptionType.ShowComputerSettings: return FrameType.SetupOptions;
                 case ContextOptionType.ComputerSettings: return FrameType.ComputerSetup;

@@ -10,13 +10,20 @@ using Commands.Base;
 using Commands.CmdParameters.Lists.KeyList;
 using CustomizationServices.ContextOptionsService;
 using Heimdal.ClassFactories.Parts.Containers;
+using Heimdal.ClassFactories.Services;
 using Heimdal.Utils;
+using Interfaces.Actions;
+using Interfaces.Actions.SystemActions;
 using Interfaces.ClassFactory;
 using Interfaces.Services;
 using Interfaces.UI.ContextOptions;
+using Interfaces.UI.Restrictions;
 using IoCContainer;
 using Moq;
 using Types.Entities.Systems;
+using Types.Entities.Users;
+using Types.General;
+using Types.KeyList;
 using Types.Views;
 using UIModel.UIRestrictions;
 using ViewModels.Frames;
@@ -24,16 +31,17 @@ using Xunit;
 
 namespace Backend.Tests.Heimdal
 {
+    /// <summary>
+    /// The registry filled at the start with the commands the configuration registers, and the
+    /// lists' menus built by their services, whose options run what the registry holds.
+    /// </summary>
     [Collection("IoC")]
-    public class ContextOptionCommandsTests
+    public class ContextOptionCommandsTests : IDisposable
     {
-        /// <summary>
-        /// The registry filled at the start with the commands the configuration registers, the key
-        /// list's context menu built by its service, and the key list's delete handler pointing the
-        /// shared parameter at the system.
-        /// </summary>
-        [Fact]
-        public async Task The_key_list_context_menu_deletes_the_group_the_list_points_its_delete_at()
+        private readonly Mock<IClassFactory> _factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
+        private readonly ContextOptionCommandsService _registry = new ContextOptionCommandsService();
+
+        public ContextOptionCommandsTests()
         {
             Type[] types;
             try { types = typeof(IoCLoader).Assembly.GetExportedTypes(); }
@@ -45,32 +53,52 @@ namespace Backend.Tests.Heimdal
             {
                 new CommandRegisterer().RegisterCommand(types.Single(t => t.Name == command.InnerText));
             }
-            try
-            {
-                var factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
-                var registry = new ContextOptionCommandsService();
-                var groups = new Mock<Interfaces.Actions.SystemActions.IKeyGroupsActions>();
-                factory.Setup(f => f.Managers.ActionManager().SystemActions(It.IsAny<ISystemContext>()).KeyGroupsActions).Returns(groups.Object);
-                factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
-                factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>()).Returns(registry);
-                factory.Setup(f => f.Services.Customization.GenerateContextOptionCommand(It.IsAny<IClassFactory>())).Returns(() => new ContextOptionCommand());
-                factory.Setup(f => f.Services.Customization.GenerateContextOption(It.IsAny<IClassFactory>())).Returns((IClassFactory c) => new ContextOption(c));
-                factory.Setup(f => f.Services.Customization.GenerateContextOptionCollection(It.IsAny<IContextOption>())).Returns((IContextOption parent) => new ContextOptionCollection(parent));
-                factory.Setup(f => f.UI.GenerateUIRestrictions()).Returns(() => new UIRestrictions());
-                CmdBase.ClassFactory = factory.Object;
-                ContextOptionCommandsLoader.LoadContextOptionCommands(factory.Object);
+            _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>()).Returns(_registry);
+            _factory.Setup(f => f.Services.Customization.GenerateContextOptionCommand(It.IsAny<IClassFactory>())).Returns(() => new ContextOptionCommand());
+            _factory.Setup(f => f.Services.Customization.GenerateContextOption(It.IsAny<IClassFactory>())).Returns((IClassFactory c) => new ContextOption(c));
+            _factory.Setup(f => f.Services.Customization.GenerateContextOptionCollection(It.IsAny<IContextOption>())).Returns((IContextOption parent) => new ContextOptionCollection(parent));
+            _factory.Setup(f => f.UI.GenerateUIRestrictions()).Returns(() => new UIRestrictions());
+            CmdBase.ClassFactory = _factory.Object;
+            ContextOptionCommandsLoader.LoadContextOptionCommands(_factory.Object);
+        }
 
-                DeleteGroupOrKeyCommandHandler.Create(registry, Mock.Of<ISystemContext>(s => s.System.SystemType == SystemType.Cliq));
-                IContextOption delete = new ContextMenuService(factory.Object).CreateContextMenuCollection(ContextOptionsCollectionType.KeyList, null).GetContextOption(ContextOptionType.DeleteSelected);
-                ((CmdParamsDeleteSelectedKeys)delete.CommandParameter).SetKeyGroup(7);
-                await ((CmdBase)delete.Command).ExecuteAsync(delete.CommandParameter);
+        public void Dispose() => IoC.UnregisterAllComponents();
 
-                groups.Verify(a => a.DeleteKeyGroupAsync(7), Times.Once());
-            }
-            finally
-            {
-                IoC.UnregisterAllComponents();
-            }
+        [Fact]
+        public async Task The_key_list_context_menu_deletes_the_group_the_list_points_its_delete_at()
+        {
+            var groups = new Mock<IKeyGroupsActions>();
+            _factory.Setup(f => f.Managers.ActionManager().SystemActions(It.IsAny<ISystemContext>()).KeyGroupsActions).Returns(groups.Object);
+
+            DeleteGroupOrKeyCommandHandler.Create(_registry, Mock.Of<ISystemContext>(s => s.System.SystemType == SystemType.Cliq));
+            IContextOption delete = new ContextMenuService(_factory.Object).CreateContextMenuCollection(ContextOptionsCollectionType.KeyList, null).GetContextOption(ContextOptionType.DeleteSelected);
+            ((CmdParamsDeleteSelectedKeys)delete.CommandParameter).SetKeyGroup(7);
+            await ((CmdBase)delete.Command).ExecuteAsync(delete.CommandParameter);
+
+            groups.Verify(a => a.DeleteKeyGroupAsync(7), Times.Once());
+        }
+
+        /// <summary>
+        /// The key list asks for its top menu's restrictions under its list's name.
+        /// </summary>
+        [Fact]
+        public void The_key_list_top_menu_shows_the_lost_keys_as_its_box_is_checked()
+        {
+            IoC.RegisterComponent(typeof(IUIRestrictionCriteria), typeof(UIRestrictionCriteria), InstancingMode.Instanced);
+            _factory.Setup(f => f.Services.Customization.GenerateTopMenuCollection()).Returns(() => new TopMenuCollection());
+            var topMenu = new SimpleTopMenuService(_factory.Object);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<ISimpleTopMenuService>()).Returns(topMenu);
+            var setupOptions = new Mock<ISetupOptionsActions>();
+            _factory.Setup(f => f.Managers.ActionManager().SetupOptionsActions).Returns(setupOptions.Object);
+
+            topMenu.AddSimpleTopMenu(ContextOptionsCollectionType.KeyList, new ClassFactoryServicesCustomization().GenerateUIRestrictionCriteriaFromContextOptionsCollection(
+                ContextOptionsCollectionType.KeyList, InstallationType.CLIQConnect, UserType.Unknown, SystemType.Cliq), true);
+            IContextOption lostKeys = topMenu.GetActiveSimpleTopMenu().GetContextOption(ContextOptionType.ShowHideLostKeys);
+            lostKeys.IsChecked = true;
+            lostKeys.Command.Execute(lostKeys.CommandParameter);
+
+            setupOptions.Verify(a => a.ShowHideOptionInKeyList(KeyListShowHideOption.LostKeys, true), Times.Once());
         }
     }
 }

@@ -212,8 +212,13 @@ namespace Heimdal.ClassFactories.Services
                     }
 
                 // Key, group and print-group list top menus apply no restriction at all, and
-                // neither installation, user nor system type is copied onto the criteria.
+                // neither installation, user nor system type is copied onto the criteria. The key
+                // lists, the C key list and the lock chart ask for theirs under their list's name,
+                // the key groups panel under its section's.
                 case ContextOptionsCollectionType.TopMenuCollection_KeyListTopMenu:
+                case ContextOptionsCollectionType.KeyList:
+                case ContextOptionsCollectionType.CollectionCKey:
+                case ContextOptionsCollectionType.LockchartSimple:
                     {
                         UIRestrictionCriteria.ApplyInstallationTypeRestriction = false;
                         UIRestrictionCriteria.ApplyUserTypeRestriction = false;
@@ -224,6 +229,7 @@ namespace Heimdal.ClassFactories.Services
                     }
 
                 case ContextOptionsCollectionType.TopMenuCollection_GroupListTopMenu:
+                case ContextOptionsCollectionType.SystemCardGroupSectionKey:
                     {
                         UIRestrictionCriteria.ApplyInstallationTypeRestriction = false;
                         UIRestrictionCriteria.ApplyUserTypeRestriction = false;
