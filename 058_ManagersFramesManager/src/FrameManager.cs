@@ -4,6 +4,7 @@ using System.Linq;
 
 using Interfaces.ClassFactory;
 using Interfaces.Managers;
+using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using MessagesManager.Messages.FrameManager;
 using MessagesManager.Messages.Main;
@@ -16,7 +17,8 @@ namespace Managers.FramesManager
     /// main window's frame: a show frame message leaves the frame now shown once it lets go, and
     /// shows the frame of the asked type, generated anew unless the sender wants the one held; a
     /// remove frame message drops the frame, and if it was shown, the one shown before it comes
-    /// back. Each switch is told by a frame changed message, then a refresh of the top menu.
+    /// back. Each switch is told by a frame changed message, then a refresh of the top menu; a frame
+    /// that has a top menu makes it the active one as it is made or told of the switch.
     /// </summary>
     public class FrameManager : IFrameManager
     {
@@ -89,6 +91,8 @@ namespace Managers.FramesManager
                 return;
             }
 
+            // The frame shown next makes its own top menu the active one, if it has any.
+            ClassFactory.Managers.ServiceManager().GetService<ISimpleTopMenuService>().SetActiveSimpleTopMenu(ContextOptionsCollectionType.None);
             IMainFrameManager frames = ClassFactory.Managers.MainFrameManager();
             object held = frames.GetFrame(message.FrameType);
             if (held == null || message.RefreshNeeded)

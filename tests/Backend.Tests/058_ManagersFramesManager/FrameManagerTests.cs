@@ -7,6 +7,7 @@ using Heimdal.Frames;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
 using Interfaces.Misc;
+using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.UI;
 using Managers.FramesManager;
@@ -37,6 +38,7 @@ namespace Backend.Tests.ManagersFramesManager
             factory.Setup(f => f.Managers.MessageManager()).Returns(messages);
             factory.Setup(f => f.Managers.MainFrameManager()).Returns(frames);
             factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().AdminTool).Returns(adminTool);
+            factory.Setup(f => f.Managers.ServiceManager().GetService<ISimpleTopMenuService>()).Returns(Mock.Of<ISimpleTopMenuService>());
             factory.Setup(f => f.CreateLeaveFrameConfirmation()).Returns(() => new CurrentFrameLeaveConfirmation(adminTool, frames));
             var generator = new Mock<IClassFactoryFrames>();
             var list = new object();
