@@ -135,6 +135,7 @@ namespace Alvelio.ViewModels
             (ContextOptionsCollectionType fastButtons, ContextOptionsCollectionType contextMenu) = ListsOf(message.FrameType);
             FastButtons = fastButtons == ContextOptionsCollectionType.None ? null : ServiceManager.GetService<IFastButtonsService>().GetFastButtonsCollection(fastButtons, null);
             ContextMenu = contextMenu == ContextOptionsCollectionType.None ? null : ServiceManager.GetService<IContextMenuService>().CreateContextMenuCollection(contextMenu, null);
+            CmdParamsFastButtonsGoHome = null;
             if (FastButtons != null)
             {
                 SetFastButtonsCommands(FastButtons);
