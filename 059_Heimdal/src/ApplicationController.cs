@@ -1,11 +1,18 @@
 using System.Windows;
 using Alvelio;
+using CLIQAPI.Exceptions.LocalPD;
+using CustomExceptions.Customization.SetupOptions;
 using Heimdal.Utils;
 using Interfaces.ClassFactory;
+using Interfaces.Managers;
 using Interfaces.Misc;
+using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.IO.LanguagesService;
+using Interfaces.Services.SetupOptions;
 using IoCContainer;
+using MessagesManager.Messages.General;
+using ParametersManager.Parameters.Admintool;
 using Types.General;
 using Types.Views;
 
@@ -14,8 +21,8 @@ namespace Heimdal
     /// <summary>
     /// Sets the program going: registers what the IoC configuration names, creates the class
     /// factory with what the program hands in, hands the factory to the static holders and the
-    /// program type to the application context, gives the data manager its data containers and
-    /// shows the main window.
+    /// program type to the application context, gives the data manager its data containers, starts
+    /// the services the sign-in needs, shows the main window and asks for the key's sign-in.
     /// </summary>
     public class ApplicationController : IApplicationController
     {
@@ -29,6 +36,7 @@ namespace Heimdal
         private readonly InstallationType _programType;
         private readonly IProgramDependentStrings _programDependentStrings;
         private readonly string _configurationFile;
+        private IClassFactory _classFactory;
 
         public ApplicationController(IExceptionTypeTranslations exceptionTypeTranslations, InstallationType programType,
             IProgramDependentStrings programDependentStrings, string configurationFile = IoCConfigurationFile)
@@ -69,9 +77,92 @@ namespace Heimdal
             DefaultDataContainersLoader.LoadDefaultDataContainers(classFactory);
             DefaultDataContainersLoader.LoadSpecificsDataContainers(classFactory, _programType);
 
+            StartServices(classFactory);
+
             // The application definition names no start window: the program's main window is
             // shown once everything it reads is in place.
             classFactory.Views.Show(classFactory.Views.Generate(ViewType.VMain_CLIQExpress));
+            classFactory.Managers.ActionManager().UserAuthenticationActions.ShowLogin();
+        }
+
+        /// <summary>
+        /// Sets the current language (the texts are empty until one is set), connects the
+        /// transceiver that every dispatcher comes from, hands the stored programming device
+        /// settings to the device API and runs the login process that each typed PIN or PUK asks
+        /// for.
+        /// </summary>
+        public void StartServices(IClassFactory classFactory)
+        {
+            _classFactory = classFactory;
+            var services = classFactory.Managers.ServiceManager();
+            var languages = services.GetService<ILanguagesService>();
+            languages.LoadLanguagesAsync().Wait();
+            // Until one is set, the current language is the primary one.
+            languages.SetCurrentLanguage(languages.GetCurrentLanguageLocalizable());
+
+            classFactory.Managers.ActionManager().DataAccessActions.LaunchOnlineConnection();
+            LoadLocalPDSettings(services);
+            classFactory.Managers.MessageManager().Subscribe<ShowLoginProcessMessage>(OnShowLoginProcess);
+        }
+
+        /// <summary>
+        /// The settings kept in the cache file beside the program, else those of a local PD found on
+        /// a USB serial port; with neither, the port stays unset until the PD setup sets it.
+        /// </summary>
+        private static void LoadLocalPDSettings(IServiceManager services)
+        {
+            var computer = services.GetService<ISetupOptionsService>().ComputerOptions;
+            var cliqApi = services.GetService<ICLIQAPIService>();
+            try
+            {
+                var stored = computer.LoadLocalPDSettingsCacheFile();
+                computer.LocalPD.Port = stored.Port;
+                computer.LocalPD.PortSpeed = stored.PortSpeed;
+            }
+            catch (ComputerSetupOptionsLoadLocalPDSettingsCacheFileException)
+            {
+                try
+                {
+                    var detected = cliqApi.TryToAutoDetect();
+                    computer.LocalPD.Port = detected.ComPortNumber;
+                    computer.LocalPD.PortSpeed = detected.ComPortSpeed;
+                }
+                catch (CLIQAPILocalPDCannotBeAutodetectedException)
+                {
+                    return;
+                }
+            }
+
+            cliqApi.SetComPortSettings(computer.LocalPD.Port, computer.LocalPD.PortSpeed);
+            var context = services.GetService<IApplicationContextService>().LocalPDSettings;
+            context.Port = computer.LocalPD.Port;
+            context.Speed = computer.LocalPD.PortSpeed;
+        }
+
+        /// <summary>
+        /// Sent once a PIN (or a PUK with a new PIN) is typed for a login: the login process runs
+        /// with that code, a PUK's new PIN is set once the key is logged in, and the busy task the
+        /// sender added ends.
+        /// </summary>
+        private async void OnShowLoginProcess(ShowLoginProcessMessage message)
+        {
+            var managers = _classFactory.Managers;
+            var services = managers.ServiceManager();
+            var parameters = managers.ParameterManager();
+            var pukAndNewPIN = parameters.ExistsParameter<UserTypedInPUKAndNewPINParameter>() ? parameters.GetParameter<UserTypedInPUKAndNewPINParameter>() : null;
+            try
+            {
+                var login = await new LoginProcess(services.GetService<ISecurityTokenService>(), managers.ActionManager().UserAuthenticationActions,
+                    services.GetService<IApplicationContextService>(), managers.MessageManager(), _classFactory.Dialogs.GenerateMessageDialog(),
+                    parameters, _programDependentStrings, services.GetService<ICLIQAPIService>(), services.GetService<ILoggerService>())
+                    .LaunchLoginProcess(pukAndNewPIN != null);
+                if (login.IsLogged && pukAndNewPIN != null)
+                    managers.ActionManager().AAKeysActions.ValidateChangeAAKeyPinUsingPuk(pukAndNewPIN.PUK, pukAndNewPIN.NewPIN);
+            }
+            finally
+            {
+                _classFactory.Dialogs.GenerateBusyDialog().RemoveTask(message.TaskId);
+            }
         }
 
         public void Stop()

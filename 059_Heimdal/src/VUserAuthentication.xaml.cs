@@ -1,5 +1,6 @@
 using Controls.Windows;
 using System.Windows;
+using System.Windows.Controls;
 
 namespace Heimdal
 {
@@ -18,6 +19,12 @@ namespace Heimdal
             SizeChanged += VUserAuthentication_SizeChanged;
         }
         #endregion // Constructors
+
+        /// <summary>
+        /// A password box's text is not bound: it is handed to the view model as it changes.
+        /// </summary>
+        private void OnPasswordChanged(object sender, RoutedEventArgs e) =>
+            ((global::ViewModels.Users.VMUserAuthentication)DataContext).SetPassword(((PasswordBox)sender).Password);
 
         /// <summary>
         /// Recentres on every size change using the work area, so the window stays centred above

@@ -71,14 +71,31 @@ namespace Actions.UserAuthentication
             if (authentication == null || authentication.AuthenticationResult != UserAuthenticationResult.Authenticated)
                 return false;
 
-            var session = ServiceManager.GetService<IApplicationContextService>().Session;
-            session.AccessToken = authentication.AccessToken;
-            session.RefreshToken = authentication.RefreshToken;
-            session.TokenKey = tokenKey;
+            var context = ServiceManager.GetService<IApplicationContextService>();
+            context.Session.AccessToken = authentication.AccessToken;
+            context.Session.RefreshToken = authentication.RefreshToken;
+            context.Session.TokenKey = tokenKey;
+
+            // The user signed in and the rights the checks read, with the session's token.
+            var users = ServiceManager.GetService<IUsersService>();
+            var user = await users.GetUserByUsernameAsync(authentication.Username);
+            context.User.UserRights = await users.GetUserRightsAsync(user.Ref_IDInstallation, user.ID, user.UserType);
+            context.User.AuthenticatedUser = user;
 
             _classFactory.Managers.MessageManager().Send(new UserAuthenticatedMessage(authentication.Username));
 
             return true;
+        }
+
+        /// <summary>
+        /// The card is closed when this returns: one closed without a PIN leaves no login pending.
+        /// </summary>
+        public void ShowLogin()
+        {
+            var isForLogin = new IsForLoginPINParameter();
+            ParameterManager.AddParameter(isForLogin);
+            AskForCode(ViewType.KeyUserAuthenticationCard);
+            ParameterManager.DeleteParameter(isForLogin);
         }
 
         /// <summary>

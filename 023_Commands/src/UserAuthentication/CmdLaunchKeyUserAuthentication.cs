@@ -65,9 +65,9 @@ namespace Commands.UserAuthentication
 
             if (ParameterManager.ExistsParameter<IsForLoginPINParameter>())
             {
-                // The result is discarded; the call is kept only for what GetParameter does to the
-                // stored parameter.
-                ParameterManager.GetParameter<IsForLoginPINParameter>();
+                // A login asked for once: a card the login process opens again only hands its PIN
+                // on.
+                ParameterManager.DeleteParameter(ParameterManager.GetParameter<IsForLoginPINParameter>());
 
                 // The busy dialog task id is handed to the login message so that process can
                 // complete it.

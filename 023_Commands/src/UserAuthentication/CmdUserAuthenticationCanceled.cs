@@ -2,6 +2,7 @@ using Commands.Base;
 using Commands.CmdParameters.UserAuthentication;
 using Interfaces.ClassFactory;
 using IoCContainer;
+using MessagesManager.Messages.Dialogs;
 using Types.Services.UserAuthentication;
 
 namespace Commands.UserAuthentication
@@ -38,8 +39,9 @@ namespace Commands.UserAuthentication
             if (!OnCanExecute(parameter))
                 return;
 
-            // The message manager is resolved but never used, so executing has no visible effect.
-            var messageManager = IoC.Resolve<IClassFactory>().Managers.MessageManager();
+            CmdParamsUserAuthenticationCanceled cmdParams = (CmdParamsUserAuthenticationCanceled)parameter;
+
+            IoC.Resolve<IClassFactory>().Managers.MessageManager().Send(new CloseViewMessage(cmdParams.ViewType));
         }
 
         #endregion Methods

@@ -1,3 +1,5 @@
+using Types.Services.Users.UserRights;
+
 namespace ContextOptionsService.UserAuthorization
 {
     /// <summary>
@@ -11,5 +13,10 @@ namespace ContextOptionsService.UserAuthorization
         {
             _userAuthorizationFactory = userAuthorizationFactory;
         }
+
+        /// <summary>
+        /// Whether the user who signed in lists every installation.
+        /// </summary>
+        public bool IsCurrentUserAuthorized() => _userAuthorizationFactory.IsCurrentUserAuthorized(UserRightItemType.Installations);
     }
 }

@@ -1,4 +1,5 @@
 using Interfaces.Services.ApplicationContext;
+using Types.Services.Users.UserRights;
 
 namespace ContextOptionsService.UserAuthorization
 {
@@ -14,5 +15,10 @@ namespace ContextOptionsService.UserAuthorization
         {
             _applicationContextService = applicationContextService;
         }
+
+        /// <summary>
+        /// Whether the user who signed in holds the right, as the rights read at sign-in say.
+        /// </summary>
+        public bool IsCurrentUserAuthorized(UserRightItemType right) => _applicationContextService.User.UserRights.HasRight(right);
     }
 }

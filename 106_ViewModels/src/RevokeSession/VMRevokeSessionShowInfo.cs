@@ -1,5 +1,7 @@
 using System;
-using Interfaces.Managers;
+using Commands.CmdParameters.RevokeSession;
+using Commands.RevokeSession;
+using Interfaces.ClassFactory;
 using ParametersManager.Parameters.RevokeSession;
 using Types.Sessions;
 using ViewModels.Base;
@@ -8,12 +10,16 @@ namespace ViewModels.RevokeSession
 {
     /// <summary>
     /// View model of the window that shows the session to revoke, as the session info parameter
-    /// holds it when the window is made; the tokens themselves are not shown.
+    /// holds it when the window is made; the tokens themselves are not shown, the refresh token
+    /// is the one revoked.
     /// </summary>
     public class VMRevokeSessionShowInfo : VMBase
     {
-        public VMRevokeSessionShowInfo(IParameterManager parameterManager)
+        public VMRevokeSessionShowInfo(IClassFactory classFactory)
         {
+            CmdRevokeSession = classFactory.Commands.ResolveCommand<CmdRevokeSession>();
+            CmdParamsRevokeSession = classFactory.Commands.ResolveCommandParameter<CmdParamsRevokeSession>();
+            var parameterManager = classFactory.Managers.ParameterManager();
             if (parameterManager.ExistsParameter<ShowSessionInfoParameter>())
             {
                 var session = parameterManager.GetParameter<ShowSessionInfoParameter>();
@@ -22,8 +28,14 @@ namespace ViewModels.RevokeSession
                 SessionStart = session.SessionStart;
                 AccessTokenExpiration = session.AccessTokenExpiration;
                 RefreshTokenExpiration = session.RefreshTokenExpiration;
+                CmdParamsRevokeSession.UserName = session.UserName;
+                CmdParamsRevokeSession.RefreshToken = session.RefreshToken;
             }
         }
+
+        public CmdRevokeSession CmdRevokeSession { get; }
+
+        public CmdParamsRevokeSession CmdParamsRevokeSession { get; }
 
         public string UserName { get; }
 

@@ -1,0 +1,327 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Xml;
+using System.Xml.Linq;
+using Actions.SecurityTokenActions;
+using Actions.UserAuthentication;
+using Alvelio;
+using Alvelio.ViewModels;
+using ContextService = ApplicationServices.ApplicationContextServices.ApplicationContextService;
+using CLIQAPI.Types.Diagnostics;
+using CLIQAPI.Types.General;
+using CommandManager;
+using Commands.Base;
+using ContextOptionsService.UserAuthorization;
+using CustomizationServices.SetupOptionsService;
+using Heimdal;
+using Heimdal.ClassFactories.Parts.Containers;
+using Heimdal.ClassFactories.Services;
+using Heimdal.SecurityServices.UsersServices.UserRights;
+using Interfaces.ClassFactory;
+using Interfaces.ClassFactory.Parts;
+using Interfaces.Dialogs;
+using Interfaces.Entities.EntityRanges;
+using Interfaces.Entities.Installation;
+using Interfaces.Misc;
+using Interfaces.SecurityToken;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using Interfaces.Services.Functionality;
+using Interfaces.Services.IO.LanguagesService;
+using Interfaces.Services.SetupOptions;
+using Interfaces.Services.Users;
+using IoCContainer;
+using Managers.MessagesManager;
+using Managers.ViewModelsManager;
+using MessagesManager.Messages.Dialogs;
+using MessagesManager.Messages.UserAuthentication;
+using Mono.Cecil;
+using Mono.Cecil.Cil;
+using Moq;
+using OnlineSOs.Misc;
+using Optional;
+using ParametersManager;
+using ParametersManager.Parameters.Admintool;
+using Strings;
+using Types.Entities.Users;
+using Types.General;
+using Types.Services.Users.UserRights;
+using Types.UserAuthentication;
+using Types.Views;
+using ViewModels.RevokeSession;
+using ViewModels.Users;
+using Xunit;
+
+namespace Backend.Tests.Heimdal
+{
+    /// <summary>
+    /// The start, the sign-in, the installation chosen and the session revoked, from the main
+    /// window's view model through the commands, messages and actions the configuration
+    /// registers, down to the services; the views are mocks, each answered by its view model.
+    /// </summary>
+    [Collection("IoC")]
+    public class SignInTests : IDisposable
+    {
+        private readonly Mock<IClassFactory> _factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
+        private readonly Mock<IClassFactoryViews> _views = new Mock<IClassFactoryViews>();
+        private readonly ParameterManager _parameters = new ParameterManager();
+        private readonly Mock<ILanguagesService> _languages = new Mock<ILanguagesService>();
+        private readonly MessageManager _messages;
+        private readonly ContextService _context;
+        private readonly ApplicationController _controller = new ApplicationController(null, InstallationType.ReleaseBranch, new Mock<IProgramDependentStrings>().Object);
+
+        public SignInTests()
+        {
+            _factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
+            _messages = new MessageManager(_factory.Object);
+            _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);
+            _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters);
+            _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
+            _factory.Setup(f => f.Views).Returns(_views.Object);
+            _views.Setup(v => v.GetSignature(It.IsAny<ViewType>())).Returns<ViewType>(t => t + "_");
+            _context = new ContextService(_factory.Object);
+            _context.Installation.ProgramType = InstallationType.ReleaseBranch;
+            Service<IApplicationContextService>().Returns(_context);
+            // The languages service's languages hold WPF images, which do not load here.
+            _languages.Setup(l => l.LoadLanguagesAsync()).Returns(Task.CompletedTask);
+            _languages.Setup(l => l.GetCurrentLanguageLocalizable()).Returns("en");
+            _languages.Setup(l => l.StringGroups).Returns(new StringGroups());
+            Service<ILanguagesService>().Returns(_languages.Object);
+
+            IoC.UnregisterAllComponents();
+            IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
+            RegisterConfiguredCommands();
+            CmdBase.ClassFactory = _factory.Object;
+            StringHelper.ClassFactory = _factory.Object;
+            new ViewManager(_factory.Object);
+        }
+
+        public void Dispose() => IoC.UnregisterAllComponents();
+
+        private Moq.Language.Flow.ISetup<IClassFactory, TService> Service<TService>() =>
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<TService>());
+
+        /// <summary>
+        /// As the loader registers them from the shipped configuration.
+        /// </summary>
+        private static void RegisterConfiguredCommands()
+        {
+            Type[] types;
+            try { types = typeof(IoCLoader).Assembly.GetExportedTypes(); }
+            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            var doc = new XmlDocument();
+            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IoCConfiguration.xml"));
+            var registerer = new CommandRegisterer();
+            foreach (XmlElement command in doc.GetElementsByTagName("Command"))
+                registerer.RegisterCommand(types.Single(t => t.Name == command.InnerText));
+            foreach (XmlElement parameter in doc.GetElementsByTagName("CommandParameter"))
+                registerer.RegisterCommandParameter(types.Single(t => t.Name == parameter.InnerText));
+        }
+
+        private VMMain_CLIQExpressDesktop MainWindow()
+        {
+            var authorizations = new UserAuthorizationFactory(_context);
+            return new VMMain_CLIQExpressDesktop(_factory.Object, new InstallationListUserAuthorizationFactory(authorizations), new AdministrationMenuUserAuthorizationFactory(authorizations));
+        }
+
+        /// <summary>
+        /// Answers the modal show of the view the type names.
+        /// </summary>
+        private void OnShow(ViewType viewType, Action shown)
+        {
+            var view = new object();
+            _views.Setup(v => v.Generate(viewType)).Returns(view);
+            _views.Setup(v => v.GetSignature(view)).Returns(viewType + "_");
+            _views.Setup(v => v.ShowDialog(view)).Callback(shown);
+        }
+
+        [Fact]
+        public void TheStartSetsTheLanguageConnectsAndHandsTheStoredPortToTheDeviceAPI()
+        {
+            var cliqApi = new Mock<ICLIQAPIService>();
+            Service<ICLIQAPIService>().Returns(cliqApi.Object);
+            Service<ISetupOptionsService>().Returns(new SetupOptionsService(_factory.Object));
+            string cacheFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LocalPDSettings.xml");
+            new XElement("LocalPD", new XAttribute("Port", 5), new XAttribute("PortSpeed", 57600)).Save(cacheFile);
+            try
+            {
+                _controller.StartServices(_factory.Object);
+            }
+            finally
+            {
+                File.Delete(cacheFile);
+            }
+
+            _languages.Verify(l => l.LoadLanguagesAsync(), Times.Once);
+            _languages.Verify(l => l.SetCurrentLanguage("en"), Times.Once);
+            Mock.Get(_factory.Object.Managers.ActionManager().DataAccessActions).Verify(a => a.LaunchOnlineConnection(), Times.Once);
+            cliqApi.Verify(c => c.SetComPortSettings(5, 57600), Times.Once);
+            Assert.Equal(5, _context.LocalPDSettings.Port);
+            Assert.Equal(57600, _context.LocalPDSettings.Speed);
+        }
+
+        [Fact]
+        public async Task ThePINTypedAtTheSignInLogsTheKeyInAndTheUsersInstallationBecomesTheCurrentOne()
+        {
+            var cliqApi = new Mock<ICLIQAPIService>();
+            cliqApi.Setup(c => c.GetTokenKeyElementIdentity()).Returns(new CLIQAPIElementIdentityExtended { FCode = CLIQAPIFCode.AAKeyAES, CYMENEX = "K7", UID = 5 });
+            Service<ICLIQAPIService>().Returns(cliqApi.Object);
+            var tokens = new Mock<ISecurityTokenService>();
+            tokens.Setup(t => t.GetAccessTokenAsync(InstallationType.ReleaseBranch, It.IsAny<Version>(), AACompanyCode.Generic, CLIQFCode.AAKeyAES, "K7", 0, 5, It.Is<ProtectedString>(p => p.GetData() == "123456")))
+                  .ReturnsAsync(Mock.Of<ISecurityTokenAuthenticationInformation>(a => a.AuthenticationResult == UserAuthenticationResult.Authenticated && a.Username == "ana"
+                      && a.AccessToken == ProtectedString.From("acc") && a.RefreshToken == ProtectedString.From("ref")));
+            Service<ISecurityTokenService>().Returns(tokens.Object);
+            var own = Mock.Of<IInstallation>(i => i.ID == 7);
+            var user = Mock.Of<IUser>(u => u.ID == 3 && u.Ref_IDInstallation == 7 && u.UserType == UserType.User && u.Installation == own);
+            var rights = new UserRightItems(null);
+            var users = new Mock<IUsersService>();
+            users.Setup(u => u.GetUserByUsernameAsync("ana")).ReturnsAsync(user);
+            users.Setup(u => u.GetUserRightsAsync(7, 3, UserType.User)).ReturnsAsync(rights);
+            Service<IUsersService>().Returns(users.Object);
+            var installationRights = Mock.Of<IInstallationRights>();
+            Service<IInstallationRightsService>().Returns(Mock.Of<IInstallationRightsService>(r => r.GetInstallationRightsByID(7) == installationRights));
+            _factory.Setup(f => f.Managers.ActionManager().UserAuthenticationActions).Returns(new UserAuthenticationActions(_factory.Object, null));
+            var busy = new Mock<IBusyDialog>();
+            var task = Guid.NewGuid();
+            var ended = new TaskCompletionSource<bool>();
+            busy.Setup(b => b.AddTask(It.IsAny<string>())).Returns(task);
+            busy.Setup(b => b.RemoveTask(task)).Callback(() => ended.SetResult(true));
+            _factory.Setup(f => f.Dialogs.GenerateBusyDialog()).Returns(busy.Object);
+            OnShow(ViewType.KeyUserAuthenticationCard, () =>
+            {
+                var card = new VMKeyUserAuthentication(_factory.Object);
+                card.SetPIN("12345");
+                Assert.False(card.CmdLaunchKeyUserAuthentication.CanExecute(card.CmdParamsLaunchKeyUserAuthentication));
+                card.SetPIN("123456");
+                card.CmdLaunchKeyUserAuthentication.Execute(card.CmdParamsLaunchKeyUserAuthentication);
+            });
+            _controller.StartServices(_factory.Object);
+            var main = MainWindow();
+
+            main.SignInCommand.Execute(null);
+
+            Assert.Same(ended.Task, await Task.WhenAny(ended.Task, Task.Delay(10000)));
+            Assert.Equal("acc", _context.Session.AccessToken.GetData());
+            Assert.Same(user, _context.User.AuthenticatedUser);
+            Assert.Same(rights, _context.User.UserRights);
+            Assert.Same(own, Assert.Single(main.Installations));
+            Assert.Same(own, _context.Installation.CurrentInstallation);
+            Assert.Same(installationRights, _context.Installation.CurrentInstallationRights);
+            Assert.False(_parameters.ExistsParameter<IsForLoginPINParameter>());
+            Assert.False(_parameters.ExistsParameter<UserTypedInPINParameter>());
+        }
+
+        [Fact]
+        public void AUserWhoMayListTheInstallationsChoosesAnotherOneWithItsRights()
+        {
+            var rights = new UserRightItems(null);
+            rights.AddUserRight(new ClassFactoryServicesUsers().GenerateUserRightBooleanItem(UserRightItemType.Installations, "installations", "", true, true));
+            var own = Mock.Of<IInstallation>(i => i.ID == 7);
+            var listed = new List<IInstallation> { Mock.Of<IInstallation>(i => i.ID == 7), Mock.Of<IInstallation>(i => i.ID == 9) };
+            var installations = new Mock<IInstallationService>();
+            installations.Setup(s => s.GetInstallationsRange(1, 1)).Returns(Mock.Of<IInstallationsRangeInformation>(r => r.TotalInstallations == 2));
+            installations.Setup(s => s.GetInstallationsRange(1, 2)).Returns(Mock.Of<IInstallationsRangeInformation>(r => r.Installations == listed));
+            Service<IInstallationService>().Returns(installations.Object);
+            var ninesRights = Mock.Of<IInstallationRights>();
+            var installationRights = new Mock<IInstallationRightsService>();
+            installationRights.Setup(r => r.GetInstallationRightsByID(9)).Returns(ninesRights);
+            Service<IInstallationRightsService>().Returns(installationRights.Object);
+            _context.User.UserRights = rights;
+            _context.User.AuthenticatedUser = Mock.Of<IUser>(u => u.Installation == own);
+            var main = MainWindow();
+
+            _messages.Send(new UserAuthenticatedMessage("ana"));
+            Assert.Same(own, _context.Installation.CurrentInstallation);
+            main.SelectedInstallation = main.InstallationList[1];
+
+            Assert.Equal(listed, main.InstallationList);
+            Assert.False(main.IsAdministrationMenuAuthorized);
+            Assert.Same(listed[1], _context.Installation.CurrentInstallation);
+            Assert.Same(ninesRights, _context.Installation.CurrentInstallationRights);
+            installationRights.Verify(r => r.LoadInstallationRights(ninesRights), Times.Once);
+        }
+
+        [Fact]
+        public void TheSessionOfTheUserNamedIsShownAndItsRefreshTokenRevoked()
+        {
+            var refresh = ProtectedString.From("ref");
+            var tokens = new Mock<ISecurityTokenService>();
+            _context.Session.AccessToken = ProtectedString.From("acc");
+            tokens.Setup(t => t.GetActiveSessionInformationByUsername(_context.Session.AccessToken, "ana"))
+                  .ReturnsAsync(Mock.Of<ISecurityTokenSessionByUsernameInformation>(i => i.FirstSessionInformation == Mock.Of<ISecurityTokenSessionInformation>(s => s.Username == "ana" && s.RefreshToken == refresh)));
+            Service<ISecurityTokenService>().Returns(tokens.Object);
+            _factory.Setup(f => f.Managers.ActionManager().SecurityTokenActions).Returns(new SecurityTokenActions(_factory.Object, null));
+            OnShow(ViewType.RevokeSessionAskUserName, () =>
+            {
+                var ask = new VMRevokeSessionAskUserName(_factory.Object);
+                ask.CmdParamsRevokeSessionShowInfo.UserName = "ana";
+                ask.CmdRevokeSessionShowInfo.Execute(ask.CmdParamsRevokeSessionShowInfo);
+            });
+            OnShow(ViewType.RevokeSessionShowInfo, () =>
+            {
+                var info = new VMRevokeSessionShowInfo(_factory.Object);
+                Assert.Equal("ana", info.UserName);
+                info.CmdRevokeSession.Execute(info.CmdParamsRevokeSession);
+            });
+
+            MainWindow().RevokeSessionCommand.Execute(null);
+
+            tokens.Verify(t => t.RevokeToken(_context.Session.AccessToken, "ana", It.Is<Option<ProtectedString>>(o => o.ValueOr((ProtectedString)null) == refresh)), Times.Once);
+            _views.Verify(v => v.Close(It.IsAny<object>()), Times.Once);
+        }
+
+        /// <summary>
+        /// No contract operation takes a user name and a password: the sign-in goes as far as its
+        /// message.
+        /// </summary>
+        [Fact]
+        public void AUserNameAndPasswordAreSentForTheProgramThatRunsAndCancellingClosesTheWindow()
+        {
+            var sent = new List<object>();
+            _messages.Subscribe<UserAuthenticationInProgressMessage>(sent.Add);
+            _messages.Subscribe<CloseViewMessage>(sent.Add);
+            var window = new VMUserAuthentication(_factory.Object);
+
+            window.CmdParamsLaunchUserAuthentication.UserName = "ana";
+            window.SetPassword("pw");
+            window.CmdLaunchUserAuthentication.Execute(window.CmdParamsLaunchUserAuthentication);
+            window.CmdUserAuthenticationCanceled.Execute(window.CmdParamsUserAuthenticationCanceled);
+
+            var signIn = Assert.IsType<UserAuthenticationInProgressMessage>(sent[0]);
+            Assert.Equal(("ana", "pw", InstallationType.ReleaseBranch), (signIn.Username, signIn.SecuredPassword.GetData(), signIn.ProgramType));
+            Assert.Equal(ViewType.UserAuthentication, Assert.IsType<CloseViewMessage>(sent[1]).ViewType);
+        }
+    }
+
+    public class StylesTests
+    {
+        /// <summary>
+        /// The style services look their keys up in the application's resources when they are
+        /// made, and throw on the first one missing; the view is read, not run.
+        /// </summary>
+        [Fact]
+        public void EveryStyleKeyTheStyleServicesLookUpIsInTheDictionaryTheApplicationMerges()
+        {
+            var source = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(source.FullName, "051_CLIQExpress")))
+                source = source.Parent;
+            string folder = Path.Combine(source.FullName, "051_CLIQExpress", "src");
+            XNamespace presentation = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
+            XNamespace xaml = "http://schemas.microsoft.com/winfx/2006/xaml";
+            var merged = XDocument.Load(Path.Combine(folder, "App.xaml")).Descendants(presentation + "ResourceDictionary").Select(d => (string)d.Attribute("Source")).Where(s => s != null);
+            var keys = merged.SelectMany(s => XDocument.Load(Path.Combine(folder, s)).Root.Elements().Select(e => (string)e.Attribute(xaml + "Key"))).ToList();
+
+            var module = ModuleDefinition.ReadModule(typeof(ApplicationController).Assembly.Location);
+            var lookedUp = new[] { "StyleService.StyleService.StyleService", "StyleService.CellStyleService" }
+                .SelectMany(t => module.GetType(t).Methods.Single(m => m.Name == "RegisterAllStyles").Body.Instructions)
+                .Where(i => i.OpCode == OpCodes.Ldstr).Select(i => (string)i.Operand).ToList();
+
+            Assert.Equal(98, lookedUp.Distinct().Count());
+            Assert.Empty(lookedUp.Except(keys));
+        }
+    }
+}
