@@ -140,24 +140,23 @@ namespace Heimdal
         }
 
         /// <summary>
-        /// Sent once a PIN (or a PUK with a new PIN) is typed for a login: the login process runs
-        /// with that code, a PUK's new PIN is set once the key is logged in, and the busy task the
-        /// sender added ends.
+        /// Sent once a PIN (or a PUK with a new PIN) is typed on a card: the login process runs with
+        /// that code, unless a login that opened the card has already taken it, and the busy task
+        /// the sender added ends.
         /// </summary>
         private async void OnShowLoginProcess(ShowLoginProcessMessage message)
         {
             var managers = _classFactory.Managers;
             var services = managers.ServiceManager();
             var parameters = managers.ParameterManager();
-            var pukAndNewPIN = parameters.ExistsParameter<UserTypedInPUKAndNewPINParameter>() ? parameters.GetParameter<UserTypedInPUKAndNewPINParameter>() : null;
+            bool isPuk = parameters.ExistsParameter<UserTypedInPUKAndNewPINParameter>();
             try
             {
-                var login = await new LoginProcess(services.GetService<ISecurityTokenService>(), managers.ActionManager().UserAuthenticationActions,
-                    services.GetService<IApplicationContextService>(), managers.MessageManager(), _classFactory.Dialogs.GenerateMessageDialog(),
-                    parameters, _programDependentStrings, services.GetService<ICLIQAPIService>(), services.GetService<ILoggerService>())
-                    .LaunchLoginProcess(pukAndNewPIN != null);
-                if (login.IsLogged && pukAndNewPIN != null)
-                    managers.ActionManager().AAKeysActions.ValidateChangeAAKeyPinUsingPuk(pukAndNewPIN.PUK, pukAndNewPIN.NewPIN);
+                if (isPuk || parameters.ExistsParameter<UserTypedInPINParameter>())
+                    await new LoginProcess(services.GetService<ISecurityTokenService>(), managers.ActionManager().UserAuthenticationActions,
+                        services.GetService<IApplicationContextService>(), managers.MessageManager(), _classFactory.Dialogs.GenerateMessageDialog(),
+                        parameters, _programDependentStrings, services.GetService<ICLIQAPIService>(), services.GetService<ILoggerService>())
+                        .LaunchLoginProcess(isPuk);
             }
             finally
             {

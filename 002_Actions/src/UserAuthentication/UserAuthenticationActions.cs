@@ -44,14 +44,14 @@ namespace Actions.UserAuthentication
         /// </summary>
         public async Task<bool> LaunchLogin(InstallationType programType, bool isPuk)
         {
-            var code = TakeTypedCode(isPuk);
-            if (code == null)
+            var typed = TakeTypedCode(isPuk);
+            if (typed.Code == null)
             {
                 AskForCode(isPuk ? ViewType.KeyPukUserAuthenticationCard : ViewType.KeyUserAuthenticationCard);
-                code = TakeTypedCode(isPuk);
+                typed = TakeTypedCode(isPuk);
             }
 
-            if (code == null)
+            if (typed.Code == null)
                 return false;
 
             var identity = ServiceManager.GetService<ICLIQAPIService>().GetTokenKeyElementIdentity();
@@ -66,7 +66,7 @@ namespace Actions.UserAuthentication
 
             var authentication = await ServiceManager.GetService<ISecurityTokenService>().GetAccessTokenAsync(programType,
                 typeof(UserAuthenticationActions).Assembly.GetName().Version, tokenKey.AACompany, tokenKey.FCode,
-                tokenKey.CYMENEX, tokenKey.Group, tokenKey.UID, code);
+                tokenKey.CYMENEX, tokenKey.Group, tokenKey.UID, typed.Code);
 
             if (authentication == null || authentication.AuthenticationResult != UserAuthenticationResult.Authenticated)
                 return false;
@@ -81,6 +81,10 @@ namespace Actions.UserAuthentication
             var user = await users.GetUserByUsernameAsync(authentication.Username);
             context.User.UserRights = await users.GetUserRightsAsync(user.Ref_IDInstallation, user.ID, user.UserType);
             context.User.AuthenticatedUser = user;
+
+            // A PUK is typed with the key's new PIN, which is set once the key is logged in.
+            if (isPuk)
+                _classFactory.Managers.ActionManager().AAKeysActions.ValidateChangeAAKeyPinUsingPuk(typed.Code, typed.NewPIN);
 
             _classFactory.Managers.MessageManager().Send(new UserAuthenticatedMessage(authentication.Username));
 
@@ -104,7 +108,7 @@ namespace Actions.UserAuthentication
         public ProtectedString ShowKeyPINCard()
         {
             AskForCode(ViewType.KeyUserAuthenticationCard);
-            return TakeTypedCode(false);
+            return TakeTypedCode(false).Code;
         }
 
         private void AskForCode(ViewType viewType)
@@ -114,26 +118,27 @@ namespace Actions.UserAuthentication
         }
 
         /// <summary>
-        /// A typed code is used once: it is taken out of the parameters as it is read.
+        /// A typed code is used once: it is taken out of the parameters as it is read. A PUK comes
+        /// with a new PIN.
         /// </summary>
-        private ProtectedString TakeTypedCode(bool isPuk)
+        private (ProtectedString Code, ProtectedString NewPIN) TakeTypedCode(bool isPuk)
         {
             if (isPuk)
             {
                 if (!ParameterManager.ExistsParameter<UserTypedInPUKAndNewPINParameter>())
-                    return null;
+                    return default;
 
                 var typed = ParameterManager.GetParameter<UserTypedInPUKAndNewPINParameter>();
                 ParameterManager.DeleteParameter(typed);
-                return typed.PUK;
+                return (typed.PUK, typed.NewPIN);
             }
 
             if (!ParameterManager.ExistsParameter<UserTypedInPINParameter>())
-                return null;
+                return default;
 
             var pin = ParameterManager.GetParameter<UserTypedInPINParameter>();
             ParameterManager.DeleteParameter(pin);
-            return pin.PIN;
+            return (pin.PIN, null);
         }
     }
 }

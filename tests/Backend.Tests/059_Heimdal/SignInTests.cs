@@ -21,6 +21,7 @@ using Heimdal;
 using Heimdal.ClassFactories.Parts.Containers;
 using Heimdal.ClassFactories.Services;
 using Heimdal.SecurityServices.UsersServices.UserRights;
+using Interfaces.Actions.AAKeysActions;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
 using Interfaces.Dialogs;
@@ -38,6 +39,7 @@ using IoCContainer;
 using Managers.MessagesManager;
 using Managers.ViewModelsManager;
 using MessagesManager.Messages.Dialogs;
+using MessagesManager.Messages.General;
 using MessagesManager.Messages.UserAuthentication;
 using Mono.Cecil;
 using Mono.Cecil.Cil;
@@ -70,6 +72,9 @@ namespace Backend.Tests.Heimdal
         private readonly Mock<IClassFactoryViews> _views = new Mock<IClassFactoryViews>();
         private readonly ParameterManager _parameters = new ParameterManager();
         private readonly Mock<ILanguagesService> _languages = new Mock<ILanguagesService>();
+        private readonly Mock<IBusyDialog> _busy = new Mock<IBusyDialog>();
+        private readonly Guid _busyTask = Guid.NewGuid();
+        private readonly TaskCompletionSource<bool> _loginEnded = new TaskCompletionSource<bool>();
         private readonly MessageManager _messages;
         private readonly ContextService _context;
         private readonly ApplicationController _controller = new ApplicationController(null, InstallationType.ReleaseBranch, new Mock<IProgramDependentStrings>().Object);
@@ -164,33 +169,41 @@ namespace Backend.Tests.Heimdal
             Assert.Equal(57600, _context.LocalPDSettings.Speed);
         }
 
-        [Fact]
-        public async Task ThePINTypedAtTheSignInLogsTheKeyInAndTheUsersInstallationBecomesTheCurrentOne()
+        /// <summary>
+        /// The key in the programming device, the server's answer to its code (the user ana of
+        /// installation 7) and the busy task of the card, which ends once the login has run.
+        /// </summary>
+        private (Mock<ISecurityTokenService> Tokens, IUser User, IUserRightItems Rights) KeyOfAna(string code)
         {
             var cliqApi = new Mock<ICLIQAPIService>();
             cliqApi.Setup(c => c.GetTokenKeyElementIdentity()).Returns(new CLIQAPIElementIdentityExtended { FCode = CLIQAPIFCode.AAKeyAES, CYMENEX = "K7", UID = 5 });
             Service<ICLIQAPIService>().Returns(cliqApi.Object);
             var tokens = new Mock<ISecurityTokenService>();
-            tokens.Setup(t => t.GetAccessTokenAsync(InstallationType.ReleaseBranch, It.IsAny<Version>(), AACompanyCode.Generic, CLIQFCode.AAKeyAES, "K7", 0, 5, It.Is<ProtectedString>(p => p.GetData() == "123456")))
+            tokens.Setup(t => t.GetAccessTokenAsync(InstallationType.ReleaseBranch, It.IsAny<Version>(), AACompanyCode.Generic, CLIQFCode.AAKeyAES, "K7", 0, 5, It.Is<ProtectedString>(p => p.GetData() == code)))
                   .ReturnsAsync(Mock.Of<ISecurityTokenAuthenticationInformation>(a => a.AuthenticationResult == UserAuthenticationResult.Authenticated && a.Username == "ana"
                       && a.AccessToken == ProtectedString.From("acc") && a.RefreshToken == ProtectedString.From("ref")));
             Service<ISecurityTokenService>().Returns(tokens.Object);
-            var own = Mock.Of<IInstallation>(i => i.ID == 7);
-            var user = Mock.Of<IUser>(u => u.ID == 3 && u.Ref_IDInstallation == 7 && u.UserType == UserType.User && u.Installation == own);
+            var user = Mock.Of<IUser>(u => u.ID == 3 && u.Ref_IDInstallation == 7 && u.UserType == UserType.User && u.Installation == Mock.Of<IInstallation>(i => i.ID == 7));
             var rights = new UserRightItems(null);
             var users = new Mock<IUsersService>();
             users.Setup(u => u.GetUserByUsernameAsync("ana")).ReturnsAsync(user);
             users.Setup(u => u.GetUserRightsAsync(7, 3, UserType.User)).ReturnsAsync(rights);
             Service<IUsersService>().Returns(users.Object);
+            _factory.Setup(f => f.Managers.ActionManager().UserAuthenticationActions).Returns(new UserAuthenticationActions(_factory.Object, null));
+            _busy.Setup(b => b.AddTask(It.IsAny<string>())).Returns(_busyTask);
+            _busy.Setup(b => b.RemoveTask(_busyTask)).Callback(() => _loginEnded.TrySetResult(true));
+            _factory.Setup(f => f.Dialogs.GenerateBusyDialog()).Returns(_busy.Object);
+            return (tokens, user, rights);
+        }
+
+        private async Task LoginEnded() => Assert.Same(_loginEnded.Task, await Task.WhenAny(_loginEnded.Task, Task.Delay(10000)));
+
+        [Fact]
+        public async Task ThePINTypedAtTheSignInLogsTheKeyInAndTheUsersInstallationBecomesTheCurrentOne()
+        {
+            var (_, user, rights) = KeyOfAna("123456");
             var installationRights = Mock.Of<IInstallationRights>();
             Service<IInstallationRightsService>().Returns(Mock.Of<IInstallationRightsService>(r => r.GetInstallationRightsByID(7) == installationRights));
-            _factory.Setup(f => f.Managers.ActionManager().UserAuthenticationActions).Returns(new UserAuthenticationActions(_factory.Object, null));
-            var busy = new Mock<IBusyDialog>();
-            var task = Guid.NewGuid();
-            var ended = new TaskCompletionSource<bool>();
-            busy.Setup(b => b.AddTask(It.IsAny<string>())).Returns(task);
-            busy.Setup(b => b.RemoveTask(task)).Callback(() => ended.SetResult(true));
-            _factory.Setup(f => f.Dialogs.GenerateBusyDialog()).Returns(busy.Object);
             OnShow(ViewType.KeyUserAuthenticationCard, () =>
             {
                 var card = new VMKeyUserAuthentication(_factory.Object);
@@ -204,15 +217,39 @@ namespace Backend.Tests.Heimdal
 
             main.SignInCommand.Execute(null);
 
-            Assert.Same(ended.Task, await Task.WhenAny(ended.Task, Task.Delay(10000)));
+            await LoginEnded();
             Assert.Equal("acc", _context.Session.AccessToken.GetData());
             Assert.Same(user, _context.User.AuthenticatedUser);
             Assert.Same(rights, _context.User.UserRights);
-            Assert.Same(own, Assert.Single(main.Installations));
-            Assert.Same(own, _context.Installation.CurrentInstallation);
+            Assert.Same(user.Installation, Assert.Single(main.Installations));
+            Assert.Same(user.Installation, _context.Installation.CurrentInstallation);
             Assert.Same(installationRights, _context.Installation.CurrentInstallationRights);
             Assert.False(_parameters.ExistsParameter<IsForLoginPINParameter>());
             Assert.False(_parameters.ExistsParameter<UserTypedInPINParameter>());
+        }
+
+        /// <summary>
+        /// The PUK card sends its message after its code is typed, also where a login that opened
+        /// it takes the code first.
+        /// </summary>
+        [Fact]
+        public async Task APUKTypedWithANewPINLogsTheKeyInAndSetsThePINAndACodeAlreadyTakenStartsNoLogin()
+        {
+            var tokens = KeyOfAna("98765432").Tokens;
+            var aaKeys = new Mock<IAAKeysActions>();
+            _factory.Setup(f => f.Managers.ActionManager().AAKeysActions).Returns(aaKeys.Object);
+            _controller.StartServices(_factory.Object);
+            var newPIN = ProtectedString.From("654321");
+            _parameters.AddParameter(new UserTypedInPUKAndNewPINParameter(ProtectedString.From("98765432"), newPIN));
+
+            _messages.Send(new ShowLoginProcessMessage(_busyTask));
+            await LoginEnded();
+            _messages.Send(new ShowLoginProcessMessage(_busyTask));
+
+            aaKeys.Verify(a => a.ValidateChangeAAKeyPinUsingPuk(It.Is<ProtectedString>(p => p.GetData() == "98765432"), newPIN), Times.Once);
+            tokens.Verify(t => t.GetAccessTokenAsync(It.IsAny<InstallationType>(), It.IsAny<Version>(), It.IsAny<AACompanyCode>(), It.IsAny<CLIQFCode>(), It.IsAny<string>(), It.IsAny<int>(), It.IsAny<int>(), It.IsAny<ProtectedString>()), Times.Once);
+            _busy.Verify(b => b.RemoveTask(_busyTask), Times.Exactly(2));
+            _views.Verify(v => v.ShowDialog(It.IsAny<object>()), Times.Never);
         }
 
         [Fact]
