@@ -1,33 +1,40 @@
-using System;
+using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Input;
-using Commands;
+using System;
 using Commands.CmdParameters.ContextOptions;
 using Commands.FastButtons;
 using Commands.GeneralOptionsMain;
 using Commands.Systems;
+using Commands;
 using ContextOptionsService.UserAuthorization;
 using Interfaces.ClassFactory;
+using Interfaces.Entities.Installation;
 using Interfaces.Managers;
 using Interfaces.Misc;
-using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
+using Interfaces.Services.Functionality;
 using Interfaces.Services.SetupOptions;
+using Interfaces.Services;
 using Interfaces.UI.ContextOptions;
 using MessagesManager.Messages.FrameManager;
 using MessagesManager.Messages.General;
 using MessagesManager.Messages.Main;
 using MessagesManager.Messages.UserAuthentication;
+using MessagesManager.Messages.ViewManager;
 using Types.Views;
 using ViewModels.Base;
 
 namespace Alvelio.ViewModels
 {
     /// <summary>
-    /// View model of the main window; the window tells it whether it is maximized. It shows the
-    /// frame the frame manager made active, with that frame's top menu, fast buttons and context
-    /// menu, and once a user has signed in, the main menu, whose general options open their frame.
-    /// A list that has loaded may be out of date once the time the installation gives to refresh
-    /// overdue keys has passed: a desktop alert then offers to show it anew.
+    /// View model of the main window; the window tells it whether it is maximized. Once a user
+    /// signs in it lists the installations the user may work on, and the one chosen becomes the
+    /// current installation of the application context, with its rights; then it builds the main
+    /// menu, whose general options open their frame. It shows the frame the frame manager made
+    /// active, with that frame's top menu, fast buttons and context menu. A list that has loaded
+    /// may be out of date once the time the installation gives to refresh overdue keys has
+    /// passed: a desktop alert then offers to show it anew.
     /// </summary>
     public class VMMain_CLIQExpressDesktop : VMBase
     {
@@ -36,6 +43,7 @@ namespace Alvelio.ViewModels
         private readonly AdministrationMenuUserAuthorizationFactory _administrationMenuUserAuthorizationFactory;
         private readonly IGenericTimer _listTimer;
         private bool _maximized;
+        private IInstallation _selectedInstallation;
 
         public VMMain_CLIQExpressDesktop(IClassFactory classFactory,
                                          InstallationListUserAuthorizationFactory installationListUserAuthorizationFactory,
@@ -45,18 +53,22 @@ namespace Alvelio.ViewModels
             _installationListUserAuthorizationFactory = installationListUserAuthorizationFactory;
             _administrationMenuUserAuthorizationFactory = administrationMenuUserAuthorizationFactory;
 
+            SignInCommand = RelayCommand.CreateFrom(() => classFactory.Managers.ActionManager().UserAuthenticationActions.ShowLogin());
+            RevokeSessionCommand = RelayCommand.CreateFrom(() => classFactory.Managers.MessageManager().Send(new OpenViewMessage(ViewType.RevokeSessionAskUserName)));
             IMessageManager messageManager = classFactory.Managers.MessageManager();
             messageManager.Subscribe<UserAuthenticatedMessage>(OnUserAuthenticated);
             messageManager.Subscribe<GeneralMenuOptionChangedMessage>(OnGeneralMenuOptionChanged);
             messageManager.Subscribe<FrameChangedMessage>(OnFrameChanged);
             messageManager.Subscribe<RefreshSimpleTopMenuMessage>(OnRefreshSimpleTopMenu);
             messageManager.Subscribe<RefreshTimerListMessage>(OnRefreshTimerList);
-            messageManager.Subscribe<StopTimerAlertMessage>(message => _listTimer.Stop());
+            messageManager.Subscribe<StopTimerAlertMessage>(OnStopTimerAlert);
             messageManager.Subscribe<ShowDesktopAlertMessage>(OnShowDesktopAlert);
             _listTimer = classFactory.General.Misc.GenerateGenericTimer();
             CmdPrintActivationCodeReport = classFactory.Commands.ResolveCommand<TopMenuCmdPrintActivationCodeReport>();
             CmdFastButtonsGoHome = classFactory.Commands.ResolveCommand<CmdFastButtonsGoHome>();
         }
+
+        private IApplicationContextService Context => _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
 
         public bool Maximized
         {
@@ -66,6 +78,79 @@ namespace Alvelio.ViewModels
                 _maximized = value;
                 Changed(nameof(Maximized));
             }
+        }
+
+        public RelayCommand SignInCommand { get; }
+
+        public RelayCommand RevokeSessionCommand { get; }
+
+        /// <summary>
+        /// The installation of the user who signed in.
+        /// </summary>
+        public ObservableCollection<IInstallation> Installations { get; } = new ObservableCollection<IInstallation>();
+
+        /// <summary>
+        /// Every installation, for a user who holds the installation list right.
+        /// </summary>
+        public ObservableCollection<IInstallation> InstallationList { get; } = new ObservableCollection<IInstallation>();
+
+        public bool IsAdministrationMenuAuthorized { get; private set; }
+
+        public IInstallation SelectedInstallation
+        {
+            get => _selectedInstallation;
+            set
+            {
+                _selectedInstallation = value;
+                Changed(nameof(SelectedInstallation));
+                if (value != null)
+                    SetCurrentInstallation(value);
+            }
+        }
+
+        /// <summary>
+        /// A sign-in again (a session renewed) keeps the installation chosen when the user may
+        /// still list it.
+        /// </summary>
+        private void OnUserAuthenticated(UserAuthenticatedMessage message)
+        {
+            var own = Context.User.AuthenticatedUser.Installation;
+            Installations.Clear();
+            Installations.Add(own);
+            InstallationList.Clear();
+            if (_installationListUserAuthorizationFactory.IsCurrentUserAuthorized())
+            {
+                // The range (1-based, inclusive) answers the total with its first installation.
+                var installations = _classFactory.Managers.ServiceManager().GetService<IInstallationService>();
+                installations.GetInstallationsRange(1, installations.GetInstallationsRange(1, 1).TotalInstallations).Installations.ForEach(InstallationList.Add);
+            }
+
+            IsAdministrationMenuAuthorized = _administrationMenuUserAuthorizationFactory.IsCurrentUserAuthorized();
+            Changed(nameof(IsAdministrationMenuAuthorized));
+            var current = Context.Installation.CurrentInstallation;
+            SelectedInstallation = InstallationList.FirstOrDefault(i => i.ID == current?.ID) ?? own;
+            BuildMainMenu();
+        }
+
+        private void SetCurrentInstallation(IInstallation installation)
+        {
+            var rightsService = _classFactory.Managers.ServiceManager().GetService<IInstallationRightsService>();
+            var rights = rightsService.GetInstallationRightsByID(installation.ID);
+            rightsService.LoadInstallationRights(rights);
+            Context.Installation.CurrentInstallationRights = rights;
+            Context.Installation.CurrentInstallation = installation;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            IMessageManager messageManager = _classFactory.Managers.MessageManager();
+            messageManager.Unsubscribe<UserAuthenticatedMessage>(OnUserAuthenticated);
+            messageManager.Unsubscribe<GeneralMenuOptionChangedMessage>(OnGeneralMenuOptionChanged);
+            messageManager.Unsubscribe<FrameChangedMessage>(OnFrameChanged);
+            messageManager.Unsubscribe<RefreshSimpleTopMenuMessage>(OnRefreshSimpleTopMenu);
+            messageManager.Unsubscribe<RefreshTimerListMessage>(OnRefreshTimerList);
+            messageManager.Unsubscribe<StopTimerAlertMessage>(OnStopTimerAlert);
+            messageManager.Unsubscribe<ShowDesktopAlertMessage>(OnShowDesktopAlert);
         }
 
         public object Frame { get; private set; }
@@ -86,7 +171,7 @@ namespace Alvelio.ViewModels
 
         private IServiceManager ServiceManager => _classFactory.Managers.ServiceManager();
 
-        private void OnUserAuthenticated(UserAuthenticatedMessage message)
+        private void BuildMainMenu()
         {
             IApplicationContextService context = ServiceManager.GetService<IApplicationContextService>();
             IMainTilesService tiles = ServiceManager.GetService<IMainTilesService>();
@@ -123,6 +208,11 @@ namespace Alvelio.ViewModels
         {
             Frame = _classFactory.Managers.MainFrameManager().GetFrame(message.FrameType);
             Changed(nameof(Frame));
+        }
+
+        private void OnStopTimerAlert(StopTimerAlertMessage message)
+        {
+            _listTimer.Stop();
         }
 
         /// <summary>

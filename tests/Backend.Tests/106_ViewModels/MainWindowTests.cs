@@ -4,6 +4,7 @@ using System.Windows.Input;
 using Actions.Customization;
 using Actions.Main;
 using Alvelio.ViewModels;
+using ContextOptionsService.UserAuthorization;
 using CustomizationServices.ContextOptionsService;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
@@ -47,6 +48,12 @@ namespace Backend.Tests.ViewModels
             _messages.Subscribe<ShowFrameMessage>(m => _asked.Add(m.FrameType));
         }
 
+        private VMMain_CLIQExpressDesktop MainWindow()
+        {
+            var authorizations = new UserAuthorizationFactory(_factory.Object.Managers.ServiceManager().GetService<IApplicationContextService>());
+            return new VMMain_CLIQExpressDesktop(_factory.Object, new InstallationListUserAuthorizationFactory(authorizations), new AdministrationMenuUserAuthorizationFactory(authorizations));
+        }
+
         [Fact]
         public void Once_a_user_signs_in_a_general_option_of_the_main_menu_asks_for_its_frame()
         {
@@ -62,7 +69,7 @@ namespace Backend.Tests.ViewModels
             try
             {
                 _factory.Setup(f => f.Managers.ActionManager()).Returns(IoC.Resolve<IActionManager>(new IoCParameterData("classFactory", _factory.Object)));
-                var main = new VMMain_CLIQExpressDesktop(_factory.Object, null, null);
+                var main = MainWindow();
                 Assert.Null(main.MainMenu);
 
                 _messages.Send(new UserAuthenticatedMessage("user"));
@@ -95,7 +102,7 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.Managers.ServiceManager().GetService<ISetupOptionsService>().InstallationOptions.HandOutIn.OverdueRefreshTime).Returns(5);
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().AdminTool.ActiveFrame).Returns(FrameType.KeyList);
             _factory.Setup(f => f.Managers.ActionManager().CustomizationActions).Returns(new CustomizationActions(_factory.Object));
-            new VMMain_CLIQExpressDesktop(_factory.Object, null, null);
+            MainWindow();
 
             _messages.Send(new RefreshTimerListMessage());
             elapsed();
