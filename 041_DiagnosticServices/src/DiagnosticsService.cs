@@ -4,6 +4,7 @@ using Interfaces.Communication;
 using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.Services;
+using Interfaces.Services.Base;
 using System.Threading.Tasks;
 
 namespace DiagnosticServices
@@ -12,7 +13,7 @@ namespace DiagnosticServices
   /// Reaches the diagnostics store through the system context; the context must be set before any
   /// data access, either in the constructor or through SystemContext.
   /// </summary>
-  public class DiagnosticsService : IDiagnosticsService
+  public class DiagnosticsService : IDiagnosticsService, ISystemIndexedService
   {
     #region Construction and Destruction
 

@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Interfaces.DataContainers.EntityContainers.Specifics.System;
 using Interfaces.Services;
 using Interfaces.DataContainers;
+using Interfaces.Services.Base;
 
 namespace SystemCountersService
 {
@@ -9,7 +10,7 @@ namespace SystemCountersService
     /// Counters are held in the system context's entity container, so services sharing one context
     /// draw IDs from the same counters.
     /// </summary>
-    public class SystemCountersService : ISystemCountersService
+    public class SystemCountersService : ISystemCountersService, ISystemIndexedService
     {
         #region Constructor
 

@@ -202,7 +202,8 @@ namespace Actions.Systems
         #region Create, delete and transfer
 
         /// <summary>
-        /// The system card's system and customer are sent as the new system's data.
+        /// The system card's system and customer are sent as the new system's data; the card
+        /// closes once the server has created it.
         /// </summary>
         public async Task<ISystem> CreateSystemAsync(ISystem system, ICustomer customer, string IDCard)
         {
@@ -238,6 +239,7 @@ namespace Actions.Systems
 
             var result = await SystemsService.CreateSystemAsync(newSystem, newCustomer);
             MessageManager.Send(new SystemCreatedMessage(result.System));
+            MessageManager.Send(new CloseViewMessage(ViewType.SystemCard));
 
             return result.System;
         }
@@ -261,6 +263,7 @@ namespace Actions.Systems
         public void DiscardCreateNewSystem()
         {
             MessageManager.Send(new DiscardCreateNewSystemMessage());
+            MessageManager.Send(new CloseViewMessage(ViewType.SystemCard));
         }
 
         public Task<List<ISystemNotTranfered>> TransferSystemToSelectedResellerAsync(int fromReseller, int toReseller, bool transferAllSystem, List<int> systemsID, List<string> systemsCYMENEX)
@@ -430,10 +433,17 @@ namespace Actions.Systems
 
         /// <summary>
         /// Where the installation uses ID cards to open systems, the new system's card first asks
-        /// for the card to link.
+        /// for the card to link. Without a system, the card starts with a new one of the
+        /// installation.
         /// </summary>
         public Task ShowNewSystemCard(ISystem system, IInstallation installation)
         {
+            if (system == null)
+            {
+                system = DataModel.Systems.System.Create(installation);
+                system.Ref_IDInstallation = installation.ID;
+            }
+
             string idCardNo = string.Empty;
             var rights = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallationRights;
 
@@ -515,7 +525,7 @@ namespace Actions.Systems
                 byte[] content;
                 try
                 {
-                    content = await _classFactory.Managers.ServiceManager().GetService<IDiagnosticsService>().GetSIQFileAsync(system.Ref_IDInstallation, system.ID);
+                    content = await _classFactory.Managers.ServiceManager().GetService<IDiagnosticsService>(OpenedSystems.GetSystemContextByIDSystem(system.ID)).GetSIQFileAsync(system.Ref_IDInstallation, system.ID);
                 }
                 catch (Exception e)
                 {

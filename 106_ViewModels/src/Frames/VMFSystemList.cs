@@ -1,11 +1,18 @@
 using System;
 using Commands.CmdParameters.Systems;
+using Commands.Customers;
 using Commands.Systems;
 using Interfaces.ClassFactory;
+using Interfaces.ClassFactory.Parts;
 using Interfaces.Communication.TransceiverDispatchers;
+using Interfaces.Entities.Systems;
+using Interfaces.Services.ApplicationContext;
+using MessagesManager.Messages.Systems;
 using OnlineSOs.Enumerations;
 using Transceivers.Online.Dispatchers.PagedDataSource;
+using Types.General;
 using Types.Views;
+using UIModel;
 using ViewModels.Base;
 using ViewModels.Frames.CylinderList;
 using ViewModels.Frames.CylinderList.DataModel;
@@ -13,34 +20,88 @@ using ViewModels.Frames.CylinderList.DataModel;
 namespace ViewModels.Frames
 {
     /// <summary>
-    /// The system search list: the systems of the installation, and the command that opens the
-    /// selected one.
+    /// The system search list: the systems of the installation, the card of the selected one
+    /// beside them, and the commands that open, create, publish or export a system. A system
+    /// created elsewhere makes the list read its page again.
     /// </summary>
     public class VMFSystemList : VMLanguage
     {
+        private readonly IClassFactoryFrames _frames;
+        private readonly SubscriptionCache _subscriptions;
+
         public VMFSystemList(IClassFactory classFactory, ListViewModel<SystemSortingField> list, IArrangeableDataSource<ArrangementData<SystemSortingField>> systemsSource, ISystemsTransceiverDispatcher systemsDispatcher)
         {
+            IClassFactoryCommands commands = classFactory.Commands;
+            CmdOpenSystem = commands.ResolveCommand<CmdOpenSystem>();
+            CmdShowNewSystemCard = commands.ResolveCommand<CmdShowNewSystemCard>();
+            CmdOpenSystemWithMagneticCard = commands.ResolveCommand<CmdOpenSystemWithMagneticCard>();
+            CmdShowSimpleSystemCard = commands.ResolveCommand<CmdShowSimpleSystemCard>();
+            CmdExportSIQFile = commands.ResolveCommand<CmdExportSIQFile>();
+            CmdUploadSystemToDCS = commands.ResolveCommand<CmdUploadSystemToDCS>();
+            CmdShowSearchCustomer = commands.ResolveCommand<CmdShowSearchCustomer>();
+            CmdParamsShowNewSystemCard.Installation = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation;
+
+            _frames = classFactory.Frames;
+            SystemCard = _frames.Generate(FrameType.SystemCardIR);
+
             List = list;
+            _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
+            _subscriptions.Subscribe<SystemCreatedMessage>(m => List.Refresh());
             List.DataSource.SelectedItemChanged += OnSelectedItemChanged;
             OnSelectedItemChanged(this, EventArgs.Empty);
         }
 
         public ListViewModel<SystemSortingField> List { get; }
 
-        public CmdOpenSystem CmdOpenSystem { get; } = new CmdOpenSystem();
+        /// <summary>
+        /// The card of the selected system, shown beside the list.
+        /// </summary>
+        public object SystemCard { get; }
+
+        public ISystem SelectedSystem => (List.DataSource.SelectedItem as SystemListItemViewModel)?.System;
+
+        public CmdOpenSystem CmdOpenSystem { get; }
 
         public CmdParamsOpenSystem CmdParamsOpenSystem { get; } = new CmdParamsOpenSystem { CurrentFrameType = FrameType.System_SearchSystem };
 
+        public CmdShowNewSystemCard CmdShowNewSystemCard { get; }
+
+        public CmdParamsShowNewSystemCard CmdParamsShowNewSystemCard { get; } = new CmdParamsShowNewSystemCard { Mode = UIBehaviour.Add };
+
+        public CmdOpenSystemWithMagneticCard CmdOpenSystemWithMagneticCard { get; }
+
+        public CmdShowSimpleSystemCard CmdShowSimpleSystemCard { get; }
+
+        public CmdExportSIQFile CmdExportSIQFile { get; }
+
+        public CmdParamsExportSIQFile CmdParamsExportSIQFile { get; } = new CmdParamsExportSIQFile();
+
+        public CmdUploadSystemToDCS CmdUploadSystemToDCS { get; }
+
+        public CmdParamsUploadSystemToDCS CmdParamsUploadSystemToDCS { get; } = new CmdParamsUploadSystemToDCS();
+
+        public CmdShowSearchCustomer CmdShowSearchCustomer { get; }
+
         public override void Dispose()
         {
+            _subscriptions.UnsubscribeAll();
             List.DataSource.SelectedItemChanged -= OnSelectedItemChanged;
             List.Dispose();
+            _frames.RemoveViewModel(SystemCard);
             base.Dispose();
         }
 
+        /// <summary>
+        /// The commands work on the selected system, and its card shows it.
+        /// </summary>
         private void OnSelectedItemChanged(object sender, EventArgs e)
         {
-            CmdParamsOpenSystem.SelectedSystem = (List.DataSource.SelectedItem as SystemListItemViewModel)?.System;
+            ISystem system = SelectedSystem;
+            CmdParamsOpenSystem.SelectedSystem = system;
+            CmdParamsExportSIQFile.System = system;
+            CmdParamsUploadSystemToDCS.SelectedSystem = system;
+            CmdShowSimpleSystemCard.Execute(new CmdParamsShowSimpleSystemCard { System = system, Mode = UIBehaviour.Edit });
+            Changed(nameof(SelectedSystem));
         }
     }
 }

@@ -519,6 +519,14 @@ namespace Heimdal.ClassFactories.Parts
 					
 				case ViewType.VSearchCustomerResults:
 					return IoC.Resolve<VSearchCustomerResults>();
+
+				// The system card, for a new system or one of the list, around its view model.
+				case ViewType.SystemCard:
+				{
+					var classFactory = IoC.Resolve<Interfaces.ClassFactory.IClassFactory>();
+					var phoneCodesService = InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(IoC.Resolve<ILanguagesService>());
+					return new VSystemCard(new ViewModels.SystemCard.VMSystemCard(classFactory, phoneCodesService, new TimeZoneServices.TimeZoneService.TimeZoneService(classFactory, new IanaTimeZoneFormatter())));
+				}
 			}
 			
 			// Reached for any ViewType with no case above.

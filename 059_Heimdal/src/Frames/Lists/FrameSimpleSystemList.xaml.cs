@@ -2,6 +2,7 @@ namespace Heimdal.Frames.Lists
 {
     using System.Windows;
     using System.Windows.Controls;
+    using CylinderList;
     using ViewModels.Frames;
 
     /// <inheritdoc cref="UserControl" />
@@ -21,6 +22,7 @@ namespace Heimdal.Frames.Lists
             this.InitializeComponent();
 
             this.DataContext = vm;
+            FilterableListBox.AddItemDoubleClickHandler(this, this.FilterableListBox_ItemDoubleClick);
         }
 
         private void FilterableListBox_Loaded(object sender, RoutedEventArgs e)
@@ -31,6 +33,15 @@ namespace Heimdal.Frames.Lists
 
             // Runs each time the list box loads, so the open-system command fires again on every
             // reload, not once.
+            vm.CmdOpenSystem.Execute(vm.CmdParamsOpenSystem);
+        }
+
+        /// <summary>
+        /// A double click on a row opens the system selected in the list.
+        /// </summary>
+        private void FilterableListBox_ItemDoubleClick(object sender, RoutedEventArgs e)
+        {
+            var vm = (VMFSystemList)this.DataContext;
             vm.CmdOpenSystem.Execute(vm.CmdParamsOpenSystem);
         }
     }
