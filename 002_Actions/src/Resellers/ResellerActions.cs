@@ -3,12 +3,17 @@ using System.Threading.Tasks;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.General;
+using Interfaces.Entities.Installation;
 using Interfaces.Services;
+using Messages.Resellers;
+using Parameters.Resellers;
+using Types.Views;
 
 namespace Actions.Resellers
 {
     /// <summary>
     /// Writes reseller fields through the resellers service; an edit conflict goes to the conflict handler.
+    /// The reseller picker tells the side it was opened for which reseller was chosen.
     /// </summary>
     public class ResellerActions : ViewActionsBase, IResellerActions
     {
@@ -29,6 +34,25 @@ namespace Actions.Resellers
                 // Another user saved first: the conflict dialog offers the stored and the edited value.
                 Utils.HandlerConflicts.HandleResellerEditConflict(await service.GetResellerByIDAsync(idReseller), reseller, idReseller, idField, newValue);
             }
+        }
+
+        public void ShowSelectResellerCard(int withOutReseller, bool selectingFromReseller)
+        {
+            OpenView(new ShowSelectResellerCardParameter(withOutReseller, selectingFromReseller), ViewType.ResellerSelectionCard);
+        }
+
+        public void ResellerSelected(IInstallation reseller, bool fromReseller)
+        {
+            if (fromReseller)
+            {
+                MessageManager.Send(new FromResellerSelectedMessage(reseller));
+            }
+            else
+            {
+                MessageManager.Send(new ToResellerSelectedMessage(reseller));
+            }
+
+            CloseView(ViewType.ResellerSelectionCard);
         }
 
         public bool ValidateResellerFieldValue(IReseller reseller, int idField, object oldValue, object newValue)

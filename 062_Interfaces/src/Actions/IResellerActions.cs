@@ -1,4 +1,5 @@
 using Interfaces.Entities.General;
+using Interfaces.Entities.Installation;
 using System.Threading.Tasks;
 
 namespace Interfaces.Actions
@@ -18,5 +19,15 @@ namespace Interfaces.Actions
         /// Checks a value without writing it, so it can run before SetResellerFieldAsync.
         /// </summary>
         bool ValidateResellerFieldValue(IReseller reseller, int idField, object oldValue, object newValue);
+
+        /// <summary>
+        /// Opens the reseller picker, leaving out the given reseller.
+        /// </summary>
+        void ShowSelectResellerCard(int withOutReseller, bool selectingFromReseller);
+
+        /// <summary>
+        /// Hands the reseller chosen in the picker to the side it was chosen for and closes the picker.
+        /// </summary>
+        void ResellerSelected(IInstallation reseller, bool fromReseller);
     }
 }

@@ -52,6 +52,8 @@ namespace Backend.Tests.ViewModels
         private readonly Mock<IClassFactoryViews> _views = new Mock<IClassFactoryViews>();
         private readonly Mock<ISystemsService> _systems = new Mock<ISystemsService>();
         private readonly Mock<IApplicationContextService> _context = new Mock<IApplicationContextService> { DefaultValue = DefaultValue.Mock };
+        private readonly Mock<ICustomersService> _customers = new Mock<ICustomersService>();
+        private readonly Mock<IInstallationService> _installations = new Mock<IInstallationService>();
         private readonly MessageManager _messages;
 
         public SystemJobsTests()
@@ -64,10 +66,25 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters);
             _factory.Setup(f => f.Views).Returns(_views.Object);
             _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>()).Returns(_context.Object);
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<ISystemsService>()).Returns(_systems.Object);
-            _factory.Setup(f => f.Managers.ActionManager().SystemsActions).Returns(new SystemsActions(_factory.Object, Mock.Of<IMagneticCardActions>(), new SystemIdCardValidator(),
-                global::InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageInvariantPhoneCodesService(), Mock.Of<IUiProcessIndicator>()));
+            Singleton<IApplicationContextService>(_context.Object);
+            Singleton<ISystemsService>(_systems.Object);
+            Singleton<ICustomersService>(_customers.Object);
+            Singleton<IInstallationService>(_installations.Object);
+            Singleton(Mock.Of<IBrandingCodesService>());
+            Singleton(new Mock<Interfaces.Services.Functionality.IInstallationRightsService> { DefaultValue = DefaultValue.Mock }.Object);
+            _factory.Setup(f => f.Managers.ServiceManager()).Returns(new global::Managers.ServicesManager.ServiceManager());
+            Singleton<IActionManager>(_factory.Object.Managers.ActionManager());
+            _factory.Setup(f => f.Managers.ActionManager().SystemsActions).Returns(new SystemsActions(_factory.Object, new global::Actions.MagneticCard.MagneticCardActions(_factory.Object), new SystemIdCardValidator(),
+                global::InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageInvariantPhoneCodesService(), new global::JobManager.UiProcessIndicator(Mock.Of<IJobManager>())));
+            _factory.Setup(f => f.Managers.ActionManager().CustomerActions).Returns(new global::Actions.Customers.CustomerActions(_factory.Object));
+            _factory.Setup(f => f.Managers.ActionManager().AddressActions).Returns(new global::Actions.Persons.AddressActions(_factory.Object));
+            _factory.Setup(f => f.Managers.ActionManager().PublishingActions).Returns(new global::Actions.Publishing.PublishingActions(_factory.Object));
+            _factory.Setup(f => f.Managers.ActionManager().ResellerActions).Returns(new global::Actions.Resellers.ResellerActions(_factory.Object));
+            _factory.Setup(f => f.Managers.ActionManager().SystemCYMENEXGeneratorActions).Returns(new global::Actions.SystemCYMENEXGenerator.SystemCYMENEXGeneratorActions(_factory.Object));
+            _factory.Setup(f => f.Entities).Returns(new global::Heimdal.ClassFactories.Parts.ClassFactoryEntities());
+            DataModel.Systems.System.ClassFactory = _factory.Object;
+            UserRightsUtils.ClassFactory = _factory.Object;
+            typeof(UserRightsUtils).GetField("_ApplicationContextService", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             _views.Setup(v => v.GetSignature(It.IsAny<ViewType>())).Returns<ViewType>(t => t + "_");
             CmdBase.ClassFactory = _factory.Object;
             new ViewManager(_factory.Object);
@@ -76,6 +93,21 @@ namespace Backend.Tests.ViewModels
 
         public void Dispose() => IoC.UnregisterAllComponents();
 
+        private static void Singleton<TInterface>(TInterface instance)
+            => IoC.RegisterComponent(typeof(TInterface), instance.GetType(), InstancingMode.Singleton).SingletonInstance = instance;
+
+        private static global::InternationalPhoneCodes.InternationalPhoneCodesService PhoneCodes()
+            => global::InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageInvariantPhoneCodesService();
+
+        /// <summary>
+        /// The system list of the frame class factory, over the given rows.
+        /// </summary>
+        private VMFSystemList SystemList(Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>> source)
+            => new VMFSystemList(_factory.Object, List(source.Object), source.Object, null);
+
+        private void Allow(global::Types.Services.Users.UserRights.UserRightItemType right)
+            => _context.Setup(c => c.User.UserRights.Get(right).Allowed()).Returns(true);
+
         private static Type[] ProgramTypes()
         {
             try { return typeof(CmdBase).Assembly.GetTypes(); }
@@ -83,14 +115,14 @@ namespace Backend.Tests.ViewModels
         }
 
         /// <summary>
-        /// The commands the configuration names, registered as its loader registers them.
+        /// The commands and command parameters the configuration names, registered as its loader registers them.
         /// </summary>
         private static void RegisterConfiguredCommands()
         {
             var doc = new XmlDocument();
             doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IoCConfiguration.xml"));
             var commands = ProgramTypes().Where(t => t.Namespace?.StartsWith("Commands") == true).ToLookup(t => t.Name);
-            foreach (XmlElement command in doc.GetElementsByTagName("Command"))
+            foreach (XmlElement command in doc.GetElementsByTagName("Command").Cast<XmlElement>().Concat(doc.GetElementsByTagName("CommandParameter").Cast<XmlElement>()))
             {
                 IoC.RegisterComponent(commands[command.InnerText].Single(), commands[command.InnerText].Single(), InstancingMode.Transient);
             }
@@ -143,19 +175,18 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.General.Communications.GenerateTransceiver().SystemsDispatcher).Returns(dispatcher.Object);
             var opened = new Mock<IOpenedSystemsCollection>();
             _context.Setup(c => c.Systems.OpenedSystems).Returns(opened.Object);
-            _context.Setup(c => c.User.UserRights.Get(global::Types.Services.Users.UserRights.UserRightItemType.OpenCloseSystem).Allowed()).Returns(true);
-            UserRightsUtils.ClassFactory = _factory.Object;
-            typeof(UserRightsUtils).GetField("_ApplicationContextService", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.OpenCloseSystem);
             var systemContext = Mock.Of<ISystemContext>();
             _factory.Setup(f => f.Services.ApplicationContext.GenerateSystemContext(system.Object, It.IsAny<OpenMethod>())).Returns(systemContext);
             _systems.Setup(s => s.OpenSystem(3, 5)).Returns(system.Object);
 
             // The list as the frame class factory builds it.
             var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, Mock.Of<IGeneralExceptionUtils>());
-            var loaded = new TaskCompletionSource<bool>();
-            source.PageChanged += (s, e) => loaded.TrySetResult(true);
             var list = new VMFSystemList(_factory.Object, List(source), source, dispatcher.Object);
-            Assert.Same(loaded.Task, await Task.WhenAny(loaded.Task, Task.Delay(5000)));
+            for (int wait = 0; wait < 100 && list.SelectedSystem == null; wait++)
+            {
+                await Task.Delay(50);
+            }
 
             Assert.Same(system.Object, list.SelectedSystem);
             Assert.Equal("S-5", ((SystemListItemViewModel)list.List.DataSource.SelectedItem).SystemNo);
@@ -169,18 +200,16 @@ namespace Backend.Tests.ViewModels
         {
             var installation = Mock.Of<IInstallation>(i => i.ID == 3);
             _context.Setup(c => c.Installation.CurrentInstallation).Returns(installation);
-            DataModel.Systems.System.ClassFactory = _factory.Object;
-            _factory.Setup(f => f.Entities).Returns(new global::Heimdal.ClassFactories.Parts.ClassFactoryEntities());
             RegisterConfiguredComponent<Interfaces.Entities.General.ICustomer>();
             var created = System(9).Object;
             _systems.Setup(s => s.CreateSystemAsync(It.Is<Interfaces.Services.Replies.INewSystemInformation>(n => n.Project == "Main" && n.IDInstallationCreated == 3),
                                                     It.Is<Interfaces.Services.Replies.INewSystemCustomerInformation>(c => c.DisplayName == "Owner")))
                     .ReturnsAsync(Mock.Of<Interfaces.ServerOperationResults.ICreateSystemResult>(r => r.System == created));
             var source = new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>();
-            var list = new VMFSystemList(_factory.Object, List(source.Object), source.Object, null);
+            var list = SystemList(source);
             var card = Shows(ViewType.SystemCard, () =>
             {
-                var vm = new global::ViewModels.SystemCard.VMSystemCard(_factory.Object, global::InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageInvariantPhoneCodesService(), null);
+                var vm = new global::ViewModels.SystemCard.VMSystemCard(_factory.Object, PhoneCodes(), null);
                 Assert.True(vm.IsNew);
                 vm.System.Project = "Main";
                 vm.Customer.DisplayName = "Owner";
@@ -191,6 +220,213 @@ namespace Backend.Tests.ViewModels
 
             _views.Verify(v => v.Close(card), Times.Once);
             source.Verify(s => s.Refresh(), Times.Once);
+        }
+
+        private static Mock<ISystem> EditableSystem(int id)
+        {
+            var system = System(id);
+            system.SetupProperty(s => s.Project, "Old");
+            system.SetupProperty(s => s.Notes, "Kept");
+            system.SetupProperty(s => s.RecordVersion, 2);
+            return system;
+        }
+
+        [Fact]
+        public void TheCardBesideTheListSavesAnEditedFieldAndPutsBackARefusedOne()
+        {
+            var system = EditableSystem(5);
+            _systems.Setup(s => s.SetSystemFieldAsync(3, 5, 2, (int)global::Types.Entities.Systems.SystemField.Project, "Old", "New")).ReturnsAsync(3);
+            _systems.Setup(s => s.SetSystemFieldAsync(3, 5, 3, (int)global::Types.Entities.Systems.SystemField.Notes, "Kept", "Lost")).ThrowsAsync(new InvalidOperationException());
+            var card = new global::ViewModels.Frames.Cards.VMSystemCardInList(_factory.Object, PhoneCodes());
+            var source = new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>();
+            var list = SystemList(source);
+
+            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
+            Assert.Same(system.Object, card.System);
+            card.Project = "New";
+            card.Notes = "Lost";
+
+            Assert.Equal(3, system.Object.RecordVersion);
+            Assert.Equal("New", card.Project);
+            Assert.Equal("Kept", card.Notes);
+        }
+
+        [Fact]
+        public void ACustomerSearchShowsTheCustomersFoundAndTheSystemsCustomerIsEditedInItsCard()
+        {
+            var found = Mock.Of<Interfaces.Services.Replies.ISearchCustomerResult>(r => r.DisplayName == "Ann");
+            _customers.Setup(c => c.SearchCustomerAsync("Ann")).ReturnsAsync(Mock.Of<Interfaces.Services.Replies.ISearchCustomerResults>(r => r.Results == new System.Collections.ObjectModel.ObservableCollection<Interfaces.Services.Replies.ISearchCustomerResult> { found }));
+            global::ViewModels.Customers.VMSearchCustomerResults results = null;
+            Shows(ViewType.SearchCustomerResults, () => results = new global::ViewModels.Customers.VMSearchCustomerResults(_parameters));
+            Shows(ViewType.SearchCustomer, () =>
+            {
+                var search = new global::ViewModels.Customers.VMSearchCustomer(_factory.Object) { Filter = "Ann" };
+                search.CmdSearchCustomer.Execute(null);
+            });
+            var customer = new DataModel.General.Customer { ID = 7, DisplayName = "Ann", RecordVersion = 4 };
+            var system = EditableSystem(5);
+            system.Setup(s => s.Customer).Returns(Option.Some<Interfaces.Entities.General.ICustomer>(customer));
+            _customers.Setup(c => c.SetCustomerFieldAsync(3, 7, 4, global::ViewModels.Frames.Cards.VMSystemCardInList.CustomerNameField, "Ann", "Anna", "")).ReturnsAsync(5);
+            var card = new global::ViewModels.Frames.Cards.VMSystemCardInList(_factory.Object, PhoneCodes());
+
+            SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>()).CmdShowSearchCustomer.Execute(null);
+            _factory.Object.Managers.ActionManager().SystemsActions.ShowSimpleSystemCard(system.Object, global::Types.General.UIBehaviour.Edit, false, "");
+            card.CustomerName = "Anna";
+
+            Assert.Same(found, Assert.Single(results.Results));
+            Assert.Equal(5, customer.RecordVersion);
+        }
+
+        [Fact]
+        public void TheCompanysAddressCardHandsTheEditedAddressToItsOwnerAndCloses()
+        {
+            var address = new DataModel.Misc.Address { City = "Old" };
+            MessagesManager.Messages.General.AddressChangedMessage changed = null;
+            _messages.Subscribe<MessagesManager.Messages.General.AddressChangedMessage>(m => changed = m);
+            var card = Shows(ViewType.AddressInformation, () =>
+            {
+                var vm = new global::ViewModels.General.VMAddressInfo(_factory.Object);
+                vm.Address.City = "New";
+                vm.CmdUpdateAddressAndCloseCard.Execute(vm.CmdParamsUpdateAddressAndCloseCard);
+            });
+            RegisterConfiguredComponent<ICompanyDataService>();
+
+            _factory.Object.Managers.ActionManager().AddressActions.ShowAddressCard(address, global::Types.Entities.Misc.AddressType.CompanyData, global::Types.General.UIBehaviour.Edit, null);
+
+            Assert.Equal("New", changed.Address.City);
+            Assert.Equal(global::Types.Entities.Misc.AddressType.CompanyData, changed.AddressType);
+            _views.Verify(v => v.Close(card), Times.Once);
+            Assert.IsType<global::AdministrationServices.CompanyDataServices.CompanyDataService>(_factory.Object.Managers.ServiceManager().GetService<ICompanyDataService>());
+        }
+
+        [Fact]
+        public async Task TheGeneratorCardCreatesTheFirstGeneratorAndCloses()
+        {
+            var generators = new Mock<ISystemCYMENEXGeneratorService>();
+            Singleton(generators.Object);
+            RegisterConfiguredComponent<ISystemCYMENEXGenerator>();
+            var card = Shows(ViewType.SystemCYMENEXGeneratorCard, () =>
+            {
+                var vm = new global::ViewModels.SystemCYMENEXGenerator.VMSystemCYMENEXGeneratorCard(_factory.Object);
+                Assert.True(vm.IsNew);
+                vm.SystemCYMENEXGenerator.Prefix = "AB";
+                vm.CmdCreateAndCloseSystemCYMENEXGeneratorCard.Execute(vm.CmdParamsCreateAndCloseSystemCYMENEXGeneratorCard);
+            });
+
+            await _factory.Object.Managers.ActionManager().SystemCYMENEXGeneratorActions.ShowSystemCYMENEXGeneratorCard();
+
+            generators.Verify(g => g.InitializeSystemCYMENEXGeneratorAsync(It.Is<ISystemCYMENEXGenerator>(x => x.Prefix == "AB")), Times.Once);
+            _views.Verify(v => v.Close(card), Times.Once);
+        }
+
+        [Fact]
+        public async Task TheSystemCountersOfAnOpenedSystemAreThoseOfItsContext()
+        {
+            RegisterConfiguredComponent<ISystemCountersService>();
+            var counters = new Mock<Interfaces.DataContainers.EntityContainers.Specifics.System.ISystemCountersEntityContainer>();
+            counters.Setup(c => c.GetNextIDCylinderAsync()).ReturnsAsync(12);
+            var context = new Mock<ISystemContext>();
+            context.Setup(c => c.DataContainer.GetEntityContainer<Interfaces.DataContainers.EntityContainers.Specifics.System.ISystemCountersEntityContainer>()).Returns(counters.Object);
+
+            var service = _factory.Object.Managers.ServiceManager().GetService<ISystemCountersService>(context.Object);
+
+            Assert.Equal(12, await service.GetNextIDCylinderAsync());
+        }
+
+        [Fact]
+        public void TheListPublishesTheSelectedSystem()
+        {
+            RegisterConfiguredComponent<IPublishingService>();
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.UpdateOnlyAdd_DcsSystemRestAPI);
+            var publishing = new Mock<Interfaces.DataContainers.EntityContainers.Specifics.IPublishingEntityContainer>();
+            _factory.Setup(f => f.Managers.DataManager().GetDataContainer<Interfaces.DataContainers.Specifics.IPublishingDataContainer>().GetEntityContainer<Interfaces.DataContainers.EntityContainers.Specifics.IPublishingEntityContainer>()).Returns(publishing.Object);
+            var system = System(5);
+            system.Setup(s => s.SystemType).Returns(global::Types.Entities.Systems.SystemType.CYMENEX3);
+            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
+
+            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
+            list.CmdUploadSystemToDCS.Execute(list.CmdParamsUploadSystemToDCS);
+
+            publishing.Verify(p => p.PublishSystem(3, 5), Times.Once);
+        }
+
+        [Fact]
+        public void TheListExportsTheSIQFileOfTheSelectedOpenedSystemWhereTheUserChooses()
+        {
+            RegisterConfiguredComponent<IDiagnosticsService>();
+            var system = System(5);
+            var diagnostics = new Mock<Interfaces.DataContainers.EntityContainers.Specifics.IDiagnosticsEntityContainer>();
+            diagnostics.Setup(d => d.GetSIQFileAsync(3, 5)).ReturnsAsync(new byte[] { 1, 2, 3 });
+            var context = new Mock<ISystemContext>();
+            context.Setup(c => c.DataContainer.GetEntityContainer<Interfaces.DataContainers.EntityContainers.Specifics.IDiagnosticsEntityContainer>()).Returns(diagnostics.Object);
+            _context.Setup(c => c.Systems.OpenedSystems.GetSystemContextByIDSystem(5)).Returns(context.Object);
+            var file = new MemoryStream();
+            var save = new Mock<Interfaces.IO.ISaveDialog>();
+            save.Setup(d => d.SaveFileDialog()).Returns("system.siq");
+            save.Setup(d => d.OpenBinaryWriter("system.siq")).Returns(new BinaryWriter(file));
+            _factory.Setup(f => f.Dialogs.GenerateSaveDialog()).Returns(save.Object);
+            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
+
+            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
+            list.CmdExportSIQFile.Execute(list.CmdParamsExportSIQFile);
+
+            Assert.Equal(new byte[] { 1, 2, 3 }, file.ToArray());
+        }
+
+        [Fact]
+        public void TheListOpensTheSystemOfTheIDCardSwiped()
+        {
+            var system = System(5);
+            _systems.Setup(s => s.OpenSystemByIDCard("0042", 2)).ReturnsAsync(Mock.Of<Interfaces.ServerOperationResults.IOpenSystemByIDCardResult>(r => r.System == system.Object));
+            var opened = new Mock<IOpenedSystemsCollection>();
+            _context.Setup(c => c.Systems.OpenedSystems).Returns(opened.Object);
+            var systemContext = Mock.Of<ISystemContext>();
+            _factory.Setup(f => f.Services.ApplicationContext.GenerateSystemContext(system.Object, It.IsAny<OpenMethod>())).Returns(systemContext);
+            Shows(ViewType.MagneticCardSwipeOrTypeIn, () =>
+            {
+                var swipe = new global::ViewModels.MagneticCard.VMSwipeMagneticCard(_parameters) { IDCardNo = "0042", CardVersion = 2 };
+                swipe.CmdCloseMagneticCardSwipeOrTypeIn.Execute(swipe.CmdParamsCloseMagneticCardSwipeOrTypeIn);
+            });
+            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
+
+            list.CmdOpenSystemWithMagneticCard.Execute(null);
+
+            opened.Verify(o => o.AddSystem(systemContext), Times.Once);
+        }
+
+        [Fact]
+        public void TheMarkedSystemsOfTheResellersChosenInThePickerAreTransferred()
+        {
+            var from = Mock.Of<IInstallation>(i => i.ID == 7 && i.Name == "From");
+            var to = Mock.Of<IInstallation>(i => i.ID == 8 && i.Name == "To");
+            var range = new Mock<Interfaces.Entities.EntityRanges.IInstallationsRangeInformation>();
+            range.Setup(r => r.Installations).Returns(new System.Collections.Generic.List<IInstallation> { from, to });
+            _installations.Setup(i => i.GetInstallationsRange(It.IsAny<int>(), It.IsAny<int>())).Returns(range.Object);
+            var systems = new Mock<Interfaces.Entities.EntityRanges.ISystemsRangeInformation>();
+            systems.Setup(r => r.Systems).Returns(new System.Collections.Generic.List<ISystem> { System(5).Object, System(6).Object });
+            systems.Setup(r => r.TotalSystems).Returns(2);
+            _systems.Setup(s => s.GetSystemsRangeByInstallation(from, It.IsAny<int>(), It.IsAny<int>())).Returns(systems.Object);
+            _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<Interfaces.UI.Systems.ISystemToTransferListItem>())
+                    .Returns(() => new Backend.Tests.Collections.PlainCollection<Interfaces.UI.Systems.ISystemToTransferListItem>());
+            var frame = new global::ViewModels.Resellers.VMFAssignResellerToSystems(_factory.Object);
+            bool fromSide = true;
+            Shows(ViewType.ResellerSelectionCard, () =>
+            {
+                var picker = new global::ViewModels.Resellers.VMResellerSelectionCard(_factory.Object);
+                picker.SelectedReseller = picker.Resellers.Single(r => r.ID == (fromSide ? 7 : 8));
+                picker.CmdResellerSelected.Execute(picker.CmdParamsResellerSelected);
+            });
+
+            frame.CmdShowSelectResellerCard.Execute(frame.CmdParamsShowSelectFromResellerCard);
+            fromSide = false;
+            frame.CmdShowSelectResellerCard.Execute(frame.CmdParamsShowSelectToResellerCard);
+            var six = frame.Systems.VisibleItems.Single(r => r.Item.ID == 6);
+            six.CmdMarkToTransfer.Execute(six.CmdParamsMarkToTransfer);
+            frame.CmdAssignSystemsToReseller.Execute(frame.CmdParamsAssignSystemsToReseller);
+
+            Assert.Same(to, frame.ToReseller);
+            Assert.True(six.MarkToTransfer);
+            _systems.Verify(s => s.TransferSystemToSelectedResellerAsync(7, 8, false, new System.Collections.Generic.List<int> { 6 }, new System.Collections.Generic.List<string> { "S-6" }), Times.Once);
         }
     }
 }

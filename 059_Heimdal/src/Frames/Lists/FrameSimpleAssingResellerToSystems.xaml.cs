@@ -1,15 +1,17 @@
 using System.Windows.Controls;
+using ViewModels.Resellers;
 
 namespace Heimdal.Frames.Lists
 {
     /// <summary>
-    /// Plainest frame: its data context is the view model the class factory hands it.
+    /// The frame that transfers systems between resellers, over its view model.
     /// </summary>
     public partial class FrameSimpleAssingResellerToSystems : UserControl
     {
-        public FrameSimpleAssingResellerToSystems()
+        public FrameSimpleAssingResellerToSystems(VMFAssignResellerToSystems vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.Customers;
 
 namespace Heimdal.Views.Customers
 {
     public partial class VSearchCustomer : MoveableWindow
     {
-        public VSearchCustomer()
+        public VSearchCustomer(VMSearchCustomer vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

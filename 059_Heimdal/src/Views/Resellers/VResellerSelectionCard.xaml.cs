@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.Resellers;
 
 namespace Heimdal.Views.Resellers
 {
     public partial class VResellerSelectionCard : MoveableWindow
     {
-        public VResellerSelectionCard()
+        public VResellerSelectionCard(VMResellerSelectionCard vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.SystemCYMENEXGenerator;
 
 namespace Heimdal.Views.SystemCYMENEXGeneratorCard
 {
     public partial class VSystemCYMENEXGeneratorCard : MoveableWindow
     {
-        public VSystemCYMENEXGeneratorCard()
+        public VSystemCYMENEXGeneratorCard(VMSystemCYMENEXGeneratorCard vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

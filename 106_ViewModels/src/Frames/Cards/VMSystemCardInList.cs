@@ -38,7 +38,8 @@ namespace ViewModels.Frames.Cards
             // The element is announced under no name, so every field of the card is read again.
             _phoneCodesService = phoneCodesService;
             CmdUpdateSystemField = classFactory.Commands.ResolveCommand<CmdUpdateSystemField>();
-            CmdUpdateCustomerField = classFactory.Commands.ResolveCommand<CmdUpdateCustomerField>();
+            // The customer field command needs the card's phone codes, which the container does not hold.
+            CmdUpdateCustomerField = new CmdUpdateCustomerField(phoneCodesService);
             LoadOn<ShowSimpleSystemCardInListMessage>(m => m.System);
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<SystemFieldCancelUpdateMessage>(OnSystemFieldCancelUpdate);
