@@ -183,9 +183,11 @@ namespace Backend.Tests.ViewModels
             // The list as the frame class factory builds it.
             var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, Mock.Of<IGeneralExceptionUtils>());
             var list = new VMFSystemList(_factory.Object, List(source), source, dispatcher.Object);
-            for (int wait = 0; wait < 100 && list.SelectedSystem == null; wait++)
+            var selected = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            list.List.DataSource.SelectedItemChanged += (s, e) => selected.TrySetResult(true);
+            if (list.SelectedSystem == null)
             {
-                await Task.Delay(50);
+                await Task.WhenAny(selected.Task, Task.Delay(60000));
             }
 
             Assert.Same(system.Object, list.SelectedSystem);
