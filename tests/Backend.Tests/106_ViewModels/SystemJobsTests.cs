@@ -181,8 +181,12 @@ namespace Backend.Tests.ViewModels
             _systems.Setup(s => s.OpenSystem(3, 5)).Returns(system.Object);
 
             // The list as the frame class factory builds it.
-            var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, Mock.Of<IGeneralExceptionUtils>());
-            var list = new VMFSystemList(_factory.Object, List(source), source, dispatcher.Object);
+            // The page arrives on a pool thread: the list is built away from the test's own context.
+            var list = await Task.Run(() =>
+            {
+                var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, Mock.Of<IGeneralExceptionUtils>());
+                return new VMFSystemList(_factory.Object, List(source), source, dispatcher.Object);
+            });
             var selected = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
             list.List.DataSource.SelectedItemChanged += (s, e) => selected.TrySetResult(true);
             if (list.SelectedSystem == null)
