@@ -731,8 +731,9 @@ namespace Actions
         }
 
         /// <summary>
-        /// Maps the system type to its action set. Standard and Global share one action set. Any
-        /// type not listed throws, so nothing is cached for it.
+        /// Maps the system type to its action set. A standard CLIQ and a local manager system share
+        /// one action set; a CLIQ Go system has the SMB set. Any type not listed throws, so nothing
+        /// is cached for it.
         /// </summary>
         private ISystemActions GetBestSystemActionsForSystem(ISystemContext systemContext)
         {
@@ -742,11 +743,11 @@ namespace Actions
                 case SystemType.Mechanical:
                     return ClassFactory.Actions.GenerateMechanicalSystemActions(systemContext);
 
-                case SystemType.Standard:
-                case SystemType.Global:
+                case SystemType.StandardCLIQ:
+                case SystemType.LocalManager:
                     return ClassFactory.Actions.GenerateStandardCLIQSystemActions(systemContext);
 
-                case SystemType.Site:
+                case SystemType.CLIQGo:
                     return ClassFactory.Actions.GenerateSMBSystemActions(systemContext);
 
                 default:

@@ -44,35 +44,36 @@ namespace Commands.KeyList
                 return false;
             }
             
-            // CWM and MobileKey need a key group, because Execute reads KeyGroupId.Value.
-            if(cmdParameters.SystemContext.System.SystemType == SystemType.CWM || cmdParameters.SystemContext.System.SystemType == SystemType.MobileKey)
+            // Standard CLIQ (CWM) and local manager systems need a key group, because Execute reads
+            // KeyGroupId.Value.
+            if(cmdParameters.SystemContext.System.SystemType == SystemType.StandardCLIQ || cmdParameters.SystemContext.System.SystemType == SystemType.LocalManager)
             {
                 return cmdParameters.KeyGroupId.HasValue;
             }
 
-            // CLIQ systems can always create a key.
-            if(cmdParameters.SystemContext.System.SystemType == SystemType.CLIQ)
+            // CLIQ Go systems can always create a key.
+            if(cmdParameters.SystemContext.System.SystemType == SystemType.CLIQGo)
             {
                 return true;
             }
 
             // Any other system type cannot create keys here.
-            if(cmdParameters.SystemContext.System.SystemType != SystemType.CLIQ && cmdParameters.SystemContext.System.SystemType != SystemType.CWM && cmdParameters.SystemContext.System.SystemType != SystemType.MobileKey)
+            if(cmdParameters.SystemContext.System.SystemType != SystemType.CLIQGo && cmdParameters.SystemContext.System.SystemType != SystemType.StandardCLIQ && cmdParameters.SystemContext.System.SystemType != SystemType.LocalManager)
             {
                 return false;
             }
 
-            if(cmdParameters.SystemContext.System.SystemType != SystemType.CLIQ && cmdParameters.SystemContext.System.SystemType != SystemType.CWM)
+            if(cmdParameters.SystemContext.System.SystemType != SystemType.CLIQGo && cmdParameters.SystemContext.System.SystemType != SystemType.StandardCLIQ)
             {
                 return true;
             }
 
-            if (cmdParameters.SystemContext.System.SystemType == SystemType.CWM || cmdParameters.SystemContext.System.SystemType == SystemType.MobileKey)
+            if (cmdParameters.SystemContext.System.SystemType == SystemType.StandardCLIQ || cmdParameters.SystemContext.System.SystemType == SystemType.LocalManager)
             {
                 return false;
             }
 
-            if(cmdParameters.SystemContext.System.SystemType != SystemType.CWM || cmdParameters.SystemContext.System.SystemType == SystemType.MobileKey)
+            if(cmdParameters.SystemContext.System.SystemType != SystemType.StandardCLIQ || cmdParameters.SystemContext.System.SystemType == SystemType.LocalManager)
             {
                 if (cmdParameters.KeyListItemTypeToCreate == Types.KeyList.KeyListItemType.Key || cmdParameters.KeyListItemTypeToCreate == Types.KeyList.KeyListItemType.CLIQRemoteElectronicKey)
                 {
@@ -109,13 +110,13 @@ namespace Commands.KeyList
             // context. Any type other than the three listed throws.
             switch (ApplicationContextService.Systems.OpenedSystems.ActiveSystem.System.SystemType)
             {
-                case SystemType.CWM:
-                case SystemType.MobileKey:
+                case SystemType.StandardCLIQ:
+                case SystemType.LocalManager:
                     {
                         electronicKeysActions.CreateCWMElectronicKey(cmdParameters.KeyGroupId.Value);
                     }
                     break;
-                case SystemType.CLIQ:
+                case SystemType.CLIQGo:
                     {
                         electronicKeysActions.CreateCLIQGoElectronicKey();
                     }

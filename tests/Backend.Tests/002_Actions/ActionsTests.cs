@@ -107,7 +107,7 @@ namespace Backend.Tests.Actions
             _factory.SetupSequence(f => f.Actions.GenerateStandardCLIQSystemActions(It.IsAny<ISystemContext>()))
                 .Returns(first.Object).Returns(new Mock<ISystemActions>().Object);
             var manager = new ActionManager(_factory.Object);
-            var context = Context(5, SystemType.Global);
+            var context = Context(5, SystemType.LocalManager);
 
             Assert.Same(first.Object, manager.SystemActions(context));
             Assert.Same(first.Object, manager.SystemActions(context));
