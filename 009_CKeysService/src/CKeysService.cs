@@ -19,7 +19,7 @@ namespace CKeysService
     /// Service for the keys of the system held in SystemContext; every call is passed on to the key
     /// entity container of that system's data container, scoped by installation and system ID.
     /// </summary>
-    public class CKeysService: ICKeysService
+    public class CKeysService: ICKeysService, ISystemIndexedService
     {
         private IClassFactory _ClassFactory;
         private IClassFactoryEntities _ClassFactoryEntities;

@@ -6,10 +6,11 @@ using Interfaces.Entities.Systems;
 using Interfaces.Services;
 using Interfaces.Services.Base;
 using System.Threading.Tasks;
+using CustomExceptions.General.Transceivers;
 
 namespace MechanicalKeysServices
 {
-    public class MechanicalKeysService : IMechanicalKeysService
+    public class MechanicalKeysService : IMechanicalKeysService, ISystemIndexedService
     {
         private IClassFactory _ClassFactory;
         private IClassFactoryEntities _ClassFactoryEntities;
@@ -72,10 +73,18 @@ namespace MechanicalKeysServices
         #region Methods
         /// <summary>
         /// The returned task must complete before a restore, or the loaded-data check may fail.
+        /// No contract operation serves mechanical keys, so the transceiver has no dispatcher for
+        /// them: the load then ends with none, and the system opens without them.
         /// </summary>
-        public Task LoadMechanicalKeys()
+        public async Task LoadMechanicalKeys()
         {
-            return EntityContainer.LoadMechanicalKeysAsync();
+            try
+            {
+                await EntityContainer.LoadMechanicalKeysAsync();
+            }
+            catch (DispatcherNotLoadedException)
+            {
+            }
         }
 
         public bool AreTherePendingChanges()

@@ -64,6 +64,13 @@ namespace Transceivers.Online.Dispatchers
             };
         }
 
+        /// <summary>
+        /// Every call here waits for its reply, so there is no load in progress to cancel.
+        /// </summary>
+        public void CancelLoad()
+        {
+        }
+
         public RangeInformation<IElectronicKey> GetElectronicKeysRangeBySystem(KeysArrangement arrangement, PageIndex pageIndex, int pageSize, ISystem system)
         {
             return _runner.RunWithTokenRefresh(() =>

@@ -38,6 +38,13 @@ namespace Transceivers.Online.Dispatchers
             _runner = runner;
         }
 
+        /// <summary>
+        /// Every call here waits for its reply, so there is no load in progress to cancel.
+        /// </summary>
+        public void CancelLoad()
+        {
+        }
+
         public IKeyGroupsRangeInformation GetKeyGroupsRangeBySystem(int rangeFrom, int rangeTo, ISystem system)
         {
             return _runner.RunWithTokenRefresh<IKeyGroupsRangeInformation>(() =>

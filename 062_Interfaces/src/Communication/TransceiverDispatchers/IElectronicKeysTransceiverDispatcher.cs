@@ -21,6 +21,11 @@ namespace Interfaces.Communication.TransceiverDispatchers
     /// </summary>
     public interface IElectronicKeysTransceiverDispatcher
     {
+        /// <summary>
+        /// Stops a load of the system's keys that is still running.
+        /// </summary>
+        void CancelLoad();
+
         RangeInformation<IElectronicKey> GetElectronicKeysRangeBySystem(KeysArrangement arrangement, PageIndex pageIndex, int pageSize, ISystem system);
 
         RangeInformation<ElementsGrouping<IElectronicKey>> GetElectronicKeysGroupedRangeBySystem(KeysArrangement arrangement, PageIndex pageIndex, int pageSize, ISystem system);

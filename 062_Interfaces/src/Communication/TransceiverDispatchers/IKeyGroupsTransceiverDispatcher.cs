@@ -16,6 +16,10 @@ namespace Interfaces.Communication.TransceiverDispatchers
 	/// </summary>
 	public interface IKeyGroupsTransceiverDispatcher
 	{
+		/// <summary>
+		/// Stops a load of the system's key groups that is still running.
+		/// </summary>
+		void CancelLoad();
 		IKeyGroupsRangeInformation GetKeyGroupsRangeBySystem(int rangeFrom, int rangeTo, ISystem system);
 		IKeyGroup GetKeyGroupByID(int idKeyGroup, ISystem system);
 		/// <summary>

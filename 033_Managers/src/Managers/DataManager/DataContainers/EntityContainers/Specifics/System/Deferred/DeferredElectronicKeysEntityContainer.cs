@@ -107,13 +107,13 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
         }
         /// <summary>
         /// Resets the container so the next load fetches again from the server. A load in progress
-        /// is cancelled through the mechanical keys dispatcher, not the electronic keys one.
+        /// is cancelled first.
         /// </summary>
         public void ClearData()
         {
             if (DownloadStatus == ContainerDownloadStatus.Downloading)
             {
-                Transceiver.MechanicalKeysDispatcher.CancelLoad();
+                Transceiver.ElectronicKeysDispatcher.CancelLoad();
             }
             DownloadStatus = ContainerDownloadStatus.None;
             DataList.Clear();

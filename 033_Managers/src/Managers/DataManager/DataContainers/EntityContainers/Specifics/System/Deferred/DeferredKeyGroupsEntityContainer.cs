@@ -91,14 +91,13 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             return Transceiver.KeyGroupsDispatcher.DeleteKeyGroupAsync(idInstallation, idSystem, idKeyGroup);
         }
         /// <summary>
-        /// A load in progress is cancelled through the mechanical keys dispatcher before the status
-        /// and list are reset.
+        /// A load in progress is cancelled before the status and list are reset.
         /// </summary>
         public void ClearData()
         {
             if (DownloadStatus == ContainerDownloadStatus.Downloading)
             {
-                Transceiver.MechanicalKeysDispatcher.CancelLoad();
+                Transceiver.KeyGroupsDispatcher.CancelLoad();
             }
             DownloadStatus = ContainerDownloadStatus.None;
             DataList.Clear();

@@ -85,10 +85,13 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
                 case ContainerDownloadStatus.Downloaded:
                     return;
                 case ContainerDownloadStatus.None:
+                    // Taken before the status changes: without a dispatcher the container stays
+                    // unloaded, and clearing it has no load to cancel.
+                    var dispatcher = Transceiver.MechanicalKeysDispatcher;
                     DownloadStatus = ContainerDownloadStatus.Downloading;
                     // The status is set to Downloading first, so a second caller goes to the
                     // Downloading branch instead of starting another load.
-                    _LoadMechanicalKeysTask = Transceiver.MechanicalKeysDispatcher.GetAllMechanicalKeysByIDSystemAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
+                    _LoadMechanicalKeysTask = dispatcher.GetAllMechanicalKeysByIDSystemAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
                     DataList = await _LoadMechanicalKeysTask;
                     // Set only after the await, so DataLoaded means DataList holds the downloaded
                     // keys. If the load throws, the status stays Downloading.
