@@ -8,13 +8,14 @@ namespace Types.Entities.General
         Unknown = 0x0,
         AAKey = 0x01,
         RKey = 0x02,
-        // Other names the callers use.
+        // Other names the callers use. The server's modes read back as Additional and Master: an
+        // access authorization key and a restore key.
         AccessKey = 3,
-        Additional = 4,
+        Additional = AAKey,
         CLIQExpress = 5,
         Edit = 6,
         Interface = 7,
-        Master = 8,
+        Master = RKey,
         None = 9,
         Normal = 10,
         ReadOnly = 11,

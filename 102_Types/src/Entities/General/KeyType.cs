@@ -10,15 +10,16 @@ namespace Types.Entities.General
         Replacement = 2,
         OldMaster = 4,
         Normal = 10,
-        // Other names the callers use.
-        AAKey = 11,
+        // Other names the callers use. The server's types read back as the names of the key
+        // conversions, and the keys that may be deleted, being no master, are the normal ones.
+        AAKey = Normal,
         AccessAuthorization = 12,
         Axessory = 13,
-        CLIQConnectKey = 14,
-        CommunicationKey = 15,
-        FixedFunctionKey = 16,
+        CLIQConnectKey = Normal,
+        CommunicationKey = CurrentMaster,
+        FixedFunctionKey = OldMaster,
         Hotel = 17,
-        IdentificationKey = 18,
+        IdentificationKey = Replacement,
         Key = 19,
         None = 20,
         One = 21,
