@@ -30,11 +30,11 @@ namespace OnlineSOs.Enumerations.CKeys
 		/// </summary>
 		OldMaster=5,
 
-		// Names the conversions use.
-		AccessPlanKey = 11,
-		CLIQConnectKey = 12,
-		CLIQKey = 13,
-		CLIQTouchKey = 14,
-		MechanicalKey = 15
+		// Names the conversions use, for the codes their byte conversions read and write.
+		AccessPlanKey = OldMaster,
+		CLIQConnectKey = Normal,
+		CLIQKey = CurrentReplacement,
+		CLIQTouchKey = SubMaster,
+		MechanicalKey = CurrentMaster
 	}
 }

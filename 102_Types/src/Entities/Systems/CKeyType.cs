@@ -11,21 +11,23 @@ namespace Types.Entities.Systems
         SubMaster = 4,
         OldMaster = 5,
         Normal = 10,
-        // Other names the callers use.
-        AccessPlanKey = 11,
+        // Other names the callers use. The key conversions' names stand for the codes the server's
+        // C key types carry; the C key commands create and delete normal, master and submaster
+        // keys.
+        AccessPlanKey = OldMaster,
         AuthenticationKey = 12,
         Axessory = 13,
-        CKey = 14,
-        CLIQConnectKey = 15,
-        CLIQKey = 16,
-        CLIQTouchKey = 17,
+        CKey = Normal,
+        CLIQConnectKey = Normal,
+        CLIQKey = CurrentReplacement,
+        CLIQTouchKey = SubMaster,
         GridMasterKey = 18,
         Hotel = 19,
         HotelKey = 20,
         Key = 21,
-        MasterCKey = 22,
+        MasterCKey = CurrentMaster,
         MasterKeyCLIQGo = 23,
-        MechanicalKey = 24,
+        MechanicalKey = CurrentMaster,
         One = 25,
         Pincode = 26,
         ProgrammingKeyCLIQGo = 27,
@@ -33,6 +35,6 @@ namespace Types.Entities.Systems
         SmartConnect = 29,
         StandardKey = 30,
         StandardMasterKey = 31,
-        SubMasterCKey = 32,
+        SubMasterCKey = SubMaster,
     }
 }
