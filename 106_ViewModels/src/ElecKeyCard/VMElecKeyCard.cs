@@ -1,4 +1,7 @@
+using System;
 using System.Windows.Input;
+using Commands.CmdParameters.Fields;
+using Commands.KeyList;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Systems;
 using Interfaces.Services;
@@ -6,6 +9,8 @@ using Interfaces.Services.ApplicationContext;
 using Interfaces.UI.ContextOptions;
 using Messages.KeyList;
 using Optional;
+using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
+using UIModel;
 using ViewModels.Base;
 
 namespace ViewModels.ElecKeyCard
@@ -13,21 +18,28 @@ namespace ViewModels.ElecKeyCard
     /// <summary>
     /// The card of the key selected in a key list: loads the key (through the key service of the
     /// active system) each time the list asks to show it, with the reprogram and delete commands
-    /// the screen offers.
+    /// the screen offers. An edited name or description is saved through the update field
+    /// command; a refused edit puts the stored value back.
     /// </summary>
     public class VMElecKeyCard : VMCardInList<IElectronicKey>
     {
+        private readonly SubscriptionCache _subscriptions;
+
         public VMElecKeyCard(IClassFactory classFactory, Option<IContextOptionCommand> reprogramKey, Option<IContextOptionCommand> deleteSelected)
-            : base(classFactory, nameof(ElectronicKey))
+            : base(classFactory, string.Empty)
         {
+            // The element is announced under no name, so every field of the card is read again.
             CmdReprogramKey = reprogramKey.Map(c => c.Command).ValueOr((ICommand)null);
             CmdParamsReprogramKey = reprogramKey.Map(c => c.CommandParameter).ValueOr((object)null);
             CmdDelete = deleteSelected.Map(c => c.Command).ValueOr((ICommand)null);
             CmdParamsDelete = deleteSelected.Map(c => c.CommandParameter).ValueOr((object)null);
+            CmdUpdateElecKeyField = classFactory.Commands.ResolveCommand<CmdUpdateElecKeyField>();
             var serviceManager = classFactory.Managers.ServiceManager();
             LoadOn<ShowSimpleKeyCardInListMessage>(m => serviceManager
                 .GetService<IElectronicKeysService>(serviceManager.GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem)
                 .GetElectronicKeyByID(m.KeyId));
+            _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
+            _subscriptions.Subscribe<ElecKeyFieldCancelUpdateMessage>(OnFieldCancelUpdate);
         }
 
         public IElectronicKey ElectronicKey => Element;
@@ -39,5 +51,51 @@ namespace ViewModels.ElecKeyCard
         public ICommand CmdDelete { get; }
 
         public object CmdParamsDelete { get; }
+
+        public CmdUpdateElecKeyField CmdUpdateElecKeyField { get; }
+
+        public string Name
+        {
+            get => ElectronicKey?.Name;
+            set => UpdateField(ElectronicKeyField.InternalName, ElectronicKey.Name, value, v => ElectronicKey.Name = v);
+        }
+
+        public string Notes
+        {
+            get => ElectronicKey?.Notes;
+            set => UpdateField(ElectronicKeyField.Description, ElectronicKey.Notes, value, v => ElectronicKey.Notes = v);
+        }
+
+        public override void Dispose()
+        {
+            _subscriptions.UnsubscribeAll();
+            base.Dispose();
+        }
+
+        private void UpdateField(ElectronicKeyField field, string oldValue, string newValue, Action<string> set)
+        {
+            set(newValue);
+            CmdUpdateElecKeyField.Execute(new CmdParamsUpdateEntityField { ID = ElectronicKey.ID + ";" + (int)field, IDField = (int)field, OldValue = oldValue, NewValue = newValue, Entity = ElectronicKey });
+        }
+
+        private void OnFieldCancelUpdate(ElecKeyFieldCancelUpdateMessage message)
+        {
+            if (ElectronicKey == null)
+            {
+                return;
+            }
+
+            switch ((ElectronicKeyField)message.IDField)
+            {
+                case ElectronicKeyField.InternalName:
+                    ElectronicKey.Name = (string)message.DBValue;
+                    Changed(nameof(Name));
+                    break;
+                case ElectronicKeyField.Description:
+                    ElectronicKey.Notes = (string)message.DBValue;
+                    Changed(nameof(Notes));
+                    break;
+            }
+        }
     }
 }

@@ -1,25 +1,32 @@
+using System;
 using System.Windows.Input;
+using Commands.CmdParameters.Fields;
+using Commands.KeyList;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Systems;
 using Interfaces.Services;
 using Interfaces.UI.ContextOptions;
 using Messages.KeyList;
 using Optional;
+using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
 using ViewModels.Base;
 
 namespace ViewModels.Groups
 {
     /// <summary>
     /// The card of the key group selected in the group list: loads the group each time the list
-    /// asks to show it, and offers marking all its keys for programming.
+    /// asks to show it, and offers marking all its keys for programming. An edited name or
+    /// description is saved through the update field command.
     /// </summary>
     public class VMKeyGroupCard : VMCardInList<IKeyGroup>
     {
         public VMKeyGroupCard(IClassFactory classFactory, IKeyGroupsService keyGroupsService, IElectronicKeysService electronicKeysService, Option<IContextOptionCommand> markAllForProgramming)
-            : base(classFactory, nameof(KeyGroup))
+            : base(classFactory, string.Empty)
         {
+            // The element is announced under no name, so every field of the card is read again.
             CmdMarkAllForProgramming = markAllForProgramming.Map(c => c.Command).ValueOr((ICommand)null);
             CmdParamsMarkAllForProgramming = markAllForProgramming.Map(c => c.CommandParameter).ValueOr((object)null);
+            CmdUpdateKeyGroupField = classFactory.Commands.ResolveCommand<CmdUpdateKeyGroupField>();
             LoadOn<ShowSimpleKeyGroupCardInListMessage>(m => keyGroupsService.GetKeyGroupByID(m.KeyGroupId, true));
         }
 
@@ -28,5 +35,25 @@ namespace ViewModels.Groups
         public ICommand CmdMarkAllForProgramming { get; }
 
         public object CmdParamsMarkAllForProgramming { get; }
+
+        public CmdUpdateKeyGroupField CmdUpdateKeyGroupField { get; }
+
+        public string Name
+        {
+            get => KeyGroup?.Name;
+            set => UpdateField(KeyGroupField.InternalName, KeyGroup.Name, value, v => KeyGroup.Name = v);
+        }
+
+        public string Notes
+        {
+            get => KeyGroup?.Notes;
+            set => UpdateField(KeyGroupField.Description, KeyGroup.Notes, value, v => KeyGroup.Notes = v);
+        }
+
+        private void UpdateField(KeyGroupField field, string oldValue, string newValue, Action<string> set)
+        {
+            set(newValue);
+            CmdUpdateKeyGroupField.Execute(new CmdParamsUpdateEntityField { ID = KeyGroup.ID + ";" + (int)field, IDField = (int)field, OldValue = oldValue, NewValue = newValue, Entity = KeyGroup });
+        }
     }
 }
