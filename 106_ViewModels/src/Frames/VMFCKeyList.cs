@@ -538,6 +538,8 @@ namespace ViewModels.Frames
         public CmdParamsShowExpandElements CmdParamsShowExpandElements { get; private set; }
 
         public CmdReprogramElement CmdReprogramElement { get; private set; }
+
+        public CmdShowCKeyPINPUKListReport CmdShowCKeyPINPUKListReport { get; private set; }
         public CmdParamsReprogramElement CmdParamsReprogramElement { get; private set; }
 
         public object Frame
@@ -643,6 +645,7 @@ namespace ViewModels.Frames
             CmdDeleteSelectedCKey = (CmdDeleteSelectedCKey)contextOptionCommand.Command;
 
             CmdRefreshCKeyList = ClassFactoryCommands.ResolveCommand<CmdRefreshCKeyList>();
+            CmdShowCKeyPINPUKListReport = ClassFactoryCommands.ResolveCommand<CmdShowCKeyPINPUKListReport>();
 
             CmdShowExpandElementsCard = ClassFactoryCommands.ResolveCommand<CmdShowExpandElementsCard>();
             CmdParamsShowExpandElements = ClassFactoryCommands.ResolveCommand<CmdParamsShowExpandElements>();

@@ -1,3 +1,5 @@
+using Commands.AAKeyList;
+using Commands.CmdParameters.AAKeyList;
 using Interfaces.ClassFactory;
 using Interfaces.Services.IO.LanguagesService;
 using ViewModels.Base;
@@ -5,7 +7,8 @@ using ViewModels.Base;
 namespace ViewModels.Users
 {
     /// <summary>
-    /// View model of the window where a key user authenticates with the PUK of the key.
+    /// View model of the window where a key user authenticates with the PUK of the key: the PUK
+    /// and the new PIN typed twice, and the command that keeps them for the login that follows.
     /// </summary>
     public class VMKeyPukUserAuthentication : VMBase
     {
@@ -16,6 +19,12 @@ namespace ViewModels.Users
         {
             _classFactory = classFactory;
             _translations = translations;
+            CmdChangeAAKeyPinUsingPukAndLogin = classFactory.Commands.ResolveCommand<CmdChangeAAKeyPinUsingPukAndLogin>();
+            CmdParamsChangeAAKeyPinUsingPukAndLogin = new CmdParamsChangeAAKeyPinUsingPukAndLogin(translations);
         }
+
+        public CmdChangeAAKeyPinUsingPukAndLogin CmdChangeAAKeyPinUsingPukAndLogin { get; }
+
+        public CmdParamsChangeAAKeyPinUsingPukAndLogin CmdParamsChangeAAKeyPinUsingPukAndLogin { get; }
     }
 }

@@ -1,15 +1,17 @@
 using System.Windows.Controls;
+using ViewModels.Frames;
 
 namespace Heimdal.Frames.Lists
 {
     /// <summary>
-    /// Plainest frame: its data context is the view model the class factory hands it.
+    /// Plainest frame over the C key list of the active system.
     /// </summary>
     public partial class FrameSimpleCKeyList : UserControl
     {
-        public FrameSimpleCKeyList()
+        public FrameSimpleCKeyList(VMFCKeyList vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }
