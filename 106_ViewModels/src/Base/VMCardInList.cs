@@ -34,6 +34,17 @@ namespace ViewModels.Base
         protected void LoadOn<TMessage>(Func<TMessage, TElement> load) where TMessage : IMessageBase
             => _subscriptionCache.Subscribe<TMessage>(m => Element = load(m));
 
+        /// <summary>
+        /// Runs the action on each message of the type while the card lives.
+        /// </summary>
+        protected void On<TMessage>(Action<TMessage> onMessage) where TMessage : IMessageBase
+            => _subscriptionCache.Subscribe(onMessage);
+
+        /// <summary>
+        /// Tells that every field of the card may have changed.
+        /// </summary>
+        protected void Reread() => Changed(string.Empty);
+
         public override void Dispose()
         {
             _subscriptionCache.UnsubscribeAll();

@@ -10,7 +10,6 @@ using Interfaces.UI.ContextOptions;
 using Messages.KeyList;
 using Optional;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
-using UIModel;
 using ViewModels.Base;
 
 namespace ViewModels.ElecKeyCard
@@ -19,16 +18,14 @@ namespace ViewModels.ElecKeyCard
     /// The card of the key selected in a key list: loads the key (through the key service of the
     /// active system) each time the list asks to show it, with the reprogram and delete commands
     /// the screen offers. An edited name or description is saved through the update field
-    /// command; a refused edit puts the stored value back.
+    /// command; a refused edit puts the stored value back. The card's element is announced under
+    /// no name, so every field is read again.
     /// </summary>
     public class VMElecKeyCard : VMCardInList<IElectronicKey>
     {
-        private readonly SubscriptionCache _subscriptions;
-
         public VMElecKeyCard(IClassFactory classFactory, Option<IContextOptionCommand> reprogramKey, Option<IContextOptionCommand> deleteSelected)
             : base(classFactory, string.Empty)
         {
-            // The element is announced under no name, so every field of the card is read again.
             CmdReprogramKey = reprogramKey.Map(c => c.Command).ValueOr((ICommand)null);
             CmdParamsReprogramKey = reprogramKey.Map(c => c.CommandParameter).ValueOr((object)null);
             CmdDelete = deleteSelected.Map(c => c.Command).ValueOr((ICommand)null);
@@ -38,8 +35,8 @@ namespace ViewModels.ElecKeyCard
             LoadOn<ShowSimpleKeyCardInListMessage>(m => serviceManager
                 .GetService<IElectronicKeysService>(serviceManager.GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem)
                 .GetElectronicKeyByID(m.KeyId));
-            _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
-            _subscriptions.Subscribe<ElecKeyFieldCancelUpdateMessage>(OnFieldCancelUpdate);
+            On<ElecKeyFieldCancelUpdateMessage>(m => Restore(m.IDField, m.DBValue));
+            On<ElecKeyFieldKeepDBFieldValueMessage>(m => Restore(m.IDField, m.DBdValue));
         }
 
         public IElectronicKey ElectronicKey => Element;
@@ -66,36 +63,29 @@ namespace ViewModels.ElecKeyCard
             set => UpdateField(ElectronicKeyField.Description, ElectronicKey.Notes, value, v => ElectronicKey.Notes = v);
         }
 
-        public override void Dispose()
-        {
-            _subscriptions.UnsubscribeAll();
-            base.Dispose();
-        }
-
         private void UpdateField(ElectronicKeyField field, string oldValue, string newValue, Action<string> set)
         {
             set(newValue);
             CmdUpdateElecKeyField.Execute(new CmdParamsUpdateEntityField { ID = ElectronicKey.ID + ";" + (int)field, IDField = (int)field, OldValue = oldValue, NewValue = newValue, Entity = ElectronicKey });
         }
 
-        private void OnFieldCancelUpdate(ElecKeyFieldCancelUpdateMessage message)
+        /// <summary>
+        /// A refused edit, or one whose conflict kept the stored value, shows that value again.
+        /// </summary>
+        private void Restore(int idField, object value)
         {
             if (ElectronicKey == null)
             {
                 return;
             }
 
-            switch ((ElectronicKeyField)message.IDField)
+            switch ((ElectronicKeyField)idField)
             {
-                case ElectronicKeyField.InternalName:
-                    ElectronicKey.Name = (string)message.DBValue;
-                    Changed(nameof(Name));
-                    break;
-                case ElectronicKeyField.Description:
-                    ElectronicKey.Notes = (string)message.DBValue;
-                    Changed(nameof(Notes));
-                    break;
+                case ElectronicKeyField.InternalName: ElectronicKey.Name = (string)value; break;
+                case ElectronicKeyField.Description: ElectronicKey.Notes = (string)value; break;
             }
+
+            Reread();
         }
     }
 }

@@ -96,7 +96,6 @@ namespace ViewModels.Frames
 
         private void Reload()
         {
-            SelectedAAKey = null;
             List.Reset();
             List.Initialize();
         }

@@ -16,18 +16,20 @@ namespace ViewModels.Groups
     /// <summary>
     /// The card of the key group selected in the group list: loads the group each time the list
     /// asks to show it, and offers marking all its keys for programming. An edited name or
-    /// description is saved through the update field command.
+    /// description is saved through the update field command. The card's element is announced
+    /// under no name, so every field is read again.
     /// </summary>
     public class VMKeyGroupCard : VMCardInList<IKeyGroup>
     {
         public VMKeyGroupCard(IClassFactory classFactory, IKeyGroupsService keyGroupsService, IElectronicKeysService electronicKeysService, Option<IContextOptionCommand> markAllForProgramming)
             : base(classFactory, string.Empty)
         {
-            // The element is announced under no name, so every field of the card is read again.
             CmdMarkAllForProgramming = markAllForProgramming.Map(c => c.Command).ValueOr((ICommand)null);
             CmdParamsMarkAllForProgramming = markAllForProgramming.Map(c => c.CommandParameter).ValueOr((object)null);
             CmdUpdateKeyGroupField = classFactory.Commands.ResolveCommand<CmdUpdateKeyGroupField>();
             LoadOn<ShowSimpleKeyGroupCardInListMessage>(m => keyGroupsService.GetKeyGroupByID(m.KeyGroupId, true));
+            On<KeygroupFieldCancelUpdateMessage>(m => Restore(m.IDField, m.DBValue));
+            On<KeygroupFieldKeepDBFieldValueMessage>(m => Restore(m.IDField, m.DBdValue));
         }
 
         public IKeyGroup KeyGroup => Element;
@@ -54,6 +56,25 @@ namespace ViewModels.Groups
         {
             set(newValue);
             CmdUpdateKeyGroupField.Execute(new CmdParamsUpdateEntityField { ID = KeyGroup.ID + ";" + (int)field, IDField = (int)field, OldValue = oldValue, NewValue = newValue, Entity = KeyGroup });
+        }
+
+        /// <summary>
+        /// An edit whose conflict was cancelled or kept the stored value shows that value again.
+        /// </summary>
+        private void Restore(int idField, object value)
+        {
+            if (KeyGroup == null)
+            {
+                return;
+            }
+
+            switch ((KeyGroupField)idField)
+            {
+                case KeyGroupField.InternalName: KeyGroup.Name = (string)value; break;
+                case KeyGroupField.Description: KeyGroup.Notes = (string)value; break;
+            }
+
+            Reread();
         }
     }
 }
