@@ -1,8 +1,8 @@
 using Commands.Base;
 using Commands.CmdParameters.Fields;
-using Interfaces.Actions;
 using Interfaces.Commands;
-using IoCContainer;
+using Interfaces.Entities.Systems;
+using Interfaces.Services;
 using System;
 using System.Windows.Input;
 namespace Commands.KeyList
@@ -21,23 +21,21 @@ namespace Commands.KeyList
 			// values != compares references, so two equal boxed numbers still count as different.
 			return !(cmdParamsUpdateEntityField == null) && !(cmdParamsUpdateEntityField.ID == string.Empty) && cmdParamsUpdateEntityField.IDField > 0 && cmdParamsUpdateEntityField.NewValue != cmdParamsUpdateEntityField.OldValue;
 		}
-		public void OnExecute(object parameter)
+		/// <summary>
+		/// The position carries the edited value; the active system keeps it as a change until the
+		/// system is saved.
+		/// </summary>
+		public async void OnExecute(object parameter)
 		{
 			if (!this.OnCanExecute(parameter))
 			{
 				return;
 			}
 			CmdParamsUpdateEntityField cmdParamsUpdateEntityField = (CmdParamsUpdateEntityField)parameter;
-			IActionManager actionManager = IoC.Resolve<IActionManager>();
-			// Only delays with a busy loop; no field is updated here.
-			this.ElapseTime();
-		}
-		private void ElapseTime()
-		{
-			// Busy loop of about 100 million iterations that blocks the calling thread.
-			for (long i = 0L; i <= 99999999L; i += 1L)
-			{
-			}
+			IMechanicalPosition mechanicalPosition = (IMechanicalPosition)cmdParamsUpdateEntityField.Entity;
+			ISystemContext systemContext = ApplicationContextService.Systems.OpenedSystems.ActiveSystem;
+			await systemContext.ServicesCache.MechanicalPositionsService.UpdateMechanicalPositionAsync(mechanicalPosition);
+			systemContext.PendingChanges = true;
 		}
 	}
 }

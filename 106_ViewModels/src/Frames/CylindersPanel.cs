@@ -36,12 +36,13 @@ namespace ViewModels.Frames
 
         public GroupedElementListViewModel<CylinderArrangementWithGrouping> List { get; }
         public ICommandBase CmdCreateRange { get; } = new SystemCard.NullCommand();
-        public ICommandBase CmdCreateNew { get; } = new SystemCard.NullCommand();
-        public ICommandBase DeleteSelected { get; } = new SystemCard.NullCommand();
+        public ICommandBase CmdCreateNew => Commands.CmdCreateNew;
+        public ICommandBase DeleteSelected => Commands.DeleteSelected;
+        public CylinderListCommands Commands { get; }
         public CmdParamsCreateKeyRange CmdParamsCreateRange {get;}
         public CmdParamsCreateNewKey CmdParamsCreateNew { get; }
 
-        public CylindersPanel(GroupedElementListViewModel<CylinderArrangementWithGrouping> list, UserControl frame, IMessageManager messageManager, ISystemContext systemContext, IClassFactoryFrames classFactoryFrames, CylinderUpdater cylinderUpdater)
+        public CylindersPanel(GroupedElementListViewModel<CylinderArrangementWithGrouping> list, UserControl frame, IMessageManager messageManager, ISystemContext systemContext, IClassFactoryFrames classFactoryFrames, CylinderUpdater cylinderUpdater, CylinderListCommands commands)
         {   
             _frame = frame;
             _messageManager = messageManager;
@@ -56,6 +57,7 @@ namespace ViewModels.Frames
             };
             CmdParamsCreateRange = new CmdParamsCreateKeyRange(_systemContext);
             List = list;
+            Commands = commands;
             List.DataSource.SelectedItemChanged += SelectedItemChanged;
             List.DataSource.Source.PageChanged += OnPageChanged;
             // Messages are handled only while the panel lives; Dispose calls UnsubscribeAll.
@@ -96,6 +98,7 @@ namespace ViewModels.Frames
             List.DataSource.SelectedItemChanged -= SelectedItemChanged;
             List.DataSource.Source.PageChanged -= OnPageChanged;
             _subscriptionCache.UnsubscribeAll();
+            Commands.Dispose();
             if (_frame != null) _classFactoryFrames.RemoveViewModel(_frame);
         }
 

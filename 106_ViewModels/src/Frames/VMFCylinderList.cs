@@ -15,8 +15,9 @@ using ViewModels.Frames.CylinderList;
 namespace ViewModels.Frames
 {
     /// <summary>
-    /// The cylinder list of a system with the card of the selected cylinder; cylinder updates and
-    /// programming are applied to the listed rows in place, a deleted cylinder reloads the list.
+    /// The cylinder list of a system with the card of the selected cylinder and the list's
+    /// commands; cylinder updates and programming are applied to the listed rows in place, a
+    /// deleted cylinder reloads the list.
     /// </summary>
     public class VMFCylinderList : VMLanguage
     {
@@ -31,6 +32,7 @@ namespace ViewModels.Frames
             _markForProgramming = markForProgramming;
             List = list;
             CylinderCard = cylinderCard;
+            Commands = new CylinderListCommands(classFactory, systemContext, list);
             _subscriptionCache = new SubscriptionCache(_messageManager);
             _subscriptionCache.Subscribe<CylinderUpdatedMessage>(cylinderUpdater.UpdateItemFrom);
             _subscriptionCache.Subscribe<MessagesManager.Messages.Programming.CylinderProgrammedMessage>(cylinderUpdater.Programmed);
@@ -47,9 +49,12 @@ namespace ViewModels.Frames
 
         public UserControl CylinderCard { get; }
 
+        public CylinderListCommands Commands { get; }
+
         public override void Dispose()
         {
             _subscriptionCache.UnsubscribeAll();
+            Commands.Dispose();
             List.DataSource.SelectedItemChanged -= OnSelectedItemChanged;
             List.Dispose();
             _markForProgramming.Clear();

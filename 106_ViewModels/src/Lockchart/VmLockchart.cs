@@ -100,6 +100,12 @@ namespace ViewModels.Lockchart
         public ICommand SaveChanges => _saveChanges;
         public ICommand Print => _print;
 
+        /// <summary>
+        /// Turns the lock chart over and keeps that in the user's options; set by whoever builds
+        /// the lock chart.
+        /// </summary>
+        public ICommand Flip { get; set; }
+
         public bool HasChangesPending => !_authorizationChanger.IsEmpty;
 
         private bool SaveCancelEnabled(object b)

@@ -8,15 +8,16 @@ namespace Types.Entities.Systems
         Unknown = 0,
         Normal = 0x01,
         Temporary = 0x02,
+        // The names the lock chart's access rules use: a temporary key is the dynamic one.
+        NormalKey = Normal,
+        DynamicKey = Temporary,
         // Other names the callers use.
         CUSTOM = 3,
         CredentialKeyGroup = 4,
-        DynamicKey = 5,
         ElectronicPinPatternGroup = 6,
         Electronical = 7,
         KaktusCLIQ = 8,
         Mechanical = 9,
-        NormalKey = 10,
         SystemCardKeyGroup = 11,
     }
 }

@@ -364,7 +364,11 @@ namespace Heimdal.ClassFactories.Parts.Containers
 
             // The fixed report actions are created fresh for each lockchart.
             var actualFixedReports = fct.Actions.GenerateFixedReportsActions();
-            return new VmLockchart(dataSource, serviceManager.GetService<ISimpleTopMenuService>(), uiRestrictionCriteria, authorizationChanger, messageManager, new UnsavedLockchartChangesDialog(messageDialog), actualFixedReports, system);
+            // The flip is kept in the setup options this lock chart was opened with.
+            return new VmLockchart(dataSource, serviceManager.GetService<ISimpleTopMenuService>(), uiRestrictionCriteria, authorizationChanger, messageManager, new UnsavedLockchartChangesDialog(messageDialog), actualFixedReports, system)
+            {
+                Flip = IoC.Resolve<Commands.Lockchart.FlipLockchartCommand>(new IoCParameterData("setupOptionsService", setupOptionsService))
+            };
         }
 
         private static IBatchAuthorizationChanger BatchAuthorizationChanger(ISystem system, IInstallation installation, IMessageDialog messageDialog, IKeyAccessesTransceiverDispatcher keyAccessesDispatcher, bool allowFullAccessForExtensions)

@@ -122,14 +122,17 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
             MessageManager.Send(new BeginLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.MechanicalPlanning));
 
             SystemContext.ServicesCache.MechanicalPositionsService = ServiceManager.GetService<IMechanicalPositionsService>(SystemContext);
-            await SystemContext.ServicesCache.MechanicalPositionsService.LoadMechanicalPositions();
+            bool loaded = await TryLoadSectionAsync(SystemContext.ServicesCache.MechanicalPositionsService.LoadMechanicalPositions);
 
             if (CancellationRequested())
             {
                 return;
             }
 
-            SystemContext.LoaderProgress.DetailedStatus.MechanicalPositions = SystemLoaderSectionStatus.Completed;
+            if (loaded)
+            {
+                SystemContext.LoaderProgress.DetailedStatus.MechanicalPositions = SystemLoaderSectionStatus.Completed;
+            }
             MessageManager.Send(new EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.MechanicalPlanning));
         }
 

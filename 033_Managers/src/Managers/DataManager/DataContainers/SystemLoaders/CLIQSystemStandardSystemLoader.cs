@@ -136,11 +136,14 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
 			//Load the system
 			SystemContext.ServicesCache.MechanicalPositionsService = ServiceManager.GetService<IMechanicalPositionsService>(SystemContext);
-			await SystemContext.ServicesCache.MechanicalPositionsService.LoadMechanicalPositions();
+			bool loaded = await TryLoadSectionAsync(SystemContext.ServicesCache.MechanicalPositionsService.LoadMechanicalPositions);
 
 			if (CancellationRequested()) return;
 
-			SystemContext.LoaderProgress.DetailedStatus.MechanicalPositions = SystemLoaderSectionStatus.Ready;
+			if (loaded)
+			{
+				SystemContext.LoaderProgress.DetailedStatus.MechanicalPositions = SystemLoaderSectionStatus.Ready;
+			}
 
 			MessageManager.Send(new SystemMessages.EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.MechanicalPositions));
 		}

@@ -168,6 +168,23 @@ namespace Managers.DataManager.DataContainers.SystemLoaders.Base
             LoaderTasks = tasks;
         }
 
+        /// <summary>
+        /// Loads a section that no server operation may serve (the dispatcher then throws
+        /// NotSupportedException): such a section is left unloaded and the system opens without it.
+        /// </summary>
+        protected static async Task<bool> TryLoadSectionAsync(Func<Task> load)
+        {
+            try
+            {
+                await load();
+                return true;
+            }
+            catch (NotSupportedException)
+            {
+                return false;
+            }
+        }
+
         #region private 
 
         private void SubscribeToMessages()

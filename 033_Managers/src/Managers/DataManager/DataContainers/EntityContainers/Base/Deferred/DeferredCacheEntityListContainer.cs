@@ -59,9 +59,9 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Base.Deferred
             if (DownloadStatus == ContainerDownloadStatus.None)
             {
                 DownloadStatus = ContainerDownloadStatus.Downloading;
-                _LoadTask = fetch();
                 try
                 {
+                    _LoadTask = fetch();
                     DataList = await _LoadTask;
                 }
                 catch

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Commands.Base;
+using Commands.Lockchart;
+using Interfaces.Actions;
+using Interfaces.Communication.TransceiverDispatchers;
+using Interfaces.Managers;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using Interfaces.Services.SetupOptions;
+using Interfaces.UI.Commands;
+using Interfaces.UI.Restrictions;
+using Messages.Lockchart;
+using Moq;
+using OnlineSOs.AuthorizationTransitions;
+using OnlineSOs.Entities.Lockchart;
+using OnlineSOs.Misc.Systems;
+using Types.Entities.Systems;
+using UIModel.Lockchart;
+using UIModel.Lockchart.Services;
+using ViewModels.Lockchart;
+using Xunit;
+using static Backend.Tests.UIModel.LockchartTestData;
+
+namespace Backend.Tests.ViewModels
+{
+    /// <summary>
+    /// The lock chart of an open system as the class factory builds it: its accesses change and are
+    /// saved through the key accesses dispatcher, it flips and it prints.
+    /// </summary>
+    [Collection("IoC")]
+    public class LockchartTests
+    {
+        private readonly Mock<ILockchartDataSource> _dataSource = new Mock<ILockchartDataSource>();
+        private readonly Mock<IMessageManager> _messages = new Mock<IMessageManager>();
+        private readonly Mock<IFixedReportsActions> _reports = new Mock<IFixedReportsActions>();
+        private readonly Mock<ISystemContext> _system = new Mock<ISystemContext> { DefaultValue = DefaultValue.Mock };
+
+        public LockchartTests()
+        {
+            CmdBase.WPFCommandManager = Mock.Of<IWPFCommandManager>();
+        }
+
+        private VmLockchart Lockchart(SystemType systemType, IBatchAuthorizationChanger changer)
+        {
+            _system.Setup(s => s.System.SystemType).Returns(systemType);
+            return new VmLockchart(_dataSource.Object, Mock.Of<ISimpleTopMenuService>(), Mock.Of<IUIRestrictionCriteria>(), changer, _messages.Object,
+                Mock.Of<IUnsavedLockchartChangesDialog>(), _reports.Object, _system.Object);
+        }
+
+        [Fact]
+        public async Task AnAccessChangedInACliqGoLockchartIsSavedThroughTheKeyAccessesDispatcher()
+        {
+            var dispatcher = new Mock<IKeyAccessesTransceiverDispatcher>();
+            List<AuthorizationChangeDto> sent = null;
+            dispatcher.Setup(d => d.UpdateAccess(3, 7, It.IsAny<List<AuthorizationChangeDto>>())).Callback((int i, int s, List<AuthorizationChangeDto> c) => sent = c).Returns(true);
+            var rules = new AuthorizationTransitionFactory().Create(SystemType.CLIQGo);
+            var validator = new ProgrammingAwareTransition(new DynamicKeyProgrammingAwareTransition(rules, false), new NormalKeyProgrammingAwareTransition(rules));
+            var changer = new BatchAuthorizationChanger(new ErrorHandlingAuthorizationChangeService(new AuthorizationChangeService(3, 7, dispatcher.Object), e => throw e), validator, new ApplicableAuthorizationFinder(validator));
+            var lockchart = Lockchart(SystemType.CLIQGo, changer);
+
+            changer.ChangeAuthorization(new AuthorizationElementInfoDto(Cell(100, 1), false, false, false), AuthorizationType.Full, AuthorizationSide.A);
+            Assert.True(lockchart.HasChangesPending && lockchart.SaveChanges.CanExecute(null));
+
+            Assert.True(await lockchart.PerformSave());
+            Assert.Equal(AuthorizationType.CylinderOnly, Assert.Single(Assert.Single(sent).AuthorizationHistory));
+            Assert.False(lockchart.HasChangesPending);
+        }
+
+        [Fact]
+        public void TheFlipCommandTurnsTheOpenLockchartOverAndKeepsItInTheUsersOptions()
+        {
+            Action<FlipLockchartMessage> flip = null;
+            _messages.Setup(m => m.Subscribe(It.IsAny<Action<FlipLockchartMessage>>())).Callback((Action<FlipLockchartMessage> a) => flip = a);
+            _messages.Setup(m => m.Send(It.IsAny<FlipLockchartMessage>())).Callback((FlipLockchartMessage m) => flip(m));
+            var options = new Mock<ISetupOptionsService> { DefaultValue = DefaultValue.Mock };
+            options.Setup(o => o.UserOptions.Lockchart.LockchartFlipped).Returns(false);
+            var context = new Mock<IApplicationContextService> { DefaultValue = DefaultValue.Mock };
+            context.Setup(c => c.User.AuthenticatedUser.ID).Returns(5);
+            context.Setup(c => c.Installation.CurrentInstallation.ID).Returns(3);
+            var lockchart = Lockchart(SystemType.CLIQGo, new NullAuthorizationChanger());
+            lockchart.Flip = new FlipLockchartCommand(_messages.Object, options.Object, context.Object, Mock.Of<ILoggerService>());
+
+            lockchart.Flip.Execute(null);
+
+            _dataSource.Verify(d => d.Flip(), Times.Once());
+            Mock.Get(options.Object.UserOptions.Lockchart).VerifySet(l => l.LockchartFlipped = true);
+            Mock.Get(options.Object.UserOptions).Verify(u => u.SaveUserSetupOptionsFieldAsync(3, 5, 1, true), Times.Once());
+        }
+
+        [Fact]
+        public void OnlyAMechanicalSystemsLockchartPrintsItsReport()
+        {
+            Assert.False(Lockchart(SystemType.CLIQGo, new NullAuthorizationChanger()).Print.CanExecute(null));
+
+            var mechanical = Lockchart(SystemType.Mechanical, new NullAuthorizationChanger());
+            Assert.True(mechanical.Print.CanExecute(null));
+            mechanical.Print.Execute(null);
+
+            _reports.Verify(r => r.ShowLockchartReport(), Times.Once());
+        }
+    }
+}
