@@ -22,8 +22,8 @@ using Types.General;
 namespace ViewModels.Frames
 {
     /// <summary>
-    /// Lists cylinders, keeps the card and status bar in step with the selection and reacts to
-    /// cylinder messages.
+    /// Lists cylinders with the list's commands, keeps the card and status bar in step with the
+    /// selection and reacts to cylinder messages.
     /// </summary>
     public class CylindersPanel: VMLanguage, IElementsPanel<GroupedElementListViewModel<CylinderArrangementWithGrouping>, CylinderListItemViewModel>
     {

@@ -11,6 +11,7 @@ using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.SetupOptions;
 using Interfaces.UI.Commands;
 using Interfaces.UI.Restrictions;
+using IoCContainer;
 using Messages.Lockchart;
 using Moq;
 using OnlineSOs.AuthorizationTransitions;
@@ -49,6 +50,8 @@ namespace Backend.Tests.ViewModels
                 Mock.Of<IUnsavedLockchartChangesDialog>(), _reports.Object, _system.Object);
         }
 
+        private static void Register<T>(T instance) => IoC.RegisterComponent(typeof(T), instance.GetType(), InstancingMode.Real).SingletonInstance = instance;
+
         [Fact]
         public async Task AnAccessChangedInACliqGoLockchartIsSavedThroughTheKeyAccessesDispatcher()
         {
@@ -80,7 +83,20 @@ namespace Backend.Tests.ViewModels
             context.Setup(c => c.User.AuthenticatedUser.ID).Returns(5);
             context.Setup(c => c.Installation.CurrentInstallation.ID).Returns(3);
             var lockchart = Lockchart(SystemType.CLIQGo, new NullAuthorizationChanger());
-            lockchart.Flip = new FlipLockchartCommand(_messages.Object, options.Object, context.Object, Mock.Of<ILoggerService>());
+            IoC.UnregisterAllComponents();
+            Register(_messages.Object);
+            Register(context.Object);
+            Register(Mock.Of<ILoggerService>());
+            new CommandManager.CommandRegisterer().RegisterCommand(typeof(FlipLockchartCommand));
+            try
+            {
+                // As the class factory hands the lock chart its flip, with the options it was opened with.
+                lockchart.Flip = IoC.Resolve<FlipLockchartCommand>(new IoCParameterData("setupOptionsService", options.Object));
+            }
+            finally
+            {
+                IoC.UnregisterAllComponents();
+            }
 
             lockchart.Flip.Execute(null);
 
