@@ -203,11 +203,16 @@ namespace Managers.DataManager.DataContainers.SystemLoaders.Base
 
             // With no tasks, none start, and Loaded is never reached here, because completion is
             // only counted from section messages.
-            int n = Math.Min(GetNumSimultanousTasks(), GetNumTasks());
-            for (int i = 1; i <= n; i++)
+            // Under the lock that the section ends take, so a section that ends at once starts the
+            // next task only after these are started and counted.
+            lock (_LockObject)
             {
-                _NumTasksStarted++;
-                _LoaderTasks[i - 1].Start();
+                int n = Math.Min(GetNumSimultanousTasks(), GetNumTasks());
+                for (int i = 1; i <= n; i++)
+                {
+                    _NumTasksStarted++;
+                    _LoaderTasks[i - 1].Start();
+                }
             }
         }
 
