@@ -168,6 +168,23 @@ namespace Managers.DataManager.DataContainers.SystemLoaders.Base
             LoaderTasks = tasks;
         }
 
+        /// <summary>
+        /// Loads a section that no server operation may serve (the dispatcher then throws
+        /// NotSupportedException): such a section is left unloaded and the system opens without it.
+        /// </summary>
+        protected static async Task<bool> TryLoadSectionAsync(Func<Task> load)
+        {
+            try
+            {
+                await load();
+                return true;
+            }
+            catch (NotSupportedException)
+            {
+                return false;
+            }
+        }
+
         #region private 
 
         private void SubscribeToMessages()
@@ -186,11 +203,16 @@ namespace Managers.DataManager.DataContainers.SystemLoaders.Base
 
             // With no tasks, none start, and Loaded is never reached here, because completion is
             // only counted from section messages.
-            int n = Math.Min(GetNumSimultanousTasks(), GetNumTasks());
-            for (int i = 1; i <= n; i++)
+            // Under the lock that the section ends take, so a section that ends at once starts the
+            // next task only after these are started and counted.
+            lock (_LockObject)
             {
-                _NumTasksStarted++;
-                _LoaderTasks[i - 1].Start();
+                int n = Math.Min(GetNumSimultanousTasks(), GetNumTasks());
+                for (int i = 1; i <= n; i++)
+                {
+                    _NumTasksStarted++;
+                    _LoaderTasks[i - 1].Start();
+                }
             }
         }
 
