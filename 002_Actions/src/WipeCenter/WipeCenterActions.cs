@@ -2,6 +2,7 @@ using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using ParametersManager.Parameters.Programming;
 using Types.Views;
+using Types.Wipe;
 
 namespace Actions.WipeCenter
 {
@@ -21,11 +22,20 @@ namespace Actions.WipeCenter
 
         public void WipeKey()
         {
-            OpenView(new IsProgrammingOrWipeParameter(true), ViewType.SimpleWipingCard);
+            ShowWipingCard(WipeElementType.Key);
         }
 
         public void WipeCylinder()
         {
+            ShowWipingCard(WipeElementType.Cylinder);
+        }
+
+        /// <summary>
+        /// The card reads what it wipes from its parameters.
+        /// </summary>
+        private void ShowWipingCard(WipeElementType elementType)
+        {
+            ClassFactory.Managers.ParameterManager().AddParameter(new WipeElementTypeParameter(elementType));
             OpenView(new IsProgrammingOrWipeParameter(true), ViewType.SimpleWipingCard);
         }
     }

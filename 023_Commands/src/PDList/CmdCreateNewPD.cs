@@ -50,7 +50,14 @@ namespace Commands.PDList
 			}
 
 			var p = (CmdParamsCreateNewPD)parameter;
-			IoCContainer.IoC.Resolve<Interfaces.ClassFactory.IClassFactory>().Managers.ActionManager();
+			var iActionManager = IoCContainer.IoC.Resolve<Interfaces.ClassFactory.IClassFactory>().Managers.ActionManager();
+
+			// As on the PD card, only a local PD is made here; the remote ones come from the remote
+			// PD list.
+			if (p.PDListItemType == PDListItemType.LocalPD)
+			{
+				iActionManager.SystemActions(p.SystemContext).LocalPDsActions.CreateLocalPD();
+			}
 		}
 
 		#endregion

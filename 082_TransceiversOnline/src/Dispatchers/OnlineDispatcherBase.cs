@@ -95,16 +95,19 @@ namespace Transceivers.Online.Dispatchers
         }
 
         /// <summary>
-        /// Runs the client commands of a reply (the key's commands, with the PIN/PUK prompts and
-        /// messages they need) until the server is done, and gives the last reply.
+        /// Runs the client commands of a reply (the key's commands, with the PIN/PUK and system
+        /// PIN code prompts and messages they need) until the server is done, and gives the last
+        /// reply.
         /// </summary>
         protected MulticommandServerReply ProcessMulticommandServerReply(MulticommandServerReply reply)
         {
             var serviceManager = _classFactory.Managers.ServiceManager();
+            var actionManager = _classFactory.Managers.ActionManager();
             return _multicommandProcessor.ProcessClientCommands(
                 ApplicationContextService.Session.AccessToken, MulticommandClient,
                 serviceManager.GetService<ICLIQAPIService>(),
-                (IPINPUKShowingManager)_classFactory.Managers.ActionManager().UserAuthenticationActions,
+                (IPINPUKShowingManager)actionManager.UserAuthenticationActions,
+                (IPINCodeShowingManager)actionManager.SystemIDCardActions,
                 _classFactory.Dialogs.GenerateMessageDialog(), serviceManager.GetService<ILoggerService>(), reply);
         }
 

@@ -31,5 +31,14 @@ namespace ViewModels.ProgrammingCard
             _programmingState = state;
             Changed(nameof(ProgrammingState));
         }
+
+        /// <summary>
+        /// Asked when the element needs a marking and the card holds none; false when the user
+        /// gives up, and the element is then not programmed.
+        /// </summary>
+        public virtual bool AskForMarking()
+        {
+            return true;
+        }
     }
 }

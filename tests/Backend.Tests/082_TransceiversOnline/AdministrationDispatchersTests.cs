@@ -58,6 +58,7 @@ namespace Backend.Tests.TransceiversOnline
             factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>()).Returns(context);
             factory.Setup(f => f.Managers.JobManager()).Returns(Mock.Of<IJobManager>());
             factory.Setup(f => f.Managers.ActionManager().UserAuthenticationActions).Returns(authentication.Object);
+            factory.Setup(f => f.Managers.ActionManager().SystemIDCardActions).Returns(new Mock<ISystemIDCardActions>().As<IPINCodeShowingManager>().As<ISystemIDCardActions>().Object);
             return factory.Object;
         }
 

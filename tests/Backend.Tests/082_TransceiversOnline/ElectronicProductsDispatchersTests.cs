@@ -51,6 +51,7 @@ namespace Backend.Tests.TransceiversOnline
             factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>()).Returns(Mock.Of<IApplicationContextService>(c => c.Session == session));
             factory.Setup(f => f.Managers.JobManager()).Returns(Mock.Of<IJobManager>());
             factory.Setup(f => f.Managers.ActionManager().UserAuthenticationActions).Returns(new Mock<IUserAuthenticationActions>().As<IPINPUKShowingManager>().As<IUserAuthenticationActions>().Object);
+            factory.Setup(f => f.Managers.ActionManager().SystemIDCardActions).Returns(new Mock<ISystemIDCardActions>().As<IPINCodeShowingManager>().As<ISystemIDCardActions>().Object);
             return factory.Object;
         }
 

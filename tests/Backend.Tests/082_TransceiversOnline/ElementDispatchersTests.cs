@@ -53,6 +53,8 @@ namespace Backend.Tests.TransceiversOnline
             global::ExceptionUtils.GeneralExceptionUtilsFacade.ClassFactory = factory.Object;
             factory.Setup(f => f.Managers.ActionManager().UserAuthenticationActions)
                    .Returns(new Mock<IUserAuthenticationActions>().As<IPINPUKShowingManager>().As<IUserAuthenticationActions>().Object);
+            factory.Setup(f => f.Managers.ActionManager().SystemIDCardActions)
+                   .Returns(new Mock<ISystemIDCardActions>().As<IPINCodeShowingManager>().As<ISystemIDCardActions>().Object);
             return factory.Object;
         }
 

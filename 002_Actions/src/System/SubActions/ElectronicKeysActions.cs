@@ -8,6 +8,7 @@ using Interfaces.GetFieldResults;
 using Interfaces.Services;
 using Messages.KeyList;
 using MessagesManager.Messages.ElectronicKey;
+using MessagesManager.Messages.ViewManager;
 using ParametersManager.Parameters.CLIQ;
 using ParametersManager.Parameters.Programming;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
@@ -59,14 +60,19 @@ namespace Actions.System.SubActions
             MessageManager.Send(new ShowSimpleKeyCardInListMessage(electronicKey.ID, KeyListItemType.Key, behaviour));
         }
 
+        /// <summary>
+        /// The element information card shows what the parameter holds.
+        /// </summary>
         public void ShowOptionsInfoCard(ICLIQOptionsInformation CLIQOptionsInformation)
         {
             ClassFactory.Managers.ParameterManager().AddParameter(new ShowOptionsInformationParameter(CLIQOptionsInformation));
+            MessageManager.Send(new OpenViewMessage(Types.Views.ViewType.ElectronicInformationCard));
         }
 
         public void ShowWaferInfoCard(ICLIQWaferInformation CLIQWaferInformation)
         {
             ClassFactory.Managers.ParameterManager().AddParameter(new ShowWaferInformationParameter(CLIQWaferInformation));
+            MessageManager.Send(new OpenViewMessage(Types.Views.ViewType.ElectronicInformationCard));
         }
 
         public IGetElecKeyFieldResult GetElecKeyField(int idInstallation, int idSystem, int idKeyGroup, int idElecKey, int idField)

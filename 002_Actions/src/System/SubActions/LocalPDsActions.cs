@@ -6,6 +6,7 @@ using Interfaces.Services;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager;
 using ParametersManager.Parameters.PDList;
+using Types.Entities.CLIQ;
 using Types.General;
 using Types.Views;
 
@@ -25,6 +26,22 @@ namespace Actions.System.SubActions
         {
             ClassFactory.Managers.ParameterManager().AddParameter(new ShowLocalPDCardParameter(localPD, mode));
             MessageManager.Send(new OpenViewMessage(ViewType.LocalPDCard));
+        }
+
+        /// <summary>
+        /// The new device is added to the system at once, pending until the system is saved, and
+        /// its card is opened to edit it.
+        /// </summary>
+        public async Task CreateLocalPD()
+        {
+            ILocalPD localPD = ClassFactory.Entities.GenerateEntity<ILocalPD>();
+            localPD.Ref_IDInstallation = SystemContext.System.Installation.ID;
+            localPD.IDSystem = SystemContext.System.ID;
+            localPD.LocalPDType = LocalPDType.LocalPD;
+            await Services.LocalPDsService.CreateLocalPDAsync(localPD);
+            SystemContext.PendingChanges = true;
+
+            ShowPDCard(localPD, UIBehaviour.UpdateOrCreate);
         }
 
         /// <summary>

@@ -3,8 +3,10 @@ using Conversions.RemotePDs;
 using Interfaces.Actions.SystemActions;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Systems;
+using Interfaces.Programming;
 using Interfaces.Services;
 using Messages.RemotePDs;
+using MessagesManager.Messages.Programming;
 using MessagesManager.Messages.RemotePDList;
 using Optional;
 using Types.ElectronicProducts.RemotePDList;
@@ -67,11 +69,14 @@ namespace Actions.System.SubActions
         }
 
         /// <summary>
-        /// Starts the programming and returns; the remote PD keeps its marking.
+        /// The remote PD keeps its marking; the service's result, or its error, goes to the caller,
+        /// and the list hears of a programmed device.
         /// </summary>
-        public void ProgramRemotePDAsync(IRemotePD remotePD)
+        public async Task<IRemotePDProgrammingResult> ProgramRemotePDAsync(IRemotePD remotePD)
         {
-            RemotePDsService.ProgramRemotePDAsync(remotePD.ID, Option.None<string>());
+            IRemotePDProgrammingResult result = await RemotePDsService.ProgramRemotePDAsync(remotePD.ID, Option.None<string>());
+            MessageManager.Send(new RemotePDProgrammedMessage(remotePD));
+            return result;
         }
     }
 }

@@ -1,15 +1,17 @@
 using System.Windows.Controls;
+using ViewModels.Frames;
 
 namespace Heimdal.Frames.RemotePD
 {
     /// <summary>
-    /// Plainest frame: its data context is the view model the class factory hands it.
+    /// Plainest frame of the remote programming devices of the active system.
     /// </summary>
     public partial class FrameSimpleRemotePDList : UserControl
     {
-        public FrameSimpleRemotePDList()
+        public FrameSimpleRemotePDList(VMFRemotePDList viewModel)
         {
             InitializeComponent();
+            DataContext = viewModel;
         }
     }
 }

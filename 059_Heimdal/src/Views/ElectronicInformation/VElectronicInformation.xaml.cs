@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.ElectronicInformation;
 
 namespace Heimdal.Views.ElectronicInformation
 {
     public partial class VElectronicInformation : MoveableWindow
     {
-        public VElectronicInformation()
+        public VElectronicInformation(VMElectronicInformation viewModel)
         {
             InitializeComponent();
+            DataContext = viewModel;
         }
     }
 }

@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.ElectronicInformation;
 
 namespace Heimdal.Views.ElectronicInformation
 {
     public partial class VElectronicInformationPortSelection : MoveableWindow
     {
-        public VElectronicInformationPortSelection()
+        public VElectronicInformationPortSelection(VMElectronicInformationPortSelection viewModel)
         {
             InitializeComponent();
+            DataContext = viewModel;
         }
     }
 }

@@ -11,6 +11,10 @@ namespace Interfaces.Actions.SystemActions
     {
         void ShowPDCard(ILocalPD localPD, UIBehaviour mode);
         /// <summary>
+        /// Adds a new local PD to the system and opens its card.
+        /// </summary>
+        Task CreateLocalPD();
+        /// <summary>
         /// The source is passed together with the edited copy so that the two can be compared when
         /// saving.
         /// </summary>

@@ -1,4 +1,5 @@
 using Interfaces.Entities.Systems;
+using Interfaces.Programming;
 using System.Threading.Tasks;
 using Types.ElectronicProducts.RemotePDList;
 
@@ -13,6 +14,6 @@ namespace Interfaces.Actions.SystemActions
         Task CreateRemotePDRange(RemotePDListItemType type, int quantity);
         Task DeleteRemotePD(IRemotePD remotePD);
         Task SetRemotePDField(IRemotePD remotePD, int idRemotePD, int idField, object oldValue, object newValue);
-        void ProgramRemotePDAsync(IRemotePD remotePD);
+        Task<IRemotePDProgrammingResult> ProgramRemotePDAsync(IRemotePD remotePD);
     }
 }

@@ -6,7 +6,8 @@ namespace ViewModels.ProgrammingCard.Logic
 {
     /// <summary>
     /// The steps the card takes to program an element: the card's marking goes with the call only
-    /// when the element asks for one; the card shows the programming step, then the result is shown.
+    /// when the element asks for one, and the card asks the user for it when it holds none; the
+    /// card shows the programming step, then the result is shown.
     /// </summary>
     public class UiProgrammingSteps
     {
@@ -21,7 +22,12 @@ namespace ViewModels.ProgrammingCard.Logic
 
         public async Task ExecuteProgrammingSteps(IProgrammableElement element)
         {
-            Option<string> marking = element.ShouldAskToProvideMarking ? Option.Some(_card.Marking) : Option.None<string>();
+            if (element.ShouldAskToProvideMarking && string.IsNullOrEmpty(_card.Marking) && !_card.AskForMarking())
+            {
+                return;
+            }
+
+            Option<string> marking = element.ShouldAskToProvideMarking ? _card.Marking.SomeNotNull() : Option.None<string>();
             _card.SetProgrammingState(ProgrammingActionType.Programming);
             IProgrammingResult result = await element.CallServiceProgramming(marking, _card.Reprogram);
             result.Display(_resultUiProcessor);

@@ -9,6 +9,7 @@ using Heimdal.Frames.KeyList;
 using Heimdal.Frames.Lists;
 using Heimdal.Frames.Lists.ElectronicProducts;
 using Heimdal.Frames.Lockchart;
+using Heimdal.Frames.PDList;
 using Heimdal.Frames.RemotePD;
 using Heimdal.Frames.UserList;
 using Heimdal.Views.AdminTool.Frames;
@@ -314,6 +315,10 @@ namespace Heimdal.ClassFactories.Parts.Containers
 
                 case FrameType.AutomaticBackupSettings:
                     return IoC.Resolve<FrameSimpleAutomaticBackupSettings>();
+
+                // The programming device list of the active system.
+                case FrameType.PDList:
+                    return new FrameSimplePDList(new VMFPDList(IoC.Resolve<IClassFactory>(), _contextService.Systems.OpenedSystems.ActiveSystem));
 
                 default:
                     throw new NotSupportedException();

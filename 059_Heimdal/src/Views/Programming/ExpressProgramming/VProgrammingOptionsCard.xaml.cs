@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.ProgrammingCard;
 
 namespace Heimdal.Views.Programming.ExpressProgramming
 {
     public partial class VProgrammingOptionsCard : MoveableWindow
     {
-        public VProgrammingOptionsCard()
+        public VProgrammingOptionsCard(VMProgrammingOptionsCard viewModel)
         {
             InitializeComponent();
+            DataContext = viewModel;
         }
     }
 }

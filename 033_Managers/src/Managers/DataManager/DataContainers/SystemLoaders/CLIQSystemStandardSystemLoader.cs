@@ -1,4 +1,6 @@
 using System;
+using CustomExceptions.General.Transceivers;
+using ExceptionUtils;
 
 using Interfaces.Managers;
 using Interfaces.DataContainers.SystemLoaders;
@@ -242,7 +244,15 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
 			//Load the system
 			SystemContext.ServicesCache.LocalPDsService = ServiceManager.GetService<ILocalPDsService>(SystemContext);
-			await SystemContext.ServicesCache.LocalPDsService.LoadLocalPDs();
+			try
+			{
+				await SystemContext.ServicesCache.LocalPDsService.LoadLocalPDs();
+			}
+			catch (DispatcherNotLoadedException exception)
+			{
+				// No server operation serves the local PDs: the system opens without them.
+				GeneralExceptionUtilsFacade.LogException(exception);
+			}
 
 			if (CancellationRequested()) return;
 

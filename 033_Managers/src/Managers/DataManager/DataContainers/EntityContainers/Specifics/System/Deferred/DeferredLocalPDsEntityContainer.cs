@@ -78,10 +78,12 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
                 case ContainerDownloadStatus.Downloaded:
                     break;
                 case ContainerDownloadStatus.None:
-                    // Status is set before the task is assigned; concurrent callers spin until the
-                    // task exists and then await it.
+                    // The dispatcher is taken first, so a transceiver without one leaves the status
+                    // as it was. Status is set before the task is assigned; concurrent callers spin
+                    // until the task exists and then await it.
+                    var dispatcher = Transceiver.LocalPDsDispatcher;
                     DownloadStatus = ContainerDownloadStatus.Downloading;
-                    _LoadLocalPDsTask = Transceiver.LocalPDsDispatcher.GetAllLocalPDsByIDSystemAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
+                    _LoadLocalPDsTask = dispatcher.GetAllLocalPDsByIDSystemAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
                     DataList = await _LoadLocalPDsTask;
                     DownloadStatus = ContainerDownloadStatus.Downloaded;
                     break;

@@ -1,0 +1,66 @@
+using Commands.CmdParameters.Lists.PDList;
+using Commands.CmdParameters.PDList;
+using Commands.PDList;
+using Interfaces.ClassFactory;
+using Interfaces.Services;
+using Interfaces.UI.PDList;
+using Types.PDList;
+using Types.UI;
+using UIModel.PDList;
+using ViewModels.Base;
+
+namespace ViewModels.Frames
+{
+    /// <summary>
+    /// The programming device list of a system: the local, wall and mobile nodes, each opened
+    /// through the node command, which lists its devices under it. A device's card is shown for
+    /// the selected row, and a new local device is made in the system.
+    /// </summary>
+    public class VMFPDList : VMLanguage
+    {
+        private IPDListItem _selectedItem;
+
+        public VMFPDList(IClassFactory classFactory, ISystemContext systemContext)
+        {
+            foreach (var nodeType in new[] { PDListItemType.LocalPDNode, PDListItemType.WallPDNode, PDListItemType.MobilePDNode })
+            {
+                IPDListItem node = PDList.AddNode(PDList, nodeType);
+                node.NodeState = ListNodeState.Close;
+                node.CmdChangePDNodeState = classFactory.Commands.ResolveCommandPDListChangeNodeState();
+                node.CmdParamsChangePDNodeState = classFactory.Commands.ResolveCommandParameterPDListChangeNodeState();
+                node.CmdParamsChangePDNodeState.List = PDList;
+                node.CmdParamsChangePDNodeState.PDListItem = node;
+            }
+
+            CmdShowPDCard = classFactory.Commands.ResolveCommand<CmdShowPDCard>();
+            CmdParamsShowPDCard = new CmdParamsShowPDCard { SystemContext = systemContext };
+            CmdCreateNewPD = classFactory.Commands.ResolveCommand<CmdCreateNewPD>();
+            CmdParamsCreateNewPD = new CmdParamsCreateNewPD { SystemContext = systemContext, PDListItemType = PDListItemType.LocalPD };
+        }
+
+        public IPDListItems PDList { get; } = new PDListItems();
+
+        /// <summary>
+        /// The card command shows the selected row's device.
+        /// </summary>
+        public IPDListItem SelectedItem
+        {
+            get { return _selectedItem; }
+            set
+            {
+                _selectedItem = value;
+                CmdParamsShowPDCard.Item = value?.Item;
+                CmdParamsShowPDCard.ItemType = value?.ItemType ?? PDListItemType.Unknown;
+                Changed(nameof(SelectedItem));
+            }
+        }
+
+        public CmdShowPDCard CmdShowPDCard { get; }
+
+        public CmdParamsShowPDCard CmdParamsShowPDCard { get; }
+
+        public CmdCreateNewPD CmdCreateNewPD { get; }
+
+        public CmdParamsCreateNewPD CmdParamsCreateNewPD { get; }
+    }
+}

@@ -1,0 +1,154 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+using Commands.CmdParameters.Programming;
+using Commands.Programming;
+using Conversions.RemotePDs;
+using Interfaces.ClassFactory;
+using Interfaces.Commands;
+using Interfaces.Entities.Systems;
+using Interfaces.LoadOnDemanController.UIModel;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using LoadOnDemandControllers.UIModel.RemotePDList;
+using MessagesManager.Messages.Programming;
+using MessagesManager.Messages.RemotePDList;
+using Types.Entities.CLIQ;
+using UIModel;
+using UIModel.RemotePDList;
+using ViewModels.Base;
+
+namespace ViewModels.Frames
+{
+    /// <summary>
+    /// The remote programming devices of the active system: a node for the wall devices and one
+    /// for the mobile ones, each followed by its devices as the remote PDs service holds them. A
+    /// device made, changed, programmed or deleted shows at once; the create command makes one of
+    /// the selected row's kind, and the selected device is programmed again.
+    /// </summary>
+    public class VMFRemotePDList : VMLanguage
+    {
+        private readonly IClassFactory _classFactory;
+        private readonly ISystemContext _systemContext;
+        private readonly SubscriptionCache _subscriptions;
+        private object _selectedItem;
+
+        public VMFRemotePDList(IClassFactory classFactory)
+        {
+            _classFactory = classFactory;
+            _systemContext = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem;
+
+            CmdCreateRemotePDListItem = classFactory.Commands.ResolveCommandCreateRemotePDListItem();
+            CmdParamsCreateRemotePDListItem = classFactory.Commands.ResolveCommandParameterCreateRemotePDListItem();
+            CmdParamsCreateRemotePDListItem.SystemContext = _systemContext;
+            CmdReprogramElement = classFactory.Commands.ResolveCommand<CmdReprogramElement>();
+            CmdProgrammingSelectedElements = classFactory.Commands.ResolveCommand<CmdProgrammingSelectedElements>();
+            CmdParamsProgrammingSelectedElements = new CmdParamsProgrammingSelectedElements { SystemContext = _systemContext };
+
+            Load();
+
+            _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
+            _subscriptions.Subscribe<RemotePDCreatedMessage>(m => Insert(m.Item));
+            _subscriptions.Subscribe<RemotePDCreateRangeMessage>(m => Load());
+            _subscriptions.Subscribe<RemotePDDeletedMessage>(m => Remove(m.RemotePD));
+            _subscriptions.Subscribe<RemotePDChangedMessage>(m => Replace(m.Item));
+            _subscriptions.Subscribe<RemotePDProgrammedMessage>(m => Replace(m.RemotePD));
+        }
+
+        public ObservableCollection<IRemotePDListItemMultiLevel> Items { get; } = new ObservableCollection<IRemotePDListItemMultiLevel>();
+
+        /// <summary>
+        /// The create command takes the selected row's kind; the reprogram command its device.
+        /// </summary>
+        public object SelectedItem
+        {
+            get { return _selectedItem; }
+            set
+            {
+                _selectedItem = value;
+                CmdParamsCreateRemotePDListItem.SelectedItem = value;
+                CmdParamsReprogramElement.Item = (value as IRemotePDListItemMultiLevel)?.RemotePDListItem?.Item;
+                Changed(nameof(SelectedItem));
+            }
+        }
+
+        public ICommandBase CmdCreateRemotePDListItem { get; }
+
+        public ICmdParamsCreateRemotePDListItem CmdParamsCreateRemotePDListItem { get; }
+
+        public CmdReprogramElement CmdReprogramElement { get; }
+
+        public CmdParamsReprogramElement CmdParamsReprogramElement { get; } = new CmdParamsReprogramElement();
+
+        public CmdProgrammingSelectedElements CmdProgrammingSelectedElements { get; }
+
+        public CmdParamsProgrammingSelectedElements CmdParamsProgrammingSelectedElements { get; }
+
+        public override void Dispose()
+        {
+            _subscriptions.UnsubscribeAll();
+            base.Dispose();
+        }
+
+        private IRemotePDsService RemotePDsService => _systemContext.ServicesCache.RemotePDsService;
+
+        private void Load()
+        {
+            Items.Clear();
+            var summary = RemotePDsService.GetRemotePDsSummaryByType();
+            AddGroup(RemotePDType.Wall, summary.WallPD);
+            AddGroup(RemotePDType.Mobile, summary.MobilePD);
+        }
+
+        private void AddGroup(RemotePDType type, int count)
+        {
+            Items.Add(Row(RemotePDListConversions.RemotePDTypeToNodeRemotePDListItemType(type), null));
+            if (count > 0)
+            {
+                foreach (IRemotePD remotePD in RemotePDsService.GetRemotePDsRangeByType(type, 1, count).RemotePDs)
+                {
+                    Items.Add(Row(RemotePDListConversions.RemotePDTypeToRemotePDListItemType(type), remotePD));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A new device goes last in its kind's group.
+        /// </summary>
+        private void Insert(IRemotePD remotePD)
+        {
+            var node = RemotePDListConversions.RemotePDTypeToNodeRemotePDListItemType(remotePD.RemotePDType);
+            var device = RemotePDListConversions.RemotePDTypeToRemotePDListItemType(remotePD.RemotePDType);
+            int position = Items.IndexOf(Items.First(i => i.RemotePDListItem.ItemType == node)) + 1;
+            while (position < Items.Count && Items[position].RemotePDListItem.ItemType == device)
+            {
+                position++;
+            }
+
+            Items.Insert(position, Row(device, remotePD));
+        }
+
+        private void Remove(IRemotePD remotePD)
+        {
+            var row = Find(remotePD);
+            if (row != null)
+            {
+                Items.Remove(row);
+            }
+        }
+
+        private void Replace(IRemotePD remotePD)
+        {
+            var row = Find(remotePD);
+            if (row != null)
+            {
+                Items[Items.IndexOf(row)] = Row(row.RemotePDListItem.ItemType, remotePD);
+            }
+        }
+
+        private IRemotePDListItemMultiLevel Find(IRemotePD remotePD) =>
+            Items.FirstOrDefault(i => i.RemotePDListItem.Item != null && i.RemotePDListItem.ID == remotePD.ID);
+
+        private IRemotePDListItemMultiLevel Row(Types.ElectronicProducts.RemotePDList.RemotePDListItemType type, IRemotePD remotePD) =>
+            new RemotePDListItemMultiLevel(_classFactory, new RemotePDListItem(type, remotePD));
+    }
+}

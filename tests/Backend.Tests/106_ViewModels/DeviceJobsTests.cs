@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using System.Xml;
+using Actions.ElectronicInformation;
+using Actions.Programming;
+using Actions.System.SubActions;
+using Actions.WipeCenter;
+using CLIQAPI.Types.Communication;
+using CLIQAPI.Types.Diagnostics;
+using Commands;
+using Commands.Base;
+using Commands.CmdParameters.Lists.PDList;
+using Commands.CmdParameters.Lists.RemotePDList;
+using Commands.ElectronicInformation;
+using Commands.PDList;
+using Commands.RemotePDList;
+using Commands.WipeCenter;
+using DataModel.Systems;
+using Interfaces.ClassFactory;
+using Interfaces.ClassFactory.Parts;
+using Interfaces.Collections;
+using Interfaces.Entities.CLIQ.SubClasses;
+using Interfaces.Entities.EntityRanges;
+using Interfaces.Entities.Systems;
+using Interfaces.Entities.Systems.Cylinders;
+using Interfaces.Entities.Systems.Summaries;
+using Interfaces.Misc;
+using Interfaces.Programming;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using Interfaces.Services.IO.LanguagesService;
+using IoCContainer;
+using Managers.MessagesManager;
+using Managers.ViewModelsManager;
+using MessagesManager.Messages.Dialogs;
+using MessagesManager.Messages.Programming;
+using Moq;
+using Optional;
+using ParametersManager;
+using ParametersManager.Parameters.Programming;
+using Strings;
+using Types.ElectronicProducts.RemotePDList;
+using Types.Entities.CLIQ;
+using Types.Programming;
+using Types.UI;
+using Types.Views;
+using Types.Wipe;
+using ViewModels.ElectronicInformation;
+using ViewModels.Frames;
+using ViewModels.PD;
+using ViewModels.ProgrammingCard;
+using ViewModels.WipeCenter;
+using Xunit;
+
+namespace Backend.Tests.ViewModels
+{
+    /// <summary>
+    /// The device jobs from the view model that offers their command: the class factory hands out
+    /// the real actions, message manager and view manager; a view is a mock answered by its view
+    /// model while it is shown; the services of the system and the device API are faked.
+    /// </summary>
+    [Collection("IoC")]
+    public class DeviceJobsTests : IDisposable
+    {
+        private readonly Mock<IClassFactory> _factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
+        private readonly Mock<IClassFactoryViews> _views = new Mock<IClassFactoryViews>();
+        private readonly ParameterManager _parameters = new ParameterManager();
+        private readonly MessageManager _messages;
+        private readonly List<ViewType> _closed = new List<ViewType>();
+        private readonly Mock<ISystemContext> _system = new Mock<ISystemContext> { DefaultValue = DefaultValue.Mock };
+
+        public DeviceJobsTests()
+        {
+            _factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
+            _messages = new MessageManager(_factory.Object);
+            _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);
+            _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters);
+            _factory.Setup(f => f.Views).Returns(_views.Object);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem).Returns(_system.Object);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<ILanguagesService>().StringGroups).Returns(new StringGroups());
+            _views.Setup(v => v.GetSignature(It.IsAny<ViewType>())).Returns<ViewType>(t => t + "_");
+            _messages.Subscribe<CloseViewMessage>(m => _closed.Add(m.ViewType));
+            new ViewManager(_factory.Object);
+            CmdBase.ClassFactory = _factory.Object;
+            StringHelper.ClassFactory = _factory.Object;
+            IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
+        }
+
+        public void Dispose()
+        {
+            IoC.UnregisterAllComponents();
+        }
+
+        /// <summary>
+        /// The view the view manager opens for the type runs the action while it is shown.
+        /// </summary>
+        private void OnShown(ViewType viewType, Action shown)
+        {
+            var view = new object();
+            _views.Setup(v => v.Generate(viewType)).Returns(view);
+            _views.Setup(v => v.GetSignature(view)).Returns(viewType + "_");
+            _views.Setup(v => v.ShowDialog(view)).Callback(shown);
+        }
+
+        private static IEnumerable<(string, string)> Components()
+        {
+            var doc = new XmlDocument();
+            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IoCConfiguration.xml"));
+            return doc.GetElementsByTagName("Component").Cast<XmlElement>().Select(c => (c.GetAttribute("Type"), c.GetAttribute("Interface")));
+        }
+
+        [Fact]
+        public async Task The_wipe_centre_opens_the_wiping_card_of_a_key_which_wipes_it_through_the_registered_service()
+        {
+            var wipes = new Mock<IWipeElementsService>();
+            wipes.Setup(s => s.WipeElementAsync(WipeElementType.Key)).Returns(Task.CompletedTask);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IWipeElementsService>()).Returns(wipes.Object);
+            _factory.Setup(f => f.Managers.ActionManager().WipeCenterActions).Returns(new WipeCenterActions(_factory.Object));
+            _factory.Setup(f => f.Commands.ResolveCommand<CmdWipeKey>()).Returns(new CmdWipeKey());
+            VMSimpleWipeCard card = null;
+            OnShown(ViewType.SimpleWipingCard, () => card = new VMSimpleWipeCard(_factory.Object, _parameters));
+
+            new VMWipeCenter(_factory.Object).CmdWipeKey.Execute(null);
+            await ((RelayCommand)card.CmdWipe).ExecuteAsync(null);
+
+            wipes.Verify(s => s.WipeElementAsync(WipeElementType.Key));
+            Assert.Contains(ViewType.SimpleWipingCard, _closed);
+            Assert.Contains(("WipeElementsService", "IWipeElementsService"), Components());
+        }
+
+        [Fact]
+        public void The_chosen_port_is_read_into_the_information_card_which_offers_its_report_and_a_key_wafer_opens_a_card_of_its_own()
+        {
+            var identity = new CLIQAPIElementIdentityExtended { CYMENEX = "C-1" };
+            var device = new Mock<ICLIQAPIService>();
+            device.Setup(d => d.GetElementCLIQAPIElementIdentityExtended(CLIQAPIPDPort.Cylinder)).Returns(identity);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<ICLIQAPIService>()).Returns(device.Object);
+            _factory.Setup(f => f.Managers.ActionManager().ElectronicInformationActions).Returns(new ElectronicInformationActions(_factory.Object));
+            _factory.Setup(f => f.Commands.ResolveCommand<CmdShowElectronicInformationCard>()).Returns(new CmdShowElectronicInformationCard());
+            var report = Mock.Of<ICommand>();
+            _factory.Setup(f => f.CreateCmdGenerateDiagnosticReport()).Returns(report);
+            var cards = new List<VMElectronicInformation>();
+            OnShown(ViewType.ElectronicInformationCard, () => cards.Add(new VMElectronicInformation(_factory.Object, _parameters)));
+            var selection = new VMElectronicInformationPortSelection(_factory.Object);
+            var wafer = Mock.Of<ICLIQWaferInformation>();
+
+            selection.CmdParamsShowElectronicInformation.Port = CLIQAPIPDPort.Cylinder;
+            selection.CmdShowElectronicInformationCard.Execute(selection.CmdParamsShowElectronicInformation);
+            new ElectronicKeysActions(_factory.Object, _system.Object).ShowWaferInfoCard(wafer);
+
+            Assert.Equal(2, cards.Count);
+            Assert.Same(identity, cards[0].Identity);
+            Assert.Equal(CLIQAPIPDPort.Cylinder, cards[0].CmdParamsGenerateDiagnosticReport.Port);
+            Assert.Same(report, cards[0].CmdGenerateDiagnosticReport);
+            Assert.Null(cards[1].Identity);
+            Assert.Same(wafer, cards[1].WaferInformation);
+        }
+
+        [Fact]
+        public void Opening_the_local_node_of_the_PD_list_lists_the_local_PDs_of_the_system_under_it()
+        {
+            var localPD = new LocalPD { ID = 4, Name = "desk" };
+            var localPDs = new Mock<IEntityView<ILocalPD>>();
+            localPDs.Setup(v => v.Count()).Returns(1);
+            localPDs.Setup(v => v.Get(1)).Returns(localPD);
+            var service = new Mock<ILocalPDsService>();
+            service.Setup(s => s.GeAllLocalPDs()).ReturnsAsync(localPDs.Object);
+            _system.Setup(s => s.ServicesCache.LocalPDsService).Returns(service.Object);
+            _factory.Setup(f => f.Managers.ActionManager().SystemActions(_system.Object).PDListActions).Returns(new PDListActions(_factory.Object, _system.Object));
+            _factory.Setup(f => f.Commands.ResolveCommandPDListChangeNodeState()).Returns(() => new CmdPDListChangeNodeState(_factory.Object));
+            _factory.Setup(f => f.Commands.ResolveCommandParameterPDListChangeNodeState()).Returns(() => new CmdParamsPDListChangeNodeState());
+            _factory.Setup(f => f.Commands.ResolveCommand<CmdShowPDCard>()).Returns(new CmdShowPDCard());
+            var list = new VMFPDList(_factory.Object, _system.Object);
+            var node = list.PDList.Get(list.PDList.FindLocalNodePosition());
+
+            node.CmdChangePDNodeState.Execute(node.CmdParamsChangePDNodeState);
+            list.SelectedItem = list.PDList.Get(list.PDList.FindLocalNodePosition() + 1);
+
+            Assert.Equal(ListNodeState.Expanded, node.NodeState);
+            Assert.Equal("desk", list.SelectedItem.Name);
+            Assert.Same(localPD, list.CmdParamsShowPDCard.Item);
+            Assert.True(list.CmdShowPDCard.CanExecute(list.CmdParamsShowPDCard));
+        }
+
+        [Fact]
+        public void A_local_PD_made_from_the_list_is_added_to_the_system_and_its_card_saves_the_edited_copy()
+        {
+            var service = new Mock<ILocalPDsService>();
+            _system.Setup(s => s.ServicesCache.LocalPDsService).Returns(service.Object);
+            _system.Setup(s => s.System.ID).Returns(7);
+            _system.Setup(s => s.System.IsImported).Returns(false);
+            _factory.Setup(f => f.Entities.GenerateEntity<ILocalPD>()).Returns(() => new LocalPD());
+            _factory.Setup(f => f.Managers.ActionManager().SystemActions(_system.Object).LocalPDsActions).Returns(new LocalPDsActions(_factory.Object, _system.Object));
+            _factory.Setup(f => f.Commands.ResolveCommand<CmdCreateNewPD>()).Returns(new CmdCreateNewPD());
+            _factory.Setup(f => f.Commands.ResolveCommand<CmdUpdateLocalPDAndCloseCard>()).Returns(new CmdUpdateLocalPDAndCloseCard());
+            VMLocalPDCard card = null;
+            OnShown(ViewType.LocalPDCard, () => card = new VMLocalPDCard(_factory.Object, _parameters));
+            var list = new VMFPDList(_factory.Object, _system.Object);
+
+            list.CmdCreateNewPD.Execute(list.CmdParamsCreateNewPD);
+            card.LocalPD.Name = "desk";
+            card.CmdUpdateLocalPDAndCloseCard.Execute(card.CmdParamsUpdateLocalPDAndCloseCard);
+
+            service.Verify(s => s.CreateLocalPDAsync(It.Is<ILocalPD>(pd => pd.IDSystem == 7 && pd.LocalPDType == LocalPDType.LocalPD)));
+            service.Verify(s => s.UpdateLocalPDAsync(It.Is<ILocalPD>(pd => pd == card.LocalPDSource && pd.Name == "desk")));
+            Assert.NotSame(card.LocalPDSource, card.LocalPD);
+            _system.VerifySet(s => s.PendingChanges = true);
+            Assert.Contains(ViewType.LocalPDCard, _closed);
+        }
+
+        [Fact]
+        public async Task A_remote_PD_made_in_the_list_shows_under_its_kind_and_programming_one_hands_on_the_services_result_and_error()
+        {
+            var wall = Mock.Of<IRemotePD>(p => p.ID == 1 && p.RemotePDType == RemotePDType.Wall && p.Name == "w1");
+            var mobile = Mock.Of<IRemotePD>(p => p.ID == 2 && p.RemotePDType == RemotePDType.Mobile && p.Name == "m1");
+            var programmed = Mock.Of<IRemotePD>(p => p.ID == 2 && p.RemotePDType == RemotePDType.Mobile && p.Name == "m1 programmed");
+            var result = Mock.Of<IRemotePDProgrammingResult>();
+            var service = new Mock<IRemotePDsService>();
+            service.Setup(s => s.GetRemotePDsSummaryByType()).Returns(Mock.Of<IRemotePDsSummaryByType>(s => s.WallPD == 1));
+            service.Setup(s => s.GetRemotePDsRangeByType(RemotePDType.Wall, 1, 1)).Returns(Mock.Of<IRemotePDsRangeInformation>(r => r.RemotePDs == new List<IRemotePD> { wall }));
+            service.Setup(s => s.CreateRemotePDAsync(RemotePDType.Mobile)).ReturnsAsync(mobile);
+            service.Setup(s => s.ProgramRemotePDAsync(2, Option.None<string>(), false)).ReturnsAsync(result);
+            service.Setup(s => s.ProgramRemotePDAsync(1, Option.None<string>(), false)).Returns(Task.FromException<IRemotePDProgrammingResult>(new InvalidOperationException()));
+            _system.Setup(s => s.ServicesCache.RemotePDsService).Returns(service.Object);
+            _system.Setup(s => s.System.IsImported).Returns(false);
+            var actions = new RemotePDsActions(_factory.Object, _system.Object);
+            _factory.Setup(f => f.Managers.ActionManager().SystemActions(_system.Object).RemotePDsActions).Returns(actions);
+            _factory.Setup(f => f.Commands.ResolveCommandCreateRemotePDListItem()).Returns(new CmdCreateRemotePDListItem());
+            _factory.Setup(f => f.Commands.ResolveCommandParameterCreateRemotePDListItem()).Returns(new CmdParamsCreateRemotePDListItem());
+            var list = new VMFRemotePDList(_factory.Object);
+
+            list.SelectedItem = list.Items.Single(i => i.RemotePDListItem.ItemType == RemotePDListItemType.RemoteMobilePD);
+            await ((CmdBase)list.CmdCreateRemotePDListItem).ExecuteAsync(list.CmdParamsCreateRemotePDListItem);
+            Assert.Same(result, await actions.ProgramRemotePDAsync(programmed));
+            await Assert.ThrowsAsync<InvalidOperationException>(() => actions.ProgramRemotePDAsync(wall));
+
+            Assert.Equal(new[] { "Wall PD", "w1", "Mobile PD", "m1 programmed" }, list.Items.Select(i => i.RemotePDListItem.Name));
+            list.SelectedItem = list.Items[1];
+            Assert.Same(wall, list.CmdParamsReprogramElement.Item);
+        }
+
+        [Fact]
+        public async Task A_key_without_a_marking_is_programmed_with_the_one_typed_in_and_its_card_closes_once_it_is_announced()
+        {
+            var key = Mock.Of<IElectronicKey>(k => k.ID == 7 && k.Name == "k7");
+            var keys = new Mock<IElectronicKeysService>();
+            keys.Setup(k => k.GetElectronicKeyByID(7)).Returns(key);
+            var result = Mock.Of<IElectronicKeyProgrammingResult>();
+            keys.Setup(k => k.ProgramElectronicKeyAsync(7, Option.Some("M-9"), false, false)).ReturnsAsync(result);
+            _system.Setup(s => s.ServicesCache.ElectronicKeysService).Returns(keys.Object);
+            var announced = new List<IElectronicKey>();
+            _messages.Subscribe<ElectronicKeyProgrammedMessage>(m => announced.Add(m.ElectronicKey));
+            OnShown(ViewType.SetMarking, () =>
+            {
+                var marking = new VMSetMarking(_parameters) { Marking = "M-9" };
+                marking.CmdSetMarking.Execute(marking.CmdParamsSetMarkingOK);
+            });
+            VMProgrammingCard card = null;
+            OnShown(ViewType.ProgrammingCard, () => card = new VMProgrammingCard(_factory.Object, _parameters));
+
+            new ElectronicKeysActions(_factory.Object, _system.Object).ProgramElectronicKeyAsync(key);
+            await ((RelayCommand)card.CmdProgram).ExecuteAsync(null);
+
+            Assert.Equal("k7", card.Name);
+            keys.Verify(k => k.ProgramElectronicKeyAsync(7, Option.Some("M-9"), false, false));
+            Assert.Same(result, _parameters.GetParameter<ProgrammingCardElectronicKeyResultParameter>().Result);
+            Assert.Equal(new[] { key }, announced);
+            Assert.Equal(ProgrammingActionType.Done, card.ProgrammingState);
+            Assert.Contains(ViewType.ProgrammingCard, _closed);
+        }
+
+        [Fact]
+        public void The_options_card_hands_the_chosen_kinds_to_the_card_that_programs_each_marked_key_and_cylinder_side()
+        {
+            var key = Mock.Of<IElectronicKey>(k => k.ID == 7 && k.Marking == "K7");
+            var keys = new Mock<IElectronicKeysService>();
+            keys.Setup(k => k.GetElectronicKeysToProgramAsync()).ReturnsAsync(new SortedSet<ProgrammingElectronicKey> { new ProgrammingElectronicKey(7, false, 1) });
+            keys.Setup(k => k.GetElectronicKeyByID(7)).Returns(key);
+            keys.Setup(k => k.ProgramElectronicKeyAsync(7, Option.None<string>(), false, false)).ReturnsAsync(Mock.Of<IElectronicKeyProgrammingResult>());
+            var cylinder = Mock.Of<ICylinder>(c => c.ID == 9 && c.Marking == "C9");
+            var cylinders = new Mock<ICylindersService>();
+            cylinders.Setup(c => c.GetCylindersToProgramAsync()).ReturnsAsync(new HashSet<ProgrammingCylinderSideWithId> { new ProgrammingCylinderSideWithId(9, ProgrammingCylinderSide.A) });
+            cylinders.Setup(c => c.GetCylinderByID(9)).Returns(cylinder);
+            cylinders.Setup(c => c.ProgramCylinderSideAsync(9, ProgrammingCylinderSide.A, Option.None<string>(), false)).ReturnsAsync(Mock.Of<ICylinderSideProgrammingResult>());
+            _system.Setup(s => s.ServicesCache.ElectronicKeysService).Returns(keys.Object);
+            _system.Setup(s => s.ServicesCache.CylindersService).Returns(cylinders.Object);
+            VMProgrammingOptionsCard options = null;
+            OnShown(ViewType.ProgrammingOptionsCard, () =>
+            {
+                options = new VMProgrammingOptionsCard(_factory.Object, _parameters);
+                options.CmdProgram.Execute(null);
+            });
+            OnShown(ViewType.SimpleProgrammingCard, () => new VMSelectedElementsProgrammingCard(_factory.Object, _parameters).ProgramAsync().Wait());
+
+            new ProgrammingActions(_factory.Object).ShowCLIQGoCombinedProgrammingCard().Wait();
+
+            Assert.Equal((1, 1), (options.Options.NrKeys, options.Options.NrCylsSides));
+            keys.Verify(k => k.ProgramElectronicKeyAsync(7, Option.None<string>(), false, false));
+            cylinders.Verify(c => c.ProgramCylinderSideAsync(9, ProgrammingCylinderSide.A, Option.None<string>(), false));
+            Assert.Equal(3, _parameters.GetParameter<ProgrammingElementsOptionsResultParameter>().Index);
+            Assert.Equal(new List<ViewType> { ViewType.ProgrammingOptionsCard, ViewType.SimpleProgrammingCard }, _closed);
+        }
+    }
+}
