@@ -20,6 +20,7 @@ using Types.Dialogs;
 using Types.Entities.General;
 using Types.Programming;
 using Types.Views;
+using UIModel;
 using ViewModels.ProgrammingCard.Logic;
 
 namespace ViewModels.ProgrammingCard
@@ -29,7 +30,8 @@ namespace ViewModels.ProgrammingCard
     /// program command runs the programming logic for the element's kind (errors handled, a
     /// duplicated marking offered again), asking for the marking when the element needs one and
     /// the card holds none. A programmed element is announced, its result left in the parameters,
-    /// and the card closes once the user is told to remove it.
+    /// and the card closes once the user is told to remove it. Aborted, the card ends the
+    /// programming and lets the abort command close it.
     /// </summary>
     public class VMProgrammingCard : VMSimpleProgrammingCard, IProgrammingResultUiProcessor, IShouldRetryOnDuplicatedMarkingDecision
     {
@@ -38,6 +40,7 @@ namespace ViewModels.ProgrammingCard
         private readonly ISystemContext _systemContext;
         private readonly bool _isReplacementProcess;
         private readonly bool _isPaperKeysProcess;
+        private readonly SubscriptionCache _subscriptions;
 
         public VMProgrammingCard(IClassFactory classFactory, IParameterManager parameterManager)
         {
@@ -61,6 +64,8 @@ namespace ViewModels.ProgrammingCard
                     classFactory.CreateExceptionUtils(), this));
             CmdProgram = RelayCommand.CreateFromAsync(_ => ProgrammingState != ProgrammingActionType.Programming, _ => ProgramAsync());
             CmdAbortProgrammingAndCloseCard = classFactory.Commands.ResolveCommand<CmdAbortProgrammingAndCloseCard>();
+            _subscriptions = new SubscriptionCache(MessageManager);
+            _subscriptions.Subscribe<ElementIsRemovedMessage>(OnAborted);
         }
 
         public string Name { get; protected set; }
@@ -174,6 +179,18 @@ namespace ViewModels.ProgrammingCard
             }
 
             return retry;
+        }
+
+        public override void Dispose()
+        {
+            _subscriptions.UnsubscribeAll();
+            base.Dispose();
+        }
+
+        private void OnAborted(ElementIsRemovedMessage message)
+        {
+            MessageManager.Send(new EndProgrammingMessage(true));
+            MessageManager.Send(new ThreadAbortedProgramMessage(true));
         }
 
         /// <summary>
