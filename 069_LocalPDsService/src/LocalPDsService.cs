@@ -1,4 +1,5 @@
 using System.Linq;
+using CustomExceptions.General.Transceivers;
 using System.Threading.Tasks;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
@@ -56,7 +57,20 @@ namespace LocalPDsService
         /// </summary>
         private IClassFactoryEntities ClassFactoryEntities => _ClassFactoryEntities ?? (_ClassFactoryEntities = ClassFactory.Entities);
 
-        public Task LoadLocalPDs() => EntityContainer.LoadLocalPDsAsync();
+        /// <summary>
+        /// No contract operation serves the local PDs, so the transceiver has no dispatcher for
+        /// them: the load then ends with none, and the system opens without them.
+        /// </summary>
+        public async Task LoadLocalPDs()
+        {
+            try
+            {
+                await EntityContainer.LoadLocalPDsAsync();
+            }
+            catch (DispatcherNotLoadedException)
+            {
+            }
+        }
 
         public bool AreTherePendingChanges() => EntityContainer.AreTherePendingChanges();
 

@@ -1,8 +1,6 @@
 namespace Managers.DataManager.DataContainers.SystemLoaders
 {
     using System;
-    using CustomExceptions.General.Transceivers;
-    using ExceptionUtils;
     using Managers.DataManager.DataContainers.SystemLoaders.Base;
     using Interfaces.Managers;
     using Interfaces.Services;
@@ -239,15 +237,7 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
             MessageManager.Send(new BeginLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.LocalPDs));
             SystemContext.ServicesCache.LocalPDsService = ServiceManager.GetService<ILocalPDsService>(SystemContext);
-            try
-            {
-                await SystemContext.ServicesCache.LocalPDsService.LoadLocalPDs();
-            }
-            catch (DispatcherNotLoadedException exception)
-            {
-                // No server operation serves the local PDs: the system opens without them.
-                GeneralExceptionUtilsFacade.LogException(exception);
-            }
+            await SystemContext.ServicesCache.LocalPDsService.LoadLocalPDs();
 
 
             if (CancellationRequested())

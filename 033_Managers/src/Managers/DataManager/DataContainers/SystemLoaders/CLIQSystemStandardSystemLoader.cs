@@ -1,6 +1,4 @@
 using System;
-using CustomExceptions.General.Transceivers;
-using ExceptionUtils;
 
 using Interfaces.Managers;
 using Interfaces.DataContainers.SystemLoaders;
@@ -244,15 +242,7 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
 			//Load the system
 			SystemContext.ServicesCache.LocalPDsService = ServiceManager.GetService<ILocalPDsService>(SystemContext);
-			try
-			{
-				await SystemContext.ServicesCache.LocalPDsService.LoadLocalPDs();
-			}
-			catch (DispatcherNotLoadedException exception)
-			{
-				// No server operation serves the local PDs: the system opens without them.
-				GeneralExceptionUtilsFacade.LogException(exception);
-			}
+			await SystemContext.ServicesCache.LocalPDsService.LoadLocalPDs();
 
 			if (CancellationRequested()) return;
 
