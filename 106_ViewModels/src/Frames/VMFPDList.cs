@@ -3,8 +3,10 @@ using Commands.CmdParameters.PDList;
 using Commands.PDList;
 using Interfaces.ClassFactory;
 using Interfaces.Services;
+using Interfaces.UI.ContextOptions;
 using Interfaces.UI.PDList;
 using Types.PDList;
+using Types.Views;
 using Types.UI;
 using UIModel.PDList;
 using ViewModels.Base;
@@ -32,8 +34,12 @@ namespace ViewModels.Frames
                 node.CmdParamsChangePDNodeState.PDListItem = node;
             }
 
-            CmdShowPDCard = classFactory.Commands.ResolveCommand<CmdShowPDCard>();
-            CmdParamsShowPDCard = new CmdParamsShowPDCard { SystemContext = systemContext };
+            // The card command is the one the list's context menu runs; the list fills its
+            // parameter with the system and the selected row.
+            IContextOptionCommand showPDCard = classFactory.Managers.ServiceManager().GetService<IContextOptionCommandsService>().GetContextOptionCommand(ContextOptionType.ShowPDCard);
+            CmdShowPDCard = (CmdShowPDCard)showPDCard.Command;
+            CmdParamsShowPDCard = (CmdParamsShowPDCard)showPDCard.CommandParameter;
+            CmdParamsShowPDCard.SystemContext = systemContext;
             CmdCreateNewPD = classFactory.Commands.ResolveCommand<CmdCreateNewPD>();
             CmdParamsCreateNewPD = new CmdParamsCreateNewPD { SystemContext = systemContext, PDListItemType = PDListItemType.LocalPD };
         }

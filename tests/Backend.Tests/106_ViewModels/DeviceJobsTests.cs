@@ -33,6 +33,7 @@ using Interfaces.Programming;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.IO.LanguagesService;
+using Interfaces.UI.ContextOptions;
 using IoCContainer;
 using Managers.MessagesManager;
 using Managers.ViewModelsManager;
@@ -75,6 +76,8 @@ namespace Backend.Tests.ViewModels
 
         public DeviceJobsTests()
         {
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>().GetContextOptionCommand(ContextOptionType.ShowPDCard))
+                    .Returns(Mock.Of<IContextOptionCommand>(c => c.Command == new CmdShowPDCard() && c.CommandParameter == new CmdParamsShowPDCard()));
             _factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
             _messages = new MessageManager(_factory.Object);
             _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);
@@ -173,7 +176,6 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.Managers.ActionManager().SystemActions(_system.Object).PDListActions).Returns(new PDListActions(_factory.Object, _system.Object));
             _factory.Setup(f => f.Commands.ResolveCommandPDListChangeNodeState()).Returns(() => new CmdPDListChangeNodeState(_factory.Object));
             _factory.Setup(f => f.Commands.ResolveCommandParameterPDListChangeNodeState()).Returns(() => new CmdParamsPDListChangeNodeState());
-            _factory.Setup(f => f.Commands.ResolveCommand<CmdShowPDCard>()).Returns(new CmdShowPDCard());
             var list = new VMFPDList(_factory.Object, _system.Object);
             var node = list.PDList.Get(list.PDList.FindLocalNodePosition());
 
