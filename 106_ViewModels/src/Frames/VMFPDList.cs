@@ -1,6 +1,8 @@
 using Commands.CmdParameters.Lists.PDList;
 using Commands.CmdParameters.PDList;
+using Commands.CmdParameters.Programming;
 using Commands.PDList;
+using Commands.Programming;
 using Interfaces.ClassFactory;
 using Interfaces.Services;
 using Interfaces.UI.ContextOptions;
@@ -16,7 +18,8 @@ namespace ViewModels.Frames
     /// <summary>
     /// The programming device list of a system: the local, wall and mobile nodes, each opened
     /// through the node command, which lists its devices under it. A device's card is shown for
-    /// the selected row, and a new local device is made in the system.
+    /// the selected row, a new local device is made in the system, and the system's elements
+    /// marked for programming are programmed.
     /// </summary>
     public class VMFPDList : VMLanguage
     {
@@ -42,6 +45,8 @@ namespace ViewModels.Frames
             CmdParamsShowPDCard.SystemContext = systemContext;
             CmdCreateNewPD = classFactory.Commands.ResolveCommand<CmdCreateNewPD>();
             CmdParamsCreateNewPD = new CmdParamsCreateNewPD { SystemContext = systemContext, PDListItemType = PDListItemType.LocalPD };
+            CmdProgrammingSelectedElements = classFactory.Commands.ResolveCommand<CmdProgrammingSelectedElements>();
+            CmdParamsProgrammingSelectedElements = new CmdParamsProgrammingSelectedElements { SystemContext = systemContext };
         }
 
         public IPDListItems PDList { get; } = new PDListItems();
@@ -68,5 +73,12 @@ namespace ViewModels.Frames
         public CmdCreateNewPD CmdCreateNewPD { get; }
 
         public CmdParamsCreateNewPD CmdParamsCreateNewPD { get; }
+
+        /// <summary>
+        /// Programs the elements of the system marked for programming.
+        /// </summary>
+        public CmdProgrammingSelectedElements CmdProgrammingSelectedElements { get; }
+
+        public CmdParamsProgrammingSelectedElements CmdParamsProgrammingSelectedElements { get; }
     }
 }

@@ -17,6 +17,7 @@ using Commands.CmdParameters.Lists.PDList;
 using Commands.CmdParameters.Lists.RemotePDList;
 using Commands.ElectronicInformation;
 using Commands.PDList;
+using Commands.Programming;
 using Commands.RemotePDList;
 using Commands.WipeCenter;
 using DataModel.Systems;
@@ -33,6 +34,7 @@ using Interfaces.Programming;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.IO.LanguagesService;
+using Interfaces.UI.Commands;
 using Interfaces.UI.ContextOptions;
 using IoCContainer;
 using Managers.MessagesManager;
@@ -46,6 +48,7 @@ using ParametersManager.Parameters.Programming;
 using Strings;
 using Types.ElectronicProducts.RemotePDList;
 using Types.Entities.CLIQ;
+using Types.Entities.Systems;
 using Types.Programming;
 using Types.UI;
 using Types.Views;
@@ -276,7 +279,7 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void The_options_card_hands_the_chosen_kinds_to_the_card_that_programs_each_marked_key_and_cylinder_side()
+        public void Programming_the_selected_elements_counts_them_on_the_options_card_whose_choice_the_next_card_programs_element_by_element()
         {
             var key = Mock.Of<IElectronicKey>(k => k.ID == 7 && k.Marking == "K7");
             var keys = new Mock<IElectronicKeysService>();
@@ -298,7 +301,13 @@ namespace Backend.Tests.ViewModels
             });
             OnShown(ViewType.SimpleProgrammingCard, () => new VMSelectedElementsProgrammingCard(_factory.Object, _parameters).ProgramAsync().Wait());
 
-            new ProgrammingActions(_factory.Object).ShowCLIQGoCombinedProgrammingCard().Wait();
+            _system.Setup(s => s.System.SystemType).Returns(SystemType.CLIQGo);
+            _factory.Setup(f => f.Managers.ActionManager().ProgrammingActions).Returns(new ProgrammingActions(_factory.Object));
+            _factory.Setup(f => f.Commands.ResolveCommand<CmdProgrammingSelectedElements>()).Returns(new CmdProgrammingSelectedElements());
+            CmdBase.WPFCommandManager = Mock.Of<IWPFCommandManager>();
+            var list = new VMFPDList(_factory.Object, _system.Object);
+
+            list.CmdProgrammingSelectedElements.Execute(list.CmdParamsProgrammingSelectedElements);
 
             Assert.Equal((1, 1), (options.Options.NrKeys, options.Options.NrCylsSides));
             keys.Verify(k => k.ProgramElectronicKeyAsync(7, Option.None<string>(), false, false));
