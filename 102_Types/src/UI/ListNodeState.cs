@@ -6,12 +6,13 @@ namespace Types.UI {
 		None = 0,
 		Closed = 0x1,
 		Opened = 0x2,
-		// Other names the callers use.
+		// Other names the callers use. A node the actions collapse or expand is the one the node
+		// commands read as closed or open.
 		Blank = 3,
 		Close = 4,
-		Collapsed = 5,
+		Collapsed = Close,
 		Contracted = 6,
-		Expanded = 7,
+		Expanded = Open,
 		Loaded = 8,
 		Minus = 9,
 		Open = 10,

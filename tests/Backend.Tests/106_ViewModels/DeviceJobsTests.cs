@@ -167,7 +167,7 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void Opening_the_local_node_of_the_PD_list_lists_the_local_PDs_of_the_system_under_it()
+        public void Opening_the_local_node_of_the_PD_list_lists_the_local_PDs_of_the_system_under_it_and_the_node_closes_again()
         {
             var localPD = new LocalPD { ID = 4, Name = "desk" };
             var localPDs = new Mock<IEntityView<ILocalPD>>();
@@ -189,6 +189,10 @@ namespace Backend.Tests.ViewModels
             Assert.Equal("desk", list.SelectedItem.Name);
             Assert.Same(localPD, list.CmdParamsShowPDCard.Item);
             Assert.True(list.CmdShowPDCard.CanExecute(list.CmdParamsShowPDCard));
+
+            node.CmdChangePDNodeState.Execute(node.CmdParamsChangePDNodeState);
+            Assert.Equal(ListNodeState.Collapsed, node.NodeState);
+            Assert.NotEqual(global::Types.PDList.PDListItemType.LocalPD, list.PDList.Get(list.PDList.FindLocalNodePosition() + 1)?.ItemType);
         }
 
         [Fact]
