@@ -32,8 +32,21 @@ namespace FixedReports.Misc
             file.Dispose();
         }
 
+        /// <summary>
+        /// The PDF last saved in the temporary file, which the report viewer shows.
+        /// </summary>
+        public byte[] ReadTemporaryFile()
+        {
+            using (IFile temporaryFile = _classFactory.General.IO.GenerateStorage().GetTempFolder()
+                       .OpenFileToRead(_classFactory.Managers.ActionManager().FixedReportsActions.GetReportFilename()))
+            {
+                return temporaryFile.GetBytes();
+            }
+        }
+
         ///<summary>
-        ///	Prepares the temporary report file.
+        ///	Prepares the temporary report file: created when missing, and cut to nothing when it holds
+        ///	an earlier report.
         ///</summary>
         ///<returns>
         ///	Returns of type <see cref="IFile" /> the prepared temporary file.
@@ -42,7 +55,7 @@ namespace FixedReports.Misc
         {
             return
                 _classFactory.General.IO.GenerateStorage().GetTempFolder()
-                    .GetFile(_classFactory.Managers.ActionManager().FixedReportsActions.GetReportFilename());
+                    .CreateFile(_classFactory.Managers.ActionManager().FixedReportsActions.GetReportFilename(), false);
         }
     }
 }

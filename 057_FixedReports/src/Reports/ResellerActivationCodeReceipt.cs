@@ -161,9 +161,9 @@ namespace FixedReports.Reports
 
         private void OnFixedReportPrint(FixedReportPrintMessage msg)
         {
-            // Only messages for the Customer_Activation_Code report type are handled; all other
-            // report types are ignored.
-            if (msg.FixedReportType == FixedReportType.Customer_Activation_Code)
+            // Only messages for this report's type are handled; all other report types are
+            // ignored.
+            if (msg.FixedReportType == FixedReportType.ResellerActivationCodeReceipt)
             {
                 // A null result from the dialog means it was cancelled, and nothing is printed.
                 var printerSettings = (PrinterSettings)IoCContainer.IoC.Resolve<IPrinterDialog>().ShowDialog();

@@ -11,8 +11,6 @@ namespace Types.FixedReports
         ResellerActivationCodeReceipt = 3,
         PINCodesReceipt = 4,
         CKeyPINPUKListReceipt = 5,
-        LockchartReport = 6,
-        // Other names the callers use.
-        Customer_Activation_Code = 7,
+        LockchartReport = 6
     }
 }

@@ -51,7 +51,7 @@ namespace Backend.Tests.FixedReports
             var languages = Mock.Of<ILanguagesService>(l => l.StringGroups == new StringGroups() && l.InvariantStringGroups == new StringGroups());
             _factory.Setup(f => f.Managers.ServiceManager().GetService<ILanguagesService>()).Returns(languages);
             StringHelper.ClassFactory = _factory.Object;
-            _factory.Setup(f => f.General.IO.GenerateStorage().GetTempFolder().GetFile(It.IsAny<string>())).Returns(_temporaryFile.Object);
+            _factory.Setup(f => f.General.IO.GenerateStorage().GetTempFolder().CreateFile(It.IsAny<string>(), false)).Returns(_temporaryFile.Object);
             _temporaryFile.Setup(f => f.Write(It.IsAny<byte[]>())).Callback<byte[]>(bytes => _pdf = bytes);
         }
 
@@ -125,6 +125,24 @@ namespace Backend.Tests.FixedReports
             Assert.Null(_pdf);
             _factory.Verify(f => f.Dialogs.GenerateSaveDialog(), Times.Never);
             _factory.Verify(f => f.Managers.ActionManager().FixedReportsActions.CloseReportViewer());
+            IoC.UnregisterAllComponents();
+        }
+
+        [Fact]
+        public void TheViewersPrintOfTheResellerReceiptAsksForAPrinterAndAnotherReportsPrintDoesNot()
+        {
+            _factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((Interfaces.Misc.IDispatcher)null);
+            _factory.Setup(f => f.Managers.MessageManager()).Returns(new global::Managers.MessagesManager.MessageManager(_factory.Object));
+            var printerDialog = new Mock<IPrinterDialog>();
+            IoC.UnregisterAllComponents();
+            IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
+            IoC.RegisterComponent(typeof(IPrinterDialog), printerDialog.Object.GetType(), InstancingMode.Singleton).SingletonInstance = printerDialog.Object;
+            var receipt = ResellerReceipt(true, "47");
+
+            new global::Heimdal.ClassFactories.Parts.ClassFactoryFixedReports().PrintReport(receipt, FixedReportType.CustomerActivationCodeReceipt);
+            printerDialog.Verify(d => d.ShowDialog(), Times.Never);
+            new global::Heimdal.ClassFactories.Parts.ClassFactoryFixedReports().PrintReport(receipt, FixedReportType.ResellerActivationCodeReceipt);
+            printerDialog.Verify(d => d.ShowDialog(), Times.Once);
             IoC.UnregisterAllComponents();
         }
 

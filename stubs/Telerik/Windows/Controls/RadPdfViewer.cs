@@ -1,7 +1,8 @@
 // Stand-in for Telerik's WPF PDF viewer (Telerik UI for WPF), which no registry serves: it renders
-// nothing and only keeps the current page of its document.
+// nothing; it holds the document its source read, and the current page.
 using System;
 using System.Windows.Controls;
+using Telerik.Windows.Documents.Fixed;
 using Telerik.Windows.Documents.Fixed.Model;
 
 namespace Telerik.Windows.Controls
@@ -19,6 +20,21 @@ namespace Telerik.Windows.Controls
                 CurrentPageNumber = 1;
             }
         }
+
+        /// <summary>
+        /// Setting a source shows its document from the first page.
+        /// </summary>
+        public PdfDocumentSource DocumentSource
+        {
+            get => _documentSource;
+            set
+            {
+                _documentSource = value;
+                Document = value?.Document;
+            }
+        }
+
+        private PdfDocumentSource _documentSource;
 
         /// <summary>
         /// One-based number of the page in view.
