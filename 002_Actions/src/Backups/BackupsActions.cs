@@ -8,6 +8,8 @@ using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.Services.ConfigurationService;
 using Interfaces.Services.Systems;
+using MessagesManager.Messages.Systems;
+using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
 
 namespace Actions.Backups
 {
@@ -27,14 +29,25 @@ namespace Actions.Backups
             return Service.RequestManualBackup(system.Ref_IDInstallation, system.ID);
         }
 
+        /// <summary>
+        /// The configuration's automatic backup start is set to the time picked under the picker's
+        /// id, which the settings shown hear of.
+        /// </summary>
         public void ChangeStartBackupTime(TimeSpan dateTime, string id)
         {
-            throw new NotSupportedException("No caller names the field ids that ChangeStartBackupTime takes.");
+            IConfigurationDataAutomaticBackupSettings automaticBackup = GetService<IConfigurationService>().ConfigurationData.AutomaticBackups;
+            SetConfigurationDataAutomaticBackupSettingsAsync(automaticBackup, (int)AutomaticBackupConfigurationField.Time, automaticBackup.StartAutomaticBackupsTime, dateTime);
+            MessageManager.Send(new StartBackupTimeChangedMessage(dateTime, id));
         }
 
+        /// <summary>
+        /// The configuration's automatic backup end is set to the time picked under the picker's id.
+        /// </summary>
         public void ChangeFinishBackupTime(TimeSpan dateTime, string id)
         {
-            throw new NotSupportedException("No caller names the field ids that ChangeFinishBackupTime takes.");
+            IConfigurationDataAutomaticBackupSettings automaticBackup = GetService<IConfigurationService>().ConfigurationData.AutomaticBackups;
+            SetConfigurationDataAutomaticBackupSettingsAsync(automaticBackup, (int)AutomaticBackupConfigurationField.TimeIntervalForCLIQBackup, automaticBackup.EndAutomaticBackupsTime, dateTime);
+            MessageManager.Send(new EndBackupTimeChangedMessage(dateTime, id));
         }
 
         public async void SetConfigurationDataAutomaticBackupSettingsAsync(IConfigurationDataAutomaticBackupSettings automaticBackup, int idField,

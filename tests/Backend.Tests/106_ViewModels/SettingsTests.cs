@@ -80,16 +80,8 @@ namespace Backend.Tests.ViewModels
 
         public SettingsTests()
         {
-            _factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
-            _messages = new MessageManager(_factory.Object);
-            _messages.Subscribe<OpenViewMessage>(m => _views.Add(("open", m.ViewType)));
-            _messages.Subscribe<CloseViewMessage>(m => _views.Add(("close", m.ViewType)));
-            _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);
-            _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters);
-            _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
-            _factory.Setup(f => f.Actions).Returns(new ClassFactoryActions(null));
+            _messages = JoinAsTheProgram(_factory, _parameters, _views);
             _factory.Setup(f => f.Services.Customization).Returns(new ClassFactoryServicesCustomization());
-            _factory.Setup(f => f.Managers.ActionManager()).Returns(() => new global::Actions.ActionManager(_factory.Object));
             var customization = new Mock<ICustomizationDataContainer>();
             customization.As<IDataContainer>().Setup(d => d.GetEntityContainer<ISetupOptionsEntityContainer>()).Returns(_setupOptions.Object);
             customization.As<IDataContainer>().Setup(d => d.GetEntityContainer<IConfigurationEntityContainer>()).Returns(_configuration.Object);
@@ -113,6 +105,24 @@ namespace Backend.Tests.ViewModels
 
         public void Dispose() => IoC.UnregisterAllComponents();
 
+        /// <summary>
+        /// The class factory's message and parameter managers, commands, action sets and action
+        /// manager as the program joins them; the views asked to open and close are noted.
+        /// </summary>
+        internal static MessageManager JoinAsTheProgram(Mock<IClassFactory> factory, ParameterManager parameters, List<(string, ViewType)> views)
+        {
+            factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
+            var messages = new MessageManager(factory.Object);
+            messages.Subscribe<OpenViewMessage>(m => views.Add(("open", m.ViewType)));
+            messages.Subscribe<CloseViewMessage>(m => views.Add(("close", m.ViewType)));
+            factory.Setup(f => f.Managers.MessageManager()).Returns(messages);
+            factory.Setup(f => f.Managers.ParameterManager()).Returns(parameters);
+            factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
+            factory.Setup(f => f.Actions).Returns(new ClassFactoryActions(null));
+            factory.Setup(f => f.Managers.ActionManager()).Returns(() => new global::Actions.ActionManager(factory.Object));
+            return messages;
+        }
+
         private void Service<TService>(TService service) =>
             _factory.Setup(f => f.Managers.ServiceManager().GetService<TService>()).Returns(service);
 
@@ -120,7 +130,7 @@ namespace Backend.Tests.ViewModels
         /// The commands and the named components as the loader registers them from the program's
         /// configuration.
         /// </summary>
-        private static void RegisterAsConfigured(params Type[] interfaces)
+        internal static void RegisterAsConfigured(params Type[] interfaces)
         {
             Type[] types;
             try { types = typeof(IoCLoader).Assembly.GetExportedTypes(); }

@@ -1,15 +1,17 @@
 using System.Windows.Controls;
+using ViewModels.Backups;
 
 namespace Heimdal.Frames.Cards
 {
     /// <summary>
-    /// Plainest frame: its data context is the view model the class factory hands it.
+    /// Plainest frame: its data context is the backups frame's view model.
     /// </summary>
     public partial class FrameSimpleAutomaticBackupSettings : UserControl
     {
-        public FrameSimpleAutomaticBackupSettings()
+        public FrameSimpleAutomaticBackupSettings(VMAutomaticBackupSettings vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

@@ -1,12 +1,14 @@
 using Controls.Windows;
+using ViewModels.RestoreBackup;
 
 namespace Heimdal.Views.RestoreBackup
 {
     public partial class VRestoreBackupCYMENEXSelectionCard : MoveableWindow
     {
-        public VRestoreBackupCYMENEXSelectionCard()
+        public VRestoreBackupCYMENEXSelectionCard(VMRestoreBackupCYMENEXSelectionCard viewModel)
         {
             InitializeComponent();
+            DataContext = viewModel;
         }
     }
 }
