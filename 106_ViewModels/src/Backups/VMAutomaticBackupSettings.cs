@@ -17,7 +17,7 @@ namespace ViewModels.Backups
 {
     /// <summary>
     /// The backups frame: the configuration's automatic backup times, each picked in the time card
-    /// and set through the backup actions; a backup of the open system now; the restore of a
+    /// and, when changed, set through the backup actions; a backup of the open system now; the restore of a
     /// backup, from the choice of its CYMENEX; and the custom task that rebuilds the list of
     /// backups, with its state.
     /// </summary>
@@ -70,13 +70,19 @@ namespace ViewModels.Backups
         private void SelectStart(CmdParamsSelectAutomaticBackupStartDateTime parameters)
         {
             DateTime picked = _classFactory.UI.GenerateDateTimePicker().ShowTimePicker(DateTime.Today + parameters.StartTimeSpan, parameters.ID);
-            _classFactory.Managers.ActionManager().BackupActions.ChangeStartBackupTime(picked.TimeOfDay, parameters.ID);
+            if (picked.TimeOfDay != parameters.StartTimeSpan)
+            {
+                _classFactory.Managers.ActionManager().BackupActions.ChangeStartBackupTime(picked.TimeOfDay, parameters.ID);
+            }
         }
 
         private void SelectFinish(CmdParamsSelectAutomaticBackupFinishDateTime parameters)
         {
             DateTime picked = _classFactory.UI.GenerateDateTimePicker().ShowTimePicker(DateTime.Today + parameters.EndTimeSpan, parameters.ID);
-            _classFactory.Managers.ActionManager().BackupActions.ChangeFinishBackupTime(picked.TimeOfDay, parameters.ID);
+            if (picked.TimeOfDay != parameters.EndTimeSpan)
+            {
+                _classFactory.Managers.ActionManager().BackupActions.ChangeFinishBackupTime(picked.TimeOfDay, parameters.ID);
+            }
         }
 
         private void OnStartBackupTimeChanged(StartBackupTimeChangedMessage message)
