@@ -67,6 +67,9 @@ namespace Commands.BootloaderList
       {
         case BootloaderListItemType.AllBootloaders:
         case BootloaderListItemType.Bootloaders:
+        // The wall and mobile headers of the bootloader list.
+        case BootloaderListItemType.WallBootloaders:
+        case BootloaderListItemType.MobileBootloaders:
           return true;
 
         default:

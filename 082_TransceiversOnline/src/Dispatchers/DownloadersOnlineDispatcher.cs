@@ -137,7 +137,32 @@ namespace Transceivers.Online.Dispatchers
 
         public Task<int> CountDownloadersByTypeAsync(DownloaderType type, AACompanyCode aaCompanyCode) => throw Missing("CountDownloadersByType");
 
-        public Task UpdateDownloaderAsync(IDownloader downloader) => throw Missing("UpdateDownloader");
+        /// <summary>
+        /// No operation updates a whole downloader: the name, the notes and the active flag changed
+        /// since the downloader was stored are set one by one through the field operation, each
+        /// under the record version the one before gave. A change that no field takes (the file
+        /// name) is refused before anything is sent.
+        /// </summary>
+        public Task UpdateDownloaderAsync(IDownloader downloader)
+        {
+            return Task.Run(() =>
+            {
+                IDownloader stored = GetDownloaderByID(downloader.ID);
+                if (stored.Filename != downloader.Filename)
+                {
+                    throw Missing("UpdateDownloader");
+                }
+
+                int recordVersion = downloader.RecordVersion;
+                recordVersion = SetChangedField(downloader.ID, recordVersion, IDFieldDownloader.Name, stored.Name, downloader.Name);
+                recordVersion = SetChangedField(downloader.ID, recordVersion, IDFieldDownloader.Notes, stored.Notes, downloader.Notes);
+                recordVersion = SetChangedField(downloader.ID, recordVersion, IDFieldDownloader.Active, stored.Active, downloader.Active);
+                downloader.RecordVersion = recordVersion;
+            });
+        }
+
+        private int SetChangedField(int idDownloader, int recordVersion, IDFieldDownloader idField, object oldValue, object newValue) =>
+            Equals(oldValue, newValue) ? recordVersion : SetDownloaderField(idDownloader, recordVersion, (int)idField, oldValue, newValue);
 
         public Task CreateElectronicProductBinaryDataAsync(IDownloader downloader) => throw Missing("CreateElectronicProductBinaryData");
 

@@ -16,6 +16,7 @@ using OnlineSOs.Messages.ElectronicProducts;
 using OnlineSOUtils.Conversions;
 using OnlineSOUtils.Utils;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders;
+using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using TransceiverUtils.Multicommands;
@@ -210,7 +211,32 @@ namespace Transceivers.Online.Dispatchers
             }, null, JobType.DispatcherSetElectronicProductMotorDriver);
         }
 
-        public Task UpdateElectronicProductAsync(IElectronicProduct electronicProduct) => throw Missing("UpdateElectronicProduct");
+        /// <summary>
+        /// No operation updates a whole product: the name and the comments changed since the
+        /// product was stored are set one by one through the general field operation, each under
+        /// the record version the one before gave. A change that no field takes (active, number,
+        /// version, the firmware, bootloader or downloader) is refused before anything is sent.
+        /// </summary>
+        public Task UpdateElectronicProductAsync(IElectronicProduct electronicProduct)
+        {
+            return Task.Run(() =>
+            {
+                IElectronicProduct stored = GetElectronicProductByID(electronicProduct.ID);
+                if (stored.Active != electronicProduct.Active || stored.Number != electronicProduct.Number || stored.Version != electronicProduct.Version
+                    || stored.Firmware?.ID != electronicProduct.Firmware?.ID || stored.Bootloader?.ID != electronicProduct.Bootloader?.ID || stored.Downloader?.ID != electronicProduct.Downloader?.ID)
+                {
+                    throw Missing("UpdateElectronicProduct");
+                }
+
+                int recordVersion = electronicProduct.RecordVersion;
+                recordVersion = SetChangedField(electronicProduct.ID, recordVersion, ElectronicProductField.InternalName, stored.Name, electronicProduct.Name);
+                recordVersion = SetChangedField(electronicProduct.ID, recordVersion, ElectronicProductField.Comments, stored.Notes, electronicProduct.Notes);
+                electronicProduct.RecordVersion = recordVersion;
+            });
+        }
+
+        private int SetChangedField(int idElectronicProduct, int recordVersion, ElectronicProductField idField, object oldValue, object newValue) =>
+            Equals(oldValue, newValue) ? recordVersion : SetElectronicProductGeneralField(idElectronicProduct, recordVersion, (int)idField, oldValue, newValue);
 
         public Task DeleteElectronicProductAsync(int idElectronicProduct)
         {

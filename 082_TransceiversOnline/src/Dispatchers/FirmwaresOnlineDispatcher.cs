@@ -175,7 +175,34 @@ namespace Transceivers.Online.Dispatchers
 
         public Task<int> CountFirmwaresByTypeAsync(FirmwareType type, AACompanyCode aaCompanyCode) => throw Missing("CountFirmwaresByType");
 
-        public Task UpdateFirmwareAsync(IFirmware firmware) => throw Missing("UpdateFirmware");
+        /// <summary>
+        /// No operation updates a whole firmware: the name, the notes and the active flag changed
+        /// since the firmware was stored are set one by one through the field operation, each
+        /// under the record version the one before gave. A change that no field takes (the file
+        /// name, the features) is refused before anything is sent.
+        /// </summary>
+        public Task UpdateFirmwareAsync(IFirmware firmware)
+        {
+            return Task.Run(() =>
+            {
+                IFirmware stored = GetFirmwareByID(firmware.ID);
+                if (stored.Filename != firmware.Filename || stored.Features.RemotePDOptions != firmware.Features.RemotePDOptions
+                    || stored.Features.Unreleased != firmware.Features.Unreleased || stored.Features.SupportCLIQGO != firmware.Features.SupportCLIQGO
+                    || stored.Features.ForCLIQConnectKeys != firmware.Features.ForCLIQConnectKeys || stored.Features.SupportRemotePDAlternativeFCodes != firmware.Features.SupportRemotePDAlternativeFCodes)
+                {
+                    throw Missing("UpdateFirmware");
+                }
+
+                int recordVersion = firmware.RecordVersion;
+                recordVersion = SetChangedField(firmware.ID, recordVersion, IDFieldFirmware.Application, stored.Name, firmware.Name);
+                recordVersion = SetChangedField(firmware.ID, recordVersion, IDFieldFirmware.Notes, stored.Notes, firmware.Notes);
+                recordVersion = SetChangedField(firmware.ID, recordVersion, IDFieldFirmware.Active, stored.Active, firmware.Active);
+                firmware.RecordVersion = recordVersion;
+            });
+        }
+
+        private int SetChangedField(int idFirmware, int recordVersion, IDFieldFirmware idField, object oldValue, object newValue) =>
+            Equals(oldValue, newValue) ? recordVersion : SetFirmwareField(idFirmware, recordVersion, (int)idField, oldValue, newValue);
 
         public Task CreateElectronicProductBinaryDataAsync(IFirmware firmware) => throw Missing("CreateElectronicProductBinaryData");
 

@@ -1,3 +1,5 @@
+using System.Collections.ObjectModel;
+using System.Linq;
 using System.Threading.Tasks;
 using Interfaces.Actions.ElectronicProducts.Downloaders;
 using Interfaces.ClassFactory;
@@ -53,6 +55,31 @@ namespace Actions.ElectronicProducts.Bootloders
             await BootloadersService.DeleteBootloaderAsync(selectedFirmwares.ID);
             MessageManager.Send(new BootloaderDeletedMessage(selectedFirmwares));
         }
+
+        public void CloneSelectedBootloader(IBootloaderListItems list, IBootloaderListItem bootloaderListItem)
+        {
+            ShowFrame(new ShowBootloaderCardParameter(ClassFactory, list, bootloaderListItem, FrameType.BootloadersList), FrameType.SimpleNewBootloaderCard);
+        }
+
+        /// <summary>
+        /// The active flag is the bootloader's field 3 on the server (the bootloaders'
+        /// SetBootloaderField procedure of the schema: 1 name, 2 notes, 3 active).
+        /// </summary>
+        public Task EnableDisableBootloadersAsync(IBootloaderListItems list, ObservableCollection<object> selectedBootloaders)
+        {
+            return Task.Run(() =>
+            {
+                foreach (IBootloaderListItem item in selectedBootloaders.OfType<IBootloaderListItem>().ToList())
+                {
+                    IBootloader bootloader = BootloadersService.GetBootloaderByID(item.ID);
+                    bootloader.RecordVersion = BootloadersService.SetBootloaderField(bootloader.ID, bootloader.RecordVersion, ActiveField, bootloader.Active, !bootloader.Active);
+                    bootloader.Active = !bootloader.Active;
+                    MessageManager.Send(new BootloaderChangedMessage(bootloader));
+                }
+            });
+        }
+
+        private const int ActiveField = 3;
 
         public void SetBootloaderField(IBootloader bootloader, int idInstallation, int idBootloader, int idField, object oldValue, object newValue)
         {

@@ -31,13 +31,14 @@ namespace Actions.ElectronicProducts.Downloaders
         }
 
         /// <summary>
-        /// Each selected downloader turns from active to inactive or back.
+        /// Each selected downloader turns from active to inactive or back; the selection holds the
+        /// downloaders themselves, as the list hands them to its commands.
         /// </summary>
         public async Task EnableDisableDownloadersAsync(IDownloaderListItems list, ObservableCollection<object> selectedDownloaders)
         {
-            foreach (IDownloaderListItem item in selectedDownloaders.OfType<IDownloaderListItem>().ToList())
+            foreach (IDownloader selected in selectedDownloaders.OfType<IDownloader>().ToList())
             {
-                IDownloader downloader = DownloadersService.GetDownloaderByID(item.ID);
+                IDownloader downloader = DownloadersService.GetDownloaderByID(selected.ID);
                 downloader.Active = !downloader.Active;
                 await DownloadersService.UpdateDownloaderAsync(downloader);
                 MessageManager.Send(new DownloaderChangedMessage(downloader));

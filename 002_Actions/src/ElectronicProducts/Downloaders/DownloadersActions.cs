@@ -5,6 +5,7 @@ using Interfaces.Entities.ElectronicProducts;
 using Interfaces.GetFieldResults;
 using Interfaces.Services;
 using Interfaces.Services.IO.LanguagesService;
+using Interfaces.UI.ElectronicProducts.Downloaders;
 using Messages.ElectronicProducts.Downloaders;
 using MessagesManager.Messages.ElectronicProducts.Downloaders;
 using ParametersManager.Parameters.ElectronicProducts;
@@ -36,6 +37,11 @@ namespace Actions.ElectronicProducts.Downloaders
         public void ShowNewDownloaderCard()
         {
             ShowFrame(new ShowDownloaderCardParameter(ClassFactory, UIBehaviour.Create, FrameType.DownloadersList), FrameType.SimpleNewDownloaderCard);
+        }
+
+        public void CloneSelectedDownloader(IDownloaderListItems list, IDownloaderListItem downloaderListItem)
+        {
+            ShowFrame(new ShowDownloaderCardParameter(ClassFactory, list, downloaderListItem, UIBehaviour.Add, FrameType.DownloadersList), FrameType.SimpleNewDownloaderCard);
         }
 
         public void ShowDownloaderCard(IDownloader downloader, UIBehaviour behaviour, FrameType showFromFrameType)

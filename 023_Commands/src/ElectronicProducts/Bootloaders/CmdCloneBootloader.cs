@@ -76,6 +76,7 @@ namespace Commands.ElectronicProducts.Bootloaders
                 return;
             }
             var param = (CmdParamsCloneBootloader)parameter;
+            ActionManager.BootloadersActions.CloneSelectedBootloader(param.List, (IBootloaderListItem)param.SelectedBootloaders[0]);
         }
 
         /// <summary>

@@ -60,6 +60,7 @@ namespace Commands.ElectronicProducts.Bootloaders
                 return;
             }
             var param = (CmdParamsEnableDisableBootloader)parameter;
+            ActionManager.BootloadersActions.EnableDisableBootloadersAsync(param.List, param.SelectedBootloader);
         }
 
         /// <summary>

@@ -81,6 +81,13 @@ namespace Commands.ElectronicProducts.Firmwares
 
         case FirmwareListItemType.AddNode:
           return true;
+        // The headers of the firmware list, one for each kind of firmware.
+        case FirmwareListItemType.UserSmartKeyASIC1Type:
+        case FirmwareListItemType.CaptureSmartKeyASIC2Type:
+        case FirmwareListItemType.CaptureSmartKeyASIC2CylinderType:
+        case FirmwareListItemType.WallReaderPDType:
+        case FirmwareListItemType.MobileReaderPDType:
+          return true;
 
         default:
           return false;

@@ -8,6 +8,10 @@ namespace Types.ElectronicProducts.Firmwares
         Application = 1,
         FileName,
         System,
-        PDOptions
+        PDOptions,
+        // The server's field operation takes the notes as field 5 and the active flag as field 6
+        // (the firmwares' SetFirmwareField procedure of the schema).
+        Notes = 5,
+        Active = 6
     }
 }

@@ -27,29 +27,38 @@ namespace UIModel.ElectronicProducts.Downloaders
             _Downloader.OnChanged += OnSourceChanged;
         }
 
+        /// <summary>
+        /// A node of the list, with no downloader: it shows its type and starts closed.
+        /// </summary>
+        public DownloaderListItem(DownloaderListItemType nodeType)
+        {
+            ItemType = nodeType;
+            _NodeState = ListNodeState.Closed;
+        }
+
         public DownloaderListItemType ItemType { get; }
 
         public object Item => _Downloader;
 
-        public int ID => _Downloader.ID;
+        public int ID => _Downloader?.ID ?? 0;
 
-        public string Name => _Downloader.Name;
+        public string Name => _Downloader?.Name ?? ItemType.ToString();
 
-        public string Notes => _Downloader.Notes;
+        public string Notes => _Downloader?.Notes;
 
-        public string Filename => _Downloader.Filename;
+        public string Filename => _Downloader?.Filename;
 
-        public bool Active => _Downloader.Active;
+        public bool Active => _Downloader?.Active ?? false;
 
-        public bool Deleted => _Downloader.Deleted;
+        public bool Deleted => _Downloader?.Deleted ?? false;
 
-        public bool Assigned => _Downloader.Assigned;
+        public bool Assigned => _Downloader?.Assigned ?? false;
 
-        public IElectronicProductVersion Version => _Downloader.Version;
+        public IElectronicProductVersion Version => _Downloader?.Version;
 
-        public IElectronicProductCreationInformation CreationInformation => _Downloader.CreationInformation;
+        public IElectronicProductCreationInformation CreationInformation => _Downloader?.CreationInformation;
 
-        public IElectronicProductVersion VersionInformation => _Downloader.Version;
+        public IElectronicProductVersion VersionInformation => _Downloader?.Version;
 
         public ListNodeState NodeState
         {

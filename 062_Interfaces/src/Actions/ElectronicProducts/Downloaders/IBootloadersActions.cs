@@ -20,6 +20,16 @@ namespace Interfaces.Actions.ElectronicProducts.Downloaders
         /// </summary>
         Task CreateBootloaderAsync(IBootloader bootloader, byte[] binaryData);
         Task DeleteSelectedBootloaderAsync(IBootloaderListItem selectedFirmwares);
+
+        /// <summary>
+        /// The new bootloader card opens filled from the selected bootloader.
+        /// </summary>
+        void CloneSelectedBootloader(IBootloaderListItems list, IBootloaderListItem bootloaderListItem);
+
+        /// <summary>
+        /// Each selected bootloader turns from active to inactive or back.
+        /// </summary>
+        Task EnableDisableBootloadersAsync(IBootloaderListItems list, System.Collections.ObjectModel.ObservableCollection<object> selectedBootloaders);
         void SetBootloaderField(IBootloader bootloader, int idInstallation, int idBootloader, int idField, object oldValue, object newValue);
 
         void LaunchBootloaderSelection(IBootloader bootloader);

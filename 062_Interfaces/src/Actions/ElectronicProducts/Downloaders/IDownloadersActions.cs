@@ -17,6 +17,11 @@ namespace Interfaces.Actions.ElectronicProducts.Downloaders
         /// </summary>
         void SetDownloaderField(IDownloader downloader, int idInstallation, int idDownloader, int idField, object oldValue, object newValue);
         void ShowNewDownloaderCard();
+
+        /// <summary>
+        /// The new downloader card opens filled from the selected downloader.
+        /// </summary>
+        void CloneSelectedDownloader(Interfaces.UI.ElectronicProducts.Downloaders.IDownloaderListItems list, Interfaces.UI.ElectronicProducts.Downloaders.IDownloaderListItem downloaderListItem);
         Task CreateDownloaderAsync(IDownloader downloader, byte[] binaryData);
         void SelectDownloaderForCLIQPreparation();
         /// <summary>
