@@ -25,6 +25,32 @@ namespace OnlineSOUtils.Conversions
             // needs a new case here or it throws.
             switch (preselectedtype)
             {
+                case PreselectedElectronicProductType.AAKey:
+                    return PreselectedElectronicProductTypeSO.AAKey;
+                case PreselectedElectronicProductType.CLIQGoKey:
+                    return PreselectedElectronicProductTypeSO.CLIQGoKey;
+                case PreselectedElectronicProductType.CLIQGoCylinder:
+                    return PreselectedElectronicProductTypeSO.CLIQGoCylinder;
+                case PreselectedElectronicProductType.CKey:
+                    return PreselectedElectronicProductTypeSO.CKey;
+                case PreselectedElectronicProductType.DynamicKey:
+                    return PreselectedElectronicProductTypeSO.DynamicKey;
+                case PreselectedElectronicProductType.NormalKey:
+                    return PreselectedElectronicProductTypeSO.NormalKey;
+                case PreselectedElectronicProductType.NormalCylinder:
+                    return PreselectedElectronicProductTypeSO.NormalCylinder;
+                case PreselectedElectronicProductType.WallPD:
+                    return PreselectedElectronicProductTypeSO.WallPD;
+                case PreselectedElectronicProductType.MobilePD:
+                    return PreselectedElectronicProductTypeSO.MobilePD;
+                case PreselectedElectronicProductType.CLIQGoKeyBLE:
+                    return PreselectedElectronicProductTypeSO.CLIQGoKeyBLE;
+                case PreselectedElectronicProductType.DynamicKeyBLE:
+                    return PreselectedElectronicProductTypeSO.DynamicKeyBLE;
+                case PreselectedElectronicProductType.NormalKeyBLE:
+                    return PreselectedElectronicProductTypeSO.NormalKeyBLE;
+                case PreselectedElectronicProductType.CKeyBLE:
+                    return PreselectedElectronicProductTypeSO.CKeyBLE;
                 case PreselectedElectronicProductType.Cylinder:
                     return PreselectedElectronicProductTypeSO.Cylinder;
 

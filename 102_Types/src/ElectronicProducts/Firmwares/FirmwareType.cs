@@ -14,9 +14,10 @@ namespace Types.ElectronicProducts.Firmwares
         ASIC2KeyBLE = 6,
         ASIC2SystemKeyBLE = 7,
         // Other names the callers use: the conversions' names of the five firmware kinds stand for
-        // them, as the service's types name them (FirmwareTypeSO).
-        ASIC2DynamicKey = 8,
-        ASIC2Lock = 9,
+        // them, as the service's types name them (FirmwareTypeSO); the dynamic and normal keys
+        // take the system keys' firmware, the locks the cylinders'.
+        ASIC2DynamicKey = ASIC2SystemKey,
+        ASIC2Lock = ASIC2Cylinder,
         AsicType2Cylinder = ASIC2Cylinder,
         AsicType2KeyFirmware = ASIC2Key,
         AsicType2SystemKeyFirmware = ASIC2SystemKey,

@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using ViewModels.ElectronicProducts.ElectronicProductCard;
 
 namespace Heimdal.Frames.Cards.ElectronicProducts
 {
@@ -7,9 +8,10 @@ namespace Heimdal.Frames.Cards.ElectronicProducts
     /// </summary>
     public partial class FrameSimpleElectronicProductCard : UserControl
     {
-        public FrameSimpleElectronicProductCard()
+        public FrameSimpleElectronicProductCard(VMASIC2ElectronicProductCard vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using ViewModels.ElectronicProducts.FirmwareCard;
 
 namespace Heimdal.Frames.Cards.ElectronicProducts
 {
@@ -7,9 +8,10 @@ namespace Heimdal.Frames.Cards.ElectronicProducts
     /// </summary>
     public partial class FrameSimpleNewASIC2FirmwareCard : UserControl
     {
-        public FrameSimpleNewASIC2FirmwareCard()
+        public FrameSimpleNewASIC2FirmwareCard(VMFirmwareCard vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

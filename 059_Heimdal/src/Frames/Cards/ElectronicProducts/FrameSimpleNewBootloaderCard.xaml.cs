@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using ViewModels.ElectronicProducts.BootloaderCard;
 
 namespace Heimdal.Frames.Cards.ElectronicProducts
 {
@@ -7,9 +8,10 @@ namespace Heimdal.Frames.Cards.ElectronicProducts
     /// </summary>
     public partial class FrameSimpleNewBootloaderCard : UserControl
     {
-        public FrameSimpleNewBootloaderCard()
+        public FrameSimpleNewBootloaderCard(VMBootloaderCard vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using ViewModels.ElectronicProducts.DownloaderCard;
 
 namespace Heimdal.Frames.Cards.ElectronicProducts
 {
@@ -7,9 +8,10 @@ namespace Heimdal.Frames.Cards.ElectronicProducts
     /// </summary>
     public partial class FrameSimpleNewDownloaderCard : UserControl
     {
-        public FrameSimpleNewDownloaderCard()
+        public FrameSimpleNewDownloaderCard(VMDownloaderCard vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

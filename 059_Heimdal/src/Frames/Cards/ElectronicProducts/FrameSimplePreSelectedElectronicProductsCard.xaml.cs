@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using ViewModels.ElectronicProducts.ElectronicProductCard;
 
 namespace Heimdal.Frames.Cards.ElectronicProducts
 {
@@ -7,9 +8,10 @@ namespace Heimdal.Frames.Cards.ElectronicProducts
     /// </summary>
     public partial class FrameSimplePreSelectedElectronicProductsCard : UserControl
     {
-        public FrameSimplePreSelectedElectronicProductsCard()
+        public FrameSimplePreSelectedElectronicProductsCard(VMPreSelectedElectronicProductsCard vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

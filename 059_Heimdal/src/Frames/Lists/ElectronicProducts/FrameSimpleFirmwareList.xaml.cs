@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using ViewModels.Frames.ElectronicProducts;
 
 namespace Heimdal.Frames.Lists.ElectronicProducts
 {
@@ -7,9 +8,10 @@ namespace Heimdal.Frames.Lists.ElectronicProducts
     /// </summary>
     public partial class FrameSimpleFirmwareList : UserControl
     {
-        public FrameSimpleFirmwareList()
+        public FrameSimpleFirmwareList(VMFFirmwareList vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }
