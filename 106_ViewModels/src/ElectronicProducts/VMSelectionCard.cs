@@ -26,7 +26,7 @@ namespace ViewModels.ElectronicProducts
             CompanyCode = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation.AACompanyCode;
             CmdSelect = classFactory.Commands.ResolveRelayCommand(parameter => SelectedItem != null, parameter =>
             {
-                _messages.Send(Selection((TEntity)itemOf(SelectedItem)));
+                HandBack(_messages, (TEntity)itemOf(SelectedItem));
                 _messages.Send(new CloseViewMessage(viewType));
             });
         }
@@ -57,6 +57,9 @@ namespace ViewModels.ElectronicProducts
             }
         }
 
-        protected abstract IMessageBase Selection(TEntity entity);
+        /// <summary>
+        /// Sends the message, of its own type, that hands the entity chosen back.
+        /// </summary>
+        protected abstract void HandBack(IMessageManager messages, TEntity entity);
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Interfaces.Entities.ElectronicProducts;
+using System.Threading.Tasks;
 using CLIQAPI.Types.Communication;
 using CustomExceptions.Entities.Firmwares;
 using DataModel.SecurityToken;
@@ -25,6 +27,7 @@ using OnlineSOs.Replies.Diagnostics;
 using OnlineSOs.Replies.Firmwares;
 using OnlineSOs.Replies.SecurityToken;
 using OnlineSOs.Replies.Special;
+using OnlineSOUtils.Conversions;
 using OnlineSOUtils.Utils;
 using Optional;
 using Transceivers.Online.Dispatchers;
@@ -89,6 +92,29 @@ namespace Backend.Tests.TransceiversOnline
             global::ExceptionUtils.GeneralExceptionUtilsFacade.ClassFactory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock }.Object;
             var error = Assert.Throws<AggregateException>(() => dispatcher.DeleteFirmwareAsync(77).Wait());
             Assert.IsType<FirmwaresNotDeletedException>(error.InnerException);
+        }
+
+        [Fact]
+        public async Task AFirmwareIsSavedFieldByFieldUnderTheRecordVersionEachSetGivesAndAChangeNoFieldTakesIsRefused()
+        {
+            var service = new Mock<IAdministratorFirmwaresServiceContract>();
+            service.Setup(s => s.SetFirmwareField(It.Is<SetFirmwareFieldServerMessage>(m => m.IDField == 1 && m.RecordVersion == 3 && m.NewValue == "new"))).Returns(4);
+            service.Setup(s => s.SetFirmwareField(It.Is<SetFirmwareFieldServerMessage>(m => m.IDField == 6 && m.RecordVersion == 4 && m.NewValue == "F"))).Returns(5);
+            var stored = new FirmwareSO { ID = 5, ASICType = ASICTypeSO.CLIQGO, Name = "old", Notes = "n", Filename = "f.hex", Active = true, RecordVersion = 3, FirmwareType = FirmwareTypeSO.Factory };
+            var firmwares = Mock.Of<IFirmwaresServiceContract>(c => c.GetFirmwareByID(It.Is<GetFirmwareByIDServerMessage>(m => m.IDFirmware == 5)) == stored);
+            var dispatcher = new FirmwaresOnlineDispatcher(ClassFactory(), null, service.Object, firmwares, null);
+            IFirmware firmware = FirmwareSOConversions.FirmwareSOToFirmware(stored);
+            firmware.Name = "new";
+            firmware.Active = false;
+
+            await dispatcher.UpdateFirmwareAsync(firmware);
+            IFirmware renamedFile = FirmwareSOConversions.FirmwareSOToFirmware(stored);
+            renamedFile.Filename = "g.hex";
+
+            // The server's fields: 1 the name, 5 the notes, 6 the active flag.
+            Assert.Equal(5, firmware.RecordVersion);
+            await Assert.ThrowsAsync<NotSupportedException>(() => dispatcher.UpdateFirmwareAsync(renamedFile));
+            service.Verify(s => s.SetFirmwareField(It.IsAny<SetFirmwareFieldServerMessage>()), Times.Exactly(2));
         }
 
         [Fact]

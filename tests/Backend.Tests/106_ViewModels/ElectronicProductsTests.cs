@@ -13,6 +13,9 @@ using Heimdal.ClassFactories.Parts;
 using Heimdal.ClassFactories.Parts.Containers;
 using Heimdal.ClassFactories.Services;
 using Interfaces.Actions;
+using Interfaces.Actions.ElectronicProducts.Downloaders;
+using Interfaces.Actions.ElectronicProducts.ElectronicProducts;
+using Interfaces.Actions.ElectronicProducts.Firmwares;
 using Interfaces.ClassFactory;
 using Interfaces.Collections;
 using Interfaces.Communication.TransceiverDispatchers;
@@ -26,6 +29,7 @@ using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.ConfigurationService;
 using Interfaces.Services.Replies;
+using Interfaces.UI.ElectronicProducts.Downloaders;
 using IoCContainer;
 using Managers.MessagesManager;
 using MessagesManager.Messages.Dialogs;
@@ -118,7 +122,7 @@ namespace Backend.Tests.ViewModels
 
             IoC.UnregisterAllComponents();
             IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
-            RegisterCommandsAsConfigured();
+            RegisterAsConfigured(typeof(IElectronicProductActions), typeof(IElectronicProductListActions), typeof(IFirmwareListActions), typeof(IDownloaderListActions));
         }
 
         public void Dispose()
@@ -131,9 +135,10 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.Managers.ServiceManager().GetService<TService>()).Returns(service);
 
         /// <summary>
-        /// The commands and their parameters as the loader registers them from the program's configuration.
+        /// The commands, their parameters and the named action sets as the loader registers them
+        /// from the program's configuration.
         /// </summary>
-        private static void RegisterCommandsAsConfigured()
+        private static void RegisterAsConfigured(params Type[] interfaces)
         {
             Type[] types;
             try { types = typeof(IoCLoader).Assembly.GetExportedTypes(); }
@@ -144,6 +149,12 @@ namespace Backend.Tests.ViewModels
             {
                 Type type = types.Single(t => t.Name == command.InnerText && t.Namespace.StartsWith("Commands"));
                 IoC.RegisterComponent(type, type, InstancingMode.Transient);
+            }
+
+            foreach (Type contract in interfaces)
+            {
+                XmlElement component = doc.GetElementsByTagName("Component").Cast<XmlElement>().Single(c => c.GetAttribute("Interface") == contract.Name);
+                IoC.RegisterComponent(contract, types.Single(t => t.Name == component.GetAttribute("Type")), InstancingMode.Instanced);
             }
         }
 
@@ -208,6 +219,197 @@ namespace Backend.Tests.ViewModels
             Assert.Equal(Path.GetFileName(file), sent.Filename);
             // The list was read again once the firmware was created.
             _firmwares.Verify(c => c.GetFirmwaresSummaryByType(), Times.Exactly(2));
+        }
+
+        /// <summary>
+        /// Opens the header of the firmware's kind, if shut, and selects the firmware.
+        /// </summary>
+        private static void SelectFirmware(VMFFirmwareList list, int id)
+        {
+            IFirmwareListItemMultiLevel header = list.List.VisibleItems.Single(h => h.FirmwareListItem.ItemType == FirmwareListItemType.CaptureSmartKeyASIC2Type);
+            header.FirmwareListItem.CmdChangeNodeState.Execute(header.FirmwareListItem.CmdParamsChangeNodeState);
+            list.SelectedItem = list.List.VisibleItems.Single(r => r.FirmwareListItem.ID == id && r.FirmwareListItem.Item != null);
+        }
+
+        [Fact]
+        public void The_firmware_selected_is_cloned_into_a_new_card_enabled_or_disabled_and_deleted()
+        {
+            _firmwares.Setup(c => c.GetFirmwaresSummaryByType()).Returns(new FirmwaresSummaryByType { ASIC2_Keys = 1 });
+            _firmwares.Setup(c => c.GetFirmwaresRangeByType(FirmwareType.ASIC2Key, 1, It.IsAny<int>())).Returns(() =>
+            {
+                var range = new FirmwaresRangeInformation { FirmwareType = FirmwareType.ASIC2Key, TotalFirmwares = 1, RangeFrom = 1, RangeTo = 1 };
+                range.Firmwares.Add(Firmware(11, FirmwareType.ASIC2Key, "a"));
+                return range;
+            });
+            _firmwares.Setup(c => c.GetFirmwareByID(11)).Returns(() => Firmware(11, FirmwareType.ASIC2Key, "a"));
+            _firmwares.Setup(c => c.UpdateFirmwareAsync(It.IsAny<IFirmware>())).Returns(Task.CompletedTask);
+            _firmwares.Setup(c => c.DeleteFirmwareAsync(11)).Returns(Task.CompletedTask);
+            var list = new VMFFirmwareList(_factory.Object);
+            list.List.NumVisibleItems = 10;
+
+            SelectFirmware(list, 11);
+            list.CmdCloneFirmware.Execute(list.CmdParamsCloneFirmware);
+            var card = new VMFirmwareCard(_factory.Object);
+            list.CmdEnableDisableFirmware.Execute(list.CmdParamsEnableDisableFirmware);
+            // The list was read again: the firmware is selected anew.
+            SelectFirmware(list, 11);
+            list.CmdDeleteSelectedFirmware.Execute(list.CmdParamsDeleteSelectedFirmware);
+
+            Assert.Equal(FrameType.SimpleNewASIC2FirmwareCard, Assert.Single(_asked));
+            Assert.Equal(new object[] { "a", 0, UIBehaviour.New }, new object[] { card.Firmware.Name, card.Firmware.ID, card.CmdParamsUpdateOrCreateFirmware.Mode });
+            _firmwares.Verify(c => c.UpdateFirmwareAsync(It.Is<IFirmware>(f => f.ID == 11 && !f.Active)), Times.Once);
+            _firmwares.Verify(c => c.DeleteFirmwareAsync(11), Times.Once);
+        }
+
+        [Fact]
+        public void The_downloaders_are_listed_under_their_node_and_the_one_selected_is_edited_cloned_enabled_or_disabled_and_deleted()
+        {
+            _downloaders.Setup(c => c.GetDownloadersRange(1, It.IsAny<int>())).Returns(() =>
+            {
+                var range = new DownloadersRangeInformation { TotalDownloaders = 1, RangeFrom = 1, RangeTo = 1 };
+                range.Downloaders.Add(new Downloader { ID = 31, Name = "d", Filename = "d.hex", Active = true, RecordVersion = 2 });
+                return range;
+            });
+            _downloaders.Setup(c => c.GetDownloaderByID(31)).Returns(() => new Downloader { ID = 31, Name = "d", Filename = "d.hex", Active = true });
+            _downloaders.Setup(c => c.UpdateDownloaderAsync(It.IsAny<IDownloader>())).Returns(Task.CompletedTask);
+            _downloaders.Setup(c => c.DeleteDownloaderAsync(31)).Returns(Task.CompletedTask);
+            var list = new VMFDownloaderList(_factory.Object);
+            Func<IDownloaderListItem> downloader = () => list.List.Data.Single(r => r.ID == 31);
+
+            Assert.Equal(new[] { "AllDownloaders", "d" }, list.List.Data.Select(r => r.Name));
+            list.SelectedItem = downloader();
+            list.CmdShowDownloaderCard.Execute(list.CmdParamsShowDownloaderCard);
+            var card = new VMDownloaderCard(_factory.Object);
+            card.Downloader.Name = "renamed";
+            card.CmdUpdateOrCreateDownloader.Execute(card.CmdParamsUpdateOrCreateDownloader);
+            list.SelectedItem = downloader();
+            list.CmdCloneDownloader.Execute(list.CmdParamsCloneDownloader);
+            var clone = new VMDownloaderCard(_factory.Object);
+            list.CmdEnableDisableDownloader.Execute(list.CmdParamsEnableDisableDownloader);
+            list.SelectedItem = downloader();
+            list.CmdDeleteSelectedDownloader.Execute(list.CmdParamsDeleteSelectedDownloader);
+
+            Assert.Equal(new object[] { FrameType.SimpleDownloaderCard, "close " + FrameType.SimpleDownloaderCard, FrameType.SimpleNewDownloaderCard }, _asked);
+            _downloaders.Verify(c => c.UpdateDownloaderAsync(It.Is<IDownloader>(d => d.Name == "renamed")), Times.Once);
+            Assert.Equal(new object[] { "d", 0, UIBehaviour.Create }, new object[] { clone.Downloader.Name, clone.Downloader.ID, clone.CmdParamsUpdateOrCreateDownloader.Mode });
+            _downloaders.Verify(c => c.UpdateDownloaderAsync(It.Is<IDownloader>(d => d.ID == 31 && !d.Active)), Times.Once);
+            _downloaders.Verify(c => c.DeleteDownloaderAsync(31), Times.Once);
+        }
+
+        [Fact]
+        public void The_bootloader_selected_is_renamed_enabled_or_disabled_through_its_fields_and_deleted()
+        {
+            _bootloaders.Setup(c => c.GetBootloadersSummaryByType()).Returns(new BootloadersSummaryByType { WallPD = 1 });
+            _bootloaders.Setup(c => c.GetBootloadersRangeByType(BootloaderType.WallPD, 1, It.IsAny<int>())).Returns(() =>
+            {
+                var range = new BootloadersRangeInformation { BootloaderType = BootloaderType.WallPD, TotalBootloaders = 1, RangeFrom = 1, RangeTo = 1 };
+                range.Bootloaders.Add(new Bootloader { ID = 41, BootloaderType = BootloaderType.WallPD, Name = "b", Active = true, RecordVersion = 2 });
+                return range;
+            });
+            _bootloaders.Setup(c => c.GetBootloaderByID(41)).Returns(() => new Bootloader { ID = 41, Name = "b", Active = true, RecordVersion = 2 });
+            _bootloaders.Setup(c => c.SetBootloaderField(41, 2, It.IsAny<int>(), It.IsAny<object>(), It.IsAny<object>())).Returns(3);
+            _bootloaders.Setup(c => c.DeleteBootloaderAsync(41)).Returns(Task.CompletedTask);
+            var list = new VMFBootloaderList(_factory.Object);
+            list.List.NumVisibleItems = 10;
+            Action select = () =>
+            {
+                IBootloaderListItemMultiLevel wall = list.List.VisibleItems.First();
+                wall.BootloaderListItem.CmdChangeNodeState.Execute(wall.BootloaderListItem.CmdParamsChangeNodeState);
+                list.SelectedItem = list.List.VisibleItems.Single(r => r.BootloaderListItem.ID == 41);
+            };
+
+            select();
+            list.Name = "renamed";
+            select();
+            list.CmdEnableDisableBootloader.Execute(list.CmdParamsEnableDisableBootloader);
+            select();
+            list.CmdDeleteSelectedBootloader.Execute(list.CmdParamsDeleteSelectedBootloader);
+
+            // The server's field 1 is the name, 3 the active flag.
+            _bootloaders.Verify(c => c.SetBootloaderField(41, 2, 1, "b", "renamed"), Times.Once);
+            _bootloaders.Verify(c => c.SetBootloaderField(41, 2, 3, true, false), Times.Once);
+            _bootloaders.Verify(c => c.DeleteBootloaderAsync(41), Times.Once);
+        }
+
+        [Fact]
+        public async Task A_new_product_takes_the_firmware_chosen_on_the_selection_card_and_is_created_with_it()
+        {
+            _products.Setup(d => d.GetElectronicProductsSummaryByType()).Returns(new ElectronicProductsSummaryByType());
+            _firmwares.Setup(c => c.GetElectronicProductAssignableFirmwaresAsync(AACompanyCode.Generic, FirmwareType.ASIC2Key)).ReturnsAsync(View<IFirmware>(Firmware(11, FirmwareType.ASIC2Key, "fw")));
+            _firmwares.Setup(c => c.GetFirmwareByID(11)).Returns(() => Firmware(11, FirmwareType.ASIC2Key, "fw"));
+            IElectronicProduct created = null;
+            _products.Setup(d => d.CreateNewElectronicProductAsync(It.IsAny<IElectronicProduct>())).Callback((IElectronicProduct p) => created = p).ReturnsAsync(() => created);
+            var list = new VMFElectronicProductList(_factory.Object);
+            list.List.NumVisibleItems = 10;
+            IElectronicProductListItemMultiLevel aaKeys = list.List.VisibleItems.Single(h => h.ElectronicProductListItem.ItemType == ElectronicProductListItemType.AAKeys);
+
+            aaKeys.ElectronicProductListItem.CmdCreateElectronicProduct.Execute(aaKeys.ElectronicProductListItem.CmdParamsCreateElectronicProduct);
+            var card = new VMASIC2ElectronicProductCard(_factory.Object);
+            card.ElectronicProduct.Name = "p";
+            card.CmdSelectFirmwareForElectonicProduct.Execute(card.CmdParamsSelectFirmwareForElectonicProduct);
+            var selection = new VMFirmwareSelectionCard(_factory.Object);
+            await selection.Loading;
+            selection.SelectedItem = selection.Firmwares.Data.Single();
+            selection.CmdSelect.Execute(null);
+            card.CmdUpdateOrCreateElectronicProduct.Execute(card.CmdParamsUpdateOrCreateElectronicProduct);
+
+            Assert.Equal(new object[] { ViewType.ASIC2ElectronicProductCard, ViewType.FirmwareSelectionCard, "close " + ViewType.FirmwareSelectionCard, "close " + ViewType.ASIC2ElectronicProductCard }, _asked);
+            Assert.Equal(11, card.Firmware.ID);
+            Assert.NotNull(card.Firmware.CmdLaunchFirmwareSelection);
+            Assert.Equal(ElectronicProductTypeSO.ASIC2AAKey, created.ElectronicProductType);
+            Assert.Equal(11, created.Firmware.ID);
+        }
+
+        [Fact]
+        public void A_product_selected_opens_in_its_card_beside_the_list_and_is_saved()
+        {
+            var product = new ElectronicProduct { ID = 51, ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, Name = "c", Active = true, Ref_IDFirmware = 11 };
+            _products.Setup(d => d.GetElectronicProductsSummaryByType()).Returns(new ElectronicProductsSummaryByType { ASIC2_CKeys = 1 });
+            _products.Setup(d => d.GetElectronicProductsRangeByType(ElectronicProductType.ASIC2CKey, 1, It.IsAny<int>())).Returns(() =>
+            {
+                var range = new ElectronicProductsRangeInformation { ElectronicProductType = ElectronicProductType.ASIC2CKey, TotalElectronicProducts = 1, RangeFrom = 1, RangeTo = 1 };
+                range.ElectronicProducts.Add(product);
+                return range;
+            });
+            _products.Setup(d => d.UpdateElectronicProductAsync(product)).Returns(Task.CompletedTask);
+            _firmwares.Setup(c => c.GetFirmwareByID(11)).Returns(() => Firmware(11, FirmwareType.ASIC2Key, "fw"));
+            var list = new VMFElectronicProductList(_factory.Object);
+            list.List.NumVisibleItems = 10;
+            IElectronicProductListItemMultiLevel cKeys = list.List.VisibleItems.Single(h => h.ElectronicProductListItem.ItemType == ElectronicProductListItemType.CKeys);
+            cKeys.ElectronicProductListItem.CmdChangeNodeState.Execute(cKeys.ElectronicProductListItem.CmdParamsChangeNodeState);
+            list.SelectedItem = list.List.VisibleItems.Single(r => r.ElectronicProductListItem.ID == 51);
+
+            list.CmdShowElectronicProductCard.Execute(list.CmdParamsShowElectronicProductCard);
+            var card = new VMASIC2ElectronicProductCard(_factory.Object);
+            card.ElectronicProduct.Name = "renamed";
+            card.CmdUpdateOrCreateElectronicProduct.Execute(card.CmdParamsUpdateOrCreateElectronicProduct);
+
+            Mock.Get(_factory.Object.Frames).Verify(f => f.Generate(FrameType.ElectronicProductCard), Times.Once);
+            Assert.Same(product, card.ElectronicProduct);
+            _products.Verify(d => d.UpdateElectronicProductAsync(product), Times.Once);
+        }
+
+        [Fact]
+        public async Task The_product_chosen_for_a_kind_of_element_takes_its_place_among_the_preselected_products()
+        {
+            var held = new ElectronicProduct { ID = 60, Name = "held" };
+            var chosen = new ElectronicProduct { ID = 61, Name = "chosen" };
+            _configuration.Setup(c => c.GetConfigurationDataPreselectedElectronicProductsAsync()).ReturnsAsync(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(d => d.AAKeyElectronicProduct == held));
+            _configuration.Setup(c => c.GetValidPreselectedElectronicProducts(PreselectedElectronicProductType.AAKey)).ReturnsAsync(View<IElectronicProduct>(chosen));
+            var card = new VMPreSelectedElectronicProductsCard(_factory.Object);
+            await card.Loading;
+            Assert.Same(held, card.CmdParamsSavePreSelectedElectronicProducts.AAKeyElectronicProduct);
+
+            card.CmdSelectAAKeyElectronicProduct.Execute(null);
+            var selection = new VMElectronicProductSelectionCard(_factory.Object);
+            await selection.Loading;
+            selection.SelectedItem = selection.ElectronicProducts.Data.Single();
+            selection.CmdLaunchElectronicProductSelection.Execute(selection.CmdParamsLaunchElectronicProductSelection);
+
+            Assert.Same(chosen, card.CmdParamsSavePreSelectedElectronicProducts.AAKeyElectronicProduct);
+            Assert.Equal(new object[] { ViewType.ElectronicProductSelectionCard, "close " + ViewType.ElectronicProductSelectionCard }, _asked);
+            // The kind asked for is one the service's types know.
+            Assert.Equal(global::OnlineSOs.Entities.PreselectedElectronicProductTypeSO.AAKey, PreselectedElectronicProductSOConversions.PreselectedElectronicProductTypeToPreselectedElectronicProductTypeSO(PreselectedElectronicProductType.AAKey));
         }
     }
 }

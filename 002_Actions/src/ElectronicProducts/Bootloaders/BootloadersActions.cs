@@ -67,16 +67,15 @@ namespace Actions.ElectronicProducts.Bootloders
         /// </summary>
         public Task EnableDisableBootloadersAsync(IBootloaderListItems list, ObservableCollection<object> selectedBootloaders)
         {
-            return Task.Run(() =>
+            foreach (IBootloaderListItem item in selectedBootloaders.OfType<IBootloaderListItem>().ToList())
             {
-                foreach (IBootloaderListItem item in selectedBootloaders.OfType<IBootloaderListItem>().ToList())
-                {
-                    IBootloader bootloader = BootloadersService.GetBootloaderByID(item.ID);
-                    bootloader.RecordVersion = BootloadersService.SetBootloaderField(bootloader.ID, bootloader.RecordVersion, ActiveField, bootloader.Active, !bootloader.Active);
-                    bootloader.Active = !bootloader.Active;
-                    MessageManager.Send(new BootloaderChangedMessage(bootloader));
-                }
-            });
+                IBootloader bootloader = BootloadersService.GetBootloaderByID(item.ID);
+                bootloader.RecordVersion = BootloadersService.SetBootloaderField(bootloader.ID, bootloader.RecordVersion, ActiveField, bootloader.Active, !bootloader.Active);
+                bootloader.Active = !bootloader.Active;
+                MessageManager.Send(new BootloaderChangedMessage(bootloader));
+            }
+
+            return Task.CompletedTask;
         }
 
         private const int ActiveField = 3;

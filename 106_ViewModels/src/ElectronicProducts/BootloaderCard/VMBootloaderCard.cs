@@ -1,11 +1,9 @@
-using System.IO;
 using Commands.CmdParameters.Lists.BootloaderList;
 using Commands.DownloaderList;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.ElectronicProducts;
 using ParametersManager.Parameters.ElectronicProducts;
 using Types.General;
-using ViewModels.Base;
 
 namespace ViewModels.ElectronicProducts.BootloaderCard
 {
@@ -14,10 +12,8 @@ namespace ViewModels.ElectronicProducts.BootloaderCard
     /// the node selected, or one cloned from the bootloader selected, takes the file it is read
     /// from and is created.
     /// </summary>
-    public class VMBootloaderCard : VMLanguage
+    public class VMBootloaderCard : VMBinaryCard
     {
-        private string _filePath;
-
         public VMBootloaderCard(IClassFactory classFactory)
         {
             ShowBootloaderCardParameter parameter = classFactory.Managers.ParameterManager().GetParameter<ShowBootloaderCardParameter>();
@@ -40,23 +36,14 @@ namespace ViewModels.ElectronicProducts.BootloaderCard
 
         public IBootloader Bootloader => CmdParamsUpdateOrCreateBootloader.Bootloader;
 
-        /// <summary>
-        /// The file the bootloader is read from; its name is the bootloader's file name.
-        /// </summary>
-        public string FilePath
-        {
-            get => _filePath;
-            set
-            {
-                _filePath = value;
-                CmdParamsUpdateOrCreateBootloader.BinaryData = File.ReadAllBytes(value);
-                Bootloader.Filename = Path.GetFileName(value);
-                Changed(nameof(FilePath));
-            }
-        }
-
         public CmdUpdateOrCreateBootloader CmdUpdateOrCreateBootloader { get; }
 
         public CmdParamsUpdateOrCreateBootloader CmdParamsUpdateOrCreateBootloader { get; }
+
+        protected override void TakeFile(string fileName, byte[] binaryData)
+        {
+            CmdParamsUpdateOrCreateBootloader.BinaryData = binaryData;
+            Bootloader.Filename = fileName;
+        }
     }
 }

@@ -27,6 +27,6 @@ namespace ViewModels.ElectronicProducts.BootloaderCard
 
         public IBootloaderSelectionListItems Bootloaders { get; }
 
-        protected override IMessageBase Selection(IBootloader bootloader) => new BootloaderWasSelectedMessage(bootloader);
+        protected override void HandBack(IMessageManager messages, IBootloader bootloader) => messages.Send(new BootloaderWasSelectedMessage(bootloader));
     }
 }

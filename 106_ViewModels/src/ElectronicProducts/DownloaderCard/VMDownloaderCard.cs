@@ -1,11 +1,9 @@
-using System.IO;
 using Commands.CmdParameters.Lists.DownloaderList;
 using Commands.DownloaderList;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.ElectronicProducts;
 using ParametersManager.Parameters.ElectronicProducts;
 using Types.General;
-using ViewModels.Base;
 
 namespace ViewModels.ElectronicProducts.DownloaderCard
 {
@@ -14,10 +12,8 @@ namespace ViewModels.ElectronicProducts.DownloaderCard
     /// is edited and saved, and its card closes; a new downloader, or one cloned from the
     /// downloader selected, takes the file it is read from and is created.
     /// </summary>
-    public class VMDownloaderCard : VMLanguage
+    public class VMDownloaderCard : VMBinaryCard
     {
-        private string _filePath;
-
         public VMDownloaderCard(IClassFactory classFactory)
         {
             ShowDownloaderCardParameter parameter = classFactory.Managers.ParameterManager().GetParameter<ShowDownloaderCardParameter>();
@@ -41,23 +37,14 @@ namespace ViewModels.ElectronicProducts.DownloaderCard
 
         public IDownloader Downloader => CmdParamsUpdateOrCreateDownloader.Downloader;
 
-        /// <summary>
-        /// The file a new downloader is read from; its name is the downloader's file name.
-        /// </summary>
-        public string FilePath
-        {
-            get => _filePath;
-            set
-            {
-                _filePath = value;
-                CmdParamsUpdateOrCreateDownloader.BinaryData = File.ReadAllBytes(value);
-                Downloader.Filename = Path.GetFileName(value);
-                Changed(nameof(FilePath));
-            }
-        }
-
         public CmdUpdateOrCreateDownloader CmdUpdateOrCreateDownloader { get; }
 
         public CmdParamsUpdateOrCreateDownloader CmdParamsUpdateOrCreateDownloader { get; }
+
+        protected override void TakeFile(string fileName, byte[] binaryData)
+        {
+            CmdParamsUpdateOrCreateDownloader.BinaryData = binaryData;
+            Downloader.Filename = fileName;
+        }
     }
 }

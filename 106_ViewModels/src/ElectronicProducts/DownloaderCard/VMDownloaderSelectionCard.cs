@@ -28,6 +28,6 @@ namespace ViewModels.ElectronicProducts.DownloaderCard
 
         public IDownloaderSelectionListItems Downloaders { get; }
 
-        protected override IMessageBase Selection(IDownloader downloader) => new DownloaderWasSelectedMessage(downloader);
+        protected override void HandBack(IMessageManager messages, IDownloader downloader) => messages.Send(new DownloaderWasSelectedMessage(downloader));
     }
 }

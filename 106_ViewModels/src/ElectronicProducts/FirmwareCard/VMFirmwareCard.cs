@@ -1,11 +1,9 @@
-using System.IO;
 using Commands.CmdParameters.ElectronicProducts.Firmwares;
 using Commands.ElectronicProducts.Firmwares;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.ElectronicProducts;
 using ParametersManager.Parameters.ElectronicProducts.Firmware;
 using Types.General;
-using ViewModels.Base;
 
 namespace ViewModels.ElectronicProducts.FirmwareCard
 {
@@ -14,10 +12,8 @@ namespace ViewModels.ElectronicProducts.FirmwareCard
     /// edited and saved, and its card closes; a new firmware, or one cloned from the firmware
     /// selected, takes the file it is read from and is created.
     /// </summary>
-    public class VMFirmwareCard : VMLanguage
+    public class VMFirmwareCard : VMBinaryCard
     {
-        private string _filePath;
-
         public VMFirmwareCard(IClassFactory classFactory)
         {
             ShowFirmwareCardParameter parameter = classFactory.Managers.ParameterManager().GetParameter<ShowFirmwareCardParameter>();
@@ -41,23 +37,14 @@ namespace ViewModels.ElectronicProducts.FirmwareCard
 
         public IFirmware Firmware => CmdParamsUpdateOrCreateFirmware.Firmware;
 
-        /// <summary>
-        /// The file a new firmware is read from; its name is the firmware's file name.
-        /// </summary>
-        public string FilePath
-        {
-            get => _filePath;
-            set
-            {
-                _filePath = value;
-                CmdParamsUpdateOrCreateFirmware.BinaryData = File.ReadAllBytes(value);
-                Firmware.Filename = Path.GetFileName(value);
-                Changed(nameof(FilePath));
-            }
-        }
-
         public CmdUpdateOrCreateFirmware CmdUpdateOrCreateFirmware { get; }
 
         public CmdParamsUpdateOrCreateFirmware CmdParamsUpdateOrCreateFirmware { get; }
+
+        protected override void TakeFile(string fileName, byte[] binaryData)
+        {
+            CmdParamsUpdateOrCreateFirmware.BinaryData = binaryData;
+            Firmware.Filename = fileName;
+        }
     }
 }

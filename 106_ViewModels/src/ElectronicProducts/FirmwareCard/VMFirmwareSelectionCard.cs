@@ -27,6 +27,6 @@ namespace ViewModels.ElectronicProducts.FirmwareCard
 
         public IFirmwareSelectionListItems Firmwares { get; }
 
-        protected override IMessageBase Selection(IFirmware firmware) => new FirmwareWasSelectedMessage(firmware, FirmwareType);
+        protected override void HandBack(IMessageManager messages, IFirmware firmware) => messages.Send(new FirmwareWasSelectedMessage(firmware, FirmwareType));
     }
 }

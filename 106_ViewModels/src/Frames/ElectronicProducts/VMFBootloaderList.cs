@@ -12,10 +12,7 @@ using Interfaces.UI.ElectronicProducts.Bootloaders;
 using LoadOnDemandControllers;
 using Messages.ElectronicProducts.Bootloaders;
 using MessagesManager.Messages.ElectronicProducts.Bootloaders;
-using Types.Entities.Users;
-using UIModel;
 using UIModel.ElectronicProducts.Bootloaders;
-using ViewModels.Base;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
@@ -26,7 +23,7 @@ namespace ViewModels.Frames.ElectronicProducts
     /// enabled or disabled, or deleted; the list is read again when a bootloader is created,
     /// changed or deleted.
     /// </summary>
-    public class VMFBootloaderList : VMLanguage
+    public class VMFBootloaderList : VMFMultiLevelList<LoadOnDemandControllerBootloaders, IBootloaderListItemMultiLevel>
     {
         /// <summary>
         /// The bootloader's fields on the server (the bootloaders' SetBootloaderField procedure of
@@ -34,35 +31,21 @@ namespace ViewModels.Frames.ElectronicProducts
         /// </summary>
         private const int NameField = 1, NotesField = 2;
 
-        private readonly IClassFactory _classFactory;
-        private readonly bool _isAdministrator;
-        private readonly SubscriptionCache _subscriptions;
-        private IBootloaderListItemMultiLevel _selectedItem;
-
-        public VMFBootloaderList(IClassFactory classFactory)
+        public VMFBootloaderList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerBootloaders(factory, isAdministrator))
         {
-            _classFactory = classFactory;
-            var user = Context.User.AuthenticatedUser;
-            _isAdministrator = user != null && user.UserType.IsAdmin();
-            Load();
             Rows = new BootloaderListItems(classFactory);
             CmdCloneBootloader = classFactory.Commands.ResolveCommand<CmdCloneBootloader>();
             CmdEnableDisableBootloader = classFactory.Commands.ResolveCommand<CmdEnableDisableBootloader>();
             CmdDeleteSelectedBootloader = classFactory.Commands.ResolveCommand<CmdDeleteSelectedBootloader>();
             CmdUpdateBootloaderField = classFactory.Commands.ResolveCommand<CmdUpdateBootloaderField>();
             CmdRefreshBootloaderList = classFactory.Commands.ResolveCommand<CmdRefreshBootloaderList>();
-            CmdParamsDeleteSelectedBootloader = new CmdParamsDeleteSelectedBootloader { IsAuthorized = _isAdministrator };
-            _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
-            _subscriptions.Subscribe<BootloaderCreatedMessage>(m => Reload());
-            _subscriptions.Subscribe<BootloaderChangedMessage>(m => Reload());
-            _subscriptions.Subscribe<BootloaderDeletedMessage>(m => Reload());
-            _subscriptions.Subscribe<RefreshBootloaderListMessage>(m => Reload());
-            _subscriptions.Subscribe<BootloaderNodeSelectedMessage>(m => SelectedItem = m.ItemMultiLevel);
+            CmdParamsDeleteSelectedBootloader = new CmdParamsDeleteSelectedBootloader { IsAuthorized = IsAdministrator };
+            Subscriptions.Subscribe<BootloaderCreatedMessage>(m => Reload());
+            Subscriptions.Subscribe<BootloaderChangedMessage>(m => Reload());
+            Subscriptions.Subscribe<BootloaderDeletedMessage>(m => Reload());
+            Subscriptions.Subscribe<RefreshBootloaderListMessage>(m => Reload());
+            Subscriptions.Subscribe<BootloaderNodeSelectedMessage>(m => SelectedItem = m.ItemMultiLevel);
         }
-
-        private IApplicationContextService Context => _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
-
-        public LoadOnDemandControllerBootloaders List { get; private set; }
 
         /// <summary>
         /// The rows shown, as the clone command hands them to the new card.
@@ -88,35 +71,7 @@ namespace ViewModels.Frames.ElectronicProducts
         /// <summary>
         /// The bootloader of the row selected, if the row is one.
         /// </summary>
-        public IBootloader Bootloader => _selectedItem?.BootloaderListItem.Item as IBootloader;
-
-        /// <summary>
-        /// A node or a bootloader; only a bootloader is handed to the commands that act on one.
-        /// </summary>
-        public IBootloaderListItemMultiLevel SelectedItem
-        {
-            get => _selectedItem;
-            set
-            {
-                _selectedItem = value;
-                IBootloaderListItem bootloader = Bootloader != null ? value.BootloaderListItem : null;
-                Rows.Data.Clear();
-                foreach (IBootloaderListItemMultiLevel item in List.VisibleItems)
-                {
-                    Rows.Data.Add(item.BootloaderListItem);
-                }
-
-                var selection = bootloader == null ? null : new ObservableCollection<object> { bootloader };
-                CmdParamsCloneBootloader.List = Rows;
-                CmdParamsCloneBootloader.SelectedBootloaders = selection;
-                CmdParamsEnableDisableBootloader.List = Rows;
-                CmdParamsEnableDisableBootloader.SelectedBootloader = selection;
-                CmdParamsDeleteSelectedBootloader.SelectedBootloader = bootloader;
-                Changed(nameof(SelectedItem));
-                Changed(nameof(Name));
-                Changed(nameof(Notes));
-            }
-        }
+        public IBootloader Bootloader => SelectedItem?.BootloaderListItem.Item as IBootloader;
 
         public string Name
         {
@@ -130,6 +85,28 @@ namespace ViewModels.Frames.ElectronicProducts
             set => UpdateField(NotesField, Bootloader?.Notes, value);
         }
 
+        /// <summary>
+        /// Only a bootloader, not a node, is handed to the commands that act on one.
+        /// </summary>
+        protected override void Select(IBootloaderListItemMultiLevel item)
+        {
+            IBootloaderListItem bootloader = Bootloader != null ? item.BootloaderListItem : null;
+            Rows.Data.Clear();
+            foreach (IBootloaderListItemMultiLevel shown in List.VisibleItems)
+            {
+                Rows.Data.Add(shown.BootloaderListItem);
+            }
+
+            var selection = bootloader == null ? null : new ObservableCollection<object> { bootloader };
+            CmdParamsCloneBootloader.List = Rows;
+            CmdParamsCloneBootloader.SelectedBootloaders = selection;
+            CmdParamsEnableDisableBootloader.List = Rows;
+            CmdParamsEnableDisableBootloader.SelectedBootloader = selection;
+            CmdParamsDeleteSelectedBootloader.SelectedBootloader = bootloader;
+            Changed(nameof(Name));
+            Changed(nameof(Notes));
+        }
+
         private void UpdateField(int idField, object oldValue, object newValue)
         {
             if (Bootloader == null)
@@ -137,34 +114,8 @@ namespace ViewModels.Frames.ElectronicProducts
                 return;
             }
 
-            int idInstallation = Context.Installation.CurrentInstallation?.ID ?? 0;
+            int idInstallation = ClassFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation?.ID ?? 0;
             CmdUpdateBootloaderField.Execute(new CmdParamsUpdateEntityField { ID = idInstallation + ";" + Bootloader.ID, IDField = idField, OldValue = oldValue, NewValue = newValue, Entity = Bootloader });
-        }
-
-        private void Load()
-        {
-            List = new LoadOnDemandControllerBootloaders(_classFactory, _isAdministrator);
-            List.Initialize();
-        }
-
-        /// <summary>
-        /// The list is read anew, as many rows shown as before.
-        /// </summary>
-        private void Reload()
-        {
-            int visibleItems = List.NumVisibleItems;
-            List.Dispose();
-            Load();
-            List.NumVisibleItems = visibleItems;
-            SelectedItem = null;
-            Changed(nameof(List));
-        }
-
-        public override void Dispose()
-        {
-            _subscriptions.UnsubscribeAll();
-            List.Dispose();
-            base.Dispose();
         }
     }
 }

@@ -4,17 +4,13 @@ using Interfaces.ClassFactory;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.LoadOnDemanController.UIModel;
 using Interfaces.Managers;
-using Interfaces.Services.ApplicationContext;
 using Interfaces.UI.ElectronicProducts.ElectronicProducts;
 using LoadOnDemandControllers;
 using Messages.ElectronicProducts.ElectronicProducts;
 using MessagesManager.Messages.ElectronicProducts.ElectronicProducts;
 using Types.ElectronicProducts.ElectronicProductList;
-using Types.Entities.Users;
 using Types.General;
 using Types.Views;
-using UIModel;
-using ViewModels.Base;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
@@ -26,39 +22,28 @@ namespace ViewModels.Frames.ElectronicProducts
     /// preselected products card. The list is read again when a product is created, changed or
     /// deleted.
     /// </summary>
-    public class VMFElectronicProductList : VMLanguage
+    public class VMFElectronicProductList : VMFMultiLevelList<LoadOnDemandControllerElectronicProducts, IElectronicProductListItemMultiLevel>
     {
-        private readonly IClassFactory _classFactory;
-        private readonly bool _isAdministrator;
-        private readonly SubscriptionCache _subscriptions;
-        private IElectronicProductListItemMultiLevel _selectedItem;
         private object _frame;
 
-        public VMFElectronicProductList(IClassFactory classFactory)
+        public VMFElectronicProductList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerElectronicProducts(factory, isAdministrator))
         {
-            _classFactory = classFactory;
-            var user = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.AuthenticatedUser;
-            _isAdministrator = user != null && user.UserType.IsAdmin();
-            Load();
             CmdShowElectronicProductCard = classFactory.Commands.ResolveCommand<CmdShowElectronicProductCard>();
             CmdCloneElectronicProduct = classFactory.Commands.ResolveCommand<CmdCloneElectronicProduct>();
             CmdEnableDisableElectronicProduct = classFactory.Commands.ResolveCommand<CmdEnableDisableElectronicProduct>();
             CmdDeleteSelectedElectronicProduct = classFactory.Commands.ResolveCommand<CmdDeleteSelectedElectronicProduct>();
             CmdRefreshElectronicProductList = classFactory.Commands.ResolveCommand<CmdRefreshElectronicProductList>();
-            CmdParamsCloneElectronicProduct = new CmdParamsCloneElectronicProduct { IsAuthorized = _isAdministrator };
-            CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = _isAdministrator };
+            CmdParamsCloneElectronicProduct = new CmdParamsCloneElectronicProduct { IsAuthorized = IsAdministrator };
+            CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = IsAdministrator };
             CmdShowPreSelectedElectronicProducts = classFactory.Commands.ResolveRelayCommand(parameter => true,
                 parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.MultipleElectronicProductCard));
-            _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
-            _subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m => ShowCard());
-            _subscriptions.Subscribe<ElectronicProductCreatedMessage>(m => Reload());
-            _subscriptions.Subscribe<ElectronicProductChangedMessage>(m => Reload());
-            _subscriptions.Subscribe<ElectronicProductDeletedMessage>(m => Reload());
-            _subscriptions.Subscribe<RefreshElectronicProductListMessage>(m => Reload());
-            _subscriptions.Subscribe<ElectronicProductNodeSelectedMessage>(m => SelectedItem = m.ItemMultiLevel);
+            Subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m => Frame = classFactory.Frames.Generate(FrameType.ElectronicProductCard));
+            Subscriptions.Subscribe<ElectronicProductCreatedMessage>(m => Reload());
+            Subscriptions.Subscribe<ElectronicProductChangedMessage>(m => Reload());
+            Subscriptions.Subscribe<ElectronicProductDeletedMessage>(m => Reload());
+            Subscriptions.Subscribe<RefreshElectronicProductListMessage>(m => Reload());
+            Subscriptions.Subscribe<ElectronicProductNodeSelectedMessage>(m => SelectedItem = m.ItemMultiLevel);
         }
-
-        public LoadOnDemandControllerElectronicProducts List { get; private set; }
 
         /// <summary>
         /// The card of the product shown beside the list, built from the parameter its action
@@ -71,7 +56,7 @@ namespace ViewModels.Frames.ElectronicProducts
             {
                 if (_frame != null)
                 {
-                    _classFactory.Frames.RemoveViewModel(_frame);
+                    ClassFactory.Frames.RemoveViewModel(_frame);
                 }
 
                 _frame = value;
@@ -103,55 +88,23 @@ namespace ViewModels.Frames.ElectronicProducts
         public IRelayCommand CmdShowPreSelectedElectronicProducts { get; }
 
         /// <summary>
-        /// A header or a product; only a product is handed to the commands that act on one.
+        /// Only a product, not a header, is handed to the commands that act on one.
         /// </summary>
-        public IElectronicProductListItemMultiLevel SelectedItem
+        protected override void Select(IElectronicProductListItemMultiLevel item)
         {
-            get => _selectedItem;
-            set
-            {
-                _selectedItem = value;
-                IElectronicProductListItem row = value?.ElectronicProductListItem;
-                IElectronicProductListItem product = row?.Item is IElectronicProduct ? row : null;
-                CmdParamsShowElectronicProductCard.ElectronicProduct = product?.Item;
-                CmdParamsShowElectronicProductCard.ItemType = row?.ItemType ?? ElectronicProductListItemType.Unknown;
-                CmdParamsShowElectronicProductCard.CurrentElectronicProductListItem = row;
-                CmdParamsCloneElectronicProduct.SelectedElectronicProduct = product;
-                CmdParamsEnableDisableElectronicProduct.SelectedElectronicProduct = product;
-                CmdParamsDeleteSelectedElectronicProduct.SelectedElectronicProduct = product == null ? null : value;
-                Changed(nameof(SelectedItem));
-            }
-        }
-
-        private void ShowCard()
-        {
-            Frame = _classFactory.Frames.Generate(FrameType.ElectronicProductCard);
-        }
-
-        private void Load()
-        {
-            List = new LoadOnDemandControllerElectronicProducts(_classFactory, _isAdministrator);
-            List.Initialize();
-        }
-
-        /// <summary>
-        /// The list is read anew, as many rows shown as before.
-        /// </summary>
-        private void Reload()
-        {
-            int visibleItems = List.NumVisibleItems;
-            List.Dispose();
-            Load();
-            List.NumVisibleItems = visibleItems;
-            SelectedItem = null;
-            Changed(nameof(List));
+            IElectronicProductListItem row = item?.ElectronicProductListItem;
+            IElectronicProductListItem product = row?.Item is IElectronicProduct ? row : null;
+            CmdParamsShowElectronicProductCard.ElectronicProduct = product?.Item;
+            CmdParamsShowElectronicProductCard.ItemType = row?.ItemType ?? ElectronicProductListItemType.Unknown;
+            CmdParamsShowElectronicProductCard.CurrentElectronicProductListItem = row;
+            CmdParamsCloneElectronicProduct.SelectedElectronicProduct = product;
+            CmdParamsEnableDisableElectronicProduct.SelectedElectronicProduct = product;
+            CmdParamsDeleteSelectedElectronicProduct.SelectedElectronicProduct = product == null ? null : item;
         }
 
         public override void Dispose()
         {
-            _subscriptions.UnsubscribeAll();
             Frame = null;
-            List.Dispose();
             base.Dispose();
         }
     }

@@ -4,17 +4,14 @@ using Commands.Firmwares;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.LoadOnDemanController.UIModel;
-using Interfaces.Services.ApplicationContext;
 using Interfaces.UI.ElectronicProducts.Firmwares;
 using LoadOnDemandControllers;
 using Messages.ElectronicProducts.Firmwares;
 using MessagesManager.Messages.ElectronicProducts.Firmwares;
-using Types.Entities.Users;
+using Types.ElectronicProducts.Firmwares;
 using Types.General;
 using Types.Views;
-using UIModel;
 using UIModel.ElectronicProducts.Firmwares;
-using ViewModels.Base;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
@@ -24,35 +21,23 @@ namespace ViewModels.Frames.ElectronicProducts
     /// kind; the firmware selected opens in its card, is cloned, enabled or disabled, or deleted.
     /// The list is read again when a firmware is created, changed or deleted.
     /// </summary>
-    public class VMFFirmwareList : VMLanguage
+    public class VMFFirmwareList : VMFMultiLevelList<LoadOnDemandControllerFirmwares, IFirmwareListItemMultiLevel>
     {
-        private readonly IClassFactory _classFactory;
-        private readonly bool _isAdministrator;
-        private readonly SubscriptionCache _subscriptions;
-        private IFirmwareListItemMultiLevel _selectedItem;
-
-        public VMFFirmwareList(IClassFactory classFactory)
+        public VMFFirmwareList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerFirmwares(factory, isAdministrator))
         {
-            _classFactory = classFactory;
-            var user = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.AuthenticatedUser;
-            _isAdministrator = user != null && user.UserType.IsAdmin();
-            Load();
             Rows = new FirmwareListItems(classFactory);
             CmdShowFirmwareCard = classFactory.Commands.ResolveCommand<CmdShowFirmwareCard>();
             CmdCloneFirmware = classFactory.Commands.ResolveCommand<CmdCloneFirmware>();
             CmdEnableDisableFirmware = classFactory.Commands.ResolveCommand<CmdEnableDisableFirmware>();
             CmdDeleteSelectedFirmware = classFactory.Commands.ResolveCommand<CmdDeleteSelectedFirmware>();
             CmdRefreshFirmwareList = classFactory.Commands.ResolveCommand<CmdRefreshFirmwareList>();
-            CmdParamsDeleteSelectedFirmware = new CmdParamsDeleteSelectedFirmware { IsAuthorized = _isAdministrator };
-            _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
-            _subscriptions.Subscribe<FirmwareCreatedMessage>(m => Reload());
-            _subscriptions.Subscribe<FirmwareChangedMessage>(m => Reload());
-            _subscriptions.Subscribe<FirmwareDeletedMessage>(m => Reload());
-            _subscriptions.Subscribe<RefreshFirmwareListMessage>(m => Reload());
-            _subscriptions.Subscribe<FirmwareNodeSelectedMessage>(m => SelectedItem = m.ItemMultiLevel);
+            CmdParamsDeleteSelectedFirmware = new CmdParamsDeleteSelectedFirmware { IsAuthorized = IsAdministrator };
+            Subscriptions.Subscribe<FirmwareCreatedMessage>(m => Reload());
+            Subscriptions.Subscribe<FirmwareChangedMessage>(m => Reload());
+            Subscriptions.Subscribe<FirmwareDeletedMessage>(m => Reload());
+            Subscriptions.Subscribe<RefreshFirmwareListMessage>(m => Reload());
+            Subscriptions.Subscribe<FirmwareNodeSelectedMessage>(m => SelectedItem = m.ItemMultiLevel);
         }
-
-        public LoadOnDemandControllerFirmwares List { get; private set; }
 
         /// <summary>
         /// The rows shown, as the clone command hands them to the new card.
@@ -78,58 +63,26 @@ namespace ViewModels.Frames.ElectronicProducts
         public CmdRefreshFirmwareList CmdRefreshFirmwareList { get; }
 
         /// <summary>
-        /// A header or a firmware; only a firmware is handed to the commands that act on one.
+        /// Only a firmware, not a header, is handed to the commands that act on one.
         /// </summary>
-        public IFirmwareListItemMultiLevel SelectedItem
+        protected override void Select(IFirmwareListItemMultiLevel item)
         {
-            get => _selectedItem;
-            set
+            IFirmwareListItem row = item?.FirmwareListItem;
+            IFirmwareListItem firmware = row?.Item is IFirmware ? row : null;
+            Rows.Data.Clear();
+            foreach (IFirmwareListItemMultiLevel shown in List.VisibleItems)
             {
-                _selectedItem = value;
-                IFirmwareListItem row = value?.FirmwareListItem;
-                IFirmwareListItem firmware = row?.Item is IFirmware ? row : null;
-                Rows.Data.Clear();
-                foreach (IFirmwareListItemMultiLevel item in List.VisibleItems)
-                {
-                    Rows.Data.Add(item.FirmwareListItem);
-                }
-
-                CmdParamsShowFirmwareCard.Firmware = firmware?.Item;
-                CmdParamsShowFirmwareCard.ItemType = row?.ItemType ?? default(Types.ElectronicProducts.Firmwares.FirmwareListItemType);
-                CmdParamsShowFirmwareCard.CurrentFirmwareListItem = row;
-                CmdParamsCloneFirmware.List = Rows;
-                CmdParamsCloneFirmware.SelectedFirmware = firmware;
-                CmdParamsEnableDisableFirmware.List = Rows;
-                CmdParamsEnableDisableFirmware.SelectedFirmware = firmware;
-                CmdParamsDeleteSelectedFirmware.SelectedFirmware = firmware;
-                Changed(nameof(SelectedItem));
+                Rows.Data.Add(shown.FirmwareListItem);
             }
-        }
 
-        private void Load()
-        {
-            List = new LoadOnDemandControllerFirmwares(_classFactory, _isAdministrator);
-            List.Initialize();
-        }
-
-        /// <summary>
-        /// The list is read anew, as many rows shown as before.
-        /// </summary>
-        private void Reload()
-        {
-            int visibleItems = List.NumVisibleItems;
-            List.Dispose();
-            Load();
-            List.NumVisibleItems = visibleItems;
-            SelectedItem = null;
-            Changed(nameof(List));
-        }
-
-        public override void Dispose()
-        {
-            _subscriptions.UnsubscribeAll();
-            List.Dispose();
-            base.Dispose();
+            CmdParamsShowFirmwareCard.Firmware = firmware?.Item;
+            CmdParamsShowFirmwareCard.ItemType = row?.ItemType ?? FirmwareListItemType.Unknown;
+            CmdParamsShowFirmwareCard.CurrentFirmwareListItem = row;
+            CmdParamsCloneFirmware.List = Rows;
+            CmdParamsCloneFirmware.SelectedFirmware = firmware;
+            CmdParamsEnableDisableFirmware.List = Rows;
+            CmdParamsEnableDisableFirmware.SelectedFirmware = firmware;
+            CmdParamsDeleteSelectedFirmware.SelectedFirmware = firmware;
         }
     }
 }
