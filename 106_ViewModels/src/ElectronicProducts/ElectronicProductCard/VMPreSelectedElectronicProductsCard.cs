@@ -14,15 +14,17 @@ namespace ViewModels.ElectronicProducts.ElectronicProductCard
 {
     /// <summary>
     /// The card of the electronic products an installation uses for each kind of key and cylinder:
-    /// it shows the ones the configuration holds, offers the choice of another one of each kind
+    /// it shows the ones the configuration holds (again once they are saved), offers the choice of another one of each kind
     /// on the product selection card, which hands it back, and saves them.
     /// </summary>
     public class VMPreSelectedElectronicProductsCard : VMLanguage
     {
+        private readonly IClassFactory _classFactory;
         private readonly SubscriptionCache _subscriptions;
 
         public VMPreSelectedElectronicProductsCard(IClassFactory classFactory)
         {
+            _classFactory = classFactory;
             CmdSelectAAKeyElectronicProduct = classFactory.Commands.ResolveCommand<CmdSelectAAKeyElectronicProduct>();
             CmdSelectCLIQGoKeyElectronicProduct = classFactory.Commands.ResolveCommand<CmdSelectCLIQGoKeyElectronicProduct>();
             CmdSelectCLIQGoCylinderElectronicProduct = classFactory.Commands.ResolveCommand<CmdSelectCLIQGoCylinderElectronicProduct>();
@@ -33,8 +35,11 @@ namespace ViewModels.ElectronicProducts.ElectronicProductCard
             CmdSavePreSelectedElectronicProducts = classFactory.Commands.ResolveCommand<CmdSavePreSelectedElectronicProducts>();
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<ElectronicProductWasSelectedMessage>(OnElectronicProductWasSelected);
-            Loading = LoadAsync(classFactory.Managers.ServiceManager().GetService<IConfigurationService>().GetConfigurationDataPreselectedElectronicProductsAsync());
+            _subscriptions.Subscribe<PreSelectedElectronicProductSavedMessage>(m => Loading = LoadAsync(Configuration.GetConfigurationDataPreselectedElectronicProductsAsync()));
+            Loading = LoadAsync(Configuration.GetConfigurationDataPreselectedElectronicProductsAsync());
         }
+
+        private IConfigurationService Configuration => _classFactory.Managers.ServiceManager().GetService<IConfigurationService>();
 
         /// <summary>
         /// The products of each kind, as they are saved.
@@ -47,9 +52,9 @@ namespace ViewModels.ElectronicProducts.ElectronicProductCard
         public IConfigurationDataPreselectedElectronicProducts Stored { get; private set; }
 
         /// <summary>
-        /// Ends once the products held are shown.
+        /// Ends once the products held are shown; they are read again once saved.
         /// </summary>
-        public Task Loading { get; }
+        public Task Loading { get; private set; }
 
         public CmdSelectAAKeyElectronicProduct CmdSelectAAKeyElectronicProduct { get; }
 
