@@ -6,14 +6,14 @@ namespace Types.UI {
 		None = 0,
 		Closed = 0x1,
 		Opened = 0x2,
-		// Other names the callers use. An open node is opened, expanded or open by its list; a
-		// node that is shut but holds rows is close, collapsed or contracted; closed is left for
-		// the lists whose empty nodes are told apart from the shut ones.
+		// Other names the callers use. A node the actions collapse or expand is the one the node
+		// commands read as closed or open; an open node is the opened one the lists count rows
+		// under, and the firmware list's node command reads a collapsed node as contracted.
 		Blank = 3,
 		Close = 4,
 		Collapsed = Close,
 		Contracted = Close,
-		Expanded = Opened,
+		Expanded = Open,
 		Loaded = 8,
 		Minus = 9,
 		Open = Opened,
