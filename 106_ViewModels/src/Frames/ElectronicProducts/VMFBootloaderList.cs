@@ -1,30 +1,121 @@
+using System.Collections.ObjectModel;
+using Commands.BootloaderList;
+using Commands.CmdParameters.ElectronicProducts.Bootloaders;
+using Commands.CmdParameters.Fields;
+using Commands.CmdParameters.Lists.BootloaderList;
+using Commands.ElectronicProducts.Bootloaders;
 using Interfaces.ClassFactory;
+using Interfaces.Entities.ElectronicProducts;
+using Interfaces.LoadOnDemanController.UIModel;
 using Interfaces.Services.ApplicationContext;
+using Interfaces.UI.ElectronicProducts.Bootloaders;
 using LoadOnDemandControllers;
-using Types.Entities.Users;
-using ViewModels.Base;
+using Messages.ElectronicProducts.Bootloaders;
+using MessagesManager.Messages.ElectronicProducts.Bootloaders;
+using UIModel.ElectronicProducts.Bootloaders;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
     /// <summary>
     /// The bootloader list frame: the wall and mobile bootloader nodes with their bootloaders, as
-    /// the load-on-demand controller reads them; only an administrator may create bootloaders.
+    /// the load-on-demand controller reads them; only an administrator may create or delete
+    /// bootloaders. The bootloader selected is renamed or annotated field by field, cloned,
+    /// enabled or disabled, or deleted; the list is read again when a bootloader is created,
+    /// changed or deleted.
     /// </summary>
-    public class VMFBootloaderList : VMLanguage
+    public class VMFBootloaderList : VMFMultiLevelList<LoadOnDemandControllerBootloaders, IBootloaderListItemMultiLevel>
     {
-        public VMFBootloaderList(IClassFactory classFactory)
+        /// <summary>
+        /// The bootloader's fields on the server (the bootloaders' SetBootloaderField procedure of
+        /// the schema).
+        /// </summary>
+        private const int NameField = 1, NotesField = 2;
+
+        public VMFBootloaderList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerBootloaders(factory, isAdministrator))
         {
-            var user = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.AuthenticatedUser;
-            List = new LoadOnDemandControllerBootloaders(classFactory, user != null && user.UserType.IsAdmin());
-            List.Initialize();
+            Rows = new BootloaderListItems(classFactory);
+            CmdCloneBootloader = classFactory.Commands.ResolveCommand<CmdCloneBootloader>();
+            CmdEnableDisableBootloader = classFactory.Commands.ResolveCommand<CmdEnableDisableBootloader>();
+            CmdDeleteSelectedBootloader = classFactory.Commands.ResolveCommand<CmdDeleteSelectedBootloader>();
+            CmdUpdateBootloaderField = classFactory.Commands.ResolveCommand<CmdUpdateBootloaderField>();
+            CmdRefreshBootloaderList = classFactory.Commands.ResolveCommand<CmdRefreshBootloaderList>();
+            CmdParamsDeleteSelectedBootloader = new CmdParamsDeleteSelectedBootloader { IsAuthorized = IsAdministrator };
+            Subscriptions.Subscribe<BootloaderCreatedMessage>(m => Reload());
+            Subscriptions.Subscribe<BootloaderChangedMessage>(m => Reload());
+            Subscriptions.Subscribe<BootloaderDeletedMessage>(m => Reload());
+            Subscriptions.Subscribe<RefreshBootloaderListMessage>(m => Reload());
+            Subscriptions.Subscribe<BootloaderNodeSelectedMessage>(m => SelectedItem = m.ItemMultiLevel);
         }
 
-        public LoadOnDemandControllerBootloaders List { get; }
+        /// <summary>
+        /// The rows shown, as the clone command hands them to the new card.
+        /// </summary>
+        public BootloaderListItems Rows { get; }
 
-        public override void Dispose()
+        public CmdCloneBootloader CmdCloneBootloader { get; }
+
+        public CmdParamsCloneBootloader CmdParamsCloneBootloader { get; } = new CmdParamsCloneBootloader();
+
+        public CmdEnableDisableBootloader CmdEnableDisableBootloader { get; }
+
+        public CmdParamsEnableDisableBootloader CmdParamsEnableDisableBootloader { get; } = new CmdParamsEnableDisableBootloader();
+
+        public CmdDeleteSelectedBootloader CmdDeleteSelectedBootloader { get; }
+
+        public CmdParamsDeleteSelectedBootloader CmdParamsDeleteSelectedBootloader { get; }
+
+        public CmdUpdateBootloaderField CmdUpdateBootloaderField { get; }
+
+        public CmdRefreshBootloaderList CmdRefreshBootloaderList { get; }
+
+        /// <summary>
+        /// The bootloader of the row selected, if the row is one.
+        /// </summary>
+        public IBootloader Bootloader => SelectedItem?.BootloaderListItem.Item as IBootloader;
+
+        public string Name
         {
-            List.Dispose();
-            base.Dispose();
+            get => Bootloader?.Name;
+            set => UpdateField(NameField, Bootloader?.Name, value);
+        }
+
+        public string Notes
+        {
+            get => Bootloader?.Notes;
+            set => UpdateField(NotesField, Bootloader?.Notes, value);
+        }
+
+        /// <summary>
+        /// Only a bootloader, not a node, is handed to the commands that act on one.
+        /// </summary>
+        protected override void Select(IBootloaderListItemMultiLevel item)
+        {
+            IBootloaderListItem bootloader = Bootloader != null ? item.BootloaderListItem : null;
+            Rows.Data.Clear();
+            foreach (IBootloaderListItemMultiLevel shown in List.VisibleItems)
+            {
+                Rows.Data.Add(shown.BootloaderListItem);
+            }
+
+            var selection = bootloader == null ? null : new ObservableCollection<object> { bootloader };
+            CmdParamsCloneBootloader.List = Rows;
+            CmdParamsCloneBootloader.SelectedBootloaders = selection;
+            CmdParamsEnableDisableBootloader.List = Rows;
+            CmdParamsEnableDisableBootloader.SelectedBootloader = selection;
+            CmdParamsDeleteSelectedBootloader.SelectedBootloader = bootloader;
+            Changed(nameof(Name));
+            Changed(nameof(Notes));
+        }
+
+        private void UpdateField(int idField, object oldValue, object newValue)
+        {
+            if (Bootloader == null)
+            {
+                return;
+            }
+
+            int idInstallation = ClassFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation?.ID ?? 0;
+            CmdUpdateBootloaderField.Execute(new CmdParamsUpdateEntityField { ID = idInstallation + ";" + Bootloader.ID, IDField = idField, OldValue = oldValue, NewValue = newValue, Entity = Bootloader });
         }
     }
 }

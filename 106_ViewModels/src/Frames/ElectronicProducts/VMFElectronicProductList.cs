@@ -1,0 +1,111 @@
+using Commands.CmdParameters.ElectronicProducts.ElectronicProducts;
+using Commands.ElectronicProducts.ElectronicProducts;
+using Interfaces.ClassFactory;
+using Interfaces.Entities.ElectronicProducts;
+using Interfaces.LoadOnDemanController.UIModel;
+using Interfaces.Managers;
+using Interfaces.UI.ElectronicProducts.ElectronicProducts;
+using LoadOnDemandControllers;
+using Messages.ElectronicProducts.ElectronicProducts;
+using MessagesManager.Messages.ElectronicProducts.ElectronicProducts;
+using Types.ElectronicProducts.ElectronicProductList;
+using Types.General;
+using Types.Views;
+
+namespace ViewModels.Frames.ElectronicProducts
+{
+    /// <summary>
+    /// The electronic product list frame: a header for each kind of product, opening onto the
+    /// products its load-on-demand controller reads. A header offers an administrator a new
+    /// product of its kind; the product selected shows in its card beside the list, is cloned,
+    /// enabled or disabled, or deleted. The products an installation may use are chosen on the
+    /// preselected products card. The list is read again when a product is created, changed or
+    /// deleted.
+    /// </summary>
+    public class VMFElectronicProductList : VMFMultiLevelList<LoadOnDemandControllerElectronicProducts, IElectronicProductListItemMultiLevel>
+    {
+        private object _frame;
+
+        public VMFElectronicProductList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerElectronicProducts(factory, isAdministrator))
+        {
+            CmdShowElectronicProductCard = classFactory.Commands.ResolveCommand<CmdShowElectronicProductCard>();
+            CmdCloneElectronicProduct = classFactory.Commands.ResolveCommand<CmdCloneElectronicProduct>();
+            CmdEnableDisableElectronicProduct = classFactory.Commands.ResolveCommand<CmdEnableDisableElectronicProduct>();
+            CmdDeleteSelectedElectronicProduct = classFactory.Commands.ResolveCommand<CmdDeleteSelectedElectronicProduct>();
+            CmdRefreshElectronicProductList = classFactory.Commands.ResolveCommand<CmdRefreshElectronicProductList>();
+            CmdParamsCloneElectronicProduct = new CmdParamsCloneElectronicProduct { IsAuthorized = IsAdministrator };
+            CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = IsAdministrator };
+            CmdShowPreSelectedElectronicProducts = classFactory.Commands.ResolveRelayCommand(parameter => true,
+                parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.MultipleElectronicProductCard));
+            Subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m => Frame = classFactory.Frames.Generate(FrameType.ElectronicProductCard));
+            Subscriptions.Subscribe<ElectronicProductCreatedMessage>(m => Reload());
+            Subscriptions.Subscribe<ElectronicProductChangedMessage>(m => Reload());
+            Subscriptions.Subscribe<ElectronicProductDeletedMessage>(m => Reload());
+            Subscriptions.Subscribe<RefreshElectronicProductListMessage>(m => Reload());
+            Subscriptions.Subscribe<ElectronicProductNodeSelectedMessage>(m => SelectedItem = m.ItemMultiLevel);
+        }
+
+        /// <summary>
+        /// The card of the product shown beside the list, built from the parameter its action
+        /// leaves.
+        /// </summary>
+        public object Frame
+        {
+            get => _frame;
+            private set
+            {
+                if (_frame != null)
+                {
+                    ClassFactory.Frames.RemoveViewModel(_frame);
+                }
+
+                _frame = value;
+                Changed(nameof(Frame));
+            }
+        }
+
+        public CmdShowElectronicProductCard CmdShowElectronicProductCard { get; }
+
+        public CmdParamsShowElectronicProductCard CmdParamsShowElectronicProductCard { get; } = new CmdParamsShowElectronicProductCard { Mode = UIBehaviour.View };
+
+        public CmdCloneElectronicProduct CmdCloneElectronicProduct { get; }
+
+        public CmdParamsCloneElectronicProduct CmdParamsCloneElectronicProduct { get; }
+
+        public CmdEnableDisableElectronicProduct CmdEnableDisableElectronicProduct { get; }
+
+        public CmdParamsEnableDisableElectronicProduct CmdParamsEnableDisableElectronicProduct { get; } = new CmdParamsEnableDisableElectronicProduct();
+
+        public CmdDeleteSelectedElectronicProduct CmdDeleteSelectedElectronicProduct { get; }
+
+        public CmdParamsDeleteSelectedElectronicProduct CmdParamsDeleteSelectedElectronicProduct { get; }
+
+        public CmdRefreshElectronicProductList CmdRefreshElectronicProductList { get; }
+
+        /// <summary>
+        /// Opens the card of the products an installation may use.
+        /// </summary>
+        public IRelayCommand CmdShowPreSelectedElectronicProducts { get; }
+
+        /// <summary>
+        /// Only a product, not a header, is handed to the commands that act on one.
+        /// </summary>
+        protected override void Select(IElectronicProductListItemMultiLevel item)
+        {
+            IElectronicProductListItem row = item?.ElectronicProductListItem;
+            IElectronicProductListItem product = row?.Item is IElectronicProduct ? row : null;
+            CmdParamsShowElectronicProductCard.ElectronicProduct = product?.Item;
+            CmdParamsShowElectronicProductCard.ItemType = row?.ItemType ?? ElectronicProductListItemType.Unknown;
+            CmdParamsShowElectronicProductCard.CurrentElectronicProductListItem = row;
+            CmdParamsCloneElectronicProduct.SelectedElectronicProduct = product;
+            CmdParamsEnableDisableElectronicProduct.SelectedElectronicProduct = product;
+            CmdParamsDeleteSelectedElectronicProduct.SelectedElectronicProduct = product == null ? null : item;
+        }
+
+        public override void Dispose()
+        {
+            Frame = null;
+            base.Dispose();
+        }
+    }
+}
