@@ -1,15 +1,19 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Threading.Tasks;
 using Interfaces.ClassFactory;
 using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
 using Interfaces.Entities.AdminTool;
+using Interfaces.Entities.Misc.UserControls;
 using Interfaces.Services.Functionality;
 using Interfaces.Services.Functionality.SubParts;
 using Types;
+using Types.Entities.Misc;
 using Types.General;
+using UIModel.Misc.UserControls;
 
 namespace CustomizationServices.InstallationRightsService
 {
@@ -88,22 +92,58 @@ namespace CustomizationServices.InstallationRightsService
         public Task<IInstallationRights> SetInstallationRightFieldAsync(Int32 idInstallation, Int32 recordVersion, Object oldValue, Object newValue, InstallationRightId rightId) =>
             Container.SetInstallationRightFieldAsync(idInstallation, recordVersion, oldValue, newValue, rightId);
 
-        // No list of installation rights items ships with the program: the rights are edited
-        // through their fields.
+        /// <summary>
+        /// One item a right that the set-right operation takes, each edited in the control its
+        /// value needs: the branding code and the beep setting are text, every other right is on
+        /// or off. No right is told apart by program type.
+        /// </summary>
         public ObservableCollection<IInstallationRightsItem> GetInstallationRightsForProgramType(InstallationType installationType) =>
-            throw new NotSupportedException();
+            new ObservableCollection<IInstallationRightsItem>(((InstallationRightId[])Enum.GetValues(typeof(InstallationRightId))).Select(NewItem));
 
-        public ObservableCollection<IInstallationRightsItem> PrepareInstallationRightsValues(InstallationType installationType, IInstallationRights data) =>
-            throw new NotSupportedException();
+        private static IInstallationRightsItem NewItem(InstallationRightId id)
+        {
+            bool text = id == InstallationRightId.BrandingCode || id == InstallationRightId.PlayBeepSuccessfulReadCredential;
+            return new InstallationRightsItem
+            {
+                InstallationRightId = id,
+                Name = id.ToString(),
+                UserControlType = text ? UserControlType.TextBox : UserControlType.CheckBox,
+                UserControl = text ? (IUserControl)new TextBoxUserControl { ID = (int)id } : new CheckBoxUserControl { ID = (int)id, Text = id.ToString() }
+            };
+        }
+
+        /// <summary>
+        /// Of the rights in the list, the record holds the branding code; the others start off.
+        /// </summary>
+        public ObservableCollection<IInstallationRightsItem> PrepareInstallationRightsValues(InstallationType installationType, IInstallationRights data)
+        {
+            ObservableCollection<IInstallationRightsItem> items = GetInstallationRightsForProgramType(installationType);
+            RefreshInstallationRighFieldValue(items, InstallationRightId.BrandingCode, data.BrandingCode);
+            return items;
+        }
 
         public ObservableCollection<IInstallationRightsItem> PrepareDefaultInstallationRightsValues(InstallationType installationType) =>
-            throw new NotSupportedException();
+            PrepareInstallationRightsValues(installationType, _classFactory.Services.Customization.GenerateInstallationRights());
 
-        public void RefreshInstallationRighFieldValue(ObservableCollection<IInstallationRightsItem> data, InstallationRightId idRight, Object value) =>
-            throw new NotSupportedException();
+        public void RefreshInstallationRighFieldValue(ObservableCollection<IInstallationRightsItem> data, InstallationRightId idRight, Object value)
+        {
+            IUserControl control = data.First(item => item.InstallationRightId == idRight).UserControl;
+            if (control is ICheckBoxUserControl checkBox)
+            {
+                checkBox.IsChecked = (Boolean)value;
+            }
+            else
+            {
+                ((ITextBoxUserControl)control).Text = value?.ToString();
+            }
+        }
 
-        public IInstallationRights ConvertToInstallationRightsValue(InstallationType installationType, ObservableCollection<IInstallationRightsItem> installationRights) =>
-            throw new NotSupportedException();
+        public IInstallationRights ConvertToInstallationRightsValue(InstallationType installationType, ObservableCollection<IInstallationRightsItem> installationRights)
+        {
+            IInstallationRights rights = _classFactory.Services.Customization.GenerateInstallationRights();
+            rights.BrandingCode = Int32.Parse(((ITextBoxUserControl)installationRights.First(item => item.InstallationRightId == InstallationRightId.BrandingCode).UserControl).Text);
+            return rights;
+        }
 
         private class InstallationRightsParts : IInstallationRightsServicePartGeneral, IInstallationRightsServicePartImportFileFormats,
             IInstallationRightsServicePartSystem, IInstallationRightsServicePartCustomer

@@ -1,24 +1,61 @@
+using Commands.AdminTool;
+using Commands.CmdParameters.AdminTool;
+using Commands.Installations;
 using Interfaces.ClassFactory;
+using Interfaces.Entities.Installation;
 using LoadOnDemandControllers;
+using MessagesManager.Messages.Installations;
+using Types.General;
+using UIModel;
 using ViewModels.Base;
 
 namespace ViewModels.Frames
 {
     /// <summary>
-    /// The installation list frame: lists the installations its load-on-demand controller reads.
+    /// The installation list frame: lists the installations its load-on-demand controller reads,
+    /// opens the card of the one selected and reads the list again when asked to.
     /// </summary>
     public class VMFInstallationList : VMLanguage
     {
+        private readonly SubscriptionCache _subscriptions;
+        private IInstallation _selectedInstallation;
+
         public VMFInstallationList(IClassFactory classFactory)
         {
             List = new LoadOnDemandControllerInstallations(classFactory);
             List.Initialize();
+            CmdShowInstallationCard = classFactory.Commands.ResolveCommand<CmdShowInstallationCard>();
+            CmdRefreshInstallationList = classFactory.Commands.ResolveCommand<CmdRefreshInstallationList>();
+            _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
+            _subscriptions.Subscribe<RefreshInstallationListMessage>(message =>
+            {
+                List.Reset();
+                List.Initialize();
+            });
         }
 
         public LoadOnDemandControllerInstallations List { get; }
 
+        public CmdShowInstallationCard CmdShowInstallationCard { get; }
+
+        public CmdParamsShowInstallationCard CmdParamsShowInstallationCard { get; } = new CmdParamsShowInstallationCard(null, UIBehaviour.Update);
+
+        public CmdRefreshInstallationList CmdRefreshInstallationList { get; }
+
+        public IInstallation SelectedInstallation
+        {
+            get => _selectedInstallation;
+            set
+            {
+                _selectedInstallation = value;
+                CmdParamsShowInstallationCard.Installation = value;
+                Changed(nameof(SelectedInstallation));
+            }
+        }
+
         public override void Dispose()
         {
+            _subscriptions.UnsubscribeAll();
             List.Dispose();
             base.Dispose();
         }
