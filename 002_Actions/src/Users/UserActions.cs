@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
@@ -11,6 +12,7 @@ using Interfaces.Misc;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.Users;
+using DataModel.Misc;
 using Messages.Users;
 using MessagesManager.Messages.LanguageSelector;
 using MessagesManager.Messages.Systems;
@@ -19,6 +21,7 @@ using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager;
 using ParametersManager.Parameters.UserList;
 using Types.Entities.Users;
+using Types.Services.Users.UserRights;
 using Types.General;
 using Types.Views;
 
@@ -109,11 +112,30 @@ namespace Actions.Users
         }
 
         /// <summary>
-        /// The card edits a copy, which is written back to the source once the server took it.
+        /// The card edits a copy, which is written back to the source once the server took it. No
+        /// operation saves a whole user: each field that changed is set by itself, then the rights
+        /// that changed, each under the record version the server handed back before.
         /// </summary>
         public async Task UpdateUser(IUser user, IUserRightItems userRights, IUser userSource)
         {
-            await UsersService.SetUserByIDAsync(user);
+            for (int idField = (int)UserField.Title; idField <= (int)UserField.UserIsActive; idField++)
+            {
+                object oldValue = Utils.HandlerConflicts.GetNewFieldValue(idField, userSource);
+                object newValue = Utils.HandlerConflicts.GetNewFieldValue(idField, user);
+                if (!Equals(oldValue, newValue))
+                {
+                    SetUserField(user, user.Ref_IDInstallation, user.ID, idField, oldValue, newValue);
+                }
+            }
+
+            List<IUserRightToUpdate> rightsChanged = (userRights?.GetList() ?? new List<IUserRightItem>())
+                .Where(right => right.Mode == UserRightItemMode.InstantiatedRightItem && right.IsChecked != right.WasCheckedPrev)
+                .Select(right => (IUserRightToUpdate)new UserRightToUpdate(right.IDUserRight, right.IsChecked)).ToList();
+            if (rightsChanged.Count > 0)
+            {
+                user.RecordVersion = await UsersService.SetUserRightsAsync(user.Ref_IDInstallation, user.ID, user.RecordVersion, rightsChanged);
+            }
+
             user.CopyTo(userSource);
             MessageManager.Send(new UserUpdatedMessage(userSource));
             MessageManager.Send(new CloseViewMessage(ViewType.UserCard));
@@ -168,10 +190,14 @@ namespace Actions.Users
             MessageManager.Send(new UserUpdatedMessage(user));
         }
 
+        /// <summary>
+        /// The record version the server hands back goes with the refresh, so the next change is
+        /// sent under it.
+        /// </summary>
         public async Task SetUserRightAsync(int idInstallation, int idUser, UserType userType, int recordVersion, List<IUserRightToUpdate> userRightsChanged)
         {
-            await UsersService.SetUserRightsAsync(idInstallation, idUser, recordVersion, userRightsChanged);
-            MessageManager.Send(new RefreshUserRightsMessage());
+            int newRecordVersion = await UsersService.SetUserRightsAsync(idInstallation, idUser, recordVersion, userRightsChanged);
+            MessageManager.Send(new RefreshUserRightsMessage(idInstallation, idUser, newRecordVersion));
         }
 
         public async Task UpdateUserContactInformationAsync(IUser user, IContactInformationItem oldValue, IContactInformationItem newValue)

@@ -203,7 +203,7 @@ namespace Actions.Utils
         /// Maps a user field id to the property on the reloaded record. The ids must match the
         /// numbering used by the user encoder and by SetNewFieldValue. Unknown ids return null.
         /// </summary>
-        private static object GetNewFieldValue(int idField, Interfaces.Entities.Installation.IUser reloadUser)
+        internal static object GetNewFieldValue(int idField, Interfaces.Entities.Installation.IUser reloadUser)
         {
             switch (idField)
             {

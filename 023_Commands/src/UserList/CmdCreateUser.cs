@@ -1,11 +1,12 @@
 using Commands.Base;
+using Commands.CmdParameters.AdminTool;
 using System.Windows.Input;
 
 namespace Commands.UserList
 {
     /// <summary>
-    /// Always executable, and executing it only evaluates the can-execute check, so no user is
-    /// created.
+    /// Always executable: creates the user of the card with the rights and main e-mail address the
+    /// card holds.
     /// </summary>
     public class CmdCreateUser : CmdBase, ICommand
     {
@@ -28,7 +29,12 @@ namespace Commands.UserList
 
         public void OnExecute(object parameter)
         {
-            OnCanExecute(parameter);
+            if (!OnCanExecute(parameter))
+                return;
+
+            CmdParamsCreateUserAdminTool cmdParams = (CmdParamsCreateUserAdminTool)parameter;
+
+            ActionManager.UserActions.CreateUser(cmdParams.User, cmdParams.UserRights, cmdParams.MainEmailAddress);
         }
 
         #endregion Methods

@@ -6,6 +6,7 @@ using System.Xml;
 using Backend.Tests.Collections;
 using Commands.Base;
 using Heimdal.ClassFactories.Parts.Containers;
+using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.General;
 using Interfaces.Managers;
@@ -39,6 +40,8 @@ namespace Backend.Tests.ViewModels
                 IoC.RegisterComponent(command, command, InstancingMode.Transient);
             }
 
+            IoC.RegisterComponent(typeof(IClassFactory), Factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = Factory.Object;
+            IoC.RegisterComponent(typeof(IActionManager), typeof(IActionManager), InstancingMode.Singleton).SingletonInstance = Factory.Object.Managers.ActionManager();
             var collections = new Mock<IClassFactoryGeneralCollections>();
             collections.Setup(c => c.GenerateDispatchingObservableCollection<It.IsAnyType>()).Returns(new InvocationFunc(i =>
                 Activator.CreateInstance(typeof(PlainCollection<>).MakeGenericType(i.Method.GetGenericArguments()))));
@@ -53,6 +56,7 @@ namespace Backend.Tests.ViewModels
             Messages.Setup(m => m.Unsubscribe(It.IsAny<Action<AnyMessage>>())).Callback(new InvocationAction(i =>
                 _receivers.Remove(i.Method.GetGenericArguments()[0])));
             CmdBase.ClassFactory = Factory.Object;
+            global::ExceptionUtils.GeneralExceptionUtilsFacade.ClassFactory = Factory.Object;
         }
 
         protected TService Service<TService>(TService service)
@@ -80,7 +84,7 @@ namespace Backend.Tests.ViewModels
             public bool Matches(Type typeArgument) => true;
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             IoC.UnregisterAllComponents();
             CmdBase.ClassFactory = null;
