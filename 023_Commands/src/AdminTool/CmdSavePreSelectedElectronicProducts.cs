@@ -1,12 +1,20 @@
+using System;
+using System.Threading.Tasks;
 using Commands.Base;
 using Commands.CmdParameters.AdminTool;
+using Interfaces.Entities.ElectronicProducts;
+using Interfaces.Services;
+using Interfaces.Services.ConfigurationService;
 using IoCContainer;
+using Types.ElectronicProducts;
 using Types.General;
 
 namespace Commands.AdminTool
 {
     /// <summary>
-    /// Pre-selected electronic products saving command.
+    /// Pre-selected electronic products saving command. No operation saves them all at once: each
+    /// product that differs from the one stored is set by itself, under the record version of the
+    /// products as the server holds them then.
     /// </summary>
     public class CmdSavePreSelectedElectronicProducts : CmdBase
     {
@@ -17,7 +25,7 @@ namespace Commands.AdminTool
         public CmdSavePreSelectedElectronicProducts()
         {
             _CanExecuteMethod = OnCanExecute;
-            _ExecuteMethod = OnExecute;
+            _ExecuteTaskMethod = OnExecute;
         }
         #endregion
 
@@ -48,13 +56,36 @@ namespace Commands.AdminTool
         /// Executes the pre-selected electronic products saving process.
         /// </summary>
         /// <param name="parameter">Expected parameter type is CmdParamsSavePreSelectedElectronicProducts.</param>
-        private void OnExecute(object parameter)
+        private async Task OnExecute(object parameter)
         {
             // The guard is repeated so a direct Execute call cannot bypass the mode check.
             if (!OnCanExecute(parameter))
                 return;
 
             CmdParamsSavePreSelectedElectronicProducts cmdParameters = (CmdParamsSavePreSelectedElectronicProducts)parameter;
+
+            var choices = new (PreselectedElectronicProductType Type, IElectronicProduct Product, Func<IConfigurationDataPreselectedElectronicProducts, int> StoredID)[]
+            {
+                (PreselectedElectronicProductType.AAKey, cmdParameters.AAKeyElectronicProduct, stored => stored.AAKeyElectronicProductID),
+                (PreselectedElectronicProductType.CLIQGoKey, cmdParameters.CLIQGo_KeyElectronicProduct, stored => stored.CLIQGo_KeyElectronicProductID),
+                (PreselectedElectronicProductType.CLIQGoCylinder, cmdParameters.CLIQGo_CylinderElectronicProduct, stored => stored.CLIQGo_CylinderElectronicProductID),
+                (PreselectedElectronicProductType.CKey, cmdParameters.CKeyElectronicProduct, stored => stored.CKeyElectronicProductID),
+                (PreselectedElectronicProductType.DynamicKey, cmdParameters.DynamicKeyElectronicProduct, stored => stored.DynamicKeyElectronicProductID),
+                (PreselectedElectronicProductType.NormalKey, cmdParameters.NormalKeyElectronicProduct, stored => stored.NormalKeyElectronicProductID),
+                (PreselectedElectronicProductType.NormalCylinder, cmdParameters.CylinderElectronicProduct, stored => stored.CylinderElectronicProductID),
+            };
+            IConfigurationService configuration = ServiceManager.GetService<IConfigurationService>();
+            IConfigurationDataPreselectedElectronicProducts stored = await configuration.GetConfigurationDataPreselectedElectronicProductsAsync();
+            foreach (var choice in choices)
+            {
+                if ((choice.Product?.ID ?? 0) == choice.StoredID(stored))
+                    continue;
+
+                IElectronicProduct storedProduct = ClassFactory.Entities.GenerateEntity<IElectronicProduct>();
+                storedProduct.ID = choice.StoredID(stored);
+                await ActionManager.CustomizationActions.SetPreSelectedElectronicProductsAsync(stored.RecordVersion, (int)choice.Type, storedProduct, choice.Product);
+                stored = await configuration.GetConfigurationDataPreselectedElectronicProductsAsync();
+            }
         }
         #endregion
     }

@@ -1,6 +1,8 @@
 using Interfaces.ClassFactory;
 using Commands.Base;
 using Commands.CmdParameters.AdminTool;
+using CustomizationServices.Generic;
+using Interfaces.Services;
 using IoCContainer;
 
 namespace Commands.AdminTool
@@ -54,8 +56,10 @@ namespace Commands.AdminTool
 
             var cmdParameters = (CmdParamsSaveSelectedDeployEnvironment)parameter;
 
-            // The action manager is resolved without any further call on it.
-            IoC.Resolve<IClassFactory>().Managers.ActionManager();
+            // Only the deployment environment changes, under the version of the DCS settings read.
+            var environment = new DCSDeploymentEnvironmentInformation { Description = cmdParameters.DCSDeployEnvironment.Description, URL = cmdParameters.DCSDeployEnvironment.HRef };
+            int recordVersion = ServiceManager.GetService<IConfigurationService>().GetConfigurationDataDCS().RecordVersion;
+            IoC.Resolve<IClassFactory>().Managers.ActionManager().CustomizationActions.UpdateDCSSettings(null, null, false, true, environment, false, recordVersion);
         }
         #endregion
     }

@@ -54,9 +54,11 @@ namespace Commands.AdminTool
         /// <param name="parameter">Expected parameter type is CmdParamsShowFrame.</param>
         public void OnExecute(object parameter)
         {
-            // After the guard, Execute does nothing more.
             if (!OnCanExecute(parameter))
                 return;
+
+            // The frame the parameter names: the administrators' list.
+            ActionManager.CustomizationActions.ShowFrame(((CmdParamsShowFrame)parameter).FrameType);
         }
         #endregion
     }

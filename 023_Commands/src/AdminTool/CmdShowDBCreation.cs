@@ -53,9 +53,11 @@ namespace Commands.AdminTool
         /// <param name="parameter">Expected parameter type is CmdParamsShowFrame.</param>
         public void OnExecute(object parameter)
         {
-            // After the guard, Execute does nothing more.
             if (!OnCanExecute(parameter))
                 return;
+
+            // The frame the parameter names: the database update list.
+            ActionManager.CustomizationActions.ShowFrame(((CmdParamsShowFrame)parameter).FrameType);
         }
         #endregion
     }

@@ -2,6 +2,8 @@ using System.Windows.Input;
 using Commands.CmdParameters.AdminTool;
 using Commands.Base;
 using IoCContainer;
+using MessagesManager.Messages.ViewManager;
+using Types.Views;
 
 namespace Commands.AdminTool
 {
@@ -50,6 +52,8 @@ namespace Commands.AdminTool
                 return;
 
             CmdParamsShowRPDAthenticatorCard cmdParameters = (CmdParamsShowRPDAthenticatorCard)parameter;
+
+            MessageManager.Send(new OpenViewMessage(ViewType.RPDAuthenticator));
         }
         #endregion
     }

@@ -31,24 +31,20 @@ using Xunit;
 namespace Backend.Tests.ViewModels
 {
     /// <summary>
-    /// The user list of the current installation and the card beside it, as the frames build them,
-    /// down to the users container.
+    /// The users container of the current installation, holding one user, behind the users
+    /// service and actions the user lists and cards reach.
     /// </summary>
-    [Collection("IoC")]
-    public class UserAdministrationTests : AdministrationFixture
+    public abstract class UsersFixture : AdministrationFixture
     {
-        private readonly Mock<IUsersEntityContainer> _users = new Mock<IUsersEntityContainer>();
-        private readonly User _ann = new User { ID = 41, Ref_IDInstallation = 3, Username = "ann", UserType = UserType.User, RecordVersion = 6 };
-        private readonly VMFUserList _list;
-        private readonly VMUserCard _card;
+        protected readonly Mock<IUsersEntityContainer> Users = new Mock<IUsersEntityContainer>();
+        protected readonly User Ann = new User { ID = 41, Ref_IDInstallation = 3, Username = "ann", UserType = UserType.User, RecordVersion = 6 };
 
-        public UserAdministrationTests() : base(typeof(CmdShowUserCard), typeof(CmdDeleteUser), typeof(CmdRefreshUserList), typeof(CmdCreateUser),
-            typeof(CmdUpdateUserAndCloseCard), typeof(CmdSetUserRight))
+        protected UsersFixture(params System.Type[] commands) : base(commands)
         {
             var range = new UsersRangeInformation(1, LoadOnDemandControllerBase<IUser>.DefaultBufferSize, 1);
-            range.Users.Add(_ann);
-            _users.Setup(c => c.GetUsersRangeByInstallation(3, 1, LoadOnDemandControllerBase<IUser>.DefaultBufferSize)).Returns(range);
-            Factory.Setup(f => f.Managers.DataManager().GetDataContainer<IUsersDataContainer>().GetEntityContainer<IUsersEntityContainer>()).Returns(_users.Object);
+            range.Users.Add(Ann);
+            Users.Setup(c => c.GetUsersRangeByInstallation(3, 1, LoadOnDemandControllerBase<IUser>.DefaultBufferSize)).Returns(range);
+            Factory.Setup(f => f.Managers.DataManager().GetDataContainer<IUsersDataContainer>().GetEntityContainer<IUsersEntityContainer>()).Returns(Users.Object);
             Factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation.ID).Returns(3);
             Factory.Setup(f => f.Managers.ActionManager().UserActions).Returns(new UserActions(Factory.Object));
             Factory.Setup(f => f.Entities.GenerateEntity<IUser>()).Returns(() => new User());
@@ -57,9 +53,6 @@ namespace Backend.Tests.ViewModels
             StringHelper.ClassFactory = Factory.Object;
             Service<ILanguagesService>(Mock.Of<ILanguagesService>(l => l.StringGroups == new StringGroups()));
             Service<IUsersService>(new UsersService(Factory.Object));
-            _list = new VMFUserList(Factory.Object);
-            _list.List.NumVisibleItems = 10;
-            _card = new VMUserCard(Factory.Object, null, Mock.Of<IInstallationRightsService>());
         }
 
         public override void Dispose()
@@ -67,6 +60,25 @@ namespace Backend.Tests.ViewModels
             UserRightsParser.ClassFactory = null;
             StringHelper.ClassFactory = null;
             base.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The user list of the current installation and the card beside it, as the frames build them,
+    /// down to the users container.
+    /// </summary>
+    [Collection("IoC")]
+    public class UserAdministrationTests : UsersFixture
+    {
+        private readonly VMFUserList _list;
+        private readonly VMUserCard _card;
+
+        public UserAdministrationTests() : base(typeof(CmdShowUserCard), typeof(CmdDeleteUser), typeof(CmdRefreshUserList), typeof(CmdCreateUser),
+            typeof(CmdUpdateUserAndCloseCard), typeof(CmdSetUserRight))
+        {
+            _list = new VMFUserList(Factory.Object);
+            _list.List.NumVisibleItems = 10;
+            _card = new VMUserCard(Factory.Object, null, Mock.Of<IInstallationRightsService>());
         }
 
         private IUserRightItems Rights(int recordVersion, bool allowed)
@@ -87,11 +99,11 @@ namespace Backend.Tests.ViewModels
         [Fact]
         public void TheListShowsTheCardOfTheSelectedUserAsACopyWithItsRights()
         {
-            _users.Setup(c => c.GetUserRightsAsync(3, 41, UserType.User)).ReturnsAsync(Rights(6, true));
+            Users.Setup(c => c.GetUserRightsAsync(3, 41, UserType.User)).ReturnsAsync(Rights(6, true));
 
             OpenAnn();
 
-            Assert.NotSame(_ann, _card.User);
+            Assert.NotSame(Ann, _card.User);
             Assert.Equal("ann", _card.User.Username);
             Assert.True(_card.UserRights.Get(UserRightItemType.Systems_DeleteSystem).IsChecked);
         }
@@ -103,51 +115,51 @@ namespace Backend.Tests.ViewModels
         [Fact]
         public void ANewUserOfTheInstallationIsCreatedAndTheListReadAgain()
         {
-            _users.Setup(c => c.CreateNewUserAsync(It.IsAny<IUser>(), It.IsAny<IUserRightItems>())).ReturnsAsync(Mock.Of<ICreateNewUserReplyInformation>());
+            Users.Setup(c => c.CreateNewUserAsync(It.IsAny<IUser>(), It.IsAny<IUserRightItems>())).ReturnsAsync(Mock.Of<ICreateNewUserReplyInformation>());
 
             _list.CmdShowNewUserCard.Execute(null);
             _card.User.Username = "bob";
             _card.CmdCreateUser.Execute(_card.CmdParamsCreateUser);
 
-            _users.Verify(c => c.CreateNewUserAsync(It.Is<IUser>(u => u.Username == "bob" && u.Ref_IDInstallation == 3 && u.UserType == UserType.User), null));
-            _users.Verify(c => c.GetUsersRangeByInstallation(3, 1, LoadOnDemandControllerBase<IUser>.DefaultBufferSize), Times.Exactly(2));
+            Users.Verify(c => c.CreateNewUserAsync(It.Is<IUser>(u => u.Username == "bob" && u.Ref_IDInstallation == 3 && u.UserType == UserType.User), null));
+            Users.Verify(c => c.GetUsersRangeByInstallation(3, 1, LoadOnDemandControllerBase<IUser>.DefaultBufferSize), Times.Exactly(2));
         }
 
         [Fact]
         public void AnEditedUserIsSavedFieldByFieldThenItsChangedRightsAndTheListShowsIt()
         {
-            _users.Setup(c => c.GetUserRightsAsync(3, 41, UserType.User)).ReturnsAsync(Rights(6, false));
-            _users.Setup(c => c.SetUserField(3, 41, 6, (int)UserField.Firstname, null, "Ann")).Returns(7);
-            _users.Setup(c => c.SetUserRightsAsync(3, 41, 7, It.Is<List<IUserRightToUpdate>>(l => l.Single().IDUserRight == (int)UserRightItemType.Systems_DeleteSystem && (bool)l.Single().NewValue))).ReturnsAsync(8);
+            Users.Setup(c => c.GetUserRightsAsync(3, 41, UserType.User)).ReturnsAsync(Rights(6, false));
+            Users.Setup(c => c.SetUserField(3, 41, 6, (int)UserField.Firstname, null, "Ann")).Returns(7);
+            Users.Setup(c => c.SetUserRightsAsync(3, 41, 7, It.Is<List<IUserRightToUpdate>>(l => l.Single().IDUserRight == (int)UserRightItemType.Systems_DeleteSystem && (bool)l.Single().NewValue))).ReturnsAsync(8);
 
             OpenAnn();
             _card.User.Name.FirstName = "Ann";
             _card.UserRights.Get(UserRightItemType.Systems_DeleteSystem).IsChecked = true;
             _card.CmdUpdateUserAndCloseCard.Execute(_card.CmdParamsUpdateUser);
 
-            Assert.Equal("Ann", _ann.Name.FirstName);
-            Assert.Equal(8, _ann.RecordVersion);
-            Assert.Same(_ann, Assert.Single(_list.List.VisibleItems));
+            Assert.Equal("Ann", Ann.Name.FirstName);
+            Assert.Equal(8, Ann.RecordVersion);
+            Assert.Same(Ann, Assert.Single(_list.List.VisibleItems));
         }
 
         [Fact]
         public void TheSelectedUserIsDeletedAndLeavesTheList()
         {
-            _users.Setup(c => c.DeleteUserByIDAsync(41, 3, 6)).Returns(System.Threading.Tasks.Task.CompletedTask);
+            Users.Setup(c => c.DeleteUserByIDAsync(41, 3, 6)).Returns(System.Threading.Tasks.Task.CompletedTask);
 
             _list.SelectedUser = Assert.Single(_list.List.VisibleItems);
             _list.CmdDeleteUser.Execute(_list.CmdParamsDeleteUser);
 
-            _users.Verify(c => c.DeleteUserByIDAsync(41, 3, 6));
+            Users.Verify(c => c.DeleteUserByIDAsync(41, 3, 6));
             Assert.Empty(_list.List.VisibleItems);
         }
 
         [Fact]
         public void ARightIsSetUnderTheRecordVersionTheServerHandedBackForTheLastOne()
         {
-            _users.SetupSequence(c => c.GetUserRightsAsync(3, 41, UserType.User)).ReturnsAsync(Rights(6, false)).ReturnsAsync(Rights(7, true));
-            _users.Setup(c => c.SetUserRightsAsync(3, 41, 6, It.IsAny<List<IUserRightToUpdate>>())).ReturnsAsync(7);
-            _users.Setup(c => c.SetUserRightsAsync(3, 41, 7, It.IsAny<List<IUserRightToUpdate>>())).ReturnsAsync(8);
+            Users.SetupSequence(c => c.GetUserRightsAsync(3, 41, UserType.User)).ReturnsAsync(Rights(6, false)).ReturnsAsync(Rights(7, true));
+            Users.Setup(c => c.SetUserRightsAsync(3, 41, 6, It.IsAny<List<IUserRightToUpdate>>())).ReturnsAsync(7);
+            Users.Setup(c => c.SetUserRightsAsync(3, 41, 7, It.IsAny<List<IUserRightToUpdate>>())).ReturnsAsync(8);
 
             OpenAnn();
             for (int change = 0; change < 2; change++)
@@ -157,8 +169,8 @@ namespace Backend.Tests.ViewModels
                 right.CmdSetUserRight.Execute(right.CmdParamSetUserRight);
             }
 
-            _users.Verify(c => c.SetUserRightsAsync(3, 41, 6, It.Is<List<IUserRightToUpdate>>(l => (bool)l.Single().NewValue)));
-            _users.Verify(c => c.SetUserRightsAsync(3, 41, 7, It.Is<List<IUserRightToUpdate>>(l => !(bool)l.Single().NewValue)));
+            Users.Verify(c => c.SetUserRightsAsync(3, 41, 6, It.Is<List<IUserRightToUpdate>>(l => (bool)l.Single().NewValue)));
+            Users.Verify(c => c.SetUserRightsAsync(3, 41, 7, It.Is<List<IUserRightToUpdate>>(l => !(bool)l.Single().NewValue)));
             Assert.Equal(8, _card.User.RecordVersion);
         }
     }

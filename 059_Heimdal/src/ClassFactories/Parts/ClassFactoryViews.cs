@@ -330,6 +330,8 @@ namespace Heimdal.ClassFactories.Parts
 				case ViewType.VEditAdminUserCard:
 					return IoC.Resolve<VEditAdminUserCard>();
 					
+				case ViewType.NewAdminUserCard:
+					return IoC.Resolve<VAdminUserCard>();
 				case ViewType.VRPDAuthenticator:
 					return IoC.Resolve<VRPDAuthenticator>();
 					
