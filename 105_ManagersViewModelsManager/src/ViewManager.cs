@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Interfaces.ClassFactory;
+using Interfaces.Entities.Maintenance;
 using Interfaces.Managers;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using MessagesManager.Messages.General;
 using MessagesManager.Messages.Dialogs;
 using Messages.ViewManager.ProgressBar;
 using MessagesManager.Messages.ViewManager;
@@ -45,6 +49,7 @@ namespace Managers.ViewModelsManager
             messageManager.Subscribe<ShowTimePickerMessage>(message => ShowPicker(DateTimePickerType.TimePicker, message.DateTime, message.ID, ViewType.TimeCard));
             messageManager.Subscribe<ShowIndeterministicProgressBarViewMessage>(message => ShowProgressBar());
             messageManager.Subscribe<HideIndeterministicProgressBarViewMessage>(message => OnCloseView(new CloseViewMessage(ViewType.IndeterministicProgressBar)));
+            messageManager.Subscribe<CheckMaintenanceMessage>(OnCheckMaintenance);
         }
 
         private IViewRegisterer ViewRegisterer =>
@@ -123,6 +128,28 @@ namespace Managers.ViewModelsManager
         /// <summary>
         /// Every new task asks for the progress bar view; one is shown until it is closed.
         /// </summary>
+        /// <summary>
+        /// The maintenance windows to inform of go to the UI context, where the maintenance list
+        /// reads them; the list opens when there is one. A failed check is only logged.
+        /// </summary>
+        private async void OnCheckMaintenance(CheckMaintenanceMessage message)
+        {
+            try
+            {
+                IServiceManager services = _ClassFactory.Managers.ServiceManager();
+                List<IMaintenanceItem> items = await services.GetService<IMaintenanceService>().GetMaintenanceWindowsToInformAsync();
+                services.GetService<IApplicationContextService>().UI.MaintenanceItemList = items;
+                if (items.Count > 0)
+                {
+                    Open(ViewType.MaintenanceWindow);
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionUtils.GeneralExceptionUtilsFacade.LogException(ex);
+            }
+        }
+
         private void ShowProgressBar()
         {
             string signature = _ClassFactory.Views.GetSignature(ViewType.IndeterministicProgressBar);

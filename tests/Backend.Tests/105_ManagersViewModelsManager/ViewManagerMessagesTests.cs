@@ -1,4 +1,17 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ApplicationServices.ApplicationContextService.SubServices;
+using DataModel.Maintenance;
+using Heimdal.ClassFactories.Parts.Containers;
+using Interfaces.DataContainers.EntityContainers.Specifics;
+using Interfaces.DataContainers.Specifics;
+using Interfaces.Entities.Maintenance;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using MessagesManager.Messages.General;
+using ViewModels.Maintenance;
 using Backend.Tests.Collections;
 using DesktopLibrary.Dialogs;
 using FixedReports.Misc;
@@ -209,6 +222,24 @@ namespace Backend.Tests.ManagersViewModelsManager
             Assert.Equal(new DateTime(2026, 5, 4, 14, 30, 0), chosen);
             Assert.Equal(new object[] { chosen, "start" }, new object[] { handedOn.DateTime, handedOn.ID });
             _views.Verify(v => v.Close(_view), Times.Once);
+        }
+
+        [Fact]
+        public void The_maintenance_check_leaves_the_windows_to_inform_of_in_the_UI_context_and_shows_them()
+        {
+            var windows = new List<IMaintenanceItem> { new MaintenanceItem { Message = "Upgrade" } };
+            _factory.Setup(f => f.Managers.DataManager().GetDataContainer<IMiscDataContainer>().GetEntityContainer<IMaintenanceEntityContainer>())
+                .Returns(Mock.Of<IMaintenanceEntityContainer>(c => c.GetMaintenanceWindowsToInformAsync() == Task.FromResult(windows)));
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IMaintenanceService>()).Returns(() => new global::MaintenanceService.MaintenanceService(_factory.Object));
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().UI).Returns(new ApplicationContextServiceUI(null));
+            _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
+            _views.Setup(v => v.Generate(ViewType.MaintenanceWindow)).Returns(_view);
+            VMMaintenanceList shown = null;
+            _views.Setup(v => v.ShowDialog(_view)).Callback(() => shown = new VMMaintenanceList(_factory.Object));
+
+            _messages.Send(new CheckMaintenanceMessage());
+
+            Assert.Equal("Upgrade", shown.MaintenanceItems.Single().Message);
         }
     }
 }
