@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading.Tasks;
 using CustomExceptions.DatabaseSchemaUpdate;
 using DBSchemaUpdater.Managers;
@@ -67,14 +69,26 @@ namespace Backend.Tests.SchemaUpdaterPlugins
             Assert.Equal(new[] { 11, 12 }, runs);
         }
 
+        /// <summary>
+        /// A server that hangs up at once, where one that cannot be reached is tried again until the
+        /// connection's timeout of three minutes.
+        /// </summary>
         [Fact]
-        public void AnUnreachableServerLeavesTheManagerWithoutConnectionOrPlugins()
+        public void AServerThatHangsUpLeavesTheManagerWithoutConnectionOrPlugins()
         {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            server.BeginAcceptTcpClient(accepted =>
+            {
+                try { server.EndAcceptTcpClient(accepted).Close(); }
+                catch (ObjectDisposedException) { }
+            }, null);
             var manager = new DatabaseUpdatePluginManager();
 
-            Assert.False(manager.SetSQLServerConnectionAsync("localhost", "Updates", "user", "secret", "1").Result);
+            Assert.False(manager.SetSQLServerConnectionAsync("127.0.0.1", "Updates", "user", "secret", ((IPEndPoint)server.LocalEndpoint).Port.ToString()).Result);
             Assert.Equal(-1, manager.GetPluginsNumber());
             Assert.Equal(-1, manager.GetCurrentDatabaseSchemaVersionAsync().Result);
+            server.Stop();
         }
     }
 }

@@ -32,11 +32,9 @@ namespace Backend.Tests.ViewModels
         protected AdministrationFixture(params Type[] commands)
         {
             IoC.UnregisterAllComponents();
-            var doc = new XmlDocument();
-            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IoCConfiguration.xml"));
             foreach (Type command in commands)
             {
-                Assert.Contains(doc.GetElementsByTagName("Command").Cast<XmlElement>(), e => e.InnerText == command.Name);
+                AssertConfigured("Command", command.Name);
                 IoC.RegisterComponent(command, command, InstancingMode.Transient);
             }
 
@@ -57,6 +55,16 @@ namespace Backend.Tests.ViewModels
                 _receivers.Remove(i.Method.GetGenericArguments()[0])));
             CmdBase.ClassFactory = Factory.Object;
             global::ExceptionUtils.GeneralExceptionUtilsFacade.ClassFactory = Factory.Object;
+        }
+
+        /// <summary>
+        /// The configuration the program loads names the type under the element.
+        /// </summary>
+        protected static void AssertConfigured(string element, string name)
+        {
+            var doc = new XmlDocument();
+            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IoCConfiguration.xml"));
+            Assert.Contains(doc.GetElementsByTagName(element).Cast<XmlElement>(), e => e.InnerText == name || e.GetAttribute("Type") == name);
         }
 
         protected TService Service<TService>(TService service)

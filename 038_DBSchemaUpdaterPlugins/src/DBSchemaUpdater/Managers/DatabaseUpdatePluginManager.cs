@@ -311,20 +311,20 @@ namespace DBSchemaUpdater.Managers
 		private string GetConnectionString(string serverName, string databaseName, string username, string password, string port)
 		{
 			string connectionString = "";
+			// The tcp: prefix forces TCP/IP, as the DBMSSOCN network library did, and every
+			// SqlClient reads it, where some refuse the network library keyword; a port is appended
+			// to the data source as "server,port".
 			if (!string.IsNullOrEmpty(serverName))
 			{
 				if (!string.IsNullOrEmpty(port))
 				{
-					connectionString += string.Format("Data Source={0},{1};", serverName, port);
+					connectionString += string.Format("Data Source=tcp:{0},{1};", serverName, port);
 				}
 				else
 				{
-					connectionString += string.Format("Data Source={0};", serverName);
+					connectionString += string.Format("Data Source=tcp:{0};", serverName);
 				}
 			}
-
-			// DBMSSOCN forces TCP/IP; a port is appended to the data source as "server,port".
-			connectionString += "Network Library=DBMSSOCN;";
 
 			if (!string.IsNullOrEmpty(databaseName))
 			{
@@ -377,10 +377,22 @@ namespace DBSchemaUpdater.Managers
 				{
 					Dictionary<int, IDatabaseUpdatePlugin> plugins = new Dictionary<int, IDatabaseUpdatePlugin>();
 
+					// Where some of the assembly's types cannot load (its views, where WPF is not
+					// there), the plugins are among those that can.
+					IEnumerable<TypeInfo> types;
+					try
+					{
+						types = GetType().GetTypeInfo().Assembly.DefinedTypes.ToList();
+					}
+					catch (ReflectionTypeLoadException e)
+					{
+						types = e.Types.Where(type => type != null).Select(type => type.GetTypeInfo());
+					}
+
 					// Every type implementing IDatabaseUpdatePlugin needs a parameterless
 					// constructor; a duplicate SchemaVersion makes Add throw and the whole load
 					// returns null.
-					foreach (TypeInfo type in GetType().GetTypeInfo().Assembly.DefinedTypes
+					foreach (TypeInfo type in types
 						.Where(type => type.ImplementedInterfaces.Any(interfaceType => interfaceType == typeof(IDatabaseUpdatePlugin))).ToList())
 					{
 						var plugin = (IDatabaseUpdatePlugin)Activator.CreateInstance(type.AsType());

@@ -1,15 +1,17 @@
 using System.Windows.Controls;
+using ViewModels.AdminTool.Frames;
 
 namespace Heimdal.Views.AdminTool.Frames
 {
     /// <summary>
-    /// Plainest frame: its data context is the view model the class factory hands it.
+    /// Plainest frame over its view model.
     /// </summary>
     public partial class FrameAdminToolDatabaseUpdateList : UserControl
     {
-        public FrameAdminToolDatabaseUpdateList()
+        public FrameAdminToolDatabaseUpdateList(VMFAdminToolDatabaseUpdateList vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }
