@@ -78,7 +78,8 @@ namespace Commands.AdminTool
             IConfigurationDataPreselectedElectronicProducts stored = await configuration.GetConfigurationDataPreselectedElectronicProductsAsync();
             foreach (var choice in choices)
             {
-                if ((choice.Product?.ID ?? 0) == choice.StoredID(stored))
+                // A kind with no product in the card keeps the one stored.
+                if (choice.Product == null || choice.Product.ID == choice.StoredID(stored))
                     continue;
 
                 IElectronicProduct storedProduct = ClassFactory.Entities.GenerateEntity<IElectronicProduct>();

@@ -57,13 +57,16 @@ namespace Backend.Tests.Commands
             _configuration.Verify(c => c.SetDCSDeploymentEnvironment(4, It.Is<IDCSDeploymentEnvironmentInformation>(e => e.Description == "Test" && e.URL == "https://dcs.test/")));
         }
 
+        /// <summary>
+        /// The dynamic key has no product in the card and keeps the one stored.
+        /// </summary>
         [Fact]
         public async Task EachPreselectedProductChangedIsSetUnderTheVersionTheServerHoldsThen()
         {
             _configuration.SetupSequence(c => c.GetConfigurationDataPreselectedElectronicProducts())
-                .Returns(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(p => p.AAKeyElectronicProductID == 1 && p.CKeyElectronicProductID == 2 && p.RecordVersion == 10))
-                .Returns(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(p => p.AAKeyElectronicProductID == 5 && p.CKeyElectronicProductID == 2 && p.RecordVersion == 11))
-                .Returns(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(p => p.AAKeyElectronicProductID == 5 && p.CKeyElectronicProductID == 6 && p.RecordVersion == 12));
+                .Returns(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(p => p.AAKeyElectronicProductID == 1 && p.CKeyElectronicProductID == 2 && p.DynamicKeyElectronicProductID == 3 && p.RecordVersion == 10))
+                .Returns(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(p => p.AAKeyElectronicProductID == 5 && p.CKeyElectronicProductID == 2 && p.DynamicKeyElectronicProductID == 3 && p.RecordVersion == 11))
+                .Returns(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(p => p.AAKeyElectronicProductID == 5 && p.CKeyElectronicProductID == 6 && p.DynamicKeyElectronicProductID == 3 && p.RecordVersion == 12));
             var save = new CmdParamsSavePreSelectedElectronicProducts
             {
                 Mode = UIBehaviour.Update,
