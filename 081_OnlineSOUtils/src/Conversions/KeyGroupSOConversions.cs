@@ -9,9 +9,9 @@ using Types.Entities.Systems;
 namespace OnlineSOUtils.Conversions
 {
     /// <summary>
-    /// Converts key-group service records to the application model and maps key-group type codes
-    /// both ways; any type other than Mechanical or Electronical throws
-    /// KeyGroupTypeNotValidException.
+    /// Converts key-group service records to the application model and maps key-group types
+    /// both ways; a type without a case, and a byte other than Mechanical's or Electronical's,
+    /// throws KeyGroupTypeNotValidException.
     /// </summary>
     public static class KeyGroupSOConversions
     {
@@ -114,8 +114,9 @@ namespace OnlineSOUtils.Conversions
         }
 
         /// <summary>
-        /// Maps the service enum to the model enum by member name, not by numeric value. This
-        /// version throws without passing the rejected value.
+        /// Maps the service enum to the model enum by member name, not by numeric value: the
+        /// normal and temporary types the server's keys and groups carry, and the mechanical and
+        /// electronical kinds. This version throws without passing the rejected value.
         /// </summary>
         public static KeyGroupType KeyGroupSOTypeToKeyGroupType(KeyGroupSOType keyGroupSOType)
         {
@@ -123,6 +124,12 @@ namespace OnlineSOUtils.Conversions
 
             switch (keyGroupSOType)
             {
+                case KeyGroupSOType.Normal:
+                    result = KeyGroupType.Normal;
+                    break;
+                case KeyGroupSOType.Temporary:
+                    result = KeyGroupType.Temporary;
+                    break;
                 case KeyGroupSOType.Mechanical:
                     result = KeyGroupType.Mechanical;
                     break;
@@ -146,6 +153,12 @@ namespace OnlineSOUtils.Conversions
 
             switch (keyGroupType)
             {
+                case KeyGroupType.Normal:
+                    result = KeyGroupSOType.Normal;
+                    break;
+                case KeyGroupType.Temporary:
+                    result = KeyGroupSOType.Temporary;
+                    break;
                 case KeyGroupType.Mechanical:
                     result = KeyGroupSOType.Mechanical;
                     break;

@@ -39,6 +39,8 @@ namespace ViewModels.Frames
         public ICommandBase CmdCreateNew => Commands.CmdCreateNew;
         public ICommandBase DeleteSelected => Commands.DeleteSelected;
         public CylinderListCommands Commands { get; }
+        public global::Commands.Programming.CmdShowCLIQGoCylinderProgrammingCard CmdProgram => Commands.CmdProgram;
+        public global::Commands.CmdParameters.Programming.CmdParamsShowCLIQGoCylinderProgrammingCard CmdParamsProgram => Commands.CmdParamsProgram;
         public CmdParamsCreateKeyRange CmdParamsCreateRange {get;}
         public CmdParamsCreateNewKey CmdParamsCreateNew { get; }
 

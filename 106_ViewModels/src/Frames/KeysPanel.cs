@@ -4,7 +4,9 @@ using System.Linq;
 using Commands;
 using Commands.Base;
 using Commands.CmdParameters.Lists.KeyList;
+using Commands.CmdParameters.Programming;
 using Commands.KeyList;
+using Commands.Programming;
 using Commands.Systems;
 using Interfaces.Actions.SystemActions;
 using Interfaces.ClassFactory;
@@ -27,6 +29,7 @@ using Optional.Linq;
 using Optional.Unsafe;
 using Types;
 using Types.General;
+using Types.Entities.Systems;
 using Types.KeyList;
 using Types.Programming;
 using Types.Views;
@@ -41,8 +44,8 @@ namespace ViewModels.Frames
 
     /// <summary>
     /// Key side of a keys-and-groups screen: wraps the key list, the preview card frame and the
-    /// create/delete commands, and keeps programming marks and the status bar key count in step
-    /// with key messages.
+    /// create/delete commands (and, in a CLIQ Go system, programming the selected key), and keeps
+    /// programming marks and the status bar key count in step with key messages.
     /// </summary>
     public class KeysPanel<TKeyList> : VMLanguage, IElementsPanel<TKeyList, KeyListItemViewModel>
         where TKeyList : ViewModels.Frames.CylinderList.IListViewModel
@@ -64,6 +67,12 @@ namespace ViewModels.Frames
         public ICommandBase CmdCreateNew         { get; }
         public CmdParamsCreateNewKey  CmdParamsCreateNew   { get; }
         public ICommandBase DeleteSelected       { get; }
+
+        /// <summary>
+        /// Programs the selected key of a CLIQ Go system; null in other systems.
+        /// </summary>
+        public CmdShowCLIQGoKeyProgrammingCard CmdProgram { get; }
+        public CmdParamsShowCLIQGoKeyProgrammingCard CmdParamsProgram { get; }
 
         /// <summary>
         /// Reading Frame has a side effect: with a key selected it sends a message to load that
@@ -132,6 +141,12 @@ namespace ViewModels.Frames
             CmdParamsCreateRange = new CmdParamsCreateKeyRange(systemContext) { SelectedKeyGroupId = null };
 
             DeleteSelected = CreateDeleteSelectedKey();
+
+            if (systemContext.System.SystemType == SystemType.CLIQGo)
+            {
+                CmdProgram       = classFactory.Commands.ResolveCommand<CmdShowCLIQGoKeyProgrammingCard>();
+                CmdParamsProgram = new CmdParamsShowCLIQGoKeyProgrammingCard { SystemContext = systemContext, ItemType = KeyListItemType.ElectronicKey };
+            }
         }
 
         private RelayCommand CreateDeleteSelectedKey()
@@ -291,6 +306,11 @@ namespace ViewModels.Frames
             CmdCreateNew.Refresh();
             CmdCreateRange.Refresh();
             DeleteSelected.Refresh();
+            if (CmdProgram != null)
+            {
+                CmdParamsProgram.Item = SelectedItem.Match(k => k.Key, () => null);
+                CmdProgram.Refresh();
+            }
         }
 
         private void OnSelectedKeyChanged(object b, System.EventArgs __) 

@@ -26,23 +26,23 @@ namespace Backend.Tests.OnlineSOUtils
         [Fact]
         public void ListedGroupBecomesAKeyGroupWithItsKeyCount()
         {
-            var group = KeyGroupSOConversions.KeyGroupSOToKeyGroup(Listed(KeyGroupSOType.Electronical, 3), null);
+            var group = KeyGroupSOConversions.KeyGroupSOToKeyGroup(Listed(KeyGroupSOType.Temporary, 3), null);
 
             Assert.Equal(string.Empty, group.Name);
-            Assert.Equal(KeyGroupType.Electronical, group.KeyGroupType);
+            Assert.Equal(KeyGroupType.DynamicKey, group.KeyGroupType);
             Assert.Equal(12, group.CLIQIdentity.Group);
             Assert.Equal(5, group.CLIQIdentity.ID);
             Assert.True(group.Lockings.Programmed);
             Assert.True(group.HasElectronicKeys);
             Assert.Equal(3, group.NumberOfElectronicKeys);
 
-            Assert.False(KeyGroupSOConversions.KeyGroupSOToKeyGroup(Listed(KeyGroupSOType.Mechanical, 0), null).HasElectronicKeys);
+            Assert.False(KeyGroupSOConversions.KeyGroupSOToKeyGroup(Listed(KeyGroupSOType.Normal, 0), null).HasElectronicKeys);
         }
 
         [Fact]
-        public void GroupTypeOutsideTheTwoKindsIsRejected()
+        public void AnUnknownGroupTypeIsRejected()
         {
-            Assert.Throws<KeyGroupTypeNotValidException>(() => KeyGroupSOConversions.KeyGroupSOToKeyGroup(Listed(KeyGroupSOType.Temporary, 1), null));
+            Assert.Throws<KeyGroupTypeNotValidException>(() => KeyGroupSOConversions.KeyGroupSOToKeyGroup(Listed(KeyGroupSOType.Unknown, 1), null));
             Assert.Throws<KeyGroupTypeNotValidException>(() => KeyGroupSOConversions.ByteToKeyGroupSOType(0));
         }
     }

@@ -80,6 +80,24 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
+        public void InACliqGoSystemTheListProgramsTheSelectedCylindersFirstSide()
+        {
+            _system.Setup(s => s.System.SystemType).Returns(global::Types.Entities.Systems.SystemType.CLIQGo);
+            _factory.Setup(f => f.Commands.ResolveCommand<global::Commands.Programming.CmdShowCLIQGoCylinderProgrammingCard>()).Returns(new global::Commands.Programming.CmdShowCLIQGoCylinderProgrammingCard());
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<Interfaces.Services.ApplicationContext.IApplicationContextService>().Systems.OpenedSystems.ActiveSystem).Returns(_system.Object);
+            CmdBase.ClassFactory = _factory.Object;
+            var list = new Mock<IListViewModel> { DefaultValue = DefaultValue.Mock };
+            var commands = new CylinderListCommands(_factory.Object, _system.Object, list.Object);
+            var cylinder = new Mock<ICylinder> { DefaultValue = DefaultValue.Mock }.Object;
+
+            Mock.Get(list.Object.DataSource).Setup(d => d.SelectedItem).Returns(new CylinderListItemViewModel(cylinder));
+            Mock.Get(list.Object.DataSource).Raise(d => d.SelectedItemChanged += null, EventArgs.Empty);
+            commands.CmdProgram.Execute(commands.CmdParamsProgram);
+
+            _actions.Verify(a => a.ProgramCylinderSideAsync(cylinder, global::Types.Programming.ProgrammingCylinderSide.ASide, false), Times.Once());
+        }
+
+        [Fact]
         public async Task TheCardSendsAnEditedFieldAndPutsItBackWhenTheServerRefusesIt()
         {
             Action<ShowSimpleCylinderCardInListMessage> show = null;

@@ -1,20 +1,23 @@
 using System;
 using Commands;
 using Commands.CmdParameters.Lists.KeyList;
+using Commands.CmdParameters.Programming;
 using Commands.KeyList;
+using Commands.Programming;
 using Interfaces.ClassFactory;
 using Interfaces.Commands;
 using Interfaces.Services;
 using MessagesManager.Messages.Cylinder;
 using Types.CylinderList;
+using Types.Entities.Systems;
 using UIModel;
 
 namespace ViewModels.Frames.CylinderList
 {
     /// <summary>
-    /// What a cylinder list offers on its selection: a new cylinder, deleting the selected one and
-    /// showing its card. Nothing is created in or deleted from an imported system; a created
-    /// cylinder is selected once the list is loaded again.
+    /// What a cylinder list offers on its selection: a new cylinder, deleting the selected one,
+    /// showing its card and, in a CLIQ Go system, programming it. Nothing is created in or deleted
+    /// from an imported system; a created cylinder is selected once the list is loaded again.
     /// </summary>
     public class CylinderListCommands : IDisposable
     {
@@ -29,6 +32,11 @@ namespace ViewModels.Frames.CylinderList
             DeleteSelected = RelayCommand.CreateFromAsync(_ => Selected != null && !systemContext.System.IsImported, _ => actions.DeleteCylinderAsync(Selected.Id));
             CmdShowCylinderCard = classFactory.Commands.ResolveCommand<CmdShowCylinderCard>();
             CmdParamsShowCylinderCard = new CmdParamsShowCylinderCard { SystemContext = systemContext, ItemType = CylinderListItemType.Cylinder };
+            if (systemContext.System.SystemType == SystemType.CLIQGo)
+            {
+                CmdProgram = classFactory.Commands.ResolveCommand<CmdShowCLIQGoCylinderProgrammingCard>();
+                CmdParamsProgram = new CmdParamsShowCLIQGoCylinderProgrammingCard { SystemContext = systemContext, ItemType = CylinderListItemType.Cylinder };
+            }
 
             _subscriptionCache = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptionCache.Subscribe<CylinderCreatedMessage>(_ => OnCreated());
@@ -42,6 +50,13 @@ namespace ViewModels.Frames.CylinderList
         public CmdShowCylinderCard CmdShowCylinderCard { get; }
 
         public CmdParamsShowCylinderCard CmdParamsShowCylinderCard { get; }
+
+        /// <summary>
+        /// Programs the selected cylinder of a CLIQ Go system; null in other systems.
+        /// </summary>
+        public CmdShowCLIQGoCylinderProgrammingCard CmdProgram { get; }
+
+        public CmdParamsShowCLIQGoCylinderProgrammingCard CmdParamsProgram { get; }
 
         private CylinderListItemViewModel Selected => _list.DataSource.SelectedItem as CylinderListItemViewModel;
 
@@ -62,6 +77,11 @@ namespace ViewModels.Frames.CylinderList
             CmdParamsShowCylinderCard.Item = Selected?.Cylinder;
             DeleteSelected.Refresh();
             CmdShowCylinderCard.Refresh();
+            if (CmdProgram != null)
+            {
+                CmdParamsProgram.Item = Selected?.Cylinder;
+                CmdProgram.Refresh();
+            }
         }
     }
 }
