@@ -171,6 +171,38 @@ namespace Backend.Tests.ViewModels
             Assert.Equal("Old", card.Name);
         }
 
+        /// <summary>
+        /// The key list's delete hands its selected key to the system's key actions.
+        /// </summary>
+        [Fact]
+        public async Task ADeletedKeyIsDeletedInTheOpenSystemAndAnnouncedToTheList()
+        {
+            var keys = new Mock<IElectronicKeysService>();
+            _system.Setup(s => s.ServicesCache.ElectronicKeysService).Returns(keys.Object);
+            var key = new global::Types.Programming.ProgrammingElectronicKey(7, false, 2);
+            global::Types.Programming.ProgrammingElectronicKey? announced = null;
+            _messages.Subscribe<global::MessagesManager.Messages.ElectronicKey.ElectronicKeyDeletedMessage>(m => announced = m.Key);
+
+            await _factory.Object.Managers.ActionManager().SystemActions(_system.Object).ElectronicKeysActions.DeleteElectronicKeyAsync(key);
+
+            keys.Verify(k => k.DeleteElectronicKeyAsync(7), Times.Once);
+            Assert.Equal(key, announced);
+        }
+
+        /// <summary>
+        /// The key groups list offers the create option's command with the open system.
+        /// </summary>
+        [Fact]
+        public void TheCreateGroupCommandCreatesAKeyGroupInTheOpenSystem()
+        {
+            var groups = new Mock<IKeyGroupsService>();
+            _system.Setup(s => s.ServicesCache.KeyGroupsService).Returns(groups.Object);
+
+            _factory.Object.Commands.ResolveCommand<CmdCreateNewKeyGroup>().Execute(new CmdParamsCreateNewKeyGroup { SystemContext = _system.Object });
+
+            groups.Verify(g => g.CreateKeyGroupAsync(), Times.Once);
+        }
+
         [Fact]
         public void AnEditedKeyGroupNameIsSavedThroughTheKeyGroupActions()
         {
