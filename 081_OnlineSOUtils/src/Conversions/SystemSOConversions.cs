@@ -207,10 +207,19 @@ namespace OnlineSOUtils.Conversions
         /// <returns>Converted value.</returns>
         public static SystemSOType SystemTypeToSystemSOType(SystemType systemType)
         {
-            // Only the three concrete types are mapped. Every other value throws, so neither
-            // direction of this mapping ever yields a None value.
+            // The types are mapped by name. Every other value throws, so neither direction of
+            // this mapping ever yields a None value.
             switch (systemType)
             {
+                case SystemType.StandardCLIQ:
+                    return SystemSOType.StandardCLIQ;
+
+                case SystemType.CLIQGo:
+                    return SystemSOType.CLIQGo;
+
+                case SystemType.LocalManager:
+                    return SystemSOType.LocalManager;
+
                 case SystemType.LSM:
                     return SystemSOType.LSM;
 
@@ -234,6 +243,15 @@ namespace OnlineSOUtils.Conversions
         {
             switch (systemSOType)
             {
+                case SystemSOType.StandardCLIQ:
+                    return SystemType.StandardCLIQ;
+
+                case SystemSOType.CLIQGo:
+                    return SystemType.CLIQGo;
+
+                case SystemSOType.LocalManager:
+                    return SystemType.LocalManager;
+
                 case SystemSOType.LSM:
                     return SystemType.LSM;
 

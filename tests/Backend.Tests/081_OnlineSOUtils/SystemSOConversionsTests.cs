@@ -56,7 +56,8 @@ namespace Backend.Tests.OnlineSOUtils
 
             Assert.Throws<SystemTypeNotValidException>(() => SystemSOConversions.ByteToSystemSOType(0));
             Assert.Equal(SystemSOType.None, SystemSOConversions.ByteToSystemSOType(0, true));
-            Assert.Throws<SystemTypeNotValidException>(() => SystemSOConversions.SystemTypeToSystemSOType(SystemType.CLIQGo));
+            Assert.Equal(SystemType.CLIQGo, SystemSOConversions.SystemSOTypeToSystemType(SystemSOConversions.SystemTypeToSystemSOType(SystemType.CLIQGo)));
+            Assert.Throws<SystemTypeNotValidException>(() => SystemSOConversions.SystemTypeToSystemSOType(SystemType.Mechanical));
         }
 
         [Fact]
