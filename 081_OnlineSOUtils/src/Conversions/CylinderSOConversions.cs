@@ -183,8 +183,13 @@ namespace OnlineSOUtils.Conversions
 
         public static CylinderCreationPlace CylinderCreationPlaceSOToCylinderCreationPlace(CylinderCreationPlaceSO cylinderCreationPlaceSO)
         {
+            // By name: the factory and local places the server's cylinders carry, and the others.
             switch(cylinderCreationPlaceSO)
             {
+                case CylinderCreationPlaceSO.Factory:
+                    return CylinderCreationPlace.Factory;
+                case CylinderCreationPlaceSO.Locally:
+                    return CylinderCreationPlace.Locally;
                 case CylinderCreationPlaceSO.Cylinders:
                     return CylinderCreationPlace.Cylinders;
                 case CylinderCreationPlaceSO.KeyCutting:
@@ -202,6 +207,10 @@ namespace OnlineSOUtils.Conversions
         {
             switch (cylinderCreationPlace)
             {
+                case CylinderCreationPlace.Factory:
+                    return CylinderCreationPlaceSO.Factory;
+                case CylinderCreationPlace.Locally:
+                    return CylinderCreationPlaceSO.Locally;
                 case CylinderCreationPlace.Cylinders:
                     return CylinderCreationPlaceSO.Cylinders;
                 case CylinderCreationPlace.KeyCutting:
@@ -250,8 +259,11 @@ namespace OnlineSOUtils.Conversions
 
         public static CylinderInstalledStatus CylinderInstalledStatusSOToCylinderInstalledStatus(CylinderInstalledStatusSO cylinderInstalledStatusSO)
         {
+            // By name: a cylinder the server holds in stock, installed, or of the other states.
             switch(cylinderInstalledStatusSO)
             {
+                case CylinderInstalledStatusSO.Stock:
+                    return CylinderInstalledStatus.Stock;
                 case CylinderInstalledStatusSO.Installed:
                     return CylinderInstalledStatus.Installed;
                 case CylinderInstalledStatusSO.NotInstalled:
@@ -267,6 +279,8 @@ namespace OnlineSOUtils.Conversions
         {
             switch (cylinderInstalledStatus)
             {
+                case CylinderInstalledStatus.Stock:
+                    return CylinderInstalledStatusSO.Stock;
                 case CylinderInstalledStatus.Installed:
                     return CylinderInstalledStatusSO.Installed;
                 case CylinderInstalledStatus.NotInstalled:

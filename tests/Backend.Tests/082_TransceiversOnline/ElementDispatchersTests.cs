@@ -84,7 +84,7 @@ namespace Backend.Tests.TransceiversOnline
 
         private static CylinderSO Cylinder(int id)
         {
-            var cylinder = new CylinderSO { ID = id, CreationPlace = CylinderCreationPlaceSO.None, InstalledStatus = CylinderInstalledStatusSO.None, SidesType = CylinderSidesTypeSO.ElectronicNone };
+            var cylinder = new CylinderSO { ID = id, CreationPlace = CylinderCreationPlaceSO.Locally, InstalledStatus = CylinderInstalledStatusSO.Stock, SidesType = CylinderSidesTypeSO.ElectronicNone };
             cylinder.ASide.SideType = CylinderSideTypeSO.None;
             cylinder.BSide.SideType = CylinderSideTypeSO.None;
             return cylinder;
