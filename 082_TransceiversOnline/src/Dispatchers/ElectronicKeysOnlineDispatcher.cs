@@ -215,7 +215,9 @@ namespace Transceivers.Online.Dispatchers
 
         public Task<IEntityList<IElectronicKey>> GetAllElectronicKeysByIDSystemAsync(int idInstallation, int idSystem)
         {
-            throw new NotSupportedException("The electronic keys service has no operation GetAllElectronicKeysByIDSystem.");
+            // A faulted task, which the container keeps: a later load meets the same error
+            // instead of waiting for a task that was never made.
+            return Task.FromException<IEntityList<IElectronicKey>>(new NotSupportedException("The electronic keys service has no operation GetAllElectronicKeysByIDSystem."));
         }
 
         public Task UpdateElectronicKeyAsync(IElectronicKey electronicKey)

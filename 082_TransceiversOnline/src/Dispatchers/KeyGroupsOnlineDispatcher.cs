@@ -142,7 +142,9 @@ namespace Transceivers.Online.Dispatchers
 
         public Task<IEntityList<IKeyGroup>> GetAllKeyGroupsByIDSystemAsync(int idInstallation, int idSystem)
         {
-            throw new NotSupportedException("The key groups service has no operation GetAllKeyGroupsByIDSystem.");
+            // A faulted task, which the container keeps: a later load meets the same error
+            // instead of waiting for a task that was never made.
+            return Task.FromException<IEntityList<IKeyGroup>>(new NotSupportedException("The key groups service has no operation GetAllKeyGroupsByIDSystem."));
         }
 
         public Task UpdateKeyGroupAsync(IKeyGroup keyGroup)

@@ -201,6 +201,42 @@ namespace Backend.Tests.ViewModels
             opened.Verify(o => o.AddSystem(systemContext), Times.Once);
         }
 
+        /// <summary>
+        /// The system opened from the list gets its data container, whose loader reads it section
+        /// by section, the sections no server operation serves left out, until it is loaded.
+        /// </summary>
+        [Fact]
+        public void TheSystemOpenedFromTheListIsLoadedSectionBySection()
+        {
+            var system = System(5);
+            system.Setup(s => s.SystemType).Returns(global::Types.Entities.Systems.SystemType.CLIQGo);
+            _systems.Setup(s => s.OpenSystem(3, 5)).Returns(system.Object);
+            var services = new Mock<IServiceManager> { DefaultValue = DefaultValue.Mock };
+            services.Setup(s => s.GetService<IApplicationContextService>()).Returns(_context.Object);
+            services.Setup(s => s.GetService<ISystemsService>()).Returns(_systems.Object);
+            var information = new Mock<ISystemService>();
+            services.Setup(s => s.GetService<ISystemService>(It.IsAny<ISystemContext>())).Returns(information.Object);
+            services.Setup(s => s.GetService<ISystemCountersService>(It.IsAny<ISystemContext>())).Returns(Mock.Of<ISystemCountersService>(c => c.LoadSystemCountersAsync() == Task.FromException(new global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException("SystemCountersDispatcher", null))));
+            _factory.Setup(f => f.Managers.ServiceManager()).Returns(services.Object);
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.OpenCloseSystem);
+            ManagersUtils.SystemContext.ClassFactory = _factory.Object;
+            _factory.Setup(f => f.Services.ApplicationContext.GenerateSystemContext(system.Object, It.IsAny<OpenMethod>())).Returns<ISystem, OpenMethod>((s, m) => new ManagersUtils.SystemContext(s, m));
+            _factory.Setup(f => f.Managers.DataManager()).Returns(new global::Managers.DataManager.DataManager(_factory.Object));
+            _factory.Setup(f => f.Containers.DataContainers.ResolveDataContainer<Interfaces.DataContainers.Specifics.ICLIQGoSystemDataContainer>())
+                    .Returns(() => new global::Managers.DataManager.DataContainers.Specifics.CLIQGoSystemDataContainer(_factory.Object));
+            var loaded = new TaskCompletionSource<ISystemContext>();
+            _messages.Subscribe<MessagesManager.Messages.SystemLoader.EndLoadSystemMessage>(m => loaded.TrySetResult(m.SystemContext));
+            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
+
+            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
+            list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
+
+            Assert.True(loaded.Task.Wait(10000));
+            Assert.Same(system.Object, loaded.Task.Result.System);
+            information.Verify(i => i.LoadSystemAsync(), Times.Once);
+            Assert.Equal(global::Types.DataContainers.SystemLoaders.SystemLoaderSectionStatus.NotStarted, loaded.Task.Result.LoaderProgress.DetailedStatus.SystemCounters);
+        }
+
         [Fact]
         public void TheListsNewSystemCardCreatesTheSystemWithItsCustomerClosesAndTheListReadsItsPageAgain()
         {

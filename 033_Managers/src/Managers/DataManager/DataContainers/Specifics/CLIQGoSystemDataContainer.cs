@@ -7,6 +7,7 @@ using Interfaces.DataContainers.SystemLoaders;
 using Interfaces.DataContainers.SystemLoaders.SystemLoadersProgressTracker;
 using Interfaces.Managers;
 using Interfaces.Services;
+using Managers.DataManager.DataContainers.SystemLoaders;
 
 namespace Managers.DataManager.DataContainers.Specifics
 {
@@ -127,6 +128,10 @@ namespace Managers.DataManager.DataContainers.Specifics
                 GetEntityContainer<ICKeysEntityContainer>().SystemContext = value;
                 GetEntityContainer<ILocalPDsEntityContainer>().SystemContext = value;
                 GetEntityContainer<IDiagnosticsEntityContainer>().SystemContext = value;
+
+                // Once the system has its containers, its loader reads it section by section.
+                SystemLoader = CreateSystemLoader(ServiceManager, MessageManager, value);
+                SystemLoader.BeginLoadSystem();
             }
         }
 
@@ -141,6 +146,14 @@ namespace Managers.DataManager.DataContainers.Specifics
         #endregion
 
         #region methods
+
+        /// <summary>
+        /// The loader of this kind of system.
+        /// </summary>
+        protected virtual ISystemLoader CreateSystemLoader(IServiceManager serviceManager, IMessageManager messageManager, ISystemContext systemContext)
+        {
+            return new CLIQGoSystemStandardSystemLoader(serviceManager, messageManager, systemContext);
+        }
 
         /// <summary>
         /// The ID is the runtime type name, so renaming the class or subclassing changes it.

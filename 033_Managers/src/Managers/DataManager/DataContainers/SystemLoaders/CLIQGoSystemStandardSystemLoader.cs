@@ -101,14 +101,17 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
             MessageManager.Send(new BeginLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.SystemCounters));
 
             SystemContext.ServicesCache.SystemCountersService = ServiceManager.GetService<ISystemCountersService>(SystemContext);
-            await SystemContext.ServicesCache.SystemCountersService.LoadSystemCountersAsync();
+            bool loaded = await TryLoadSectionAsync(SystemContext.ServicesCache.SystemCountersService.LoadSystemCountersAsync);
 
             if (CancellationRequested())
             {
                 return;
             }
 
-            SystemContext.LoaderProgress.DetailedStatus.SystemCounters = SystemLoaderSectionStatus.Completed;
+            if (loaded)
+            {
+                SystemContext.LoaderProgress.DetailedStatus.SystemCounters = SystemLoaderSectionStatus.Completed;
+            }
             MessageManager.Send(new EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.SystemCounters));
         }
 
@@ -170,14 +173,17 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
             MessageManager.Send(new BeginLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.KeyGroups));
             SystemContext.ServicesCache.KeyGroupsService = ServiceManager.GetService<IKeyGroupsService>(SystemContext);
-            await SystemContext.ServicesCache.KeyGroupsService.LoadKeyGroups();
+            bool loaded = await TryLoadSectionAsync(SystemContext.ServicesCache.KeyGroupsService.LoadKeyGroups);
             
             if (CancellationRequested())
             {
                 return;
             }
 
-            SystemContext.LoaderProgress.DetailedStatus.KeyGroups = SystemLoaderSectionStatus.Completed;
+            if (loaded)
+            {
+                SystemContext.LoaderProgress.DetailedStatus.KeyGroups = SystemLoaderSectionStatus.Completed;
+            }
             MessageManager.Send(new EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.MobileKeys));
         }
 
@@ -195,7 +201,7 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
             MessageManager.Send(new BeginLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.MobileKeys));
 
             SystemContext.ServicesCache.ElectronicKeysService = ServiceManager.GetService<IElectronicKeysService>(SystemContext);
-            await SystemContext.ServicesCache.ElectronicKeysService.LoadElectronicKeys();
+            bool loaded = await TryLoadSectionAsync(SystemContext.ServicesCache.ElectronicKeysService.LoadElectronicKeys);
             
             if (CancellationRequested())
             {
@@ -203,7 +209,10 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
             }
 
 
-            SystemContext.LoaderProgress.DetailedStatus.ElectronicKeys = SystemLoaderSectionStatus.Completed;
+            if (loaded)
+            {
+                SystemContext.LoaderProgress.DetailedStatus.ElectronicKeys = SystemLoaderSectionStatus.Completed;
+            }
             MessageManager.Send(new EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.MechanicalKeys));
         }
 

@@ -116,11 +116,14 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
 			//Load the system
 			SystemContext.ServicesCache.SystemCountersService = ServiceManager.GetService<ISystemCountersService>(SystemContext);
-			await SystemContext.ServicesCache.SystemCountersService.LoadSystemCountersAsync();
+			bool loaded = await TryLoadSectionAsync(SystemContext.ServicesCache.SystemCountersService.LoadSystemCountersAsync);
 
 			if (CancellationRequested()) return;
 
-			SystemContext.LoaderProgress.DetailedStatus.SystemCounters = SystemLoaderSectionStatus.Ready;
+			if (loaded)
+			{
+				SystemContext.LoaderProgress.DetailedStatus.SystemCounters = SystemLoaderSectionStatus.Ready;
+			}
 
 			MessageManager.Send(new SystemMessages.EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.SystemCounters));
 		}
@@ -184,11 +187,14 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
 			//Load the system
 			SystemContext.ServicesCache.KeyGroupsService = ServiceManager.GetService<IKeyGroupsService>(SystemContext);
-			await SystemContext.ServicesCache.KeyGroupsService.LoadKeyGroups();
+			bool loaded = await TryLoadSectionAsync(SystemContext.ServicesCache.KeyGroupsService.LoadKeyGroups);
 
 			if (CancellationRequested()) return;
 
-			SystemContext.LoaderProgress.DetailedStatus.KeyGroups = SystemLoaderSectionStatus.Ready;
+			if (loaded)
+			{
+				SystemContext.LoaderProgress.DetailedStatus.KeyGroups = SystemLoaderSectionStatus.Ready;
+			}
 
 			MessageManager.Send(new SystemMessages.EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.KeyGroups));
 		}
@@ -204,11 +210,14 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
 			//Load the system
 			SystemContext.ServicesCache.ElectronicKeysService = ServiceManager.GetService<IElectronicKeysService>(SystemContext);
-			await SystemContext.ServicesCache.ElectronicKeysService.LoadElectronicKeys();
+			bool loaded = await TryLoadSectionAsync(SystemContext.ServicesCache.ElectronicKeysService.LoadElectronicKeys);
 
 			if (CancellationRequested()) return;
 
-			SystemContext.LoaderProgress.DetailedStatus.ElectronicKeys = SystemLoaderSectionStatus.Ready;
+			if (loaded)
+			{
+				SystemContext.LoaderProgress.DetailedStatus.ElectronicKeys = SystemLoaderSectionStatus.Ready;
+			}
 
 			MessageManager.Send(new SystemMessages.EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.ElectronicKeys));
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using CustomExceptions.General.Transceivers;
 using Interfaces.DataContainers;
 using Interfaces.DataContainers.SystemLoaders;
 using Interfaces.DataContainers.SystemLoaders.SystemLoadersProgressTracker;
@@ -170,7 +171,8 @@ namespace Managers.DataManager.DataContainers.SystemLoaders.Base
 
         /// <summary>
         /// Loads a section that no server operation may serve (the dispatcher then throws
-        /// NotSupportedException): such a section is left unloaded and the system opens without it.
+        /// NotSupportedException, or the transceiver holds no dispatcher for it): such a section is
+        /// left unloaded and the system opens without it.
         /// </summary>
         protected static async Task<bool> TryLoadSectionAsync(Func<Task> load)
         {
@@ -179,7 +181,7 @@ namespace Managers.DataManager.DataContainers.SystemLoaders.Base
                 await load();
                 return true;
             }
-            catch (NotSupportedException)
+            catch (Exception e) when (e is NotSupportedException || e is DispatcherNotLoadedException)
             {
                 return false;
             }

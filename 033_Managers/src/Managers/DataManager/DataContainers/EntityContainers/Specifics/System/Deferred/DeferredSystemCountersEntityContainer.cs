@@ -69,9 +69,9 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             if (_DownloadStatus == ContainerDownloadStatus.None)
             {
                 _DownloadStatus = ContainerDownloadStatus.Downloading;
-                _LoadTask = Transceiver.SystemCountersDispatcher.GetSystemCountersByIDAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
                 try
                 {
+                    _LoadTask = Transceiver.SystemCountersDispatcher.GetSystemCountersByIDAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
                     _SystemCounters = await _LoadTask;
                 }
                 catch
