@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Commands.CmdParameters.Fields;
+using Commands.FixedReports;
 using Commands.Installations;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.AdminTool;
@@ -49,6 +50,8 @@ namespace ViewModels.AdminTool
                 return;
             }
 
+            CmdPrintResellerActivationCodeReport = classFactory.Commands.ResolveCommand<CmdPrintResellerActivationCodeReport>();
+            CmdParamsPrintResellerActivationCodeReport = new CmdParamsPrintResellerActivationCodeReport { Installation = Installation };
             InstallationRights = _installationRightsService.PrepareInstallationRightsValues(Installation.InstallationType, _installationRightsService.GetInstallationRightsByID(Installation.ID));
             foreach (IInstallationRightsItem item in InstallationRights)
             {
@@ -66,6 +69,13 @@ namespace ViewModels.AdminTool
         public IInstallation Installation { get; }
 
         public ObservableCollection<IInstallationRightsItem> InstallationRights { get; }
+
+        /// <summary>
+        /// The activation code receipt of the installation's reseller.
+        /// </summary>
+        public CmdPrintResellerActivationCodeReport CmdPrintResellerActivationCodeReport { get; }
+
+        public CmdParamsPrintResellerActivationCodeReport CmdParamsPrintResellerActivationCodeReport { get; }
 
         /// <summary>
         /// The branding code, the one number among the rights, which the card edits in its number box.

@@ -1,11 +1,15 @@
 using Commands.AdminTool;
+using Commands.CmdParameters;
 using Commands.CmdParameters.AdminTool;
 using Commands.Installations;
+using Commands.Systems;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Installation;
+using Interfaces.Services.ApplicationContext;
 using LoadOnDemandControllers;
 using MessagesManager.Messages.Installations;
 using Types.General;
+using Types.Services.Users.UserRights;
 using UIModel;
 using ViewModels.Base;
 
@@ -13,7 +17,8 @@ namespace ViewModels.Frames
 {
     /// <summary>
     /// The installation list frame: lists the installations its load-on-demand controller reads,
-    /// opens the card of the one selected and reads the list again when asked to.
+    /// opens the card of the one selected, reads the list again when asked to, and opens the
+    /// assignment of systems to another reseller.
     /// </summary>
     public class VMFInstallationList : VMLanguage
     {
@@ -26,6 +31,11 @@ namespace ViewModels.Frames
             List.Initialize();
             CmdShowInstallationCard = classFactory.Commands.ResolveCommand<CmdShowInstallationCard>();
             CmdRefreshInstallationList = classFactory.Commands.ResolveCommand<CmdRefreshInstallationList>();
+            CmdAssignResellerToSystems = classFactory.Commands.ResolveCommand<CmdAssignResellerToSystems>();
+            CmdParamsAssignResellerToSystems = new AuthorizableCmdParams
+            {
+                IsAuthorized = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)
+            };
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<RefreshInstallationListMessage>(message =>
             {
@@ -41,6 +51,13 @@ namespace ViewModels.Frames
         public CmdParamsShowInstallationCard CmdParamsShowInstallationCard { get; } = new CmdParamsShowInstallationCard(null, UIBehaviour.Update);
 
         public CmdRefreshInstallationList CmdRefreshInstallationList { get; }
+
+        /// <summary>
+        /// Opens the frame that moves systems from one reseller to another.
+        /// </summary>
+        public CmdAssignResellerToSystems CmdAssignResellerToSystems { get; }
+
+        public AuthorizableCmdParams CmdParamsAssignResellerToSystems { get; }
 
         public IInstallation SelectedInstallation
         {

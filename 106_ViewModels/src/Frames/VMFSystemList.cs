@@ -1,6 +1,8 @@
 using System;
+using Commands.CmdParameters;
 using Commands.CmdParameters.Systems;
 using Commands.Customers;
+using Commands.SystemCYMENEXGenerator;
 using Commands.Systems;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
@@ -11,6 +13,7 @@ using MessagesManager.Messages.Systems;
 using OnlineSOs.Enumerations;
 using Transceivers.Online.Dispatchers.PagedDataSource;
 using Types.General;
+using Types.Services.Users.UserRights;
 using Types.Views;
 using UIModel;
 using ViewModels.Base;
@@ -21,7 +24,8 @@ namespace ViewModels.Frames
 {
     /// <summary>
     /// The system search list: the systems of the installation, the card of the selected one
-    /// beside them, and the commands that open, create, publish or export a system. A system
+    /// beside them, the commands that open, create, publish or export a system, and the card of
+    /// the generator of the installation's system numbers. A system
     /// created elsewhere makes the list read its page again.
     /// </summary>
     public class VMFSystemList : VMLanguage
@@ -39,7 +43,11 @@ namespace ViewModels.Frames
             CmdExportSIQFile = commands.ResolveCommand<CmdExportSIQFile>();
             CmdUploadSystemToDCS = commands.ResolveCommand<CmdUploadSystemToDCS>();
             CmdShowSearchCustomer = commands.ResolveCommand<CmdShowSearchCustomer>();
-            CmdParamsShowNewSystemCard.Installation = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation;
+            IApplicationContextService context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
+            CmdParamsShowNewSystemCard.Installation = context.Installation.CurrentInstallation;
+            // The generator of the installation's system numbers is an administration setting.
+            CmdShowSystemCYMENEXGeneratorCard = commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>();
+            CmdParamsShowSystemCYMENEXGeneratorCard = new AuthorizableCmdParams { IsAuthorized = context.User.UserRights.HasRight(UserRightItemType.Administration) };
 
             _frames = classFactory.Frames;
             SystemCard = _frames.Generate(FrameType.SystemCardIR);
@@ -81,6 +89,10 @@ namespace ViewModels.Frames
         public CmdParamsUploadSystemToDCS CmdParamsUploadSystemToDCS { get; } = new CmdParamsUploadSystemToDCS();
 
         public CmdShowSearchCustomer CmdShowSearchCustomer { get; }
+
+        public CmdShowSystemCYMENEXGeneratorCard CmdShowSystemCYMENEXGeneratorCard { get; }
+
+        public AuthorizableCmdParams CmdParamsShowSystemCYMENEXGeneratorCard { get; }
 
         public override void Dispose()
         {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Commands.CmdParameters.Systems;
+using Commands.SystemCard;
 using Commands.Systems;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.General;
@@ -46,6 +47,7 @@ namespace ViewModels.SystemCard
             CmdDiscardCreateNewSystem = classFactory.Commands.ResolveCommand<CmdDiscardCreateNewSystem>();
             CmdUpdateSystemAndCloseCard = classFactory.Commands.ResolveCommand<CmdUpdateSystemAndCloseCard>();
             CmdParamsUpdateSystem = new CmdParamsUpdateSystem { System = System, Customer = Customer, Mode = Mode };
+            CmdPrintActivationCodeReport = classFactory.Commands.ResolveCommand<CmdPrintActivationCodeReport>();
         }
 
         public IReadOnlyList<IInternationalPhoneCode> PhoneCodes => _phoneCodesService.GetInternationalPhoneCodes();
@@ -77,5 +79,10 @@ namespace ViewModels.SystemCard
         public CmdUpdateSystemAndCloseCard CmdUpdateSystemAndCloseCard { get; }
 
         public CmdParamsUpdateSystem CmdParamsUpdateSystem { get; }
+
+        /// <summary>
+        /// The customer's activation code receipt of the opened system.
+        /// </summary>
+        public CmdPrintActivationCodeReport CmdPrintActivationCodeReport { get; }
     }
 }

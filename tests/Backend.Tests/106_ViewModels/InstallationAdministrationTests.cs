@@ -3,6 +3,7 @@ using System.Linq;
 using Actions.InstallationActions;
 using AdministrationServices.InstallationServices;
 using Commands.AdminTool;
+using Commands.FixedReports;
 using Commands.Installations;
 using CustomizationServices.InstallationRightsService;
 using DataModel.Installation;
@@ -30,9 +31,9 @@ namespace Backend.Tests.ViewModels
     public class InstallationAdministrationTests : AdministrationFixture
     {
         private readonly Mock<IInstallationRightsEntityContainer> _rights = new Mock<IInstallationRightsEntityContainer>();
-        private readonly IInstallation _installation = new Installation { ID = 7, Name = "North" };
+        private readonly IInstallation _installation = new Installation { ID = 7, Name = "North", Ref_IDReseller = 2 };
 
-        public InstallationAdministrationTests() : base(typeof(CmdShowInstallationCard), typeof(CmdRefreshInstallationList), typeof(CmdSetInstallationRight))
+        public InstallationAdministrationTests() : base(typeof(CmdShowInstallationCard), typeof(CmdRefreshInstallationList), typeof(CmdSetInstallationRight), typeof(CmdPrintResellerActivationCodeReport), typeof(global::Commands.Systems.CmdAssignResellerToSystems))
         {
             var range = new InstallationsRangeInformation(1, LoadOnDemandControllerBase<IInstallation>.DefaultBufferSize, 1);
             range.Installations.Add(_installation);
@@ -69,6 +70,8 @@ namespace Backend.Tests.ViewModels
             Assert.Equal(Enum.GetValues(typeof(InstallationRightId)).Length, card.InstallationRights.Count);
             Assert.Equal("5", ((ITextBoxUserControl)card.BrandingCode.UserControl).Text);
             Assert.True(Receives<RefreshInstallationListMessage>());
+            card.CmdPrintResellerActivationCodeReport.Execute(card.CmdParamsPrintResellerActivationCodeReport);
+            Mock.Get(Factory.Object.Managers.ActionManager().FixedReportsActions).Verify(a => a.ShowResellerActivationCodeReport(_installation, false), Times.Once);
         }
 
         [Fact]

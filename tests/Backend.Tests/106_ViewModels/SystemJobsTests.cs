@@ -106,7 +106,10 @@ namespace Backend.Tests.ViewModels
             => new VMFSystemList(_factory.Object, List(source.Object), source.Object, null);
 
         private void Allow(global::Types.Services.Users.UserRights.UserRightItemType right)
-            => _context.Setup(c => c.User.UserRights.Get(right).Allowed()).Returns(true);
+        {
+            _context.Setup(c => c.User.UserRights.Get(right).Allowed()).Returns(true);
+            _context.Setup(c => c.User.UserRights.HasRight(right)).Returns(true);
+        }
 
         private static Type[] ProgramTypes()
         {
@@ -342,8 +345,9 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public async Task TheGeneratorCardCreatesTheFirstGeneratorAndCloses()
+        public void TheListOpensTheGeneratorCardWhichCreatesTheFirstGeneratorAndCloses()
         {
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Administration);
             var generators = new Mock<ISystemCYMENEXGeneratorService>();
             Singleton(generators.Object);
             RegisterConfiguredComponent<ISystemCYMENEXGenerator>();
@@ -355,7 +359,9 @@ namespace Backend.Tests.ViewModels
                 vm.CmdCreateAndCloseSystemCYMENEXGeneratorCard.Execute(vm.CmdParamsCreateAndCloseSystemCYMENEXGeneratorCard);
             });
 
-            await _factory.Object.Managers.ActionManager().SystemCYMENEXGeneratorActions.ShowSystemCYMENEXGeneratorCard();
+            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
+
+            list.CmdShowSystemCYMENEXGeneratorCard.Execute(list.CmdParamsShowSystemCYMENEXGeneratorCard);
 
             generators.Verify(g => g.InitializeSystemCYMENEXGeneratorAsync(It.Is<ISystemCYMENEXGenerator>(x => x.Prefix == "AB")), Times.Once);
             _views.Verify(v => v.Close(card), Times.Once);
@@ -437,7 +443,7 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void TheMarkedSystemsOfTheResellersChosenInThePickerAreTransferred()
+        public void TheInstallationListOpensTheResellerFrameWhereTheMarkedSystemsOfThePickedResellersAreTransferred()
         {
             var from = Mock.Of<IInstallation>(i => i.ID == 7 && i.Name == "From");
             var to = Mock.Of<IInstallation>(i => i.ID == 8 && i.Name == "To");
@@ -450,6 +456,12 @@ namespace Backend.Tests.ViewModels
             _systems.Setup(s => s.GetSystemsRangeByInstallation(from, It.IsAny<int>(), It.IsAny<int>())).Returns(systems.Object);
             _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<Interfaces.UI.Systems.ISystemToTransferListItem>())
                     .Returns(() => new Backend.Tests.Collections.PlainCollection<Interfaces.UI.Systems.ISystemToTransferListItem>());
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Administration);
+            FrameType shown = FrameType.None;
+            _messages.Subscribe<MessagesManager.Messages.FrameManager.ShowFrameMessage>(m => shown = m.FrameType);
+            var installations = new VMFInstallationList(_factory.Object);
+            installations.CmdAssignResellerToSystems.Execute(installations.CmdParamsAssignResellerToSystems);
+            Assert.Equal(FrameType.AssignResellerToComputers, shown);
             var frame = new global::ViewModels.Resellers.VMFAssignResellerToSystems(_factory.Object);
             bool fromSide = true;
             Shows(ViewType.ResellerSelectionCard, () =>
