@@ -173,6 +173,8 @@ namespace Backend.Tests.Heimdal
         /// The key in the programming device, the server's answer to its code (the user ana of
         /// installation 7) and the busy task of the card, which ends once the login has run.
         /// </summary>
+        private readonly Mock<IMaintenanceService> _maintenance = new Mock<IMaintenanceService>();
+
         private (Mock<ISecurityTokenService> Tokens, IUser User, IUserRightItems Rights) KeyOfAna(string code)
         {
             var cliqApi = new Mock<ICLIQAPIService>();
@@ -189,6 +191,8 @@ namespace Backend.Tests.Heimdal
             users.Setup(u => u.GetUserByUsernameAsync("ana")).ReturnsAsync(user);
             users.Setup(u => u.GetUserRightsAsync(7, 3, UserType.User)).ReturnsAsync(rights);
             Service<IUsersService>().Returns(users.Object);
+            _maintenance.Setup(m => m.GetMaintenanceWindowsToInformAsync()).ReturnsAsync(new List<Interfaces.Entities.Maintenance.IMaintenanceItem>());
+            Service<IMaintenanceService>().Returns(_maintenance.Object);
             _factory.Setup(f => f.Managers.ActionManager().UserAuthenticationActions).Returns(new UserAuthenticationActions(_factory.Object, null));
             _busy.Setup(b => b.AddTask(It.IsAny<string>())).Returns(_busyTask);
             _busy.Setup(b => b.RemoveTask(_busyTask)).Callback(() => _loginEnded.TrySetResult(true));
@@ -226,6 +230,7 @@ namespace Backend.Tests.Heimdal
             Assert.Same(installationRights, _context.Installation.CurrentInstallationRights);
             Assert.False(_parameters.ExistsParameter<IsForLoginPINParameter>());
             Assert.False(_parameters.ExistsParameter<UserTypedInPINParameter>());
+            _maintenance.Verify(m => m.GetMaintenanceWindowsToInformAsync(), Times.Once);
         }
 
         /// <summary>
