@@ -165,10 +165,12 @@ namespace Managers.DataManager.DataContainers.Specifics
 
         /// <summary>
         /// Each listed container is cleared before RemoveEntityContainers, because after removal
-        /// they can no longer be fetched by type.
+        /// they can no longer be fetched by type. The loader is told first that the system closes.
         /// </summary>
         public void ClearData()
         {
+            // A load still running stops before it reaches the containers dropped here.
+            SystemLoader?.BeginCloseSystem();
             GetEntityContainer<ISystemEntityContainer>().ClearData();
             GetEntityContainer<ISystemCountersEntityContainer>().ClearData();
             GetEntityContainer<IMechanicalPositionsEntityContainer>().ClearData();
