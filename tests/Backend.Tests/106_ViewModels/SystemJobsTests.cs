@@ -106,7 +106,10 @@ namespace Backend.Tests.ViewModels
             => new VMFSystemList(_factory.Object, List(source.Object), source.Object, null);
 
         private void Allow(global::Types.Services.Users.UserRights.UserRightItemType right)
-            => _context.Setup(c => c.User.UserRights.Get(right).Allowed()).Returns(true);
+        {
+            _context.Setup(c => c.User.UserRights.Get(right).Allowed()).Returns(true);
+            _context.Setup(c => c.User.UserRights.HasRight(right)).Returns(true);
+        }
 
         private static Type[] ProgramTypes()
         {
@@ -199,6 +202,42 @@ namespace Backend.Tests.ViewModels
             list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
 
             opened.Verify(o => o.AddSystem(systemContext), Times.Once);
+        }
+
+        /// <summary>
+        /// The system opened from the list gets its data container, whose loader reads it section
+        /// by section, the sections no server operation serves left out, until it is loaded.
+        /// </summary>
+        [Fact]
+        public void TheSystemOpenedFromTheListIsLoadedSectionBySection()
+        {
+            var system = System(5);
+            system.Setup(s => s.SystemType).Returns(global::Types.Entities.Systems.SystemType.CLIQGo);
+            _systems.Setup(s => s.OpenSystem(3, 5)).Returns(system.Object);
+            var services = new Mock<IServiceManager> { DefaultValue = DefaultValue.Mock };
+            services.Setup(s => s.GetService<IApplicationContextService>()).Returns(_context.Object);
+            services.Setup(s => s.GetService<ISystemsService>()).Returns(_systems.Object);
+            var information = new Mock<ISystemService>();
+            services.Setup(s => s.GetService<ISystemService>(It.IsAny<ISystemContext>())).Returns(information.Object);
+            services.Setup(s => s.GetService<ISystemCountersService>(It.IsAny<ISystemContext>())).Returns(Mock.Of<ISystemCountersService>(c => c.LoadSystemCountersAsync() == Task.FromException(new global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException("SystemCountersDispatcher", null))));
+            _factory.Setup(f => f.Managers.ServiceManager()).Returns(services.Object);
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.OpenCloseSystem);
+            ManagersUtils.SystemContext.ClassFactory = _factory.Object;
+            _factory.Setup(f => f.Services.ApplicationContext.GenerateSystemContext(system.Object, It.IsAny<OpenMethod>())).Returns<ISystem, OpenMethod>((s, m) => new ManagersUtils.SystemContext(s, m));
+            _factory.Setup(f => f.Managers.DataManager()).Returns(new global::Managers.DataManager.DataManager(_factory.Object));
+            _factory.Setup(f => f.Containers.DataContainers.ResolveDataContainer<Interfaces.DataContainers.Specifics.ICLIQGoSystemDataContainer>())
+                    .Returns(() => new global::Managers.DataManager.DataContainers.Specifics.CLIQGoSystemDataContainer(_factory.Object));
+            var loaded = new TaskCompletionSource<ISystemContext>();
+            _messages.Subscribe<MessagesManager.Messages.SystemLoader.EndLoadSystemMessage>(m => loaded.TrySetResult(m.SystemContext));
+            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
+
+            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
+            list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
+
+            Assert.True(loaded.Task.Wait(10000));
+            Assert.Same(system.Object, loaded.Task.Result.System);
+            information.Verify(i => i.LoadSystemAsync(), Times.Once);
+            Assert.Equal(global::Types.DataContainers.SystemLoaders.SystemLoaderSectionStatus.NotStarted, loaded.Task.Result.LoaderProgress.DetailedStatus.SystemCounters);
         }
 
         [Fact]
@@ -306,8 +345,9 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public async Task TheGeneratorCardCreatesTheFirstGeneratorAndCloses()
+        public void TheListOpensTheGeneratorCardWhichCreatesTheFirstGeneratorAndCloses()
         {
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Administration);
             var generators = new Mock<ISystemCYMENEXGeneratorService>();
             Singleton(generators.Object);
             RegisterConfiguredComponent<ISystemCYMENEXGenerator>();
@@ -319,7 +359,9 @@ namespace Backend.Tests.ViewModels
                 vm.CmdCreateAndCloseSystemCYMENEXGeneratorCard.Execute(vm.CmdParamsCreateAndCloseSystemCYMENEXGeneratorCard);
             });
 
-            await _factory.Object.Managers.ActionManager().SystemCYMENEXGeneratorActions.ShowSystemCYMENEXGeneratorCard();
+            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
+
+            list.CmdShowSystemCYMENEXGeneratorCard.Execute(list.CmdParamsShowSystemCYMENEXGeneratorCard);
 
             generators.Verify(g => g.InitializeSystemCYMENEXGeneratorAsync(It.Is<ISystemCYMENEXGenerator>(x => x.Prefix == "AB")), Times.Once);
             _views.Verify(v => v.Close(card), Times.Once);
@@ -401,7 +443,7 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void TheMarkedSystemsOfTheResellersChosenInThePickerAreTransferred()
+        public void TheInstallationListOpensTheResellerFrameWhereTheMarkedSystemsOfThePickedResellersAreTransferred()
         {
             var from = Mock.Of<IInstallation>(i => i.ID == 7 && i.Name == "From");
             var to = Mock.Of<IInstallation>(i => i.ID == 8 && i.Name == "To");
@@ -414,6 +456,12 @@ namespace Backend.Tests.ViewModels
             _systems.Setup(s => s.GetSystemsRangeByInstallation(from, It.IsAny<int>(), It.IsAny<int>())).Returns(systems.Object);
             _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<Interfaces.UI.Systems.ISystemToTransferListItem>())
                     .Returns(() => new Backend.Tests.Collections.PlainCollection<Interfaces.UI.Systems.ISystemToTransferListItem>());
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Administration);
+            FrameType shown = FrameType.None;
+            _messages.Subscribe<MessagesManager.Messages.FrameManager.ShowFrameMessage>(m => shown = m.FrameType);
+            var installations = new VMFInstallationList(_factory.Object);
+            installations.CmdAssignResellerToSystems.Execute(installations.CmdParamsAssignResellerToSystems);
+            Assert.Equal(FrameType.AssignResellerToComputers, shown);
             var frame = new global::ViewModels.Resellers.VMFAssignResellerToSystems(_factory.Object);
             bool fromSide = true;
             Shows(ViewType.ResellerSelectionCard, () =>

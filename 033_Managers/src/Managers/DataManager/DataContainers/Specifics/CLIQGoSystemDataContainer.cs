@@ -7,6 +7,7 @@ using Interfaces.DataContainers.SystemLoaders;
 using Interfaces.DataContainers.SystemLoaders.SystemLoadersProgressTracker;
 using Interfaces.Managers;
 using Interfaces.Services;
+using Managers.DataManager.DataContainers.SystemLoaders;
 
 namespace Managers.DataManager.DataContainers.Specifics
 {
@@ -127,6 +128,10 @@ namespace Managers.DataManager.DataContainers.Specifics
                 GetEntityContainer<ICKeysEntityContainer>().SystemContext = value;
                 GetEntityContainer<ILocalPDsEntityContainer>().SystemContext = value;
                 GetEntityContainer<IDiagnosticsEntityContainer>().SystemContext = value;
+
+                // Once the system has its containers, its loader reads it section by section.
+                SystemLoader = CreateSystemLoader(ServiceManager, MessageManager, value);
+                SystemLoader.BeginLoadSystem();
             }
         }
 
@@ -143,6 +148,14 @@ namespace Managers.DataManager.DataContainers.Specifics
         #region methods
 
         /// <summary>
+        /// The loader of this kind of system.
+        /// </summary>
+        protected virtual ISystemLoader CreateSystemLoader(IServiceManager serviceManager, IMessageManager messageManager, ISystemContext systemContext)
+        {
+            return new CLIQGoSystemStandardSystemLoader(serviceManager, messageManager, systemContext);
+        }
+
+        /// <summary>
         /// The ID is the runtime type name, so renaming the class or subclassing changes it.
         /// </summary>
         public string GetContainerID()
@@ -152,10 +165,12 @@ namespace Managers.DataManager.DataContainers.Specifics
 
         /// <summary>
         /// Each listed container is cleared before RemoveEntityContainers, because after removal
-        /// they can no longer be fetched by type.
+        /// they can no longer be fetched by type. The loader is told first that the system closes.
         /// </summary>
         public void ClearData()
         {
+            // A load still running stops before it reaches the containers dropped here.
+            SystemLoader?.BeginCloseSystem();
             GetEntityContainer<ISystemEntityContainer>().ClearData();
             GetEntityContainer<ISystemCountersEntityContainer>().ClearData();
             GetEntityContainer<IMechanicalPositionsEntityContainer>().ClearData();
