@@ -10,8 +10,8 @@ namespace CustomizationServices.ContextOptionsService
     /// <summary>
     /// The main window's menu: a tile for each list and setting the program reaches, under the
     /// categories of the application, the electronic products, the administration and the options.
-    /// A field station holds no electronic products nor AA keys, so their tiles are restricted for
-    /// it; restricted tiles are left out.
+    /// A field station holds no electronic products, AA keys nor wiped elements, so their tiles are
+    /// restricted for it; restricted tiles are left out.
     /// </summary>
     public class MainTilesService : ContextOptionService.ContextOptionService, IMainTilesService
     {
@@ -26,16 +26,19 @@ namespace CustomizationServices.ContextOptionsService
             IContextOptionCollection tiles = ClassFactory.Services.Customization.GenerateContextOptionCollection();
             tiles.ContextOptionsCollectionType = ContextOptionsCollectionType.Main;
             AddCategory(tiles, CategoryContextOptionsType.Application, ContextOptionType.SystemList, ContextOptionType.KeyList,
-                ContextOptionType.CylinderList, ContextOptionType.ShowLockChart, ContextOptionType.CKeyList, ContextOptionType.UserList);
+                ContextOptionType.CylinderList, ContextOptionType.ShowLockChart, ContextOptionType.CKeyList, ContextOptionType.UserList,
+                ContextOptionType.ShowPDList, ContextOptionType.WipeCenter, ContextOptionType.ElectronicInformation)
+                .SubItems.GetContextOption(ContextOptionType.WipeCenter).RestrictForInstallationType(InstallationType.FieldStation);
             AddCategory(tiles, CategoryContextOptionsType.ElectronicProducts, ContextOptionType.Electronics_ShowElectronicProductCategory,
                 ContextOptionType.Firmware_ShowFirmwareList, ContextOptionType.ShowDownloadersList, ContextOptionType.ShowBootloadersList,
                 ContextOptionType.Electronic_ShowMappingCategory, ContextOptionType.ShowRemotePD, ContextOptionType.Electronic_ShowAuditEventCategory)
                 .RestrictForInstallationType(InstallationType.FieldStation);
             AddCategory(tiles, CategoryContextOptionsType.AdministrationCategory, ContextOptionType.AdminToolShowInstallationList, ContextOptionType.AdminToolShowUserList,
-                ContextOptionType.AdminToolShowDatabaseUpdateList, ContextOptionType.AdminToolShowAAKeyList)
+                ContextOptionType.AdminToolShowDatabaseUpdateList, ContextOptionType.AdminToolShowAAKeyList, ContextOptionType.ShowSystemCYMENEXGenerator,
+                ContextOptionType.AssignResellerToSystem)
                 .SubItems.GetContextOption(ContextOptionType.AdminToolShowAAKeyList).RestrictForInstallationType(InstallationType.FieldStation);
             AddCategory(tiles, CategoryContextOptionsType.OptionsCategory, ContextOptionType.ShowComputerSettings, ContextOptionType.ComputerSettings,
-                ContextOptionType.ShowProgrammingDeviceSetup, ContextOptionType.Electronics_ShowAutomaticBackupCategory);
+                ContextOptionType.ShowProgrammingDeviceSetup, ContextOptionType.Electronics_ShowAutomaticBackupCategory, ContextOptionType.RevokeSession);
             TileCollection = ApplyRestrictions(tiles, fieldRestrictionCriteria, true);
         }
 

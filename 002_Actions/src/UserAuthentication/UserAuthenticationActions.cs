@@ -8,6 +8,7 @@ using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.IO.LanguagesService;
 using Interfaces.Utils;
+using MessagesManager.Messages.General;
 using MessagesManager.Messages.UserAuthentication;
 using MessagesManager.Messages.ViewManager;
 using OnlineSOs.Misc;
@@ -87,6 +88,8 @@ namespace Actions.UserAuthentication
                 _classFactory.Managers.ActionManager().AAKeysActions.ValidateChangeAAKeyPinUsingPuk(typed.Code, typed.NewPIN);
 
             _classFactory.Managers.MessageManager().Send(new UserAuthenticatedMessage(authentication.Username));
+            // The server's maintenance windows are asked for with the session's token.
+            _classFactory.Managers.MessageManager().Send(new CheckMaintenanceMessage());
 
             return true;
         }

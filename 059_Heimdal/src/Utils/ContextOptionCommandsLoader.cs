@@ -1,12 +1,20 @@
 using System.Windows.Input;
+using Commands.AdminTool;
 using Commands.CKeyList;
+using Commands.CmdParameters;
+using Commands.CmdParameters.General;
 using Commands.CmdParameters.Lists.CKeyList;
 using Commands.CmdParameters.Lists.KeyList;
 using Commands.CmdParameters.Lists.PDList;
 using Commands.CmdParameters.Programming;
+using Commands.ElectronicInformation;
 using Commands.KeyList;
+using Commands.Lockchart;
 using Commands.PDList;
 using Commands.Programming;
+using Commands.SystemCYMENEXGenerator;
+using Commands.Systems;
+using Commands.WipeCenter;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
 using Interfaces.UI.ContextOptions;
@@ -18,7 +26,9 @@ namespace Heimdal.Utils
     /// <summary>
     /// Fills the context option command registry: each option type that a menu offers or a list
     /// reads gets the command that runs it, with a parameter of its own, which the list showing
-    /// the option fills with its system and selection.
+    /// the option fills with its system and selection. The main menu's tiles run the commands held
+    /// for their types; the administration's show the frame their parameter names, and those that
+    /// ask for a right are authorized as the user signs in.
     /// </summary>
     public static class ContextOptionCommandsLoader
     {
@@ -41,6 +51,14 @@ namespace Heimdal.Utils
             Add(classFactory, ContextOptionType.DeleteSelectedPDs, commands.ResolveCommand<CmdDeleteSelectedPDs>(), new CmdParamsDeleteSelectedPDs());
             Add(classFactory, ContextOptionType.KeyList, commands.ResolveCommand<CmdShowKeyList>(), null);
             Add(classFactory, ContextOptionType.CylinderList, commands.ResolveCommand<CmdShowCylinderList>(), null);
+            Add(classFactory, ContextOptionType.ShowLockchart, commands.ResolveCommand<CmdShowLockchart>(), null);
+            Add(classFactory, ContextOptionType.WipeCenter, commands.ResolveCommand<CmdShowWipeCenter>(), null);
+            Add(classFactory, ContextOptionType.ElectronicInformation, commands.ResolveCommand<CmdShowElectronicInformationPortSelection>(), null);
+            Add(classFactory, ContextOptionType.ShowSystemCYMENEXGenerator, commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>(), new AuthorizableCmdParams());
+            Add(classFactory, ContextOptionType.AssignResellerToSystem, commands.ResolveCommand<CmdAssignResellerToSystems>(), new AuthorizableCmdParams());
+            Add(classFactory, ContextOptionType.AdminToolShowInstallationList, commands.ResolveCommand<CmdShowHomeMasterAdministration>(), new CmdParamsShowFrame(FrameType.InstallationList));
+            Add(classFactory, ContextOptionType.AdminToolShowUserList, commands.ResolveCommand<CmdShowAdministratorsList>(), new CmdParamsShowFrame(FrameType.AdminToolUserList));
+            Add(classFactory, ContextOptionType.AdminToolShowDatabaseUpdateList, commands.ResolveCommand<CmdShowDBCreation>(), new CmdParamsShowFrame(FrameType.AdminToolDatabaseUpdateList));
         }
 
         private static void Add(IClassFactory classFactory, ContextOptionType contextOptionType, ICommand command, object commandParameter)

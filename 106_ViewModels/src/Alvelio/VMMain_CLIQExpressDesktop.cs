@@ -2,12 +2,14 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using System;
+using Commands.CmdParameters;
 using Commands.CmdParameters.ContextOptions;
 using Commands.FastButtons;
 using Commands.GeneralOptionsMain;
 using Commands.Systems;
 using Commands;
 using ContextOptionsService.UserAuthorization;
+using ExceptionUtils;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Installation;
 using Interfaces.Managers;
@@ -132,6 +134,9 @@ namespace Alvelio.ViewModels
             BuildMainMenu();
         }
 
+        /// <summary>
+        /// The user's options are kept for the installation and the user, as their save keys them.
+        /// </summary>
         private void SetCurrentInstallation(IInstallation installation)
         {
             var rightsService = _classFactory.Managers.ServiceManager().GetService<IInstallationRightsService>();
@@ -139,6 +144,22 @@ namespace Alvelio.ViewModels
             rightsService.LoadInstallationRights(rights);
             Context.Installation.CurrentInstallationRights = rights;
             Context.Installation.CurrentInstallation = installation;
+            LoadUserOptions(installation.ID, Context.User.AuthenticatedUser.ID);
+        }
+
+        /// <summary>
+        /// A load that fails leaves the options as they were, and is logged.
+        /// </summary>
+        private async void LoadUserOptions(int installationId, int userId)
+        {
+            try
+            {
+                await ServiceManager.GetService<ISetupOptionsService>().UserOptions.LoadUserSetupOptionsAsync(installationId, userId);
+            }
+            catch (Exception e)
+            {
+                GeneralExceptionUtilsFacade.LogException(e);
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -178,6 +199,17 @@ namespace Alvelio.ViewModels
             tiles.CreateMainTile(_classFactory.Services.Customization.GenerateUIRestrictionCriteriaFromMainTilesCollection(context.Installation.ProgramType,
                 context.User.AuthenticatedUser?.UserType ?? default, context.Systems.OpenedSystems.ActiveSystem?.System.SystemType ?? default));
 
+            // The administration is offered to the user who holds its right, whose options that
+            // ask for a right are authorized by it; revoking a session opens its view.
+            IContextOption administration = tiles.GetMainTile().GetContextOption(CategoryContextOptionsType.AdministrationCategory);
+            if (administration != null)
+            {
+                administration.IsVisible = IsAdministrationMenuAuthorized;
+                tiles.SetMainTileCommandParameter(ContextOptionType.ShowSystemCYMENEXGenerator, new AuthorizableCmdParams { IsAuthorized = IsAdministrationMenuAuthorized });
+                tiles.SetMainTileCommandParameter(ContextOptionType.AssignResellerToSystem, new AuthorizableCmdParams { IsAuthorized = IsAdministrationMenuAuthorized });
+            }
+            tiles.GetMainTile().GetContextOption(ContextOptionType.RevokeSession).SetCommand(RevokeSessionCommand);
+
             // Each general option is handed to the command that tells which option was chosen.
             ICommand general = _classFactory.Commands.ResolveCommand<CmdGeneralOptionSelection>();
             tiles.SetCommanGeneralOptions(general, null);
@@ -195,9 +227,16 @@ namespace Alvelio.ViewModels
             Changed(nameof(MainMenu));
         }
 
+        /// <summary>
+        /// The programming device list is the open system's, as the key and cylinder lists are.
+        /// </summary>
         private void OnGeneralMenuOptionChanged(GeneralMenuOptionChangedMessage message)
         {
             FrameType frameType = FrameOf(message.ContextOption.ContextOptionType);
+            if (frameType == FrameType.PDList && Context.Systems.OpenedSystems.ActiveSystem == null)
+            {
+                return;
+            }
             if (frameType != FrameType.None)
             {
                 _classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(frameType);
@@ -284,17 +323,17 @@ namespace Alvelio.ViewModels
         }
 
         /// <summary>
-        /// The key and cylinder lists are opened by their own commands, which choose the frame
-        /// for the system open; an option that opens no frame gives None.
+        /// The key and cylinder lists, the lock chart and the administration's lists are opened
+        /// by their own commands; an option that opens no frame gives None.
         /// </summary>
         private static FrameType FrameOf(ContextOptionType contextOptionType)
         {
             switch (contextOptionType)
             {
                 case ContextOptionType.SystemList: return FrameType.SystemList;
-                case ContextOptionType.ShowLockChart: return FrameType.Lockchart;
                 case ContextOptionType.CKeyList: return FrameType.KeyRegistry;
                 case ContextOptionType.UserList: return FrameType.UserList;
+                case ContextOptionType.ShowPDList: return FrameType.PDList;
                 case ContextOptionType.Electronics_ShowElectronicProductCategory: return FrameType.ElectronicProductsList;
                 case ContextOptionType.Firmware_ShowFirmwareList: return FrameType.FirmwareList;
                 case ContextOptionType.ShowDownloadersList: return FrameType.DownloaderList;
@@ -302,9 +341,6 @@ namespace Alvelio.ViewModels
                 case ContextOptionType.Electronic_ShowMappingCategory: return FrameType.MappingList;
                 case ContextOptionType.ShowRemotePD: return FrameType.RemoteProgrammingDeviceList;
                 case ContextOptionType.Electronic_ShowAuditEventCategory: return FrameType.AuditTrailList;
-                case ContextOptionType.AdminToolShowInstallationList: return FrameType.InstallationList;
-                case ContextOptionType.AdminToolShowUserList: return FrameType.AdminToolUserList;
-                case ContextOptionType.AdminToolShowDatabaseUpdateList: return FrameType.AdminToolDatabaseUpdateList;
                 case ContextOptionType.AdminToolShowAAKeyList: return FrameType.AAKeyListFrame;
                 case ContextOptionType.ShowComputerSettings: return FrameType.SetupOptions;
                 case ContextOptionType.ComputerSettings: return FrameType.ComputerSetup;

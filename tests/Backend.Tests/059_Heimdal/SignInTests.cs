@@ -199,7 +199,7 @@ namespace Backend.Tests.Heimdal
         private async Task LoginEnded() => Assert.Same(_loginEnded.Task, await Task.WhenAny(_loginEnded.Task, Task.Delay(10000)));
 
         [Fact]
-        public async Task ThePINTypedAtTheSignInLogsTheKeyInAndTheUsersInstallationBecomesTheCurrentOne()
+        public async Task ThePINTypedAtTheSignInLogsTheKeyInAndTheUsersInstallationBecomesTheCurrentOneWithTheUsersOptions()
         {
             var (_, user, rights) = KeyOfAna("123456");
             var installationRights = Mock.Of<IInstallationRights>();
@@ -214,10 +214,14 @@ namespace Backend.Tests.Heimdal
             });
             _controller.StartServices(_factory.Object);
             var main = MainWindow();
+            int maintenanceChecks = 0;
+            _messages.Subscribe<CheckMaintenanceMessage>(m => maintenanceChecks++);
 
             main.SignInCommand.Execute(null);
 
             await LoginEnded();
+            Assert.Equal(1, maintenanceChecks);
+            Mock.Get(_factory.Object.Managers.ServiceManager().GetService<ISetupOptionsService>().UserOptions).Verify(u => u.LoadUserSetupOptionsAsync(7, 3), Times.Once);
             Assert.Equal("acc", _context.Session.AccessToken.GetData());
             Assert.Same(user, _context.User.AuthenticatedUser);
             Assert.Same(rights, _context.User.UserRights);

@@ -1,11 +1,23 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Input;
+using System.Xml;
 using Actions.Customization;
+using Actions.ElectronicInformation;
 using Actions.Main;
+using Actions.SystemCYMENEXGenerator;
+using Actions.WipeCenter;
+using Alvelio;
 using Alvelio.ViewModels;
+using CommandManager;
+using Commands.Base;
 using ContextOptionsService.UserAuthorization;
 using CustomizationServices.ContextOptionsService;
+using Heimdal.ClassFactories.Parts.Containers;
+using Heimdal.Utils;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.Controls;
@@ -19,8 +31,10 @@ using Managers.MessagesManager;
 using MessagesManager.Messages.FrameManager;
 using MessagesManager.Messages.General;
 using MessagesManager.Messages.UserAuthentication;
+using MessagesManager.Messages.ViewManager;
 using Moq;
 using Types.General;
+using Types.Services.Users.UserRights;
 using Types.Views;
 using UIModel.UIRestrictions;
 using Xunit;
@@ -54,29 +68,68 @@ namespace Backend.Tests.ViewModels
             return new VMMain_CLIQExpressDesktop(_factory.Object, new InstallationListUserAuthorizationFactory(authorizations), new AdministrationMenuUserAuthorizationFactory(authorizations));
         }
 
+        /// <summary>
+        /// The registry filled as the start fills it, from the commands the configuration
+        /// registers; the user holds the administration right and a system is open. Each tile
+        /// asks for its frame or opens its view, through its own command or the general option.
+        /// </summary>
         [Fact]
-        public void Once_a_user_signs_in_a_general_option_of_the_main_menu_asks_for_its_frame()
+        public void Once_a_user_signs_in_each_tile_of_the_main_menu_opens_its_area()
         {
             _factory.Setup(f => f.Services.Customization.GenerateContextOption(It.IsAny<IClassFactory>())).Returns((IClassFactory c) => new ContextOption(c));
             _factory.Setup(f => f.Services.Customization.GenerateContextOptionCollection(It.IsAny<IContextOption>())).Returns((IContextOption parent) => new ContextOptionCollection(parent));
+            _factory.Setup(f => f.Services.Customization.GenerateContextOptionCommand(It.IsAny<IClassFactory>())).Returns(() => new ContextOptionCommand());
             _factory.Setup(f => f.UI.GenerateUIRestrictions()).Returns(() => new UIRestrictions());
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>()).Returns(new ContextOptionCommandsService());
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IMainTilesService>()).Returns(new MainTilesService(_factory.Object));
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.ProgramType).Returns(InstallationType.CLIQConnect);
-            _factory.Setup(f => f.Commands.ResolveCommand<global::Commands.GeneralOptionsMain.CmdGeneralOptionSelection>()).Returns(() => new global::Commands.GeneralOptionsMain.CmdGeneralOptionSelection());
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.ProgramType).Returns(InstallationType.ReleaseBranch);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)).Returns(true);
+            _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
+            _factory.Setup(f => f.Actions.GenerateWipeCenterActions()).Returns(() => new WipeCenterActions(_factory.Object));
+            _factory.Setup(f => f.Actions.GenerateElectronicInformationActions()).Returns(() => new ElectronicInformationActions(_factory.Object));
+            _factory.Setup(f => f.Actions.GenerateSystemCYMENEXGeneratorActions()).Returns(() => new SystemCYMENEXGeneratorActions(_factory.Object));
+            var opened = new List<object>();
+            _messages.Subscribe<ShowFrameMessage>(m => opened.Add(m.FrameType));
+            _messages.Subscribe<OpenViewMessage>(m => opened.Add(m.ViewType));
+            Type[] types;
+            try { types = typeof(IoCLoader).Assembly.GetExportedTypes(); }
+            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            var doc = new XmlDocument();
+            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IoCConfiguration.xml"));
             IoC.UnregisterAllComponents();
+            foreach (XmlElement command in doc.GetElementsByTagName("Command"))
+            {
+                new CommandRegisterer().RegisterCommand(types.Single(t => t.Name == command.InnerText));
+            }
             IoC.RegisterComponent(typeof(IActionManager), typeof(global::Actions.ActionManager), InstancingMode.Singleton);
             try
             {
+                CmdBase.ClassFactory = _factory.Object;
                 _factory.Setup(f => f.Managers.ActionManager()).Returns(IoC.Resolve<IActionManager>(new IoCParameterData("classFactory", _factory.Object)));
+                ContextOptionCommandsLoader.LoadContextOptionCommands(_factory.Object);
                 var main = MainWindow();
                 Assert.Null(main.MainMenu);
 
                 _messages.Send(new UserAuthenticatedMessage("user"));
-                IContextOption auditTrail = main.MainMenu.GetContextOption(ContextOptionType.Electronic_ShowAuditEventCategory);
-                auditTrail.Command.Execute(auditTrail.CommandParameter);
+                foreach (IContextOption category in main.MainMenu)
+                {
+                    Assert.True(category.IsVisible);
+                    foreach (IContextOption tile in category.SubItems)
+                    {
+                        tile.Command.Execute(tile.CommandParameter);
+                    }
+                }
 
-                Assert.Equal(new List<FrameType> { FrameType.AuditTrailList }, _asked);
+                Assert.Equal(new List<object>
+                {
+                    FrameType.SystemList, FrameType.KeyList, FrameType.CylinderList, FrameType.Lockchart, FrameType.KeyRegistry, FrameType.UserList,
+                    FrameType.PDList, ViewType.WipeCenter, ViewType.ElectronicInformationPortSelection,
+                    FrameType.ElectronicProductsList, FrameType.FirmwareList, FrameType.DownloaderList, FrameType.BootloaderList, FrameType.MappingList,
+                    FrameType.RemoteProgrammingDeviceList, FrameType.AuditTrailList,
+                    FrameType.InstallationList, FrameType.AdminToolUserList, FrameType.AdminToolDatabaseUpdateList, FrameType.AAKeyListFrame,
+                    ViewType.SystemCYMENEXGeneratorCard, FrameType.System_ResellerAssignment,
+                    FrameType.SetupOptions, FrameType.ComputerSetup, FrameType.PersonalSettings, FrameType.AutomaticBackupSettings, ViewType.RevokeSessionAskUserName
+                }, opened);
             }
             finally
             {

@@ -85,6 +85,7 @@ namespace Conversions.Services.Customization
                 
                 case ContextOptionType.CKeyList: return StringGroup_ContextOptions.CKeyList;
                 case ContextOptionType.ShowRemotePD: return StringGroup_ContextOptions.ShowRemotePD;
+                case ContextOptionType.ShowPDList: return StringGroup_FCodes.ProgrammingDevice;
                 case ContextOptionType.CreateCKey: return StringGroup_ContextOptions.CreateCKey;
                 case ContextOptionType.CreateCKeyMaster: return StringGroup_ContextOptions.CreateCKeyMaster;
                 case ContextOptionType.CreateCKeyNormal: return StringGroup_ContextOptions.CreateCKeyNormal;
@@ -102,6 +103,7 @@ namespace Conversions.Services.Customization
                 case ContextOptionType.Firmware_CreateBootloader : return StringGroup_ContextOptions.CreateBootloader;
                 // AdminTool
                 case ContextOptionType.AdminToolShowInstallationList: return StringGroup_ContextOptions.AdminToolShowInstallationList;
+                case ContextOptionType.AdminToolShowUserList: return StringGroup_ContextOptions.UserList;
                 case ContextOptionType.AdminToolCreateInstallation: return StringGroup_ContextOptions.CreateInstallation;
                 case ContextOptionType.AdminToolCreateNormalUser: return StringGroup_ContextOptions.CreateNormalUserAdminTool;
                 case ContextOptionType.AdminToolCreateAdminUser: return StringGroup_ContextOptions.CreateAdminUserAdminTool;
