@@ -13,6 +13,7 @@ using Actions.WipeCenter;
 using Alvelio;
 using Alvelio.ViewModels;
 using CommandManager;
+using Commands.KeyList;
 using Commands.Base;
 using ContextOptionsService.UserAuthorization;
 using CustomizationServices.ContextOptionsService;
@@ -21,6 +22,7 @@ using Heimdal.Utils;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.Controls;
+using Interfaces.Managers;
 using Interfaces.Misc;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
@@ -30,6 +32,7 @@ using IoCContainer;
 using Managers.MessagesManager;
 using MessagesManager.Messages.FrameManager;
 using MessagesManager.Messages.General;
+using MessagesManager.Messages.Main;
 using MessagesManager.Messages.UserAuthentication;
 using MessagesManager.Messages.ViewManager;
 using Moq;
@@ -69,28 +72,17 @@ namespace Backend.Tests.ViewModels
         }
 
         /// <summary>
-        /// The registry filled as the start fills it, from the commands the configuration
-        /// registers; the user holds the administration right and a system is open. Each tile
-        /// asks for its frame or opens its view, through its own command or the general option.
+        /// The context options and the registry as the start fills it, from the commands the
+        /// configuration registers.
         /// </summary>
-        [Fact]
-        public void Once_a_user_signs_in_each_tile_of_the_main_menu_opens_its_area()
+        private void FillTheRegistry()
         {
             _factory.Setup(f => f.Services.Customization.GenerateContextOption(It.IsAny<IClassFactory>())).Returns((IClassFactory c) => new ContextOption(c));
             _factory.Setup(f => f.Services.Customization.GenerateContextOptionCollection(It.IsAny<IContextOption>())).Returns((IContextOption parent) => new ContextOptionCollection(parent));
             _factory.Setup(f => f.Services.Customization.GenerateContextOptionCommand(It.IsAny<IClassFactory>())).Returns(() => new ContextOptionCommand());
             _factory.Setup(f => f.UI.GenerateUIRestrictions()).Returns(() => new UIRestrictions());
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>()).Returns(new ContextOptionCommandsService());
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IMainTilesService>()).Returns(new MainTilesService(_factory.Object));
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.ProgramType).Returns(InstallationType.ReleaseBranch);
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)).Returns(true);
             _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
-            _factory.Setup(f => f.Actions.GenerateWipeCenterActions()).Returns(() => new WipeCenterActions(_factory.Object));
-            _factory.Setup(f => f.Actions.GenerateElectronicInformationActions()).Returns(() => new ElectronicInformationActions(_factory.Object));
-            _factory.Setup(f => f.Actions.GenerateSystemCYMENEXGeneratorActions()).Returns(() => new SystemCYMENEXGeneratorActions(_factory.Object));
-            var opened = new List<object>();
-            _messages.Subscribe<ShowFrameMessage>(m => opened.Add(m.FrameType));
-            _messages.Subscribe<OpenViewMessage>(m => opened.Add(m.ViewType));
             Type[] types;
             try { types = typeof(IoCLoader).Assembly.GetExportedTypes(); }
             catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
@@ -101,12 +93,32 @@ namespace Backend.Tests.ViewModels
             {
                 new CommandRegisterer().RegisterCommand(types.Single(t => t.Name == command.InnerText));
             }
-            IoC.RegisterComponent(typeof(IActionManager), typeof(global::Actions.ActionManager), InstancingMode.Singleton);
+            CmdBase.ClassFactory = _factory.Object;
+            CmdBase.WPFCommandManager = Mock.Of<Interfaces.UI.Commands.IWPFCommandManager>();
+            ContextOptionCommandsLoader.LoadContextOptionCommands(_factory.Object);
+        }
+
+        /// <summary>
+        /// The user holds the administration right and a system is open. Each tile asks for its
+        /// frame or opens its view, through its own command or the general option.
+        /// </summary>
+        [Fact]
+        public void Once_a_user_signs_in_each_tile_of_the_main_menu_opens_its_area()
+        {
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IMainTilesService>()).Returns(new MainTilesService(_factory.Object));
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.ProgramType).Returns(InstallationType.ReleaseBranch);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)).Returns(true);
+            _factory.Setup(f => f.Actions.GenerateWipeCenterActions()).Returns(() => new WipeCenterActions(_factory.Object));
+            _factory.Setup(f => f.Actions.GenerateElectronicInformationActions()).Returns(() => new ElectronicInformationActions(_factory.Object));
+            _factory.Setup(f => f.Actions.GenerateSystemCYMENEXGeneratorActions()).Returns(() => new SystemCYMENEXGeneratorActions(_factory.Object));
+            var opened = new List<object>();
+            _messages.Subscribe<ShowFrameMessage>(m => opened.Add(m.FrameType));
+            _messages.Subscribe<OpenViewMessage>(m => opened.Add(m.ViewType));
             try
             {
-                CmdBase.ClassFactory = _factory.Object;
+                FillTheRegistry();
+                IoC.RegisterComponent(typeof(IActionManager), typeof(global::Actions.ActionManager), InstancingMode.Singleton);
                 _factory.Setup(f => f.Managers.ActionManager()).Returns(IoC.Resolve<IActionManager>(new IoCParameterData("classFactory", _factory.Object)));
-                ContextOptionCommandsLoader.LoadContextOptionCommands(_factory.Object);
                 var main = MainWindow();
                 Assert.Null(main.MainMenu);
 
@@ -130,6 +142,51 @@ namespace Backend.Tests.ViewModels
                     ViewType.SystemCYMENEXGeneratorCard, FrameType.System_ResellerAssignment,
                     FrameType.SetupOptions, FrameType.ComputerSetup, FrameType.PersonalSettings, FrameType.AutomaticBackupSettings, ViewType.RevokeSessionAskUserName
                 }, opened);
+            }
+            finally
+            {
+                IoC.UnregisterAllComponents();
+            }
+        }
+
+        /// <summary>
+        /// The fast button commands reach their service through the container.
+        /// </summary>
+        [Fact]
+        public void A_list_shown_brings_its_top_menu_its_fast_buttons_that_open_a_submenu_and_go_back_and_its_context_menu_with_the_registrys_commands()
+        {
+            var fastButtons = new FastButtonsService(_factory.Object);
+            var topMenu = new SimpleTopMenuService(_factory.Object);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IFastButtonsService>()).Returns(fastButtons);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextMenuService>()).Returns(() => new ContextMenuService(_factory.Object));
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<ISimpleTopMenuService>()).Returns(topMenu);
+            _factory.Setup(f => f.Services.Customization.GenerateTopMenuCollection()).Returns(() => new TopMenuCollection());
+            try
+            {
+                FillTheRegistry();
+                IoC.RegisterComponent(typeof(IServiceManager), _factory.Object.Managers.ServiceManager().GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object.Managers.ServiceManager();
+                var main = MainWindow();
+                topMenu.AddSimpleTopMenu(ContextOptionsCollectionType.KeyList, null, true);
+
+                _messages.Send(new RefreshSimpleTopMenuMessage(FrameType.KeyList));
+                Assert.Same(topMenu.GetActiveSimpleTopMenu(), main.TopMenu);
+                Assert.IsType<CmdDeleteSelectedKeys>(main.ContextMenu.GetContextOption(ContextOptionType.DeleteSelected).Command);
+                int categories = main.FastButtons.GetNumContextOptions();
+                IContextOption keyType = main.FastButtons.GetContextOption(ContextOptionType.KeyType);
+                keyType.Command.Execute(keyType.CommandParameter);
+                Assert.Equal(categories + 1, main.FastButtons.GetNumContextOptions());
+                Assert.False(main.FastButtons[0].IsVisible);
+                IContextOption back = keyType.SubItems.GetContextOption(ContextOptionType.BackList);
+                back.Command.Execute(back.CommandParameter);
+                Assert.Equal(categories, main.FastButtons.GetNumContextOptions());
+                Assert.True(main.FastButtons[0].IsVisible);
+                keyType.Command.Execute(keyType.CommandParameter);
+                main.CmdFastButtonsGoHome.Execute(main.CmdParamsFastButtonsGoHome);
+                Assert.Equal(categories, main.FastButtons.GetNumContextOptions());
+
+                _messages.Send(new RefreshSimpleTopMenuMessage(FrameType.Lockchart));
+                Assert.Null(main.FastButtons);
+                Assert.Null(main.ContextMenu);
             }
             finally
             {
