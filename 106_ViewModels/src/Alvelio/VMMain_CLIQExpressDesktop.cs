@@ -228,12 +228,14 @@ namespace Alvelio.ViewModels
         }
 
         /// <summary>
-        /// The programming device list is the open system's, as the key and cylinder lists are.
+        /// The C key list and the programming device lists are the open system's, as the key and
+        /// cylinder lists are: with no system open they are not shown.
         /// </summary>
         private void OnGeneralMenuOptionChanged(GeneralMenuOptionChangedMessage message)
         {
             FrameType frameType = FrameOf(message.ContextOption.ContextOptionType);
-            if (frameType == FrameType.PDList && Context.Systems.OpenedSystems.ActiveSystem == null)
+            if ((frameType == FrameType.KeyRegistry || frameType == FrameType.PDList || frameType == FrameType.RemoteProgrammingDeviceList)
+                && Context.Systems.OpenedSystems.ActiveSystem == null)
             {
                 return;
             }

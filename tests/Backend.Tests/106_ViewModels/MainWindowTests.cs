@@ -142,6 +142,17 @@ namespace Backend.Tests.ViewModels
                     ViewType.SystemCYMENEXGeneratorCard, FrameType.System_ResellerAssignment,
                     FrameType.SetupOptions, FrameType.ComputerSetup, FrameType.PersonalSettings, FrameType.AutomaticBackupSettings, ViewType.RevokeSessionAskUserName
                 }, opened);
+
+                // The lists of the open system open none once no system is open.
+                _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem).Returns((ISystemContext)null);
+                opened.Clear();
+                foreach (ContextOptionType type in new[] { ContextOptionType.KeyList, ContextOptionType.CylinderList, ContextOptionType.ShowLockChart,
+                    ContextOptionType.CKeyList, ContextOptionType.ShowPDList, ContextOptionType.ShowRemotePD })
+                {
+                    IContextOption tile = main.MainMenu.GetContextOption(type);
+                    tile.Command.Execute(tile.CommandParameter);
+                }
+                Assert.Empty(opened);
             }
             finally
             {
