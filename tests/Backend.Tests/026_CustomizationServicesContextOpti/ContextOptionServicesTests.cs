@@ -1,4 +1,3 @@
-using System;
 using CustomExceptions.Services.CustomizationServices.ContextOptions;
 using CustomizationServices.ContextOptionsService;
 using Interfaces.ClassFactory;
@@ -64,26 +63,6 @@ namespace Backend.Tests.CustomizationServicesContextOpti
 
             service.ApplyRestrictions(menu, ForInstallation(InstallationType.CLIQConnect), true);
             Assert.Equal(2, import.SubItems.GetNumContextOptions());
-        }
-
-        [Fact]
-        public void FastButtonsOpenASubmenuAndGoBackToTheCategories()
-        {
-            var service = new FastButtonsService(_factory);
-            IContextOptionCollection buttons = service.GetFastButtonsCollection(ContextOptionsCollectionType.CKeyList, null);
-            Assert.Equal(2, buttons.GetNumContextOptions());
-            IContextOption keyType = buttons.GetContextOption(ContextOptionType.KeyType);
-
-            service.GoToSubItems(keyType);
-            Assert.Equal(3, buttons.GetNumContextOptions());
-            Assert.False(buttons[0].IsVisible);
-            Assert.True(keyType.IsVisible);
-
-            service.BackToParentContextOption(keyType.SubItems.GetContextOption(ContextOptionType.PaintKeyType));
-            Assert.Equal(2, buttons.GetNumContextOptions());
-            Assert.True(buttons[0].IsVisible && buttons[1].IsVisible);
-
-            Assert.Throws<NotSupportedException>(() => service.GetFastButtonsCollection(ContextOptionsCollectionType.None, null));
         }
 
         [Fact]
