@@ -51,6 +51,9 @@ namespace Heimdal.Utils
             Add(classFactory, ContextOptionType.DeleteSelectedPDs, commands.ResolveCommand<CmdDeleteSelectedPDs>(), new CmdParamsDeleteSelectedPDs());
             Add(classFactory, ContextOptionType.KeyList, commands.ResolveCommand<CmdShowKeyList>(), null);
             Add(classFactory, ContextOptionType.CylinderList, commands.ResolveCommand<CmdShowCylinderList>(), null);
+            Add(classFactory, ContextOptionType.ShowCylinderCard, commands.ResolveCommand<CmdShowCylinderCard>(), new CmdParamsShowCylinderCard());
+            Add(classFactory, ContextOptionType.ProgramCLIQGoKey, commands.ResolveCommand<CmdShowCLIQGoKeyProgrammingCard>(), new CmdParamsShowCLIQGoKeyProgrammingCard());
+            Add(classFactory, ContextOptionType.ProgramCLIQGoCylinder, commands.ResolveCommand<CmdShowCLIQGoCylinderProgrammingCard>(), new CmdParamsShowCLIQGoCylinderProgrammingCard());
             Add(classFactory, ContextOptionType.ShowLockchart, commands.ResolveCommand<CmdShowLockchart>(), null);
             Add(classFactory, ContextOptionType.WipeCenter, commands.ResolveCommand<CmdShowWipeCenter>(), null);
             Add(classFactory, ContextOptionType.ElectronicInformation, commands.ResolveCommand<CmdShowElectronicInformationPortSelection>(), null);
