@@ -100,7 +100,8 @@ namespace Backend.Tests.ViewModels
 
         /// <summary>
         /// The user holds the administration right and a system is open. Each tile asks for its
-        /// frame or opens its view, through its own command or the general option.
+        /// frame or opens its view, through its own command or the general option; the system's
+        /// lists need the system, the administration its right.
         /// </summary>
         [Fact]
         public void Once_a_user_signs_in_each_tile_of_the_main_menu_opens_its_area()
@@ -153,6 +154,13 @@ namespace Backend.Tests.ViewModels
                     tile.Command.Execute(tile.CommandParameter);
                 }
                 Assert.Empty(opened);
+
+                // A user without the administration right is not offered it.
+                _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)).Returns(false);
+                _messages.Send(new UserAuthenticatedMessage("user"));
+                Assert.False(main.MainMenu.GetContextOption(CategoryContextOptionsType.AdministrationCategory).IsVisible);
+                IContextOption generator = main.MainMenu.GetContextOption(ContextOptionType.ShowSystemCYMENEXGenerator);
+                Assert.False(generator.Command.CanExecute(generator.CommandParameter));
             }
             finally
             {
