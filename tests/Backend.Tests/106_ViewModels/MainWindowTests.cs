@@ -1,14 +1,28 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Input;
+using System.Xml;
 using Actions.Customization;
+using Actions.ElectronicInformation;
 using Actions.Main;
+using Actions.SystemCYMENEXGenerator;
+using Actions.WipeCenter;
+using Alvelio;
 using Alvelio.ViewModels;
+using CommandManager;
+using Commands.KeyList;
+using Commands.Base;
 using ContextOptionsService.UserAuthorization;
 using CustomizationServices.ContextOptionsService;
+using Heimdal.ClassFactories.Parts.Containers;
+using Heimdal.Utils;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.Controls;
+using Interfaces.Managers;
 using Interfaces.Misc;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
@@ -18,9 +32,12 @@ using IoCContainer;
 using Managers.MessagesManager;
 using MessagesManager.Messages.FrameManager;
 using MessagesManager.Messages.General;
+using MessagesManager.Messages.Main;
 using MessagesManager.Messages.UserAuthentication;
+using MessagesManager.Messages.ViewManager;
 using Moq;
 using Types.General;
+using Types.Services.Users.UserRights;
 using Types.Views;
 using UIModel.UIRestrictions;
 using Xunit;
@@ -54,29 +71,141 @@ namespace Backend.Tests.ViewModels
             return new VMMain_CLIQExpressDesktop(_factory.Object, new InstallationListUserAuthorizationFactory(authorizations), new AdministrationMenuUserAuthorizationFactory(authorizations));
         }
 
-        [Fact]
-        public void Once_a_user_signs_in_a_general_option_of_the_main_menu_asks_for_its_frame()
+        /// <summary>
+        /// The context options and the registry as the start fills it, from the commands the
+        /// configuration registers.
+        /// </summary>
+        private void FillTheRegistry()
         {
             _factory.Setup(f => f.Services.Customization.GenerateContextOption(It.IsAny<IClassFactory>())).Returns((IClassFactory c) => new ContextOption(c));
             _factory.Setup(f => f.Services.Customization.GenerateContextOptionCollection(It.IsAny<IContextOption>())).Returns((IContextOption parent) => new ContextOptionCollection(parent));
+            _factory.Setup(f => f.Services.Customization.GenerateContextOptionCommand(It.IsAny<IClassFactory>())).Returns(() => new ContextOptionCommand());
             _factory.Setup(f => f.UI.GenerateUIRestrictions()).Returns(() => new UIRestrictions());
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>()).Returns(new ContextOptionCommandsService());
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IMainTilesService>()).Returns(new MainTilesService(_factory.Object));
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.ProgramType).Returns(InstallationType.CLIQConnect);
-            _factory.Setup(f => f.Commands.ResolveCommand<global::Commands.GeneralOptionsMain.CmdGeneralOptionSelection>()).Returns(() => new global::Commands.GeneralOptionsMain.CmdGeneralOptionSelection());
+            _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
+            Type[] types;
+            try { types = typeof(IoCLoader).Assembly.GetExportedTypes(); }
+            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            var doc = new XmlDocument();
+            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IoCConfiguration.xml"));
             IoC.UnregisterAllComponents();
-            IoC.RegisterComponent(typeof(IActionManager), typeof(global::Actions.ActionManager), InstancingMode.Singleton);
+            foreach (XmlElement command in doc.GetElementsByTagName("Command"))
+            {
+                new CommandRegisterer().RegisterCommand(types.Single(t => t.Name == command.InnerText));
+            }
+            CmdBase.ClassFactory = _factory.Object;
+            CmdBase.WPFCommandManager = Mock.Of<Interfaces.UI.Commands.IWPFCommandManager>();
+            ContextOptionCommandsLoader.LoadContextOptionCommands(_factory.Object);
+        }
+
+        /// <summary>
+        /// The user holds the administration right and a system is open. Each tile asks for its
+        /// frame or opens its view, through its own command or the general option; the system's
+        /// lists need the system, the administration its right.
+        /// </summary>
+        [Fact]
+        public void Once_a_user_signs_in_each_tile_of_the_main_menu_opens_its_area()
+        {
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IMainTilesService>()).Returns(new MainTilesService(_factory.Object));
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.ProgramType).Returns(InstallationType.ReleaseBranch);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)).Returns(true);
+            _factory.Setup(f => f.Actions.GenerateWipeCenterActions()).Returns(() => new WipeCenterActions(_factory.Object));
+            _factory.Setup(f => f.Actions.GenerateElectronicInformationActions()).Returns(() => new ElectronicInformationActions(_factory.Object));
+            _factory.Setup(f => f.Actions.GenerateSystemCYMENEXGeneratorActions()).Returns(() => new SystemCYMENEXGeneratorActions(_factory.Object));
+            var opened = new List<object>();
+            _messages.Subscribe<ShowFrameMessage>(m => opened.Add(m.FrameType));
+            _messages.Subscribe<OpenViewMessage>(m => opened.Add(m.ViewType));
             try
             {
+                FillTheRegistry();
+                IoC.RegisterComponent(typeof(IActionManager), typeof(global::Actions.ActionManager), InstancingMode.Singleton);
                 _factory.Setup(f => f.Managers.ActionManager()).Returns(IoC.Resolve<IActionManager>(new IoCParameterData("classFactory", _factory.Object)));
                 var main = MainWindow();
                 Assert.Null(main.MainMenu);
 
                 _messages.Send(new UserAuthenticatedMessage("user"));
-                IContextOption auditTrail = main.MainMenu.GetContextOption(ContextOptionType.Electronic_ShowAuditEventCategory);
-                auditTrail.Command.Execute(auditTrail.CommandParameter);
+                foreach (IContextOption category in main.MainMenu)
+                {
+                    Assert.True(category.IsVisible);
+                    foreach (IContextOption tile in category.SubItems)
+                    {
+                        tile.Command.Execute(tile.CommandParameter);
+                    }
+                }
 
-                Assert.Equal(new List<FrameType> { FrameType.AuditTrailList }, _asked);
+                Assert.Equal(new List<object>
+                {
+                    FrameType.SystemList, FrameType.KeyList, FrameType.CylinderList, FrameType.Lockchart, FrameType.KeyRegistry, FrameType.UserList,
+                    FrameType.PDList, ViewType.WipeCenter, ViewType.ElectronicInformationPortSelection,
+                    FrameType.ElectronicProductsList, FrameType.FirmwareList, FrameType.DownloaderList, FrameType.BootloaderList, FrameType.MappingList,
+                    FrameType.RemoteProgrammingDeviceList, FrameType.AuditTrailList,
+                    FrameType.InstallationList, FrameType.AdminToolUserList, FrameType.AdminToolDatabaseUpdateList, FrameType.AAKeyListFrame,
+                    ViewType.SystemCYMENEXGeneratorCard, FrameType.System_ResellerAssignment,
+                    FrameType.SetupOptions, FrameType.ComputerSetup, FrameType.PersonalSettings, FrameType.AutomaticBackupSettings, ViewType.RevokeSessionAskUserName
+                }, opened);
+
+                // The lists of the open system open none once no system is open.
+                _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem).Returns((ISystemContext)null);
+                opened.Clear();
+                foreach (ContextOptionType type in new[] { ContextOptionType.KeyList, ContextOptionType.CylinderList, ContextOptionType.ShowLockChart,
+                    ContextOptionType.CKeyList, ContextOptionType.ShowPDList, ContextOptionType.ShowRemotePD })
+                {
+                    IContextOption tile = main.MainMenu.GetContextOption(type);
+                    tile.Command.Execute(tile.CommandParameter);
+                }
+                Assert.Empty(opened);
+
+                // A user without the administration right is not offered it.
+                _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)).Returns(false);
+                _messages.Send(new UserAuthenticatedMessage("user"));
+                Assert.False(main.MainMenu.GetContextOption(CategoryContextOptionsType.AdministrationCategory).IsVisible);
+                IContextOption generator = main.MainMenu.GetContextOption(ContextOptionType.ShowSystemCYMENEXGenerator);
+                Assert.False(generator.Command.CanExecute(generator.CommandParameter));
+            }
+            finally
+            {
+                IoC.UnregisterAllComponents();
+            }
+        }
+
+        /// <summary>
+        /// The fast button commands reach their service through the container.
+        /// </summary>
+        [Fact]
+        public void A_list_shown_brings_its_top_menu_its_fast_buttons_that_open_a_submenu_and_go_back_and_its_context_menu_with_the_registrys_commands()
+        {
+            var fastButtons = new FastButtonsService(_factory.Object);
+            var topMenu = new SimpleTopMenuService(_factory.Object);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IFastButtonsService>()).Returns(fastButtons);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextMenuService>()).Returns(() => new ContextMenuService(_factory.Object));
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<ISimpleTopMenuService>()).Returns(topMenu);
+            _factory.Setup(f => f.Services.Customization.GenerateTopMenuCollection()).Returns(() => new TopMenuCollection());
+            try
+            {
+                FillTheRegistry();
+                IoC.RegisterComponent(typeof(IServiceManager), _factory.Object.Managers.ServiceManager().GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object.Managers.ServiceManager();
+                var main = MainWindow();
+                topMenu.AddSimpleTopMenu(ContextOptionsCollectionType.KeyList, null, true);
+
+                _messages.Send(new RefreshSimpleTopMenuMessage(FrameType.KeyList));
+                Assert.Same(topMenu.GetActiveSimpleTopMenu(), main.TopMenu);
+                Assert.IsType<CmdDeleteSelectedKeys>(main.ContextMenu.GetContextOption(ContextOptionType.DeleteSelected).Command);
+                int categories = main.FastButtons.GetNumContextOptions();
+                IContextOption keyType = main.FastButtons.GetContextOption(ContextOptionType.KeyType);
+                keyType.Command.Execute(keyType.CommandParameter);
+                Assert.Equal(categories + 1, main.FastButtons.GetNumContextOptions());
+                Assert.False(main.FastButtons[0].IsVisible);
+                IContextOption back = keyType.SubItems.GetContextOption(ContextOptionType.BackList);
+                back.Command.Execute(back.CommandParameter);
+                Assert.Equal(categories, main.FastButtons.GetNumContextOptions());
+                Assert.True(main.FastButtons[0].IsVisible);
+                keyType.Command.Execute(keyType.CommandParameter);
+                main.CmdFastButtonsGoHome.Execute(main.CmdParamsFastButtonsGoHome);
+                Assert.Equal(categories, main.FastButtons.GetNumContextOptions());
+
+                _messages.Send(new RefreshSimpleTopMenuMessage(FrameType.Lockchart));
+                Assert.Null(main.FastButtons);
+                Assert.Null(main.ContextMenu);
             }
             finally
             {
