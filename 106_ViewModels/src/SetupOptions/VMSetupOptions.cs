@@ -7,6 +7,7 @@ using Commands.CmdParameters.SetupOptions;
 using Commands.ElectronicProducts;
 using Commands.SetupOptions;
 using Commands.TimeZone;
+using ContextOptionsService.UserAuthorization;
 using Interfaces.ClassFactory;
 using Interfaces.Managers;
 using Interfaces.Services;
@@ -21,7 +22,6 @@ using MessagesManager.Messages.LanguageSelector;
 using MessagesManager.Messages.TimeZone;
 using MessagesManager.Messages.ViewManager;
 using Types.General;
-using Types.Services.Users.UserRights;
 using Types.SetupOptions;
 using Types.Views;
 using UIModel;
@@ -69,9 +69,11 @@ namespace ViewModels.SetupOptions
             CmdShowPDSetup = classFactory.Commands.ResolveCommand<CmdShowPDSetup>();
             CmdParamsShowPDSetup = new CmdParamsShowPDSetup { Mode = UIBehaviour.Edit };
             CmdShowEmailServerConfiguration = classFactory.Commands.ResolveCommand<CmdShowEmailServerConfiguration>();
+            // The e-mail server card is an option of the administration (the admin tool's), so it
+            // is offered to whom the administration menu is.
             CmdParamsShowEmailServerConfiguration = new AuthorizableCmdParams
             {
-                IsAuthorized = services.GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration_Server)
+                IsAuthorized = new AdministrationMenuUserAuthorizationFactory(new UserAuthorizationFactory(services.GetService<IApplicationContextService>())).IsCurrentUserAuthorized()
             };
             CmdShowDCSSettings = classFactory.Commands.ResolveRelayCommand(p => true, p => MessageManager.Send(new OpenViewMessage(ViewType.UpdateDCS)));
 

@@ -31,10 +31,10 @@ namespace Backend.Tests.FixedReports
         /// <summary>
         /// The report commands and the report actions the lists run go through the fixed report the
         /// configuration registers to the view manager, which opens the report viewer with the
-        /// report asked for.
+        /// report asked for; the viewer's close command closes it.
         /// </summary>
         [Fact]
-        public void EachReportCommandOpensTheReportViewerWithItsReport()
+        public void EachReportCommandOpensTheReportViewerWithItsReportAndItsCloseClosesIt()
         {
             var factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
             var parameters = new ParameterManager();
@@ -42,10 +42,13 @@ namespace Backend.Tests.FixedReports
             factory.Setup(f => f.FixedReports).Returns(new ClassFactoryFixedReports());
             factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem.System.SystemType).Returns(SystemType.CliqGo);
             var shown = new List<(FixedReportType, object, object)>();
+            factory.Setup(f => f.Views.GetSignature(It.IsAny<object>())).Returns("ReportViewer");
+            factory.Setup(f => f.Views.GetSignature(ViewType.ReportViewer)).Returns("ReportViewer");
             factory.Setup(f => f.Views.ShowDialog(It.IsAny<object>())).Callback(() =>
             {
                 var report = parameters.GetParameter<FixedReportParameter>();
                 shown.Add((report.Type, report.Parameter, report.PrintDirectly));
+                new CmdCloseReportViewer().Execute(null);
             });
             CmdBase.ClassFactory = factory.Object;
             IoC.UnregisterAllComponents();
@@ -68,6 +71,7 @@ namespace Backend.Tests.FixedReports
                 (FixedReportType.CustomerActivationCodeReceipt, null, null), (FixedReportType.PINPUKListReceipt, null, null),
                 (FixedReportType.CKeyPINPUKListReceipt, null, null), (FixedReportType.LockchartReport, null, null)
             }, shown);
+            factory.Verify(f => f.Views.Close(It.IsAny<object>()), Times.Exactly(6));
         }
     }
 }
