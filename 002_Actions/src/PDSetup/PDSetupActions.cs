@@ -7,6 +7,8 @@ using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.SetupOptions;
+using Interfaces.Services.SetupOptions.SubParts;
+using Interfaces.Services.SetupOptions.SubParts.ComputerSetupOptionsParts;
 using MessagesManager.Messages.ElectronicProducts;
 using MessagesManager.Messages.GeneralDateTime;
 using MessagesManager.Messages.Dialogs;
@@ -19,7 +21,7 @@ namespace Actions.PDSetup
 {
     /// <summary>
     /// The setup of the local programming device: the port and speed it answers on, kept in this
-    /// computer's options, and its clock.
+    /// computer's options and beside the program, and its clock.
     /// </summary>
     public class PDSetupActions : ActionBase, IPDSetupActions
     {
@@ -43,14 +45,19 @@ namespace Actions.PDSetup
 
         /// <summary>
         /// The device is used on the chosen port from now on, and the port is kept for this
-        /// computer.
+        /// computer: in its options, and in the cache file beside the program, which the next start
+        /// reads before anyone signs in.
         /// </summary>
         public IProgrammingDeviceOptions UpdatePDSetupAndCloseCard(UIBehaviour behaviour, IProgrammingDeviceOptions programmingDeviceOptions)
         {
             CLIQAPIService.SetComPortSettings(programmingDeviceOptions.CommPort, programmingDeviceOptions.CommSpeed);
             string idComputer = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Computer.IDComputer;
-            _ = _classFactory.Managers.ServiceManager().GetService<ISetupOptionsService>().ComputerOptions
-                .SaveLocalPDComputerSetupOptionsAsync(idComputer, programmingDeviceOptions.CommPort, programmingDeviceOptions.CommSpeed);
+            IComputerSetupOptions computer = _classFactory.Managers.ServiceManager().GetService<ISetupOptionsService>().ComputerOptions;
+            _ = computer.SaveLocalPDComputerSetupOptionsAsync(idComputer, programmingDeviceOptions.CommPort, programmingDeviceOptions.CommSpeed);
+            IComputerSetupOptionsLocalPD kept = _classFactory.Services.Customization.GenerateComputerSetupOptionsLocalPD();
+            kept.Port = programmingDeviceOptions.CommPort;
+            kept.PortSpeed = programmingDeviceOptions.CommSpeed;
+            computer.CreateLocalPDSettingsCacheFile(kept);
 
             MessageManager.Send(new PDSetupOptionsChangedMessage(programmingDeviceOptions));
             MessageManager.Send(new CloseViewMessage(ViewType.PDSetup));

@@ -208,7 +208,7 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void The_programming_device_port_chosen_in_its_card_is_written_and_read_under_one_field()
+        public void The_programming_device_port_chosen_in_its_card_is_written_and_read_under_one_field_and_kept_for_the_next_start()
         {
             _cliqApi.Setup(c => c.GetComPortList()).Returns(new List<int> { 3, 4 });
             _localPD.Object.Speed = 9600;
@@ -218,7 +218,16 @@ namespace Backend.Tests.ViewModels
 
             card.Port = "COM 4";
             IGetPDSetupFieldResult read = _factory.Object.Managers.ActionManager().SetupOptionsActions.GetPDSetupField(7, 5, 1);
-            card.CmdUpdatePDSetup.Execute(card.CmdParamsUpdatePDSetup);
+            IComputerSetupOptionsLocalPD kept;
+            try
+            {
+                card.CmdUpdatePDSetup.Execute(card.CmdParamsUpdatePDSetup);
+                kept = new SetupOptionsService(_factory.Object).ComputerOptions.LoadLocalPDSettingsCacheFile();
+            }
+            finally
+            {
+                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LocalPDSettings.xml"));
+            }
 
             Assert.Equal(new[] { "COM 3", "COM 4" }, card.Ports);
             _setupOptions.Verify(c => c.SaveComputerSetupOptionsFieldAsync("PC1", 1, 4), Times.Once);
@@ -226,6 +235,7 @@ namespace Backend.Tests.ViewModels
             Assert.Equal("4", ClientSetupOptionsGetSetValueFieldEncoderDecoder.EncodeComputerSetupOptionsValueField(1, read.Value));
             _cliqApi.Verify(c => c.SetComPortSettings(4, 9600), Times.Once);
             _setupOptions.Verify(c => c.SaveLocalPDComputerSetupOptionsAsync("PC1", 4, 9600), Times.Once);
+            Assert.Equal((4, 9600), (kept.Port, kept.PortSpeed));
             Assert.Equal(new[] { ("open", ViewType.PDSetup), ("close", ViewType.PDSetup) }, _views);
         }
 
