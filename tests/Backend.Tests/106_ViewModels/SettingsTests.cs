@@ -262,6 +262,26 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
+        public async Task An_email_server_save_that_met_another_users_shows_theirs_and_the_next_save_goes_under_their_version()
+        {
+            var theirs = new ConfigurationDataEmailServer { EmailServer = "theirs.example", EmailServerPort = 465, EmailServerPassword = ProtectedString.From("p"), RecordVersion = 4 };
+            _configuration.SetupSequence(c => c.GetConfigurationDataEmailServer())
+                .Returns(new ConfigurationDataEmailServer { EmailServer = "old.example", EmailServerPort = 25, EmailServerPassword = ProtectedString.From("p"), RecordVersion = 3 })
+                .Returns(new ConfigurationDataEmailServer()).Returns(theirs).Returns(new ConfigurationDataEmailServer());
+            _configuration.Setup(c => c.SetConfigurationDataEmailServerAsync(3, It.IsAny<IConfigurationDataEmailServer>())).ThrowsAsync(new global::CustomExceptions.Online.Edit.OnlineEditConflictException());
+            global::Actions.Utils.HandlerConflicts.ClassFactory = _factory.Object;
+            var card = new VMEmailServerConfigurationCard(_factory.Object);
+
+            card.EmailServer = "mine.example";
+            await card.CmdSaveEmailServerConfiguration.ExecuteAsync(card.CmdParamsSaveEmailServerConfiguration);
+            Assert.Equal(("theirs.example", 465), (card.EmailServer, card.EmailServerPort));
+            await card.CmdSaveEmailServerConfiguration.ExecuteAsync(card.CmdParamsSaveEmailServerConfiguration);
+
+            _configuration.Verify(c => c.SetConfigurationDataEmailServerAsync(4, It.Is<IConfigurationDataEmailServer>(d => d.EmailServer == "theirs.example")), Times.Once);
+            card.Dispose();
+        }
+
+        [Fact]
         public void A_new_DCS_address_goes_through_the_connection_operation_and_the_card_shows_what_was_stored()
         {
             byte[] certificate = { 1, 2 };
