@@ -110,9 +110,18 @@ namespace Managers.ViewModelsManager
             Open(message.EditConflictItem.ViewType);
         }
 
+        /// <summary>
+        /// A report printed directly is printed, and asks for its viewer to close, while the viewer
+        /// is built, before it is shown: that viewer is closed without being shown.
+        /// </summary>
         private void OnShowFixedReport(ShowFixedReportMessage message)
         {
             _ClassFactory.Managers.ParameterManager().AddParameter(new FixedReportParameter(message.Type, message.Parameter, message.PrintDirectly));
+            if (message.PrintDirectly is true)
+            {
+                _ClassFactory.Views.Close(_ClassFactory.Views.Generate(ViewType.ReportViewer));
+                return;
+            }
             Open(ViewType.ReportViewer);
         }
 

@@ -72,6 +72,12 @@ namespace Backend.Tests.FixedReports
                 (FixedReportType.CKeyPINPUKListReceipt, null, null), (FixedReportType.LockchartReport, null, null)
             }, shown);
             factory.Verify(f => f.Views.Close(It.IsAny<object>()), Times.Exactly(6));
+
+            // A receipt printed directly prints as its viewer is built; the viewer is never shown.
+            new CmdPrintResellerActivationCodeReport().Execute(new CmdParamsPrintResellerActivationCodeReport { Installation = installation, PrintDirectly = true });
+            Assert.Equal(6, shown.Count);
+            factory.Verify(f => f.Views.Generate(ViewType.ReportViewer), Times.Exactly(7));
+            factory.Verify(f => f.Views.Close(It.IsAny<object>()), Times.Exactly(7));
         }
     }
 }

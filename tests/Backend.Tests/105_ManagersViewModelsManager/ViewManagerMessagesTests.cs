@@ -177,9 +177,9 @@ namespace Backend.Tests.ManagersViewModelsManager
             FixedReportParameter shown = null;
             _views.Setup(v => v.ShowDialog(_view)).Callback(() => shown = _parameters.GetParameter<FixedReportParameter>());
 
-            new FixedReport(_factory.Object, FixedReportType.PINCodesReceipt, "card", true).ShowReportPrintDirectly();
+            new FixedReport(_factory.Object, FixedReportType.PINCodesReceipt, "card", false).ShowReportPrintDirectly();
 
-            Assert.Equal(new object[] { FixedReportType.PINCodesReceipt, "card", true }, new[] { shown.Type, shown.Parameter, shown.PrintDirectly });
+            Assert.Equal(new object[] { FixedReportType.PINCodesReceipt, "card", false }, new[] { shown.Type, shown.Parameter, shown.PrintDirectly });
         }
 
         [Fact]
