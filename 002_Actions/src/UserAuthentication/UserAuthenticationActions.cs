@@ -7,6 +7,7 @@ using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.IO.LanguagesService;
+using Interfaces.Services.SetupOptions;
 using Interfaces.Utils;
 using MessagesManager.Messages.UserAuthentication;
 using MessagesManager.Messages.ViewManager;
@@ -81,6 +82,10 @@ namespace Actions.UserAuthentication
             var user = await users.GetUserByUsernameAsync(authentication.Username);
             context.User.UserRights = await users.GetUserRightsAsync(user.Ref_IDInstallation, user.ID, user.UserType);
             context.User.AuthenticatedUser = user;
+
+            // The user's setup options as stored, which the setup options and the lock chart show
+            // and a save of the setup options writes back.
+            await ServiceManager.GetService<ISetupOptionsService>().UserOptions.LoadUserSetupOptionsAsync(user.Ref_IDInstallation, user.ID);
 
             // A PUK is typed with the key's new PIN, which is set once the key is logged in.
             if (isPuk)

@@ -204,6 +204,8 @@ namespace Backend.Tests.Heimdal
             var (_, user, rights) = KeyOfAna("123456");
             var installationRights = Mock.Of<IInstallationRights>();
             Service<IInstallationRightsService>().Returns(Mock.Of<IInstallationRightsService>(r => r.GetInstallationRightsByID(7) == installationRights));
+            var setupOptions = new Mock<ISetupOptionsService> { DefaultValue = DefaultValue.Mock };
+            Service<ISetupOptionsService>().Returns(setupOptions.Object);
             OnShow(ViewType.KeyUserAuthenticationCard, () =>
             {
                 var card = new VMKeyUserAuthentication(_factory.Object);
@@ -224,6 +226,7 @@ namespace Backend.Tests.Heimdal
             Assert.Same(user.Installation, Assert.Single(main.Installations));
             Assert.Same(user.Installation, _context.Installation.CurrentInstallation);
             Assert.Same(installationRights, _context.Installation.CurrentInstallationRights);
+            Mock.Get(setupOptions.Object.UserOptions).Verify(o => o.LoadUserSetupOptionsAsync(7, 3), Times.Once);
             Assert.False(_parameters.ExistsParameter<IsForLoginPINParameter>());
             Assert.False(_parameters.ExistsParameter<UserTypedInPINParameter>());
         }
