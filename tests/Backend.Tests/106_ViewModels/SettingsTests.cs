@@ -93,7 +93,7 @@ namespace Backend.Tests.ViewModels
             _context.Setup(c => c.Installation.CurrentInstallation.ID).Returns(7);
             _context.Setup(c => c.User.AuthenticatedUser.ID).Returns(5);
             _context.Setup(c => c.Computer.IDComputer).Returns("PC1");
-            _context.Setup(c => c.User.UserRights.HasRight(UserRightItemType.Administration_Server)).Returns(true);
+            _context.Setup(c => c.User.UserRights.HasRight(UserRightItemType.Administration)).Returns(true);
             _context.Setup(c => c.LocalPDSettings).Returns(_localPD.SetupAllProperties().Object);
             CmdBase.ClassFactory = _factory.Object;
 
@@ -208,7 +208,7 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void The_programming_device_port_chosen_in_its_card_is_written_and_read_under_one_field()
+        public void The_programming_device_port_chosen_in_its_card_is_written_and_read_under_one_field_and_kept_for_the_next_start()
         {
             _cliqApi.Setup(c => c.GetComPortList()).Returns(new List<int> { 3, 4 });
             _localPD.Object.Speed = 9600;
@@ -218,7 +218,16 @@ namespace Backend.Tests.ViewModels
 
             card.Port = "COM 4";
             IGetPDSetupFieldResult read = _factory.Object.Managers.ActionManager().SetupOptionsActions.GetPDSetupField(7, 5, 1);
-            card.CmdUpdatePDSetup.Execute(card.CmdParamsUpdatePDSetup);
+            IComputerSetupOptionsLocalPD kept;
+            try
+            {
+                card.CmdUpdatePDSetup.Execute(card.CmdParamsUpdatePDSetup);
+                kept = new SetupOptionsService(_factory.Object).ComputerOptions.LoadLocalPDSettingsCacheFile();
+            }
+            finally
+            {
+                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LocalPDSettings.xml"));
+            }
 
             Assert.Equal(new[] { "COM 3", "COM 4" }, card.Ports);
             _setupOptions.Verify(c => c.SaveComputerSetupOptionsFieldAsync("PC1", 1, 4), Times.Once);
@@ -226,6 +235,7 @@ namespace Backend.Tests.ViewModels
             Assert.Equal("4", ClientSetupOptionsGetSetValueFieldEncoderDecoder.EncodeComputerSetupOptionsValueField(1, read.Value));
             _cliqApi.Verify(c => c.SetComPortSettings(4, 9600), Times.Once);
             _setupOptions.Verify(c => c.SaveLocalPDComputerSetupOptionsAsync("PC1", 4, 9600), Times.Once);
+            Assert.Equal((4, 9600), (kept.Port, kept.PortSpeed));
             Assert.Equal(new[] { ("open", ViewType.PDSetup), ("close", ViewType.PDSetup) }, _views);
         }
 
@@ -249,6 +259,26 @@ namespace Backend.Tests.ViewModels
             _configuration.Verify(c => c.TestEmailServerConnection("smtp.example", 587), Times.Once);
             Assert.Equal(new object[] { "smtp.example", 587, "mailer", 4 }, new object[] { stored.EmailServer, stored.EmailServerPort, stored.EmailServerUsername, stored.RecordVersion });
             Assert.Equal(new[] { ("open", ViewType.EmailConfigurationCard), ("close", ViewType.EmailConfigurationCard) }, _views);
+        }
+
+        [Fact]
+        public async Task An_email_server_save_that_met_another_users_shows_theirs_and_the_next_save_goes_under_their_version()
+        {
+            var theirs = new ConfigurationDataEmailServer { EmailServer = "theirs.example", EmailServerPort = 465, EmailServerPassword = ProtectedString.From("p"), RecordVersion = 4 };
+            _configuration.SetupSequence(c => c.GetConfigurationDataEmailServer())
+                .Returns(new ConfigurationDataEmailServer { EmailServer = "old.example", EmailServerPort = 25, EmailServerPassword = ProtectedString.From("p"), RecordVersion = 3 })
+                .Returns(new ConfigurationDataEmailServer()).Returns(theirs).Returns(new ConfigurationDataEmailServer());
+            _configuration.Setup(c => c.SetConfigurationDataEmailServerAsync(3, It.IsAny<IConfigurationDataEmailServer>())).ThrowsAsync(new global::CustomExceptions.Online.Edit.OnlineEditConflictException());
+            global::Actions.Utils.HandlerConflicts.ClassFactory = _factory.Object;
+            var card = new VMEmailServerConfigurationCard(_factory.Object);
+
+            card.EmailServer = "mine.example";
+            await card.CmdSaveEmailServerConfiguration.ExecuteAsync(card.CmdParamsSaveEmailServerConfiguration);
+            Assert.Equal(("theirs.example", 465), (card.EmailServer, card.EmailServerPort));
+            await card.CmdSaveEmailServerConfiguration.ExecuteAsync(card.CmdParamsSaveEmailServerConfiguration);
+
+            _configuration.Verify(c => c.SetConfigurationDataEmailServerAsync(4, It.Is<IConfigurationDataEmailServer>(d => d.EmailServer == "theirs.example")), Times.Once);
+            card.Dispose();
         }
 
         [Fact]
