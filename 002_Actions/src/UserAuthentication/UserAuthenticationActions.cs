@@ -7,7 +7,6 @@ using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.IO.LanguagesService;
-using Interfaces.Services.SetupOptions;
 using Interfaces.Utils;
 using MessagesManager.Messages.General;
 using MessagesManager.Messages.UserAuthentication;
@@ -83,10 +82,6 @@ namespace Actions.UserAuthentication
             var user = await users.GetUserByUsernameAsync(authentication.Username);
             context.User.UserRights = await users.GetUserRightsAsync(user.Ref_IDInstallation, user.ID, user.UserType);
             context.User.AuthenticatedUser = user;
-
-            // The user's setup options as stored, which the setup options and the lock chart show
-            // and a save of the setup options writes back.
-            await ServiceManager.GetService<ISetupOptionsService>().UserOptions.LoadUserSetupOptionsAsync(user.Ref_IDInstallation, user.ID);
 
             // A PUK is typed with the key's new PIN, which is set once the key is logged in.
             if (isPuk)

@@ -227,7 +227,6 @@ namespace Backend.Tests.Heimdal
 
             await LoginEnded();
             Assert.Equal(1, maintenanceChecks);
-            Mock.Get(_factory.Object.Managers.ServiceManager().GetService<ISetupOptionsService>().UserOptions).Verify(u => u.LoadUserSetupOptionsAsync(7, 3), Times.Once);
             Assert.Equal("acc", _context.Session.AccessToken.GetData());
             Assert.Same(user, _context.User.AuthenticatedUser);
             Assert.Same(rights, _context.User.UserRights);
