@@ -37,7 +37,7 @@ namespace CustomizationServices.ContextOptionsService
                 ContextOptionType.AdminToolShowDatabaseUpdateList, ContextOptionType.AdminToolShowAAKeyList, ContextOptionType.ShowSystemCYMENEXGenerator,
                 ContextOptionType.AssignResellerToSystem)
                 .SubItems.GetContextOption(ContextOptionType.AdminToolShowAAKeyList).RestrictForInstallationType(InstallationType.FieldStation);
-            AddCategory(tiles, CategoryContextOptionsType.OptionsCategory, ContextOptionType.ShowComputerSettings, ContextOptionType.ComputerSettings,
+            AddCategory(tiles, CategoryContextOptionsType.OptionsCategory, ContextOptionType.ShowComputerSettings,
                 ContextOptionType.ShowProgrammingDeviceSetup, ContextOptionType.Electronics_ShowAutomaticBackupCategory, ContextOptionType.RevokeSession);
             TileCollection = ApplyRestrictions(tiles, fieldRestrictionCriteria, true);
         }

@@ -345,7 +345,6 @@ namespace Alvelio.ViewModels
                 case ContextOptionType.Electronic_ShowAuditEventCategory: return FrameType.AuditTrailList;
                 case ContextOptionType.AdminToolShowAAKeyList: return FrameType.AAKeyListFrame;
                 case ContextOptionType.ShowComputerSettings: return FrameType.SetupOptions;
-                case ContextOptionType.ComputerSettings: return FrameType.ComputerSetup;
                 case ContextOptionType.ShowProgrammingDeviceSetup: return FrameType.PersonalSettings;
                 case ContextOptionType.Electronics_ShowAutomaticBackupCategory: return FrameType.AutomaticBackupSettings;
                 default: return FrameType.None;

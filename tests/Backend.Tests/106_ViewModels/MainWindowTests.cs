@@ -141,7 +141,7 @@ namespace Backend.Tests.ViewModels
                     FrameType.RemoteProgrammingDeviceList, FrameType.AuditTrailList,
                     FrameType.InstallationList, FrameType.AdminToolUserList, FrameType.AdminToolDatabaseUpdateList, FrameType.AAKeyListFrame,
                     ViewType.SystemCYMENEXGeneratorCard, FrameType.System_ResellerAssignment,
-                    FrameType.SetupOptions, FrameType.ComputerSetup, FrameType.PersonalSettings, FrameType.AutomaticBackupSettings, ViewType.RevokeSessionAskUserName
+                    FrameType.SetupOptions, FrameType.PersonalSettings, FrameType.AutomaticBackupSettings, ViewType.RevokeSessionAskUserName
                 }, opened);
 
                 // The lists of the open system open none once no system is open.
