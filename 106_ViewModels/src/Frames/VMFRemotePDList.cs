@@ -91,12 +91,16 @@ namespace ViewModels.Frames
 
         private IRemotePDsService RemotePDsService => _systemContext.ServicesCache.RemotePDsService;
 
+        /// <summary>
+        /// With no system open, or a summary the service could not read (its error already
+        /// shown), the nodes hold no device.
+        /// </summary>
         private void Load()
         {
             Items.Clear();
-            var summary = RemotePDsService.GetRemotePDsSummaryByType();
-            AddGroup(RemotePDType.Wall, summary.WallPD);
-            AddGroup(RemotePDType.Mobile, summary.MobilePD);
+            var summary = _systemContext == null ? null : RemotePDsService.GetRemotePDsSummaryByType();
+            AddGroup(RemotePDType.Wall, summary?.WallPD ?? 0);
+            AddGroup(RemotePDType.Mobile, summary?.MobilePD ?? 0);
         }
 
         private void AddGroup(RemotePDType type, int count)

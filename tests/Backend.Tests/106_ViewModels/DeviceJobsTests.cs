@@ -252,6 +252,23 @@ namespace Backend.Tests.ViewModels
             Assert.Same(wall, list.CmdParamsReprogramElement.Item);
         }
 
+        /// <summary>
+        /// The main menu opens the list whether a system is open or not.
+        /// </summary>
+        [Fact]
+        public void The_remote_PD_list_opened_with_no_system_open_shows_its_empty_nodes_and_creates_none()
+        {
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem).Returns((ISystemContext)null);
+            _factory.Setup(f => f.Commands.ResolveCommandCreateRemotePDListItem()).Returns(new CmdCreateRemotePDListItem());
+            _factory.Setup(f => f.Commands.ResolveCommandParameterCreateRemotePDListItem()).Returns(new CmdParamsCreateRemotePDListItem());
+
+            var list = new VMFRemotePDList(_factory.Object);
+            list.SelectedItem = list.Items[0];
+
+            Assert.Equal(new[] { "Wall PD", "Mobile PD" }, list.Items.Select(i => i.RemotePDListItem.Name));
+            Assert.False(list.CmdCreateRemotePDListItem.CanExecute(list.CmdParamsCreateRemotePDListItem));
+        }
+
         [Fact]
         public async Task A_key_without_a_marking_is_programmed_with_the_one_typed_in_and_its_card_closes_once_it_is_announced()
         {

@@ -22,6 +22,7 @@ using Interfaces.Communication.TransceiverDispatchers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
 using Interfaces.Entities.ElectronicProducts;
+using Interfaces.Entities.EntityRanges;
 using Interfaces.LoadOnDemanController.UIModel;
 using Interfaces.Managers;
 using Interfaces.Misc;
@@ -47,6 +48,7 @@ using Types.Entities.ElectronicProducts;
 using Types.Entities.Users;
 using Types.General;
 using Types.Views;
+using Types.UI;
 using UIModel.ElectronicProducts.Downloaders;
 using UIModel.ElectronicProducts.ElectronicProducts;
 using UIModel.ElectronicProducts.Firmwares;
@@ -122,7 +124,7 @@ namespace Backend.Tests.ViewModels
 
             IoC.UnregisterAllComponents();
             IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
-            RegisterAsConfigured(typeof(IElectronicProductActions), typeof(IElectronicProductListActions), typeof(IFirmwareListActions), typeof(IDownloaderListActions));
+            RegisterAsConfigured(typeof(IElectronicProductActions), typeof(IElectronicProductListActions), typeof(IFirmwareListActions), typeof(IDownloaderListActions), typeof(ICustomizationActions));
         }
 
         public void Dispose()
@@ -297,6 +299,16 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
+        public void A_downloader_list_whose_range_the_service_could_not_read_opens_with_its_node_closed()
+        {
+            _downloaders.Setup(c => c.GetDownloadersRange(1, 1)).Returns((IDownloadersRangeInformation)null);
+
+            var list = new VMFDownloaderList(_factory.Object);
+
+            Assert.Equal(ListNodeState.Closed, list.List.Data.Single().NodeState);
+        }
+
+        [Fact]
         public void The_bootloader_selected_is_renamed_enabled_or_disabled_through_its_fields_and_deleted()
         {
             _bootloaders.Setup(c => c.GetBootloadersSummaryByType()).Returns(new BootloadersSummaryByType { WallPD = 1 });
@@ -389,12 +401,16 @@ namespace Backend.Tests.ViewModels
             _products.Verify(d => d.UpdateElectronicProductAsync(product), Times.Once);
         }
 
+        /// <summary>
+        /// The card's save is the administration's command, which sets the kind changed under the
+        /// record version the configuration holds.
+        /// </summary>
         [Fact]
-        public async Task The_product_chosen_for_a_kind_of_element_takes_its_place_among_the_preselected_products()
+        public async Task The_product_chosen_for_a_kind_of_element_takes_its_place_among_the_preselected_products_and_is_saved()
         {
             var held = new ElectronicProduct { ID = 60, Name = "held" };
             var chosen = new ElectronicProduct { ID = 61, Name = "chosen" };
-            _configuration.Setup(c => c.GetConfigurationDataPreselectedElectronicProductsAsync()).ReturnsAsync(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(d => d.AAKeyElectronicProduct == held));
+            _configuration.Setup(c => c.GetConfigurationDataPreselectedElectronicProductsAsync()).ReturnsAsync(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(d => d.AAKeyElectronicProduct == held && d.AAKeyElectronicProductID == 60 && d.RecordVersion == 4));
             _configuration.Setup(c => c.GetValidPreselectedElectronicProducts(PreselectedElectronicProductType.AAKey)).ReturnsAsync(View<IElectronicProduct>(chosen));
             var card = new VMPreSelectedElectronicProductsCard(_factory.Object);
             await card.Loading;
@@ -408,6 +424,8 @@ namespace Backend.Tests.ViewModels
 
             Assert.Same(chosen, card.CmdParamsSavePreSelectedElectronicProducts.AAKeyElectronicProduct);
             Assert.Equal(new object[] { ViewType.ElectronicProductSelectionCard, "close " + ViewType.ElectronicProductSelectionCard }, _asked);
+            await card.CmdSavePreSelectedElectronicProducts.ExecuteAsync(card.CmdParamsSavePreSelectedElectronicProducts);
+            _configuration.Verify(c => c.SetConfigurationDataPreselectedElectronicProductAsync(4, (int)PreselectedElectronicProductType.AAKey, 60, 61), Times.Once);
             // The kind asked for is one the service's types know.
             Assert.Equal(global::OnlineSOs.Entities.PreselectedElectronicProductTypeSO.AAKey, PreselectedElectronicProductSOConversions.PreselectedElectronicProductTypeToPreselectedElectronicProductTypeSO(PreselectedElectronicProductType.AAKey));
         }

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Interfaces.Actions.ElectronicProducts.Downloaders;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.ElectronicProducts;
+using Interfaces.Entities.EntityRanges;
 using Interfaces.Services;
 using Interfaces.UI.ElectronicProducts.Downloaders;
 using MessagesManager.Messages.ElectronicProducts.Downloaders;
@@ -45,11 +46,20 @@ namespace Actions.ElectronicProducts.Downloaders
             }
         }
 
+        /// <summary>
+        /// A range the service could not read (its error already shown) leaves the node closed.
+        /// </summary>
         public Task OpenNode(IDownloaderListItems list, IDownloaderListItem downloaderListItem)
         {
-            int total = DownloadersService.GetDownloadersRange(1, 1).TotalDownloaders;
+            IDownloadersRangeInformation range = DownloadersService.GetDownloadersRange(1, 1);
+            range = range == null ? null : DownloadersService.GetDownloadersRange(1, range.TotalDownloaders);
+            if (range == null)
+            {
+                return Task.CompletedTask;
+            }
+
             int position = list.FindItemPosition(downloaderListItem);
-            foreach (IDownloader downloader in DownloadersService.GetDownloadersRange(1, total).Downloaders)
+            foreach (IDownloader downloader in range.Downloaders)
             {
                 list.InsertDownloader(++position, downloader);
             }

@@ -28,7 +28,11 @@ namespace Actions.System.SubActions
         public async Task CreateRemotePD(RemotePDListItemType type)
         {
             var remotePD = await RemotePDsService.CreateRemotePDAsync(RemotePDListConversions.RemotePDListItemTypeToRemotePDType(type));
-            MessageManager.Send(new RemotePDCreatedMessage(remotePD));
+            // None comes back when the service's error was shown: nothing was created.
+            if (remotePD != null)
+            {
+                MessageManager.Send(new RemotePDCreatedMessage(remotePD));
+            }
         }
 
         public async Task CreateRemotePDRange(RemotePDListItemType type, int quantity)
