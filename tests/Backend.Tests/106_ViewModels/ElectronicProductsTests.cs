@@ -54,6 +54,7 @@ using UIModel.ElectronicProducts.ElectronicProducts;
 using UIModel.ElectronicProducts.Firmwares;
 using UIModel.ElectronicProducts.Summaries;
 using UIModel.EntityRanges;
+using ViewModels.ElectronicProducts.BootloaderCard;
 using ViewModels.ElectronicProducts.DownloaderCard;
 using ViewModels.ElectronicProducts.ElectronicProductCard;
 using ViewModels.ElectronicProducts.FirmwareCard;
@@ -264,7 +265,7 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void The_downloaders_are_listed_under_their_node_and_the_one_selected_is_edited_cloned_enabled_or_disabled_and_deleted()
+        public void The_downloaders_are_listed_under_their_node_and_the_one_selected_is_edited_cloned_into_a_new_one_enabled_or_disabled_and_deleted()
         {
             _downloaders.Setup(c => c.GetDownloadersRange(1, It.IsAny<int>())).Returns(() =>
             {
@@ -287,11 +288,18 @@ namespace Backend.Tests.ViewModels
             list.SelectedItem = downloader();
             list.CmdCloneDownloader.Execute(list.CmdParamsCloneDownloader);
             var clone = new VMDownloaderCard(_factory.Object);
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 6 });
+            clone.FilePath = file;
+            File.Delete(file);
+            clone.CmdUpdateOrCreateDownloader.Execute(clone.CmdParamsUpdateOrCreateDownloader);
+            list.SelectedItem = downloader();
             list.CmdEnableDisableDownloader.Execute(list.CmdParamsEnableDisableDownloader);
             list.SelectedItem = downloader();
             list.CmdDeleteSelectedDownloader.Execute(list.CmdParamsDeleteSelectedDownloader);
 
-            Assert.Equal(new object[] { FrameType.SimpleDownloaderCard, "close " + FrameType.SimpleDownloaderCard, FrameType.SimpleNewDownloaderCard }, _asked);
+            Assert.Equal(new object[] { FrameType.SimpleDownloaderCard, "close " + FrameType.SimpleDownloaderCard, FrameType.SimpleNewDownloaderCard, "close " + FrameType.SimpleNewDownloaderCard }, _asked);
+            _downloaders.Verify(c => c.CreateDownloaderAsync(It.Is<INewDownloaderInformation>(i => i.Name == "d" && i.BinaryData.Single() == 6)), Times.Once);
             _downloaders.Verify(c => c.UpdateDownloaderAsync(It.Is<IDownloader>(d => d.Name == "renamed")), Times.Once);
             Assert.Equal(new object[] { "d", 0, UIBehaviour.Create }, new object[] { clone.Downloader.Name, clone.Downloader.ID, clone.CmdParamsUpdateOrCreateDownloader.Mode });
             _downloaders.Verify(c => c.UpdateDownloaderAsync(It.Is<IDownloader>(d => d.ID == 31 && !d.Active)), Times.Once);
@@ -306,6 +314,31 @@ namespace Backend.Tests.ViewModels
             var list = new VMFDownloaderList(_factory.Object);
 
             Assert.Equal(ListNodeState.Closed, list.List.Data.Single().NodeState);
+        }
+
+        [Fact]
+        public void A_bootloader_header_creates_one_of_its_kind_from_the_file_chosen_in_the_new_card()
+        {
+            _factory.Setup(f => f.Entities.GenerateEntity<IBootloader>()).Returns(() => new Bootloader());
+            _bootloaders.Setup(c => c.GetBootloadersSummaryByType()).Returns(new BootloadersSummaryByType());
+            INewBootloaderInformation sent = null;
+            _bootloaders.Setup(c => c.CreateBootloaderAsync(It.IsAny<INewBootloaderInformation>())).Callback((INewBootloaderInformation i) => sent = i).ReturnsAsync(new Bootloader { ID = 42 });
+            var list = new VMFBootloaderList(_factory.Object);
+            list.List.NumVisibleItems = 10;
+            IBootloaderListItemMultiLevel wall = list.List.VisibleItems.First();
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 4, 5 });
+
+            wall.BootloaderListItem.CmdCreateBootloader.Execute(wall.BootloaderListItem.CmdParamsCreateBootloader);
+            var card = new VMBootloaderCard(_factory.Object);
+            card.Bootloader.Name = "new";
+            card.FilePath = file;
+            card.CmdUpdateOrCreateBootloader.Execute(card.CmdParamsUpdateOrCreateBootloader);
+            File.Delete(file);
+
+            Assert.Equal(new object[] { FrameType.SimpleNewBootloaderCard, "close " + FrameType.SimpleNewBootloaderCard }, _asked);
+            Assert.Equal(BootloaderType.WallPD, sent.BootloaderType);
+            Assert.Equal(new byte[] { 4, 5 }, sent.BinaryData);
         }
 
         [Fact]
