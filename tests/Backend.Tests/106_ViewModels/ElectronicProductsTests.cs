@@ -434,6 +434,43 @@ namespace Backend.Tests.ViewModels
             _products.Verify(d => d.UpdateElectronicProductAsync(product), Times.Once);
         }
 
+        [Fact]
+        public void The_product_selected_is_cloned_into_a_new_card_that_creates_it_and_is_deleted()
+        {
+            Func<ElectronicProduct> stored = () => new ElectronicProduct { ID = 51, ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, Name = "c", Active = true, Ref_IDFirmware = 11 };
+            _products.Setup(d => d.GetElectronicProductsSummaryByType()).Returns(new ElectronicProductsSummaryByType { ASIC2_CKeys = 1 });
+            _products.Setup(d => d.GetElectronicProductsRangeByType(ElectronicProductType.ASIC2CKey, 1, It.IsAny<int>())).Returns(() =>
+            {
+                var range = new ElectronicProductsRangeInformation { ElectronicProductType = ElectronicProductType.ASIC2CKey, TotalElectronicProducts = 1, RangeFrom = 1, RangeTo = 1 };
+                range.ElectronicProducts.Add(stored());
+                return range;
+            });
+            _products.Setup(d => d.GetElectronicProductByID(51)).Returns(stored);
+            _products.Setup(d => d.CreateNewElectronicProductAsync(It.IsAny<IElectronicProduct>())).ReturnsAsync((IElectronicProduct p) => p);
+            _products.Setup(d => d.DeleteElectronicProductAsync(51)).Returns(Task.CompletedTask);
+            _firmwares.Setup(c => c.GetFirmwareByID(11)).Returns(() => Firmware(11, FirmwareType.ASIC2Key, "fw"));
+            var list = new VMFElectronicProductList(_factory.Object);
+            list.List.NumVisibleItems = 10;
+            Action select = () =>
+            {
+                IElectronicProductListItemMultiLevel cKeys = list.List.VisibleItems.Single(h => h.ElectronicProductListItem.ItemType == ElectronicProductListItemType.CKeys);
+                cKeys.ElectronicProductListItem.CmdChangeNodeState.Execute(cKeys.ElectronicProductListItem.CmdParamsChangeNodeState);
+                list.SelectedItem = list.List.VisibleItems.Single(r => r.ElectronicProductListItem.ID == 51);
+            };
+
+            select();
+            list.CmdCloneElectronicProduct.Execute(list.CmdParamsCloneElectronicProduct);
+            var clone = new VMASIC2ElectronicProductCard(_factory.Object);
+            clone.ElectronicProduct.Name = "c2";
+            clone.CmdUpdateOrCreateElectronicProduct.Execute(clone.CmdParamsUpdateOrCreateElectronicProduct);
+            select();
+            list.CmdDeleteSelectedElectronicProduct.Execute(list.CmdParamsDeleteSelectedElectronicProduct);
+
+            Assert.Equal(new object[] { ViewType.ASIC2ElectronicProductCard, "close " + ViewType.ASIC2ElectronicProductCard }, _asked);
+            _products.Verify(d => d.CreateNewElectronicProductAsync(It.Is<IElectronicProduct>(p => p.Name == "c2" && p.ElectronicProductType == ElectronicProductTypeSO.ASIC2CKey && p.Firmware.ID == 11)), Times.Once);
+            _products.Verify(d => d.DeleteElectronicProductAsync(51), Times.Once);
+        }
+
         /// <summary>
         /// The card's save is the administration's command, which sets the kind changed under the
         /// record version the configuration holds.
