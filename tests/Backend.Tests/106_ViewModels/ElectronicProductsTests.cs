@@ -22,6 +22,7 @@ using Interfaces.Communication.TransceiverDispatchers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
 using Interfaces.Entities.ElectronicProducts;
+using Interfaces.Entities.EntityRanges;
 using Interfaces.LoadOnDemanController.UIModel;
 using Interfaces.Managers;
 using Interfaces.Misc;
@@ -47,11 +48,13 @@ using Types.Entities.ElectronicProducts;
 using Types.Entities.Users;
 using Types.General;
 using Types.Views;
+using Types.UI;
 using UIModel.ElectronicProducts.Downloaders;
 using UIModel.ElectronicProducts.ElectronicProducts;
 using UIModel.ElectronicProducts.Firmwares;
 using UIModel.ElectronicProducts.Summaries;
 using UIModel.EntityRanges;
+using ViewModels.ElectronicProducts.BootloaderCard;
 using ViewModels.ElectronicProducts.DownloaderCard;
 using ViewModels.ElectronicProducts.ElectronicProductCard;
 using ViewModels.ElectronicProducts.FirmwareCard;
@@ -122,7 +125,7 @@ namespace Backend.Tests.ViewModels
 
             IoC.UnregisterAllComponents();
             IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
-            RegisterAsConfigured(typeof(IElectronicProductActions), typeof(IElectronicProductListActions), typeof(IFirmwareListActions), typeof(IDownloaderListActions));
+            RegisterAsConfigured(typeof(IElectronicProductActions), typeof(IElectronicProductListActions), typeof(IFirmwareListActions), typeof(IDownloaderListActions), typeof(ICustomizationActions));
         }
 
         public void Dispose()
@@ -262,7 +265,7 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void The_downloaders_are_listed_under_their_node_and_the_one_selected_is_edited_cloned_enabled_or_disabled_and_deleted()
+        public void The_downloaders_are_listed_under_their_node_and_the_one_selected_is_edited_cloned_into_a_new_one_enabled_or_disabled_and_deleted()
         {
             _downloaders.Setup(c => c.GetDownloadersRange(1, It.IsAny<int>())).Returns(() =>
             {
@@ -285,15 +288,57 @@ namespace Backend.Tests.ViewModels
             list.SelectedItem = downloader();
             list.CmdCloneDownloader.Execute(list.CmdParamsCloneDownloader);
             var clone = new VMDownloaderCard(_factory.Object);
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 6 });
+            clone.FilePath = file;
+            File.Delete(file);
+            clone.CmdUpdateOrCreateDownloader.Execute(clone.CmdParamsUpdateOrCreateDownloader);
+            list.SelectedItem = downloader();
             list.CmdEnableDisableDownloader.Execute(list.CmdParamsEnableDisableDownloader);
             list.SelectedItem = downloader();
             list.CmdDeleteSelectedDownloader.Execute(list.CmdParamsDeleteSelectedDownloader);
 
-            Assert.Equal(new object[] { FrameType.SimpleDownloaderCard, "close " + FrameType.SimpleDownloaderCard, FrameType.SimpleNewDownloaderCard }, _asked);
+            Assert.Equal(new object[] { FrameType.SimpleDownloaderCard, "close " + FrameType.SimpleDownloaderCard, FrameType.SimpleNewDownloaderCard, "close " + FrameType.SimpleNewDownloaderCard }, _asked);
+            _downloaders.Verify(c => c.CreateDownloaderAsync(It.Is<INewDownloaderInformation>(i => i.Name == "d" && i.BinaryData.Single() == 6)), Times.Once);
             _downloaders.Verify(c => c.UpdateDownloaderAsync(It.Is<IDownloader>(d => d.Name == "renamed")), Times.Once);
             Assert.Equal(new object[] { "d", 0, UIBehaviour.Create }, new object[] { clone.Downloader.Name, clone.Downloader.ID, clone.CmdParamsUpdateOrCreateDownloader.Mode });
             _downloaders.Verify(c => c.UpdateDownloaderAsync(It.Is<IDownloader>(d => d.ID == 31 && !d.Active)), Times.Once);
             _downloaders.Verify(c => c.DeleteDownloaderAsync(31), Times.Once);
+        }
+
+        [Fact]
+        public void A_downloader_list_whose_range_the_service_could_not_read_opens_with_its_node_closed()
+        {
+            _downloaders.Setup(c => c.GetDownloadersRange(1, 1)).Returns((IDownloadersRangeInformation)null);
+
+            var list = new VMFDownloaderList(_factory.Object);
+
+            Assert.Equal(ListNodeState.Closed, list.List.Data.Single().NodeState);
+        }
+
+        [Fact]
+        public void A_bootloader_header_creates_one_of_its_kind_from_the_file_chosen_in_the_new_card()
+        {
+            _factory.Setup(f => f.Entities.GenerateEntity<IBootloader>()).Returns(() => new Bootloader());
+            _bootloaders.Setup(c => c.GetBootloadersSummaryByType()).Returns(new BootloadersSummaryByType());
+            INewBootloaderInformation sent = null;
+            _bootloaders.Setup(c => c.CreateBootloaderAsync(It.IsAny<INewBootloaderInformation>())).Callback((INewBootloaderInformation i) => sent = i).ReturnsAsync(new Bootloader { ID = 42 });
+            var list = new VMFBootloaderList(_factory.Object);
+            list.List.NumVisibleItems = 10;
+            IBootloaderListItemMultiLevel wall = list.List.VisibleItems.First();
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 4, 5 });
+
+            wall.BootloaderListItem.CmdCreateBootloader.Execute(wall.BootloaderListItem.CmdParamsCreateBootloader);
+            var card = new VMBootloaderCard(_factory.Object);
+            card.Bootloader.Name = "new";
+            card.FilePath = file;
+            card.CmdUpdateOrCreateBootloader.Execute(card.CmdParamsUpdateOrCreateBootloader);
+            File.Delete(file);
+
+            Assert.Equal(new object[] { FrameType.SimpleNewBootloaderCard, "close " + FrameType.SimpleNewBootloaderCard }, _asked);
+            Assert.Equal(BootloaderType.WallPD, sent.BootloaderType);
+            Assert.Equal(new byte[] { 4, 5 }, sent.BinaryData);
         }
 
         [Fact]
@@ -390,11 +435,52 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public async Task The_product_chosen_for_a_kind_of_element_takes_its_place_among_the_preselected_products()
+        public void The_product_selected_is_cloned_into_a_new_card_that_creates_it_and_is_deleted()
+        {
+            Func<ElectronicProduct> stored = () => new ElectronicProduct { ID = 51, ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, Name = "c", Active = true, Ref_IDFirmware = 11 };
+            _products.Setup(d => d.GetElectronicProductsSummaryByType()).Returns(new ElectronicProductsSummaryByType { ASIC2_CKeys = 1 });
+            _products.Setup(d => d.GetElectronicProductsRangeByType(ElectronicProductType.ASIC2CKey, 1, It.IsAny<int>())).Returns(() =>
+            {
+                var range = new ElectronicProductsRangeInformation { ElectronicProductType = ElectronicProductType.ASIC2CKey, TotalElectronicProducts = 1, RangeFrom = 1, RangeTo = 1 };
+                range.ElectronicProducts.Add(stored());
+                return range;
+            });
+            _products.Setup(d => d.GetElectronicProductByID(51)).Returns(stored);
+            _products.Setup(d => d.CreateNewElectronicProductAsync(It.IsAny<IElectronicProduct>())).ReturnsAsync((IElectronicProduct p) => p);
+            _products.Setup(d => d.DeleteElectronicProductAsync(51)).Returns(Task.CompletedTask);
+            _firmwares.Setup(c => c.GetFirmwareByID(11)).Returns(() => Firmware(11, FirmwareType.ASIC2Key, "fw"));
+            var list = new VMFElectronicProductList(_factory.Object);
+            list.List.NumVisibleItems = 10;
+            Action select = () =>
+            {
+                IElectronicProductListItemMultiLevel cKeys = list.List.VisibleItems.Single(h => h.ElectronicProductListItem.ItemType == ElectronicProductListItemType.CKeys);
+                cKeys.ElectronicProductListItem.CmdChangeNodeState.Execute(cKeys.ElectronicProductListItem.CmdParamsChangeNodeState);
+                list.SelectedItem = list.List.VisibleItems.Single(r => r.ElectronicProductListItem.ID == 51);
+            };
+
+            select();
+            list.CmdCloneElectronicProduct.Execute(list.CmdParamsCloneElectronicProduct);
+            var clone = new VMASIC2ElectronicProductCard(_factory.Object);
+            clone.ElectronicProduct.Name = "c2";
+            clone.CmdUpdateOrCreateElectronicProduct.Execute(clone.CmdParamsUpdateOrCreateElectronicProduct);
+            select();
+            list.CmdDeleteSelectedElectronicProduct.Execute(list.CmdParamsDeleteSelectedElectronicProduct);
+
+            Assert.Equal(new object[] { ViewType.ASIC2ElectronicProductCard, "close " + ViewType.ASIC2ElectronicProductCard }, _asked);
+            _products.Verify(d => d.CreateNewElectronicProductAsync(It.Is<IElectronicProduct>(p => p.Name == "c2" && p.ElectronicProductType == ElectronicProductTypeSO.ASIC2CKey && p.Firmware.ID == 11)), Times.Once);
+            _products.Verify(d => d.DeleteElectronicProductAsync(51), Times.Once);
+        }
+
+        /// <summary>
+        /// The card's save is the administration's command, which sets the kind changed under the
+        /// record version the configuration holds.
+        /// </summary>
+        [Fact]
+        public async Task The_product_chosen_for_a_kind_of_element_takes_its_place_among_the_preselected_products_and_is_saved()
         {
             var held = new ElectronicProduct { ID = 60, Name = "held" };
             var chosen = new ElectronicProduct { ID = 61, Name = "chosen" };
-            _configuration.Setup(c => c.GetConfigurationDataPreselectedElectronicProductsAsync()).ReturnsAsync(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(d => d.AAKeyElectronicProduct == held));
+            _configuration.Setup(c => c.GetConfigurationDataPreselectedElectronicProductsAsync()).ReturnsAsync(Mock.Of<IConfigurationDataPreselectedElectronicProducts>(d => d.AAKeyElectronicProduct == held && d.AAKeyElectronicProductID == 60 && d.RecordVersion == 4));
             _configuration.Setup(c => c.GetValidPreselectedElectronicProducts(PreselectedElectronicProductType.AAKey)).ReturnsAsync(View<IElectronicProduct>(chosen));
             var card = new VMPreSelectedElectronicProductsCard(_factory.Object);
             await card.Loading;
@@ -408,6 +494,8 @@ namespace Backend.Tests.ViewModels
 
             Assert.Same(chosen, card.CmdParamsSavePreSelectedElectronicProducts.AAKeyElectronicProduct);
             Assert.Equal(new object[] { ViewType.ElectronicProductSelectionCard, "close " + ViewType.ElectronicProductSelectionCard }, _asked);
+            await card.CmdSavePreSelectedElectronicProducts.ExecuteAsync(card.CmdParamsSavePreSelectedElectronicProducts);
+            _configuration.Verify(c => c.SetConfigurationDataPreselectedElectronicProductAsync(4, (int)PreselectedElectronicProductType.AAKey, 60, 61), Times.Once);
             // The kind asked for is one the service's types know.
             Assert.Equal(global::OnlineSOs.Entities.PreselectedElectronicProductTypeSO.AAKey, PreselectedElectronicProductSOConversions.PreselectedElectronicProductTypeToPreselectedElectronicProductTypeSO(PreselectedElectronicProductType.AAKey));
         }
