@@ -15,7 +15,7 @@ namespace Backend.Tests.SecureSessionManagement
         public void OperationIsFoundOnlyWithinItsSessionAndUntilItExpires()
         {
             var traces = new Mock<IAuditEventTraces>();
-            var operations = new ExpirableDictionary(TimeSpan.FromMilliseconds(200), traces.Object);
+            var operations = new ExpirableDictionary(TimeSpan.FromMinutes(5), traces.Object);
             var session = new SecureOperationsCollection("token-a".Some(), operations);
             var otherSession = new SecureOperationsCollection("token-b".Some(), operations);
 
@@ -27,8 +27,11 @@ namespace Backend.Tests.SecureSessionManagement
             Assert.False(context.PinCodeAuthenticationInProgress);
             Assert.False(otherSession.GetSecureOperationContext(context.Id).HasValue);
 
-            // The expiry timer may fire late on a busy machine: wait for it up to ten seconds.
-            Assert.True(SpinWait.SpinUntil(() => !session.GetSecureOperationContext(context.Id).HasValue, 10000));
+            // One that lives 200 ms (checked apart, so a busy machine cannot expire it before it is
+            // looked up above); its expiry timer may fire late: wait for it up to ten seconds.
+            var shortLived = new SecureOperationsCollection("token-a".Some(), new ExpirableDictionary(TimeSpan.FromMilliseconds(200), traces.Object));
+            var expiring = shortLived.AddOperationContext(default(MulticommandOperation), null, true, "data");
+            Assert.True(SpinWait.SpinUntil(() => !shortLived.GetSecureOperationContext(expiring.Id).HasValue, 10000));
             traces.Verify(t => t.TraceErrorMessage(It.IsAny<string>()), Times.Exactly(2));
         }
 

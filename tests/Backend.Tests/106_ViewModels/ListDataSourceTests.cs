@@ -77,6 +77,7 @@ namespace Backend.Tests.ViewModels
             Assert.Equal(7, list.DataSource.Source.TotalItemCount);
 
             // The first page arrived before anyone listened: the first row is selected then.
+            Assert.Equal("alpha", Selected(list));
             list.DataSource.SelectedItem = list.DataSource.Source.Cast<Row>().ElementAt(2);
             Assert.Equal(1, selectionChanges);
 

@@ -100,10 +100,13 @@ namespace Backend.Tests.ViewModels
             => global::InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageInvariantPhoneCodesService();
 
         /// <summary>
-        /// The system list of the frame class factory, over the given rows.
+        /// The system list of the frame class factory, over the given rows (none read yet).
         /// </summary>
         private VMFSystemList SystemList(Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>> source)
-            => new VMFSystemList(_factory.Object, List(source.Object), source.Object, null);
+        {
+            source.Setup(s => s.GetEnumerator()).Returns(() => Enumerable.Empty<object>().GetEnumerator());
+            return new VMFSystemList(_factory.Object, List(source.Object), source.Object, null);
+        }
 
         private void Allow(global::Types.Services.Users.UserRights.UserRightItemType right)
             => _context.Setup(c => c.User.UserRights.Get(right).Allowed()).Returns(true);
@@ -170,8 +173,9 @@ namespace Backend.Tests.ViewModels
             _context.Setup(c => c.Installation.CurrentInstallation).Returns(installation);
             var system = System(5);
             var dispatcher = new Mock<ISystemsTransceiverDispatcher>();
+            var answer = new global::System.Threading.ManualResetEventSlim();
             dispatcher.Setup(d => d.GetSystemsRange(installation, It.IsAny<PageIndex>(), It.IsAny<int>(), It.IsAny<Sorting<SystemSortingField>?>(), It.IsAny<Option<string>>()))
-                      .Returns(new RangeInformation<ISystem> { Elements = { system.Object }, Total = 1, TotalFiltered = 1 });
+                      .Returns(() => { answer.Wait(); return new RangeInformation<ISystem> { Elements = { system.Object }, Total = 1, TotalFiltered = 1 }; });
             _factory.Setup(f => f.General.Communications.GenerateTransceiver().SystemsDispatcher).Returns(dispatcher.Object);
             var opened = new Mock<IOpenedSystemsCollection>();
             _context.Setup(c => c.Systems.OpenedSystems).Returns(opened.Object);
@@ -180,19 +184,14 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.Services.ApplicationContext.GenerateSystemContext(system.Object, It.IsAny<OpenMethod>())).Returns(systemContext);
             _systems.Setup(s => s.OpenSystem(3, 5)).Returns(system.Object);
 
-            // The list as the frame class factory builds it.
-            // The page arrives on a pool thread: the list is built away from the test's own context.
-            var list = await Task.Run(() =>
-            {
-                var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, Mock.Of<IGeneralExceptionUtils>());
-                return new VMFSystemList(_factory.Object, List(source), source, dispatcher.Object);
-            });
+            // The list as the frame class factory builds it; the server answers once it is built,
+            // so its page is selected after the test listens.
+            var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, Mock.Of<IGeneralExceptionUtils>());
+            var list = new VMFSystemList(_factory.Object, List(source), source, dispatcher.Object);
             var selected = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
             list.List.DataSource.SelectedItemChanged += (s, e) => selected.TrySetResult(true);
-            if (list.SelectedSystem == null)
-            {
-                await Task.WhenAny(selected.Task, Task.Delay(60000));
-            }
+            answer.Set();
+            await Task.WhenAny(selected.Task, Task.Delay(60000));
 
             Assert.Same(system.Object, list.SelectedSystem);
             Assert.Equal("S-5", ((SystemListItemViewModel)list.List.DataSource.SelectedItem).SystemNo);

@@ -8,7 +8,8 @@ namespace ViewModels.Frames.CylinderList
     /// <summary>
     /// A data source with the row the user selected. When a page arrives, the selected row is
     /// looked up in it by identity: it stays selected (as the new row object) if it is there, else
-    /// the selection goes to the first row (with selectFirstItem) or to nothing.
+    /// the selection goes to the first row (with selectFirstItem) or to nothing. A page the source
+    /// read before this wrapper listened (one that came back at once) is taken the same way.
     /// </summary>
     public class SelectableDataSource<TSource> : NotifyPropertyChangedBase, ISelectableDataSource, IDisposable
         where TSource : IDataSource
@@ -22,6 +23,7 @@ namespace ViewModels.Frames.CylinderList
             Source = source;
             _selectFirstItem = selectFirstItem;
             Source.PageChanged += OnPageChanged;
+            OnPageChanged(this, EventArgs.Empty);
         }
 
         public event EventHandler SelectedItemChanged;
