@@ -150,17 +150,12 @@ namespace TransceiverUtils
 
             //Commands allowed
             //No factory
-            AddBool(simulationRight, UserRightItemType.Simulation_CodingScheme, false, ref items, allowed, idInstallation);
-            AddBool(simulationRight, UserRightItemType.Simulation_1DigitAuthentication, false, ref items, allowed, idInstallation);
-            AddBool(simulationRight, UserRightItemType.Simulation_CLIQDefinition, false, ref items, allowed, idInstallation);
-            AddBool(simulationRight, UserRightItemType.Simulation_SystemDebug, false, ref items, allowed, idInstallation);
-            AddBool(simulationRight, UserRightItemType.Simulation_AllowCLIQGoManagementSystem, false, ref items, allowed, idInstallation);
-            AddBool(simulationRight, UserRightItemType.Simulation_SetClientPassword, false, ref items, allowed, idInstallation);
-            AddBool(simulationRight, UserRightItemType.Simulation_SetClientBaudrate, false, ref items, allowed, idInstallation);
-
-            //Factory only
-            if (factory)
-                AddBool(simulationRight, UserRightItemType.Simulation_CreateStandardCLIQ, true, ref items, allowed, idInstallation);
+            AddBools(simulationRight, false, ref items, allowed, idInstallation,
+                UserRightItemType.Systems_ViewSystemList, UserRightItemType.Systems_EditSystemInformation,
+                UserRightItemType.Systems_UploadSystemToDCS, UserRightItemType.Systems_ReleaseSystem, UserRightItemType.Systems_DeleteSystem,
+                UserRightItemType.Systems_OpenSystem, UserRightItemType.Systems_ShowProjectName, UserRightItemType.Systems_ExportSIQFile,
+                UserRightItemType.Systems_CreateMechanicalSystem, UserRightItemType.Systems_ImportSystem, UserRightItemType.Systems_ImportMOXFiles,
+                UserRightItemType.Systems_RestoreLockSystem);
 
             IInstallationRightsService installationRights = ClassFactory.Managers.ServiceManager().GetService<IInstallationRightsService>();
             if (installationRights.System.CanCreateSystems)
@@ -185,81 +180,59 @@ namespace TransceiverUtils
                 }
             }
 
+            AddBools(AddGroup(rootRight, UserRightItemType.CKeys, false, ref items, allowed, idInstallation), false, ref items, allowed, idInstallation,
+                UserRightItemType.CKeys_ViewCKeyList, UserRightItemType.CKeys_EditCKeyInformation, UserRightItemType.CKeys_CreateCKey,
+                UserRightItemType.CKeys_ReplaceCKey, UserRightItemType.CKeys_DeleteCKey, UserRightItemType.CKeys_ProgramCKey,
+                UserRightItemType.CKeys_ReplaceMasterCKey, UserRightItemType.CKeys_ShowPINPUKList);
+            AddBools(AddGroup(rootRight, UserRightItemType.Keys, false, ref items, allowed, idInstallation), false, ref items, allowed, idInstallation,
+                UserRightItemType.Keys_ViewKeyList, UserRightItemType.Keys_EditKeyInformation, UserRightItemType.Keys_CreateKey,
+                UserRightItemType.Keys_ReplaceKey, UserRightItemType.Keys_DeleteKey, UserRightItemType.Keys_ProgramKey);
+            AddBools(AddGroup(rootRight, UserRightItemType.Cylinders, false, ref items, allowed, idInstallation), false, ref items, allowed, idInstallation,
+                UserRightItemType.Cylinders_ViewCylinderList, UserRightItemType.Cylinders_EditCylinderInformation,
+                UserRightItemType.Cylinders_CreateCylinder, UserRightItemType.Cylinders_DeleteCylinder, UserRightItemType.Cylinders_ReplaceCylinder,
+                UserRightItemType.Cylinders_ProgramCylinder);
+            AddBools(AddGroup(rootRight, UserRightItemType.LockChart, false, ref items, allowed, idInstallation), false, ref items, allowed, idInstallation,
+                UserRightItemType.LockChart_ViewLockChart, UserRightItemType.LockChart_EditLockChart);
+            AddBools(AddGroup(rootRight, UserRightItemType.Users, false, ref items, allowed, idInstallation), false, ref items, allowed, idInstallation,
+                UserRightItemType.Users_ViewUserCard, UserRightItemType.Users_EditUserInformation);
+            IUserRightItem otherFunctionsRight = AddGroup(rootRight, UserRightItemType.OtherFunctions, false, ref items, allowed, idInstallation);
+            AddBools(otherFunctionsRight, false, ref items, allowed, idInstallation,
+                UserRightItemType.OtherFunctions_ChangePin, UserRightItemType.OtherFunctions_PrintResellerInformation,
+                UserRightItemType.OtherFunctions_PrintCustomerInformation);
+            IUserRightItem setupOptionsRight = AddGroup(rootRight, UserRightItemType.SetupOptions, false, ref items, allowed, idInstallation);
+            AddBools(setupOptionsRight, false, ref items, allowed, idInstallation,
+                UserRightItemType.SetupOptions_ViewOptions, UserRightItemType.SetupOptions_EditOptions);
+            AddBools(AddGroup(rootRight, UserRightItemType.HandInOuts, false, ref items, allowed, idInstallation), false, ref items, allowed, idInstallation,
+                UserRightItemType.HandInOuts_HandOut, UserRightItemType.HandInOuts_HandIn, UserRightItemType.HandInOuts_ChangeHandInDate,
+                UserRightItemType.HandInOuts_PrintReminders, UserRightItemType.HandInOuts_Information);
+            // KeyHolders_ReplaceKeyHolder has no name to show (UserRightConversions), so it is left out.
+            AddBools(AddGroup(rootRight, UserRightItemType.KeyHolders, false, ref items, allowed, idInstallation), false, ref items, allowed, idInstallation,
+                UserRightItemType.KeyHolders_ViewKeyHolderList, UserRightItemType.KeyHolders_EditKeyHolderInformation,
+                UserRightItemType.KeyHolders_CreateKeyHolder, UserRightItemType.KeyHolders_DeleteKeyHolder, UserRightItemType.KeyHolders_Import,
+                UserRightItemType.KeyHolders_EnableDisableKeyHolder, UserRightItemType.KeyHolders_SetAllowedSystems,
+                UserRightItemType.KeyHolders_WizarKeyHolderSystems);
+            AddBools(AddGroup(rootRight, UserRightItemType.RemotePD, false, ref items, allowed, idInstallation), false, ref items, allowed, idInstallation,
+                UserRightItemType.RemotePD_ViewRemotePDList, UserRightItemType.RemotePD_CreateRemotePD, UserRightItemType.RemotePD_EditRemotePD,
+                UserRightItemType.RemotePD_DeleteRemotePD, UserRightItemType.RemotePD_ProgramRemotePD);
+
             //Commands allowed - Factory only
             if (factory)
             {
                 // Factory-only entries appear only when the installation is a factory and, through
-                // AddBool or AddGroup, when idInstallation is 1. Both conditions must hold.
-                IUserRightItem clientRight = AddGroup(simulationRight, UserRightItemType.Simulation_FULLCommand, true, ref items, allowed, idInstallation);
-                AddBool(clientRight, UserRightItemType.Simulation_FULLCommand_ACKFixedFUL, true, ref items, allowed, idInstallation);
-                AddBool(clientRight, UserRightItemType.Simulation_FULLCommand_ACKMFixedFUL, true, ref items, allowed, idInstallation);
-            }
-
-            IUserRightItem detailsRight = AddGroup(rootRight, UserRightItemType.Customer_Details, false, ref items, allowed, idInstallation);
-            AddBool(detailsRight, UserRightItemType.Customer_Details_Cliqs, false, ref items, allowed, idInstallation);
-            AddBool(detailsRight, UserRightItemType.Customer_Details_Keys, false, ref items, allowed, idInstallation);
-            AddBool(detailsRight, UserRightItemType.Customer_Details_Logs, false, ref items, allowed, idInstallation);
-            AddBool(detailsRight, UserRightItemType.Customer_Details_Transponders, false, ref items, allowed, idInstallation);
-            AddBool(detailsRight, UserRightItemType.Customer_Details_SystemStats, false, ref items, allowed, idInstallation);
-
-            IUserRightItem management = AddGroup(rootRight, UserRightItemType.Key_Management, false, ref items, allowed, idInstallation);
-            AddBool(management, UserRightItemType.KeyManagement_NewItem, false, ref items, allowed, idInstallation);
-            AddBool(management, UserRightItemType.KeyManagement_NewMasterKeyValidation, false, ref items, allowed, idInstallation);
-            AddBool(management, UserRightItemType.KeyManagement_NewCLIQGoMasterKeyValidation, false, ref items, allowed, idInstallation);
-            AddBool(management, UserRightItemType.KeyManagement_NewUpdateDevice, false, ref items, allowed, idInstallation);
-            AddBool(management, UserRightItemType.KeyManagement_NewPhysicalCylinderCode, false, ref items, allowed, idInstallation);
-
-            IUserRightItem currentDiagnostic = AddGroup(rootRight, UserRightItemType.Support_Diagnostic, false, ref items, allowed, idInstallation);
-            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_CLIQConnectServices, false, ref items, allowed, idInstallation);
-            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_CLIQConnectServices_CustomerRecord, false, ref items, allowed, idInstallation);
-            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_CLIQConnectServices_OperationLogs, false, ref items, allowed, idInstallation);
-            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_OperationLogs, false, ref items, allowed, idInstallation);
-            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_OperationLogFileLogs, false, ref items, allowed, idInstallation);
-            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_MultipleSmartCardsReader, false, ref items, allowed, idInstallation);
-            AddBool(currentDiagnostic, UserRightItemType.Support_Diagnostic_EndpointProtectionService, false, ref items, allowed, idInstallation);
-
-            IUserRightItem serverselfservice = AddGroup(rootRight, UserRightItemType.Administration_Server, false, ref items, allowed, idInstallation);
-            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service, false, ref items, allowed, idInstallation);
-            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service_CoreProcesses, false, ref items, allowed, idInstallation);
-            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service_LockingElements, false, ref items, allowed, idInstallation);
-            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service_TaskExecutionServices, false, ref items, allowed, idInstallation);
-            AddBool(serverselfservice, UserRightItemType.Administration_Server_Self_Service_Cassandra, false, ref items, allowed, idInstallation);
-
-            IUserRightItem administrationRight = AddGroup(rootRight, UserRightItemType.Customer_Admin, false, ref items, allowed, idInstallation);
-            AddBool(administrationRight, UserRightItemType.Customer_Admin_Users, false, ref items, allowed, idInstallation);
-            AddBool(administrationRight, UserRightItemType.Customer_Admin_NewCustomer, false, ref items, allowed, idInstallation);
-
-            IUserRightItem clientInterfacesRight = AddGroup(rootRight, UserRightItemType.Client_Interfaces, false, ref items, allowed, idInstallation);
-            AddBool(clientInterfacesRight, UserRightItemType.Client_Serial, false, ref items, allowed, idInstallation);
-            AddBool(clientInterfacesRight, UserRightItemType.Client_TCP1, false, ref items, allowed, idInstallation);
-
-            IUserRightItem currentAdministration = AddGroup(rootRight, UserRightItemType.Administration, false, ref items, allowed, idInstallation);
-            AddBool(currentAdministration, UserRightItemType.Administration_Basic, false, ref items, allowed, idInstallation);
-            if (factory)
-                AddBool(currentAdministration, UserRightItemType.Administration_1DigitAuths, true, ref items, allowed, idInstallation);
-            AddBool(currentAdministration, UserRightItemType.Administration_Log, false, ref items, allowed, idInstallation);
-            AddBool(currentAdministration, UserRightItemType.Administration_Advanced, false, ref items, allowed, idInstallation);
-            // Unlike the other entries in this group, DispatchQueue does not depend on the factory
-            // flag. It is added only when idInstallation is 1.
-            AddBool(currentAdministration, UserRightItemType.Administration_DispatchQueue, true, ref items, allowed, idInstallation);
-
-            if (factory)
-            {
-                // These diagnostic groups hang directly off the root, not under
-                // Support_Diagnostic.
-                AddBool(AddGroup(rootRight, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic, true, ref items, allowed, idInstallation), UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_CLIQAPIPARALLELTRANSACTIONS, true, ref items, allowed, idInstallation);
-
-                IUserRightItem callRaiserMode = AddGroup(rootRight, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode, true, ref items, allowed, idInstallation);
-                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode_Virtual_Offline_Closed, true, ref items, allowed, idInstallation);
-                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode_Virtual_Online_Closed, true, ref items, allowed, idInstallation);
-                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode_Real_Offline, true, ref items, allowed, idInstallation);
-                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_PreSetCallRaiserMode_Real_Online, true, ref items, allowed, idInstallation);
-                AddBool(callRaiserMode, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_BasicCLIQManagementRealOnlineNotValidKeys, true, ref items, allowed, idInstallation);
-
-                IUserRightItem systemMaintenance = AddGroup(rootRight, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_SystemUnitMaintenance, true, ref items, allowed, idInstallation);
-                AddBool(systemMaintenance, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_SystemUnitMaintenance_AMARQ, true, ref items, allowed, idInstallation);
-                AddBool(systemMaintenance, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_SystemUnitMaintenance_ResetSystemSerialnoiButton, true, ref items, allowed, idInstallation);
-                AddBool(systemMaintenance, UserRightItemType.Support_Diagnostic_SystemUnitDiagnostic_SystemUnitMaintenance_InstallUpdateFiles, true, ref items, allowed, idInstallation);
+                // AddBool or AddGroup, when idInstallation is 1. Both conditions must hold. They are
+                // the rights the server marks factory-only (UserRightSOItemType).
+                AddBools(simulationRight, true, ref items, allowed, idInstallation,
+                    UserRightItemType.Systems_BackupRestore, UserRightItemType.Systems_BackupLockSystem, UserRightItemType.Systems_ReprogramElements);
+                AddBools(otherFunctionsRight, true, ref items, allowed, idInstallation,
+                    UserRightItemType.OtherFunctions_WipeCenter, UserRightItemType.OtherFunctions_ShowPinPuk);
+                AddBools(setupOptionsRight, true, ref items, allowed, idInstallation, UserRightItemType.SetupOptions_ManagePreparationToolSettings);
+                AddBools(AddGroup(rootRight, UserRightItemType.ElectronicProducts, true, ref items, allowed, idInstallation), true, ref items, allowed, idInstallation,
+                    UserRightItemType.ElectronicProducts_CreateModify, UserRightItemType.ElectronicProducts_Delete,
+                    UserRightItemType.ElectronicProducts_CreateModifyMappingRules, UserRightItemType.ElectronicProducts_DeleteMappingRules,
+                    UserRightItemType.ElectronicProducts_ManagePreselected);
+                AddBools(AddGroup(rootRight, UserRightItemType.Installations, true, ref items, allowed, idInstallation), true, ref items, allowed, idInstallation,
+                    UserRightItemType.Installations_CreateModify, UserRightItemType.Installations_ManageRKeys,
+                    UserRightItemType.Installations_ProgramRKeys);
             }
 
         return items;
@@ -292,6 +265,11 @@ namespace TransceiverUtils
         {
             if (idInstallation == 1 || !factoryOnly)
                 items.AddUserRight(parent, GetBooleanUserRight(type, allowed));
+        }
+        private static void AddBools(IUserRightItem parent, bool factoryOnly, ref IUserRightItems items, bool allowed, int idInstallation, params UserRightItemType[] types)
+        {
+            foreach (UserRightItemType type in types)
+                AddBool(parent, type, factoryOnly, ref items, allowed, idInstallation);
         }
         /// <summary>
         /// Always returns the new group, even when it was not added to the tree. In that case the

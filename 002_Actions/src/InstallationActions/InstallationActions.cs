@@ -9,6 +9,7 @@ using Interfaces.Entities.Installation;
 using Interfaces.GetFieldResults;
 using Interfaces.Managers;
 using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.Functionality;
 using Messages.Installations;
 using MessagesManager.Messages.AdminTool;
@@ -142,6 +143,15 @@ namespace Actions.InstallationActions
             }
 
             MessageManager.Send(new InstallationRightsUpdateMessage(installation.ID, rights));
+        }
+
+        public void SetCurrentInstallation(IInstallation installation)
+        {
+            var rights = InstallationRightsService.GetInstallationRightsByID(installation.ID);
+            InstallationRightsService.LoadInstallationRights(rights);
+            var context = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
+            context.Installation.CurrentInstallationRights = rights;
+            context.Installation.CurrentInstallation = installation;
         }
 
         private class InstallationFieldResult : IGetInstallationFieldResult

@@ -80,6 +80,10 @@ namespace Actions.UserAuthentication
             // The user signed in and the rights the checks read, with the session's token.
             var users = ServiceManager.GetService<IUsersService>();
             var user = await users.GetUserByUsernameAsync(authentication.Username);
+            // The default rights are those of the current installation: at the first sign-in, the
+            // user's own, until the main window sets the one chosen.
+            if (context.Installation.CurrentInstallation == null)
+                _classFactory.Managers.ActionManager().InstallationActions.SetCurrentInstallation(user.Installation);
             context.User.UserRights = await users.GetUserRightsAsync(user.Ref_IDInstallation, user.ID, user.UserType);
             context.User.AuthenticatedUser = user;
 

@@ -29,5 +29,9 @@ namespace Interfaces.Actions
         /// The right is picked by the enum, not by a numeric field id.
         /// </summary>
         Task SetInstallationRightAsync(IInstallation installation, InstallationRightId idInstallationRight, object oldValue, object newValue);
+        /// <summary>
+        /// The installation the lists and the user's rights read, with its rights loaded.
+        /// </summary>
+        void SetCurrentInstallation(IInstallation installation);
     }
 }

@@ -90,6 +90,29 @@ namespace OnlineSOUtils.Conversions
         {
             switch (fCode)
             {
+                // The elements' F-codes, such as the signing-in key's.
+                case Types.General.CLIQFCode.None: return CLIQFCodeSO.None;
+                case Types.General.CLIQFCode.SystemKey: return CLIQFCodeSO.SystemKey;
+                case Types.General.CLIQFCode.AAKeyDES: return CLIQFCodeSO.AAKeyDES;
+                case Types.General.CLIQFCode.AAKeyAES: return CLIQFCodeSO.AAKeyAES;
+                case Types.General.CLIQFCode.DKey: return CLIQFCodeSO.DKey;
+                case Types.General.CLIQFCode.Level3CKey: return CLIQFCodeSO.Level3CKey;
+                case Types.General.CLIQFCode.Level2CKey: return CLIQFCodeSO.Level2CKey;
+                case Types.General.CLIQFCode.Level1CKey: return CLIQFCodeSO.Level1CKey;
+                case Types.General.CLIQFCode.Key: return CLIQFCodeSO.Key;
+                case Types.General.CLIQFCode.NormalKey: return CLIQFCodeSO.NormalKey;
+                case Types.General.CLIQFCode.IndustrialKey: return CLIQFCodeSO.IndustrialKey;
+                case Types.General.CLIQFCode.DynamicKey: return CLIQFCodeSO.DynamicKey;
+                case Types.General.CLIQFCode.Lock: return CLIQFCodeSO.Lock;
+                case Types.General.CLIQFCode.NormalLock: return CLIQFCodeSO.NormalLock;
+                case Types.General.CLIQFCode.InsdustrialLock: return CLIQFCodeSO.InsdustrialLock;
+                case Types.General.CLIQFCode.ConstructionLockWithSaunaSchedule: return CLIQFCodeSO.ConstructionLockWithSaunaSchedule;
+                case Types.General.CLIQFCode.IndustrialLockWithSaunaSchedule: return CLIQFCodeSO.IndustrialLockWithSaunaSchedule;
+                case Types.General.CLIQFCode.AASoftware: return CLIQFCodeSO.AASoftware;
+                case Types.General.CLIQFCode.DSoftware: return CLIQFCodeSO.DSoftware;
+                case Types.General.CLIQFCode.CSoftware: return CLIQFCodeSO.CSoftware;
+                case Types.General.CLIQFCode.ProgrammingDevice: return CLIQFCodeSO.ProgrammingDevice;
+                case Types.General.CLIQFCode.LowCostProgrammingDevice: return CLIQFCodeSO.LowCostProgrammingDevice;
                 case Types.General.CLIQFCode.EClockDefaultTimezone: return CLIQFCodeSO.EClockDefaultTimezone;
                 case Types.General.CLIQFCode.DaylightSavingTime: return CLIQFCodeSO.DaylightSavingTime;
                 case Types.General.CLIQFCode.CustomTimeSync: return CLIQFCodeSO.CustomTimeSync;

@@ -10,7 +10,8 @@ namespace Types.General
         AdministrationTool = 1,
         Factory = 5,
         CLIQExpress = 7,
-        // Other names the callers use.
+        // Other names the callers use. The program hands ReleaseBranch as its own type (App, the
+        // CLIQ Express program), so it stands for CLIQExpress.
         Basic = 8,
         CLIQConnect = 9,
         CLIQConnectPC = 10,
@@ -24,7 +25,7 @@ namespace Types.General
         Normal = 18,
         Offline = 19,
         Physical = 20,
-        ReleaseBranch = 21,
+        ReleaseBranch = CLIQExpress,
         Reseller = 22,
         ACDocuStaff = 23,
     }

@@ -15,7 +15,6 @@ using Interfaces.Entities.Installation;
 using Interfaces.Managers;
 using Interfaces.Misc;
 using Interfaces.Services.ApplicationContext;
-using Interfaces.Services.Functionality;
 using Interfaces.Services.SetupOptions;
 using Interfaces.Services;
 using Interfaces.UI.ContextOptions;
@@ -139,11 +138,7 @@ namespace Alvelio.ViewModels
         /// </summary>
         private void SetCurrentInstallation(IInstallation installation)
         {
-            var rightsService = _classFactory.Managers.ServiceManager().GetService<IInstallationRightsService>();
-            var rights = rightsService.GetInstallationRightsByID(installation.ID);
-            rightsService.LoadInstallationRights(rights);
-            Context.Installation.CurrentInstallationRights = rights;
-            Context.Installation.CurrentInstallation = installation;
+            _classFactory.Managers.ActionManager().InstallationActions.SetCurrentInstallation(installation);
             LoadUserOptions(installation.ID, Context.User.AuthenticatedUser.ID);
         }
 

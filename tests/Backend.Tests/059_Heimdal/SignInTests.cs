@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Linq;
+using Actions.InstallationActions;
 using Actions.SecurityTokenActions;
 using Actions.UserAuthentication;
 using Alvelio;
@@ -21,9 +22,13 @@ using Heimdal;
 using Heimdal.ClassFactories.Parts.Containers;
 using Heimdal.ClassFactories.Services;
 using Heimdal.SecurityServices.UsersServices.UserRights;
+using Interfaces.Actions;
 using Interfaces.Actions.AAKeysActions;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
+using Interfaces.Communication;
+using Interfaces.DataContainers.EntityContainers.Specifics;
+using Interfaces.DataContainers.Specifics;
 using Interfaces.Dialogs;
 using Interfaces.Entities.EntityRanges;
 using Interfaces.Entities.Installation;
@@ -35,7 +40,9 @@ using Interfaces.Services.Functionality;
 using Interfaces.Services.IO.LanguagesService;
 using Interfaces.Services.SetupOptions;
 using Interfaces.Services.Users;
+using Interfaces.Utils;
 using IoCContainer;
+using Managers.DataManager.DataContainers.EntityContainers.Specifics;
 using Managers.MessagesManager;
 using Managers.ViewModelsManager;
 using MessagesManager.Messages.Dialogs;
@@ -44,15 +51,29 @@ using MessagesManager.Messages.UserAuthentication;
 using Mono.Cecil;
 using Mono.Cecil.Cil;
 using Moq;
+using OnlineSOs.Entities;
+using OnlineSOs.Entities.SubEntities.CLIQ;
+using OnlineSOs.Enumerations.Installation;
+using OnlineSOs.Enumerations.UserAuthentication;
+using OnlineSOs.Enumerations.Users;
+using OnlineSOs.Messages.UserAuthentication;
+using OnlineSOs.Messages.Users;
 using OnlineSOs.Misc;
+using OnlineSOs.Replies.SecurityToken;
+using OnlineSOs.Replies.Special;
+using OnlineSOUtils.Utils;
 using Optional;
 using ParametersManager;
 using ParametersManager.Parameters.Admintool;
+using SecurityServices.SecurityTokenService;
 using Strings;
-using Types.Entities.Users;
+using Transceivers.Online.Dispatchers;
+using Transceivers.Online.HeimdalBusinessServicesClient;
+using Transceivers.Online.HeimdalSecurityTokenServicesClient;
+using TransceiverUtils;
+using TransceiverUtils.Multicommands;
 using Types.General;
 using Types.Services.Users.UserRights;
-using Types.UserAuthentication;
 using Types.Views;
 using ViewModels.RevokeSession;
 using ViewModels.Users;
@@ -103,6 +124,7 @@ namespace Backend.Tests.Heimdal
             CmdBase.ClassFactory = _factory.Object;
             StringHelper.ClassFactory = _factory.Object;
             new ViewManager(_factory.Object);
+            _factory.Setup(f => f.Managers.ActionManager().InstallationActions).Returns(new InstallationActions(_factory.Object, null));
         }
 
         public void Dispose() => IoC.UnregisterAllComponents();
@@ -170,44 +192,66 @@ namespace Backend.Tests.Heimdal
         }
 
         /// <summary>
-        /// The key in the programming device, the server's answer to its code (the user ana of
-        /// installation 7) and the busy task of the card, which ends once the login has run.
+        /// The key in the programming device, the server's answers to its code (the super user ana
+        /// of the factory installation 1) and the busy task of the card, which ends once the login
+        /// has run. The services, containers and dispatchers are the program's; only the security
+        /// token and users contracts answer in the server's place.
         /// </summary>
         private readonly Mock<IMaintenanceService> _maintenance = new Mock<IMaintenanceService>();
+        private readonly Mock<IInstallationService> _installations = new Mock<IInstallationService>();
 
-        private (Mock<ISecurityTokenService> Tokens, IUser User, IUserRightItems Rights) KeyOfAna(string code)
+        private (Mock<ISecurityTokenServiceContract> Tokens, IInstallation Installation) KeyOfAna(string code)
         {
             var cliqApi = new Mock<ICLIQAPIService>();
             cliqApi.Setup(c => c.GetTokenKeyElementIdentity()).Returns(new CLIQAPIElementIdentityExtended { FCode = CLIQAPIFCode.AAKeyAES, CYMENEX = "K7", UID = 5 });
             Service<ICLIQAPIService>().Returns(cliqApi.Object);
-            var tokens = new Mock<ISecurityTokenService>();
-            tokens.Setup(t => t.GetAccessTokenAsync(InstallationType.ReleaseBranch, It.IsAny<Version>(), AACompanyCode.Generic, CLIQFCode.AAKeyAES, "K7", 0, 5, It.Is<ProtectedString>(p => p.GetData() == code)))
-                  .ReturnsAsync(Mock.Of<ISecurityTokenAuthenticationInformation>(a => a.AuthenticationResult == UserAuthenticationResult.Authenticated && a.Username == "ana"
-                      && a.AccessToken == ProtectedString.From("acc") && a.RefreshToken == ProtectedString.From("ref")));
-            Service<ISecurityTokenService>().Returns(tokens.Object);
-            var user = Mock.Of<IUser>(u => u.ID == 3 && u.Ref_IDInstallation == 7 && u.UserType == UserType.User && u.Installation == Mock.Of<IInstallation>(i => i.ID == 7));
-            var rights = new UserRightItems(null);
-            var users = new Mock<IUsersService>();
-            users.Setup(u => u.GetUserByUsernameAsync("ana")).ReturnsAsync(user);
-            users.Setup(u => u.GetUserRightsAsync(7, 3, UserType.User)).ReturnsAsync(rights);
-            Service<IUsersService>().Returns(users.Object);
+            var tokens = new Mock<ISecurityTokenServiceContract>();
+            tokens.Setup(t => t.GetAccessToken(It.Is<GetAccessTokenServerMessage2>(m => m.ProgramType == InstallationSOType.CLIQExpress && m.PINPUK == code
+                      && m.TokenKey.FCode == CLIQFCodeSO.AAKeyAES && m.TokenKey.CYMENEX == "K7" && m.TokenKey.UID == 5)))
+                  .Returns(new MulticommandServerReply { Done = true, ResultCode = 0, Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(GetAccessTokenServerReply),
+                      new GetAccessTokenServerReply("acc", "ref", "ana", UserAuthenticationServerResult.Authenticated)) });
+            var users = new Mock<IUsersServiceContract>();
+            users.Setup(u => u.GetUserByUsername(It.Is<UsernameServerMessage>(m => m.AccessToken == "acc" && m.Username == "ana")))
+                 .Returns(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser });
+            users.Setup(u => u.GetUserRights(It.Is<GetUserRightsServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDUser == 3)))
+                 .Returns(new UserRightsSO { IDInstallation = 1, IDUser = 3 });
+            _factory.Setup(f => f.General.Communications.GenerateTransceiver()).Returns(Mock.Of<ITransceiver>(t =>
+                t.SecurityTokenDispatcher == new SecurityTokenOnlineDispatcher(_factory.Object, new ClientMulticommandProcessor(null), tokens.Object)
+                && t.UsersDispatcher == new UsersOnlineDispatcher(_factory.Object, users.Object, null)));
+            _factory.Setup(f => f.Managers.DataManager().GetDataContainer<IUsersDataContainer>().GetEntityContainer<IUsersEntityContainer>()).Returns(new UsersEntityContainer(_factory.Object));
+            _factory.Setup(f => f.Managers.ActionManager().SystemIDCardActions).Returns(new Mock<ISystemIDCardActions>().As<IPINCodeShowingManager>().As<ISystemIDCardActions>().Object);
+            Service<ISecurityTokenService>().Returns(new SecurityTokenService(_factory.Object));
+            Service<IUsersService>().Returns(new global::Heimdal.SecurityServices.UsersServices.UsersService(_factory.Object));
+            var factoryInstallation = Mock.Of<IInstallation>(i => i.ID == 1 && i.InstallationType == InstallationType.Factory);
+            _installations.Setup(s => s.GetInstallationByID(1)).Returns(factoryInstallation);
+            Service<IInstallationService>().Returns(_installations.Object);
+            global::DataModel.Systems.System.ClassFactory = _factory.Object;
+            UserRightsParser.ClassFactory = _factory.Object;
+            _factory.Setup(f => f.Services.Users).Returns(new ClassFactoryServicesUsers());
             _maintenance.Setup(m => m.GetMaintenanceWindowsToInformAsync()).ReturnsAsync(new List<Interfaces.Entities.Maintenance.IMaintenanceItem>());
             Service<IMaintenanceService>().Returns(_maintenance.Object);
             _factory.Setup(f => f.Managers.ActionManager().UserAuthenticationActions).Returns(new UserAuthenticationActions(_factory.Object, null));
             _busy.Setup(b => b.AddTask(It.IsAny<string>())).Returns(_busyTask);
             _busy.Setup(b => b.RemoveTask(_busyTask)).Callback(() => _loginEnded.TrySetResult(true));
             _factory.Setup(f => f.Dialogs.GenerateBusyDialog()).Returns(_busy.Object);
-            return (tokens, user, rights);
+            return (tokens, factoryInstallation);
         }
 
         private async Task LoginEnded() => Assert.Same(_loginEnded.Task, await Task.WhenAny(_loginEnded.Task, Task.Delay(10000)));
 
+        /// <summary>
+        /// The user's rights are the defaults of a super user in the factory installation, which
+        /// hold the installation list right.
+        /// </summary>
         [Fact]
-        public async Task ThePINTypedAtTheSignInLogsTheKeyInAndTheUsersInstallationBecomesTheCurrentOneWithTheUsersOptions()
+        public async Task ThePINTypedAtTheSignInLogsTheKeyInAndTheUsersInstallationBecomesTheCurrentOneWithTheUsersOptionsAndRights()
         {
-            var (_, user, rights) = KeyOfAna("123456");
+            var own = KeyOfAna("123456").Installation;
             var installationRights = Mock.Of<IInstallationRights>();
-            Service<IInstallationRightsService>().Returns(Mock.Of<IInstallationRightsService>(r => r.GetInstallationRightsByID(7) == installationRights));
+            Service<IInstallationRightsService>().Returns(Mock.Of<IInstallationRightsService>(r => r.GetInstallationRightsByID(1) == installationRights && r.System.CanCreateSystems));
+            var listed = new List<IInstallation> { own, Mock.Of<IInstallation>(i => i.ID == 9) };
+            _installations.Setup(s => s.GetInstallationsRange(1, 1)).Returns(Mock.Of<IInstallationsRangeInformation>(r => r.TotalInstallations == 2));
+            _installations.Setup(s => s.GetInstallationsRange(1, 2)).Returns(Mock.Of<IInstallationsRangeInformation>(r => r.Installations == listed));
             var setupOptions = new Mock<ISetupOptionsService> { DefaultValue = DefaultValue.Mock };
             Service<ISetupOptionsService>().Returns(setupOptions.Object);
             OnShow(ViewType.KeyUserAuthenticationCard, () =>
@@ -228,12 +272,12 @@ namespace Backend.Tests.Heimdal
             await LoginEnded();
             Assert.Equal(1, maintenanceChecks);
             Assert.Equal("acc", _context.Session.AccessToken.GetData());
-            Assert.Same(user, _context.User.AuthenticatedUser);
-            Assert.Same(rights, _context.User.UserRights);
-            Assert.Same(user.Installation, Assert.Single(main.Installations));
-            Assert.Same(user.Installation, _context.Installation.CurrentInstallation);
+            Assert.Equal(("ana", 3), (_context.User.AuthenticatedUser.Username, _context.User.AuthenticatedUser.ID));
+            Assert.Equal(listed, main.InstallationList);
+            Assert.Same(own, Assert.Single(main.Installations));
+            Assert.Same(own, _context.Installation.CurrentInstallation);
             Assert.Same(installationRights, _context.Installation.CurrentInstallationRights);
-            Mock.Get(setupOptions.Object.UserOptions).Verify(o => o.LoadUserSetupOptionsAsync(7, 3), Times.Once);
+            Mock.Get(setupOptions.Object.UserOptions).Verify(o => o.LoadUserSetupOptionsAsync(1, 3), Times.Once);
             Assert.False(_parameters.ExistsParameter<IsForLoginPINParameter>());
             Assert.False(_parameters.ExistsParameter<UserTypedInPINParameter>());
             _maintenance.Verify(m => m.GetMaintenanceWindowsToInformAsync(), Times.Once);
@@ -258,7 +302,7 @@ namespace Backend.Tests.Heimdal
             _messages.Send(new ShowLoginProcessMessage(_busyTask));
 
             aaKeys.Verify(a => a.ValidateChangeAAKeyPinUsingPuk(It.Is<ProtectedString>(p => p.GetData() == "98765432"), newPIN), Times.Once);
-            tokens.Verify(t => t.GetAccessTokenAsync(It.IsAny<InstallationType>(), It.IsAny<Version>(), It.IsAny<AACompanyCode>(), It.IsAny<CLIQFCode>(), It.IsAny<string>(), It.IsAny<int>(), It.IsAny<int>(), It.IsAny<ProtectedString>()), Times.Once);
+            tokens.Verify(t => t.GetAccessToken(It.IsAny<GetAccessTokenServerMessage2>()), Times.Once);
             _busy.Verify(b => b.RemoveTask(_busyTask), Times.Exactly(2));
             _views.Verify(v => v.ShowDialog(It.IsAny<object>()), Times.Never);
         }

@@ -109,8 +109,7 @@ namespace Backend.Tests.ViewModels
         }
 
         /// <summary>
-        /// The default rights of a new user can't be built (README, Known gaps): the user is
-        /// created without them.
+        /// A new user is created with the default rights of its type in the current installation.
         /// </summary>
         [Fact]
         public void ANewUserOfTheInstallationIsCreatedAndTheListReadAgain()
@@ -121,7 +120,8 @@ namespace Backend.Tests.ViewModels
             _card.User.Username = "bob";
             _card.CmdCreateUser.Execute(_card.CmdParamsCreateUser);
 
-            Users.Verify(c => c.CreateNewUserAsync(It.Is<IUser>(u => u.Username == "bob" && u.Ref_IDInstallation == 3 && u.UserType == UserType.User), null));
+            Users.Verify(c => c.CreateNewUserAsync(It.Is<IUser>(u => u.Username == "bob" && u.Ref_IDInstallation == 3 && u.UserType == UserType.User),
+                It.Is<IUserRightItems>(r => r.IDInstallation == 3 && r.HasRight(UserRightItemType.Keys_CreateKey))));
             Users.Verify(c => c.GetUsersRangeByInstallation(3, 1, LoadOnDemandControllerBase<IUser>.DefaultBufferSize), Times.Exactly(2));
         }
 

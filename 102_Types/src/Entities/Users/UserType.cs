@@ -10,12 +10,13 @@ namespace Types.Entities.Users
         SuperUser = 2,
         User = 3,
         MasterAdminTool = 4,
-        // Other names the callers use: an alias stands for the member spelled alike.
+        // Other names the callers use: an alias stands for the member spelled alike, or for the
+        // member whose code the server's user type (UserSOType) gives it.
         Superuser = SuperUser,
         Admin = 5,
         CLIQServer = 6,
-        Client = 7,
-        Delivery = 8,
+        Client = SuperUser,
+        Delivery = User,
         Expired = 9,
         HomeMaster = 10,
         IndependentAdmin = 11,
