@@ -17,6 +17,6 @@ namespace ContextOptionsService.UserAuthorization
         /// <summary>
         /// Whether the user who signed in is offered the administration menu.
         /// </summary>
-        public bool IsCurrentUserAuthorized() => _userAuthorizationFactory.IsCurrentUserAuthorized(UserRightItemType.Administration);
+        public bool IsCurrentUserAuthorized() => _userAuthorizationFactory.IsCurrentUserAuthorized(UserRightItemType.Installations);
     }
 }

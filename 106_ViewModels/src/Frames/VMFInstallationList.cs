@@ -34,7 +34,7 @@ namespace ViewModels.Frames
             CmdAssignResellerToSystems = classFactory.Commands.ResolveCommand<CmdAssignResellerToSystems>();
             CmdParamsAssignResellerToSystems = new AuthorizableCmdParams
             {
-                IsAuthorized = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)
+                IsAuthorized = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Installations)
             };
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<RefreshInstallationListMessage>(message =>

@@ -47,7 +47,7 @@ namespace ViewModels.Frames
             CmdParamsShowNewSystemCard.Installation = context.Installation.CurrentInstallation;
             // The generator of the installation's system numbers is an administration setting.
             CmdShowSystemCYMENEXGeneratorCard = commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>();
-            CmdParamsShowSystemCYMENEXGeneratorCard = new AuthorizableCmdParams { IsAuthorized = context.User.UserRights.HasRight(UserRightItemType.Administration) };
+            CmdParamsShowSystemCYMENEXGeneratorCard = new AuthorizableCmdParams { IsAuthorized = context.User.UserRights.HasRight(UserRightItemType.Installations) };
 
             _frames = classFactory.Frames;
             SystemCard = _frames.Generate(FrameType.SystemCardIR);

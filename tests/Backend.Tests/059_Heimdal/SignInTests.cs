@@ -331,7 +331,7 @@ namespace Backend.Tests.Heimdal
             main.SelectedInstallation = main.InstallationList[1];
 
             Assert.Equal(listed, main.InstallationList);
-            Assert.False(main.IsAdministrationMenuAuthorized);
+            Assert.True(main.IsAdministrationMenuAuthorized);
             Assert.Same(listed[1], _context.Installation.CurrentInstallation);
             Assert.Same(ninesRights, _context.Installation.CurrentInstallationRights);
             installationRights.Verify(r => r.LoadInstallationRights(ninesRights), Times.Once);

@@ -108,7 +108,7 @@ namespace Backend.Tests.ViewModels
         {
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IMainTilesService>()).Returns(new MainTilesService(_factory.Object));
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.ProgramType).Returns(InstallationType.ReleaseBranch);
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)).Returns(true);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Installations)).Returns(true);
             _factory.Setup(f => f.Actions.GenerateWipeCenterActions()).Returns(() => new WipeCenterActions(_factory.Object));
             _factory.Setup(f => f.Actions.GenerateElectronicInformationActions()).Returns(() => new ElectronicInformationActions(_factory.Object));
             _factory.Setup(f => f.Actions.GenerateSystemCYMENEXGeneratorActions()).Returns(() => new SystemCYMENEXGeneratorActions(_factory.Object));
@@ -156,7 +156,7 @@ namespace Backend.Tests.ViewModels
                 Assert.Empty(opened);
 
                 // A user without the administration right is not offered it.
-                _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Administration)).Returns(false);
+                _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Installations)).Returns(false);
                 _messages.Send(new UserAuthenticatedMessage("user"));
                 Assert.False(main.MainMenu.GetContextOption(CategoryContextOptionsType.AdministrationCategory).IsVisible);
                 IContextOption generator = main.MainMenu.GetContextOption(ContextOptionType.ShowSystemCYMENEXGenerator);

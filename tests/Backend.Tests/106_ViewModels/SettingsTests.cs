@@ -93,7 +93,7 @@ namespace Backend.Tests.ViewModels
             _context.Setup(c => c.Installation.CurrentInstallation.ID).Returns(7);
             _context.Setup(c => c.User.AuthenticatedUser.ID).Returns(5);
             _context.Setup(c => c.Computer.IDComputer).Returns("PC1");
-            _context.Setup(c => c.User.UserRights.HasRight(UserRightItemType.Administration)).Returns(true);
+            _context.Setup(c => c.User.UserRights.HasRight(UserRightItemType.Installations)).Returns(true);
             _context.Setup(c => c.LocalPDSettings).Returns(_localPD.SetupAllProperties().Object);
             CmdBase.ClassFactory = _factory.Object;
 

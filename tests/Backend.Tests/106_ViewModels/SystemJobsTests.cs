@@ -346,7 +346,7 @@ namespace Backend.Tests.ViewModels
         [Fact]
         public void TheListOpensTheGeneratorCardWhichCreatesTheFirstGeneratorAndCloses()
         {
-            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Administration);
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Installations);
             var generators = new Mock<ISystemCYMENEXGeneratorService>();
             Singleton(generators.Object);
             RegisterConfiguredComponent<ISystemCYMENEXGenerator>();
@@ -455,7 +455,7 @@ namespace Backend.Tests.ViewModels
             _systems.Setup(s => s.GetSystemsRangeByInstallation(from, It.IsAny<int>(), It.IsAny<int>())).Returns(systems.Object);
             _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<Interfaces.UI.Systems.ISystemToTransferListItem>())
                     .Returns(() => new Backend.Tests.Collections.PlainCollection<Interfaces.UI.Systems.ISystemToTransferListItem>());
-            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Administration);
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Installations);
             FrameType shown = FrameType.None;
             _messages.Subscribe<MessagesManager.Messages.FrameManager.ShowFrameMessage>(m => shown = m.FrameType);
             var installations = new VMFInstallationList(_factory.Object);
