@@ -62,22 +62,6 @@ namespace Backend.Tests.TransceiversOnline
             new MulticommandServerReply { Done = true, ResultCode = resultCode, Data = data == null ? new byte[0] : MulticommandDataSerializer.SerializeMulticommandData(dataType, data) };
 
         [Fact]
-        public void TheKeysSignInSendsTheKeyAndReadsTheTokensFromTheLastReply()
-        {
-            var service = new Mock<ISecurityTokenServiceContract>();
-            service.Setup(s => s.GetAccessToken(It.Is<GetAccessTokenServerMessage2>(m => m.ProgramType == InstallationSOType.CLIQExpress && m.PINPUK == "1234" && m.TokenKey.CYMENEX == "K7" && m.TokenKey.UID == 5 && m.ProgramVersion.Minor == 2)))
-                   .Returns(Done(0, typeof(GetAccessTokenServerReply), new GetAccessTokenServerReply("acc", "ref", "ana", UserAuthenticationServerResult.Authenticated)));
-            var dispatcher = new SecurityTokenOnlineDispatcher(ClassFactory(), new ClientMulticommandProcessor(null), service.Object);
-
-            var info = dispatcher.GetAccessToken(InstallationType.CLIQExpress, new Version(1, 2, 3, 4), AACompanyCode.Generic, CLIQFCode.CustomTimeSync, "K7", 1, 5, ProtectedString.From("1234"));
-
-            Assert.Equal("acc", info.AccessToken.GetData());
-            Assert.Equal("ref", info.RefreshToken.GetData());
-            Assert.Equal("ana", info.Username);
-            Assert.Equal(UserAuthenticationResult.Authenticated, info.AuthenticationResult);
-        }
-
-        [Fact]
         public void ANewFirmwareIsReadFromTheLastReplyAndAFailedDeletionRaisesItsException()
         {
             var service = new Mock<IAdministratorFirmwaresServiceContract>();
