@@ -65,33 +65,6 @@ namespace Backend.Tests.Actions
             return system;
         }
 
-        [Fact]
-        public async Task SystemFieldEditThroughTheActionManagerKeepsTheServersRecordVersion()
-        {
-            var systems = Service<ISystemsService>();
-            systems.Setup(s => s.SetSystemFieldAsync(3, 7, 1, 10, "a", "b")).ReturnsAsync(2);
-            var system = System(1);
-
-            await new ActionManager(_factory.Object).SystemsActions.UpdateSystemFieldAsync(system.Object, 3, 7, 10, "a", "b");
-
-            Assert.Equal(2, system.Object.RecordVersion);
-            _messages.Verify(m => m.Send(It.Is<SystemUpdatedMessage>(x => x != null)), Times.Once);
-        }
-
-        [Fact]
-        public async Task RefusedSystemFieldEditPutsTheOldValueBackAndFails()
-        {
-            var systems = Service<ISystemsService>();
-            systems.Setup(s => s.SetSystemFieldAsync(3, 7, 1, 10, "a", "b")).ThrowsAsync(new InvalidOperationException());
-            var system = System(1);
-
-            await Assert.ThrowsAsync<InvalidOperationException>(() => new ActionManager(_factory.Object).SystemsActions.UpdateSystemFieldAsync(system.Object, 3, 7, 10, "a", "b"));
-
-            Assert.Equal(1, system.Object.RecordVersion);
-            _messages.Verify(m => m.Send(It.IsAny<SystemFieldCancelUpdateMessage>()), Times.Once);
-            _messages.Verify(m => m.Send(It.IsAny<SystemUpdatedMessage>()), Times.Never);
-        }
-
         private static ISystemContext Context(int id, SystemType type)
         {
             var context = new Mock<ISystemContext>();

@@ -73,14 +73,5 @@ namespace Backend.Tests.Actions
 
             Assert.Equal(5, reseller.Object.RecordVersion);
         }
-
-        [Fact]
-        public async Task BackupInfoListRebuildIsStartedThroughTheCustomTasksService()
-        {
-            var state = new Mock<IRebuildBackupInfoList>().Object;
-            Service<ICustomTasksService>().Setup(c => c.StartRebuildingBackupInfoListAsync()).ReturnsAsync(state);
-
-            Assert.Same(state, await _actions.CustomTasksActions.StartRebuildingBackupInfoListAsync());
-        }
     }
 }

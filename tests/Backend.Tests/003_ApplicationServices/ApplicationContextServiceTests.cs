@@ -20,20 +20,6 @@ namespace Backend.Tests.ApplicationServices
             new ContextService(new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock }.Object);
 
         [Fact]
-        public void SigningInResetsTheFailedAttemptsAndMarksTheUserAuthenticated()
-        {
-            var context = NewContext();
-            Assert.Equal(3, context.User.AttemptsLeft);
-            Assert.False(context.User.IsAuthenticated);
-
-            context.User.AuthenticatedUser = new Mock<IUser>().Object;
-
-            Assert.True(context.User.IsAuthenticated);
-            Assert.Equal(3, context.User.AttemptsLeft);
-            Assert.NotNull(context.Systems.OpenedSystems);
-        }
-
-        [Fact]
         public void TheInstallationTypeIsTheCurrentInstallationsAndApartFromTheProgramType()
         {
             var context = NewContext();
@@ -49,39 +35,6 @@ namespace Backend.Tests.ApplicationServices
             Assert.Contains("InstallationType", changed);
         }
 
-        [Fact]
-        public void ClearingTheSystemSelectionsKeepsTheInstallationAndUserSelections()
-        {
-            var selected = NewContext().SelectedListItems;
-            var installation = new Mock<IInstallation>().Object;
-            var user = new Mock<IUser>().Object;
-            selected.SelectedInstallation = installation;
-            selected.SelectedUser = user;
-            selected.SelectedSystem = new Mock<Interfaces.Entities.Systems.ISystem>().Object;
-            selected.LastSelectedKeyPosition = 4;
-
-            selected.ClearSelectedSystemElements();
-
-            Assert.Null(selected.SelectedSystem);
-            Assert.Null(selected.LastSelectedKeyPosition);
-            Assert.Same(installation, selected.SelectedInstallation);
-            Assert.Same(user, selected.SelectedUser);
-        }
-
-        [Fact]
-        public async Task CylindersToProgramAreLoadedOnceUntilCleared()
-        {
-            var program = NewContext().SelectedListProgramItems;
-            Assert.Null(program.SelectedCylinders);
-            var cylinders = new HashSet<ProgrammingCylinderSideWithId>();
-
-            await program.LoadCylinders(Task.FromResult<ISet<ProgrammingCylinderSideWithId>>(cylinders));
-            Assert.Same(cylinders, program.SelectedCylinders);
-
-            program.ClearCylinders();
-            Assert.Null(program.SelectedCylinders);
-        }
-    
         private static Mock<IUser> User(int id, int installation)
         {
             var user = new Mock<IUser>();

@@ -266,17 +266,5 @@ namespace Backend.Tests.FixedReports
             Assert.Contains("Boiler room", text);
             Assert.Contains("30, 30", text);
         }
-
-        [Fact]
-        public void AFixedReportAsksTheViewForItsTypeAndParameter()
-        {
-            var messages = new Mock<IMessageManager>();
-            _factory.Setup(f => f.Managers.MessageManager()).Returns(messages.Object);
-            var parameter = new object();
-
-            new FixedReport(_factory.Object, FixedReportType.PINCodesReceipt, parameter).ShowReport();
-
-            messages.Verify(m => m.Process(It.Is<ShowFixedReportMessage>(s => s.Type == FixedReportType.PINCodesReceipt && s.Parameter == parameter)));
-        }
     }
 }

@@ -40,20 +40,12 @@ namespace Backend.Tests.IoCContainer
         }
 
         [Fact]
-        public void AConfiguredComponentIsOneSharedInstance()
+        public void AComponentNamingNoModeIsSharedAndAnInstancedOneIsNewOnEachResolve()
         {
-            LoadComponents("<Component Type=\"Widget\" Interface=\"IWidget\" />");
-
-            Assert.IsType<Widget>(IoC.Resolve<IWidget>());
-            Assert.Same(IoC.Resolve<IWidget>(), IoC.Resolve<IWidget>());
-        }
-
-        [Fact]
-        public void TheInstancingModeAComponentNamesIsTheOneRegistered()
-        {
-            LoadComponents("<Component Type=\"Widget\" Interface=\"IWidget\" InstancingMode=\"Singleton\" />" +
+            LoadComponents("<Component Type=\"Widget\" Interface=\"IWidget\" />" +
                            "<Component Type=\"Holder\" Interface=\"IHolder\" InstancingMode=\"Instanced\" />");
 
+            Assert.IsType<Widget>(IoC.Resolve<IWidget>());
             Assert.Same(IoC.Resolve<IWidget>(), IoC.Resolve<IWidget>());
             Assert.NotSame(IoC.Resolve<IHolder>(), IoC.Resolve<IHolder>());
         }

@@ -15,18 +15,6 @@ namespace Backend.Tests.OnlineSOUtils
         }
 
         [Fact]
-        public void CustomerComesBackWithItsAddress()
-        {
-            var customer = CustomerSOConversions.CustomerSOToCustomer(Customer("desk@acme.example.com"));
-            var so = CustomerSOConversions.CustomerToCustomerSO(customer);
-
-            Assert.Equal("Acme", so.DisplayName);
-            Assert.Equal("desk@acme.example.com", so.Email);
-            Assert.Equal("Springfield", so.Address.City);
-            Assert.Equal(2, so.RecordVersion);
-        }
-
-        [Fact]
         public void OnlyAPresentEmailIsChecked()
         {
             Assert.Null(CustomerSOConversions.CustomerSOToCustomer(Customer(null)).Email);

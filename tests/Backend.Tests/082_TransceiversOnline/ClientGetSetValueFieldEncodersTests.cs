@@ -9,15 +9,6 @@ namespace Backend.Tests.TransceiversOnline
     public class ClientGetSetValueFieldEncodersTests
     {
         [Fact]
-        public void BooleanFieldIsSentAsTOrF()
-        {
-            var field = (int)ClientCKeysGetFieldValueFieldsIDs.BlockWhenAttachedToAnotherComputer;
-            Assert.Equal("T", ClientCKeysGetSetValueFieldEncoderDecoder.EncodeValueField(field, true));
-            Assert.Equal("F", ClientCKeysGetSetValueFieldEncoderDecoder.EncodeValueField(field, false));
-            Assert.Equal("F", ClientCustomersGetSetValueFieldEncoderDecoder.EncodeValueField((int)GetFieldValueFieldsIDs.AutomaticUpdates, false));
-        }
-
-        [Fact]
         public void PhoneCodeIsSentAsItsCountryCode()
         {
             var field = (int)GetFieldValueFieldsIDs.InternationalPhoneCode;

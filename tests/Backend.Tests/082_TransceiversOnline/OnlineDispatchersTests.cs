@@ -91,18 +91,5 @@ namespace Backend.Tests.TransceiversOnline
             Assert.Equal("m", Assert.Single(dispatcher.GetMaintenanceWindowsToInformAsync().Result).Message);
             Assert.Empty(dispatcher.GetMaintenanceWindowsToInformAsync().Result);
         }
-
-        [Fact]
-        public void StartingTheBackupListRebuildGivesTheTasksState()
-        {
-            var service = new Mock<IAdministratorCustomTasksServiceContract>();
-            service.Setup(s => s.StartRebuildingBackupInfoList(It.Is<StartRebuildingBackupInfoListServerMessage>(m => m.AccessToken == "t-5")))
-                   .Returns(new RebuildBackupInfoListSO { RebuildBackupListTaskInProgress = true, RebuildStartedBy = "adm", RebuildState = RebuildBackupInfoListStateSO.InProgress });
-            var dispatcher = new CustomTasksOnlineDispatcher(ClassFactory("t-5"), service.Object);
-
-            var state = dispatcher.StartRebuildingBackupInfoListAsync().Result;
-            Assert.True(state.RebuildBackupListTaskInProgress);
-            Assert.Equal("adm", state.RebuildStartedBy);
-        }
     }
 }

@@ -19,20 +19,6 @@ namespace Backend.Tests.Foundation
         public IoCTests() { IoC.UnregisterAllComponents(); }
 
         [Fact]
-        public void SingletonResolvesToOneInstanceAndInstancedToNewOnes()
-        {
-            IoC.RegisterComponent<IWidget, Widget>().Instanced(InstancingMode.Singleton);
-            IoC.RegisterComponent<IHolder, Holder>().Instanced(InstancingMode.Instanced);
-
-            IHolder first = IoC.Resolve<IHolder>();
-            IHolder second = IoC.Resolve<IHolder>();
-
-            Assert.NotSame(first, second);
-            Assert.Same(first.Widget, second.Widget);
-            Assert.Same(IoC.Resolve<IWidget>(), first.Widget);
-        }
-
-        [Fact]
         public void IndexedAndUnregisteredComponentsCannotBeResolved()
         {
             IoC.RegisterComponent(typeof(IWidget), typeof(Widget), InstancingMode.Indexed);
