@@ -137,7 +137,7 @@ namespace Backend.Tests.Commands
 
         private static CmdParamsDeleteSelectedKeys GroupToDelete(int groupId)
         {
-            var system = Mock.Of<ISystem>(s => s.SystemType == SystemType.Cliq);
+            var system = Mock.Of<ISystem>(s => s.SystemType == SystemType.StandardCLIQ);
             var parameters = new CmdParamsDeleteSelectedKeys { SystemContext = Mock.Of<ISystemContext>(c => c.System == system) };
             parameters.SetKeyGroup(groupId);
             return parameters;

@@ -27,7 +27,7 @@ namespace Types.Entities.Systems
         CX = 17,
         CYMENEX3 = 18,
         CentralLockingSystem = 19,
-        Cliq = 20,
+        Cliq = StandardCLIQ,
         DCS = 21,
         ECuLock = 22,
         Explorer = 23,
