@@ -1,27 +1,32 @@
-using System;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System;
 using Actions.FixedReportsActions;
 using DesktopLibrary.IO;
+using FixedReports.Business_Objects;
 using FixedReports.Misc;
 using Heimdal.ClassFactories.Parts;
 using Interfaces.ClassFactory;
-using Interfaces.Entities.Systems;
-using Interfaces.MagneticCards;
+using Interfaces.FixedReports;
+using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.IO.LanguagesService;
 using IoCContainer;
 using Moq;
+using ParametersManager.Parameters.FixedReports;
 using Strings;
-using Telerik.Windows.Documents.Fixed;
 using Types.FixedReports;
+using UglyToad.PdfPig;
 using Xunit;
 
 namespace Backend.Tests.FixedReports
 {
     /// <summary>
     /// The report viewer's report, built by the class factory as the viewer's view model builds
-    /// it, rendered into the temporary file of a real temporary folder and read back into the
-    /// PDF viewer's document as the view model does.
+    /// it, rendered into the temporary file of a real temporary folder and read back as the
+    /// view model reads it for the PDF viewer.
     /// </summary>
     [Collection("IoC")]
     public class ReportViewerDocumentTests : IDisposable
@@ -48,18 +53,37 @@ namespace Backend.Tests.FixedReports
             Directory.Delete(_folder, true);
         }
 
-        private int ShownPages(int codes)
+        private byte[] Shown(int keys)
         {
-            var pinCodes = Mock.Of<IIDCardPINCodes>(c => c.PINCodeListID == 7 && c.PINCodes == Enumerable.Range(1000, codes).Select(n => n.ToString()).ToList());
-            Assert.NotNull(new ClassFactoryFixedReports().GenerateReport(FixedReportType.PINCodesReceipt, Mock.Of<ISystemIDCard>(c => c.SystemNo == "SYS-9" && c.PINCodes == pinCodes)));
-            return new PdfDocumentSource(new MemoryStream(new FileReportOutput(_factory.Object).ReadTemporaryFile())).Document.Pages.Count;
+            var list = Enumerable.Range(1, keys).Select(n => Mock.Of<IPinPukListItem>(k => k.CLIQIdentityGroup == keys && k.CLIQIdentityID == n && k.KeyName == "Door " + n && k.PIN == "4711" && k.PUK == "9988")).ToList();
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().AAKey.PinPukListResult.PinPukList).Returns(new ObservableCollection<IPinPukListItem>(list));
+            _factory.Setup(f => f.Managers.ParameterManager().GetParameter<PinPukListInstallationParameter>()).Returns((PinPukListInstallationParameter)null);
+            BOPINPUKListReceipt.ClassFactory = _factory.Object;
+            Assert.NotNull(new ClassFactoryFixedReports().GenerateReport(FixedReportType.PINPUKListReceipt, null));
+            return new FileReportOutput(_factory.Object).ReadTemporaryFile();
         }
 
-        [Fact]
-        public void TheViewerShowsEachPageOfTheReportWrittenToTheTemporaryFileWhetherItWasMissingOrHeldALongerOne()
+        private static string Text(byte[] pdf)
         {
-            Assert.True(ShownPages(150) > 1);
-            Assert.Equal(1, ShownPages(2));
+            using (var document = PdfDocument.Open(pdf))
+            {
+                return string.Join(" ", document.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+            }
+        }
+
+        /// <summary>
+        /// The AA key list's PIN/PUK report, as its button opens it: the viewer reads back the
+        /// report just written to the temporary file, whole and alone, whether the file was
+        /// missing or held a longer report.
+        /// </summary>
+        [Fact]
+        public void TheViewerReadsThePinPukListJustWrittenToTheTemporaryFileWhetherItWasMissingOrHeldALongerOne()
+        {
+            Assert.Contains("150.149 Door 149", Text(Shown(150)));
+
+            byte[] pdf = Shown(2);
+            Assert.Contains("2.2 Door 2", Text(pdf));
+            Assert.Equal(1, Regex.Matches(Encoding.ASCII.GetString(pdf), "%%EOF").Count);
         }
     }
 }

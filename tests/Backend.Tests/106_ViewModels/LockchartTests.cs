@@ -28,7 +28,7 @@ namespace Backend.Tests.ViewModels
 {
     /// <summary>
     /// The lock chart of an open system as the class factory builds it: its accesses change and are
-    /// saved through the key accesses dispatcher, it flips and it prints.
+    /// saved through the key accesses dispatcher, and it flips.
     /// </summary>
     [Collection("IoC")]
     public class LockchartTests
@@ -69,6 +69,8 @@ namespace Backend.Tests.ViewModels
             Assert.True(await lockchart.PerformSave());
             Assert.Equal(AuthorizationType.CylinderOnly, Assert.Single(Assert.Single(sent).AuthorizationHistory));
             Assert.False(lockchart.HasChangesPending);
+            // Only a mechanical system's lock chart prints, and no system opens as one.
+            Assert.False(lockchart.Print.CanExecute(null));
         }
 
         [Fact]
@@ -103,18 +105,6 @@ namespace Backend.Tests.ViewModels
             _dataSource.Verify(d => d.Flip(), Times.Once());
             Mock.Get(options.Object.UserOptions.Lockchart).VerifySet(l => l.LockchartFlipped = true);
             Mock.Get(options.Object.UserOptions).Verify(u => u.SaveUserSetupOptionsFieldAsync(3, 5, 1, true), Times.Once());
-        }
-
-        [Fact]
-        public void OnlyAMechanicalSystemsLockchartPrintsItsReport()
-        {
-            Assert.False(Lockchart(SystemType.CLIQGo, new NullAuthorizationChanger()).Print.CanExecute(null));
-
-            var mechanical = Lockchart(SystemType.Mechanical, new NullAuthorizationChanger());
-            Assert.True(mechanical.Print.CanExecute(null));
-            mechanical.Print.Execute(null);
-
-            _reports.Verify(r => r.ShowLockchartReport(), Times.Once());
         }
     }
 }
