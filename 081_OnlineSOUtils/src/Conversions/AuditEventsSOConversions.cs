@@ -222,16 +222,16 @@ namespace OnlineSOUtils.Conversions
         #region AuditEventsFilterInformation
 
         /// <summary>
-        /// The event type is always converted, even when UseEventTypeFilter is false, so an event
-        /// type with no service mapping throws here whatever the flag says. Date filters are passed
-        /// on without any time zone conversion.
+        /// The event type is converted only when UseEventTypeFilter is set; otherwise the message
+        /// keeps its unused type, as a new filter's placeholder type has no service mapping. Date
+        /// filters are passed on without any time zone conversion.
         /// </summary>
         public static AuditEventsFilterInformationSO AuditEventsFilterInformationToAuditEventsFilterInformationSO(AuditEventsFilterInformation filterInfo)
         {
             var filterInformationSO = new AuditEventsFilterInformationSO()
             {
                 UseEventTypeFilter = filterInfo.UseEventTypeFilter,
-                EventTypeFilter = AuditEventTypeToAuditEventSOType(filterInfo.EventTypeFilter),
+                EventTypeFilter = filterInfo.UseEventTypeFilter ? AuditEventTypeToAuditEventSOType(filterInfo.EventTypeFilter) : AuditEventSOType.NotUsed,
                 UseDateTimeFilter = filterInfo.UseDateTimeFilter,
                 FromDateTimeFilter = filterInfo.FromDateTimeFilter,
                 ToDateTimeFilter = filterInfo.ToDateTimeFilter,
