@@ -78,6 +78,56 @@ namespace OnlineSOUtils.Conversions
             // falls into default and throws, NotUsed included.
             switch (auditEventType)
             {
+                case AuditEventSOType.OpenSystem:
+                    return AuditEventType.OpenSystem;
+                case AuditEventSOType.OpenSystemByCYMENEX:
+                    return AuditEventType.OpenSystemByCYMENEX;
+                case AuditEventSOType.OpenSystemByIDCard:
+                    return AuditEventType.OpenSystemByIDCard;
+                case AuditEventSOType.CreateSystem:
+                    return AuditEventType.CreateSystem;
+                case AuditEventSOType.DeleteSystem:
+                    return AuditEventType.DeleteSystem;
+                case AuditEventSOType.CloseSystem:
+                    return AuditEventType.CloseSystem;
+                case AuditEventSOType.CreateTokenKey:
+                    return AuditEventType.CreateTokenKey;
+                case AuditEventSOType.DeleteTokenKey:
+                    return AuditEventType.DeleteTokenKey;
+                case AuditEventSOType.RequestPublishSystem:
+                    return AuditEventType.RequestPublishSystem;
+                case AuditEventSOType.PublishRequestProcessed:
+                    return AuditEventType.PublishRequestProcessed;
+                case AuditEventSOType.ProgramTokenKey:
+                    return AuditEventType.ProgramTokenKey;
+                case AuditEventSOType.ChangePINTokenKey:
+                    return AuditEventType.ChangePINTokenKey;
+                case AuditEventSOType.RequestManualBackup:
+                    return AuditEventType.RequestManualBackup;
+                case AuditEventSOType.RequestManualBackupProcessed:
+                    return AuditEventType.RequestManualBackupProcessed;
+                case AuditEventSOType.RequestBackupFailed:
+                    return AuditEventType.RequestBackupFailed;
+                case AuditEventSOType.RequestRestoreBackup:
+                    return AuditEventType.RequestRestoreBackup;
+                case AuditEventSOType.RequestRestoreBackupProcessed:
+                    return AuditEventType.RequestRestoreBackupProcessed;
+                case AuditEventSOType.RequestRestoreBackupFailed:
+                    return AuditEventType.RequestRestoreBackupFailed;
+                case AuditEventSOType.StartReplacementProcess:
+                    return AuditEventType.StartReplacementProcess;
+                case AuditEventSOType.EndReplacementProcess:
+                    return AuditEventType.EndReplacementProcess;
+                case AuditEventSOType.StartPaperKeysProcess:
+                    return AuditEventType.StartPaperKeysProcess;
+                case AuditEventSOType.EndPaperKeysProcess:
+                    return AuditEventType.EndPaperKeysProcess;
+                case AuditEventSOType.RebuildBackupListStarted:
+                    return AuditEventType.RebuildBackupListStarted;
+                case AuditEventSOType.RebuildBackupListEnded:
+                    return AuditEventType.RebuildBackupListEnded;
+                case AuditEventSOType.SetCardVersion:
+                    return AuditEventType.SetCardVersion;
                 case AuditEventSOType.LogIn:
                     return AuditEventType.LogIn;
                 case AuditEventSOType.LogOut:
@@ -153,6 +203,62 @@ namespace OnlineSOUtils.Conversions
             // both ways returns the starting value.
             switch (auditEventType)
             {
+                case AuditEventType.OpenSystem:
+                    return AuditEventSOType.OpenSystem;
+                case AuditEventType.OpenSystemByCYMENEX:
+                    return AuditEventSOType.OpenSystemByCYMENEX;
+                case AuditEventType.OpenSystemByIDCard:
+                    return AuditEventSOType.OpenSystemByIDCard;
+                case AuditEventType.CreateSystem:
+                    return AuditEventSOType.CreateSystem;
+                case AuditEventType.DeleteSystem:
+                    return AuditEventSOType.DeleteSystem;
+                case AuditEventType.CloseSystem:
+                    return AuditEventSOType.CloseSystem;
+                case AuditEventType.DeleteUser:
+                    return AuditEventSOType.DeleteUser;
+                case AuditEventType.CreateUser:
+                    return AuditEventSOType.CreateUser;
+                case AuditEventType.CreateInstallation:
+                    return AuditEventSOType.CreateInstallation;
+                case AuditEventType.CreateTokenKey:
+                    return AuditEventSOType.CreateTokenKey;
+                case AuditEventType.DeleteTokenKey:
+                    return AuditEventSOType.DeleteTokenKey;
+                case AuditEventType.RequestPublishSystem:
+                    return AuditEventSOType.RequestPublishSystem;
+                case AuditEventType.PublishRequestProcessed:
+                    return AuditEventSOType.PublishRequestProcessed;
+                case AuditEventType.ProgramTokenKey:
+                    return AuditEventSOType.ProgramTokenKey;
+                case AuditEventType.ChangePINTokenKey:
+                    return AuditEventSOType.ChangePINTokenKey;
+                case AuditEventType.RequestManualBackup:
+                    return AuditEventSOType.RequestManualBackup;
+                case AuditEventType.RequestManualBackupProcessed:
+                    return AuditEventSOType.RequestManualBackupProcessed;
+                case AuditEventType.RequestBackupFailed:
+                    return AuditEventSOType.RequestBackupFailed;
+                case AuditEventType.RequestRestoreBackup:
+                    return AuditEventSOType.RequestRestoreBackup;
+                case AuditEventType.RequestRestoreBackupProcessed:
+                    return AuditEventSOType.RequestRestoreBackupProcessed;
+                case AuditEventType.RequestRestoreBackupFailed:
+                    return AuditEventSOType.RequestRestoreBackupFailed;
+                case AuditEventType.StartReplacementProcess:
+                    return AuditEventSOType.StartReplacementProcess;
+                case AuditEventType.EndReplacementProcess:
+                    return AuditEventSOType.EndReplacementProcess;
+                case AuditEventType.StartPaperKeysProcess:
+                    return AuditEventSOType.StartPaperKeysProcess;
+                case AuditEventType.EndPaperKeysProcess:
+                    return AuditEventSOType.EndPaperKeysProcess;
+                case AuditEventType.RebuildBackupListStarted:
+                    return AuditEventSOType.RebuildBackupListStarted;
+                case AuditEventType.RebuildBackupListEnded:
+                    return AuditEventSOType.RebuildBackupListEnded;
+                case AuditEventType.SetCardVersion:
+                    return AuditEventSOType.SetCardVersion;
                 case AuditEventType.LogIn:
                     return AuditEventSOType.LogIn;
                 case AuditEventType.LogOut:

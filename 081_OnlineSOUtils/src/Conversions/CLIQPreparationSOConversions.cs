@@ -12,6 +12,22 @@ namespace OnlineSOUtils.Conversions
         {
             switch (elementType)
             {
+                case CLIQPreparationElementType.SystemKey:
+                    {
+                        return (CLIQPreparationElementTypeSO.SystemKey);
+                    }
+                case CLIQPreparationElementType.Key:
+                    {
+                        return (CLIQPreparationElementTypeSO.Key);
+                    }
+                case CLIQPreparationElementType.WallPD:
+                    {
+                        return (CLIQPreparationElementTypeSO.WallPD);
+                    }
+                case CLIQPreparationElementType.MobilePD:
+                    {
+                        return (CLIQPreparationElementTypeSO.MobilePD);
+                    }
                 case CLIQPreparationElementType.Unknown:
                     {
                         return (CLIQPreparationElementTypeSO.Unknown);
@@ -58,6 +74,22 @@ namespace OnlineSOUtils.Conversions
         {
             switch (elementTypeSO)
             {
+                case (byte)CLIQPreparationElementTypeSO.SystemKey:
+                    {
+                        return (CLIQPreparationElementTypeSO.SystemKey);
+                    }
+                case (byte)CLIQPreparationElementTypeSO.Key:
+                    {
+                        return (CLIQPreparationElementTypeSO.Key);
+                    }
+                case (byte)CLIQPreparationElementTypeSO.WallPD:
+                    {
+                        return (CLIQPreparationElementTypeSO.WallPD);
+                    }
+                case (byte)CLIQPreparationElementTypeSO.MobilePD:
+                    {
+                        return (CLIQPreparationElementTypeSO.MobilePD);
+                    }
                 case (byte)CLIQPreparationElementTypeSO.Unknown:
                     {
                         return (CLIQPreparationElementTypeSO.Unknown);

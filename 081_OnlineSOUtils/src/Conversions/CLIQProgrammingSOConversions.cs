@@ -107,6 +107,26 @@ namespace OnlineSOUtils.Conversions
         {
             switch (programmingMode)
             {
+                case CLIQProgrammingMode.Unprogrammed:
+                    {
+                        return CLIQProgrammingModeSO.Unprogrammed;
+                    }
+
+                case CLIQProgrammingMode.Functional:
+                    {
+                        return CLIQProgrammingModeSO.Functional;
+                    }
+
+                case CLIQProgrammingMode.Produced:
+                    {
+                        return CLIQProgrammingModeSO.Produced;
+                    }
+
+                case CLIQProgrammingMode.NotProduced:
+                    {
+                        return CLIQProgrammingModeSO.NotProduced;
+                    }
+
                 case CLIQProgrammingMode.NormalProgramming:
                     {
                         return CLIQProgrammingModeSO.NormalProgramming;
@@ -226,6 +246,26 @@ namespace OnlineSOUtils.Conversions
         {
             switch (downloadedStatus)
             {
+                case CLIQProgrammingFirmwareDownloadedStatus.Downloaded:
+                    {
+                        return CLIQProgrammingFirmwareDownloadedStatusSO.Downloaded;
+                    }
+
+                case CLIQProgrammingFirmwareDownloadedStatus.CouldDowngrade:
+                    {
+                        return CLIQProgrammingFirmwareDownloadedStatusSO.CouldDowngrade;
+                    }
+
+                case CLIQProgrammingFirmwareDownloadedStatus.Skipped:
+                    {
+                        return CLIQProgrammingFirmwareDownloadedStatusSO.Skipped;
+                    }
+
+                case CLIQProgrammingFirmwareDownloadedStatus.AlreadyCorrect:
+                    {
+                        return CLIQProgrammingFirmwareDownloadedStatusSO.AlreadyCorrect;
+                    }
+
                 case CLIQProgrammingFirmwareDownloadedStatus.NotDownloaded:
                     {
                         return CLIQProgrammingFirmwareDownloadedStatusSO.NotDownloaded;

@@ -646,6 +646,10 @@ namespace OnlineSOUtils.Conversions
         {
             switch (side)
             {
+                case ProgrammingCylinderSide.A:
+                    return ProgrammingCylinderSideSO.A;
+                case ProgrammingCylinderSide.B:
+                    return ProgrammingCylinderSideSO.B;
                 case ProgrammingCylinderSide.SideA:
                     return ProgrammingCylinderSideSO.SideA;
                 case ProgrammingCylinderSide.SideB:

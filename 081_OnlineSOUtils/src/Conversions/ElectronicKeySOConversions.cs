@@ -74,8 +74,14 @@ namespace OnlineSOUtils.Conversions
 
             switch (electronicKeySOType)
             {
-                // Only the byte values of the two named members are accepted; any other byte
+                // Only the byte values of the named members are accepted; any other byte
                 // reaches the default case and throws.
+                case (byte)KeyGroupSOType.Normal:
+                    result = KeyGroupSOType.Normal;
+                    break;
+                case (byte)KeyGroupSOType.Temporary:
+                    result = KeyGroupSOType.Temporary;
+                    break;
                 case (byte)KeyGroupSOType.Mechanical:
                     result = KeyGroupSOType.Mechanical;
                     break;

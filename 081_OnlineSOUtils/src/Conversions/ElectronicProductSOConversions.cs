@@ -341,6 +341,12 @@ namespace OnlineSOUtils.Conversions
         {
             switch (type)
             {
+                case MotorDirectionType.Normal:
+                    return MotorDirectionTypeSO.Normal;
+
+                case MotorDirectionType.Reversed:
+                    return MotorDirectionTypeSO.Reversed;
+
                 case MotorDirectionType.Push:
                     return MotorDirectionTypeSO.Push;
 

@@ -179,6 +179,12 @@ namespace OnlineSOUtils.Conversions
         {
             switch (asicType)
             {
+                case ASICType.ASIC1:
+                    return ASICTypeSO.ASIC1;
+                case ASICType.ASIC2:
+                    return ASICTypeSO.ASIC2;
+                case ASICType.RemotePD:
+                    return ASICTypeSO.RemotePD;
                 case ASICType.Common:
                     return ASICTypeSO.Common;
                 case ASICType.CLIQGO:
@@ -186,7 +192,7 @@ namespace OnlineSOUtils.Conversions
                 case ASICType.ASIC2200:
                     return ASICTypeSO.ASIC2200;
                 default:
-                    // Only the three listed ASIC types are accepted; any other value throws with
+                    // Only the listed ASIC types are accepted; any other value throws with
                     // its numeric code.
                     throw new FirmwaresASICTypeNotValidException((byte)asicType);
             }

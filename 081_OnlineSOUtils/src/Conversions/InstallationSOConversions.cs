@@ -26,6 +26,15 @@ namespace OnlineSOUtils.Conversions
             // with its byte form.
             switch (installationType)
             {
+                case InstallationType.AdministrationTool:
+                    return InstallationSOType.AdministrationTool;
+
+                case InstallationType.Factory:
+                    return InstallationSOType.Factory;
+
+                case InstallationType.CLIQExpress:
+                    return InstallationSOType.CLIQExpress;
+
                 case InstallationType.LockingSystem:
                     return InstallationSOType.LockingSystem;
 
@@ -51,6 +60,15 @@ namespace OnlineSOUtils.Conversions
             // are added.
             switch (installationType)
             {
+                case InstallationSOType.AdministrationTool:
+                    return InstallationType.AdministrationTool;
+
+                case InstallationSOType.Factory:
+                    return InstallationType.Factory;
+
+                case InstallationSOType.CLIQExpress:
+                    return InstallationType.CLIQExpress;
+
                 case InstallationSOType.LockingSystem:
                     return InstallationType.LockingSystem;
 
@@ -124,10 +142,19 @@ namespace OnlineSOUtils.Conversions
         /// <returns><see cref="InstallationSOType"/></returns>
         public static InstallationSOType ByteToInstallationSOType(Byte installationSOType)
         {
-            // This overload rejects LockingSystem and accepts only Reseller and Physical, unlike
-            // VersionsSOConversions.ByteToInstallationSOType, which accepts all three.
+            // This overload rejects LockingSystem, unlike VersionsSOConversions.ByteToInstallationSOType,
+            // which accepts it.
             switch (installationSOType)
             {
+                case (byte)InstallationSOType.AdministrationTool:
+                    return InstallationSOType.AdministrationTool;
+
+                case (byte)InstallationSOType.Factory:
+                    return InstallationSOType.Factory;
+
+                case (byte)InstallationSOType.CLIQExpress:
+                    return InstallationSOType.CLIQExpress;
+
                 case (byte)InstallationSOType.Reseller:
                     return InstallationSOType.Reseller;
 
@@ -146,9 +173,18 @@ namespace OnlineSOUtils.Conversions
         /// <returns>Byte</returns>
         public static Byte InstallationSOTypeToByte(InstallationSOType installationType)
         {
-            // The same two-value rule applies here: LockingSystem throws.
+            // The same rule applies here: LockingSystem throws.
             switch (installationType)
             {
+                case InstallationSOType.AdministrationTool:
+                    return (byte)InstallationSOType.AdministrationTool;
+
+                case InstallationSOType.Factory:
+                    return (byte)InstallationSOType.Factory;
+
+                case InstallationSOType.CLIQExpress:
+                    return (byte)InstallationSOType.CLIQExpress;
+
                 case InstallationSOType.Reseller:
                     return (byte)InstallationSOType.Reseller;
 

@@ -162,6 +162,9 @@ namespace OnlineSOUtils.Conversions
             // enums can differ numerically and still round-trip through ByteToKeyTypeAccessesSO.
             switch (keyTypeAccess)
             {
+                case KeyTypeAccessesSO.ElectronicKey:
+                    return (Byte)KeyAccessesKeyType.ElectronicKey;
+
                 case KeyTypeAccessesSO.Normal:
                     return (Byte)KeyAccessesKeyType.Normal;
 

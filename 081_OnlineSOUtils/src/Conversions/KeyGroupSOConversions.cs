@@ -68,8 +68,8 @@ namespace OnlineSOUtils.Conversions
         }
 
         /// <summary>
-        /// Turns a raw byte into the service enum, accepting only the byte values of Mechanical and
-        /// Electronical; any other byte throws with that byte attached.
+        /// Turns a raw byte into the service enum, accepting only the byte values of its named members;
+        /// any other byte throws with that byte attached.
         /// </summary>
         public static KeyGroupSOType ByteToKeyGroupSOType(byte keyGroupSOType)
         {
@@ -77,6 +77,12 @@ namespace OnlineSOUtils.Conversions
 
             switch (keyGroupSOType)
             {
+                case (byte)KeyGroupSOType.Normal:
+                    result = KeyGroupSOType.Normal;
+                    break;
+                case (byte)KeyGroupSOType.Temporary:
+                    result = KeyGroupSOType.Temporary;
+                    break;
                 case (byte)KeyGroupSOType.Mechanical:
                     result = KeyGroupSOType.Mechanical;
                     break;
@@ -100,6 +106,12 @@ namespace OnlineSOUtils.Conversions
 
             switch (keyGroupSOType)
             {
+                case KeyGroupSOType.Normal:
+                    result = (byte)KeyGroupSOType.Normal;
+                    break;
+                case KeyGroupSOType.Temporary:
+                    result = (byte)KeyGroupSOType.Temporary;
+                    break;
                 case KeyGroupSOType.Mechanical:
                     result = (byte)KeyGroupSOType.Mechanical;
                     break;

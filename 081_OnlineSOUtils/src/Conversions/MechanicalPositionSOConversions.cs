@@ -56,6 +56,12 @@ namespace OnlineSOUtils.Conversions
             // the rejected value.
             switch (keyCreationPlace)
             {
+                case (Byte)KeyCreationPlaceSO.Factory:
+                    return KeyCreationPlaceSO.Factory;
+
+                case (Byte)KeyCreationPlaceSO.Locally:
+                    return KeyCreationPlaceSO.Locally;
+
                 case (Byte)KeyCreationPlaceSO.LockingSystems:
                     return KeyCreationPlaceSO.LockingSystems;
 
@@ -76,6 +82,10 @@ namespace OnlineSOUtils.Conversions
         {
             switch (keyCreationPlace)
             {
+                case KeyCreationPlaceSO.Factory:
+                    return (Byte)KeyCreationPlaceSO.Factory;
+                case KeyCreationPlaceSO.Locally:
+                    return (Byte)KeyCreationPlaceSO.Locally;
                 case KeyCreationPlaceSO.LockingSystems:
                     return (Byte)KeyCreationPlaceSO.LockingSystems;
                     
@@ -100,6 +110,12 @@ namespace OnlineSOUtils.Conversions
             // two throws with its byte form.
             switch (keyCreationPlaceSO)
             {
+                case KeyCreationPlaceSO.Factory:
+                    return KeyCreationPlace.Factory;
+
+                case KeyCreationPlaceSO.Locally:
+                    return KeyCreationPlace.Locally;
+
                 case KeyCreationPlaceSO.LockingSystems:
                     return KeyCreationPlace.LockingSystems;
 

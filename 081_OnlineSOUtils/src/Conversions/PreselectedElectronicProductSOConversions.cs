@@ -108,6 +108,18 @@ namespace OnlineSOUtils.Conversions
             // share one electronic product type.
             switch (preselectedElectornicProductType)
             {
+                case PreselectedElectronicProductTypeSO.AAKey:
+                    return ElectronicProductTypeSO.AAKey;
+
+                case PreselectedElectronicProductTypeSO.CKey:
+                    return ElectronicProductTypeSO.CKey;
+
+                case PreselectedElectronicProductTypeSO.WallPD:
+                    return ElectronicProductTypeSO.WallPD;
+
+                case PreselectedElectronicProductTypeSO.MobilePD:
+                    return ElectronicProductTypeSO.MobilePD;
+
                 case PreselectedElectronicProductTypeSO.Cylinder:
                     return ElectronicProductTypeSO.Cylinder;
 

@@ -61,6 +61,9 @@ namespace OnlineSOUtils.Conversions
         {
             switch (requestStatus)
             {
+                case PublishingRequestStatusSOType.Processing: return PublishingRequestStatus.Processing;
+                case PublishingRequestStatusSOType.Published: return PublishingRequestStatus.Published;
+                case PublishingRequestStatusSOType.Failed: return PublishingRequestStatus.Failed;
                 case PublishingRequestStatusSOType.Pending: return PublishingRequestStatus.Pending;
                 case PublishingRequestStatusSOType.Canceled: return PublishingRequestStatus.Canceled;
                 case PublishingRequestStatusSOType.Checking: return PublishingRequestStatus.Checking;
@@ -76,6 +79,9 @@ namespace OnlineSOUtils.Conversions
         {
             switch (requestStatus)
             {
+                case PublishingRequestStatus.Processing: return PublishingRequestStatusSOType.Processing;
+                case PublishingRequestStatus.Published: return PublishingRequestStatusSOType.Published;
+                case PublishingRequestStatus.Failed: return PublishingRequestStatusSOType.Failed;
                 case PublishingRequestStatus.Pending: return PublishingRequestStatusSOType.Pending;
                 case PublishingRequestStatus.Canceled: return PublishingRequestStatusSOType.Canceled;
                 case PublishingRequestStatus.Checking: return PublishingRequestStatusSOType.Checking;

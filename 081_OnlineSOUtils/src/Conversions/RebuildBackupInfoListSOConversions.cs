@@ -42,6 +42,10 @@ namespace OnlineSOUtils.Conversions
         {
             switch (stateSO)
             {
+                case RebuildBackupInfoListStateSO.Pending:
+                    return RebuildBackupInfoListState.Pending;
+                case RebuildBackupInfoListStateSO.Processing:
+                    return RebuildBackupInfoListState.Processing;
                 case RebuildBackupInfoListStateSO.NotStarted:
                     return RebuildBackupInfoListState.NotStarted;
                 case RebuildBackupInfoListStateSO.InProgress:

@@ -62,6 +62,10 @@ namespace OnlineSOUtils.Conversions
             // values change; any other byte throws instead of mapping to a fallback.
             switch (remotePDSOType)
             {
+                case (byte)RemotePDSOType.WallPD:
+                    return RemotePDSOType.WallPD;
+                case (byte)RemotePDSOType.MobilePD:
+                    return RemotePDSOType.MobilePD;
                 case (byte)RemotePDSOType.Handheld:
                     return RemotePDSOType.Handheld;
                 case (byte)RemotePDSOType.SmallStationary:
@@ -86,6 +90,10 @@ namespace OnlineSOUtils.Conversions
         {
             switch (remotePDTypeSO)
             {
+                case RemotePDSOType.WallPD:
+                    return RemotePDType.Wall;
+                case RemotePDSOType.MobilePD:
+                    return RemotePDType.Mobile;
                 case RemotePDSOType.Handheld:
                     return RemotePDType.Handheld;
                 case RemotePDSOType.SmallStationary:
@@ -105,6 +113,10 @@ namespace OnlineSOUtils.Conversions
         {
             switch (remotePDType)
             {
+                case RemotePDType.Wall:
+                    return RemotePDSOType.WallPD;
+                case RemotePDType.Mobile:
+                    return RemotePDSOType.MobilePD;
                 case RemotePDType.Handheld:
                     return RemotePDSOType.Handheld;
                 case RemotePDType.SmallStationary:

@@ -320,6 +320,8 @@ namespace OnlineSOUtils.Conversions
         {
             switch (elementType)
             {
+                case WipeElementType.Cylinder:
+                    return WipeElementTypeSO.Cylinder;
                 case WipeElementType.Key:
                     return WipeElementTypeSO.Key;
                 case WipeElementType.LocalUser:

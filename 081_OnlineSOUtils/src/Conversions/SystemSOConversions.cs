@@ -682,6 +682,12 @@ namespace OnlineSOUtils.Conversions
             // throws SystemCylinderTypeNotValidException.
             switch (systemCylinderSOType)
             {
+                case SystemCylinderSOType.eCLIQ:
+                    return SystemCylinderType.eCLIQ;
+
+                case SystemCylinderSOType.Others:
+                    return SystemCylinderType.Others;
+
                 case SystemCylinderSOType.Undefined:
                     return SystemCylinderType.Undefined;
 

@@ -63,6 +63,24 @@ namespace OnlineSOUtils.Conversions
             // both switches.
             switch (itemType)
             {
+                case ContactInformationItemType.Phone:
+                    return UserContactInformationItemSOType.Phone;
+
+                case ContactInformationItemType.MobilePhone:
+                    return UserContactInformationItemSOType.MobilePhone;
+
+                case ContactInformationItemType.Custom:
+                    return UserContactInformationItemSOType.Custom;
+
+                case ContactInformationItemType.Fax:
+                    return UserContactInformationItemSOType.Fax;
+
+                case ContactInformationItemType.WebPage:
+                    return UserContactInformationItemSOType.WebPage;
+
+                case ContactInformationItemType.MainEmail:
+                    return UserContactInformationItemSOType.MainEmail;
+
                 case ContactInformationItemType.Url:
                     return UserContactInformationItemSOType.Url;
 
@@ -99,6 +117,24 @@ namespace OnlineSOUtils.Conversions
             // This mirrors the switch above; any value outside the seven throws.
             switch (itemType)
             {
+                case UserContactInformationItemSOType.Phone:
+                    return ContactInformationItemType.Phone;
+
+                case UserContactInformationItemSOType.MobilePhone:
+                    return ContactInformationItemType.MobilePhone;
+
+                case UserContactInformationItemSOType.Custom:
+                    return ContactInformationItemType.Custom;
+
+                case UserContactInformationItemSOType.Fax:
+                    return ContactInformationItemType.Fax;
+
+                case UserContactInformationItemSOType.WebPage:
+                    return ContactInformationItemType.WebPage;
+
+                case UserContactInformationItemSOType.MainEmail:
+                    return ContactInformationItemType.MainEmail;
+
                 case UserContactInformationItemSOType.Url:
                     return ContactInformationItemType.Url;
 

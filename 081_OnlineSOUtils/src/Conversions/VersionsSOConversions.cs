@@ -18,10 +18,19 @@ namespace OnlineSOUtils.Conversions
         /// <returns><see cref="InstallationSOType"/></returns>
         public static InstallationSOType ByteToInstallationSOType(Byte installationType)
         {
-            // All three installation types are accepted; the unknown byte is carried in the
+            // Every named installation type is accepted; the unknown byte is carried in the
             // exception.
             switch (installationType)
             {
+                case (Byte)InstallationSOType.AdministrationTool:
+                    return InstallationSOType.AdministrationTool;
+
+                case (Byte)InstallationSOType.Factory:
+                    return InstallationSOType.Factory;
+
+                case (Byte)InstallationSOType.CLIQExpress:
+                    return InstallationSOType.CLIQExpress;
+
                 case (Byte)InstallationSOType.LockingSystem:
                     return InstallationSOType.LockingSystem;
 
@@ -59,6 +68,15 @@ namespace OnlineSOUtils.Conversions
             // one.
             switch (installationType)
             {
+                case InstallationSOType.AdministrationTool:
+                    return InstallationType.AdministrationTool;
+
+                case InstallationSOType.Factory:
+                    return InstallationType.Factory;
+
+                case InstallationSOType.CLIQExpress:
+                    return InstallationType.CLIQExpress;
+
                 case InstallationSOType.LockingSystem:
                     return InstallationType.LockingSystem;
 

@@ -56,11 +56,12 @@ namespace Backend.Tests.OnlineSOUtils
         }
 
         [Fact]
-        public void RebuildStateTakesOnlyTheTaskStates()
+        public void RebuildStateTakesTheServersStatesByName()
         {
             Assert.Equal(RebuildBackupInfoListState.InProgress, RebuildBackupInfoListSOConversions.RebuildBackupInfoStateSOToRebuildBackupInfoState(RebuildBackupInfoListStateSO.InProgress));
             Assert.Equal(RebuildBackupInfoListState.Completed, RebuildBackupInfoListSOConversions.RebuildBackupInfoStateSOToRebuildBackupInfoState(RebuildBackupInfoListStateSO.Completed));
-            Assert.Throws<CustomTaskRebuildBackupListStateNotValidException>(() => RebuildBackupInfoListSOConversions.RebuildBackupInfoStateSOToRebuildBackupInfoState(RebuildBackupInfoListStateSO.Pending));
+            Assert.Equal(RebuildBackupInfoListState.Pending, RebuildBackupInfoListSOConversions.RebuildBackupInfoStateSOToRebuildBackupInfoState(RebuildBackupInfoListStateSO.Pending));
+            Assert.Throws<CustomTaskRebuildBackupListStateNotValidException>(() => RebuildBackupInfoListSOConversions.RebuildBackupInfoStateSOToRebuildBackupInfoState(RebuildBackupInfoListStateSO.None));
         }
     }
 }

@@ -65,7 +65,8 @@ namespace Backend.Tests.OnlineSOUtils
         {
             Assert.Equal(SystemCylinderSOType.Undefined, SystemSOConversions.SystemCylinderTypeToSystemCylinderSOType(SystemCylinderType.Unknown));
             Assert.Equal(SystemCylinderType.Radial, SystemSOConversions.SystemCylinderSOTypeToSystemCylinderType(SystemCylinderSOType.Radial));
-            Assert.Throws<SystemCylinderTypeNotValidException>(() => SystemSOConversions.SystemCylinderSOTypeToSystemCylinderType(SystemCylinderSOType.Others));
+            Assert.Equal(SystemCylinderType.Others, SystemSOConversions.SystemCylinderSOTypeToSystemCylinderType(SystemCylinderSOType.Others));
+            Assert.Throws<SystemCylinderTypeNotValidException>(() => SystemSOConversions.SystemCylinderSOTypeToSystemCylinderType(SystemCylinderSOType.Unknown));
 
             Assert.Equal(SystemCylinderSOType.Axial, SystemSOConversions.ByteToSystemCylinderSOType(SystemSOConversions.SystemCylinderSOTypeToByte(SystemCylinderSOType.Axial)));
             Assert.Throws<SystemCylinderTypeNotValidException>(() => SystemSOConversions.ByteToSystemCylinderSOType(SystemSOConversions.SystemCylinderSOTypeToByte(SystemCylinderSOType.Undefined)));
