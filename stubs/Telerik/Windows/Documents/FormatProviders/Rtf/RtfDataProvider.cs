@@ -1,7 +1,10 @@
 // Stand-in for Telerik's RTF data provider (Telerik UI for WPF), which no registry serves: an
 // element that names the rich text box it serves.
 using System.Windows;
+using System.Windows.Markup;
 using Telerik.Windows.Controls;
+
+[assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Documents.FormatProviders.Rtf")]
 
 namespace Telerik.Windows.Documents.FormatProviders.Rtf
 {
