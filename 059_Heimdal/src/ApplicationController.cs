@@ -76,9 +76,10 @@ namespace Heimdal
 
             DefaultDataContainersLoader.LoadDefaultDataContainers(classFactory);
             DefaultDataContainersLoader.LoadSpecificsDataContainers(classFactory, _programType);
-            ContextOptionCommandsLoader.LoadContextOptionCommands(classFactory);
-
+            // The commands' GDPR factory takes the systems service, which takes its dispatchers
+            // from the transceiver as it is made: the transceiver is connected first.
             StartServices(classFactory);
+            ContextOptionCommandsLoader.LoadContextOptionCommands(classFactory);
 
             // The application definition names no start window: the program's main window is
             // shown once everything it reads is in place.

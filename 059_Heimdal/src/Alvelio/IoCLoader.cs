@@ -714,18 +714,19 @@ namespace Alvelio
 
                 // Types in XamlGeneratedNamespace are skipped because WPF assemblies export them
                 // under repeated names, which would trip the duplicate check.
-                foreach (Type t in assembly.ExportedTypes.Where(t => t.Namespace != "XamlGeneratedNamespace"))
+                foreach (Type t in ExportedTypes(assembly).Where(t => t.Namespace != "XamlGeneratedNamespace"))
                 {
                     try
                     {
                         // Dictionary.Add throws on a duplicate key; that exception is the
                         // duplicate-name signal. One assembly may hold one short name in several
-                        // namespaces: those types are found by their full names as well.
+                        // namespaces: those types are found by their full names as well, a
+                        // generic one with its arity (a plain type may share its name).
                         string name = RemoveGenericSuffix(t.Name);
                         if (_Types.TryGetValue(name, out Type held) && held.Assembly == t.Assembly)
                         {
-                            _Types[RemoveGenericSuffix(held.FullName)] = held;
-                            name = RemoveGenericSuffix(t.FullName);
+                            _Types[held.FullName] = held;
+                            name = t.FullName;
                         }
                         _Types.Add(name, t);
                     }
@@ -737,6 +738,22 @@ namespace Alvelio
             }
 
             return _Types;
+        }
+
+        /// <summary>
+        /// Where a library that some types derive from is not there (WPF off Windows), the types
+        /// that load.
+        /// </summary>
+        private static IEnumerable<Type> ExportedTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.ExportedTypes;
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null);
+            }
         }
 
         /// <summary>

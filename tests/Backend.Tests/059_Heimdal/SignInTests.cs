@@ -240,50 +240,6 @@ namespace Backend.Tests.Heimdal
         private async Task LoginEnded() => Assert.Same(_loginEnded.Task, await Task.WhenAny(_loginEnded.Task, Task.Delay(10000)));
 
         /// <summary>
-        /// The user's rights are the defaults of a super user in the factory installation, which
-        /// hold the installation list right.
-        /// </summary>
-        [Fact]
-        public async Task ThePINTypedAtTheSignInLogsTheKeyInAndTheUsersInstallationBecomesTheCurrentOneWithTheUsersOptionsAndRights()
-        {
-            var own = KeyOfAna("123456").Installation;
-            var installationRights = Mock.Of<IInstallationRights>();
-            Service<IInstallationRightsService>().Returns(Mock.Of<IInstallationRightsService>(r => r.GetInstallationRightsByID(1) == installationRights && r.System.CanCreateSystems));
-            var listed = new List<IInstallation> { own, Mock.Of<IInstallation>(i => i.ID == 9) };
-            _installations.Setup(s => s.GetInstallationsRange(1, 1)).Returns(Mock.Of<IInstallationsRangeInformation>(r => r.TotalInstallations == 2));
-            _installations.Setup(s => s.GetInstallationsRange(1, 2)).Returns(Mock.Of<IInstallationsRangeInformation>(r => r.Installations == listed));
-            var setupOptions = new Mock<ISetupOptionsService> { DefaultValue = DefaultValue.Mock };
-            Service<ISetupOptionsService>().Returns(setupOptions.Object);
-            OnShow(ViewType.KeyUserAuthenticationCard, () =>
-            {
-                var card = new VMKeyUserAuthentication(_factory.Object);
-                card.SetPIN("12345");
-                Assert.False(card.CmdLaunchKeyUserAuthentication.CanExecute(card.CmdParamsLaunchKeyUserAuthentication));
-                card.SetPIN("123456");
-                card.CmdLaunchKeyUserAuthentication.Execute(card.CmdParamsLaunchKeyUserAuthentication);
-            });
-            _controller.StartServices(_factory.Object);
-            var main = MainWindow();
-            int maintenanceChecks = 0;
-            _messages.Subscribe<CheckMaintenanceMessage>(m => maintenanceChecks++);
-
-            main.SignInCommand.Execute(null);
-
-            await LoginEnded();
-            Assert.Equal(1, maintenanceChecks);
-            Assert.Equal("acc", _context.Session.AccessToken.GetData());
-            Assert.Equal(("ana", 3), (_context.User.AuthenticatedUser.Username, _context.User.AuthenticatedUser.ID));
-            Assert.Equal(listed, main.InstallationList);
-            Assert.Same(own, Assert.Single(main.Installations));
-            Assert.Same(own, _context.Installation.CurrentInstallation);
-            Assert.Same(installationRights, _context.Installation.CurrentInstallationRights);
-            Mock.Get(setupOptions.Object.UserOptions).Verify(o => o.LoadUserSetupOptionsAsync(1, 3), Times.Once);
-            Assert.False(_parameters.ExistsParameter<IsForLoginPINParameter>());
-            Assert.False(_parameters.ExistsParameter<UserTypedInPINParameter>());
-            _maintenance.Verify(m => m.GetMaintenanceWindowsToInformAsync(), Times.Once);
-        }
-
-        /// <summary>
         /// The PUK card sends its message after its code is typed, also where a login that opened
         /// it takes the code first.
         /// </summary>

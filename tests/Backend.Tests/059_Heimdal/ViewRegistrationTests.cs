@@ -30,9 +30,11 @@ namespace Backend.Tests.Heimdal
             foreach (XmlElement viewModel in viewModels)
             {
                 Type type = Assert.Single(types, t => t.Name == viewModel.InnerText);
-                bool disposable;
-                try { disposable = typeof(VMBase).IsAssignableFrom(type); }
-                catch (TypeLoadException) { continue; } // a view model holding a WPF control
+                // The base types are read without loading the class, which fails on a WPF member
+                // and then leaves the type out of the assembly's types for every later test.
+                bool disposable = false;
+                for (Type baseType = type; baseType != null && !disposable; baseType = baseType.BaseType)
+                    disposable = baseType == typeof(VMBase);
                 Assert.True(disposable, type.FullName);
             }
         }

@@ -98,7 +98,9 @@ namespace Backend.Tests.IoCContainer
                 Type type = types.Single(t => t.Name == component.GetAttribute("Type"));
                 Type contract = types.Single(t => t.IsInterface && t.Name == component.GetAttribute("Interface"));
                 bool implements;
-                try { implements = contract.IsAssignableFrom(type) && !type.IsAbstract; }
+                // Read without loading the class, which fails on WPF members and then leaves the
+                // type out of the assembly's types for every later test.
+                try { implements = type.GetInterfaces().Contains(contract) && !type.IsAbstract; }
                 catch (TypeLoadException) { continue; } // a type holding WPF members
                 Assert.True(implements, type + " / " + contract);
             }

@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Alvelio;
+using Alvelio.ViewModels;
+using CLIQ_Express;
+using CLIQAPI.Exceptions.LocalPD;
+using ContextOptionsService.UserAuthorization;
+using CustomExceptions.General.IoC.IoCLoader.Base;
+using Heimdal;
+using Heimdal.Utils;
+using Backend.Tests.Collections;
+using Interfaces.ClassFactory;
+using Interfaces.ClassFactory.General;
+using Interfaces.Collections;
+using Interfaces.Controls;
+using Interfaces.IO;
+using Interfaces.Misc;
+using Interfaces.PDCommandProcessor;
+using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
+using IoCContainer;
+using Interfaces.Services.IO.LanguagesService;
+using Interfaces.UI.Commands;
+using Mono.Cecil;
+using Mono.Cecil.Cil;
+using Moq;
+using Strings;
+using Types.General;
+using Types.Views;
+
+namespace Backend.Tests.Fixture
+{
+    /// <summary>
+    /// The program as ApplicationController.Start and StartServices build it, for a test's job:
+    /// make one per test (`using var program = new ProgramFixture();`, or a field disposed by the
+    /// test class), set the server's answers on `program.Contract&lt;I...ServiceContract&gt;()`
+    /// (Moq, shared by every dispatcher of the program's own online transceiver), get view models
+    /// and commands from the container (`program.Resolve&lt;VM...&gt;()`, `program.MainWindow()`)
+    /// or from the frames and views the program generates (`program.Views`, `program.Frames`:
+    /// `OnShow`/`OnFrame` say which view model a view or frame type holds and how a modal view is
+    /// answered), run the command, then assert on the view model and `Verify` the contract. Signing
+    /// in goes through the security token and users contracts' answers, as any other job. WPF does
+    /// not load here: the views, frames and selectors register as far as they load, the class
+    /// factory's Views and Frames hold the faked WPF objects (the program's view and frame managers
+    /// run over them), the UI dispatcher runs inline, the save dialog (`program.SaveDialog`) stands
+    /// for the file chosen and the device service (`program.Device`) for the serial port, which
+    /// has no seam below it. `ProgramFixture.Until` waits for what a job ends on another thread.
+    /// Under Mono a class holding WPF members (VMReportViewer, DesktopAlertManager, SaveDialog) must
+    /// never be made or tested for assignability: once it fails to load, it is out of the
+    /// program's types for the rest of the run, and every later fixture fails to load.
+    /// </summary>
+    public sealed class ProgramFixture : IDisposable
+    {
+        public const InstallationType ProgramType = InstallationType.ReleaseBranch;
+        private readonly Dictionary<Type, Mock> _contracts = new Dictionary<Type, Mock>();
+        private readonly string _directory = Directory.GetCurrentDirectory();
+
+        public IClassFactory ClassFactory { get; }
+        public FakeViews Views { get; } = new FakeViews();
+        public FakeFrames Frames { get; } = new FakeFrames();
+        public Mock<ICLIQAPIService> Device { get; } = new Mock<ICLIQAPIService>();
+        public Mock<ISaveDialog> SaveDialog { get; } = new Mock<ISaveDialog>();
+
+        public ProgramFixture()
+        {
+            IoC.UnregisterAllComponents();
+            // As AppCommon does before the start: the loader reads the program beside it.
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            var strings = new CliqExpressStrings(() => StringHelper.GetStringGroups(CliqUserLanguageProfile.Default));
+            var exceptionTranslations = new CliqExpressExceptionTranslations();
+
+            var loader = new IoCLoader(ApplicationController.IoCConfigurationFile);
+            loader.LoadComponents();
+            ClassFactory = IoC.Resolve<IClassFactory>(new IoCParameterData(new object[]
+            {
+                "exceptionTypeTranslations", exceptionTranslations,
+                "programDependentStrings", strings
+            }));
+            SetField(ClassFactory, "_Views", Views);
+            SetField(ClassFactory, "_Frames", Frames);
+            ClassFactory.General.Collections = new PlainCollections();
+            Register<IDispatcher>(new InlineDispatcher());
+            Register(Mock.Of<IWPFCommandManager>());
+            // Windows both, never made (see above).
+            Register(Mock.Of<IDesktopAlertManager>());
+            Register(SaveDialog.Object);
+            Device.Setup(d => d.TryToAutoDetect()).Throws(new CLIQAPILocalPDCannotBeAutodetectedException());
+            Register(Device.Object);
+            Register(Languages());
+
+            loader.LoadViewModels();
+            AsFarAsItLoads(loader.LoadViews);
+            AsFarAsItLoads(loader.LoadFrames);
+            loader.LoadCommands();
+            AsFarAsItLoads(loader.LoadTemplateSelectors);
+            AsFarAsItLoads(loader.LoadControlTemplateSelectors);
+            AsFarAsItLoads(loader.LoadStyleSelectors);
+            AsFarAsItLoads(loader.LoadCellStyleSelectors);
+            loader.RegisterComponentsForInstallation(ProgramType);
+
+            ResolveStaticDependencies();
+            Context.Installation.ProgramType = ProgramType;
+            DefaultDataContainersLoader.LoadDefaultDataContainers(ClassFactory);
+            DefaultDataContainersLoader.LoadSpecificsDataContainers(ClassFactory, ProgramType);
+            new ApplicationController(exceptionTranslations, ProgramType, strings).StartServices(ClassFactory);
+            FakeContractClients();
+            ContextOptionCommandsLoader.LoadContextOptionCommands(ClassFactory);
+        }
+
+        /// <summary>
+        /// The languages hold WPF images: the program's texts are those its languages service
+        /// sets for English.
+        /// </summary>
+        private static ILanguagesService Languages()
+        {
+            var translations = IoC.Resolve<ITranslations>();
+            var texts = global::LanguagesService.LanguagesService.Create(translations);
+            texts.GetType().GetMethod("UpdateLabels", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(texts, new object[] { "en", translations });
+            var languages = new Mock<ILanguagesService>();
+            languages.Setup(l => l.LoadLanguagesAsync()).Returns(Task.CompletedTask);
+            languages.Setup(l => l.GetCurrentLanguageLocalizable()).Returns("en");
+            languages.Setup(l => l.StringGroups).Returns(texts.StringGroups);
+            languages.Setup(l => l.InvariantStringGroups).Returns(texts.InvariantStringGroups);
+            return languages.Object;
+        }
+
+        public IApplicationContextService Context => Service<IApplicationContextService>();
+
+        public TService Service<TService>() => ClassFactory.Managers.ServiceManager().GetService<TService>();
+
+        public T Resolve<T>() => IoC.Resolve<T>();
+
+        /// <summary>
+        /// The server's side of a contract: every client of that contract the program's
+        /// dispatchers call.
+        /// </summary>
+        public Mock<TContract> Contract<TContract>() where TContract : class => (Mock<TContract>)Contract(typeof(TContract));
+
+        private Mock Contract(Type contract)
+        {
+            if (!_contracts.TryGetValue(contract, out Mock mock))
+                _contracts[contract] = mock = (Mock)Activator.CreateInstance(typeof(Mock<>).MakeGenericType(contract));
+            return mock;
+        }
+
+        /// <summary>
+        /// Waits up to ten seconds for what a job ends with on another thread.
+        /// </summary>
+        public static async Task Until(Func<bool> done)
+        {
+            for (int i = 0; i < 1000 && !done(); i++)
+                await Task.Delay(10);
+            Xunit.Assert.True(done());
+        }
+
+        /// <summary>
+        /// The main window's view model, as the class factory's views build it for the start.
+        /// </summary>
+        public VMMain_CLIQExpressDesktop MainWindow()
+        {
+            var authorizations = new UserAuthorizationFactory(Context);
+            return new VMMain_CLIQExpressDesktop(ClassFactory, new InstallationListUserAuthorizationFactory(authorizations), new AdministrationMenuUserAuthorizationFactory(authorizations));
+        }
+
+        /// <summary>
+        /// The contract clients stand where each dispatcher of the connected transceiver keeps
+        /// the client it would build from the endpoint manager on first use. A dispatcher that
+        /// keeps a concrete WCF client class (key accesses, cylinder groups) is left as it is.
+        /// </summary>
+        private void FakeContractClients()
+        {
+            object transceiver = ClassFactory.General.Communications.GenerateTransceiver();
+            foreach (object dispatcher in Fields(transceiver.GetType()).Select(f => f.GetValue(transceiver)).Where(d => d != null))
+                foreach (FieldInfo field in Fields(dispatcher.GetType()).Where(f => IsContract(f.FieldType)))
+                    field.SetValue(dispatcher, Contract(field.FieldType).Object);
+        }
+
+        private static bool IsContract(Type type) => type.IsInterface
+            && (type == typeof(IMulticommandResultsServiceClient) || type.Namespace.StartsWith("Transceivers.Online.") && type.Name.EndsWith("ServiceContract"));
+
+        private static IEnumerable<FieldInfo> Fields(Type type)
+        {
+            for (; type != null; type = type.BaseType)
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    yield return field;
+        }
+
+        private static void SetField(object target, string name, object value) =>
+            (target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) ?? throw new MissingFieldException(target.GetType().Name, name)).SetValue(target, value);
+
+        /// <summary>
+        /// StaticDependencyResolver's own list of static holders, read from its code, each given
+        /// what the start gives it; a holder that is a WPF control does not load here.
+        /// </summary>
+        private void ResolveStaticDependencies()
+        {
+            Type resolver = typeof(StaticDependencyResolver);
+            var code = ModuleDefinition.ReadModule(resolver.Assembly.Location).GetType(resolver.FullName).Methods
+                .Single(m => m.Name == nameof(StaticDependencyResolver.ResolveStaticDependencies)).Body.Instructions;
+            foreach (MemberReference holder in code.Where(i => i.OpCode == OpCodes.Stsfld || i.OpCode == OpCodes.Call && ((MethodReference)i.Operand).Name.StartsWith("set_")).Select(i => i.Operand))
+            {
+                try
+                {
+                    Type type = resolver.Assembly.GetType(holder.DeclaringType.FullName.Replace('/', '+'), true);
+                    if (holder is FieldReference)
+                        type.GetField(holder.Name).SetValue(null, Resolve(type.GetField(holder.Name).FieldType));
+                    else
+                        type.GetProperty(holder.Name.Substring(4)).SetValue(null, Resolve(type.GetProperty(holder.Name.Substring(4)).PropertyType));
+                }
+                catch (TypeLoadException) { }
+            }
+        }
+
+        private static object Resolve(Type type) => typeof(IoC).GetMethod(nameof(IoC.Resolve), Type.EmptyTypes).MakeGenericMethod(type).Invoke(null, null);
+
+        /// <summary>
+        /// The shared instance the container hands out for the interface from now on.
+        /// </summary>
+        public void Register<TInterface>(TInterface instance)
+        {
+            IoC.UnregisterComponent<TInterface>();
+            IoC.RegisterComponent(typeof(TInterface), instance.GetType(), InstancingMode.Singleton).SingletonInstance = instance;
+        }
+
+        /// <summary>
+        /// The views, frames and selectors register until the first that does not load without
+        /// WPF; the types that the installation adds on top are read only once each part has run.
+        /// </summary>
+        private static void AsFarAsItLoads(Action load)
+        {
+            try { load(); }
+            catch (IOCLoaderException) { }
+        }
+
+        public void Dispose()
+        {
+            IoC.UnregisterAllComponents();
+            Directory.SetCurrentDirectory(_directory);
+        }
+
+        private sealed class InlineDispatcher : IDispatcher
+        {
+            public void RunAsync<T>(Action<T> action, object[] parameters) => action((T)parameters[0]);
+
+            public void RunSync<T>(Action<T> action, object[] parameters) => action((T)parameters[0]);
+        }
+
+        private sealed class PlainCollections : IClassFactoryGeneralCollections
+        {
+            public IDispatchingObservableCollection<T> GenerateDispatchingObservableCollection<T>() => new PlainCollection<T>();
+        }
+    }
+}
