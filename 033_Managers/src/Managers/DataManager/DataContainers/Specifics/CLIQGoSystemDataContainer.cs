@@ -126,6 +126,8 @@ namespace Managers.DataManager.DataContainers.Specifics
                 GetEntityContainer<ICylindersEntityContainer>().SystemContext = value;
                 GetEntityContainer<IMechanicalKeysEntityContainer>().SystemContext = value;
                 GetEntityContainer<ICKeysEntityContainer>().SystemContext = value;
+                GetEntityContainer<IKeyGroupsEntityContainer>().SystemContext = value;
+                GetEntityContainer<IElectronicKeysEntityContainer>().SystemContext = value;
                 GetEntityContainer<ILocalPDsEntityContainer>().SystemContext = value;
                 GetEntityContainer<IDiagnosticsEntityContainer>().SystemContext = value;
 
