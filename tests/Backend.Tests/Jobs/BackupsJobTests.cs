@@ -48,6 +48,22 @@ namespace Backend.Tests.Jobs
         }
 
         [Fact]
+        public async Task TheBackupsFrameBacksUpTheOpenSystemNowForTheSignedInUser()
+        {
+            await _program.SignIn();
+            await _program.OpenSystem(12);
+            var backups = _program.Contract<IBackupsServiceContract>();
+            backups.Setup(b => b.RequestManualBackup(It.IsAny<RequestManualBackupServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+            var frame = BackupsFrame();
+
+            frame.CmdDoBackup.Execute(frame.CmdParamsDoBackup);
+
+            await ProgramFixture.Until(() => backups.Invocations.Count == 1);
+            backups.Verify(b => b.RequestManualBackup(It.Is<RequestManualBackupServerMessage>(m => m.AccessToken == JobSteps.Token
+                && m.IDInstallation == 7 && m.IDSystem == 12 && m.CYMENEX == "S-12" && m.IDUserInstallation == 7 && m.IDUser == 3)));
+        }
+
+        [Fact]
         public async Task TheBackupsFrameStartsTheBackupListRebuildAndShowsItsState()
         {
             await _program.SignIn();

@@ -1,26 +1,42 @@
 using System.Threading.Tasks;
+using System;
 using Backend.Tests.Fixture;
 using CLIQAPI.Types.Diagnostics;
 using CLIQAPI.Types.General;
+using ExceptionUtils;
+using Interfaces.Services;
+using MessagesManager.Messages.SystemLoader;
 using Moq;
-using OnlineSOs.Entities;
 using OnlineSOs.Entities.SubEntities.System;
+using OnlineSOs.Entities;
+using OnlineSOs.Enumerations.Backups;
 using OnlineSOs.Enumerations.Installation;
+using OnlineSOs.Enumerations.KeyAccesses;
+using OnlineSOs.Enumerations.PublishisingRequest;
+using OnlineSOs.Enumerations.Systems;
 using OnlineSOs.Enumerations.UserAuthentication;
 using OnlineSOs.Enumerations.Users;
+using OnlineSOs.Enumerations;
 using OnlineSOs.Messages.BrandingCode;
 using OnlineSOs.Messages.Customization.SetupOptions;
 using OnlineSOs.Messages.InstallationRights;
 using OnlineSOs.Messages.Installations;
+using OnlineSOs.Messages.System;
+using OnlineSOs.Messages.Systems;
 using OnlineSOs.Messages.UserAuthentication;
 using OnlineSOs.Messages.Users;
 using OnlineSOs.Misc.SetupOptions;
 using OnlineSOs.Replies.SecurityToken;
 using OnlineSOs.Replies.Special;
+using OnlineSOs;
 using OnlineSOUtils.Utils;
+using Transceivers.Online.Dispatchers.PagedDataSource;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Transceivers.Online.HeimdalSecurityTokenServicesClient;
 using Types.Views;
+using ViewModels.Frames.CylinderList.DataModel;
+using ViewModels.Frames.CylinderList;
+using ViewModels.Frames;
 using ViewModels.Users;
 
 namespace Backend.Tests.Jobs
@@ -42,8 +58,7 @@ namespace Backend.Tests.Jobs
         {
             program.Device.Setup(d => d.GetTokenKeyElementIdentity()).Returns(new CLIQAPIElementIdentityExtended { FCode = CLIQAPIFCode.AAKeyAES, CYMENEX = "K7", UID = 5 });
             program.Contract<ISecurityTokenServiceContract>().Setup(t => t.GetAccessToken(It.IsAny<GetAccessTokenServerMessage2>()))
-                .Returns(new MulticommandServerReply { Done = true, ResultCode = 0, Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(GetAccessTokenServerReply),
-                    new GetAccessTokenServerReply(Token, "ref", "ana", UserAuthenticationServerResult.Authenticated)) });
+                .Returns(Done(typeof(GetAccessTokenServerReply), new GetAccessTokenServerReply(Token, "ref", "ana", UserAuthenticationServerResult.Authenticated)));
             var users = program.Contract<IUsersServiceContract>();
             users.Setup(u => u.GetUserByUsername(It.IsAny<UsernameServerMessage>())).Returns(new UserSO { ID = 3, IDInstallation = installation, Username = "ana", UserType = userType });
             users.Setup(u => u.GetUserRights(It.IsAny<GetUserRightsServerMessage>())).Returns(new UserRightsSO { IDInstallation = installation, IDUser = 3 });
@@ -59,6 +74,55 @@ namespace Backend.Tests.Jobs
             });
             program.MainWindow().SignInCommand.Execute(null);
             await ProgramFixture.Until(() => program.Context.Installation.CurrentInstallation?.ID == installation);
+        }
+
+        /// <summary>A CLIQ Go system of the installation 7 as the server describes it.</summary>
+        public static T Described<T>(T system, int id) where T : SystemSO
+        {
+            system.ID = id;
+            system.IDInstallation = 7;
+            system.SystemNo = "S-" + id;
+            system.SystemType = SystemSOType.CLIQGo;
+            system.ExportingInformation.ExportingInformation_CMX.Status = PublishingRequestStatusSOType.Published;
+            system.BackupInformation.Status = BackupRequestStatusSOType.Completed;
+            system.RestoreInformation.Status = BackupRequestStatusSOType.Completed;
+            system.KeyAccessesMode = KeyAccessesModeSO.LocalList;
+            system.SystemCylinderType = SystemCylinderSOType.Axial;
+            return system;
+        }
+
+        public static ViewSystemSo ListedSystem(int id) => Described(new ViewSystemSo { BrandingCode = new BrandingCodeSO { Brand = "CLIQ" } }, id);
+
+        public static MulticommandServerReply Done(Type type, object data) => new MulticommandServerReply { Done = true, ResultCode = 0, Data = MulticommandDataSerializer.SerializeMulticommandData(type, data) };
+
+        /// <summary>
+        /// The system list as the frame class factory builds it for the system list frame.
+        /// </summary>
+        public static VMFSystemList SystemList(this ProgramFixture program)
+        {
+            var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, GeneralExceptionUtilsFacade.Instance);
+            var list = new ListViewModel<SystemSortingField>(new SelectableDataSource<IArrangeableDataSource<ArrangementData<SystemSortingField>>>(source, true), new FilterableDataSource(source), SortingItemCollectionFactory.SystemSortingItems());
+            return new VMFSystemList(program.ClassFactory, list, source, program.ClassFactory.General.Communications.GenerateTransceiver().SystemsDispatcher);
+        }
+
+        /// <summary>
+        /// The system list of the installation lists the CLIQ Go system given, which is opened from
+        /// it; ends once its loader has read it.
+        /// </summary>
+        public static async Task<ISystemContext> OpenSystem(this ProgramFixture program, int id = 5)
+        {
+            var systems = program.Contract<ISystemsServiceContract>();
+            systems.Setup(s => s.GetSystemsRange(It.Is<GetSystemsRangeServerMessage>(m => m.AccessToken == Token && m.IdInstallation == 7)))
+                .Returns(new RangeInformation<ViewSystemSo> { Elements = { ListedSystem(id) }, Total = 1, TotalFiltered = 1 });
+            systems.Setup(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.AccessToken == Token && m.IDInstallation == 7 && m.IDSystem == id)))
+                .Returns(Done(typeof(SystemSO), Described(new SystemSO(), id)));
+            ISystemContext loaded = null;
+            program.ClassFactory.Managers.MessageManager().Subscribe<EndLoadSystemMessage>(m => loaded = m.SystemContext);
+            var list = program.SystemList();
+            await ProgramFixture.Until(() => list.SelectedSystem != null);
+            list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
+            await ProgramFixture.Until(() => loaded != null);
+            return loaded;
         }
     }
 }
