@@ -57,6 +57,7 @@ namespace Backend.Tests.Fixture
     {
         public const InstallationType ProgramType = InstallationType.ReleaseBranch;
         private readonly Dictionary<Type, Mock> _contracts = new Dictionary<Type, Mock>();
+        private readonly List<(FieldInfo Field, object Value)> _statics = new List<(FieldInfo Field, object Value)>();
         private readonly string _directory = Directory.GetCurrentDirectory();
 
         public IClassFactory ClassFactory { get; }
@@ -206,12 +207,31 @@ namespace Backend.Tests.Fixture
                 try
                 {
                     Type type = resolver.Assembly.GetType(holder.DeclaringType.FullName.Replace('/', '+'), true);
+                    KeepStatics(type);
                     if (holder is FieldReference)
                         type.GetField(holder.Name).SetValue(null, Resolve(type.GetField(holder.Name).FieldType));
                     else
                         type.GetProperty(holder.Name.Substring(4)).SetValue(null, Resolve(type.GetProperty(holder.Name.Substring(4)).PropertyType));
                 }
                 catch (TypeLoadException) { }
+            }
+        }
+
+        /// <summary>
+        /// The static state of a holder's class, its caches included (a lazy value as it stood,
+        /// made or not), as it was before this program set it; Dispose puts it back, so a later
+        /// test meets it as it left it.
+        /// </summary>
+        private void KeepStatics(Type type)
+        {
+            if (_statics.Any(s => s.Field.DeclaringType == type))
+                return;
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral))
+            {
+                object value = field.GetValue(null);
+                if (value != null && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(Lazy<>))
+                    value = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, null);
+                _statics.Add((field, value));
             }
         }
 
@@ -238,6 +258,8 @@ namespace Backend.Tests.Fixture
 
         public void Dispose()
         {
+            foreach (var (field, value) in _statics)
+                field.SetValue(null, value);
             IoC.UnregisterAllComponents();
             Directory.SetCurrentDirectory(_directory);
         }

@@ -52,7 +52,7 @@ namespace Backend.Tests.Jobs
         /// <summary>
         /// The main window's sign-in with the PIN typed: the server knows the key's user, ana (3),
         /// of the installation given, whose rights and options are the defaults. Ends once the
-        /// installation is the current one.
+        /// installation is the current one and the maintenance windows are checked.
         /// </summary>
         public static async Task SignIn(this ProgramFixture program, int installation = 7, InstallationSOType installationType = InstallationSOType.LockingSystem, UserSOType userType = UserSOType.SuperUser)
         {
@@ -73,7 +73,8 @@ namespace Backend.Tests.Jobs
                 card.CmdLaunchKeyUserAuthentication.Execute(card.CmdParamsLaunchKeyUserAuthentication);
             });
             program.MainWindow().SignInCommand.Execute(null);
-            await ProgramFixture.Until(() => program.Context.Installation.CurrentInstallation?.ID == installation);
+            // The sign-in ends with the maintenance windows checked, none here.
+            await ProgramFixture.Until(() => program.Context.Installation.CurrentInstallation?.ID == installation && program.Context.UI.MaintenanceItemList != null);
         }
 
         /// <summary>A CLIQ Go system of the installation 7 as the server describes it.</summary>
