@@ -39,10 +39,10 @@ using Xunit;
 namespace Backend.Tests.ViewModels
 {
     /// <summary>
-    /// The system jobs from their view models down to the services, as the program joins them: the
-    /// commands the configuration registers, resolved through the class factory's commands part,
-    /// the real message, parameter and view managers, and the systems actions; the views and the
-    /// services are mocks.
+    /// The system jobs that cannot run through the program as the start builds it (Jobs/
+    /// SystemsJobTests holds the others), from their view models down to the services: the
+    /// commands the configuration registers, the real message, parameter and view managers, and
+    /// the systems actions; the views and the services are mocks.
     /// </summary>
     [Collection("IoC")]
     public class SystemJobsTests : IDisposable
@@ -169,76 +169,10 @@ namespace Backend.Tests.ViewModels
             return system;
         }
 
-        [Fact]
-        public async Task TheListShowsTheSystemsOfTheCurrentInstallationAndOpensTheSelectedOne()
-        {
-            var installation = Mock.Of<IInstallation>();
-            _context.Setup(c => c.Installation.CurrentInstallation).Returns(installation);
-            var system = System(5);
-            var dispatcher = new Mock<ISystemsTransceiverDispatcher>();
-            var answer = new global::System.Threading.ManualResetEventSlim();
-            dispatcher.Setup(d => d.GetSystemsRange(installation, It.IsAny<PageIndex>(), It.IsAny<int>(), It.IsAny<Sorting<SystemSortingField>?>(), It.IsAny<Option<string>>()))
-                      .Returns(() => { answer.Wait(); return new RangeInformation<ISystem> { Elements = { system.Object }, Total = 1, TotalFiltered = 1 }; });
-            _factory.Setup(f => f.General.Communications.GenerateTransceiver().SystemsDispatcher).Returns(dispatcher.Object);
-            var opened = new Mock<IOpenedSystemsCollection>();
-            _context.Setup(c => c.Systems.OpenedSystems).Returns(opened.Object);
-            Allow(global::Types.Services.Users.UserRights.UserRightItemType.OpenCloseSystem);
-            var systemContext = Mock.Of<ISystemContext>();
-            _factory.Setup(f => f.Services.ApplicationContext.GenerateSystemContext(system.Object, It.IsAny<OpenMethod>())).Returns(systemContext);
-            _systems.Setup(s => s.OpenSystem(3, 5)).Returns(system.Object);
-
-            // The list as the frame class factory builds it; the server answers once it is built,
-            // so its page is selected after the test listens.
-            var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, Mock.Of<IGeneralExceptionUtils>());
-            var list = new VMFSystemList(_factory.Object, List(source), source, dispatcher.Object);
-            var selected = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
-            list.List.DataSource.SelectedItemChanged += (s, e) => selected.TrySetResult(true);
-            answer.Set();
-            await Task.WhenAny(selected.Task, Task.Delay(60000));
-
-            Assert.Same(system.Object, list.SelectedSystem);
-            Assert.Equal("S-5", ((SystemListItemViewModel)list.List.DataSource.SelectedItem).SystemNo);
-            list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
-
-            opened.Verify(o => o.AddSystem(systemContext), Times.Once);
-        }
-
         /// <summary>
-        /// The system opened from the list gets its data container, whose loader reads it section
-        /// by section, the sections no server operation serves left out, until it is loaded.
+        /// The systems actions look the customer's phone prefix up in the phone codes of the
+        /// current language, whose type holds a WPF image: no language loads under Mono.
         /// </summary>
-        [Fact]
-        public void TheSystemOpenedFromTheListIsLoadedSectionBySection()
-        {
-            var system = System(5);
-            system.Setup(s => s.SystemType).Returns(global::Types.Entities.Systems.SystemType.CLIQGo);
-            _systems.Setup(s => s.OpenSystem(3, 5)).Returns(system.Object);
-            var services = new Mock<IServiceManager> { DefaultValue = DefaultValue.Mock };
-            services.Setup(s => s.GetService<IApplicationContextService>()).Returns(_context.Object);
-            services.Setup(s => s.GetService<ISystemsService>()).Returns(_systems.Object);
-            var information = new Mock<ISystemService>();
-            services.Setup(s => s.GetService<ISystemService>(It.IsAny<ISystemContext>())).Returns(information.Object);
-            services.Setup(s => s.GetService<ISystemCountersService>(It.IsAny<ISystemContext>())).Returns(Mock.Of<ISystemCountersService>(c => c.LoadSystemCountersAsync() == Task.FromException(new global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException("SystemCountersDispatcher", null))));
-            _factory.Setup(f => f.Managers.ServiceManager()).Returns(services.Object);
-            Allow(global::Types.Services.Users.UserRights.UserRightItemType.OpenCloseSystem);
-            ManagersUtils.SystemContext.ClassFactory = _factory.Object;
-            _factory.Setup(f => f.Services.ApplicationContext.GenerateSystemContext(system.Object, It.IsAny<OpenMethod>())).Returns<ISystem, OpenMethod>((s, m) => new ManagersUtils.SystemContext(s, m));
-            _factory.Setup(f => f.Managers.DataManager()).Returns(new global::Managers.DataManager.DataManager(_factory.Object));
-            _factory.Setup(f => f.Containers.DataContainers.ResolveDataContainer<Interfaces.DataContainers.Specifics.ICLIQGoSystemDataContainer>())
-                    .Returns(() => new global::Managers.DataManager.DataContainers.Specifics.CLIQGoSystemDataContainer(_factory.Object));
-            var loaded = new TaskCompletionSource<ISystemContext>();
-            _messages.Subscribe<MessagesManager.Messages.SystemLoader.EndLoadSystemMessage>(m => loaded.TrySetResult(m.SystemContext));
-            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
-
-            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
-            list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
-
-            Assert.True(loaded.Task.Wait(10000));
-            Assert.Same(system.Object, loaded.Task.Result.System);
-            information.Verify(i => i.LoadSystemAsync(), Times.Once);
-            Assert.Equal(global::Types.DataContainers.SystemLoaders.SystemLoaderSectionStatus.NotStarted, loaded.Task.Result.LoaderProgress.DetailedStatus.SystemCounters);
-        }
-
         [Fact]
         public void TheListsNewSystemCardCreatesTheSystemWithItsCustomerClosesAndTheListReadsItsPageAgain()
         {
@@ -266,61 +200,10 @@ namespace Backend.Tests.ViewModels
             source.Verify(s => s.Refresh(), Times.Once);
         }
 
-        private static Mock<ISystem> EditableSystem(int id)
-        {
-            var system = System(id);
-            system.SetupProperty(s => s.Project, "Old");
-            system.SetupProperty(s => s.Notes, "Kept");
-            system.SetupProperty(s => s.RecordVersion, 2);
-            return system;
-        }
-
-        [Fact]
-        public void TheCardBesideTheListSavesAnEditedFieldAndPutsBackARefusedOne()
-        {
-            var system = EditableSystem(5);
-            _systems.Setup(s => s.SetSystemFieldAsync(3, 5, 2, (int)global::Types.Entities.Systems.SystemField.Project, "Old", "New")).ReturnsAsync(3);
-            _systems.Setup(s => s.SetSystemFieldAsync(3, 5, 3, (int)global::Types.Entities.Systems.SystemField.Notes, "Kept", "Lost")).ThrowsAsync(new InvalidOperationException());
-            var card = new global::ViewModels.Frames.Cards.VMSystemCardInList(_factory.Object, PhoneCodes());
-            var source = new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>();
-            var list = SystemList(source);
-
-            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
-            Assert.Same(system.Object, card.System);
-            card.Project = "New";
-            card.Notes = "Lost";
-
-            Assert.Equal(3, system.Object.RecordVersion);
-            Assert.Equal("New", card.Project);
-            Assert.Equal("Kept", card.Notes);
-        }
-
-        [Fact]
-        public void ACustomerSearchShowsTheCustomersFoundAndTheSystemsCustomerIsEditedInItsCard()
-        {
-            var found = Mock.Of<Interfaces.Services.Replies.ISearchCustomerResult>(r => r.DisplayName == "Ann");
-            _customers.Setup(c => c.SearchCustomerAsync("Ann")).ReturnsAsync(Mock.Of<Interfaces.Services.Replies.ISearchCustomerResults>(r => r.Results == new System.Collections.ObjectModel.ObservableCollection<Interfaces.Services.Replies.ISearchCustomerResult> { found }));
-            global::ViewModels.Customers.VMSearchCustomerResults results = null;
-            Shows(ViewType.SearchCustomerResults, () => results = new global::ViewModels.Customers.VMSearchCustomerResults(_parameters));
-            Shows(ViewType.SearchCustomer, () =>
-            {
-                var search = new global::ViewModels.Customers.VMSearchCustomer(_factory.Object) { Filter = "Ann" };
-                search.CmdSearchCustomer.Execute(null);
-            });
-            var customer = new DataModel.General.Customer { ID = 7, DisplayName = "Ann", RecordVersion = 4 };
-            var system = EditableSystem(5);
-            system.Setup(s => s.Customer).Returns(Option.Some<Interfaces.Entities.General.ICustomer>(customer));
-            _customers.Setup(c => c.SetCustomerFieldAsync(3, 7, 4, global::ViewModels.Frames.Cards.VMSystemCardInList.CustomerNameField, "Ann", "Anna", "")).ReturnsAsync(5);
-            var card = new global::ViewModels.Frames.Cards.VMSystemCardInList(_factory.Object, PhoneCodes());
-
-            SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>()).CmdShowSearchCustomer.Execute(null);
-            _factory.Object.Managers.ActionManager().SystemsActions.ShowSimpleSystemCard(system.Object, global::Types.General.UIBehaviour.Edit, false, "");
-            card.CustomerName = "Anna";
-
-            Assert.Same(found, Assert.Single(results.Results));
-            Assert.Equal(5, customer.RecordVersion);
-        }
-
+        /// <summary>
+        /// The address card's command (CmdCompanyDataAddressInformation) is offered by no view
+        /// model or option: the card is followed from its action.
+        /// </summary>
         [Fact]
         public void TheCompanysAddressCardHandsTheEditedAddressToItsOwnerAndCloses()
         {
@@ -344,29 +227,6 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void TheListOpensTheGeneratorCardWhichCreatesTheFirstGeneratorAndCloses()
-        {
-            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Installations);
-            var generators = new Mock<ISystemCYMENEXGeneratorService>();
-            Singleton(generators.Object);
-            RegisterConfiguredComponent<ISystemCYMENEXGenerator>();
-            var card = Shows(ViewType.SystemCYMENEXGeneratorCard, () =>
-            {
-                var vm = new global::ViewModels.SystemCYMENEXGenerator.VMSystemCYMENEXGeneratorCard(_factory.Object);
-                Assert.True(vm.IsNew);
-                vm.SystemCYMENEXGenerator.Prefix = "AB";
-                vm.CmdCreateAndCloseSystemCYMENEXGeneratorCard.Execute(vm.CmdParamsCreateAndCloseSystemCYMENEXGeneratorCard);
-            });
-
-            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
-
-            list.CmdShowSystemCYMENEXGeneratorCard.Execute(list.CmdParamsShowSystemCYMENEXGeneratorCard);
-
-            generators.Verify(g => g.InitializeSystemCYMENEXGeneratorAsync(It.Is<ISystemCYMENEXGenerator>(x => x.Prefix == "AB")), Times.Once);
-            _views.Verify(v => v.Close(card), Times.Once);
-        }
-
-        [Fact]
         public async Task TheSystemCountersOfAnOpenedSystemAreThoseOfItsContext()
         {
             RegisterConfiguredComponent<ISystemCountersService>();
@@ -380,6 +240,10 @@ namespace Backend.Tests.ViewModels
             Assert.Equal(12, await service.GetNextIDCylinderAsync());
         }
 
+        /// <summary>
+        /// The publish command takes only CYMENEX3, SystemCLM and Virtual systems, types no system
+        /// the server sends converts to: the system here is a mock of such a type.
+        /// </summary>
         [Fact]
         public void TheListPublishesTheSelectedSystem()
         {
@@ -395,91 +259,6 @@ namespace Backend.Tests.ViewModels
             list.CmdUploadSystemToDCS.Execute(list.CmdParamsUploadSystemToDCS);
 
             publishing.Verify(p => p.PublishSystem(3, 5), Times.Once);
-        }
-
-        [Fact]
-        public void TheListExportsTheSIQFileOfTheSelectedOpenedSystemWhereTheUserChooses()
-        {
-            RegisterConfiguredComponent<IDiagnosticsService>();
-            var system = System(5);
-            var diagnostics = new Mock<Interfaces.DataContainers.EntityContainers.Specifics.IDiagnosticsEntityContainer>();
-            diagnostics.Setup(d => d.GetSIQFileAsync(3, 5)).ReturnsAsync(new byte[] { 1, 2, 3 });
-            var context = new Mock<ISystemContext>();
-            context.Setup(c => c.DataContainer.GetEntityContainer<Interfaces.DataContainers.EntityContainers.Specifics.IDiagnosticsEntityContainer>()).Returns(diagnostics.Object);
-            _context.Setup(c => c.Systems.OpenedSystems.GetSystemContextByIDSystem(5)).Returns(context.Object);
-            var file = new MemoryStream();
-            var save = new Mock<Interfaces.IO.ISaveDialog>();
-            save.Setup(d => d.SaveFileDialog()).Returns("system.siq");
-            save.Setup(d => d.OpenBinaryWriter("system.siq")).Returns(new BinaryWriter(file));
-            _factory.Setup(f => f.Dialogs.GenerateSaveDialog()).Returns(save.Object);
-            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
-
-            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
-            list.CmdExportSIQFile.Execute(list.CmdParamsExportSIQFile);
-
-            Assert.Equal(new byte[] { 1, 2, 3 }, file.ToArray());
-        }
-
-        [Fact]
-        public void TheListOpensTheSystemOfTheIDCardSwiped()
-        {
-            var system = System(5);
-            _systems.Setup(s => s.OpenSystemByIDCard("0042", 2)).ReturnsAsync(Mock.Of<Interfaces.ServerOperationResults.IOpenSystemByIDCardResult>(r => r.System == system.Object));
-            var opened = new Mock<IOpenedSystemsCollection>();
-            _context.Setup(c => c.Systems.OpenedSystems).Returns(opened.Object);
-            var systemContext = Mock.Of<ISystemContext>();
-            _factory.Setup(f => f.Services.ApplicationContext.GenerateSystemContext(system.Object, It.IsAny<OpenMethod>())).Returns(systemContext);
-            Shows(ViewType.MagneticCardSwipeOrTypeIn, () =>
-            {
-                var swipe = new global::ViewModels.MagneticCard.VMSwipeMagneticCard(_parameters) { IDCardNo = "0042", CardVersion = 2 };
-                swipe.CmdCloseMagneticCardSwipeOrTypeIn.Execute(swipe.CmdParamsCloseMagneticCardSwipeOrTypeIn);
-            });
-            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
-
-            list.CmdOpenSystemWithMagneticCard.Execute(null);
-
-            opened.Verify(o => o.AddSystem(systemContext), Times.Once);
-        }
-
-        [Fact]
-        public void TheInstallationListOpensTheResellerFrameWhereTheMarkedSystemsOfThePickedResellersAreTransferred()
-        {
-            var from = Mock.Of<IInstallation>(i => i.ID == 7 && i.Name == "From");
-            var to = Mock.Of<IInstallation>(i => i.ID == 8 && i.Name == "To");
-            var range = new Mock<Interfaces.Entities.EntityRanges.IInstallationsRangeInformation>();
-            range.Setup(r => r.Installations).Returns(new System.Collections.Generic.List<IInstallation> { from, to });
-            _installations.Setup(i => i.GetInstallationsRange(It.IsAny<int>(), It.IsAny<int>())).Returns(range.Object);
-            var systems = new Mock<Interfaces.Entities.EntityRanges.ISystemsRangeInformation>();
-            systems.Setup(r => r.Systems).Returns(new System.Collections.Generic.List<ISystem> { System(5).Object, System(6).Object });
-            systems.Setup(r => r.TotalSystems).Returns(2);
-            _systems.Setup(s => s.GetSystemsRangeByInstallation(from, It.IsAny<int>(), It.IsAny<int>())).Returns(systems.Object);
-            _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<Interfaces.UI.Systems.ISystemToTransferListItem>())
-                    .Returns(() => new Backend.Tests.Collections.PlainCollection<Interfaces.UI.Systems.ISystemToTransferListItem>());
-            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Installations);
-            FrameType shown = FrameType.None;
-            _messages.Subscribe<MessagesManager.Messages.FrameManager.ShowFrameMessage>(m => shown = m.FrameType);
-            var installations = new VMFInstallationList(_factory.Object);
-            installations.CmdAssignResellerToSystems.Execute(installations.CmdParamsAssignResellerToSystems);
-            Assert.Equal(FrameType.AssignResellerToComputers, shown);
-            var frame = new global::ViewModels.Resellers.VMFAssignResellerToSystems(_factory.Object);
-            bool fromSide = true;
-            Shows(ViewType.ResellerSelectionCard, () =>
-            {
-                var picker = new global::ViewModels.Resellers.VMResellerSelectionCard(_factory.Object);
-                picker.SelectedReseller = picker.Resellers.Single(r => r.ID == (fromSide ? 7 : 8));
-                picker.CmdResellerSelected.Execute(picker.CmdParamsResellerSelected);
-            });
-
-            frame.CmdShowSelectResellerCard.Execute(frame.CmdParamsShowSelectFromResellerCard);
-            fromSide = false;
-            frame.CmdShowSelectResellerCard.Execute(frame.CmdParamsShowSelectToResellerCard);
-            var six = frame.Systems.VisibleItems.Single(r => r.Item.ID == 6);
-            six.CmdMarkToTransfer.Execute(six.CmdParamsMarkToTransfer);
-            frame.CmdAssignSystemsToReseller.Execute(frame.CmdParamsAssignSystemsToReseller);
-
-            Assert.Same(to, frame.ToReseller);
-            Assert.True(six.MarkToTransfer);
-            _systems.Verify(s => s.TransferSystemToSelectedResellerAsync(7, 8, false, new System.Collections.Generic.List<int> { 6 }, new System.Collections.Generic.List<string> { "S-6" }), Times.Once);
         }
     }
 }

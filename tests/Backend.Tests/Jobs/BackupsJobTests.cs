@@ -136,12 +136,13 @@ namespace Backend.Tests.Jobs
                 list.CmdCancelRestoreSystemBackup.Execute(list.CmdParamsCancelRestoreSystemBackup);
             });
 
+            var closed = _program.AskedToClose(ViewType.BackupInformationList);
             BackupsFrame().CmdShowRestoreBackupCYMENEXSelectionCard.Execute(null);
 
             await ProgramFixture.Until(() => backups.Invocations.Any(i => i.Method.Name == nameof(IBackupsServiceContract.RequestRestoreBackup)));
             backups.Verify(b => b.RequestRestoreBackup(It.Is<RequestRestoreBackupServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 7 && m.CYMENEX == "CY7" && m.BackupInfoID == 41)));
             backups.Verify(b => b.CancelRestoreSystemBackup(It.IsAny<CancelRestoringSystemMessage>()));
-            await ProgramFixture.Until(() => _program.Views.Shown.Single(v => Equals(v.Type, ViewType.BackupInformationList)).Closed);
+            await ProgramFixture.Until(closed);
         }
 
         /// <summary>

@@ -1,10 +1,12 @@
 using System.Threading.Tasks;
 using System;
+using System.Linq;
 using Backend.Tests.Fixture;
 using CLIQAPI.Types.Diagnostics;
 using CLIQAPI.Types.General;
 using ExceptionUtils;
 using Interfaces.Services;
+using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.SystemLoader;
 using Moq;
 using OnlineSOs.Entities.SubEntities.System;
@@ -26,11 +28,13 @@ using OnlineSOs.Messages.Systems;
 using OnlineSOs.Messages.UserAuthentication;
 using OnlineSOs.Messages.Users;
 using OnlineSOs.Misc.SetupOptions;
+using OnlineSOs.Replies.Installations;
 using OnlineSOs.Replies.SecurityToken;
 using OnlineSOs.Replies.Special;
 using OnlineSOs;
 using OnlineSOUtils.Utils;
 using Transceivers.Online.Dispatchers.PagedDataSource;
+using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Transceivers.Online.HeimdalSecurityTokenServicesClient;
 using Types.Views;
@@ -62,8 +66,10 @@ namespace Backend.Tests.Jobs
             var users = program.Contract<IUsersServiceContract>();
             users.Setup(u => u.GetUserByUsername(It.IsAny<UsernameServerMessage>())).Returns(new UserSO { ID = 3, IDInstallation = installation, Username = "ana", UserType = userType });
             users.Setup(u => u.GetUserRights(It.IsAny<GetUserRightsServerMessage>())).Returns(new UserRightsSO { IDInstallation = installation, IDUser = 3 });
-            program.Contract<IInstallationsServiceContract>().Setup(i => i.GetInstallationByID(It.Is<GetInstallationByIDServerMessage>(m => m.IDInstallation == installation)))
-                .Returns(new InstallationSO { ID = installation, Name = "Own", InstallationType = installationType });
+            var own = new InstallationSO { ID = installation, Name = "Own", InstallationType = installationType };
+            program.Contract<IInstallationsServiceContract>().Setup(i => i.GetInstallationByID(It.Is<GetInstallationByIDServerMessage>(m => m.IDInstallation == installation))).Returns(own);
+            program.Contract<IAdministratorInstallationsServiceContract>().Setup(i => i.GetInstallationsRange(It.IsAny<GetInstallationsRangeServerMessage>()))
+                .Returns(new GetInstallationsRangeServerReply { RangeFrom = 1, RangeTo = 1, TotalInstallations = 1, Installations = { own } });
             program.Contract<IInstallationRightsServiceContract>().Setup(r => r.GetInstallationRightsByID(It.IsAny<GetInstallationRightsByIDServerMessage>())).Returns(new InstallationRightsSO());
             program.Contract<IBrandingCodesServiceContract>().Setup(b => b.GetBrandingCodeByCode(It.IsAny<GetBrandingCodeByCodeServerMessage>())).Returns(new BrandingCodeSO { Code = 0, Brand = "CLIQ" });
             program.Contract<ISetupOptionsServiceContract>().Setup(o => o.GetUserSetupOptions(It.IsAny<GetUserSetupOptionsServerMessage>())).Returns(new UserSetupOptionsSO());
@@ -97,6 +103,13 @@ namespace Backend.Tests.Jobs
         public static MulticommandServerReply Done(Type type, object data) => new MulticommandServerReply { Done = true, ResultCode = 0, Data = MulticommandDataSerializer.SerializeMulticommandData(type, data) };
 
         /// <summary>
+        /// The server's page of the installation's systems: the ones given.
+        /// </summary>
+        public static void ListSystems(this ProgramFixture program, params ViewSystemSo[] systems) =>
+            program.Contract<ISystemsServiceContract>().Setup(s => s.GetSystemsRange(It.IsAny<GetSystemsRangeServerMessage>()))
+                .Returns(() => new RangeInformation<ViewSystemSo> { Elements = systems.ToList(), Total = systems.Length, TotalFiltered = systems.Length });
+
+        /// <summary>
         /// The system list as the frame class factory builds it for the system list frame.
         /// </summary>
         public static VMFSystemList SystemList(this ProgramFixture program)
@@ -112,10 +125,8 @@ namespace Backend.Tests.Jobs
         /// </summary>
         public static async Task<ISystemContext> OpenSystem(this ProgramFixture program, int id = 5)
         {
-            var systems = program.Contract<ISystemsServiceContract>();
-            systems.Setup(s => s.GetSystemsRange(It.Is<GetSystemsRangeServerMessage>(m => m.AccessToken == Token && m.IdInstallation == 7)))
-                .Returns(new RangeInformation<ViewSystemSo> { Elements = { ListedSystem(id) }, Total = 1, TotalFiltered = 1 });
-            systems.Setup(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.AccessToken == Token && m.IDInstallation == 7 && m.IDSystem == id)))
+            program.ListSystems(ListedSystem(id));
+            program.Contract<ISystemsServiceContract>().Setup(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.AccessToken == Token && m.IDInstallation == 7 && m.IDSystem == id)))
                 .Returns(Done(typeof(SystemSO), Described(new SystemSO(), id)));
             ISystemContext loaded = null;
             program.ClassFactory.Managers.MessageManager().Subscribe<EndLoadSystemMessage>(m => loaded = m.SystemContext);
@@ -124,6 +135,17 @@ namespace Backend.Tests.Jobs
             list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
             await ProgramFixture.Until(() => loaded != null);
             return loaded;
+        }
+
+        /// <summary>
+        /// Whether the program has asked to close the view of the type given since this was called:
+        /// a fake view's modal show returns at once, so a close that comes later finds no view.
+        /// </summary>
+        public static Func<bool> AskedToClose(this ProgramFixture program, ViewType view)
+        {
+            bool asked = false;
+            program.ClassFactory.Managers.MessageManager().Subscribe<CloseViewMessage>(m => asked |= m.ViewType == view);
+            return () => asked;
         }
     }
 }
