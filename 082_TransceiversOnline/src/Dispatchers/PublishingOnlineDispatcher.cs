@@ -5,6 +5,7 @@ using DataModel.PublishingRequests;
 using Interfaces.ClassFactory;
 using Interfaces.Communication.TransceiverDispatchers;
 using Interfaces.Entities.PublishingRequests;
+using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using OnlineSOs.Messages.Publishing;
 using OnlineSOUtils.Conversions;
@@ -32,16 +33,17 @@ namespace Transceivers.Online.Dispatchers
         }
 
         /// <summary>
-        /// The CYMENEX sent is the system number of the opened system.
+        /// The CYMENEX sent is the system's own number, as the server holds it: a system of the
+        /// list is published whether it is open or not.
         /// </summary>
         public Task PublishSystem(int idInstallation, int idSystem)
         {
             return Task.Run(() => Runner.RunWithTokenRefresh(() =>
             {
-                var context = ClassFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
-                var user = context.User.AuthenticatedUser;
+                var services = ClassFactory.Managers.ServiceManager();
+                var user = services.GetService<IApplicationContextService>().User.AuthenticatedUser;
                 var reply = ProcessMulticommandServerReply(Client.PublishSystem(new PublishSystemServerMessage(idInstallation, idSystem, user.Ref_IDInstallation, user.ID,
-                    context.Systems.OpenedSystems.GetSystemContextByIDSystem(idSystem).System.SystemNo, GetTokenKey(), null)
+                    services.GetService<ISystemsService>().GetSystemByID(idInstallation, idSystem).SystemNo, GetTokenKey(), null)
                 {
                     AccessToken = GetAccessToken()
                 }));

@@ -7,6 +7,7 @@ using Interfaces.Entities.Systems;
 using Interfaces.Managers;
 using Interfaces.PDCommandProcessor;
 using Interfaces.SecurityToken;
+using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Utils;
 using Moq;
@@ -137,10 +138,9 @@ namespace Backend.Tests.TransceiversOnline
         }
 
         [Fact]
-        public void PublishingSendsTheOpenedSystemsNumberAndTheSummarySplitsTheFinishedRequests()
+        public void PublishingSendsTheSystemsOwnNumberAndTheSummarySplitsTheFinishedRequests()
         {
             var context = Context();
-            context.Setup(c => c.Systems.OpenedSystems.GetSystemContextByIDSystem(7).System.SystemNo).Returns("CYM-7");
             context.Setup(c => c.User.AuthenticatedUser.ID).Returns(5);
             var service = new Mock<IPublishingServiceContract>();
             service.Setup(s => s.PublishSystem(It.IsAny<PublishSystemServerMessage>())).Returns(Done(0));
@@ -148,7 +148,9 @@ namespace Backend.Tests.TransceiversOnline
             requests.PublishingRequests.Add(new PublishingRequestSO { PublishingRequestID = 1, Status = PublishingRequestStatusSOType.Completed });
             requests.PublishingRequests.Add(new PublishingRequestSO { PublishingRequestID = 2, Status = PublishingRequestStatusSOType.Pending });
             service.Setup(s => s.GetPublishingRequestsSummary(It.IsAny<PublishgSystemsStatusByUserMessage>())).Returns(requests);
-            var dispatcher = new Publishing(ClassFactory(context), service.Object);
+            IClassFactory factory = ClassFactory(context);
+            Mock.Get(factory).Setup(f => f.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByID(3, 7).SystemNo).Returns("CYM-7");
+            var dispatcher = new Publishing(factory, service.Object);
 
             dispatcher.PublishSystem(3, 7).Wait();
             var summary = dispatcher.GetPublishingRequestsSummary();
