@@ -5,15 +5,14 @@ using Commands.Reseller;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Installation;
 using Interfaces.Services;
-using LoadOnDemandControllers;
 using Parameters.Resellers;
 using ViewModels.Base;
 
 namespace ViewModels.Resellers
 {
     /// <summary>
-    /// The reseller picker: the installations of the first range the server lists, without the one
-    /// its opener leaves out; the chosen one goes back to the side the picker was opened for.
+    /// The reseller picker: every installation the server names, without the one its opener leaves
+    /// out; the chosen one goes back to the side the picker was opened for.
     /// </summary>
     public class VMResellerSelectionCard : VMBase
     {
@@ -21,7 +20,13 @@ namespace ViewModels.Resellers
         {
             ShowSelectResellerCardParameter parameter = classFactory.Managers.ParameterManager().GetParameter<ShowSelectResellerCardParameter>();
             IInstallationService installations = classFactory.Managers.ServiceManager().GetService<IInstallationService>();
-            Resellers = installations.GetInstallationsRange(1, LoadOnDemandControllerBase<IInstallation>.DefaultBufferSize).Installations.Where(i => i.ID != parameter.WithOutReseller).ToList();
+            Resellers = installations.GetInstallationNamesAsync().GetAwaiter().GetResult().Where(i => i.ID != parameter.WithOutReseller).Select(i =>
+            {
+                IInstallation installation = classFactory.Entities.GenerateEntity<IInstallation>();
+                installation.ID = i.ID;
+                installation.Name = i.Name;
+                return installation;
+            }).ToList();
             CmdResellerSelected = classFactory.Commands.ResolveCommand<CmdResellerSelected>();
             CmdParamsResellerSelected = new CmdParamsResellerSelected { FromReseller = parameter.SelectingFromReseller };
         }

@@ -444,15 +444,15 @@ namespace Backend.Tests.ViewModels
         [Fact]
         public void TheInstallationListOpensTheResellerFrameWhereTheMarkedSystemsOfThePickedResellersAreTransferred()
         {
-            var from = Mock.Of<IInstallation>(i => i.ID == 7 && i.Name == "From");
-            var to = Mock.Of<IInstallation>(i => i.ID == 8 && i.Name == "To");
-            var range = new Mock<Interfaces.Entities.EntityRanges.IInstallationsRangeInformation>();
-            range.Setup(r => r.Installations).Returns(new System.Collections.Generic.List<IInstallation> { from, to });
-            _installations.Setup(i => i.GetInstallationsRange(It.IsAny<int>(), It.IsAny<int>())).Returns(range.Object);
+            _installations.Setup(i => i.GetInstallationNamesAsync()).ReturnsAsync(new System.Collections.Generic.List<Interfaces.Services.Installations.IInstallationNameInformation>
+            {
+                new global::UIModel.Replies.InstallationNameInformation { ID = 7, Name = "From" }, new global::UIModel.Replies.InstallationNameInformation { ID = 8, Name = "To" }
+            });
+            _factory.Setup(f => f.Entities.GenerateEntity<IInstallation>()).Returns(() => new DataModel.Installation.Installation());
             var systems = new Mock<Interfaces.Entities.EntityRanges.ISystemsRangeInformation>();
             systems.Setup(r => r.Systems).Returns(new System.Collections.Generic.List<ISystem> { System(5).Object, System(6).Object });
             systems.Setup(r => r.TotalSystems).Returns(2);
-            _systems.Setup(s => s.GetSystemsRangeByInstallation(from, It.IsAny<int>(), It.IsAny<int>())).Returns(systems.Object);
+            _systems.Setup(s => s.GetSystemsRangeByInstallation(It.Is<IInstallation>(i => i.ID == 7), It.IsAny<int>(), It.IsAny<int>())).Returns(systems.Object);
             _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<Interfaces.UI.Systems.ISystemToTransferListItem>())
                     .Returns(() => new Backend.Tests.Collections.PlainCollection<Interfaces.UI.Systems.ISystemToTransferListItem>());
             Allow(global::Types.Services.Users.UserRights.UserRightItemType.Installations);
@@ -477,7 +477,7 @@ namespace Backend.Tests.ViewModels
             six.CmdMarkToTransfer.Execute(six.CmdParamsMarkToTransfer);
             frame.CmdAssignSystemsToReseller.Execute(frame.CmdParamsAssignSystemsToReseller);
 
-            Assert.Same(to, frame.ToReseller);
+            Assert.Equal("To", frame.ToReseller.Name);
             Assert.True(six.MarkToTransfer);
             _systems.Verify(s => s.TransferSystemToSelectedResellerAsync(7, 8, false, new System.Collections.Generic.List<int> { 6 }, new System.Collections.Generic.List<string> { "S-6" }), Times.Once);
         }
