@@ -24,7 +24,8 @@ namespace ViewModels.Frames
 {
     /// <summary>
     /// The system search list: the systems of the installation, the card of the selected one
-    /// beside them, the commands that open, create, publish or export a system, and the card of
+    /// beside them, the commands that open, create, publish or export a system, the full card of
+    /// the selected system or of the active one, and the card of
     /// the generator of the installation's system numbers. A system
     /// created elsewhere makes the list read its page again.
     /// </summary>
@@ -43,6 +44,8 @@ namespace ViewModels.Frames
             CmdExportSIQFile = commands.ResolveCommand<CmdExportSIQFile>();
             CmdUploadSystemToDCS = commands.ResolveCommand<CmdUploadSystemToDCS>();
             CmdShowSearchCustomer = commands.ResolveCommand<CmdShowSearchCustomer>();
+            CmdShowSystemCard = commands.ResolveCommand<CmdShowSystemCard>();
+            CmdShowCurrentSystemCard = commands.ResolveCommand<CmdShowCurrentSystemCard>();
             IApplicationContextService context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
             CmdParamsShowNewSystemCard.Installation = context.Installation.CurrentInstallation;
             // The generator of the installation's system numbers is an administration setting.
@@ -90,6 +93,12 @@ namespace ViewModels.Frames
 
         public CmdShowSearchCustomer CmdShowSearchCustomer { get; }
 
+        public CmdShowSystemCard CmdShowSystemCard { get; }
+
+        public CmdParamsShowSystemCard CmdParamsShowSystemCard { get; } = new CmdParamsShowSystemCard { Mode = UIBehaviour.UpdateExistingItem, WindowTitle = string.Empty };
+
+        public CmdShowCurrentSystemCard CmdShowCurrentSystemCard { get; }
+
         public CmdShowSystemCYMENEXGeneratorCard CmdShowSystemCYMENEXGeneratorCard { get; }
 
         public AuthorizableCmdParams CmdParamsShowSystemCYMENEXGeneratorCard { get; }
@@ -112,6 +121,7 @@ namespace ViewModels.Frames
             CmdParamsOpenSystem.SelectedSystem = system;
             CmdParamsExportSIQFile.System = system;
             CmdParamsUploadSystemToDCS.SelectedSystem = system;
+            CmdParamsShowSystemCard.System = system;
             CmdShowSimpleSystemCard.Execute(new CmdParamsShowSimpleSystemCard { System = system, Mode = UIBehaviour.Edit });
             Changed(nameof(SelectedSystem));
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Commands.CmdParameters.Systems;
 using Commands.SystemCard;
@@ -8,17 +9,22 @@ using Interfaces.Entities.Misc;
 using Interfaces.Entities.Systems;
 using Interfaces.Managers;
 using Interfaces.Services;
+using Interfaces.Services.ApplicationContext;
 using Optional.Unsafe;
 using ParametersManager.Parameters.SystemList;
+using Types.Entities.Systems;
 using Types.General;
 using ViewModels.Base;
+using ViewModels.Frames.Cards;
 
 namespace ViewModels.SystemCard
 {
     /// <summary>
     /// The card of a system, with the phone codes and time zones its fields offer. It shows the
     /// system its opener hands over: a new one is created with its customer (and the ID card the
-    /// opener read) or discarded, an existing one is handed back as updated.
+    /// opener read) or discarded; an existing one's project, notes and customer are saved field by
+    /// field as they are edited, and OK hands it back as updated. The activation code receipt is
+    /// the active system's customer's, so the card offers it when it shows the active system.
     /// </summary>
     public class VMSystemCard : VMLanguage
     {
@@ -48,6 +54,10 @@ namespace ViewModels.SystemCard
             CmdUpdateSystemAndCloseCard = classFactory.Commands.ResolveCommand<CmdUpdateSystemAndCloseCard>();
             CmdParamsUpdateSystem = new CmdParamsUpdateSystem { System = System, Customer = Customer, Mode = Mode };
             CmdPrintActivationCodeReport = classFactory.Commands.ResolveCommand<CmdPrintActivationCodeReport>();
+            CmdUpdateSystemField = classFactory.Commands.ResolveCommand<CmdUpdateSystemField>();
+            CmdUpdateCustomerField = new CmdUpdateCustomerField(phoneCodesService);
+            ISystem active = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem?.System;
+            IsActiveSystemsCard = IsExisting && System != null && active != null && active.ID == System.ID && active.Ref_IDInstallation == System.Ref_IDInstallation;
         }
 
         public IReadOnlyList<IInternationalPhoneCode> PhoneCodes => _phoneCodesService.GetInternationalPhoneCodes();
@@ -63,6 +73,32 @@ namespace ViewModels.SystemCard
         public bool IsNew => Mode == UIBehaviour.Add;
 
         public bool IsExisting => !IsNew;
+
+        public bool IsActiveSystemsCard { get; }
+
+        public string Project
+        {
+            get => System?.Project;
+            set => UpdateSystemField(SystemField.Project, System.Project, value, v => System.Project = v);
+        }
+
+        public string Notes
+        {
+            get => System?.Notes;
+            set => UpdateSystemField(SystemField.Notes, System.Notes, value, v => System.Notes = v);
+        }
+
+        public string CustomerName
+        {
+            get => Customer?.DisplayName;
+            set => UpdateCustomerField(VMSystemCardInList.CustomerNameField, Customer.DisplayName, value, v => Customer.DisplayName = v);
+        }
+
+        public string CustomerEmail
+        {
+            get => Customer?.Email;
+            set => UpdateCustomerField(VMSystemCardInList.CustomerEmailField, Customer.Email, value, v => Customer.Email = v);
+        }
 
         public bool IsForNotes { get; }
 
@@ -84,5 +120,26 @@ namespace ViewModels.SystemCard
         /// The customer's activation code receipt of the opened system.
         /// </summary>
         public CmdPrintActivationCodeReport CmdPrintActivationCodeReport { get; }
+
+        public CmdUpdateSystemField CmdUpdateSystemField { get; }
+
+        public CmdUpdateCustomerField CmdUpdateCustomerField { get; }
+
+        /// <summary>
+        /// A new system's fields go to the server with the system.
+        /// </summary>
+        private void UpdateSystemField(SystemField field, string oldValue, string newValue, Action<string> set)
+        {
+            set(newValue);
+            if (IsExisting)
+                CmdUpdateSystemField.Execute(VMSystemCardInList.FieldParams(System, System.ID, System, (int)field, oldValue, newValue));
+        }
+
+        private void UpdateCustomerField(int field, string oldValue, string newValue, Action<string> set)
+        {
+            set(newValue);
+            if (IsExisting)
+                CmdUpdateCustomerField.Execute(VMSystemCardInList.FieldParams(System, Customer.ID, Customer, field, oldValue, newValue));
+        }
     }
 }

@@ -89,14 +89,21 @@ namespace ViewModels.Frames.Cards
         private void UpdateSystemField(SystemField field, string oldValue, string newValue, Action<string> set)
         {
             set(newValue);
-            CmdUpdateSystemField.Execute(new CmdParamsUpdateEntityField { ID = System.Ref_IDInstallation + ";" + System.ID, IDField = (int)field, OldValue = oldValue, NewValue = newValue, Entity = System });
+            CmdUpdateSystemField.Execute(FieldParams(System, System.ID, System, (int)field, oldValue, newValue));
         }
 
         private void UpdateCustomerField(int field, string oldValue, string newValue, Action<string> set)
         {
             set(newValue);
-            CmdUpdateCustomerField.Execute(new CmdParamsUpdateEntityField { ID = System.Ref_IDInstallation + ";" + Customer.ID, IDField = field, OldValue = oldValue, NewValue = newValue, Entity = Customer });
+            CmdUpdateCustomerField.Execute(FieldParams(System, Customer.ID, Customer, field, oldValue, newValue));
         }
+
+        /// <summary>
+        /// The edit of a field of the system or of its customer (the entity of that id), as the
+        /// update field commands take it.
+        /// </summary>
+        internal static CmdParamsUpdateEntityField FieldParams(ISystem system, int idEntity, object entity, int field, string oldValue, string newValue)
+            => new CmdParamsUpdateEntityField { ID = system.Ref_IDInstallation + ";" + idEntity, IDField = field, OldValue = oldValue, NewValue = newValue, Entity = entity };
 
         private void OnSystemFieldCancelUpdate(SystemFieldCancelUpdateMessage message)
         {
