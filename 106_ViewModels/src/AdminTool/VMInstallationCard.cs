@@ -1,11 +1,15 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Commands.AdminTool;
+using Commands.CmdParameters.AdminTool;
 using Commands.CmdParameters.Fields;
 using Commands.FixedReports;
 using Commands.Installations;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.AdminTool;
+using Interfaces.Entities.General;
 using Interfaces.Entities.Installation;
 using Interfaces.Entities.Misc;
 using Interfaces.Entities.Misc.UserControls;
@@ -14,6 +18,7 @@ using Interfaces.Services.Functionality;
 using Messages.Installations;
 using ParametersManager.Parameters.Admintool;
 using Types;
+using Types.Entities.Installations;
 using Types.General;
 using UIModel;
 using ViewModels.Base;
@@ -22,9 +27,11 @@ namespace ViewModels.AdminTool
 {
     /// <summary>
     /// The card of an installation in the administration tool: the installation its opener hands
-    /// it, with the phone codes its fields offer and the list of its rights. A right of an
-    /// installation that exists is set by its own command; the value the server last took is kept
-    /// as the old value, so a refused change puts it back.
+    /// it, with the phone codes its fields offer and the list of its rights. A new installation is
+    /// created with its first user, its reseller and its rights. Of an installation that exists,
+    /// the name and notes are saved field by field as they are edited, and a right is set by its
+    /// own command; the value the server last took is kept as the old value, so a refused change
+    /// puts it back.
     /// </summary>
     public class VMInstallationCard : VMLanguage
     {
@@ -47,8 +54,19 @@ namespace ViewModels.AdminTool
             if (parameter.Behaviour == UIBehaviour.Add)
             {
                 InstallationRights = _installationRightsService.PrepareDefaultInstallationRightsValues(Installation.InstallationType);
+                CmdCreateInstallation = classFactory.Commands.ResolveCommand<CmdCreateInstallation>();
+                CmdParamsCreateInstallation = new CmdParamsCreateInstallation
+                {
+                    Installation = Installation,
+                    User = classFactory.Entities.GenerateEntity<IUser>(),
+                    Reseller = classFactory.Entities.GenerateEntity<IReseller>(),
+                    InstallationRights = InstallationRights
+                };
                 return;
             }
+
+            CmdUpdateInstallationField = classFactory.Commands.ResolveCommand<CmdUpdateInstallationField>();
+            _subscriptions.Subscribe<InstallationFieldCancelUpdateMessage>(OnInstallationFieldCancelUpdate);
 
             CmdPrintResellerActivationCodeReport = classFactory.Commands.ResolveCommand<CmdPrintResellerActivationCodeReport>();
             CmdParamsPrintResellerActivationCodeReport = new CmdParamsPrintResellerActivationCodeReport { Installation = Installation };
@@ -70,6 +88,27 @@ namespace ViewModels.AdminTool
 
         public ObservableCollection<IInstallationRightsItem> InstallationRights { get; }
 
+        public CmdCreateInstallation CmdCreateInstallation { get; }
+
+        /// <summary>
+        /// The new installation, its first user and its reseller, as the card edits them.
+        /// </summary>
+        public CmdParamsCreateInstallation CmdParamsCreateInstallation { get; }
+
+        public CmdUpdateInstallationField CmdUpdateInstallationField { get; }
+
+        public string Name
+        {
+            get => Installation?.Name;
+            set => UpdateInstallationField(InstallationField.Name, Installation.Name, value, v => Installation.Name = v);
+        }
+
+        public string Notes
+        {
+            get => Installation?.Notes;
+            set => UpdateInstallationField(InstallationField.Notes, Installation.Notes, value, v => Installation.Notes = v);
+        }
+
         /// <summary>
         /// The activation code receipt of the installation's reseller.
         /// </summary>
@@ -81,6 +120,35 @@ namespace ViewModels.AdminTool
         /// The branding code, the one number among the rights, which the card edits in its number box.
         /// </summary>
         public IInstallationRightsItem BrandingCode => InstallationRights?.First(item => item.InstallationRightId == InstallationRightId.BrandingCode);
+
+        /// <summary>
+        /// A field never set is saved from empty.
+        /// </summary>
+        private void UpdateInstallationField(InstallationField field, string oldValue, string newValue, Action<string> set)
+        {
+            set(newValue);
+            CmdUpdateInstallationField.Execute(new CmdParamsUpdateEntityField { ID = Installation.ID.ToString(), IDField = (int)field, OldValue = oldValue ?? string.Empty, NewValue = newValue, Entity = Installation });
+        }
+
+        private void OnInstallationFieldCancelUpdate(InstallationFieldCancelUpdateMessage message)
+        {
+            if (message.Installation != Installation)
+            {
+                return;
+            }
+
+            switch ((InstallationField)message.IDField)
+            {
+                case InstallationField.Name:
+                    Installation.Name = (string)message.Value;
+                    Changed(nameof(Name));
+                    break;
+                case InstallationField.Notes:
+                    Installation.Notes = (string)message.Value;
+                    Changed(nameof(Notes));
+                    break;
+            }
+        }
 
         private static object Value(IUserControl control) =>
             control is ICheckBoxUserControl checkBox ? (object)checkBox.IsChecked : ((ITextBoxUserControl)control).Text;

@@ -5,8 +5,10 @@ using Commands.Installations;
 using Commands.Systems;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Installation;
+using Interfaces.Managers;
 using Interfaces.Services.ApplicationContext;
 using LoadOnDemandControllers;
+using MessagesManager.Messages.AdminTool;
 using MessagesManager.Messages.Installations;
 using Types.General;
 using Types.Services.Users.UserRights;
@@ -17,8 +19,8 @@ namespace ViewModels.Frames
 {
     /// <summary>
     /// The installation list frame: lists the installations its load-on-demand controller reads,
-    /// opens the card of the one selected, reads the list again when asked to, and opens the
-    /// assignment of systems to another reseller.
+    /// opens the card of the one selected or of a new one, reads the list again when asked to or
+    /// when an installation is created, and opens the assignment of systems to another reseller.
     /// </summary>
     public class VMFInstallationList : VMLanguage
     {
@@ -30,6 +32,7 @@ namespace ViewModels.Frames
             List = new LoadOnDemandControllerInstallations(classFactory);
             List.Initialize();
             CmdShowInstallationCard = classFactory.Commands.ResolveCommand<CmdShowInstallationCard>();
+            CmdShowNewInstallationCard = classFactory.Commands.ResolveRelayCommand(parameter => true, parameter => classFactory.Managers.ActionManager().InstallationActions.ShowNewInstallationCard());
             CmdRefreshInstallationList = classFactory.Commands.ResolveCommand<CmdRefreshInstallationList>();
             CmdAssignResellerToSystems = classFactory.Commands.ResolveCommand<CmdAssignResellerToSystems>();
             CmdParamsAssignResellerToSystems = new AuthorizableCmdParams
@@ -37,11 +40,14 @@ namespace ViewModels.Frames
                 IsAuthorized = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Installations)
             };
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
-            _subscriptions.Subscribe<RefreshInstallationListMessage>(message =>
-            {
-                List.Reset();
-                List.Initialize();
-            });
+            _subscriptions.Subscribe<RefreshInstallationListMessage>(message => Reload());
+            _subscriptions.Subscribe<InstallationCreatedMessage>(message => Reload());
+        }
+
+        private void Reload()
+        {
+            List.Reset();
+            List.Initialize();
         }
 
         public LoadOnDemandControllerInstallations List { get; }
@@ -49,6 +55,11 @@ namespace ViewModels.Frames
         public CmdShowInstallationCard CmdShowInstallationCard { get; }
 
         public CmdParamsShowInstallationCard CmdParamsShowInstallationCard { get; } = new CmdParamsShowInstallationCard(null, UIBehaviour.Update);
+
+        /// <summary>
+        /// Shows the card of a new installation.
+        /// </summary>
+        public IRelayCommand CmdShowNewInstallationCard { get; }
 
         public CmdRefreshInstallationList CmdRefreshInstallationList { get; }
 

@@ -33,7 +33,7 @@ namespace Backend.Tests.ViewModels
         private readonly Mock<IInstallationRightsEntityContainer> _rights = new Mock<IInstallationRightsEntityContainer>();
         private readonly IInstallation _installation = new Installation { ID = 7, Name = "North", Ref_IDReseller = 2 };
 
-        public InstallationAdministrationTests() : base(typeof(CmdShowInstallationCard), typeof(CmdRefreshInstallationList), typeof(CmdSetInstallationRight), typeof(CmdPrintResellerActivationCodeReport), typeof(global::Commands.Systems.CmdAssignResellerToSystems))
+        public InstallationAdministrationTests() : base(typeof(CmdShowInstallationCard), typeof(CmdRefreshInstallationList), typeof(CmdSetInstallationRight), typeof(CmdUpdateInstallationField), typeof(CmdPrintResellerActivationCodeReport), typeof(global::Commands.Systems.CmdAssignResellerToSystems))
         {
             var range = new InstallationsRangeInformation(1, LoadOnDemandControllerBase<IInstallation>.DefaultBufferSize, 1);
             range.Installations.Add(_installation);
