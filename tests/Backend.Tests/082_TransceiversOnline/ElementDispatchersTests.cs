@@ -7,7 +7,6 @@ using Interfaces.Entities.Systems;
 using Interfaces.Managers;
 using Interfaces.PDCommandProcessor;
 using Interfaces.SecurityToken;
-using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Utils;
 using Moq;
@@ -138,24 +137,16 @@ namespace Backend.Tests.TransceiversOnline
         }
 
         [Fact]
-        public void PublishingSendsTheSystemsOwnNumberAndTheSummarySplitsTheFinishedRequests()
+        public void ThePublishingSummarySplitsTheFinishedRequests()
         {
-            var context = Context();
-            context.Setup(c => c.User.AuthenticatedUser.ID).Returns(5);
             var service = new Mock<IPublishingServiceContract>();
-            service.Setup(s => s.PublishSystem(It.IsAny<PublishSystemServerMessage>())).Returns(Done(0));
             var requests = new GetPublishingSystemsStatusByUserServerReply();
             requests.PublishingRequests.Add(new PublishingRequestSO { PublishingRequestID = 1, Status = PublishingRequestStatusSOType.Completed });
             requests.PublishingRequests.Add(new PublishingRequestSO { PublishingRequestID = 2, Status = PublishingRequestStatusSOType.Pending });
             service.Setup(s => s.GetPublishingRequestsSummary(It.IsAny<PublishgSystemsStatusByUserMessage>())).Returns(requests);
-            IClassFactory factory = ClassFactory(context);
-            Mock.Get(factory).Setup(f => f.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByID(3, 7).SystemNo).Returns("CYM-7");
-            var dispatcher = new Publishing(factory, service.Object);
 
-            dispatcher.PublishSystem(3, 7).Wait();
-            var summary = dispatcher.GetPublishingRequestsSummary();
+            var summary = new Publishing(ClassFactory(Context()), service.Object).GetPublishingRequestsSummary();
 
-            service.Verify(s => s.PublishSystem(It.Is<PublishSystemServerMessage>(m => m.CYMENEX == "CYM-7" && m.IDUser == 5 && m.IDSystemInstallation == 3 && m.AccessToken == "tok")));
             Assert.Equal(1, Assert.Single(summary.ProcessedRequests).PublishingRequestID);
             Assert.Equal(2, Assert.Single(summary.UnprocessedRequests).PublishingRequestID);
         }

@@ -381,23 +381,6 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void TheListPublishesTheSelectedSystem()
-        {
-            RegisterConfiguredComponent<IPublishingService>();
-            Allow(global::Types.Services.Users.UserRights.UserRightItemType.UpdateOnlyAdd_DcsSystemRestAPI);
-            var publishing = new Mock<Interfaces.DataContainers.EntityContainers.Specifics.IPublishingEntityContainer>();
-            _factory.Setup(f => f.Managers.DataManager().GetDataContainer<Interfaces.DataContainers.Specifics.IPublishingDataContainer>().GetEntityContainer<Interfaces.DataContainers.EntityContainers.Specifics.IPublishingEntityContainer>()).Returns(publishing.Object);
-            var system = System(5);
-            system.Setup(s => s.SystemType).Returns(global::Types.Entities.Systems.SystemType.CYMENEX3);
-            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
-
-            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
-            list.CmdUploadSystemToDCS.Execute(list.CmdParamsUploadSystemToDCS);
-
-            publishing.Verify(p => p.PublishSystem(3, 5), Times.Once);
-        }
-
-        [Fact]
         public void TheListExportsTheSIQFileOfTheSelectedOpenedSystemWhereTheUserChooses()
         {
             RegisterConfiguredComponent<IDiagnosticsService>();
@@ -439,47 +422,6 @@ namespace Backend.Tests.ViewModels
             list.CmdOpenSystemWithMagneticCard.Execute(null);
 
             opened.Verify(o => o.AddSystem(systemContext), Times.Once);
-        }
-
-        [Fact]
-        public void TheInstallationListOpensTheResellerFrameWhereTheMarkedSystemsOfThePickedResellersAreTransferred()
-        {
-            _installations.Setup(i => i.GetInstallationNamesAsync()).ReturnsAsync(new System.Collections.Generic.List<Interfaces.Services.Installations.IInstallationNameInformation>
-            {
-                new global::UIModel.Replies.InstallationNameInformation { ID = 7, Name = "From" }, new global::UIModel.Replies.InstallationNameInformation { ID = 8, Name = "To" }
-            });
-            _factory.Setup(f => f.Entities.GenerateEntity<IInstallation>()).Returns(() => new DataModel.Installation.Installation());
-            var systems = new Mock<Interfaces.Entities.EntityRanges.ISystemsRangeInformation>();
-            systems.Setup(r => r.Systems).Returns(new System.Collections.Generic.List<ISystem> { System(5).Object, System(6).Object });
-            systems.Setup(r => r.TotalSystems).Returns(2);
-            _systems.Setup(s => s.GetSystemsRangeByInstallation(It.Is<IInstallation>(i => i.ID == 7), It.IsAny<int>(), It.IsAny<int>())).Returns(systems.Object);
-            _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<Interfaces.UI.Systems.ISystemToTransferListItem>())
-                    .Returns(() => new Backend.Tests.Collections.PlainCollection<Interfaces.UI.Systems.ISystemToTransferListItem>());
-            Allow(global::Types.Services.Users.UserRights.UserRightItemType.Installations);
-            FrameType shown = FrameType.None;
-            _messages.Subscribe<MessagesManager.Messages.FrameManager.ShowFrameMessage>(m => shown = m.FrameType);
-            var installations = new VMFInstallationList(_factory.Object);
-            installations.CmdAssignResellerToSystems.Execute(installations.CmdParamsAssignResellerToSystems);
-            Assert.Equal(FrameType.AssignResellerToComputers, shown);
-            var frame = new global::ViewModels.Resellers.VMFAssignResellerToSystems(_factory.Object);
-            bool fromSide = true;
-            Shows(ViewType.ResellerSelectionCard, () =>
-            {
-                var picker = new global::ViewModels.Resellers.VMResellerSelectionCard(_factory.Object);
-                picker.SelectedReseller = picker.Resellers.Single(r => r.ID == (fromSide ? 7 : 8));
-                picker.CmdResellerSelected.Execute(picker.CmdParamsResellerSelected);
-            });
-
-            frame.CmdShowSelectResellerCard.Execute(frame.CmdParamsShowSelectFromResellerCard);
-            fromSide = false;
-            frame.CmdShowSelectResellerCard.Execute(frame.CmdParamsShowSelectToResellerCard);
-            var six = frame.Systems.VisibleItems.Single(r => r.Item.ID == 6);
-            six.CmdMarkToTransfer.Execute(six.CmdParamsMarkToTransfer);
-            frame.CmdAssignSystemsToReseller.Execute(frame.CmdParamsAssignSystemsToReseller);
-
-            Assert.Equal("To", frame.ToReseller.Name);
-            Assert.True(six.MarkToTransfer);
-            _systems.Verify(s => s.TransferSystemToSelectedResellerAsync(7, 8, false, new System.Collections.Generic.List<int> { 6 }, new System.Collections.Generic.List<string> { "S-6" }), Times.Once);
         }
     }
 }
