@@ -81,8 +81,10 @@ namespace Managers.FramesManager
         }
 
         /// <summary>
-        /// A frame replaced by a new one of its type has its view model disposed; a frame the
-        /// container shares comes back as itself and keeps it.
+        /// A frame replaced by a new one of its type has its view model disposed before the new one
+        /// is built, so what the old one lets go on leaving (a card it shares, the system's unsaved
+        /// changes check, its top menu) is not what the new one has just taken; a frame the
+        /// container shares comes back as itself, with a new view model.
         /// </summary>
         private async void OnShowFrame(ShowFrameMessage message)
         {
@@ -97,19 +99,27 @@ namespace Managers.FramesManager
             object held = frames.GetFrame(message.FrameType);
             if (held == null || message.RefreshNeeded)
             {
-                object frame = ClassFactory.Frames.Generate(message.FrameType);
-                if (held != null && held != frame)
+                if (held != null)
                 {
                     ClassFactory.Frames.RemoveViewModel(held);
                 }
-                frames.AddFrame(message.FrameType, frame);
+                frames.AddFrame(message.FrameType, ClassFactory.Frames.Generate(message.FrameType));
             }
             Activate(message.FrameType);
         }
 
+        /// <summary>
+        /// The frame removed lets its view model go.
+        /// </summary>
         private void OnRemoveFrame(RemoveFrameMessage message)
         {
-            ClassFactory.Managers.MainFrameManager().RemoveFrame(message.FrameType);
+            IMainFrameManager frames = ClassFactory.Managers.MainFrameManager();
+            object held = frames.GetFrame(message.FrameType);
+            if (held != null)
+            {
+                ClassFactory.Frames.RemoveViewModel(held);
+            }
+            frames.RemoveFrame(message.FrameType);
             _Shown.Remove(message.FrameType);
             if (ContextService.AdminTool.ActiveFrame == message.FrameType)
             {

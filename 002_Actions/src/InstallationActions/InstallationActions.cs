@@ -12,9 +12,11 @@ using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.Functionality;
 using Messages.Installations;
+using MessagesManager.Messages.AAKeyList;
 using MessagesManager.Messages.AdminTool;
 using MessagesManager.Messages.FrameManager;
 using MessagesManager.Messages.Installations;
+using MessagesManager.Messages.Systems;
 using ParametersManager.Parameters.Admintool;
 using Types;
 using Types.Entities.Installations;
@@ -145,13 +147,27 @@ namespace Actions.InstallationActions
             MessageManager.Send(new InstallationRightsUpdateMessage(installation.ID, rights));
         }
 
-        public void SetCurrentInstallation(IInstallation installation)
+        /// <summary>
+        /// The user signed in works there with the rights the sign-in reads for an installation;
+        /// the lists of the installation's users and AA keys, and the installation list whose
+        /// commands those rights gate, are then told to read it.
+        /// </summary>
+        public async Task SetCurrentInstallation(IInstallation installation)
         {
             var rights = InstallationRightsService.GetInstallationRightsByID(installation.ID);
             InstallationRightsService.LoadInstallationRights(rights);
             var context = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
             context.Installation.CurrentInstallationRights = rights;
             context.Installation.CurrentInstallation = installation;
+            var user = context.User.AuthenticatedUser;
+            if (user != null)
+            {
+                context.User.UserRights = await _classFactory.Managers.ServiceManager().GetService<IUsersService>().GetUserRightsAsync(installation.ID, user.ID, user.UserType);
+            }
+
+            MessageManager.Send(new RefreshUserListMessage(installation.Name, installation.ID));
+            MessageManager.Send(new RefreshAAKeyListMessage(installation.Name, installation.ID));
+            MessageManager.Send(new RefreshInstallationListMessage());
         }
 
         private class InstallationFieldResult : IGetInstallationFieldResult

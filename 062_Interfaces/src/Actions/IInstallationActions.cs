@@ -30,8 +30,9 @@ namespace Interfaces.Actions
         /// </summary>
         Task SetInstallationRightAsync(IInstallation installation, InstallationRightId idInstallationRight, object oldValue, object newValue);
         /// <summary>
-        /// The installation the lists and the user's rights read, with its rights loaded.
+        /// The installation the lists and the user's rights read, with its rights loaded; the
+        /// user's rights there are read before the lists are told.
         /// </summary>
-        void SetCurrentInstallation(IInstallation installation);
+        Task SetCurrentInstallation(IInstallation installation);
     }
 }

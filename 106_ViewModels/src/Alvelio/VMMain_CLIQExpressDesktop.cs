@@ -135,11 +135,20 @@ namespace Alvelio.ViewModels
 
         /// <summary>
         /// The user's options are kept for the installation and the user, as their save keys them.
+        /// A choice whose rights could not be read is logged.
         /// </summary>
-        private void SetCurrentInstallation(IInstallation installation)
+        private async void SetCurrentInstallation(IInstallation installation)
         {
-            _classFactory.Managers.ActionManager().InstallationActions.SetCurrentInstallation(installation);
+            var chosen = _classFactory.Managers.ActionManager().InstallationActions.SetCurrentInstallation(installation);
             LoadUserOptions(installation.ID, Context.User.AuthenticatedUser.ID);
+            try
+            {
+                await chosen;
+            }
+            catch (Exception e)
+            {
+                GeneralExceptionUtilsFacade.LogException(e);
+            }
         }
 
         /// <summary>

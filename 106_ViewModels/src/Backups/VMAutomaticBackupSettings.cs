@@ -43,6 +43,7 @@ namespace ViewModels.Backups
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<StartBackupTimeChangedMessage>(OnStartBackupTimeChanged);
             _subscriptions.Subscribe<EndBackupTimeChangedMessage>(OnEndBackupTimeChanged);
+            _subscriptions.Subscribe<ActiveSystemChangedMessage>(m => CmdParamsDoBackup.Data = m.SystemContext.System);
         }
 
         public IConfigurationDataAutomaticBackupSettings Settings { get; }

@@ -55,6 +55,16 @@ namespace ViewModels.Frames
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<AAKeyCreatedMessage>(m => Reload());
             _subscriptions.Subscribe<AAKeyDeletedMessage>(m => Reload());
+            // Asked to read the list again, it reads the keys of the installation now current,
+            // and creates them there.
+            _subscriptions.Subscribe<RefreshAAKeyListMessage>(m =>
+            {
+                var current = context.Installation.CurrentInstallation;
+                List.IDInstallation = CmdParamsPINPUKListReport.CurrentIdInstallation = current.ID;
+                CmdParamsCreateAAKey.Installation = CmdParamsCreateRKey.Installation = current;
+                CmdParamsPINPUKListReport.InstallationName = current.Name;
+                Reload();
+            });
         }
 
         public LoadOnDemandControllerAAKeys List { get; }

@@ -570,8 +570,9 @@ namespace ViewModels.Frames
         #region Private Methods
 
         /// <summary>
-        /// The load-on-demand controller is bound to the system active at construction; its list
-        /// setup runs before anything reads LoadOnDemandController.
+        /// The load-on-demand controller is bound to the system active at construction, until
+        /// another becomes active; its list setup runs before anything reads
+        /// LoadOnDemandController.
         /// </summary>
         private void SetupVariables()
         {
@@ -1229,11 +1230,16 @@ namespace ViewModels.Frames
 
         private void OnActiveSystemChanged(ActiveSystemChangedMessage msg)
         {
-            // A new active system drops the cached key service, because that service is resolved
-            // for one system context.
+            // A new active system drops the cached key service and the list's controller, because
+            // each is made for one system context: the list reads the keys of the system its
+            // commands act on.
             _systemContext = msg.SystemContext;
             _cKeysService = null;
             _dataLoaded = false;
+            _loadOnDemandController.Dispose();
+            _loadOnDemandController = new LoadOnDemandControllerCKeyList(_classFactory, SystemContext);
+            _loadOnDemandController.SetupCKeyList();
+            Changed(nameof(LoadOnDemandController));
 
             Changed("Data");
             RefreshCommands();

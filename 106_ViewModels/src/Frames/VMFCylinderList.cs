@@ -21,6 +21,7 @@ namespace ViewModels.Frames
     /// </summary>
     public class VMFCylinderList : VMLanguage
     {
+        private readonly IClassFactory _classFactory;
         private readonly IMessageManager _messageManager;
         private readonly MarkForProgrammingCylinderObserver _markForProgramming;
         private readonly SubscriptionCache _subscriptionCache;
@@ -28,6 +29,7 @@ namespace ViewModels.Frames
         public VMFCylinderList(IClassFactory classFactory, ListViewModel<ElementSortingField> list, MarkForProgrammingCylinderObserver markForProgramming, ISystemContext systemContext,
             UserType userType, InstallationType installationType, UserControl cylinderCard, CylinderUpdater cylinderUpdater)
         {
+            _classFactory = classFactory;
             _messageManager = classFactory.Managers.MessageManager();
             _markForProgramming = markForProgramming;
             List = list;
@@ -58,6 +60,7 @@ namespace ViewModels.Frames
             List.DataSource.SelectedItemChanged -= OnSelectedItemChanged;
             List.Dispose();
             _markForProgramming.Clear();
+            _classFactory.Frames.RemoveViewModel(CylinderCard);
             base.Dispose();
         }
 

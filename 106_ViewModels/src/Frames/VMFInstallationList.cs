@@ -32,13 +32,14 @@ namespace ViewModels.Frames
             CmdShowInstallationCard = classFactory.Commands.ResolveCommand<CmdShowInstallationCard>();
             CmdRefreshInstallationList = classFactory.Commands.ResolveCommand<CmdRefreshInstallationList>();
             CmdAssignResellerToSystems = classFactory.Commands.ResolveCommand<CmdAssignResellerToSystems>();
-            CmdParamsAssignResellerToSystems = new AuthorizableCmdParams
-            {
-                IsAuthorized = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Installations)
-            };
+            var user = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User;
+            CmdParamsAssignResellerToSystems = new AuthorizableCmdParams { IsAuthorized = user.UserRights.HasRight(UserRightItemType.Installations) };
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
+            // Read again, the list takes the user's rights as they now stand (another installation
+            // chosen brings the user's rights there).
             _subscriptions.Subscribe<RefreshInstallationListMessage>(message =>
             {
+                CmdParamsAssignResellerToSystems.IsAuthorized = user.UserRights.HasRight(UserRightItemType.Installations);
                 List.Reset();
                 List.Initialize();
             });

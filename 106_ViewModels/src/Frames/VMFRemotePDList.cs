@@ -12,6 +12,7 @@ using Interfaces.Services.ApplicationContext;
 using LoadOnDemandControllers.UIModel.RemotePDList;
 using MessagesManager.Messages.Programming;
 using MessagesManager.Messages.RemotePDList;
+using MessagesManager.Messages.Systems;
 using Types.Entities.CLIQ;
 using UIModel;
 using UIModel.RemotePDList;
@@ -28,27 +29,25 @@ namespace ViewModels.Frames
     public class VMFRemotePDList : VMLanguage
     {
         private readonly IClassFactory _classFactory;
-        private readonly ISystemContext _systemContext;
+        private ISystemContext _systemContext;
         private readonly SubscriptionCache _subscriptions;
         private object _selectedItem;
 
         public VMFRemotePDList(IClassFactory classFactory)
         {
             _classFactory = classFactory;
-            _systemContext = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem;
-
             CmdCreateRemotePDListItem = classFactory.Commands.ResolveCommandCreateRemotePDListItem();
             CmdParamsCreateRemotePDListItem = classFactory.Commands.ResolveCommandParameterCreateRemotePDListItem();
-            CmdParamsCreateRemotePDListItem.SystemContext = _systemContext;
             CmdReprogramElement = classFactory.Commands.ResolveCommand<CmdReprogramElement>();
             CmdProgrammingSelectedElements = classFactory.Commands.ResolveCommand<CmdProgrammingSelectedElements>();
-            CmdParamsProgrammingSelectedElements = new CmdParamsProgrammingSelectedElements { SystemContext = _systemContext };
+            CmdParamsProgrammingSelectedElements = new CmdParamsProgrammingSelectedElements();
 
-            Load();
+            Load(classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem);
 
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
+            _subscriptions.Subscribe<ActiveSystemChangedMessage>(m => Load(m.SystemContext));
             _subscriptions.Subscribe<RemotePDCreatedMessage>(m => Insert(m.Item));
-            _subscriptions.Subscribe<RemotePDCreateRangeMessage>(m => Load());
+            _subscriptions.Subscribe<RemotePDCreateRangeMessage>(m => Load(_systemContext));
             _subscriptions.Subscribe<RemotePDDeletedMessage>(m => Remove(m.RemotePD));
             _subscriptions.Subscribe<RemotePDChangedMessage>(m => Replace(m.Item));
             _subscriptions.Subscribe<RemotePDProgrammedMessage>(m => Replace(m.RemotePD));
@@ -92,11 +91,13 @@ namespace ViewModels.Frames
         private IRemotePDsService RemotePDsService => _systemContext.ServicesCache.RemotePDsService;
 
         /// <summary>
-        /// With no system open, or a summary the service could not read (its error already
-        /// shown), the nodes hold no device.
+        /// The devices of the system given, which the commands then act on. With no system open,
+        /// or a summary the service could not read (its error already shown), the nodes hold no
+        /// device.
         /// </summary>
-        private void Load()
+        private void Load(ISystemContext systemContext)
         {
+            _systemContext = CmdParamsCreateRemotePDListItem.SystemContext = CmdParamsProgrammingSelectedElements.SystemContext = systemContext;
             Items.Clear();
             var summary = _systemContext == null ? null : RemotePDsService.GetRemotePDsSummaryByType();
             AddGroup(RemotePDType.Wall, summary?.WallPD ?? 0);

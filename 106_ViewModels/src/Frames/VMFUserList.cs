@@ -47,12 +47,11 @@ namespace ViewModels.Frames
             CmdRefreshUserList = classFactory.Commands.ResolveCommand<CmdRefreshUserList>();
             CmdParamsRefreshUserList = new CmdParamsRefreshUserList { CurrentIdInstallation = List.IDInstallation };
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
+            // The list reads the installation it is asked to, as another one becomes current.
             _subscriptions.Subscribe<RefreshUserListMessage>(message =>
             {
-                if (message.IDInstallation == List.IDInstallation)
-                {
-                    Reload();
-                }
+                List.IDInstallation = CmdParamsRefreshUserList.CurrentIdInstallation = message.IDInstallation;
+                Reload();
             });
             _subscriptions.Subscribe<UserCreatedMessage>(message => Reload());
             _subscriptions.Subscribe<UserUpdatedMessage>(message => List.UpdateRecord(message.User));

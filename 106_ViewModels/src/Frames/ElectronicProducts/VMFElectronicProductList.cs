@@ -37,7 +37,13 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = IsAdministrator };
             CmdShowPreSelectedElectronicProducts = classFactory.Commands.ResolveRelayCommand(parameter => true,
                 parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.MultipleElectronicProductCard));
-            Subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m => Frame = classFactory.Frames.Generate(FrameType.ElectronicProductCard));
+            // The card shown lets its view model go before the next one is built on the card the
+            // container shares.
+            Subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m =>
+            {
+                Frame = null;
+                Frame = classFactory.Frames.Generate(FrameType.ElectronicProductCard);
+            });
             Subscriptions.Subscribe<ElectronicProductCreatedMessage>(m => Reload());
             Subscriptions.Subscribe<ElectronicProductChangedMessage>(m => Reload());
             Subscriptions.Subscribe<ElectronicProductDeletedMessage>(m => Reload());

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using DesktopLibrary.Dialog;
 using Heimdal.Frames;
@@ -72,6 +73,10 @@ namespace Heimdal.ClassFactories.Parts.Containers
     {
         private readonly Interfaces.Services.ApplicationContext.IApplicationContextService _contextService;
         private readonly ServiceClientFactory _clientFactory;
+        /// <summary>
+        /// The frames handed out, held no longer than their callers hold them.
+        /// </summary>
+        private readonly ConditionalWeakTable<UserControl, object> _Handed = new ConditionalWeakTable<UserControl, object>();
 
         public ClassFactoryFrames(Interfaces.Services.ApplicationContext.IApplicationContextService contextService)
         {
@@ -84,10 +89,21 @@ namespace Heimdal.ClassFactories.Parts.Containers
 
         public object Generate(FrameType frameType)
         {
-            // No data context is assigned here. The frame keeps whatever its constructor or the
-            // container gave it, which for most list and card frames is the view model built in
-            // the Resolve switch.
-            return Resolve(frameType);
+            // The frame keeps whatever its constructor or the container gave it, which for most
+            // list and card frames is the view model built in the Resolve switch. A frame the
+            // container shares comes back as itself: asked for again, it gets a new view model of
+            // the kind its constructor took, which reads what is to be shown now.
+            UserControl frame = Resolve(frameType);
+            if (!_Handed.TryGetValue(frame, out _))
+            {
+                _Handed.Add(frame, null);
+            }
+            else if (frame.DataContext != null)
+            {
+                frame.DataContext = typeof(IoC).GetMethod(nameof(IoC.Resolve), Type.EmptyTypes).MakeGenericMethod(frame.DataContext.GetType()).Invoke(null, null);
+            }
+
+            return frame;
         }
 
         public object Generate(FrameType frameType, object viewModel)
