@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using DesktopLibrary.Dialog;
 using Heimdal.Frames;
@@ -73,10 +72,7 @@ namespace Heimdal.ClassFactories.Parts.Containers
     {
         private readonly Interfaces.Services.ApplicationContext.IApplicationContextService _contextService;
         private readonly ServiceClientFactory _clientFactory;
-        /// <summary>
-        /// The frames handed out, held no longer than their callers hold them.
-        /// </summary>
-        private readonly ConditionalWeakTable<UserControl, object> _Handed = new ConditionalWeakTable<UserControl, object>();
+        private readonly Managers.FramesManager.SharedFrameViewModels _SharedFrameViewModels = new Managers.FramesManager.SharedFrameViewModels();
 
         public ClassFactoryFrames(Interfaces.Services.ApplicationContext.IApplicationContextService contextService)
         {
@@ -94,15 +90,7 @@ namespace Heimdal.ClassFactories.Parts.Containers
             // container shares comes back as itself: asked for again, it gets a new view model of
             // the kind its constructor took, which reads what is to be shown now.
             UserControl frame = Resolve(frameType);
-            if (!_Handed.TryGetValue(frame, out _))
-            {
-                _Handed.Add(frame, null);
-            }
-            else if (frame.DataContext != null)
-            {
-                frame.DataContext = typeof(IoC).GetMethod(nameof(IoC.Resolve), Type.EmptyTypes).MakeGenericMethod(frame.DataContext.GetType()).Invoke(null, null);
-            }
-
+            frame.DataContext = _SharedFrameViewModels.ViewModelFor(frame, frame.DataContext);
             return frame;
         }
 
