@@ -6,7 +6,12 @@ using Xunit;
 
 namespace Backend.Tests.IoCContainer
 {
-    public class SharedFrame { }
+    public class FrameViewModel { }
+    public class SharedFrame
+    {
+        public SharedFrame(FrameViewModel vm) { DataContext = vm; }
+        public object DataContext { get; }
+    }
     public class FreshCommand { }
     public class FreshView { }
 
@@ -15,14 +20,24 @@ namespace Backend.Tests.IoCContainer
     {
         public RegistererModesTests() { IoC.UnregisterAllComponents(); }
 
+        /// <summary>
+        /// As the class factory's frames pair a frame the container shares with its view model.
+        /// </summary>
         [Fact]
-        public void FramesAreSharedAndCommandsAndViewsAreNewOnEveryResolve()
+        public void AFrameIsSharedAndHandedOutAgainWithANewViewModelAndCommandsAndViewsAreNewOnEveryResolve()
         {
             new FrameRegisterer().Register(typeof(SharedFrame));
+            new ViewModelRegisterer().Register(typeof(FrameViewModel));
             new CommandRegisterer().RegisterCommand(typeof(FreshCommand));
             new ViewRegisterer().RegisterView(typeof(FreshView));
+            var viewModels = new SharedFrameViewModels();
 
-            Assert.Same(IoC.Resolve<SharedFrame>(), IoC.Resolve<SharedFrame>());
+            var frame = IoC.Resolve<SharedFrame>();
+            Assert.Same(frame.DataContext, viewModels.ViewModelFor(frame, frame.DataContext));
+            Assert.Same(frame, IoC.Resolve<SharedFrame>());
+            object again = viewModels.ViewModelFor(frame, frame.DataContext);
+            Assert.IsType<FrameViewModel>(again);
+            Assert.NotSame(frame.DataContext, again);
             Assert.NotSame(IoC.Resolve<FreshCommand>(), IoC.Resolve<FreshCommand>());
             Assert.NotSame(IoC.Resolve<FreshView>(), IoC.Resolve<FreshView>());
         }
