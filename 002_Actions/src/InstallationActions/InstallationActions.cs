@@ -159,8 +159,10 @@ namespace Actions.InstallationActions
             var context = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
             context.Installation.CurrentInstallationRights = rights;
             context.Installation.CurrentInstallation = installation;
+            // Rights already read for the user there (at the sign-in) are not read again.
             var user = context.User.AuthenticatedUser;
-            if (user != null)
+            var held = context.User.UserRights;
+            if (user != null && (held == null || held.IDInstallation != installation.ID || held.IDUser != user.ID))
             {
                 context.User.UserRights = await _classFactory.Managers.ServiceManager().GetService<IUsersService>().GetUserRightsAsync(installation.ID, user.ID, user.UserType);
             }

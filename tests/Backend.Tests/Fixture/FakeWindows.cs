@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Interfaces.ClassFactory.Parts;
 using IoCContainer;
+using Managers.FramesManager;
 using Types.Views;
 using ViewModels.Base;
 
@@ -19,7 +20,7 @@ namespace Backend.Tests.Fixture
         }
 
         public Enum Type { get; }
-        public object ViewModel { get; }
+        public object ViewModel { get; set; }
         public bool Closed { get; set; }
     }
 
@@ -77,10 +78,39 @@ namespace Backend.Tests.Fixture
         public void OnFrame<TViewModel>(FrameType frameType, Func<TViewModel> create = null) =>
             _viewModels[frameType] = () => create != null ? create() : IoC.Resolve<TViewModel>();
 
-        public object Generate(FrameType frameType) =>
-            Generate(frameType, _viewModels.TryGetValue(frameType, out var create) ? create() : null);
+        private readonly Dictionary<FrameType, FakeWindow> _shared = new Dictionary<FrameType, FakeWindow>();
+        private readonly SharedFrameViewModels _sharedViewModels = new SharedFrameViewModels();
 
-        public object Generate(FrameType frameType, object viewModel) => new FakeWindow(frameType, viewModel);
+        /// <summary>
+        /// A frame the container shares, as the IoC configuration's frames: one of the type, whose
+        /// view model is first the container's and then the one the class factory gives it anew.
+        /// </summary>
+        public void OnSharedFrame<TViewModel>(FrameType frameType)
+        {
+            OnFrame<TViewModel>(frameType);
+            _shared[frameType] = null;
+        }
+
+        public object Generate(FrameType frameType)
+        {
+            if (!_shared.TryGetValue(frameType, out var frame))
+                return new FakeWindow(frameType, Create(frameType));
+            // As the container builds it: once, with the view model its constructor takes.
+            frame = _shared[frameType] = frame ?? new FakeWindow(frameType, Create(frameType));
+            frame.ViewModel = _sharedViewModels.ViewModelFor(frame, frame.ViewModel);
+            return frame;
+        }
+
+        public object Generate(FrameType frameType, object viewModel)
+        {
+            if (!_shared.TryGetValue(frameType, out var frame))
+                return new FakeWindow(frameType, viewModel);
+            frame = _shared[frameType] = frame ?? new FakeWindow(frameType, null);
+            frame.ViewModel = viewModel;
+            return frame;
+        }
+
+        private object Create(FrameType frameType) => _viewModels.TryGetValue(frameType, out var create) ? create() : null;
 
         public string GetSignature(FrameType frameType) => frameType + "_";
 
