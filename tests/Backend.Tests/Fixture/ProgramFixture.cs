@@ -10,6 +10,7 @@ using CLIQ_Express;
 using CLIQAPI.Exceptions.LocalPD;
 using ContextOptionsService.UserAuthorization;
 using CustomExceptions.General.IoC.IoCLoader.Base;
+using ExceptionUtils;
 using Heimdal;
 using Heimdal.Utils;
 using Backend.Tests.Collections;
@@ -58,6 +59,13 @@ namespace Backend.Tests.Fixture
         public const InstallationType ProgramType = InstallationType.ReleaseBranch;
         private readonly Dictionary<Type, Mock> _contracts = new Dictionary<Type, Mock>();
         private readonly string _directory = Directory.GetCurrentDirectory();
+        private readonly List<Action> _restoreHolders = new List<Action>();
+        private static readonly FieldInfo[] ContainerState = typeof(IoC).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
+        private readonly object[] _containerBefore;
+        // The general exception handler keeps the one it makes first, from the factory then set: the
+        // program's is made from the program's factory, and the one before is given back.
+        private static readonly FieldInfo ExceptionUtils = typeof(GeneralExceptionUtilsFacade).GetField("Impl", BindingFlags.Static | BindingFlags.NonPublic);
+        private readonly object _exceptionUtilsBefore;
 
         public IClassFactory ClassFactory { get; }
         public FakeViews Views { get; } = new FakeViews();
@@ -67,7 +75,14 @@ namespace Backend.Tests.Fixture
 
         public ProgramFixture()
         {
-            IoC.UnregisterAllComponents();
+            // The program's container stands apart from what tests before it registered, which
+            // is given back once this test is over.
+            _containerBefore = ContainerState.Select(f => f.GetValue(null)).ToArray();
+            _exceptionUtilsBefore = ExceptionUtils.GetValue(null);
+            ExceptionUtils.SetValue(null, new Lazy<IGeneralExceptionUtils>(() => GeneralExceptionUtilsFacade.ClassFactory.CreateExceptionUtils()));
+            foreach (FieldInfo field in ContainerState)
+                field.SetValue(null, field.FieldType == typeof(string) ? null : Activator.CreateInstance(field.FieldType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                    field.FieldType.Name == "IoCComponentGroup" ? new object[] { "" } : new object[0], null));
             // As AppCommon does before the start: the loader reads the program beside it.
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             var strings = new CliqExpressStrings(() => StringHelper.GetStringGroups(CliqUserLanguageProfile.Default));
@@ -207,12 +222,22 @@ namespace Backend.Tests.Fixture
                 {
                     Type type = resolver.Assembly.GetType(holder.DeclaringType.FullName.Replace('/', '+'), true);
                     if (holder is FieldReference)
-                        type.GetField(holder.Name).SetValue(null, Resolve(type.GetField(holder.Name).FieldType));
+                        Hold(type.GetField(holder.Name).GetValue(null), v => type.GetField(holder.Name).SetValue(null, v), type.GetField(holder.Name).FieldType);
                     else
-                        type.GetProperty(holder.Name.Substring(4)).SetValue(null, Resolve(type.GetProperty(holder.Name.Substring(4)).PropertyType));
+                        Hold(type.GetProperty(holder.Name.Substring(4)).GetValue(null), v => type.GetProperty(holder.Name.Substring(4)).SetValue(null, v), type.GetProperty(holder.Name.Substring(4)).PropertyType);
                 }
                 catch (TypeLoadException) { }
             }
+        }
+
+        /// <summary>
+        /// A static holder takes what the container gives; what it held before is given back once
+        /// the test is over, so tests that run later find the holders as they were.
+        /// </summary>
+        private void Hold(object before, Action<object> set, Type type)
+        {
+            set(Resolve(type));
+            _restoreHolders.Add(() => set(before));
         }
 
         private static object Resolve(Type type) => typeof(IoC).GetMethod(nameof(IoC.Resolve), Type.EmptyTypes).MakeGenericMethod(type).Invoke(null, null);
@@ -238,7 +263,10 @@ namespace Backend.Tests.Fixture
 
         public void Dispose()
         {
-            IoC.UnregisterAllComponents();
+            _restoreHolders.ForEach(restore => restore());
+            for (int i = 0; i < ContainerState.Length; i++)
+                ContainerState[i].SetValue(null, _containerBefore[i]);
+            ExceptionUtils.SetValue(null, _exceptionUtilsBefore);
             Directory.SetCurrentDirectory(_directory);
         }
 
