@@ -24,11 +24,16 @@ namespace ClientCLIQAPIs
     public class ClientCLIQAPI
     {
         /// <summary>
+        /// The speed a local PD answers at, used until other settings are set.
+        /// </summary>
+        public const int LocalPDComPortSpeed = 115200;
+
+        /// <summary>
         /// Zero until SetCommunicationSettings or TryToAutodetectComPort is called; every
         /// open-per-call method passes these to the port manager.
         /// </summary>
         int _comPort = 0;
-        int _comPortSpeed = 115200;
+        int _comPortSpeed = LocalPDComPortSpeed;
 
         /// <summary>
         /// Both processors and the basic commands are built once in the constructor and kept for

@@ -1,5 +1,7 @@
 using System;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Threading;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.Services;
@@ -71,7 +73,18 @@ namespace Actions.SecurityTokenActions
                 // thread its continuations need.
                 var programType = ApplicationContextService.Installation.ProgramType;
                 var userAuthenticationActions = _classFactory.Managers.ActionManager().UserAuthenticationActions;
-                return Task.Run(() => userAuthenticationActions.LaunchLogin(programType, false)).Result;
+                var login = Task.Run(() => userAuthenticationActions.LaunchLogin(programType, false));
+                // On a thread that runs a dispatcher (the UI thread), the wait goes on running it,
+                // as a modal window's wait does, so that the PIN card the login opens there shows.
+                Dispatcher dispatcher = Dispatcher.FromThread(Thread.CurrentThread);
+                if (dispatcher != null)
+                {
+                    var frame = new DispatcherFrame();
+                    login.ContinueWith(_ => dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => frame.Continue = false)), TaskScheduler.Default);
+                    Dispatcher.PushFrame(frame);
+                }
+
+                return login.Result;
             }
             finally
             {

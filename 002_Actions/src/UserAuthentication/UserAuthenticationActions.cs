@@ -1,5 +1,10 @@
+using System;
 using System.Threading.Tasks;
 using Conversions.BRISANIA.CLIQAPI;
+using CustomExceptions.Entities.AAKeys;
+using CustomExceptions.Entities.Users;
+using CustomExceptions.Online.Authentication;
+using CustomExceptions.UserAuthentication;
 using DataModel.SecurityToken;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
@@ -69,13 +74,18 @@ namespace Actions.UserAuthentication
                 typeof(UserAuthenticationActions).Assembly.GetName().Version, tokenKey.AACompany, tokenKey.FCode,
                 tokenKey.CYMENEX, tokenKey.Group, tokenKey.UID, typed.Code);
 
-            if (authentication == null || authentication.AuthenticationResult != UserAuthenticationResult.Authenticated)
-                return false;
+            if (authentication?.AuthenticationResult != UserAuthenticationResult.Authenticated)
+                throw Refusal(authentication?.AuthenticationResult ?? UserAuthenticationResult.Error);
 
             var context = ServiceManager.GetService<IApplicationContextService>();
             context.Session.AccessToken = authentication.AccessToken;
             context.Session.RefreshToken = authentication.RefreshToken;
             context.Session.TokenKey = tokenKey;
+
+            // A PUK is typed with the key's new PIN, which is set once the key is logged in; a new
+            // PIN the key did not take ends this login, which the login process tells and retries.
+            if (isPuk && !_classFactory.Managers.ActionManager().AAKeysActions.ValidateChangeAAKeyPinUsingPuk(typed.Code, typed.NewPIN))
+                throw new AAKeyNotUpdatedException();
 
             // The user signed in and the rights the checks read, with the session's token.
             var users = ServiceManager.GetService<IUsersService>();
@@ -87,15 +97,30 @@ namespace Actions.UserAuthentication
             context.User.UserRights = await users.GetUserRightsAsync(user.Ref_IDInstallation, user.ID, user.UserType);
             context.User.AuthenticatedUser = user;
 
-            // A PUK is typed with the key's new PIN, which is set once the key is logged in.
-            if (isPuk)
-                _classFactory.Managers.ActionManager().AAKeysActions.ValidateChangeAAKeyPinUsingPuk(typed.Code, typed.NewPIN);
-
             _classFactory.Managers.MessageManager().Send(new UserAuthenticatedMessage(authentication.Username));
             // The user signed in is told of the server's maintenance windows to come.
             _classFactory.Managers.MessageManager().Send(new CheckMaintenanceMessage());
 
             return true;
+        }
+
+        /// <summary>
+        /// A sign-in the server refuses, as the exception that the server's fault for the same
+        /// refusal becomes, so that the login process tells it as it tells that fault.
+        /// </summary>
+        private static Exception Refusal(UserAuthenticationResult result)
+        {
+            switch (result)
+            {
+                case UserAuthenticationResult.PINCodeInvalid: return new OnlineAuthenticationTokenKeyPINNotValidException();
+                case UserAuthenticationResult.UserTypeNotValid: return new UserTypeNotValidException();
+                case UserAuthenticationResult.UserNotActive: return new UserIsNotActiveException();
+                case UserAuthenticationResult.UserNotAllowedOnThisInstallation: return new UserNotAllowedInThisInstallationException();
+                case UserAuthenticationResult.UserInstallationNotActive: return new UserInstallationIsNotActiveException();
+                case UserAuthenticationResult.UserNotFound: return new UserNotFoundException();
+                case UserAuthenticationResult.UserDeleted: return new UserIsDeletedException();
+                default: return new UserAuthenticationResultNotValidException((byte)result);
+            }
         }
 
         /// <summary>

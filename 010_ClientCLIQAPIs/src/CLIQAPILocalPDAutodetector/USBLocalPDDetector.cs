@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using CLIQAPI.Types.PD;
+using ClientCLIQAPIs;
 using Microsoft.Win32;
 
 namespace CLIQAPILocalPDAutodetector
@@ -14,7 +15,6 @@ namespace CLIQAPILocalPDAutodetector
     {
         private const string SerialPortsKey = @"HARDWARE\DEVICEMAP\SERIALCOMM";
         private const string FTDIDevicePrefix = @"\Device\VCP";
-        private const int LocalPDSpeed = 115200;
 
         public static List<CLIQAPIAutodetectedLocalPDInformation> GetConnectedUSBDevicesInCOMPort(CLIQAPILocalPDAutodetectionCriteria criteria)
         {
@@ -30,7 +30,7 @@ namespace CLIQAPILocalPDAutodetector
                     var port = Regex.Match(ports.GetValue(device) as string ?? "", @"^COM(\d+)$");
                     if (device.StartsWith(FTDIDevicePrefix) && port.Success)
                     {
-                        found.Add(new CLIQAPIAutodetectedLocalPDInformation { ComPortNumber = int.Parse(port.Groups[1].Value), ComPortSpeed = LocalPDSpeed });
+                        found.Add(new CLIQAPIAutodetectedLocalPDInformation { ComPortNumber = int.Parse(port.Groups[1].Value), ComPortSpeed = ClientCLIQAPI.LocalPDComPortSpeed });
                     }
                 }
             }

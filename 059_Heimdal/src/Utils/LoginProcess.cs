@@ -292,6 +292,11 @@ namespace Heimdal.Utils
                     return await ShowMessageAndTryAgainLogin(StringHelper.StringGroups.StringGroup_CustomExceptions.EntityException_UserNotAllowedInThisInstallationException, isPuk);
                 }
 
+                else if (ex is AAKeyNotUpdatedException || ex.InnerException is AAKeyNotUpdatedException)
+                {
+                    return await ShowMessageAndTryAgainLogin(StringHelper.StringGroups.StringGroup_CustomExceptions.EntityException_AAKeyNotUpdatedException, isPuk);
+                }
+
                 else if (ex.InnerException is UserInstallationIsNotActiveException)
                 {
                     _messageDialog.ShowInformation(StringHelper.StringGroups.StringGroup_CustomExceptions.EntityException_UserInstallationIsNotActiveException);

@@ -292,6 +292,7 @@ namespace Backend.Tests.Heimdal
         {
             var tokens = KeyOfAna("98765432").Tokens;
             var aaKeys = new Mock<IAAKeysActions>();
+            aaKeys.Setup(a => a.ValidateChangeAAKeyPinUsingPuk(It.IsAny<ProtectedString>(), It.IsAny<ProtectedString>())).Returns(true);
             _factory.Setup(f => f.Managers.ActionManager().AAKeysActions).Returns(aaKeys.Object);
             _controller.StartServices(_factory.Object);
             var newPIN = ProtectedString.From("654321");

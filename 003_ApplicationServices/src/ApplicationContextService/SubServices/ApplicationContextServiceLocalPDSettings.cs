@@ -1,4 +1,5 @@
 using System;
+using ClientCLIQAPIs;
 using Interfaces.ClassFactory;
 using Interfaces.Services.ApplicationContext.SubInterfaces;
 
@@ -15,7 +16,10 @@ namespace ApplicationServices.ApplicationContextService.SubServices
 
         public Int32 Port { get; set; }
 
-        public Int32 Speed { get; set; }
+        /// <summary>
+        /// Until a speed is stored or found, the one the device API talks to a local PD at.
+        /// </summary>
+        public Int32 Speed { get; set; } = ClientCLIQAPI.LocalPDComPortSpeed;
 
         public Boolean Synchronize { get; set; }
     }
