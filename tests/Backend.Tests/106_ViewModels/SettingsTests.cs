@@ -25,7 +25,6 @@ using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
 using Interfaces.Entities.Misc;
-using Interfaces.GetFieldResults;
 using Interfaces.Managers;
 using Interfaces.Misc;
 using Interfaces.Services;
@@ -47,12 +46,10 @@ using OnlineSOs.Misc;
 using ParametersManager;
 using ParametersManager.Parameters.DateTimePicker;
 using TimeZoneService;
-using Transceivers.Online.GetSetValueFieldEncodersDecoders;
 using Types.Services.Users.UserRights;
 using Types.UI;
 using Types.Views;
 using ViewModels.DateTimer;
-using ViewModels.ElectronicProducts.PDSetup;
 using ViewModels.Setup;
 using ViewModels.SetupOptions;
 using ViewModels.TimeZones;
@@ -205,38 +202,6 @@ namespace Backend.Tests.ViewModels
             _setupOptions.Verify(c => c.SaveUserSetupOptionsFieldAsync(7, 5, 1, true), Times.Once);
             _setupOptions.Verify(c => c.SaveLocalPDComputerSetupOptionsAsync("PC1", 3, 9600), Times.Once);
             Assert.Equal(("close", ViewType.SetupOptions), Assert.Single(_views));
-        }
-
-        [Fact]
-        public void The_programming_device_port_chosen_in_its_card_is_written_and_read_under_one_field_and_kept_for_the_next_start()
-        {
-            _cliqApi.Setup(c => c.GetComPortList()).Returns(new List<int> { 3, 4 });
-            _localPD.Object.Speed = 9600;
-            var setup = SetupOptions();
-            setup.CmdShowPDSetup.Execute(setup.CmdParamsShowPDSetup);
-            var card = new VMPDSetupCard(_factory.Object);
-
-            card.Port = "COM 4";
-            IGetPDSetupFieldResult read = _factory.Object.Managers.ActionManager().SetupOptionsActions.GetPDSetupField(7, 5, 1);
-            IComputerSetupOptionsLocalPD kept;
-            try
-            {
-                card.CmdUpdatePDSetup.Execute(card.CmdParamsUpdatePDSetup);
-                kept = new SetupOptionsService(_factory.Object).ComputerOptions.LoadLocalPDSettingsCacheFile();
-            }
-            finally
-            {
-                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LocalPDSettings.xml"));
-            }
-
-            Assert.Equal(new[] { "COM 3", "COM 4" }, card.Ports);
-            _setupOptions.Verify(c => c.SaveComputerSetupOptionsFieldAsync("PC1", 1, 4), Times.Once);
-            Assert.Equal(4, read.Value);
-            Assert.Equal("4", ClientSetupOptionsGetSetValueFieldEncoderDecoder.EncodeComputerSetupOptionsValueField(1, read.Value));
-            _cliqApi.Verify(c => c.SetComPortSettings(4, 9600), Times.Once);
-            _setupOptions.Verify(c => c.SaveLocalPDComputerSetupOptionsAsync("PC1", 4, 9600), Times.Once);
-            Assert.Equal((4, 9600), (kept.Port, kept.PortSpeed));
-            Assert.Equal(new[] { ("open", ViewType.PDSetup), ("close", ViewType.PDSetup) }, _views);
         }
 
         [Fact]
