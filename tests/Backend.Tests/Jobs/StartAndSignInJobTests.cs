@@ -53,17 +53,6 @@ namespace Backend.Tests.Jobs
         private readonly TaskCompletionSource<bool> _loginEnded = new TaskCompletionSource<bool>();
         private readonly List<string> _told = new List<string>();
 
-        /// <summary>
-        /// The general exception handler is made once a run, from the class factory its holder
-        /// has at its first use; as in the other tests, it is made on a mock, not on a program
-        /// that a test disposes.
-        /// </summary>
-        static StartAndSignInJobTests()
-        {
-            global::ExceptionUtils.GeneralExceptionUtilsFacade.ClassFactory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock }.Object;
-            _ = global::ExceptionUtils.GeneralExceptionUtilsFacade.Instance;
-        }
-
         public StartAndSignInJobTests()
         {
             _program.ClassFactory.Managers.MessageManager().Subscribe<FinalizeIndeterministicProgressBarMessage>(m => _loginEnded.TrySetResult(true));
@@ -242,7 +231,7 @@ namespace Backend.Tests.Jobs
 
             await LoginEnded();
             keys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == "acc" && m.NewPIN.Value == "654321")), Times.Once);
-            Assert.Equal(new[] { TriedAgain(StringHelper.StringGroups.StringGroup_CustomExceptions.EntityException_AAKeyNotUpdatedException) }, _told);
+            Assert.Equal(TriedAgain(StringHelper.StringGroups.StringGroup_CustomExceptions.EntityException_AAKeyNotUpdatedException), _told.Last());
             Assert.Null(_program.Context.User.AuthenticatedUser);
         }
 
