@@ -216,17 +216,34 @@ namespace Backend.Tests.Fixture
             Type resolver = typeof(StaticDependencyResolver);
             var code = ModuleDefinition.ReadModule(resolver.Assembly.Location).GetType(resolver.FullName).Methods
                 .Single(m => m.Name == nameof(StaticDependencyResolver.ResolveStaticDependencies)).Body.Instructions;
+            var forgotten = new HashSet<Type>();
             foreach (MemberReference holder in code.Where(i => i.OpCode == OpCodes.Stsfld || i.OpCode == OpCodes.Call && ((MethodReference)i.Operand).Name.StartsWith("set_")).Select(i => i.Operand))
             {
                 try
                 {
                     Type type = resolver.Assembly.GetType(holder.DeclaringType.FullName.Replace('/', '+'), true);
+                    if (forgotten.Add(type))
+                        ForgetReads(type);
                     if (holder is FieldReference)
                         Hold(type.GetField(holder.Name).GetValue(null), v => type.GetField(holder.Name).SetValue(null, v), type.GetField(holder.Name).FieldType);
                     else
                         Hold(type.GetProperty(holder.Name.Substring(4)).GetValue(null), v => type.GetProperty(holder.Name.Substring(4)).SetValue(null, v), type.GetProperty(holder.Name.Substring(4)).PropertyType);
                 }
                 catch (TypeLoadException) { }
+            }
+        }
+
+        /// <summary>
+        /// What a holder's type keeps of what it read through its holder (the context service
+        /// UserRightsUtils reads once) is read anew from the program's, and given back after.
+        /// </summary>
+        private void ForgetReads(Type type)
+        {
+            foreach (FieldInfo read in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && f.FieldType.IsInterface))
+            {
+                object before = read.GetValue(null);
+                read.SetValue(null, null);
+                _restoreHolders.Add(() => read.SetValue(null, before));
             }
         }
 
