@@ -69,17 +69,17 @@ namespace Backend.Tests.Fixture
 
     /// <summary>
     /// The class factory's frames without WPF: a frame of a type holds the view model that
-    /// OnFrame names (from the container unless created as given), or the one handed in.
+    /// OnFrame names (from the container unless created as given), or the one handed in; one
+    /// that OnSharedFrame names is shared as the container shares the IoC configuration's frames.
     /// </summary>
     public sealed class FakeFrames : IClassFactoryFrames
     {
         private readonly Dictionary<FrameType, Func<object>> _viewModels = new Dictionary<FrameType, Func<object>>();
+        private readonly Dictionary<FrameType, FakeWindow> _shared = new Dictionary<FrameType, FakeWindow>();
+        private readonly SharedFrameViewModels _sharedViewModels = new SharedFrameViewModels();
 
         public void OnFrame<TViewModel>(FrameType frameType, Func<TViewModel> create = null) =>
             _viewModels[frameType] = () => create != null ? create() : IoC.Resolve<TViewModel>();
-
-        private readonly Dictionary<FrameType, FakeWindow> _shared = new Dictionary<FrameType, FakeWindow>();
-        private readonly SharedFrameViewModels _sharedViewModels = new SharedFrameViewModels();
 
         /// <summary>
         /// A frame the container shares, as the IoC configuration's frames: one of the type, whose
