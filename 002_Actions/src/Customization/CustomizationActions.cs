@@ -114,14 +114,20 @@ namespace Actions.Customization
             return ConfigurationService.TestEmailServerConnection(smtpServerAddress, smtpServerPort);
         }
 
-        public Task SetCLIQPreparationFieldAsync(int recordVersion, int idField, object oldValue, object newValue)
+        /// <summary>
+        /// A CLIQ preparation setting saved is announced, so that its card reads the settings again
+        /// under the record version the save left.
+        /// </summary>
+        public async Task SetCLIQPreparationFieldAsync(int recordVersion, int idField, object oldValue, object newValue)
         {
-            return ConfigurationService.SetConfigurationDataCLIQPreparationSettingsAsync(recordVersion, idField, oldValue, newValue);
+            await ConfigurationService.SetConfigurationDataCLIQPreparationSettingsAsync(recordVersion, idField, oldValue, newValue);
+            MessageManager.Send(new PreSelectedFirmwareDownloaderSavedMessage());
         }
 
         public void SetCLIQPreparationForceFieldAsync(int recordVersion, int idField, object oldValue, object newValue)
         {
             ConfigurationService.SetConfigurationDataCLIQPreparationSettings(recordVersion, idField, oldValue, newValue);
+            MessageManager.Send(new PreSelectedFirmwareDownloaderSavedMessage());
         }
     }
 }

@@ -58,7 +58,8 @@ namespace Commands.PDList
                 return false;
             }
 
-            // All three PD types enable the command, although OnExecute handles only LocalPD.
+            // All three PD types enable the command, although OnExecute opens only the local and
+            // remote PD cards.
             if((p.ItemType == PDListItemType.LocalPD))
             {
                 return true;
@@ -92,6 +93,9 @@ namespace Commands.PDList
                 case PDListItemType.LocalPD:
                     // UpdateOrCreate reuses an open card for this PD or creates a new one.
                     iActionManager.SystemActions(p.SystemContext).LocalPDsActions.ShowPDCard(p.GetItem<ILocalPD>(), UIBehaviour.UpdateOrCreate);
+                    break;
+                case PDListItemType.RemotePD:
+                    iActionManager.SystemActions(p.SystemContext).RemotePDsActions.ShowRemotePDCard(p.GetItem<IRemotePD>(), UIBehaviour.UpdateOrCreate);
                     break;
             }
         }

@@ -57,7 +57,7 @@ namespace Commands.PDList
             }
 
             var p = (CmdParamsUpdateRemotePDAndCloseCard)parameter;
-            IoCContainer.IoC.Resolve<Interfaces.ClassFactory.IClassFactory>().Managers.ActionManager();
+            IoCContainer.IoC.Resolve<Interfaces.ClassFactory.IClassFactory>().Managers.ActionManager().SystemActions(p.SystemContext).RemotePDsActions.UpdateRemotePDAndCloseCard(p.RemotePD, p.RemotePDSource);
         }
 		#endregion
 	}

@@ -320,10 +320,19 @@ namespace Transceivers.Online.Dispatchers
                 AccessToken = GetAccessToken(),
                 IDField = idField,
                 RecordVersion = recordVersion,
-                OldValue = ClientConfigurationGetSetValueFieldEncoderDecoder.EncodeCLIQPreparationValueField(idField, oldValue),
-                NewValue = ClientConfigurationGetSetValueFieldEncoderDecoder.EncodeCLIQPreparationValueField(idField, newValue)
+                OldValue = EncodeCLIQPreparationSetting(idField, oldValue),
+                NewValue = EncodeCLIQPreparationSetting(idField, newValue)
             }), 0, JobType.DispatcherSetConfigurationDataCLIQPreparationSettings);
         }
+
+        /// <summary>
+        /// A setting is the id of a downloader, bootloader or firmware, or the flag that forces the
+        /// firmware download.
+        /// </summary>
+        private static string EncodeCLIQPreparationSetting(int idField, object value) =>
+            idField == (int)GetSetValueFieldEncodersDecoders.FieldIDs.CLIQPreparationSettingsField.ForceDownloadFirmware
+                ? ClientGetSetValueFieldEncoderDecoder.EncodeBooleanValue(value)
+                : value.ToString();
 
         public IConfigurationDataAutomaticBackupSettings GetConfigurationDataAutomaticBackupSettings()
         {

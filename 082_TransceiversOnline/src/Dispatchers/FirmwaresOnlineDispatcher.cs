@@ -176,10 +176,11 @@ namespace Transceivers.Online.Dispatchers
         public Task<int> CountFirmwaresByTypeAsync(FirmwareType type, AACompanyCode aaCompanyCode) => throw Missing("CountFirmwaresByType");
 
         /// <summary>
-        /// No operation updates a whole firmware: the name, the notes and the active flag changed
-        /// since the firmware was stored are set one by one through the field operation, each
-        /// under the record version the one before gave. A change that no field takes (the file
-        /// name, the features) is refused before anything is sent.
+        /// No operation updates a whole firmware: the name, the notes, the active flag and the
+        /// unreleased and CLIQ Go features changed since the firmware was stored are set one by one
+        /// through the field operation, each under the record version the one before gave. A change
+        /// that no field takes (the file name, the other features) is refused before anything is
+        /// sent.
         /// </summary>
         public Task UpdateFirmwareAsync(IFirmware firmware)
         {
@@ -187,7 +188,6 @@ namespace Transceivers.Online.Dispatchers
             {
                 IFirmware stored = GetFirmwareByID(firmware.ID);
                 if (stored.Filename != firmware.Filename || stored.Features.RemotePDOptions != firmware.Features.RemotePDOptions
-                    || stored.Features.Unreleased != firmware.Features.Unreleased || stored.Features.SupportCLIQGO != firmware.Features.SupportCLIQGO
                     || stored.Features.ForCLIQConnectKeys != firmware.Features.ForCLIQConnectKeys || stored.Features.SupportRemotePDAlternativeFCodes != firmware.Features.SupportRemotePDAlternativeFCodes)
                 {
                     throw Missing("UpdateFirmware");
@@ -197,6 +197,8 @@ namespace Transceivers.Online.Dispatchers
                 recordVersion = SetChangedField(firmware.ID, recordVersion, IDFieldFirmware.Application, stored.Name, firmware.Name);
                 recordVersion = SetChangedField(firmware.ID, recordVersion, IDFieldFirmware.Notes, stored.Notes, firmware.Notes);
                 recordVersion = SetChangedField(firmware.ID, recordVersion, IDFieldFirmware.Active, stored.Active, firmware.Active);
+                recordVersion = SetChangedField(firmware.ID, recordVersion, IDFieldFirmware.Unreleased, stored.Features.Unreleased, firmware.Features.Unreleased);
+                recordVersion = SetChangedField(firmware.ID, recordVersion, IDFieldFirmware.SupportCLIQGo, stored.Features.SupportCLIQGO, firmware.Features.SupportCLIQGO);
                 firmware.RecordVersion = recordVersion;
             });
         }

@@ -24,7 +24,7 @@ namespace ViewModels.Base
         protected TElement Element
         {
             get => _element;
-            private set
+            set
             {
                 _element = value;
                 Changed(_elementProperty);

@@ -1,6 +1,8 @@
 using System.Collections.ObjectModel;
 using System.Linq;
+using Commands.CmdParameters.Lists.PDList;
 using Commands.CmdParameters.Programming;
+using Commands.PDList;
 using Commands.Programming;
 using Conversions.RemotePDs;
 using Interfaces.ClassFactory;
@@ -12,7 +14,9 @@ using Interfaces.Services.ApplicationContext;
 using LoadOnDemandControllers.UIModel.RemotePDList;
 using MessagesManager.Messages.Programming;
 using MessagesManager.Messages.RemotePDList;
+using Types.ElectronicProducts.RemotePDList;
 using Types.Entities.CLIQ;
+using Types.PDList;
 using UIModel;
 using UIModel.RemotePDList;
 using ViewModels.Base;
@@ -22,8 +26,9 @@ namespace ViewModels.Frames
     /// <summary>
     /// The remote programming devices of the active system: a node for the wall devices and one
     /// for the mobile ones, each followed by its devices as the remote PDs service holds them. A
-    /// device made, changed, programmed or deleted shows at once; the create command makes one of
-    /// the selected row's kind, and the selected device is programmed again.
+    /// device made, changed, programmed or deleted shows at once; the create and the range commands
+    /// make one, or many, of the selected row's kind, the selected device is programmed again and
+    /// its card opens.
     /// </summary>
     public class VMFRemotePDList : VMLanguage
     {
@@ -43,6 +48,11 @@ namespace ViewModels.Frames
             CmdReprogramElement = classFactory.Commands.ResolveCommand<CmdReprogramElement>();
             CmdProgrammingSelectedElements = classFactory.Commands.ResolveCommand<CmdProgrammingSelectedElements>();
             CmdParamsProgrammingSelectedElements = new CmdParamsProgrammingSelectedElements { SystemContext = _systemContext };
+            CmdShowExpandRemotePDElementsCard = classFactory.Commands.ResolveCommandShowExpandRemotePDElements();
+            CmdParamsShowExpandRemotePDElements = classFactory.Commands.ResolveCommandParametersShowExpandRemotePDElements();
+            CmdParamsShowExpandRemotePDElements.SystemContext = _systemContext;
+            CmdShowPDCard = classFactory.Commands.ResolveCommand<CmdShowPDCard>();
+            CmdParamsShowPDCard = new CmdParamsShowPDCard { SystemContext = _systemContext, ItemType = PDListItemType.RemotePD };
 
             Load();
 
@@ -57,7 +67,8 @@ namespace ViewModels.Frames
         public ObservableCollection<IRemotePDListItemMultiLevel> Items { get; } = new ObservableCollection<IRemotePDListItemMultiLevel>();
 
         /// <summary>
-        /// The create command takes the selected row's kind; the reprogram command its device.
+        /// The create and range commands take the selected row's kind (a device's, its node's);
+        /// the reprogram and card commands its device.
         /// </summary>
         public object SelectedItem
         {
@@ -65,8 +76,13 @@ namespace ViewModels.Frames
             set
             {
                 _selectedItem = value;
+                var row = (value as IRemotePDListItemMultiLevel)?.RemotePDListItem;
                 CmdParamsCreateRemotePDListItem.SelectedItem = value;
-                CmdParamsReprogramElement.Item = (value as IRemotePDListItemMultiLevel)?.RemotePDListItem?.Item;
+                CmdParamsReprogramElement.Item = row?.Item;
+                CmdParamsShowPDCard.Item = row?.Item;
+                CmdParamsShowExpandRemotePDElements.Type = row?.Item is IRemotePD remotePD
+                    ? RemotePDListConversions.RemotePDTypeToNodeRemotePDListItemType(remotePD.RemotePDType)
+                    : row?.ItemType ?? RemotePDListItemType.Unknown;
                 Changed(nameof(SelectedItem));
             }
         }
@@ -80,6 +96,14 @@ namespace ViewModels.Frames
         public CmdParamsReprogramElement CmdParamsReprogramElement { get; } = new CmdParamsReprogramElement();
 
         public CmdProgrammingSelectedElements CmdProgrammingSelectedElements { get; }
+
+        public ICommandBase CmdShowExpandRemotePDElementsCard { get; }
+
+        public ICmdParamsShowExpandElements CmdParamsShowExpandRemotePDElements { get; }
+
+        public CmdShowPDCard CmdShowPDCard { get; }
+
+        public CmdParamsShowPDCard CmdParamsShowPDCard { get; }
 
         public CmdParamsProgrammingSelectedElements CmdParamsProgrammingSelectedElements { get; }
 

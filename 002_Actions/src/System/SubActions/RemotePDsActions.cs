@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using Conversions.RemotePDs;
 using Interfaces.Actions.SystemActions;
@@ -6,10 +7,14 @@ using Interfaces.Entities.Systems;
 using Interfaces.Programming;
 using Interfaces.Services;
 using Messages.RemotePDs;
+using MessagesManager.Messages.FrameManager;
 using MessagesManager.Messages.Programming;
 using MessagesManager.Messages.RemotePDList;
 using Optional;
+using ParametersManager.Parameters.PDList;
 using Types.ElectronicProducts.RemotePDList;
+using Types.General;
+using Types.Views;
 
 namespace Actions.System.SubActions
 {
@@ -19,6 +24,11 @@ namespace Actions.System.SubActions
     /// </summary>
     public class RemotePDsActions : SystemSubActionsBase, IRemotePDsActions
     {
+        // The fields of a remote PD as the server's SetRemotePDField procedure numbers them.
+        private const int NameField = 1;
+        private const int NotesField = 2;
+        private const int LabelField = 4;
+
         public RemotePDsActions(IClassFactory classFactory, ISystemContext systemContext) : base(classFactory, systemContext)
         {
         }
@@ -70,6 +80,44 @@ namespace Actions.System.SubActions
             }
 
             MessageManager.Send(new RemotePDChangedMessage(remotePD));
+        }
+
+        public void ShowRemotePDCard(IRemotePD remotePD, UIBehaviour behaviour)
+        {
+            ClassFactory.Managers.ParameterManager().AddParameter(new ShowRemotePDCardParameter(remotePD, behaviour));
+            MessageManager.Send(new ShowFrameMessage(FrameType.RemoteProgrammingDeviceCard));
+        }
+
+        /// <summary>
+        /// The card's copy is saved field by field into the device it was made from, each field
+        /// under the record version the one before left; then the card closes. A refused field
+        /// keeps its stored value.
+        /// </summary>
+        public async Task UpdateRemotePDAndCloseCard(IRemotePD remotePD, IRemotePD remotePDSource)
+        {
+            await SetChangedField(remotePDSource, NameField, remotePDSource.Name, remotePD.Name, v => remotePDSource.Name = v);
+            await SetChangedField(remotePDSource, NotesField, remotePDSource.Notes, remotePD.Notes, v => remotePDSource.Notes = v);
+            await SetChangedField(remotePDSource, LabelField, remotePDSource.Label, remotePD.Label, v => remotePDSource.Label = v);
+            MessageManager.Send(new RemoveFrameMessage(FrameType.RemoteProgrammingDeviceCard));
+        }
+
+        private async Task SetChangedField(IRemotePD remotePD, int idField, string oldValue, string newValue, Action<string> set)
+        {
+            if (oldValue == newValue)
+            {
+                return;
+            }
+
+            set(newValue);
+            try
+            {
+                await SetRemotePDField(remotePD, remotePD.ID, idField, oldValue, newValue);
+            }
+            catch
+            {
+                set(oldValue);
+                throw;
+            }
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using Interfaces.Entities.Systems;
 using Interfaces.Programming;
 using System.Threading.Tasks;
 using Types.ElectronicProducts.RemotePDList;
+using Types.General;
 
 namespace Interfaces.Actions.SystemActions
 {
@@ -14,6 +15,8 @@ namespace Interfaces.Actions.SystemActions
         Task CreateRemotePDRange(RemotePDListItemType type, int quantity);
         Task DeleteRemotePD(IRemotePD remotePD);
         Task SetRemotePDField(IRemotePD remotePD, int idRemotePD, int idField, object oldValue, object newValue);
+        void ShowRemotePDCard(IRemotePD remotePD, UIBehaviour behaviour);
+        Task UpdateRemotePDAndCloseCard(IRemotePD remotePD, IRemotePD remotePDSource);
         Task<IRemotePDProgrammingResult> ProgramRemotePDAsync(IRemotePD remotePD);
     }
 }

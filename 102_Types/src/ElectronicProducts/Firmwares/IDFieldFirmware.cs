@@ -9,9 +9,12 @@ namespace Types.ElectronicProducts.Firmwares
         FileName,
         System,
         PDOptions,
-        // The server's field operation takes the notes as field 5 and the active flag as field 6
-        // (the firmwares' SetFirmwareField procedure of the schema).
+        // The server's field operation takes the notes as field 5, the active flag as field 6 and
+        // the unreleased and CLIQ Go features as fields 7 and 8 (the firmwares' SetFirmwareField
+        // procedure of the schema).
         Notes = 5,
-        Active = 6
+        Active = 6,
+        Unreleased = 7,
+        SupportCLIQGo = 8
     }
 }

@@ -19,8 +19,8 @@ namespace ViewModels.Frames.ElectronicProducts
     /// products its load-on-demand controller reads. A header offers an administrator a new
     /// product of its kind; the product selected shows in its card beside the list, is cloned,
     /// enabled or disabled, or deleted. The products an installation may use are chosen on the
-    /// preselected products card. The list is read again when a product is created, changed or
-    /// deleted.
+    /// preselected products card, the CLIQ preparation's firmwares and downloader on theirs. The
+    /// list is read again when a product is created, changed or deleted.
     /// </summary>
     public class VMFElectronicProductList : VMFMultiLevelList<LoadOnDemandControllerElectronicProducts, IElectronicProductListItemMultiLevel>
     {
@@ -37,6 +37,8 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = IsAdministrator };
             CmdShowPreSelectedElectronicProducts = classFactory.Commands.ResolveRelayCommand(parameter => true,
                 parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.MultipleElectronicProductCard));
+            CmdShowPreSelectedFirmwareDownloader = classFactory.Commands.ResolveRelayCommand(parameter => true,
+                parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.SelectedFirmwareCard));
             Subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m => Frame = classFactory.Frames.Generate(FrameType.ElectronicProductCard));
             Subscriptions.Subscribe<ElectronicProductCreatedMessage>(m => Reload());
             Subscriptions.Subscribe<ElectronicProductChangedMessage>(m => Reload());
@@ -86,6 +88,8 @@ namespace ViewModels.Frames.ElectronicProducts
         /// Opens the card of the products an installation may use.
         /// </summary>
         public IRelayCommand CmdShowPreSelectedElectronicProducts { get; }
+
+        public IRelayCommand CmdShowPreSelectedFirmwareDownloader { get; }
 
         /// <summary>
         /// Only a product, not a header, is handed to the commands that act on one.

@@ -263,10 +263,10 @@ namespace Heimdal.ClassFactories.Parts.Containers
                     return IoC.Resolve<FrameSimpleNewElectronicProductCard>();
 
                 case FrameType.KeyRegistryCard:
-                    return IoC.Resolve<FrameSimpleCKeyCard>();
+                    return new FrameSimpleCKeyCard { DataContext = new global::ViewModels.CKeyCard.VMCKeyCard(IoC.Resolve<IClassFactory>()) };
 
                 case FrameType.RemoteProgrammingDeviceCard:
-                    return IoC.Resolve<FrameSimpleRemotePDCard>();
+                    return new FrameSimpleRemotePDCard { DataContext = new global::ViewModels.PD.VMRemotePDCard(IoC.Resolve<IClassFactory>()) };
 
                 case FrameType.NewInstallationCardPinCode:
                     return new FrameSimpleNewInstallationCard(new VMNewInstallationCard(IoC.Resolve<IClassFactory>(), InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(IoC.Resolve<Interfaces.Services.IO.LanguagesService.ILanguagesService>())));
@@ -293,7 +293,7 @@ namespace Heimdal.ClassFactories.Parts.Containers
                     return IoC.Resolve<FrameSimpleComputerSetupOptionsGeneralSettings>();
 
                 case FrameType.SelectedFirmwareCard:
-                    return IoC.Resolve<FrameSimplePreSelectedFirmwareDownloaderCard>();
+                    return new FrameSimplePreSelectedFirmwareDownloaderCard { DataContext = new global::ViewModels.ElectronicProducts.ElectronicProductCard.VMPreSelectedFirmwareDownloaderCard(IoC.Resolve<IClassFactory>()) };
 
                 case FrameType.AuditTrailList:
                     return IoC.Resolve<FrameSimpleAuditEventList>();
