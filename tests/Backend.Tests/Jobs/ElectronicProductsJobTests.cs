@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Backend.Tests.Fixture;
+using Commands.CmdParameters.ElectronicProducts.Firmwares;
+using Commands.ElectronicProducts.Firmwares;
+using Interfaces.Entities.ElectronicProducts;
+using Interfaces.Services;
+using Moq;
+using OnlineSOs.Entities;
+using OnlineSOs.Enumerations.ASIC;
+using OnlineSOs.Enumerations.ElectronicProducts.Firmwares;
+using OnlineSOs.Messages.Customization.Configuration;
+using OnlineSOs.Messages.Firmwares;
+using Transceivers.Online.HeimdalAdministratorServicesClient;
+using Transceivers.Online.HeimdalBusinessServicesClient;
+using Types.ElectronicProducts.Firmwares;
+using Types.General;
+using Types.Views;
+using ViewModels.ElectronicProducts.ElectronicProductCard;
+using MessagesManager.Messages.ElectronicProducts.Firmwares;
+using ParametersManager.Parameters.ElectronicProducts.Firmware;
+using ViewModels.ElectronicProducts.FirmwareCard;
+using Xunit;
+
+namespace Backend.Tests.Jobs
+{
+    /// <summary>
+    /// The electronic product jobs through the program as the start builds it, from the card's
+    /// command to the server's answers.
+    /// </summary>
+    [Collection("IoC")]
+    public class ElectronicProductsJobTests : IDisposable
+    {
+        private readonly ProgramFixture _program = new ProgramFixture();
+
+        public void Dispose() => _program.Dispose();
+
+        private static FirmwareSO Firmware(int id, string name, int recordVersion = 1) =>
+            new FirmwareSO { ID = id, Name = name, Filename = name + ".hex", ASICType = ASICTypeSO.CLIQGO, FirmwareType = FirmwareTypeSO.Factory, RecordVersion = recordVersion };
+
+        [Fact]
+        public async Task TheKeyFirmwareChosenForTheCLIQPreparationIsSavedAsItsSettingAndShownOnceReadAgain()
+        {
+            await _program.SignInAsync();
+            var configuration = _program.Contract<IAdministratorConfigurationServiceContract>();
+            configuration.SetupSequence(c => c.GetCLIQPreparationSettingsConfiguration(It.IsAny<GetConfigurationDataCLIQPreparationSettingsServerMessage>()))
+                .Returns(new ConfigurationCLIQPreparationSettingsSO { RecordVersion = 4 })
+                .Returns(new ConfigurationCLIQPreparationSettingsSO { KeyFirmwareID = 11, RecordVersion = 5 });
+            configuration.Setup(c => c.SetCLIQPreparationSettingsFieldConfiguration(It.IsAny<SetConfigurationDataCLIQPreparationSettingsServerMessage>())).Returns(5);
+            _program.Contract<IFirmwaresServiceContract>().Setup(f => f.GetFirmwareByID(It.Is<GetFirmwareByIDServerMessage>(m => m.IDFirmware == 11))).Returns(() => Firmware(11, "fw"));
+            _program.Frames.OnFrame(FrameType.SelectedFirmwareCard, () => new VMPreSelectedFirmwareDownloaderCard(_program.ClassFactory));
+            // The selection card's list is a WPF collection view: the firmware chosen on it is
+            // handed back for the kind its parameter names, as the card does.
+            IFirmware chosen = _program.Service<IFirmwaresService>().GetFirmwareByID(11);
+            var parameters = _program.ClassFactory.Managers.ParameterManager();
+            _program.Views.OnShow<object>(ViewType.FirmwareSelectionCard, _ => _program.ClassFactory.Managers.MessageManager()
+                .Send(new FirmwareWasSelectedMessage(chosen, parameters.GetParameter<FirmwareSelectionCardParameter>().FirmwareType)), () => null);
+
+            _program.ClassFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.SelectedFirmwareCard);
+            await ProgramFixture.Until(() => _program.Context.AdminTool.ActiveFrame == FrameType.SelectedFirmwareCard);
+            var card = (VMPreSelectedFirmwareDownloaderCard)((FakeWindow)_program.ClassFactory.Managers.MainFrameManager().GetFrame(FrameType.SelectedFirmwareCard)).ViewModel;
+            await card.Loading;
+            var keyFirmware = card.Choices.Single(c => c.Kind == "Key firmware");
+            keyFirmware.Select.Execute(keyFirmware.Parameter);
+            await card.Saving;
+            await card.Loading;
+
+            configuration.Verify(c => c.SetCLIQPreparationSettingsFieldConfiguration(It.Is<SetConfigurationDataCLIQPreparationSettingsServerMessage>(m => m.AccessToken == "acc"
+                && m.RecordVersion == 4 && m.IDField == 5 && m.OldValue == "0" && m.NewValue == "11")), Times.Once);
+            Assert.Equal((11, "fw"), (card.Choices.Single(c => c.Kind == "Key firmware").ID, card.Choices.Single(c => c.Kind == "Key firmware").Name));
+        }
+
+        [Fact]
+        public async Task TheUnreleasedFlagSetOnAFirmwaresCardIsSavedAsTheServersField7()
+        {
+            await _program.SignInAsync();
+            var administrator = _program.Contract<IAdministratorFirmwaresServiceContract>();
+            administrator.Setup(f => f.SetFirmwareField(It.IsAny<SetFirmwareFieldServerMessage>())).Returns(4);
+            _program.Contract<IFirmwaresServiceContract>().Setup(f => f.GetFirmwareByID(It.Is<GetFirmwareByIDServerMessage>(m => m.IDFirmware == 5))).Returns(() => Firmware(5, "fw", 3));
+            _program.Frames.OnFrame<VMFirmwareCard>(FrameType.FirmwareCard);
+            IFirmware firmware = _program.Service<IFirmwaresService>().GetFirmwareByID(5);
+
+            _program.ClassFactory.Commands.ResolveCommand<CmdShowFirmwareCard>().Execute(new CmdParamsShowFirmwareCard { Firmware = firmware, ItemType = FirmwareListItemType.ASIC2Key, Mode = UIBehaviour.Edit, ShowFromFrameType = FrameType.FirmwareList });
+            await ProgramFixture.Until(() => _program.Context.AdminTool.ActiveFrame == FrameType.FirmwareCard);
+            var card = (VMFirmwareCard)((FakeWindow)_program.ClassFactory.Managers.MainFrameManager().GetFrame(FrameType.FirmwareCard)).ViewModel;
+            card.Firmware.Features.Unreleased = true;
+            card.CmdUpdateOrCreateFirmware.Execute(card.CmdParamsUpdateOrCreateFirmware);
+
+            await ProgramFixture.Until(() => firmware.RecordVersion == 4);
+            administrator.Verify(f => f.SetFirmwareField(It.Is<SetFirmwareFieldServerMessage>(m => m.AccessToken == "acc" && m.IDFirmware == 5 && m.RecordVersion == 3
+                && m.IDField == 7 && m.OldValue == "F" && m.NewValue == "T")), Times.Once);
+        }
+    }
+}
