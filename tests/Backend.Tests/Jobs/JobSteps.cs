@@ -1,33 +1,18 @@
 using System.Threading.Tasks;
 using Backend.Tests.Fixture;
-using CLIQAPI.Types.Diagnostics;
-using CLIQAPI.Types.General;
 using Interfaces.Services;
 using Moq;
 using OnlineSOs.Entities;
-using OnlineSOs.Entities.SubEntities.System;
 using OnlineSOs.Enumerations.Backups;
 using OnlineSOs.Enumerations.Installation;
 using OnlineSOs.Enumerations.KeyAccesses;
 using OnlineSOs.Enumerations.PublishisingRequest;
 using OnlineSOs.Enumerations.Systems;
-using OnlineSOs.Enumerations.UserAuthentication;
 using OnlineSOs.Enumerations.Users;
-using OnlineSOs.Messages.BrandingCode;
-using OnlineSOs.Messages.Customization.SetupOptions;
-using OnlineSOs.Messages.InstallationRights;
-using OnlineSOs.Messages.Installations;
-using OnlineSOs.Misc.SetupOptions;
 using OpenSystemServerMessage = OnlineSOs.Messages.System.OpenSystemServerMessage;
-using OnlineSOs.Messages.UserAuthentication;
-using OnlineSOs.Messages.Users;
-using OnlineSOs.Replies.SecurityToken;
 using OnlineSOs.Replies.Special;
 using OnlineSOUtils.Utils;
 using Transceivers.Online.HeimdalBusinessServicesClient;
-using Transceivers.Online.HeimdalSecurityTokenServicesClient;
-using Types.Views;
-using ViewModels.Users;
 
 namespace Backend.Tests.Jobs
 {
@@ -40,25 +25,8 @@ namespace Backend.Tests.Jobs
     {
         public static async Task SignInAsync(this ProgramFixture program)
         {
-            program.Device.Setup(d => d.GetTokenKeyElementIdentity()).Returns(new CLIQAPIElementIdentityExtended { FCode = CLIQAPIFCode.AAKeyAES, CYMENEX = "K7", UID = 5 });
-            program.Contract<ISecurityTokenServiceContract>().Setup(t => t.GetAccessToken(It.IsAny<GetAccessTokenServerMessage2>()))
-                .Returns(Done(typeof(GetAccessTokenServerReply), new GetAccessTokenServerReply("acc", "ref", "ana", UserAuthenticationServerResult.Authenticated)));
-            program.Contract<IUsersServiceContract>().Setup(u => u.GetUserByUsername(It.IsAny<UsernameServerMessage>()))
-                .Returns(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser });
-            program.Contract<IUsersServiceContract>().Setup(u => u.GetUserRights(It.IsAny<GetUserRightsServerMessage>())).Returns(new UserRightsSO { IDInstallation = 1, IDUser = 3 });
-            program.Contract<IInstallationsServiceContract>().Setup(i => i.GetInstallationByID(It.IsAny<GetInstallationByIDServerMessage>()))
-                .Returns(new InstallationSO { ID = 1, Name = "Own", InstallationType = InstallationSOType.LockingSystem });
-            program.Contract<IInstallationRightsServiceContract>().Setup(r => r.GetInstallationRightsByID(It.IsAny<GetInstallationRightsByIDServerMessage>())).Returns(new InstallationRightsSO());
-            program.Contract<IBrandingCodesServiceContract>().Setup(b => b.GetBrandingCodeByCode(It.IsAny<GetBrandingCodeByCodeServerMessage>())).Returns(new BrandingCodeSO { Brand = "CLIQ" });
-            program.Contract<ISetupOptionsServiceContract>().Setup(o => o.GetUserSetupOptions(It.IsAny<GetUserSetupOptionsServerMessage>())).Returns(new UserSetupOptionsSO());
-            program.Views.OnShow<VMKeyUserAuthentication>(ViewType.KeyUserAuthenticationCard, card =>
-            {
-                card.SetPIN("123456");
-                card.CmdLaunchKeyUserAuthentication.Execute(card.CmdParamsLaunchKeyUserAuthentication);
-            });
-
-            program.MainWindow().SignInCommand.Execute(null);
-
+            await program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser },
+                new InstallationSO { ID = 1, Name = "Own", InstallationType = InstallationSOType.LockingSystem });
             // The sign-in ends once it has asked for the maintenance windows.
             await ProgramFixture.Until(() => program.Contract<IMaintenanceServiceContract>().Invocations.Count == 1);
         }
@@ -84,7 +52,7 @@ namespace Backend.Tests.Jobs
             return opened;
         }
 
-        public static MulticommandServerReply Done(System.Type dataType, object data) =>
+        private static MulticommandServerReply Done(System.Type dataType, object data) =>
             new MulticommandServerReply { Done = true, ResultCode = 0, Data = MulticommandDataSerializer.SerializeMulticommandData(dataType, data) };
     }
 }
