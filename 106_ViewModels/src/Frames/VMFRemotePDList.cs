@@ -1,6 +1,8 @@
 using System.Collections.ObjectModel;
 using System.Linq;
+using Commands.CmdParameters.Lists.PDList;
 using Commands.CmdParameters.Programming;
+using Commands.PDList;
 using Commands.Programming;
 using Conversions.RemotePDs;
 using Interfaces.ClassFactory;
@@ -13,7 +15,9 @@ using LoadOnDemandControllers.UIModel.RemotePDList;
 using MessagesManager.Messages.Programming;
 using MessagesManager.Messages.RemotePDList;
 using MessagesManager.Messages.Systems;
+using Types.ElectronicProducts.RemotePDList;
 using Types.Entities.CLIQ;
+using Types.PDList;
 using UIModel;
 using UIModel.RemotePDList;
 using ViewModels.Base;
@@ -23,8 +27,9 @@ namespace ViewModels.Frames
     /// <summary>
     /// The remote programming devices of the active system: a node for the wall devices and one
     /// for the mobile ones, each followed by its devices as the remote PDs service holds them. A
-    /// device made, changed, programmed or deleted shows at once; the create command makes one of
-    /// the selected row's kind, and the selected device is programmed again.
+    /// device made, changed, programmed or deleted shows at once; the create and the range commands
+    /// make one, or many, of the selected row's kind, the selected device is programmed again and
+    /// its card opens.
     /// </summary>
     public class VMFRemotePDList : VMLanguage
     {
@@ -41,6 +46,10 @@ namespace ViewModels.Frames
             CmdReprogramElement = classFactory.Commands.ResolveCommand<CmdReprogramElement>();
             CmdProgrammingSelectedElements = classFactory.Commands.ResolveCommand<CmdProgrammingSelectedElements>();
             CmdParamsProgrammingSelectedElements = new CmdParamsProgrammingSelectedElements();
+            CmdShowExpandRemotePDElementsCard = classFactory.Commands.ResolveCommandShowExpandRemotePDElements();
+            CmdParamsShowExpandRemotePDElements = classFactory.Commands.ResolveCommandParametersShowExpandRemotePDElements();
+            CmdShowPDCard = classFactory.Commands.ResolveCommand<CmdShowPDCard>();
+            CmdParamsShowPDCard = new CmdParamsShowPDCard { ItemType = PDListItemType.RemotePD };
 
             Load(classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem);
 
@@ -56,7 +65,8 @@ namespace ViewModels.Frames
         public ObservableCollection<IRemotePDListItemMultiLevel> Items { get; } = new ObservableCollection<IRemotePDListItemMultiLevel>();
 
         /// <summary>
-        /// The create command takes the selected row's kind; the reprogram command its device.
+        /// The create and range commands take the selected row's kind (a device's, its node's);
+        /// the reprogram and card commands its device.
         /// </summary>
         public object SelectedItem
         {
@@ -64,8 +74,13 @@ namespace ViewModels.Frames
             set
             {
                 _selectedItem = value;
+                var row = (value as IRemotePDListItemMultiLevel)?.RemotePDListItem;
                 CmdParamsCreateRemotePDListItem.SelectedItem = value;
-                CmdParamsReprogramElement.Item = (value as IRemotePDListItemMultiLevel)?.RemotePDListItem?.Item;
+                CmdParamsReprogramElement.Item = row?.Item;
+                CmdParamsShowPDCard.Item = row?.Item;
+                CmdParamsShowExpandRemotePDElements.Type = row?.Item is IRemotePD remotePD
+                    ? RemotePDListConversions.RemotePDTypeToNodeRemotePDListItemType(remotePD.RemotePDType)
+                    : row?.ItemType ?? RemotePDListItemType.Unknown;
                 Changed(nameof(SelectedItem));
             }
         }
@@ -79,6 +94,14 @@ namespace ViewModels.Frames
         public CmdParamsReprogramElement CmdParamsReprogramElement { get; } = new CmdParamsReprogramElement();
 
         public CmdProgrammingSelectedElements CmdProgrammingSelectedElements { get; }
+
+        public ICommandBase CmdShowExpandRemotePDElementsCard { get; }
+
+        public ICmdParamsShowExpandElements CmdParamsShowExpandRemotePDElements { get; }
+
+        public CmdShowPDCard CmdShowPDCard { get; }
+
+        public CmdParamsShowPDCard CmdParamsShowPDCard { get; }
 
         public CmdParamsProgrammingSelectedElements CmdParamsProgrammingSelectedElements { get; }
 
@@ -98,6 +121,7 @@ namespace ViewModels.Frames
         private void Load(ISystemContext systemContext)
         {
             _systemContext = CmdParamsCreateRemotePDListItem.SystemContext = CmdParamsProgrammingSelectedElements.SystemContext = systemContext;
+            CmdParamsShowExpandRemotePDElements.SystemContext = CmdParamsShowPDCard.SystemContext = systemContext;
             Items.Clear();
             var summary = _systemContext == null ? null : RemotePDsService.GetRemotePDsSummaryByType();
             AddGroup(RemotePDType.Wall, summary?.WallPD ?? 0);
