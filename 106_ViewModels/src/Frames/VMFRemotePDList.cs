@@ -1,6 +1,8 @@
 using System.Collections.ObjectModel;
 using System.Linq;
+using Commands.CmdParameters.Lists.PDList;
 using Commands.CmdParameters.Programming;
+using Commands.PDList;
 using Commands.Programming;
 using Conversions.RemotePDs;
 using Interfaces.ClassFactory;
@@ -12,7 +14,10 @@ using Interfaces.Services.ApplicationContext;
 using LoadOnDemandControllers.UIModel.RemotePDList;
 using MessagesManager.Messages.Programming;
 using MessagesManager.Messages.RemotePDList;
+using MessagesManager.Messages.Systems;
+using Types.ElectronicProducts.RemotePDList;
 using Types.Entities.CLIQ;
+using Types.PDList;
 using UIModel;
 using UIModel.RemotePDList;
 using ViewModels.Base;
@@ -22,33 +27,36 @@ namespace ViewModels.Frames
     /// <summary>
     /// The remote programming devices of the active system: a node for the wall devices and one
     /// for the mobile ones, each followed by its devices as the remote PDs service holds them. A
-    /// device made, changed, programmed or deleted shows at once; the create command makes one of
-    /// the selected row's kind, and the selected device is programmed again.
+    /// device made, changed, programmed or deleted shows at once; the create and the range commands
+    /// make one, or many, of the selected row's kind, the selected device is programmed again and
+    /// its card opens.
     /// </summary>
     public class VMFRemotePDList : VMLanguage
     {
         private readonly IClassFactory _classFactory;
-        private readonly ISystemContext _systemContext;
+        private ISystemContext _systemContext;
         private readonly SubscriptionCache _subscriptions;
         private object _selectedItem;
 
         public VMFRemotePDList(IClassFactory classFactory)
         {
             _classFactory = classFactory;
-            _systemContext = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem;
-
             CmdCreateRemotePDListItem = classFactory.Commands.ResolveCommandCreateRemotePDListItem();
             CmdParamsCreateRemotePDListItem = classFactory.Commands.ResolveCommandParameterCreateRemotePDListItem();
-            CmdParamsCreateRemotePDListItem.SystemContext = _systemContext;
             CmdReprogramElement = classFactory.Commands.ResolveCommand<CmdReprogramElement>();
             CmdProgrammingSelectedElements = classFactory.Commands.ResolveCommand<CmdProgrammingSelectedElements>();
-            CmdParamsProgrammingSelectedElements = new CmdParamsProgrammingSelectedElements { SystemContext = _systemContext };
+            CmdParamsProgrammingSelectedElements = new CmdParamsProgrammingSelectedElements();
+            CmdShowExpandRemotePDElementsCard = classFactory.Commands.ResolveCommandShowExpandRemotePDElements();
+            CmdParamsShowExpandRemotePDElements = classFactory.Commands.ResolveCommandParametersShowExpandRemotePDElements();
+            CmdShowPDCard = classFactory.Commands.ResolveCommand<CmdShowPDCard>();
+            CmdParamsShowPDCard = new CmdParamsShowPDCard { ItemType = PDListItemType.RemotePD };
 
-            Load();
+            Load(classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem);
 
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
+            _subscriptions.Subscribe<ActiveSystemChangedMessage>(m => Load(m.SystemContext));
             _subscriptions.Subscribe<RemotePDCreatedMessage>(m => Insert(m.Item));
-            _subscriptions.Subscribe<RemotePDCreateRangeMessage>(m => Load());
+            _subscriptions.Subscribe<RemotePDCreateRangeMessage>(m => Load(_systemContext));
             _subscriptions.Subscribe<RemotePDDeletedMessage>(m => Remove(m.RemotePD));
             _subscriptions.Subscribe<RemotePDChangedMessage>(m => Replace(m.Item));
             _subscriptions.Subscribe<RemotePDProgrammedMessage>(m => Replace(m.RemotePD));
@@ -57,7 +65,8 @@ namespace ViewModels.Frames
         public ObservableCollection<IRemotePDListItemMultiLevel> Items { get; } = new ObservableCollection<IRemotePDListItemMultiLevel>();
 
         /// <summary>
-        /// The create command takes the selected row's kind; the reprogram command its device.
+        /// The create and range commands take the selected row's kind (a device's, its node's);
+        /// the reprogram and card commands its device.
         /// </summary>
         public object SelectedItem
         {
@@ -65,8 +74,13 @@ namespace ViewModels.Frames
             set
             {
                 _selectedItem = value;
+                var row = (value as IRemotePDListItemMultiLevel)?.RemotePDListItem;
                 CmdParamsCreateRemotePDListItem.SelectedItem = value;
-                CmdParamsReprogramElement.Item = (value as IRemotePDListItemMultiLevel)?.RemotePDListItem?.Item;
+                CmdParamsReprogramElement.Item = row?.Item;
+                CmdParamsShowPDCard.Item = row?.Item;
+                CmdParamsShowExpandRemotePDElements.Type = row?.Item is IRemotePD remotePD
+                    ? RemotePDListConversions.RemotePDTypeToNodeRemotePDListItemType(remotePD.RemotePDType)
+                    : row?.ItemType ?? RemotePDListItemType.Unknown;
                 Changed(nameof(SelectedItem));
             }
         }
@@ -81,6 +95,14 @@ namespace ViewModels.Frames
 
         public CmdProgrammingSelectedElements CmdProgrammingSelectedElements { get; }
 
+        public ICommandBase CmdShowExpandRemotePDElementsCard { get; }
+
+        public ICmdParamsShowExpandElements CmdParamsShowExpandRemotePDElements { get; }
+
+        public CmdShowPDCard CmdShowPDCard { get; }
+
+        public CmdParamsShowPDCard CmdParamsShowPDCard { get; }
+
         public CmdParamsProgrammingSelectedElements CmdParamsProgrammingSelectedElements { get; }
 
         public override void Dispose()
@@ -92,11 +114,14 @@ namespace ViewModels.Frames
         private IRemotePDsService RemotePDsService => _systemContext.ServicesCache.RemotePDsService;
 
         /// <summary>
-        /// With no system open, or a summary the service could not read (its error already
-        /// shown), the nodes hold no device.
+        /// The devices of the system given, which the commands then act on. With no system open,
+        /// or a summary the service could not read (its error already shown), the nodes hold no
+        /// device.
         /// </summary>
-        private void Load()
+        private void Load(ISystemContext systemContext)
         {
+            _systemContext = CmdParamsCreateRemotePDListItem.SystemContext = CmdParamsProgrammingSelectedElements.SystemContext = systemContext;
+            CmdParamsShowExpandRemotePDElements.SystemContext = CmdParamsShowPDCard.SystemContext = systemContext;
             Items.Clear();
             var summary = _systemContext == null ? null : RemotePDsService.GetRemotePDsSummaryByType();
             AddGroup(RemotePDType.Wall, summary?.WallPD ?? 0);
