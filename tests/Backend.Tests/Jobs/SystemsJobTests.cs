@@ -145,8 +145,10 @@ namespace Backend.Tests.Jobs
             Assert.True(card.IsActiveSystemsCard);
             Assert.Contains(_program.Views.Shown, v => Equals(v.Type, ViewType.ReportViewer));
             // What the receipt renders, read as its report reads it once the viewer builds it.
+            var before = BOCustomerActivationCode.ClassFactory;
             BOCustomerActivationCode.ClassFactory = _program.ClassFactory;
             var printed = new BOCustomerActivationCode().GetCustomerActivationCode();
+            BOCustomerActivationCode.ClassFactory = before;
             Assert.Equal(("ACT5", "Owner 5"), (printed.ActivationCode, printed.Name));
         }
 
