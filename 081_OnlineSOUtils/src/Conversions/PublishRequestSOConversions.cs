@@ -61,6 +61,7 @@ namespace OnlineSOUtils.Conversions
         {
             switch (requestStatus)
             {
+                case PublishingRequestStatusSOType.None: return PublishingRequestStatus.None;
                 case PublishingRequestStatusSOType.Processing: return PublishingRequestStatus.Processing;
                 case PublishingRequestStatusSOType.Published: return PublishingRequestStatus.Published;
                 case PublishingRequestStatusSOType.Failed: return PublishingRequestStatus.Failed;
@@ -79,6 +80,7 @@ namespace OnlineSOUtils.Conversions
         {
             switch (requestStatus)
             {
+                case PublishingRequestStatus.None: return PublishingRequestStatusSOType.None;
                 case PublishingRequestStatus.Processing: return PublishingRequestStatusSOType.Processing;
                 case PublishingRequestStatus.Published: return PublishingRequestStatusSOType.Published;
                 case PublishingRequestStatus.Failed: return PublishingRequestStatusSOType.Failed;

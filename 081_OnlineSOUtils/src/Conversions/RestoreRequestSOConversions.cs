@@ -101,6 +101,14 @@ namespace OnlineSOUtils.Conversions
         {
             switch (requestStatus)
             {
+                case BackupRequestStatusSO.None: return BackupRequestStatus.None;
+                case BackupRequestStatusSO.Processing: return BackupRequestStatus.Processing;
+                case BackupRequestStatusSO.Done: return BackupRequestStatus.Done;
+                case BackupRequestStatusSO.Failed: return BackupRequestStatus.Failed;
+                case BackupRequestStatusSO.Restoring: return BackupRequestStatus.Restoring;
+                case BackupRequestStatusSO.RestoredSystem: return BackupRequestStatus.RestoredSystem;
+                case BackupRequestStatusSO.Preparing: return BackupRequestStatus.Preparing;
+                case BackupRequestStatusSO.WaitingBackupKey: return BackupRequestStatus.WaitingBackupKey;
                 case BackupRequestStatusSO.Pending: return BackupRequestStatus.Pending;
                 case BackupRequestStatusSO.CheckingPermissionExternalBackup: return BackupRequestStatus.CheckingPermissionExternalBackup;
                 case BackupRequestStatusSO.WaitingForConnection: return BackupRequestStatus.WaitingForConnection;
@@ -126,6 +134,14 @@ namespace OnlineSOUtils.Conversions
         {
             switch (requestStatus)
             {
+                case BackupRequestStatus.None: return BackupRequestStatusSO.None;
+                case BackupRequestStatus.Processing: return BackupRequestStatusSO.Processing;
+                case BackupRequestStatus.Done: return BackupRequestStatusSO.Done;
+                case BackupRequestStatus.Failed: return BackupRequestStatusSO.Failed;
+                case BackupRequestStatus.Restoring: return BackupRequestStatusSO.Restoring;
+                case BackupRequestStatus.RestoredSystem: return BackupRequestStatusSO.RestoredSystem;
+                case BackupRequestStatus.Preparing: return BackupRequestStatusSO.Preparing;
+                case BackupRequestStatus.WaitingBackupKey: return BackupRequestStatusSO.WaitingBackupKey;
                 case BackupRequestStatus.Pending: return BackupRequestStatusSO.Pending;
                 case BackupRequestStatus.CheckingPermissionExternalBackup: return BackupRequestStatusSO.CheckingPermissionExternalBackup;
                 case BackupRequestStatus.WaitingForConnection: return BackupRequestStatusSO.WaitingForConnection;

@@ -38,7 +38,8 @@ namespace Backend.Tests.OnlineSOUtils
             Assert.Equal(BackupRequestStatus.OnProcess, restore.Status);
             Assert.Equal(2, restore.RestoredSections);
 
-            Assert.Throws<BackupRequestStatusNotValidException>(() => RestoreRequestSOConversions.RestoreRequestSOToRestoreRequest(new RestoreRequestSO { Status = BackupRequestStatusSOType.Done }));
+            Assert.Equal(BackupRequestStatus.Done, RestoreRequestSOConversions.RestoreRequestSOToRestoreRequest(new RestoreRequestSO { Status = BackupRequestStatusSOType.Done }).Status);
+            Assert.Throws<BackupRequestStatusNotValidException>(() => RestoreRequestSOConversions.RestoreRequestSOToRestoreRequest(new RestoreRequestSO { Status = (BackupRequestStatusSOType)99 }));
         }
 
         [Fact]
