@@ -108,12 +108,6 @@ namespace Backend.Tests.ViewModels
             return new VMFSystemList(_factory.Object, List(source.Object), source.Object, null);
         }
 
-        private void Allow(global::Types.Services.Users.UserRights.UserRightItemType right)
-        {
-            _context.Setup(c => c.User.UserRights.Get(right).Allowed()).Returns(true);
-            _context.Setup(c => c.User.UserRights.HasRight(right)).Returns(true);
-        }
-
         private static Type[] ProgramTypes()
         {
             try { return typeof(CmdBase).Assembly.GetTypes(); }
@@ -238,27 +232,6 @@ namespace Backend.Tests.ViewModels
             var service = _factory.Object.Managers.ServiceManager().GetService<ISystemCountersService>(context.Object);
 
             Assert.Equal(12, await service.GetNextIDCylinderAsync());
-        }
-
-        /// <summary>
-        /// The publish command takes only CYMENEX3, SystemCLM and Virtual systems, types no system
-        /// the server sends converts to: the system here is a mock of such a type.
-        /// </summary>
-        [Fact]
-        public void TheListPublishesTheSelectedSystem()
-        {
-            RegisterConfiguredComponent<IPublishingService>();
-            Allow(global::Types.Services.Users.UserRights.UserRightItemType.UpdateOnlyAdd_DcsSystemRestAPI);
-            var publishing = new Mock<Interfaces.DataContainers.EntityContainers.Specifics.IPublishingEntityContainer>();
-            _factory.Setup(f => f.Managers.DataManager().GetDataContainer<Interfaces.DataContainers.Specifics.IPublishingDataContainer>().GetEntityContainer<Interfaces.DataContainers.EntityContainers.Specifics.IPublishingEntityContainer>()).Returns(publishing.Object);
-            var system = System(5);
-            system.Setup(s => s.SystemType).Returns(global::Types.Entities.Systems.SystemType.CYMENEX3);
-            var list = SystemList(new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>());
-
-            list.List.DataSource.SelectedItem = new SystemListItemViewModel(system.Object);
-            list.CmdUploadSystemToDCS.Execute(list.CmdParamsUploadSystemToDCS);
-
-            publishing.Verify(p => p.PublishSystem(3, 5), Times.Once);
         }
     }
 }

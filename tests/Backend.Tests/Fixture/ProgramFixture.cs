@@ -10,6 +10,7 @@ using CLIQ_Express;
 using CLIQAPI.Exceptions.LocalPD;
 using ContextOptionsService.UserAuthorization;
 using CustomExceptions.General.IoC.IoCLoader.Base;
+using ExceptionUtils;
 using Heimdal;
 using Heimdal.Utils;
 using Backend.Tests.Collections;
@@ -57,8 +58,14 @@ namespace Backend.Tests.Fixture
     {
         public const InstallationType ProgramType = InstallationType.ReleaseBranch;
         private readonly Dictionary<Type, Mock> _contracts = new Dictionary<Type, Mock>();
-        private readonly List<(FieldInfo Field, object Value)> _statics = new List<(FieldInfo Field, object Value)>();
         private readonly string _directory = Directory.GetCurrentDirectory();
+        private readonly List<Action> _restoreHolders = new List<Action>();
+        private static readonly FieldInfo[] ContainerState = typeof(IoC).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
+        private readonly object[] _containerBefore;
+        // The general exception handler keeps the one it makes first, from the factory then set: the
+        // program's is made from the program's factory, and the one before is given back.
+        private static readonly FieldInfo ExceptionUtils = typeof(GeneralExceptionUtilsFacade).GetField("Impl", BindingFlags.Static | BindingFlags.NonPublic);
+        private readonly object _exceptionUtilsBefore;
 
         public IClassFactory ClassFactory { get; }
         public FakeViews Views { get; } = new FakeViews();
@@ -68,7 +75,14 @@ namespace Backend.Tests.Fixture
 
         public ProgramFixture()
         {
-            IoC.UnregisterAllComponents();
+            // The program's container stands apart from what tests before it registered, which
+            // is given back once this test is over.
+            _containerBefore = ContainerState.Select(f => f.GetValue(null)).ToArray();
+            _exceptionUtilsBefore = ExceptionUtils.GetValue(null);
+            ExceptionUtils.SetValue(null, new Lazy<IGeneralExceptionUtils>(() => GeneralExceptionUtilsFacade.ClassFactory.CreateExceptionUtils()));
+            foreach (FieldInfo field in ContainerState)
+                field.SetValue(null, field.FieldType == typeof(string) ? null : Activator.CreateInstance(field.FieldType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                    field.FieldType.Name == "IoCComponentGroup" ? new object[] { "" } : new object[0], null));
             // As AppCommon does before the start: the loader reads the program beside it.
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             var strings = new CliqExpressStrings(() => StringHelper.GetStringGroups(CliqUserLanguageProfile.Default));
@@ -202,37 +216,45 @@ namespace Backend.Tests.Fixture
             Type resolver = typeof(StaticDependencyResolver);
             var code = ModuleDefinition.ReadModule(resolver.Assembly.Location).GetType(resolver.FullName).Methods
                 .Single(m => m.Name == nameof(StaticDependencyResolver.ResolveStaticDependencies)).Body.Instructions;
+            var forgotten = new HashSet<Type>();
             foreach (MemberReference holder in code.Where(i => i.OpCode == OpCodes.Stsfld || i.OpCode == OpCodes.Call && ((MethodReference)i.Operand).Name.StartsWith("set_")).Select(i => i.Operand))
             {
                 try
                 {
                     Type type = resolver.Assembly.GetType(holder.DeclaringType.FullName.Replace('/', '+'), true);
-                    KeepStatics(type);
+                    if (forgotten.Add(type))
+                        ForgetReads(type);
                     if (holder is FieldReference)
-                        type.GetField(holder.Name).SetValue(null, Resolve(type.GetField(holder.Name).FieldType));
+                        Hold(type.GetField(holder.Name).GetValue(null), v => type.GetField(holder.Name).SetValue(null, v), type.GetField(holder.Name).FieldType);
                     else
-                        type.GetProperty(holder.Name.Substring(4)).SetValue(null, Resolve(type.GetProperty(holder.Name.Substring(4)).PropertyType));
+                        Hold(type.GetProperty(holder.Name.Substring(4)).GetValue(null), v => type.GetProperty(holder.Name.Substring(4)).SetValue(null, v), type.GetProperty(holder.Name.Substring(4)).PropertyType);
                 }
                 catch (TypeLoadException) { }
             }
         }
 
         /// <summary>
-        /// The static state of a holder's class, its caches included (a lazy value as it stood,
-        /// made or not), as it was before this program set it; Dispose puts it back, so a later
-        /// test meets it as it left it.
+        /// What a holder's type keeps of what it read through its holder (the context service
+        /// UserRightsUtils reads once) is read anew from the program's, and given back after.
         /// </summary>
-        private void KeepStatics(Type type)
+        private void ForgetReads(Type type)
         {
-            if (_statics.Any(s => s.Field.DeclaringType == type))
-                return;
-            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral))
+            foreach (FieldInfo read in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && f.FieldType.IsInterface))
             {
-                object value = field.GetValue(null);
-                if (value != null && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(Lazy<>))
-                    value = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, null);
-                _statics.Add((field, value));
+                object before = read.GetValue(null);
+                read.SetValue(null, null);
+                _restoreHolders.Add(() => read.SetValue(null, before));
             }
+        }
+
+        /// <summary>
+        /// A static holder takes what the container gives; what it held before is given back once
+        /// the test is over, so tests that run later find the holders as they were.
+        /// </summary>
+        private void Hold(object before, Action<object> set, Type type)
+        {
+            set(Resolve(type));
+            _restoreHolders.Add(() => set(before));
         }
 
         private static object Resolve(Type type) => typeof(IoC).GetMethod(nameof(IoC.Resolve), Type.EmptyTypes).MakeGenericMethod(type).Invoke(null, null);
@@ -258,9 +280,10 @@ namespace Backend.Tests.Fixture
 
         public void Dispose()
         {
-            foreach (var (field, value) in _statics)
-                field.SetValue(null, value);
-            IoC.UnregisterAllComponents();
+            _restoreHolders.ForEach(restore => restore());
+            for (int i = 0; i < ContainerState.Length; i++)
+                ContainerState[i].SetValue(null, _containerBefore[i]);
+            ExceptionUtils.SetValue(null, _exceptionUtilsBefore);
             Directory.SetCurrentDirectory(_directory);
         }
 

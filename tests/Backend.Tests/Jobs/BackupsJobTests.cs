@@ -50,8 +50,8 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task TheBackupsFrameBacksUpTheOpenSystemNowForTheSignedInUser()
         {
-            await _program.SignIn();
-            await _program.OpenSystem(12);
+            await _program.SignInAsync();
+            await _program.OpenSystemAsync(12);
             var backups = _program.Contract<IBackupsServiceContract>();
             backups.Setup(b => b.RequestManualBackup(It.IsAny<RequestManualBackupServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
             var frame = BackupsFrame();
@@ -60,13 +60,13 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => backups.Invocations.Count == 1);
             backups.Verify(b => b.RequestManualBackup(It.Is<RequestManualBackupServerMessage>(m => m.AccessToken == JobSteps.Token
-                && m.IDInstallation == 7 && m.IDSystem == 12 && m.CYMENEX == "S-12" && m.IDUserInstallation == 7 && m.IDUser == 3)));
+                && m.IDInstallation == 1 && m.IDSystem == 12 && m.CYMENEX == "S12" && m.IDUserInstallation == 1 && m.IDUser == 3)));
         }
 
         [Fact]
         public async Task TheBackupsFrameStartsTheBackupListRebuildAndShowsItsState()
         {
-            await _program.SignIn();
+            await _program.SignInAsync();
             _program.Contract<IAdministratorCustomTasksServiceContract>().Setup(c => c.StartRebuildingBackupInfoList(It.Is<StartRebuildingBackupInfoListServerMessage>(m => m.AccessToken == JobSteps.Token)))
                 .Returns(new RebuildBackupInfoListSO { RebuildBackupListTaskInProgress = true, RebuildStartedBy = "adm", RebuildState = RebuildBackupInfoListStateSO.InProgress });
             var frame = BackupsFrame();
@@ -84,7 +84,7 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task TheBackupTimesPickedAreWrittenToTheAutomaticBackupFieldsAndShown()
         {
-            await _program.SignIn();
+            await _program.SignInAsync();
             var configuration = _program.Contract<IAdministratorConfigurationServiceContract>();
             configuration.Setup(c => c.SetConfigurationDataAutomaticBackupSettings(It.IsAny<SetConfigurationDataAutomaticBackupSettingsFieldServerMessage>()))
                 .Returns((SetConfigurationDataAutomaticBackupSettingsFieldServerMessage m) => _version = m.RecordVersion + 1);
@@ -115,7 +115,7 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task ABackupOfTheCYMENEXChosenIsRestoredIntoTheUsersInstallationAndTheCancelClosesTheList()
         {
-            await _program.SignIn();
+            await _program.SignInAsync();
             var backups = _program.Contract<IBackupsServiceContract>();
             backups.Setup(b => b.GetBackupsInformationRangeByCYMENEX(It.Is<GetBackupsInformationRangeByCYMENEXServerMessage>(m => m.AccessToken == JobSteps.Token && m.CYMENEX == "CY7" && m.RangeFrom == 1)))
                 .Returns(new GetBackupsInformationRangeByCYMENEXServerReply { CYMENEX = "CY7", RangeFrom = 1, RangeTo = 2, TotalBackups = 2, Backups = new List<BackupInformationSO>
@@ -140,7 +140,7 @@ namespace Backend.Tests.Jobs
             BackupsFrame().CmdShowRestoreBackupCYMENEXSelectionCard.Execute(null);
 
             await ProgramFixture.Until(() => backups.Invocations.Any(i => i.Method.Name == nameof(IBackupsServiceContract.RequestRestoreBackup)));
-            backups.Verify(b => b.RequestRestoreBackup(It.Is<RequestRestoreBackupServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 7 && m.CYMENEX == "CY7" && m.BackupInfoID == 41)));
+            backups.Verify(b => b.RequestRestoreBackup(It.Is<RequestRestoreBackupServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.CYMENEX == "CY7" && m.BackupInfoID == 41)));
             backups.Verify(b => b.CancelRestoreSystemBackup(It.IsAny<CancelRestoringSystemMessage>()));
             await ProgramFixture.Until(closed);
         }
@@ -152,14 +152,14 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task TheAuditTrailIsReadAnewThroughTheFilterWithItsPickedDate()
         {
-            await _program.SignIn();
+            await _program.SignInAsync();
             var audit = _program.Contract<IAdministratorAuditEventsServiceContract>();
             audit.Setup(a => a.GetAuditEventsRange(It.IsAny<GetAuditEventsRangeServerMessage>())).Returns((GetAuditEventsRangeServerMessage m) => new MulticommandServerReply
             {
                 Done = true, ResultCode = 0, Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(GetAuditEventsRangeServerReply), new GetAuditEventsRangeServerReply
                 {
                     TotalAuditEvents = 3, RangeFrom = m.RangeFrom, RangeTo = m.RangeTo, UsedFilters = m.FilterInformation,
-                    AuditEvents = new List<AuditEventWithUsernameSO> { new AuditEventWithUsernameSO(new AuditEventSO(1, AuditEventSOType.Login, DateTime.UtcNow, "CY7", 7, 3, 0, null), "ana") }
+                    AuditEvents = new List<AuditEventWithUsernameSO> { new AuditEventWithUsernameSO(new AuditEventSO(1, AuditEventSOType.Login, DateTime.UtcNow, "CY7", 1, 3, 0, null), "ana") }
                 })
             });
             _program.Views.OnShow<VMDateTimeCard>(ViewType.DateTimeCard, card =>

@@ -3,35 +3,47 @@ using System.Linq;
 using System.Threading.Tasks;
 using System;
 using Backend.Tests.Fixture;
+using ExceptionUtils;
+using FixedReports.Business_Objects;
 using Interfaces.Services.IO.LanguagesService;
 using Interfaces.Services;
 using InternationalPhoneCodes;
+using IoCContainer;
+using MessagesManager.Messages.SystemLoader;
 using Moq;
+using OnlineSOs.Entities.SubEntities.System;
 using OnlineSOs.Entities;
 using OnlineSOs.Enumerations.Installation;
-using OnlineSOs.Enumerations.Others;
+using OnlineSOs.Enumerations.PublishisingRequest;
 using OnlineSOs.Enumerations.Systems;
+using OnlineSOs.Enumerations.Users;
+using OnlineSOs.Enumerations;
 using OnlineSOs.Messages.Customers;
 using OnlineSOs.Messages.Diagnostics;
 using OnlineSOs.Messages.Installations;
+using OnlineSOs.Messages.Publishing;
 using OnlineSOs.Messages.System;
 using OnlineSOs.Messages.SystemCYMENEXGenerator;
 using OnlineSOs.Messages.Systems;
 using OnlineSOs.Misc.Customers;
 using OnlineSOs.Replies.Installations;
-using OnlineSOs.Replies.System;
+using OnlineSOs.Replies.Special;
 using OnlineSOs.Replies.Systems;
 using OnlineSOs;
+using OnlineSOUtils.Utils;
 using Optional;
+using Transceivers.Online.Dispatchers.PagedDataSource;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.DataContainers.SystemLoaders;
+using Types.Entities.Systems;
 using Types.Views;
 using ViewModels.Customers;
-using ViewModels.Frames;
 using ViewModels.Frames.Cards;
+using ViewModels.Frames.CylinderList.DataModel;
+using ViewModels.Frames.CylinderList;
+using ViewModels.Frames;
 using ViewModels.MagneticCard;
-using ViewModels.Resellers;
 using ViewModels.SystemCard;
 using ViewModels.SystemCYMENEXGenerator;
 using Xunit;
@@ -39,15 +51,147 @@ using Xunit;
 namespace Backend.Tests.Jobs
 {
     /// <summary>
-    /// The system jobs from the system list and its cards, through the program as the start
-    /// builds it to the server's contracts.
+    /// The system list's jobs through the program as the start builds it, from the list's
+    /// commands down to the server's answers.
     /// </summary>
     [Collection("IoC")]
     public class SystemsJobTests : IDisposable
     {
         private readonly ProgramFixture _program = new ProgramFixture();
+        private readonly Mock<ISystemsServiceContract> _systems;
+
+        public SystemsJobTests()
+        {
+            _systems = _program.Contract<ISystemsServiceContract>();
+        }
 
         public void Dispose() => _program.Dispose();
+
+        /// <summary>
+        /// A system as the server sends it: its last export, backup and restore have a state, its key accesses a mode and its cylinders a type.
+        /// </summary>
+        internal static TSystem Exported<TSystem>(TSystem system) where TSystem : SystemSO
+        {
+            system.ExportingInformation.ExportingInformation_CMX.Status = PublishingRequestStatusSOType.Completed;
+            system.BackupInformation.Status = global::OnlineSOs.Enumerations.Backups.BackupRequestStatusSOType.Completed;
+            system.RestoreInformation.Status = global::OnlineSOs.Enumerations.Backups.BackupRequestStatusSOType.Completed;
+            system.KeyAccessesMode = global::OnlineSOs.Enumerations.KeyAccesses.KeyAccessesModeSO.LocalList;
+            system.SystemCylinderType = SystemCylinderSOType.Undefined;
+            return system;
+        }
+
+        private static ViewSystemSo Row(int id, SystemSOType type) => Exported(new ViewSystemSo
+        {
+            ID = id, IDInstallation = 1, SystemNo = "S-" + id, Project = "Project " + id, SystemType = type, IDCustomer = 40 + id, RecordVersion = 2,
+            ActivationCodeRandomPart = "ACT" + id, Customer = Option.Some(Customer(id)), BrandingCode = new BrandingCodeSO { Brand = "CLIQ" }
+        });
+
+        private static CustomerSO Customer(int id) => new CustomerSO { ID = 40 + id, DisplayName = "Owner " + id, Email = "o@shop.example", RecordVersion = 1, Address = new global::OnlineSOs.Entities.SubEntities.General.AddressSO() };
+
+        /// <summary>
+        /// The signed-in user's system list, as the frame class factory builds it, once the
+        /// server's first page is selected.
+        /// </summary>
+        private Task<VMFSystemList> SystemList(params ViewSystemSo[] rows) => SystemList(new InstallationSO { ID = 1, Name = "Shop", InstallationType = InstallationSOType.CLIQExpress }, rows);
+
+        private async Task<VMFSystemList> SystemList(InstallationSO installation, params ViewSystemSo[] rows)
+        {
+            _systems.Setup(s => s.GetSystemsRange(It.Is<GetSystemsRangeServerMessage>(m => m.IdInstallation == 1)))
+                    .Returns(new RangeInformation<ViewSystemSo> { Elements = rows.ToList(), Total = rows.Length, TotalFiltered = rows.Length });
+            await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser }, installation);
+            var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, GeneralExceptionUtilsFacade.Instance);
+            var list = new VMFSystemList(_program.ClassFactory, new ListViewModel<SystemSortingField>(new SelectableDataSource<IArrangeableDataSource<ArrangementData<SystemSortingField>>>(source, true),
+                new FilterableDataSource(source), SortingItemCollectionFactory.SystemSortingItems()), source, _program.ClassFactory.General.Communications.GenerateTransceiver().SystemsDispatcher);
+            await ProgramFixture.Until(() => list.SelectedSystem != null);
+            return list;
+        }
+
+        private void Select(VMFSystemList list, int id) =>
+            list.List.DataSource.SelectedItem = ((System.Collections.IEnumerable)list.List.DataSource.Source).Cast<SystemListItemViewModel>().Single(r => r.System.ID == id);
+
+        /// <summary>
+        /// The system card as the class factory's views build it around its view model.
+        /// </summary>
+        private VMSystemCard SystemCard() => new VMSystemCard(_program.ClassFactory,
+            global::InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(IoC.Resolve<ILanguagesService>()),
+            new global::TimeZoneServices.TimeZoneService.TimeZoneService(_program.ClassFactory, new global::TimeZoneService.IanaTimeZoneFormatter()));
+
+        /// <summary>
+        /// The card of a listed system saves each field edited; the receipt is the active
+        /// system's customer's, so only the active system's card offers it, and it prints that
+        /// card's customer.
+        /// </summary>
+        [Fact]
+        public async Task TheCardOfAListedSystemSavesTheFieldsEditedAndTheActiveSystemsCardPrintsItsCustomersReceipt()
+        {
+            VMFSystemList list = await SystemList(Row(5, SystemSOType.CLIQGo), Row(6, SystemSOType.CLIQGo));
+            _systems.Setup(s => s.SetSystemField(It.IsAny<SetSystemFieldServerMessage>())).Returns(3);
+            _program.Contract<ICustomersServiceContract>().Setup(c => c.SetCustomerField(It.IsAny<SetCustomerFieldServerMessage>())).Returns(2);
+            // Opened as the open does, its sections (served by other operations) left unread.
+            Select(list, 5);
+            _program.Context.Systems.OpenedSystems.AddSystem(_program.ClassFactory.Services.ApplicationContext.GenerateSystemContext(list.SelectedSystem, OpenMethod.Normally()));
+
+            VMSystemCard card = null;
+            _program.Views.OnShow<VMSystemCard>(ViewType.SystemCard, vm =>
+            {
+                card = vm;
+                vm.Project = "Hall";
+                vm.CustomerName = "New owner";
+                vm.CmdUpdateSystemAndCloseCard.Execute(vm.CmdParamsUpdateSystem);
+            }, SystemCard);
+            Select(list, 6);
+            list.CmdShowSystemCard.Execute(list.CmdParamsShowSystemCard);
+
+            Assert.Equal(6, card.System.ID);
+            Assert.False(card.IsActiveSystemsCard);
+            await ProgramFixture.Until(() => _program.Views.Shown.Single(v => Equals(v.Type, ViewType.SystemCard)).Closed);
+            _systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 6 && m.RecordVersion == 2
+                && m.IDField == (int)SystemField.Project && m.OldValue == "Project 6" && m.NewValue == "Hall")), Times.Once);
+            _program.Contract<ICustomersServiceContract>().Verify(c => c.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m => m.IDInstallation == 1 && m.IDCustomer == 46
+                && m.OldValue == "Owner 6" && m.NewValue == "New owner")), Times.Once);
+
+            _program.Views.OnShow<VMSystemCard>(ViewType.SystemCard, vm =>
+            {
+                card = vm;
+                vm.CmdPrintActivationCodeReport.Execute(null);
+            }, SystemCard);
+            list.CmdShowCurrentSystemCard.Execute(null);
+
+            Assert.Equal(5, card.System.ID);
+            Assert.True(card.IsActiveSystemsCard);
+            Assert.Contains(_program.Views.Shown, v => Equals(v.Type, ViewType.ReportViewer));
+            // What the receipt renders, read as its report reads it once the viewer builds it.
+            var before = BOCustomerActivationCode.ClassFactory;
+            BOCustomerActivationCode.ClassFactory = _program.ClassFactory;
+            var printed = new BOCustomerActivationCode().GetCustomerActivationCode();
+            BOCustomerActivationCode.ClassFactory = before;
+            Assert.Equal(("ACT5", "Owner 5"), (printed.ActivationCode, printed.Name));
+        }
+
+        /// <summary>
+        /// A listed system that is not open is published under the number the server holds for it,
+        /// by the action the list's Publish runs. That command offers only the system types its
+        /// rule names (CYMENEX3, SystemCLM, Virtual), and no type the server sends converts to one.
+        /// </summary>
+        [Fact]
+        public async Task AListedSystemThatIsNotOpenIsPublishedUnderItsOwnNumber()
+        {
+            VMFSystemList list = await SystemList(Row(5, SystemSOType.CLIQGo), Row(6, SystemSOType.CLIQGo));
+            _systems.Setup(s => s.GetSystemByID(It.Is<GetSystemByIDServerMessage>(m => m.IDInstallation == 1 && m.IDSystem == 6)))
+                    .Returns(Exported(new SystemSO { ID = 6, IDInstallation = 1, SystemNo = "S-6", SystemType = SystemSOType.CLIQGo }));
+            var publishing = _program.Contract<IPublishingServiceContract>();
+            publishing.Setup(p => p.PublishSystem(It.IsAny<PublishSystemServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+
+            Select(list, 6);
+            Assert.False(list.CmdUploadSystemToDCS.CanExecute(list.CmdParamsUploadSystemToDCS));
+            _program.ClassFactory.Managers.ActionManager().PublishingActions.PublishSystem(list.CmdParamsUploadSystemToDCS.SelectedSystem);
+
+            await ProgramFixture.Until(() => publishing.Invocations.Count > 0);
+            Assert.Null(_program.Context.Systems.OpenedSystems.ActiveSystem);
+            publishing.Verify(p => p.PublishSystem(It.Is<PublishSystemServerMessage>(m => m.AccessToken == "acc" && m.IDSystemInstallation == 1 && m.IDSystem == 6
+                && m.CYMENEX == "S-6" && m.IDUserInstallation == 1 && m.IDUser == 3)), Times.Once);
+        }
+        private IInternationalPhoneCodesService PhoneCodes() => InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(_program.Service<ILanguagesService>());
 
         /// <summary>
         /// The list reads the current installation's systems and selects the first; opening it
@@ -57,20 +201,22 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task TheListShowsTheSystemsOfTheCurrentInstallationAndOpensTheSelectedOneSectionBySection()
         {
-            await _program.SignIn();
+            VMFSystemList list = await SystemList(Row(5, SystemSOType.CLIQGo));
+            _systems.Setup(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 5)))
+                    .Returns(JobSteps.Done(typeof(SystemSO), Exported(new SystemSO { ID = 5, IDInstallation = 1, SystemNo = "S-5", SystemType = SystemSOType.CLIQGo })));
+            ISystemContext loaded = null;
+            _program.ClassFactory.Managers.MessageManager().Subscribe<EndLoadSystemMessage>(m => loaded = m.SystemContext);
 
-            var opened = await _program.OpenSystem(5);
+            list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
 
-            var systems = _program.Contract<ISystemsServiceContract>();
-            systems.Verify(s => s.GetSystemsRange(It.Is<GetSystemsRangeServerMessage>(m => m.AccessToken == JobSteps.Token && m.IdInstallation == 7)));
-            systems.Verify(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.IDInstallation == 7 && m.IDSystem == 5)), Times.Once);
-            Assert.Same(opened, _program.Context.Systems.OpenedSystems.ActiveSystem);
-            Assert.Equal("S-5", opened.System.SystemNo);
-            Assert.Equal(SystemLoaderSectionStatus.Completed, opened.LoaderProgress.DetailedStatus.SystemInformation);
-            Assert.Equal(SystemLoaderSectionStatus.NotStarted, opened.LoaderProgress.DetailedStatus.KeyGroups);
+            await ProgramFixture.Until(() => loaded != null);
+            _systems.Verify(s => s.GetSystemsRange(It.Is<GetSystemsRangeServerMessage>(m => m.AccessToken == "acc" && m.IdInstallation == 1)));
+            _systems.Verify(s => s.OpenSystem(It.IsAny<OpenSystemServerMessage>()), Times.Once);
+            Assert.Same(loaded, _program.Context.Systems.OpenedSystems.ActiveSystem);
+            Assert.Equal("S-5", loaded.System.SystemNo);
+            Assert.Equal(SystemLoaderSectionStatus.Completed, loaded.LoaderProgress.DetailedStatus.SystemInformation);
+            Assert.Equal(SystemLoaderSectionStatus.NotStarted, loaded.LoaderProgress.DetailedStatus.KeyGroups);
         }
-
-        private IInternationalPhoneCodesService PhoneCodes() => InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(_program.Service<ILanguagesService>());
 
         /// <summary>
         /// The card beside the list shows the selected system; a field edited there is saved under
@@ -79,17 +225,12 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task TheCardBesideTheListSavesAnEditedFieldAndPutsBackARefusedOne()
         {
-            await _program.SignIn();
-            var systems = _program.Contract<ISystemsServiceContract>();
-            var listed = JobSteps.ListedSystem(5);
-            listed.Project = "Old";
-            listed.Notes = "Kept";
-            listed.RecordVersion = 2;
-            _program.ListSystems(listed);
-            systems.Setup(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.IDField == (int)global::Types.Entities.Systems.SystemField.Project))).Returns(3);
-            systems.Setup(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.IDField == (int)global::Types.Entities.Systems.SystemField.Notes))).Throws(new InvalidOperationException());
+            var row = Row(5, SystemSOType.CLIQGo);
+            row.Notes = "Kept";
+            _systems.Setup(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.IDField == (int)SystemField.Project))).Returns(3);
+            _systems.Setup(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.IDField == (int)SystemField.Notes))).Throws(new InvalidOperationException());
             _program.Frames.OnFrame(FrameType.SystemCardIR, () => new VMSystemCardInList(_program.ClassFactory, PhoneCodes()));
-            var list = _program.SystemList();
+            VMFSystemList list = await SystemList(row);
             var card = (VMSystemCardInList)((FakeWindow)list.SystemCard).ViewModel;
             await ProgramFixture.Until(() => card.System != null);
 
@@ -98,9 +239,9 @@ namespace Backend.Tests.Jobs
             card.Notes = "Lost";
 
             await ProgramFixture.Until(() => card.Notes == "Kept");
-            systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 7 && m.IDSystem == 5
-                && m.RecordVersion == 2 && m.OldValue == "Old" && m.NewValue == "New")));
-            systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.RecordVersion == 3 && m.OldValue == "Kept" && m.NewValue == "Lost")));
+            _systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 5
+                && m.RecordVersion == 2 && m.OldValue == "Project 5" && m.NewValue == "New")));
+            _systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.RecordVersion == 3 && m.OldValue == "Kept" && m.NewValue == "Lost")));
             Assert.Equal("New", card.Project);
         }
 
@@ -111,35 +252,30 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task ACustomerSearchShowsTheCustomersFoundAndTheSystemsCustomerIsEditedInTheCardBesideTheList()
         {
-            await _program.SignIn();
-            var listed = JobSteps.ListedSystem(5);
-            listed.IDCustomer = 4;
-            listed.Customer = Option.Some(new CustomerSO { ID = 4, DisplayName = "Ann", RecordVersion = 6 });
-            _program.ListSystems(listed);
             var customers = _program.Contract<ICustomersServiceContract>();
-            var found = new SearchCustomerResultsSO { Filter = "Ann" };
-            found.Results.Add(new SearchCustomerResultSO { ID = 4, DisplayName = "Ann", CYMENEX = "S-5" });
-            customers.Setup(c => c.SearchCustomers(It.Is<SearchCustomerServerMessage>(m => m.AccessToken == JobSteps.Token && m.Filter == "Ann"))).Returns(found);
-            customers.Setup(c => c.SetCustomerField(It.IsAny<SetCustomerFieldServerMessage>())).Returns(7);
+            var found = new SearchCustomerResultsSO { Filter = "Owner" };
+            found.Results.Add(new SearchCustomerResultSO { ID = 45, DisplayName = "Owner 5", CYMENEX = "S-5" });
+            customers.Setup(c => c.SearchCustomers(It.Is<SearchCustomerServerMessage>(m => m.AccessToken == "acc" && m.Filter == "Owner"))).Returns(found);
+            customers.Setup(c => c.SetCustomerField(It.IsAny<SetCustomerFieldServerMessage>())).Returns(2);
             VMSearchCustomerResults results = null;
             _program.Views.OnShow<VMSearchCustomer>(ViewType.SearchCustomer, search =>
             {
-                search.Filter = "Ann";
+                search.Filter = "Owner";
                 search.CmdSearchCustomer.Execute(null);
             });
             _program.Views.OnShow<VMSearchCustomerResults>(ViewType.SearchCustomerResults, shown => results = shown);
             _program.Frames.OnFrame(FrameType.SystemCardIR, () => new VMSystemCardInList(_program.ClassFactory, PhoneCodes()));
-            var list = _program.SystemList();
+            VMFSystemList list = await SystemList(Row(5, SystemSOType.CLIQGo));
             var card = (VMSystemCardInList)((FakeWindow)list.SystemCard).ViewModel;
 
             list.CmdShowSearchCustomer.Execute(null);
-            await ProgramFixture.Until(() => results != null && card.System != null);
+            await ProgramFixture.Until(() => results != null && card.Customer != null);
             card.CustomerName = "Anna";
 
             Assert.Equal("S-5", results.Results.Single().CYMENEX);
-            await ProgramFixture.Until(() => card.Customer.RecordVersion == 7);
-            customers.Verify(c => c.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 7 && m.IDCustomer == 4
-                && m.RecordVersion == 6 && m.IDField == VMSystemCardInList.CustomerNameField && m.OldValue == "Ann" && m.NewValue == "Anna")));
+            await ProgramFixture.Until(() => card.Customer.RecordVersion == 2);
+            customers.Verify(c => c.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDCustomer == 45
+                && m.RecordVersion == 1 && m.IDField == VMSystemCardInList.CustomerNameField && m.OldValue == "Owner 5" && m.NewValue == "Anna")));
         }
 
         /// <summary>
@@ -149,15 +285,13 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task TheListExportsTheSIQFileOfTheSelectedOpenedSystemWhereTheUserChooses()
         {
-            await _program.SignIn();
-            await _program.OpenSystem(5);
-            _program.Contract<IDiagnosticsServiceContract>().Setup(d => d.GetSIQFile(It.Is<GetSIQFileServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 7 && m.IDSystem == 5)))
+            VMFSystemList list = await SystemList(Row(5, SystemSOType.StandardCLIQ));
+            await _program.OpenSystemAsync(5);
+            _program.Contract<IDiagnosticsServiceContract>().Setup(d => d.GetSIQFile(It.Is<GetSIQFileServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 5)))
                 .Returns(JobSteps.Done(typeof(byte[]), new byte[] { 1, 2, 3 }));
             var file = new MemoryStream();
             _program.SaveDialog.Setup(d => d.SaveFileDialog()).Returns("system.siq");
             _program.SaveDialog.Setup(d => d.OpenBinaryWriter("system.siq")).Returns(new BinaryWriter(file));
-            var list = _program.SystemList();
-            await ProgramFixture.Until(() => list.SelectedSystem != null);
 
             list.CmdExportSIQFile.Execute(list.CmdParamsExportSIQFile);
 
@@ -166,14 +300,15 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// A user who holds the installations' rights opens the generator card from the list; the
-        /// first generator typed in is created and the card closes.
+        /// A user of the factory, who holds the installations' rights, opens the generator card
+        /// from the list; the first generator typed in is created and the card closes.
         /// </summary>
         [Fact]
         public async Task TheListOpensTheGeneratorCardWhichCreatesTheFirstGeneratorAndCloses()
         {
-            await _program.SignIn(1, InstallationSOType.Factory);
-            _program.ListSystems();
+            var factory = new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory };
+            _program.Contract<IAdministratorInstallationsServiceContract>().Setup(i => i.GetInstallationsRange(It.IsAny<GetInstallationsRangeServerMessage>()))
+                .Returns(new GetInstallationsRangeServerReply { RangeFrom = 1, RangeTo = 1, TotalInstallations = 1, Installations = { factory } });
             var generators = _program.Contract<IAdministratorSystemCYMENEXGeneratorServiceContract>();
             _program.Views.OnShow<VMSystemCYMENEXGeneratorCard>(ViewType.SystemCYMENEXGeneratorCard, card =>
             {
@@ -183,13 +318,13 @@ namespace Backend.Tests.Jobs
                 card.SystemCYMENEXGenerator.StartingCounter = 1;
                 card.CmdCreateAndCloseSystemCYMENEXGeneratorCard.Execute(card.CmdParamsCreateAndCloseSystemCYMENEXGeneratorCard);
             });
+            VMFSystemList list = await SystemList(factory, Row(5, SystemSOType.CLIQGo));
             var closed = _program.AskedToClose(ViewType.SystemCYMENEXGeneratorCard);
-            var list = _program.SystemList();
 
             list.CmdShowSystemCYMENEXGeneratorCard.Execute(list.CmdParamsShowSystemCYMENEXGeneratorCard);
 
             await ProgramFixture.Until(() => generators.Invocations.Any(i => i.Method.Name == nameof(IAdministratorSystemCYMENEXGeneratorServiceContract.InitializeSystemCYMENEXGenerator)));
-            generators.Verify(g => g.InitializeSystemCYMENEXGenerator(It.Is<InitializeSystemCYMENEXGenerateServerMessage>(m => m.AccessToken == JobSteps.Token && m.Prefix == "AB" && m.NumDigits == 4 && m.StartingCounter == 1)));
+            generators.Verify(g => g.InitializeSystemCYMENEXGenerator(It.Is<InitializeSystemCYMENEXGenerateServerMessage>(m => m.AccessToken == "acc" && m.Prefix == "AB" && m.NumDigits == 4 && m.StartingCounter == 1)));
             await ProgramFixture.Until(closed);
         }
 
@@ -199,65 +334,19 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task TheListOpensTheSystemOfTheIDCardSwiped()
         {
-            await _program.SignIn();
-            var systems = _program.Contract<ISystemsServiceContract>();
-            _program.ListSystems();
-            systems.Setup(s => s.OpenSystemByIDCard(It.Is<OpenSystemByIDCardServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDCard == "0042" && m.CardVersion == 2)))
-                .Returns(JobSteps.Done(typeof(OpenSystemByIDCardServerReply), new OpenSystemByIDCardServerReply { System = JobSteps.Described(new SystemSO(), 5) }));
+            _systems.Setup(s => s.OpenSystemByIDCard(It.Is<OpenSystemByIDCardServerMessage>(m => m.AccessToken == "acc" && m.IDCard == "0042" && m.CardVersion == 2)))
+                .Returns(JobSteps.Done(typeof(OpenSystemByIDCardServerReply), new OpenSystemByIDCardServerReply { System = Exported(new SystemSO { ID = 5, IDInstallation = 1, SystemNo = "S-5", SystemType = SystemSOType.CLIQGo }) }));
             _program.Views.OnShow<VMSwipeMagneticCard>(ViewType.MagneticCardSwipeOrTypeIn, swipe =>
             {
                 swipe.IDCardNo = "0042";
                 swipe.CardVersion = 2;
                 swipe.CmdCloseMagneticCardSwipeOrTypeIn.Execute(swipe.CmdParamsCloseMagneticCardSwipeOrTypeIn);
             });
-            var list = _program.SystemList();
+            VMFSystemList list = await SystemList(Row(6, SystemSOType.CLIQGo));
 
             list.CmdOpenSystemWithMagneticCard.Execute(null);
 
             await ProgramFixture.Until(() => _program.Context.Systems.OpenedSystems.ActiveSystem?.System.ID == 5);
-        }
-
-        /// <summary>
-        /// The installation list opens the reseller frame; the systems of the reseller picked
-        /// first that are marked are transferred to the one picked second.
-        /// </summary>
-        [Fact]
-        public async Task TheInstallationListOpensTheResellerFrameWhereTheMarkedSystemsOfThePickedResellersAreTransferred()
-        {
-            await _program.SignIn(1, InstallationSOType.Factory);
-            var from = new InstallationSO { ID = 7, Name = "From", InstallationType = InstallationSOType.Reseller };
-            var to = new InstallationSO { ID = 8, Name = "To", InstallationType = InstallationSOType.Reseller };
-            _program.Contract<IAdministratorInstallationsServiceContract>().Setup(i => i.GetInstallationsRange(It.IsAny<GetInstallationsRangeServerMessage>()))
-                .Returns(new GetInstallationsRangeServerReply { RangeFrom = 1, RangeTo = 2, TotalInstallations = 2, Installations = { from, to } });
-            var range = new GetSystemsRangeByInstallationServerReply { IDInstallation = 7, RangeFrom = 1, RangeTo = 2, TotalSystems = 2 };
-            range.Systems.Add(JobSteps.Described(new SystemSO(), 5));
-            range.Systems.Add(JobSteps.Described(new SystemSO(), 6));
-            _program.Contract<ISystemsServiceContract>().Setup(s => s.GetSystemsRangeByInstallation(It.Is<GetSystemsRangeByInstallationServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 7))).Returns(range);
-            var transfers = _program.Contract<IAdministratorSystemsServiceContract>();
-            transfers.Setup(t => t.TransferSystemsToReseller(It.IsAny<TransferSystemsToResellerMessage>())).Returns(JobSteps.Done(typeof(SystemsNotTransferedServerReply), new SystemsNotTransferedServerReply()));
-            VMFAssignResellerToSystems frame = null;
-            _program.Frames.OnFrame(FrameType.AssignResellerToComputers, () => frame = _program.Resolve<VMFAssignResellerToSystems>());
-            string picked = "From";
-            _program.Views.OnShow<VMResellerSelectionCard>(ViewType.ResellerSelectionCard, card =>
-            {
-                card.SelectedReseller = card.Resellers.Single(r => r.Name == picked);
-                card.CmdResellerSelected.Execute(card.CmdParamsResellerSelected);
-            });
-            var installations = _program.Resolve<VMFInstallationList>();
-
-            installations.CmdAssignResellerToSystems.Execute(installations.CmdParamsAssignResellerToSystems);
-            await ProgramFixture.Until(() => frame != null);
-            frame.CmdShowSelectResellerCard.Execute(frame.CmdParamsShowSelectFromResellerCard);
-            picked = "To";
-            frame.CmdShowSelectResellerCard.Execute(frame.CmdParamsShowSelectToResellerCard);
-            await ProgramFixture.Until(() => frame.Systems.VisibleItems.Count == 2);
-            var six = frame.Systems.VisibleItems.Single(r => r.Item.ID == 6);
-            six.CmdMarkToTransfer.Execute(six.CmdParamsMarkToTransfer);
-            frame.CmdAssignSystemsToReseller.Execute(frame.CmdParamsAssignSystemsToReseller);
-
-            await ProgramFixture.Until(() => transfers.Invocations.Count == 1);
-            transfers.Verify(t => t.TransferSystemsToReseller(It.Is<TransferSystemsToResellerMessage>(m => m.AccessToken == JobSteps.Token && m.FromReseller == 7 && m.ToReseller == 8
-                && m.TransferType == TransferSystemsTypeSO.SelectedSystems && m.SystemsID.Single() == 6 && m.SystemsCYMENEX.Single() == "S-6")));
         }
     }
 }

@@ -72,6 +72,7 @@ namespace Heimdal.ClassFactories.Parts.Containers
     {
         private readonly Interfaces.Services.ApplicationContext.IApplicationContextService _contextService;
         private readonly ServiceClientFactory _clientFactory;
+        private readonly Managers.FramesManager.SharedFrameViewModels _SharedFrameViewModels = new Managers.FramesManager.SharedFrameViewModels();
 
         public ClassFactoryFrames(Interfaces.Services.ApplicationContext.IApplicationContextService contextService)
         {
@@ -84,10 +85,13 @@ namespace Heimdal.ClassFactories.Parts.Containers
 
         public object Generate(FrameType frameType)
         {
-            // No data context is assigned here. The frame keeps whatever its constructor or the
-            // container gave it, which for most list and card frames is the view model built in
-            // the Resolve switch.
-            return Resolve(frameType);
+            // The frame keeps whatever its constructor or the container gave it, which for most
+            // list and card frames is the view model built in the Resolve switch. A frame the
+            // container shares comes back as itself: asked for again, it gets a new view model of
+            // the kind its constructor took, which reads what is to be shown now.
+            UserControl frame = Resolve(frameType);
+            frame.DataContext = _SharedFrameViewModels.ViewModelFor(frame, frame.DataContext);
+            return frame;
         }
 
         public object Generate(FrameType frameType, object viewModel)
@@ -263,10 +267,10 @@ namespace Heimdal.ClassFactories.Parts.Containers
                     return IoC.Resolve<FrameSimpleNewElectronicProductCard>();
 
                 case FrameType.KeyRegistryCard:
-                    return IoC.Resolve<FrameSimpleCKeyCard>();
+                    return new FrameSimpleCKeyCard { DataContext = new global::ViewModels.CKeyCard.VMCKeyCard(IoC.Resolve<IClassFactory>()) };
 
                 case FrameType.RemoteProgrammingDeviceCard:
-                    return IoC.Resolve<FrameSimpleRemotePDCard>();
+                    return new FrameSimpleRemotePDCard { DataContext = new global::ViewModels.PD.VMRemotePDCard(IoC.Resolve<IClassFactory>()) };
 
                 case FrameType.NewInstallationCardPinCode:
                     return new FrameSimpleNewInstallationCard(new VMNewInstallationCard(IoC.Resolve<IClassFactory>(), InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(IoC.Resolve<Interfaces.Services.IO.LanguagesService.ILanguagesService>())));
@@ -293,7 +297,7 @@ namespace Heimdal.ClassFactories.Parts.Containers
                     return IoC.Resolve<FrameSimpleComputerSetupOptionsGeneralSettings>();
 
                 case FrameType.SelectedFirmwareCard:
-                    return IoC.Resolve<FrameSimplePreSelectedFirmwareDownloaderCard>();
+                    return new FrameSimplePreSelectedFirmwareDownloaderCard { DataContext = new global::ViewModels.ElectronicProducts.ElectronicProductCard.VMPreSelectedFirmwareDownloaderCard(IoC.Resolve<IClassFactory>()) };
 
                 case FrameType.AuditTrailList:
                     return IoC.Resolve<FrameSimpleAuditEventList>();
