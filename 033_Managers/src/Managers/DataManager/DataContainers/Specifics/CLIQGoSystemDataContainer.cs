@@ -128,8 +128,6 @@ namespace Managers.DataManager.DataContainers.Specifics
                 GetEntityContainer<IKeyGroupsEntityContainer>().SystemContext = value;
                 GetEntityContainer<IElectronicKeysEntityContainer>().SystemContext = value;
                 GetEntityContainer<ICKeysEntityContainer>().SystemContext = value;
-                GetEntityContainer<IKeyGroupsEntityContainer>().SystemContext = value;
-                GetEntityContainer<IElectronicKeysEntityContainer>().SystemContext = value;
                 GetEntityContainer<ILocalPDsEntityContainer>().SystemContext = value;
                 GetEntityContainer<IDiagnosticsEntityContainer>().SystemContext = value;
 
