@@ -73,25 +73,5 @@ namespace Backend.Tests.ViewModels
             card.CmdPrintResellerActivationCodeReport.Execute(card.CmdParamsPrintResellerActivationCodeReport);
             Mock.Get(Factory.Object.Managers.ActionManager().FixedReportsActions).Verify(a => a.ShowResellerActivationCodeReport(_installation, false), Times.Once);
         }
-
-        [Fact]
-        public void ARightIsSetUnderTheRecordVersionReadAndARefusedOneIsPutBack()
-        {
-            VMInstallationCard card = OpenCardFromTheList();
-            var openLocks = card.InstallationRights.Single(r => r.InstallationRightId == InstallationRightId.OpenLocks);
-            _rights.Setup(c => c.SetInstallationRightFieldAsync(7, 3, false, true, InstallationRightId.OpenLocks)).ReturnsAsync(new InstallationRights { RecordVersion = 4 });
-            _rights.Setup(c => c.SetInstallationRightFieldAsync(7, 3, "5", "9", InstallationRightId.BrandingCode)).ThrowsAsync(new InvalidOperationException());
-
-            ((ICheckBoxUserControl)openLocks.UserControl).IsChecked = true;
-            openLocks.CmdSetInstallationRight.Execute(openLocks.CmdParamSetInstallationRight);
-            var brandingCode = (ITextBoxUserControl)card.BrandingCode.UserControl;
-            brandingCode.Text = "9";
-            card.BrandingCode.CmdSetInstallationRight.Execute(card.BrandingCode.CmdParamSetInstallationRight);
-
-            _rights.Verify(c => c.SetInstallationRightFieldAsync(7, 3, false, true, InstallationRightId.OpenLocks));
-            Assert.True(((ICheckBoxUserControl)openLocks.UserControl).IsChecked);
-            Assert.Equal("5", brandingCode.Text);
-            Assert.False(card.BrandingCode.CmdSetInstallationRight.CanExecute(card.BrandingCode.CmdParamSetInstallationRight));
-        }
     }
 }

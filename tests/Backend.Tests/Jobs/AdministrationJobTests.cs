@@ -1,31 +1,34 @@
-using System;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using System;
 using Actions.InstallationActions;
 using Backend.Tests.Fixture;
 using Castle.DynamicProxy;
-using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
+using Interfaces.ClassFactory;
+using Interfaces.Entities.Misc.UserControls;
 using InternationalPhoneCodes;
 using Moq;
-using OnlineSOs.Entities;
 using OnlineSOs.Entities.SubEntities.Installations;
+using OnlineSOs.Entities;
 using OnlineSOs.Enumerations.Installation;
+using OnlineSOs.Enumerations.Systems;
 using OnlineSOs.Enumerations.Users;
+using OnlineSOs.Messages.InstallationRights;
 using OnlineSOs.Messages.Installations;
+using OnlineSOs.Messages.System;
 using OnlineSOs.Messages.Systems;
 using OnlineSOs.Replies.Installations;
-using OnlineSOs.Replies.Systems;
 using OnlineSOs.Replies.Special;
-using OnlineSOs.Messages.System;
 using OnlineSOs.Replies.System;
-using OnlineSOs.Enumerations.Systems;
+using OnlineSOs.Replies.Systems;
 using OnlineSOUtils.Utils;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.Entities.Installations;
 using Types.Views;
+using Types;
 using ViewModels.AdminTool;
 using ViewModels.Frames;
 using ViewModels.Resellers;
@@ -192,6 +195,41 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => transfer.Invocations.Count > 0);
             transfer.Verify(t => t.TransferSystemsToReseller(It.Is<TransferSystemsToResellerMessage>(m => m.AccessToken == "acc" && m.FromReseller == 130 && m.ToReseller == 140
                 && m.SystemsID.SequenceEqual(new[] { 6 }) && m.SystemsCYMENEX.SequenceEqual(new[] { "S-6" }))), Times.Once);
+        }
+
+        /// <summary>
+        /// The card of a listed installation shows each of its rights; a right set there is saved
+        /// under the record version its rights were read with, and a refused one is put back.
+        /// </summary>
+        [Fact]
+        public async Task TheCardOfAListedInstallationShowsItsRightsAndSavesOneSetUnderTheirRecordVersionAndPutsBackARefusedOne()
+        {
+            VMFInstallationList list = await InstallationList(new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory }, Installation(7, "North"));
+            _program.Contract<IInstallationRightsServiceContract>().Setup(r => r.GetInstallationRightsByID(It.Is<GetInstallationRightsByIDServerMessage>(m => m.IDInstallation == 7)))
+                .Returns(new InstallationRightsSO { BrandingCode = 5, RecordVersion = 3 });
+            var rights = _program.Contract<IAdministratorInstallationRightsServiceContract>();
+            rights.Setup(r => r.SetInstallationRightField(It.Is<SetInstallationRightFieldServerMessage>(m => m.IdRight == InstallationRightId.OpenLocks))).Returns(new InstallationRightsSO { BrandingCode = 5, RecordVersion = 4 });
+            rights.Setup(r => r.SetInstallationRightField(It.Is<SetInstallationRightFieldServerMessage>(m => m.IdRight == InstallationRightId.BrandingCode))).Throws(new InvalidOperationException());
+            VMInstallationCard card = null;
+            _program.Frames.OnFrame(FrameType.SimpleInstallationCard, () => card = new VMInstallationCard(_program.ClassFactory, PhoneCodes()));
+            list.List.NumVisibleItems = 10;
+            list.SelectedInstallation = list.List.VisibleItems.Single(i => i.ID == 7);
+            list.CmdShowInstallationCard.Execute(list.CmdParamsShowInstallationCard);
+            await ProgramFixture.Until(() => card?.BrandingCode != null);
+
+            Assert.Equal(Enum.GetValues(typeof(InstallationRightId)).Length, card.InstallationRights.Count);
+            var openLocks = card.InstallationRights.Single(r => r.InstallationRightId == InstallationRightId.OpenLocks);
+            ((ICheckBoxUserControl)openLocks.UserControl).IsChecked = true;
+            openLocks.CmdSetInstallationRight.Execute(openLocks.CmdParamSetInstallationRight);
+            await ProgramFixture.Until(() => rights.Invocations.Count == 1);
+            var brandingCode = (ITextBoxUserControl)card.BrandingCode.UserControl;
+            brandingCode.Text = "9";
+            card.BrandingCode.CmdSetInstallationRight.Execute(card.BrandingCode.CmdParamSetInstallationRight);
+
+            await ProgramFixture.Until(() => brandingCode.Text == "5");
+            rights.Verify(r => r.SetInstallationRightField(It.Is<SetInstallationRightFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 7 && m.RecordVersion == 3
+                && m.IdRight == InstallationRightId.OpenLocks && m.NewValue == "T")));
+            Assert.True(((ICheckBoxUserControl)openLocks.UserControl).IsChecked);
         }
     }
 }
