@@ -44,9 +44,9 @@ namespace Backend.Tests.Jobs
         /// <summary>
         /// The system the server opens becomes the active one, once its sections are read.
         /// </summary>
-        public static async Task<ISystemContext> OpenSystemAsync(this ProgramFixture program, int idSystem)
+        public static async Task<ISystemContext> OpenSystemAsync(this ProgramFixture program, int idSystem, SystemSOType type = SystemSOType.StandardCLIQ)
         {
-            var system = new SystemSO { ID = idSystem, IDInstallation = 1, SystemNo = "S" + idSystem, SystemType = SystemSOType.StandardCLIQ, KeyAccessesMode = KeyAccessesModeSO.MasterList, SystemCylinderType = SystemCylinderSOType.Others };
+            var system = new SystemSO { ID = idSystem, IDInstallation = 1, SystemNo = "S" + idSystem, SystemType = type, KeyAccessesMode = KeyAccessesModeSO.MasterList, SystemCylinderType = SystemCylinderSOType.Others };
             system.ExportingInformation.ExportingInformation_CMX.Status = PublishingRequestStatusSOType.Published;
             system.BackupInformation.Status = system.RestoreInformation.Status = BackupRequestStatusSOType.Canceled;
             program.Contract<ISystemsServiceContract>().Setup(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.IDInstallation == 1 && m.IDSystem == idSystem)))

@@ -1,21 +1,37 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
+using System;
 using Backend.Tests.Fixture;
 using Commands.CKeyList;
 using Commands.CmdParameters.Lists.CKeyList;
+using Commands.CmdParameters.Lists.KeyList;
 using Commands.CmdParameters.Systems;
+using Commands.KeyList;
 using Commands.Systems;
 using Interfaces.Entities.Systems;
 using Interfaces.Services;
+using Interfaces.UI.ContextOptions;
+using Messages.KeyList;
+using MessagesManager.Messages.ElectronicKey;
 using Moq;
 using OnlineSOs.Entities;
 using OnlineSOs.Enumerations.CKeys;
+using OnlineSOs.Enumerations.ElectronicKeys;
+using OnlineSOs.Enumerations.Systems;
+using OnlineSOs.Messages.AAKeys;
 using OnlineSOs.Messages.CKeys;
+using OnlineSOs.Messages.ElectronicKeys;
+using OnlineSOs.Messages.KeyGroups;
+using Optional;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.CKeyList;
+using Types.General;
+using Types.KeyList;
+using Types.Programming;
 using Types.Views;
 using ViewModels.CKeyCard;
+using ViewModels.ElecKeyCard;
+using ViewModels.Groups;
 using ViewModels.Misc;
 using Xunit;
 
@@ -75,6 +91,108 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => cKeys.Invocations.Any(i => i.Method.Name == nameof(ICKeysServiceContract.CreateCKeysRange)));
             cKeys.Verify(c => c.CreateCKeysRange(It.Is<CreateCKeysRangeServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8
                 && m.HowManyCKeys == 5 && m.IsCLIQConnect)), Times.Once);
+        }
+
+        /// <summary>
+        /// The key list of an open CLIQ Go system is shown, and its create makes a key with no
+        /// group, as CLIQ Go keys are.
+        /// </summary>
+        [Fact]
+        public async Task TheKeyListOfAnOpenCliqGoSystemIsShownAndCreatesAKeyWithoutAGroup()
+        {
+            await _program.SignInAsync();
+            ISystemContext system = await _program.OpenSystemAsync(8, SystemSOType.CLIQGo);
+            var keys = _program.Contract<IElectronicKeysServiceContract>();
+            keys.Setup(k => k.CreateCLIQGOElectronicKey(It.IsAny<CreateElectronicKeyServerMessage>())).Returns(ElectronicKeySO.CreateWithDefaultValues(1, 8, 12, 0, "Key 12", "M12"));
+
+            new CmdShowKeyList().Execute(null);
+            await ProgramFixture.Until(() => _program.Context.AdminTool.ActiveFrame == FrameType.KeyList);
+            var create = new CmdParamsCreateNewKey { SystemContext = system };
+            Assert.True(new CmdCreateNewKey().CanExecute(create));
+            new CmdCreateNewKey().Execute(create);
+
+            await ProgramFixture.Until(() => keys.Invocations.Any(i => i.Method.Name == nameof(IElectronicKeysServiceContract.CreateCLIQGOElectronicKey)));
+            keys.Verify(k => k.CreateCLIQGOElectronicKey(It.Is<CreateElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
+            keys.Verify(k => k.CreateElectronicKey(It.IsAny<CreateElectronicKeyServerMessage>()), Times.Never);
+        }
+
+        /// <summary>
+        /// The name of the key shown in its card is saved under the key's record version; a name
+        /// the server refuses is put back.
+        /// </summary>
+        [Fact]
+        public async Task AnEditedKeyNameIsSavedAndARefusedEditPutsTheStoredNameBack()
+        {
+            await _program.SignInAsync();
+            await _program.OpenSystemAsync(8);
+            var keys = _program.Contract<IElectronicKeysServiceContract>();
+            var stored = ElectronicKeySO.CreateWithDefaultValues(1, 8, 7, 2, "Old", "M7");
+            stored.RecordVersion = 3;
+            keys.Setup(k => k.GetElectronicKeyByID(It.Is<GetElectronicKeyByIDServerMessage>(m => m.IDElectronicKey == 7))).Returns(stored);
+            keys.Setup(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => (string)m.NewValue == "New"))).Returns(4);
+            keys.Setup(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => (string)m.NewValue == "Bad"))).Throws(new InvalidOperationException());
+            var card = new VMElecKeyCard(_program.ClassFactory, Option.None<IContextOptionCommand>(), Option.None<IContextOptionCommand>());
+
+            _program.ClassFactory.Managers.MessageManager().Process(new ShowSimpleKeyCardInListMessage(7, KeyListItemType.Key, UIBehaviour.Preview));
+            await ProgramFixture.Until(() => card.Name == "Old");
+            card.Name = "New";
+            await ProgramFixture.Until(() => card.ElectronicKey.RecordVersion == 4);
+            card.Name = "Bad";
+
+            await ProgramFixture.Until(() => card.Name == "New");
+            keys.Verify(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8
+                && m.IDElectronicKey == 7 && m.RecordVersion == 3 && (string)m.OldValue == "Old" && (string)m.NewValue == "New")), Times.Once);
+        }
+
+        /// <summary>
+        /// The key list's delete, in a standard CLIQ system, deletes the selected key in the open
+        /// system and announces it.
+        /// </summary>
+        [Fact]
+        public async Task TheSelectedKeyIsDeletedInTheOpenSystemAndAnnouncedToTheList()
+        {
+            await _program.SignInAsync();
+            ISystemContext system = await _program.OpenSystemAsync(8);
+            var keys = _program.Contract<IElectronicKeysServiceContract>();
+            ProgrammingElectronicKey? announced = null;
+            _program.ClassFactory.Managers.MessageManager().Subscribe<ElectronicKeyDeletedMessage>(m => announced = m.Key);
+            var delete = new CmdParamsDeleteSelectedKeys { SystemContext = system };
+            delete.SetKey(new ProgrammingElectronicKey(7, false, 2));
+
+            _program.ClassFactory.Commands.ResolveCommand<CmdDeleteSelectedKeys>().Execute(delete);
+
+            await ProgramFixture.Until(() => announced != null);
+            keys.Verify(k => k.DeleteElectronicKey(It.Is<DeleteElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDElectronicKey == 7)), Times.Once);
+        }
+
+        /// <summary>
+        /// The key groups' create makes a group in the open system, and the name of a group shown in
+        /// its card is saved.
+        /// </summary>
+        [Fact]
+        public async Task AKeyGroupIsCreatedInTheOpenSystemAndTheNameEditedInItsCardSaved()
+        {
+            await _program.SignInAsync();
+            ISystemContext system = await _program.OpenSystemAsync(8);
+            var groups = _program.Contract<IKeyGroupsServiceContract>();
+            KeyGroupWithKeyCountSo Group() => new KeyGroupWithKeyCountSo { KeyGroupSoWithExternalKeyValueData = new KeyGroupSOWithExternalKeyValueData
+            {
+                Group = new KeyGroupSO { ID = 2, IDInstallation = 1, IDSystem = 8, Name = Option.Some("Old"), KeyGroupType = KeyGroupSOType.Temporary, RecordVersion = 1 }
+            } };
+            groups.Setup(g => g.CreateKeyGroup(It.IsAny<CreateKeyGroupServerMessage>())).Returns(Group);
+            groups.Setup(g => g.GetKeyGroupByID(It.Is<GetKeyGroupByIDServerMessage>(m => m.IDKeyGroup == 2))).Returns(Group);
+            groups.Setup(g => g.SetKeyGroupField(It.IsAny<SetKeyGroupFieldServerMessage>())).Returns(2);
+
+            _program.ClassFactory.Commands.ResolveCommand<CmdCreateNewKeyGroup>().Execute(new CmdParamsCreateNewKeyGroup { SystemContext = system });
+            await ProgramFixture.Until(() => groups.Invocations.Count == 1);
+            var card = new VMKeyGroupCard(_program.ClassFactory, system.ServicesCache.KeyGroupsService, system.ServicesCache.ElectronicKeysService, Option.None<IContextOptionCommand>());
+            _program.ClassFactory.Managers.MessageManager().Process(new ShowSimpleKeyGroupCardInListMessage(2, UIBehaviour.RefreshFrame));
+            await ProgramFixture.Until(() => card.KeyGroup != null);
+            card.Name = "Hall";
+
+            await ProgramFixture.Until(() => card.KeyGroup.RecordVersion == 2);
+            groups.Verify(g => g.CreateKeyGroup(It.Is<CreateKeyGroupServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
+            groups.Verify(g => g.SetKeyGroupField(It.Is<SetKeyGroupFieldServerMessage>(m => m.IDKeyGroup == 2 && m.RecordVersion == 1 && (string)m.NewValue == "Hall")), Times.Once);
         }
     }
 }
