@@ -168,64 +168,6 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void ANormalCKeyIsCreatedInTheOpenSystemReadBackAsNormalAndMayBeDeleted()
-        {
-            var cKeys = new Mock<ICKeysEntityContainer>();
-            _system.Setup(s => s.System.Ref_IDInstallation).Returns(3);
-            _system.Setup(s => s.DataContainer.GetEntityContainer<ICKeysEntityContainer>()).Returns(cKeys.Object);
-            IoC.RegisterComponent(typeof(ICKeysService), typeof(global::CKeysService.CKeysService), InstancingMode.Instanced);
-            _system.Setup(s => s.ServicesCache.CKeysService).Returns(new ServiceManager().GetService<ICKeysService>(_system.Object));
-
-            new CmdCreateCKey().Execute(new CmdParamsCreateCKey(CKeyType.Normal) { SystemContext = _system.Object });
-            var listed = Mock.Of<ICKey>(k => k.CKeyType == CKeySOConversions.CKeySOTypeToCKeyType(CKeySOConversions.ByteToCKeySOType(0xA)));
-
-            cKeys.Verify(c => c.CreateNormalCKeyAsync(3, 5), Times.Once);
-            Assert.True(new CmdDeleteSelectedCKey().CanExecute(new CmdParamsDeleteSelectedCKey { SystemContext = _system.Object, CKey = listed }));
-        }
-
-        [Fact]
-        public void AnAdministratorCreatesAnAAKeyAndDeletesANormalKeyTheServerListed()
-        {
-            _context.Setup(c => c.Installation.CurrentInstallation.ID).Returns(3);
-            _context.Setup(c => c.User.AuthenticatedUser.UserType).Returns(UserType.Administrator);
-            global::Utilities.UserRightsUtils.ClassFactory = _factory.Object;
-            var aaKeys = new Mock<IAAKeysService>();
-            aaKeys.Setup(s => s.GetAAKeysRangeByInstallation(It.IsAny<global::Types.General.AACompanyCode>(), 3, It.IsAny<int>(), It.IsAny<int>())).Returns(new AAKeysRangeInformation(1, 1, 0));
-            aaKeys.Setup(s => s.CreateNewAAKeyAsync()).ReturnsAsync(Mock.Of<IAAKey>());
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IAAKeysService>()).Returns(aaKeys.Object);
-            var list = new VMFAAKeyList(_factory.Object);
-            var listed = Mock.Of<IAAKey>(k => k.ID == 9
-                && k.KeyType == AAKeySOConversions.KeyTypeSOToKeyType(AAKeySOConversions.ByteToKeySOType(0x0A))
-                && k.KeyMode == AAKeySOConversions.KeyModeSOToKeyMode(AAKeySOConversions.ByteToKeySOMode(0x01)));
-
-            list.CmdCreateAAKey.Execute(list.CmdParamsCreateAAKey);
-            list.SelectedAAKey = listed;
-            list.CmdDeleteAAKey.Execute(list.CmdParamsDeleteAAKey);
-
-            aaKeys.Verify(s => s.CreateNewAAKeyAsync(), Times.Once);
-            aaKeys.Verify(s => s.GetAAKeysRangeByInstallation(It.IsAny<global::Types.General.AACompanyCode>(), 3, It.IsAny<int>(), It.IsAny<int>()), Times.Exactly(3));
-            aaKeys.Verify(s => s.DeleteAAKeyAsync(9), Times.Once);
-        }
-
-        [Fact]
-        public void ThePinCardChangesThePinWithTheCurrentOneAndCloses()
-        {
-            var aaKeys = new Mock<IAAKeysService>();
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IAAKeysService>()).Returns(aaKeys.Object);
-            ViewType closed = ViewType.None;
-            _messages.Subscribe<CloseViewMessage>(m => closed = m.ViewType);
-            var card = new VMChangeAAKeyPinCard(_factory.Object);
-            card.CmdParamsChangeAAKeyPinUsingPin.CurrentPin = ProtectedString.From("123456");
-            card.CmdParamsChangeAAKeyPinUsingPin.NewPin1 = ProtectedString.From("654321");
-            card.CmdParamsChangeAAKeyPinUsingPin.NewPin2 = ProtectedString.From("654321");
-
-            card.CmdChangeAAKeyPinUsingPin.Execute(card.CmdParamsChangeAAKeyPinUsingPin);
-
-            aaKeys.Verify(s => s.ChangeAAKeyPin(It.Is<AuthenticationData>(a => a.AuthenticationType == AuthenticationType.Pin), It.Is<ProtectedString>(p => p.GetData() == "654321")), Times.Once);
-            Assert.Equal(ViewType.ChangeAAKeyPinCard, closed);
-        }
-
-        [Fact]
         public void ThePukWindowKeepsThePukAndNewPinForTheLoginItStarts()
         {
             global::Strings.StringHelper.ClassFactory = _factory.Object;

@@ -15,22 +15,37 @@ using Messages.KeyList;
 using MessagesManager.Messages.ElectronicKey;
 using Moq;
 using OnlineSOs.Entities;
+using OnlineSOs.Entities.SubEntities.CLIQ.Programming;
+using OnlineSOs.Enumerations.AAKeys;
 using OnlineSOs.Enumerations.CKeys;
 using OnlineSOs.Enumerations.ElectronicKeys;
+using OnlineSOs.Enumerations.Installation;
 using OnlineSOs.Enumerations.Systems;
+using OnlineSOs.Enumerations.Users;
 using OnlineSOs.Messages.AAKeys;
 using OnlineSOs.Messages.CKeys;
 using OnlineSOs.Messages.ElectronicKeys;
+using OnlineSOs.Messages.Installations;
 using OnlineSOs.Messages.KeyGroups;
+using OnlineSOs.Misc;
+using OnlineSOs.Replies.AAKeys;
+using OnlineSOs.Replies.Installations;
+using OnlineSOs.Replies.Special;
+using OnlineSOs.SecureServerMessages;
+using OnlineSOUtils.Conversions;
 using Optional;
+using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.CKeyList;
+using Types.Entities.Systems;
 using Types.General;
 using Types.KeyList;
 using Types.Programming;
 using Types.Views;
+using ViewModels.AAKeyCard;
 using ViewModels.CKeyCard;
 using ViewModels.ElecKeyCard;
+using ViewModels.Frames;
 using ViewModels.Groups;
 using ViewModels.Misc;
 using Xunit;
@@ -193,6 +208,78 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => card.KeyGroup.RecordVersion == 2);
             groups.Verify(g => g.CreateKeyGroup(It.Is<CreateKeyGroupServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
             groups.Verify(g => g.SetKeyGroupField(It.Is<SetKeyGroupFieldServerMessage>(m => m.IDKeyGroup == 2 && m.RecordVersion == 1 && (string)m.NewValue == "Hall")), Times.Once);
+        }
+
+        /// <summary>
+        /// A normal C key is created in the open system, and the C key list may delete it.
+        /// </summary>
+        [Fact]
+        public async Task ANormalCKeyIsCreatedInTheOpenSystemAndMayBeDeleted()
+        {
+            await _program.SignInAsync();
+            ISystemContext system = await _program.OpenSystemAsync(8);
+            var cKeys = _program.Contract<ICKeysServiceContract>();
+            var created = CKeySO.CreateWithDefaultValues();
+            (created.ID, created.IDInstallation, created.IDSystem, created.CKeyType) = (11, 1, 8, CKeySOType.Normal);
+            cKeys.Setup(c => c.CreateNormalCKey(It.IsAny<CreateCKeyServerMessage>())).Returns(created);
+
+            new CmdCreateCKey().Execute(new CmdParamsCreateCKey(CKeyType.Normal) { SystemContext = system });
+
+            await ProgramFixture.Until(() => cKeys.Invocations.Any(i => i.Method.Name == nameof(ICKeysServiceContract.CreateNormalCKey)));
+            cKeys.Verify(c => c.CreateNormalCKey(It.Is<CreateCKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
+            Assert.True(new CmdDeleteSelectedCKey().CanExecute(new CmdParamsDeleteSelectedCKey { SystemContext = system, CKey = CKeySOConversions.CKeySOToCKey(created) }));
+        }
+
+        /// <summary>
+        /// An administrator of the factory creates an AA key from the AA key list and deletes a
+        /// normal one the server listed; the list reads its page again after each.
+        /// </summary>
+        [Fact]
+        public async Task AnAdministratorCreatesAnAAKeyAndDeletesANormalKeyTheServerListed()
+        {
+            var factory = new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory };
+            _program.Contract<IAdministratorInstallationsServiceContract>().Setup(i => i.GetInstallationsRange(It.IsAny<GetInstallationsRangeServerMessage>()))
+                .Returns(new GetInstallationsRangeServerReply { RangeFrom = 1, RangeTo = 1, TotalInstallations = 1, Installations = { factory } });
+            await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.Administrator }, factory);
+            var aaKeys = _program.Contract<IAdministratorAAKeysServiceContract>();
+            AAKeySO Key(int id) => new AAKeySO { ID = id, IDInstallation = 1, Name = "Key " + id, KeyType = KeySOType.Normal, KeyMode = KeySOMode.AAKey, CLIQProgrammingInformation = CLIQProgrammingInformationSO.CreateWithDefaultValues() };
+            var listed = Key(9);
+            aaKeys.Setup(k => k.GetKeysRangeByInstallation(It.IsAny<GetKeysRangeByInstallationServerMessage>()))
+                  .Returns((GetKeysRangeByInstallationServerMessage m) => new GetKeysRangeByInstallationServerReply { IDInstallation = 1, RangeFrom = m.RangeFrom, RangeTo = m.RangeTo, TotalKeys = 1, Keys = { listed } });
+            aaKeys.Setup(k => k.CreateAAKey(It.IsAny<CreateAAKeyServerMessage>())).Returns(Key(10));
+            aaKeys.Setup(k => k.DeleteAAKey(It.IsAny<DeleteAAKeyServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+            var list = _program.Resolve<VMFAAKeyList>();
+
+            list.CmdCreateAAKey.Execute(list.CmdParamsCreateAAKey);
+            await ProgramFixture.Until(() => aaKeys.Invocations.Count(i => i.Method.Name == nameof(IAdministratorAAKeysServiceContract.GetKeysRangeByInstallation)) == 2);
+            list.SelectedAAKey = AAKeySOConversions.AAKeySOToAAKey(listed);
+            list.CmdDeleteAAKey.Execute(list.CmdParamsDeleteAAKey);
+
+            await ProgramFixture.Until(() => aaKeys.Invocations.Count(i => i.Method.Name == nameof(IAdministratorAAKeysServiceContract.GetKeysRangeByInstallation)) == 3);
+            aaKeys.Verify(k => k.CreateAAKey(It.Is<CreateAAKeyServerMessage>(m => m.AccessToken == "acc")), Times.Once);
+            aaKeys.Verify(k => k.DeleteAAKey(It.Is<DeleteAAKeyServerMessage>(m => m.AccessToken == "acc" && m.IDAAKey == 9)), Times.Once);
+        }
+
+        /// <summary>
+        /// The PIN card changes the key's PIN, authenticated with its current one, and closes.
+        /// </summary>
+        [Fact]
+        public async Task ThePinCardChangesThePinWithTheCurrentOneAndCloses()
+        {
+            await _program.SignInAsync();
+            var aaKeys = _program.Contract<IAdministratorAAKeysServiceContract>();
+            aaKeys.Setup(k => k.ChangePIN(It.IsAny<ChangePINServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+            var closed = _program.AskedToClose(ViewType.ChangeAAKeyPinCard);
+            var card = new VMChangeAAKeyPinCard(_program.ClassFactory);
+            card.CmdParamsChangeAAKeyPinUsingPin.CurrentPin = ProtectedString.From("123456");
+            card.CmdParamsChangeAAKeyPinUsingPin.NewPin1 = ProtectedString.From("654321");
+            card.CmdParamsChangeAAKeyPinUsingPin.NewPin2 = ProtectedString.From("654321");
+
+            card.CmdChangeAAKeyPinUsingPin.Execute(card.CmdParamsChangeAAKeyPinUsingPin);
+
+            await ProgramFixture.Until(closed);
+            aaKeys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == "acc" && m.NewPIN.Value == "654321"
+                && m.AuthenticationData.AuthenticationType == AuthenticationType.Pin)), Times.Once);
         }
     }
 }
