@@ -32,9 +32,11 @@ using ParametersManager.Parameters.Systems;
 using Types.Entities.Misc;
 using Types.Entities.Systems;
 using Types.General;
+using Types.Services.Users.UserRights;
 using Types.Views;
 using UIModel.Customer;
 using UIModel.Systems;
+using Utilities;
 using Validators.SystemIdCards;
 
 namespace Actions.Systems
@@ -286,10 +288,18 @@ namespace Actions.Systems
         }
 
         /// <summary>
-        /// A swipe that is closed without a card, or a card that is not valid, opens nothing.
+        /// A swipe that is closed without a card, or a card that is not valid, opens nothing. As
+        /// the open command, an express or factory installation keeps one system open at a time,
+        /// and the user needs the right to open systems.
         /// </summary>
         public async Task TryToOpenSystemWithMagneticCard()
         {
+            InstallationType installationType = _classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.InstallationType;
+            if ((installationType.IsExpress() || installationType.IsFactory()) && OpenedSystems.ActiveSystem != null)
+                return;
+            if (!UserRightsUtils.CanPerformAction(UserRightItemType.OpenCloseSystem, true))
+                return;
+
             var card = _magneticCardActions.SwipeToReadIDCardNo();
             if (card == null || !_systemIdCardValidator.IsValid(card.CardId))
                 return;

@@ -7,7 +7,6 @@ using Interfaces.Services.ApplicationContext;
 using LoadOnDemandControllers;
 using MessagesManager.Messages.AAKeyList;
 using Types.Entities.General;
-using Types.Entities.Users;
 using Types.Services.Users.UserRights;
 using UIModel;
 using Utilities;
@@ -18,9 +17,9 @@ namespace ViewModels.Frames
     /// <summary>
     /// The AA key list frame: lists the AA keys of the current installation that its load-on-demand
     /// controller reads, and offers creating an AA or R key, deleting the selected one, changing
-    /// a key's PIN and the PIN/PUK list report. Only an administrator may create or delete keys;
-    /// the report follows the user's right to show PINs and PUKs. The list is read again once a
-    /// key is created or deleted.
+    /// a key's PIN and the PIN/PUK list report. Creating and deleting keys follow the user's right
+    /// to manage the installation's keys; the report the right to show PINs and PUKs. The list is
+    /// read again once a key is created or deleted.
     /// </summary>
     public class VMFAAKeyList : VMLanguage
     {
@@ -31,18 +30,17 @@ namespace ViewModels.Frames
         {
             var context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
             var installation = context.Installation.CurrentInstallation;
-            var user = context.User.AuthenticatedUser;
-            bool isAdmin = user != null && user.UserType.IsAdmin();
+            bool mayManageKeys = UserRightsUtils.CanPerformAction(UserRightItemType.Installations_ManageRKeys);
 
             List = new LoadOnDemandControllerAAKeys(classFactory) { IDInstallation = installation.ID };
             List.Initialize();
 
             IClassFactoryCommands commands = classFactory.Commands;
             CmdCreateAAKey = commands.ResolveCommand<CmdCreateAAKey>();
-            CmdParamsCreateAAKey = new CmdParamsCreateAAKey { Installation = installation, KeyType = KeyType.Normal, KeyMode = KeyMode.AAKey, IsAuthorized = isAdmin };
-            CmdParamsCreateRKey = new CmdParamsCreateAAKey { Installation = installation, KeyType = KeyType.Normal, KeyMode = KeyMode.RKey, IsAuthorized = isAdmin };
+            CmdParamsCreateAAKey = new CmdParamsCreateAAKey { Installation = installation, KeyType = KeyType.Normal, KeyMode = KeyMode.AAKey, IsAuthorized = mayManageKeys };
+            CmdParamsCreateRKey = new CmdParamsCreateAAKey { Installation = installation, KeyType = KeyType.Normal, KeyMode = KeyMode.RKey, IsAuthorized = mayManageKeys };
             CmdDeleteAAKey = commands.ResolveCommand<CmdDeleteAAKey>();
-            CmdParamsDeleteAAKey = new CmdParamsDeleteAAKey { IsAuthorized = isAdmin };
+            CmdParamsDeleteAAKey = new CmdParamsDeleteAAKey { IsAuthorized = mayManageKeys };
             CmdShowChangeAAKeyPinCard = commands.ResolveCommand<CmdShowChangeAAKeyPinCard>();
             CmdShowPINPUKListReport = commands.ResolveCommand<CmdShowPINPUKListReport>();
             CmdParamsPINPUKListReport = new CmdParamsPINPUKListReport

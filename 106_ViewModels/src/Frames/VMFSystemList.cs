@@ -45,6 +45,7 @@ namespace ViewModels.Frames
             CmdShowSearchCustomer = commands.ResolveCommand<CmdShowSearchCustomer>();
             IApplicationContextService context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
             CmdParamsShowNewSystemCard.Installation = context.Installation.CurrentInstallation;
+            OffersOpeningWithIDCard = context.Installation.CurrentInstallationRights?.AllowOpeningSystemWithIDCard == true;
             // The generator of the installation's system numbers is an administration setting.
             CmdShowSystemCYMENEXGeneratorCard = commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>();
             CmdParamsShowSystemCYMENEXGeneratorCard = new AuthorizableCmdParams { IsAuthorized = context.User.UserRights.HasRight(UserRightItemType.Installations) };
@@ -77,6 +78,11 @@ namespace ViewModels.Frames
         public CmdParamsShowNewSystemCard CmdParamsShowNewSystemCard { get; } = new CmdParamsShowNewSystemCard { Mode = UIBehaviour.Add };
 
         public CmdOpenSystemWithMagneticCard CmdOpenSystemWithMagneticCard { get; }
+
+        /// <summary>
+        /// Opening a system by ID card is offered where the installation's rights allow it.
+        /// </summary>
+        public bool OffersOpeningWithIDCard { get; }
 
         public CmdShowSimpleSystemCard CmdShowSimpleSystemCard { get; }
 

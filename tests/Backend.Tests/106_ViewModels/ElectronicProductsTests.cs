@@ -45,7 +45,7 @@ using Types.ElectronicProducts;
 using Types.ElectronicProducts.ElectronicProductList;
 using Types.ElectronicProducts.Firmwares;
 using Types.Entities.ElectronicProducts;
-using Types.Entities.Users;
+using Types.Services.Users.UserRights;
 using Types.General;
 using Types.Views;
 using Types.UI;
@@ -116,10 +116,15 @@ namespace Backend.Tests.ViewModels
             Service<IElectronicProductsService>(new global::ElectronicProductsService.ElectronicProductsService.ElectronicProductsService(_factory.Object));
             Service(_configuration.Object);
             var context = new Mock<IApplicationContextService> { DefaultValue = DefaultValue.Mock };
-            context.Setup(c => c.User.AuthenticatedUser.UserType).Returns(UserType.Administrator);
+            foreach (var right in new[] { UserRightItemType.ElectronicProducts_CreateModify, UserRightItemType.ElectronicProducts_Delete, UserRightItemType.ElectronicProducts_ManagePreselected })
+            {
+                context.Setup(c => c.User.UserRights.Get(right).Allowed()).Returns(true);
+            }
             context.Setup(c => c.Installation.CurrentInstallation.AACompanyCode).Returns(AACompanyCode.Generic);
             Service(context.Object);
             CmdBase.ClassFactory = _factory.Object;
+            global::Utilities.UserRightsUtils.ClassFactory = _factory.Object;
+            typeof(global::Utilities.UserRightsUtils).GetField("_ApplicationContextService", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             CmdBase.WPFCommandManager = Mock.Of<Interfaces.UI.Commands.IWPFCommandManager>();
             global::DataModel.Systems.System.ClassFactory = _factory.Object;
 

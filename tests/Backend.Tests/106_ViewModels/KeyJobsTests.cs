@@ -283,11 +283,12 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void AnAdministratorCreatesAnAAKeyAndDeletesANormalKeyTheServerListed()
+        public void AUserWhoManagesTheInstallationsKeysCreatesAnAAKeyAndDeletesANormalKeyTheServerListed()
         {
             _context.Setup(c => c.Installation.CurrentInstallation.ID).Returns(3);
-            _context.Setup(c => c.User.AuthenticatedUser.UserType).Returns(UserType.Administrator);
+            _context.Setup(c => c.User.UserRights.Get(global::Types.Services.Users.UserRights.UserRightItemType.Installations_ManageRKeys).Allowed()).Returns(true);
             global::Utilities.UserRightsUtils.ClassFactory = _factory.Object;
+            typeof(global::Utilities.UserRightsUtils).GetField("_ApplicationContextService", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             var aaKeys = new Mock<IAAKeysService>();
             aaKeys.Setup(s => s.GetAAKeysRangeByInstallation(It.IsAny<global::Types.General.AACompanyCode>(), 3, It.IsAny<int>(), It.IsAny<int>())).Returns(new AAKeysRangeInformation(1, 1, 0));
             aaKeys.Setup(s => s.CreateNewAAKeyAsync()).ReturnsAsync(Mock.Of<IAAKey>());

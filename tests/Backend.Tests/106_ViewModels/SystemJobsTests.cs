@@ -423,6 +423,7 @@ namespace Backend.Tests.ViewModels
         [Fact]
         public void TheListOpensTheSystemOfTheIDCardSwiped()
         {
+            Allow(global::Types.Services.Users.UserRights.UserRightItemType.OpenCloseSystem);
             var system = System(5);
             _systems.Setup(s => s.OpenSystemByIDCard("0042", 2)).ReturnsAsync(Mock.Of<Interfaces.ServerOperationResults.IOpenSystemByIDCardResult>(r => r.System == system.Object));
             var opened = new Mock<IOpenedSystemsCollection>();

@@ -18,8 +18,8 @@ namespace ViewModels.Frames.ElectronicProducts
 {
     /// <summary>
     /// The bootloader list frame: the wall and mobile bootloader nodes with their bootloaders, as
-    /// the load-on-demand controller reads them; only an administrator may create or delete
-    /// bootloaders. The bootloader selected is renamed or annotated field by field, cloned,
+    /// the load-on-demand controller reads them; the user's rights decide who may create
+    /// or delete bootloaders. The bootloader selected is renamed or annotated field by field, cloned,
     /// enabled or disabled, or deleted; the list is read again when a bootloader is created,
     /// changed or deleted.
     /// </summary>
@@ -31,7 +31,7 @@ namespace ViewModels.Frames.ElectronicProducts
         /// </summary>
         private const int NameField = 1, NotesField = 2;
 
-        public VMFBootloaderList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerBootloaders(factory, isAdministrator))
+        public VMFBootloaderList(IClassFactory classFactory) : base(classFactory, (factory, mayCreate) => new LoadOnDemandControllerBootloaders(factory, mayCreate))
         {
             Rows = new BootloaderListItems(classFactory);
             CmdCloneBootloader = classFactory.Commands.ResolveCommand<CmdCloneBootloader>();
@@ -39,7 +39,7 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdDeleteSelectedBootloader = classFactory.Commands.ResolveCommand<CmdDeleteSelectedBootloader>();
             CmdUpdateBootloaderField = classFactory.Commands.ResolveCommand<CmdUpdateBootloaderField>();
             CmdRefreshBootloaderList = classFactory.Commands.ResolveCommand<CmdRefreshBootloaderList>();
-            CmdParamsDeleteSelectedBootloader = new CmdParamsDeleteSelectedBootloader { IsAuthorized = IsAdministrator };
+            CmdParamsDeleteSelectedBootloader = new CmdParamsDeleteSelectedBootloader { IsAuthorized = MayDelete };
             Subscriptions.Subscribe<BootloaderCreatedMessage>(m => Reload());
             Subscriptions.Subscribe<BootloaderChangedMessage>(m => Reload());
             Subscriptions.Subscribe<BootloaderDeletedMessage>(m => Reload());

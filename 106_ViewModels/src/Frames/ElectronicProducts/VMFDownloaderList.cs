@@ -5,25 +5,26 @@ using Commands.DownloaderList;
 using Commands.ElectronicProducts.Downloaders;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.ElectronicProducts;
-using Interfaces.Services.ApplicationContext;
 using Interfaces.UI.ElectronicProducts.Downloaders;
 using Messages.ElectronicProducts.Downloaders;
 using MessagesManager.Messages.ElectronicProducts.Downloaders;
 using Types.ElectronicProducts.DownloaderList;
-using Types.Entities.Users;
 using Types.General;
+using Types.Services.Users.UserRights;
 using Types.Views;
 using UIModel;
 using UIModel.ElectronicProducts.Downloaders;
+using Utilities;
 using ViewModels.Base;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
     /// <summary>
     /// The downloader list frame: one node holding every downloader, opened when the frame is
-    /// shown and closed or opened again by its node command. An administrator creates downloaders
-    /// and deletes them; the downloader selected opens in its card, is cloned, or enabled or
-    /// disabled. The list is read again when a downloader is created, changed or deleted.
+    /// shown and closed or opened again by its node command. A user whose rights let create or
+    /// delete electronic products creates downloaders or deletes them; the downloader selected
+    /// opens in its card, is cloned, or enabled or disabled. The list is read again when a
+    /// downloader is created, changed or deleted.
     /// </summary>
     public class VMFDownloaderList : VMLanguage
     {
@@ -34,8 +35,6 @@ namespace ViewModels.Frames.ElectronicProducts
         public VMFDownloaderList(IClassFactory classFactory)
         {
             _classFactory = classFactory;
-            var user = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.AuthenticatedUser;
-            bool isAdministrator = user != null && user.UserType.IsAdmin();
             List = new DownloaderListItems(classFactory);
             CmdShowDownloaderCard = classFactory.Commands.ResolveCommand<CmdShowDownloaderCard>();
             CmdCreateDownloader = classFactory.Commands.ResolveCommand<CmdCreateDownloader>();
@@ -43,8 +42,8 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdEnableDisableDownloader = classFactory.Commands.ResolveCommand<CmdEnableDisableDownloader>();
             CmdDeleteSelectedDownloader = classFactory.Commands.ResolveCommand<CmdDeleteSelectedDownloader>();
             CmdRefreshDownloaderList = classFactory.Commands.ResolveCommand<CmdRefreshDownloaderList>();
-            CmdParamsCreateDownloader = new CmdParamsCreateDownloader { IsAuthorized = isAdministrator, List = List };
-            CmdParamsDeleteSelectedDownloader = new CmdParamsDeleteSelectedDownloader { IsAuthorized = isAdministrator };
+            CmdParamsCreateDownloader = new CmdParamsCreateDownloader { IsAuthorized = UserRightsUtils.CanPerformAction(UserRightItemType.ElectronicProducts_CreateModify), List = List };
+            CmdParamsDeleteSelectedDownloader = new CmdParamsDeleteSelectedDownloader { IsAuthorized = UserRightsUtils.CanPerformAction(UserRightItemType.ElectronicProducts_Delete) };
             CmdParamsCloneDownloader = new CmdParamsCloneDownloader { List = List };
             CmdParamsEnableDisableDownloader = new CmdParamsEnableDisableDownloader { List = List };
             Load();

@@ -10,32 +10,34 @@ using Messages.ElectronicProducts.ElectronicProducts;
 using MessagesManager.Messages.ElectronicProducts.ElectronicProducts;
 using Types.ElectronicProducts.ElectronicProductList;
 using Types.General;
+using Types.Services.Users.UserRights;
 using Types.Views;
+using Utilities;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
     /// <summary>
     /// The electronic product list frame: a header for each kind of product, opening onto the
-    /// products its load-on-demand controller reads. A header offers an administrator a new
-    /// product of its kind; the product selected shows in its card beside the list, is cloned,
-    /// enabled or disabled, or deleted. The products an installation may use are chosen on the
-    /// preselected products card. The list is read again when a product is created, changed or
-    /// deleted.
+    /// products its load-on-demand controller reads. A header offers a user whose rights let
+    /// create a new product of its kind; the product selected shows in its card beside the list,
+    /// is cloned, enabled or disabled, or deleted. The products an installation may use are chosen
+    /// on the preselected products card. The list is read again when a product is created,
+    /// changed or deleted.
     /// </summary>
     public class VMFElectronicProductList : VMFMultiLevelList<LoadOnDemandControllerElectronicProducts, IElectronicProductListItemMultiLevel>
     {
         private object _frame;
 
-        public VMFElectronicProductList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerElectronicProducts(factory, isAdministrator))
+        public VMFElectronicProductList(IClassFactory classFactory) : base(classFactory, (factory, mayCreate) => new LoadOnDemandControllerElectronicProducts(factory, mayCreate))
         {
             CmdShowElectronicProductCard = classFactory.Commands.ResolveCommand<CmdShowElectronicProductCard>();
             CmdCloneElectronicProduct = classFactory.Commands.ResolveCommand<CmdCloneElectronicProduct>();
             CmdEnableDisableElectronicProduct = classFactory.Commands.ResolveCommand<CmdEnableDisableElectronicProduct>();
             CmdDeleteSelectedElectronicProduct = classFactory.Commands.ResolveCommand<CmdDeleteSelectedElectronicProduct>();
             CmdRefreshElectronicProductList = classFactory.Commands.ResolveCommand<CmdRefreshElectronicProductList>();
-            CmdParamsCloneElectronicProduct = new CmdParamsCloneElectronicProduct { IsAuthorized = IsAdministrator };
-            CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = IsAdministrator };
-            CmdShowPreSelectedElectronicProducts = classFactory.Commands.ResolveRelayCommand(parameter => true,
+            CmdParamsCloneElectronicProduct = new CmdParamsCloneElectronicProduct { IsAuthorized = MayCreate };
+            CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = MayDelete };
+            CmdShowPreSelectedElectronicProducts = classFactory.Commands.ResolveRelayCommand(parameter => UserRightsUtils.CanPerformAction(UserRightItemType.ElectronicProducts_ManagePreselected),
                 parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.MultipleElectronicProductCard));
             Subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m => Frame = classFactory.Frames.Generate(FrameType.ElectronicProductCard));
             Subscriptions.Subscribe<ElectronicProductCreatedMessage>(m => Reload());
@@ -83,7 +85,8 @@ namespace ViewModels.Frames.ElectronicProducts
         public CmdRefreshElectronicProductList CmdRefreshElectronicProductList { get; }
 
         /// <summary>
-        /// Opens the card of the products an installation may use.
+        /// Opens the card of the products an installation may use, for a user whose rights let
+        /// manage them.
         /// </summary>
         public IRelayCommand CmdShowPreSelectedElectronicProducts { get; }
 

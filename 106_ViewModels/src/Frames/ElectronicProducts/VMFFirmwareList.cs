@@ -17,13 +17,13 @@ namespace ViewModels.Frames.ElectronicProducts
 {
     /// <summary>
     /// The firmware list frame: a header for each kind of firmware, opening onto the firmwares its
-    /// load-on-demand controller reads. A header offers an administrator a new firmware of its
-    /// kind; the firmware selected opens in its card, is cloned, enabled or disabled, or deleted.
-    /// The list is read again when a firmware is created, changed or deleted.
+    /// load-on-demand controller reads. A header offers a user whose rights let create a new
+    /// firmware of its kind; the firmware selected opens in its card, is cloned, enabled or
+    /// disabled, or deleted. The list is read again when a firmware is created, changed or deleted.
     /// </summary>
     public class VMFFirmwareList : VMFMultiLevelList<LoadOnDemandControllerFirmwares, IFirmwareListItemMultiLevel>
     {
-        public VMFFirmwareList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerFirmwares(factory, isAdministrator))
+        public VMFFirmwareList(IClassFactory classFactory) : base(classFactory, (factory, mayCreate) => new LoadOnDemandControllerFirmwares(factory, mayCreate))
         {
             Rows = new FirmwareListItems(classFactory);
             CmdShowFirmwareCard = classFactory.Commands.ResolveCommand<CmdShowFirmwareCard>();
@@ -31,7 +31,7 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdEnableDisableFirmware = classFactory.Commands.ResolveCommand<CmdEnableDisableFirmware>();
             CmdDeleteSelectedFirmware = classFactory.Commands.ResolveCommand<CmdDeleteSelectedFirmware>();
             CmdRefreshFirmwareList = classFactory.Commands.ResolveCommand<CmdRefreshFirmwareList>();
-            CmdParamsDeleteSelectedFirmware = new CmdParamsDeleteSelectedFirmware { IsAuthorized = IsAdministrator };
+            CmdParamsDeleteSelectedFirmware = new CmdParamsDeleteSelectedFirmware { IsAuthorized = MayDelete };
             Subscriptions.Subscribe<FirmwareCreatedMessage>(m => Reload());
             Subscriptions.Subscribe<FirmwareChangedMessage>(m => Reload());
             Subscriptions.Subscribe<FirmwareDeletedMessage>(m => Reload());

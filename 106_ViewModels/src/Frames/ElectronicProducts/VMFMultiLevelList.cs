@@ -1,18 +1,19 @@
 using System;
 using Interfaces.ClassFactory;
-using Interfaces.Services.ApplicationContext;
 using LoadOnDemandControllers;
-using Types.Entities.Users;
+using Types.Services.Users.UserRights;
 using UIModel;
+using Utilities;
 using ViewModels.Base;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
     /// <summary>
     /// What the firmware, bootloader and product list frames share: the load-on-demand controller
-    /// of their headers and rows, built for an administrator or not, read anew with as many rows
-    /// shown as before when the list changes, and the row selected, which they hand to their
-    /// commands. The messages they follow are let go with the frame.
+    /// of their headers and rows, built for a user whose rights let create electronic products or
+    /// not, read anew with as many rows shown as before when the list changes, and the row
+    /// selected, which they hand to their commands. The messages they follow are let go with the
+    /// frame.
     /// </summary>
     public abstract class VMFMultiLevelList<TController, TItem> : VMLanguage where TController : LoadOnDemandControllerMultiLevels<TItem> where TItem : class
     {
@@ -22,8 +23,8 @@ namespace ViewModels.Frames.ElectronicProducts
         protected VMFMultiLevelList(IClassFactory classFactory, Func<IClassFactory, bool, TController> createList)
         {
             ClassFactory = classFactory;
-            var user = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.AuthenticatedUser;
-            IsAdministrator = user != null && user.UserType.IsAdmin();
+            MayCreate = UserRightsUtils.CanPerformAction(UserRightItemType.ElectronicProducts_CreateModify);
+            MayDelete = UserRightsUtils.CanPerformAction(UserRightItemType.ElectronicProducts_Delete);
             _createList = createList;
             Load();
             Subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
@@ -31,7 +32,9 @@ namespace ViewModels.Frames.ElectronicProducts
 
         protected IClassFactory ClassFactory { get; }
 
-        protected bool IsAdministrator { get; }
+        protected bool MayCreate { get; }
+
+        protected bool MayDelete { get; }
 
         protected SubscriptionCache Subscriptions { get; }
 
@@ -55,7 +58,7 @@ namespace ViewModels.Frames.ElectronicProducts
 
         private void Load()
         {
-            List = _createList(ClassFactory, IsAdministrator);
+            List = _createList(ClassFactory, MayCreate);
             List.Initialize();
         }
 
