@@ -77,12 +77,13 @@ namespace LocalPDsService
         public Task SavePendingChanges() => EntityContainer.SavePendingChanges();
 
         /// <summary>
-        /// The load check runs inside Task.Run, so a failure comes back through the returned task
-        /// rather than being thrown at the call.
+        /// The load runs inside Task.Run, so a failure comes back through the returned task
+        /// rather than being thrown at the call; without a dispatcher the list holds none, as the
+        /// system opens without them.
         /// </summary>
-        public Task<IEntityView<ILocalPD>> GeAllLocalPDs() => Task.Run(() =>
+        public Task<IEntityView<ILocalPD>> GeAllLocalPDs() => Task.Run(async () =>
         {
-            EntityContainer.CheckDataIsLoaded();
+            await LoadLocalPDs();
             return ClassFactoryEntities.GenerateEntityView<ILocalPD>(EntityContainer.DataList);
         });
 
@@ -96,19 +97,19 @@ namespace LocalPDsService
         });
 
         /// <summary>
-        /// Here the load check runs synchronously, so a failure is thrown before any task is
-        /// returned.
+        /// Without a dispatcher the new device, or the change the card makes to it, waits among
+        /// the system's pending changes.
         /// </summary>
-        public Task UpdateLocalPDAsync(ILocalPD localPD)
+        public async Task UpdateLocalPDAsync(ILocalPD localPD)
         {
-            EntityContainer.CheckDataIsLoaded();
-            return EntityContainer.UpdateLocalPDAsync(localPD);
+            await LoadLocalPDs();
+            await EntityContainer.UpdateLocalPDAsync(localPD);
         }
 
-        public Task CreateLocalPDAsync(ILocalPD localPD)
+        public async Task CreateLocalPDAsync(ILocalPD localPD)
         {
-            EntityContainer.CheckDataIsLoaded();
-            return EntityContainer.CreateLocalPDAsync(localPD);
+            await LoadLocalPDs();
+            await EntityContainer.CreateLocalPDAsync(localPD);
         }
 
         public Task DeleteLocalPDAsync(ILocalPD localPD)

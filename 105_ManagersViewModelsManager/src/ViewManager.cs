@@ -112,7 +112,9 @@ namespace Managers.ViewModelsManager
 
         /// <summary>
         /// A report printed directly is printed, and asks for its viewer to close, while the viewer
-        /// is built, before it is shown: that viewer is closed without being shown.
+        /// is built, before it is shown: that viewer is closed without being shown. A viewer closed
+        /// by its window tells its report so, as its close command does, and the report stops
+        /// printing.
         /// </summary>
         private void OnShowFixedReport(ShowFixedReportMessage message)
         {
@@ -123,6 +125,7 @@ namespace Managers.ViewModelsManager
                 return;
             }
             Open(ViewType.ReportViewer);
+            _ClassFactory.Managers.MessageManager().Send(new CloseViewMessage(ViewType.ReportViewer));
         }
 
         /// <summary>

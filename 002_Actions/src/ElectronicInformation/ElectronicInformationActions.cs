@@ -1,5 +1,8 @@
+using System;
 using System.Threading.Tasks;
 using CLIQAPI.Types.Communication;
+using CLIQAPI.Types.Diagnostics;
+using ExceptionUtils;
 using Interfaces.Actions.ElectronicInformation;
 using Interfaces.ClassFactory;
 using Interfaces.Services;
@@ -28,11 +31,22 @@ namespace Actions.ElectronicInformation
         }
 
         /// <summary>
-        /// The card shows the identity read from the element on the port when it is asked for.
+        /// The card shows the identity read from the element on the port when it is asked for. A
+        /// read that fails, as with no device on the port, is shown as the programming cards show
+        /// a device error, and no card opens.
         /// </summary>
         public void ShowElectronicInformationCard(CLIQAPIPDPort port)
         {
-            var identity = _classFactory.Managers.ServiceManager().GetService<ICLIQAPIService>().GetElementCLIQAPIElementIdentityExtended(port);
+            CLIQAPIElementIdentityExtended identity;
+            try
+            {
+                identity = _classFactory.Managers.ServiceManager().GetService<ICLIQAPIService>().GetElementCLIQAPIElementIdentityExtended(port);
+            }
+            catch (Exception exception)
+            {
+                GeneralExceptionUtilsFacade.HandleGeneralExceptions(exception);
+                return;
+            }
 
             _classFactory.Managers.ParameterManager().AddParameter(new ShowElectronicInformationParameter(identity, port));
             _classFactory.Managers.MessageManager().Send(new OpenViewMessage(ViewType.ElectronicInformationCard));

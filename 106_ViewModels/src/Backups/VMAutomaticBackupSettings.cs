@@ -1,8 +1,10 @@
 using System;
+using System.Threading.Tasks;
 using System.Windows.Input;
 using Commands.CmdParameters.AutomaticBackupSettings;
 using Commands.CmdParameters.Systems;
 using Commands.Systems;
+using ExceptionUtils;
 using Interfaces.ClassFactory;
 using Interfaces.Managers;
 using Interfaces.Services;
@@ -30,22 +32,25 @@ namespace ViewModels.Backups
         {
             _classFactory = classFactory;
             IServiceManager services = classFactory.Managers.ServiceManager();
-            Settings = services.GetService<IConfigurationService>().ConfigurationData.AutomaticBackups;
-            CmdParamsSelectStart = new CmdParamsSelectAutomaticBackupStartDateTime { ID = "AutomaticBackupStart", StartTimeSpan = Settings.StartAutomaticBackupsTime };
-            CmdParamsSelectFinish = new CmdParamsSelectAutomaticBackupFinishDateTime { ID = "AutomaticBackupFinish", EndTimeSpan = Settings.EndAutomaticBackupsTime };
-            CmdSelectStart = classFactory.Commands.ResolveRelayCommand(p => p is CmdParamsSelectAutomaticBackupStartDateTime, p => SelectStart((CmdParamsSelectAutomaticBackupStartDateTime)p));
-            CmdSelectFinish = classFactory.Commands.ResolveRelayCommand(p => p is CmdParamsSelectAutomaticBackupFinishDateTime, p => SelectFinish((CmdParamsSelectAutomaticBackupFinishDateTime)p));
+            CmdParamsSelectStart = new CmdParamsSelectAutomaticBackupStartDateTime { ID = "AutomaticBackupStart" };
+            CmdParamsSelectFinish = new CmdParamsSelectAutomaticBackupFinishDateTime { ID = "AutomaticBackupFinish" };
+            ReadSettings(services.GetService<IConfigurationService>());
+            CmdSelectStart = classFactory.Commands.ResolveRelayCommand(p => Settings != null && p is CmdParamsSelectAutomaticBackupStartDateTime, p => SelectStart((CmdParamsSelectAutomaticBackupStartDateTime)p));
+            CmdSelectFinish = classFactory.Commands.ResolveRelayCommand(p => Settings != null && p is CmdParamsSelectAutomaticBackupFinishDateTime, p => SelectFinish((CmdParamsSelectAutomaticBackupFinishDateTime)p));
             CmdDoBackup = classFactory.Commands.ResolveCommand<CmdDoBackup>();
             CmdParamsDoBackup = new CmdParamsDoBackup { Data = services.GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem?.System };
             CmdShowRestoreBackupCYMENEXSelectionCard = classFactory.Commands.ResolveCommand<CmdShowRestoreBackupCYMENEXSelectionCard>();
-            CmdRebuildBackupList = classFactory.Commands.ResolveRelayCommand(p => true, async p => ShowRebuild(await classFactory.Managers.ActionManager().CustomTasksActions.StartRebuildingBackupInfoListAsync()));
-            CmdGetRebuildBackupListState = classFactory.Commands.ResolveRelayCommand(p => true, async p => ShowRebuild(await classFactory.Managers.ActionManager().CustomTasksActions.GetRebuildingBackInfoListStateAsync()));
+            CmdRebuildBackupList = classFactory.Commands.ResolveRelayCommand(p => true, p => ShowRebuild(classFactory.Managers.ActionManager().CustomTasksActions.StartRebuildingBackupInfoListAsync));
+            CmdGetRebuildBackupListState = classFactory.Commands.ResolveRelayCommand(p => true, p => ShowRebuild(classFactory.Managers.ActionManager().CustomTasksActions.GetRebuildingBackInfoListStateAsync));
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<StartBackupTimeChangedMessage>(OnStartBackupTimeChanged);
             _subscriptions.Subscribe<EndBackupTimeChangedMessage>(OnEndBackupTimeChanged);
         }
 
-        public IConfigurationDataAutomaticBackupSettings Settings { get; }
+        /// <summary>
+        /// The configuration's automatic backup times; none while they could not be read.
+        /// </summary>
+        public IConfigurationDataAutomaticBackupSettings Settings { get; private set; }
 
         public ICommand CmdSelectStart { get; }
 
@@ -66,6 +71,24 @@ namespace ViewModels.Backups
         public ICommand CmdGetRebuildBackupListState { get; }
 
         public IRebuildBackupInfoList RebuildBackupList { get; private set; }
+
+        /// <summary>
+        /// A read the server refuses is shown, and the frame stays without the times.
+        /// </summary>
+        private void ReadSettings(IConfigurationService configuration)
+        {
+            try
+            {
+                Settings = configuration.ConfigurationData.AutomaticBackups;
+                CmdParamsSelectStart.StartTimeSpan = Settings.StartAutomaticBackupsTime;
+                CmdParamsSelectFinish.EndTimeSpan = Settings.EndAutomaticBackupsTime;
+            }
+            catch (Exception exception)
+            {
+                Settings = null;
+                GeneralExceptionUtilsFacade.HandleGeneralExceptions(exception);
+            }
+        }
 
         private void SelectStart(CmdParamsSelectAutomaticBackupStartDateTime parameters)
         {
@@ -103,10 +126,20 @@ namespace ViewModels.Backups
             }
         }
 
-        private void ShowRebuild(IRebuildBackupInfoList rebuildBackupList)
+        /// <summary>
+        /// The task's state as the server tells it; a call it refuses is shown.
+        /// </summary>
+        private async void ShowRebuild(Func<Task<IRebuildBackupInfoList>> call)
         {
-            RebuildBackupList = rebuildBackupList;
-            Changed(nameof(RebuildBackupList));
+            try
+            {
+                RebuildBackupList = await call();
+                Changed(nameof(RebuildBackupList));
+            }
+            catch (Exception exception)
+            {
+                GeneralExceptionUtilsFacade.HandleGeneralExceptions(exception);
+            }
         }
 
         /// <summary>

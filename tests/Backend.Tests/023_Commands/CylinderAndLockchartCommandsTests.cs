@@ -53,6 +53,7 @@ namespace Backend.Tests.Commands
             new CmdShowCylinderList().Execute(null);
             _active.Setup(c => c.System.CylinderGroupsEnabled).Returns(false);
             new CmdShowCylinderList().Execute(null);
+            _active.Setup(c => c.System.SystemType).Returns(global::Types.Entities.Systems.SystemType.CliqGo);
             new CmdShowLockchart().Execute(null);
 
             var customization = Mock.Get(_actions.Object.CustomizationActions);

@@ -99,7 +99,7 @@ namespace Backend.Tests.ViewModels
         }
 
         /// <summary>
-        /// The user holds the administration right and a system is open. Each tile asks for its
+        /// The user holds the administration right and a CLIQ Go system is open. Each tile asks for its
         /// frame or opens its view, through its own command or the general option; the system's
         /// lists need the system, the administration its right.
         /// </summary>
@@ -109,6 +109,7 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IMainTilesService>()).Returns(new MainTilesService(_factory.Object));
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.ProgramType).Returns(InstallationType.ReleaseBranch);
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Installations)).Returns(true);
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem.System.SystemType).Returns(global::Types.Entities.Systems.SystemType.CliqGo);
             _factory.Setup(f => f.Actions.GenerateWipeCenterActions()).Returns(() => new WipeCenterActions(_factory.Object));
             _factory.Setup(f => f.Actions.GenerateElectronicInformationActions()).Returns(() => new ElectronicInformationActions(_factory.Object));
             _factory.Setup(f => f.Actions.GenerateSystemCYMENEXGeneratorActions()).Returns(() => new SystemCYMENEXGeneratorActions(_factory.Object));
