@@ -74,11 +74,12 @@ namespace Utilities
 
         /// <summary>
         /// Returns true when the current user's right for the given type is allowed; otherwise it
-        /// optionally warns and returns false.
+        /// optionally warns and returns false. A right the user's rights tree does not hold, as a
+        /// factory's right in another installation, is not allowed.
         /// </summary>
         public static bool CanPerformAction(UserRightItemType type, bool showMessage = false)
         {
-            if (ApplicationContextService.User.UserRights.Get(type).Allowed())
+            if (ApplicationContextService.User.UserRights.HasRight(type))
             {
                 return true;
             }

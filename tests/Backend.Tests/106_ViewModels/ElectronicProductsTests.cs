@@ -118,7 +118,7 @@ namespace Backend.Tests.ViewModels
             var context = new Mock<IApplicationContextService> { DefaultValue = DefaultValue.Mock };
             foreach (var right in new[] { UserRightItemType.ElectronicProducts_CreateModify, UserRightItemType.ElectronicProducts_Delete, UserRightItemType.ElectronicProducts_ManagePreselected })
             {
-                context.Setup(c => c.User.UserRights.Get(right).Allowed()).Returns(true);
+                context.Setup(c => c.User.UserRights.HasRight(right)).Returns(true);
             }
             context.Setup(c => c.Installation.CurrentInstallation.AACompanyCode).Returns(AACompanyCode.Generic);
             Service(context.Object);

@@ -286,7 +286,7 @@ namespace Backend.Tests.ViewModels
         public void AUserWhoManagesTheInstallationsKeysCreatesAnAAKeyAndDeletesANormalKeyTheServerListed()
         {
             _context.Setup(c => c.Installation.CurrentInstallation.ID).Returns(3);
-            _context.Setup(c => c.User.UserRights.Get(global::Types.Services.Users.UserRights.UserRightItemType.Installations_ManageRKeys).Allowed()).Returns(true);
+            _context.Setup(c => c.User.UserRights.HasRight(global::Types.Services.Users.UserRights.UserRightItemType.Installations_ManageRKeys)).Returns(true);
             global::Utilities.UserRightsUtils.ClassFactory = _factory.Object;
             typeof(global::Utilities.UserRightsUtils).GetField("_ApplicationContextService", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             var aaKeys = new Mock<IAAKeysService>();
