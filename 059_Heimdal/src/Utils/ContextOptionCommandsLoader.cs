@@ -2,6 +2,7 @@ using System.Windows.Input;
 using Commands.AdminTool;
 using Commands.CKeyList;
 using Commands.CmdParameters;
+using Commands.CmdParameters.AdminTool;
 using Commands.CmdParameters.General;
 using Commands.CmdParameters.Lists.CKeyList;
 using Commands.CmdParameters.Lists.KeyList;
@@ -26,7 +27,8 @@ namespace Heimdal.Utils
     /// <summary>
     /// Fills the context option command registry: each option type that a menu offers or a list
     /// reads gets the command that runs it, with a parameter of its own, which the list showing
-    /// the option fills with its system and selection. The main menu's tiles run the commands held
+    /// the option fills with its system and selection; a list that runs a command of its own for an
+    /// option sets it on its context menu. The main menu's tiles run the commands held
     /// for their types; the administration's show the frame their parameter names, and those that
     /// ask for a right are authorized as the user signs in.
     /// </summary>
@@ -51,6 +53,9 @@ namespace Heimdal.Utils
             Add(classFactory, ContextOptionType.DeleteSelectedPDs, commands.ResolveCommand<CmdDeleteSelectedPDs>(), new CmdParamsDeleteSelectedPDs());
             Add(classFactory, ContextOptionType.KeyList, commands.ResolveCommand<CmdShowKeyList>(), null);
             Add(classFactory, ContextOptionType.CylinderList, commands.ResolveCommand<CmdShowCylinderList>(), null);
+            Add(classFactory, ContextOptionType.ShowCylinders, commands.ResolveCommand<CmdShowCylinderList>(), null);
+            Add(classFactory, ContextOptionType.GeneratePINCodesSheet, commands.ResolveCommand<CmdGeneratePINCodesSheet>(), null);
+            Add(classFactory, ContextOptionType.AdminToolUpgrade, commands.ResolveCommand<CmdUploadNewVersion>(), new CmdParamsUploadNewVersion());
             Add(classFactory, ContextOptionType.ShowCylinderCard, commands.ResolveCommand<CmdShowCylinderCard>(), new CmdParamsShowCylinderCard());
             Add(classFactory, ContextOptionType.ProgramCLIQGoKey, commands.ResolveCommand<CmdShowCLIQGoKeyProgrammingCard>(), new CmdParamsShowCLIQGoKeyProgrammingCard());
             Add(classFactory, ContextOptionType.ProgramCLIQGoCylinder, commands.ResolveCommand<CmdShowCLIQGoCylinderProgrammingCard>(), new CmdParamsShowCLIQGoCylinderProgrammingCard());

@@ -357,7 +357,8 @@ namespace Alvelio.ViewModels
                 case FrameType.SystemList: return (ContextOptionsCollectionType.SystemList, ContextOptionsCollectionType.SystemsList);
                 case FrameType.KeyList: return (ContextOptionsCollectionType.KeyList, ContextOptionsCollectionType.KeyList);
                 case FrameType.CylinderList:
-                case FrameType.CylinderListMini: return (ContextOptionsCollectionType.CylinderList, ContextOptionsCollectionType.CylinderList);
+                case FrameType.CylinderListMini:
+                case FrameType.CylinderGroupsCombinedList: return (ContextOptionsCollectionType.CylinderList, ContextOptionsCollectionType.CylinderList);
                 case FrameType.UserList: return (ContextOptionsCollectionType.UserList, ContextOptionsCollectionType.UserList);
                 case FrameType.DownloaderList: return (ContextOptionsCollectionType.DownloaderList, ContextOptionsCollectionType.DownLoaderList);
                 case FrameType.BootloaderList: return (ContextOptionsCollectionType.BootloaderList, ContextOptionsCollectionType.BootLoaderList);

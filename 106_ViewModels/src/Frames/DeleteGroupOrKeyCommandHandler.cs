@@ -6,6 +6,7 @@ namespace ViewModels.Frames
     using Commands.Base;
     using Commands.KeyList;
     using Commands.CmdParameters.Lists.KeyList;
+    using Commands.CmdParameters.Programming;
     using Types;
     using Types.Views;
     using Commands;
@@ -13,17 +14,20 @@ namespace ViewModels.Frames
     using ViewModels.Frames.KeyGroupList;
 
     /// <summary>
-    /// Points the shared DeleteSelected context command at the focused key or key group.
+    /// Points the shared DeleteSelected context command at the focused key or key group, and the
+    /// ReprogramKey one, which the key card shares, at the focused key.
     /// </summary>
     public class DeleteGroupOrKeyCommandHandler : IDeleteGroupOrElementCommandHandler<KeyList.KeyListItemViewModel, KeyGroupListItemViewModel>
     {
         private readonly CmdParamsDeleteSelectedKeys _cmdParamDeleteGroupOrKey;
         private readonly CmdDeleteSelectedKeys       _cmdDeleteGroupOrKey;
+        private readonly IContextOptionCommand       _reprogramKey;
 
-        private DeleteGroupOrKeyCommandHandler(CmdParamsDeleteSelectedKeys cmdParamDeleteGroupOrKey, CmdDeleteSelectedKeys cmdDeleteGroupOrKey)
+        private DeleteGroupOrKeyCommandHandler(CmdParamsDeleteSelectedKeys cmdParamDeleteGroupOrKey, CmdDeleteSelectedKeys cmdDeleteGroupOrKey, IContextOptionCommand reprogramKey)
         {
             _cmdParamDeleteGroupOrKey = cmdParamDeleteGroupOrKey;
             _cmdDeleteGroupOrKey      = cmdDeleteGroupOrKey;
+            _reprogramKey             = reprogramKey;
         }
 
         /// <summary>
@@ -38,7 +42,7 @@ namespace ViewModels.Frames
             var param = (CmdParamsDeleteSelectedKeys) c.CommandParameter;
             param.SystemContext = systemContext;
 
-            return new DeleteGroupOrKeyCommandHandler(param, cmd);
+            return new DeleteGroupOrKeyCommandHandler(param, cmd, commandsService.GetContextOptionCommand(ContextOptionType.ReprogramKey));
         }
 
         /// <summary>
@@ -58,6 +62,12 @@ namespace ViewModels.Frames
             );
 
             ((CmdBase) _cmdDeleteGroupOrKey).Refresh();
+
+            if (_reprogramKey != null)
+            {
+                ((CmdParamsReprogramElement) _reprogramKey.CommandParameter).Item = focusedItem.Match(e => e.Match(g => null, k => k.Key), () => null);
+                ((CmdBase) _reprogramKey.Command).Refresh();
+            }
         }
     }
 }

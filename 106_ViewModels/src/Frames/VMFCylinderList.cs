@@ -8,6 +8,7 @@ using MessagesManager.Messages.CylinderList;
 using OnlineSOs.Enumerations;
 using Types.Entities.Users;
 using Types.General;
+using Types.Views;
 using UIModel;
 using ViewModels.Base;
 using ViewModels.Frames.CylinderList;
@@ -32,7 +33,7 @@ namespace ViewModels.Frames
             _markForProgramming = markForProgramming;
             List = list;
             CylinderCard = cylinderCard;
-            Commands = new CylinderListCommands(classFactory, systemContext, list);
+            Commands = new CylinderListCommands(classFactory, systemContext, list, FrameType.CylinderList);
             _subscriptionCache = new SubscriptionCache(_messageManager);
             _subscriptionCache.Subscribe<CylinderUpdatedMessage>(cylinderUpdater.UpdateItemFrom);
             _subscriptionCache.Subscribe<MessagesManager.Messages.Programming.CylinderProgrammedMessage>(cylinderUpdater.Programmed);

@@ -10,6 +10,7 @@ using LoadOnDemandControllers;
 using MessagesManager.Messages.Installations;
 using Types.General;
 using Types.Services.Users.UserRights;
+using Types.Views;
 using UIModel;
 using ViewModels.Base;
 
@@ -23,6 +24,7 @@ namespace ViewModels.Frames
     public class VMFInstallationList : VMLanguage
     {
         private readonly SubscriptionCache _subscriptions;
+        private readonly ListContextMenuCommands _contextMenu;
         private IInstallation _selectedInstallation;
 
         public VMFInstallationList(IClassFactory classFactory)
@@ -30,6 +32,8 @@ namespace ViewModels.Frames
             List = new LoadOnDemandControllerInstallations(classFactory);
             List.Initialize();
             CmdShowInstallationCard = classFactory.Commands.ResolveCommand<CmdShowInstallationCard>();
+            // The list's context menu shows the selected installation's detail in its card.
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.InstallationList).Offer(ContextOptionType.Detail, CmdShowInstallationCard, CmdParamsShowInstallationCard);
             CmdRefreshInstallationList = classFactory.Commands.ResolveCommand<CmdRefreshInstallationList>();
             CmdAssignResellerToSystems = classFactory.Commands.ResolveCommand<CmdAssignResellerToSystems>();
             CmdParamsAssignResellerToSystems = new AuthorizableCmdParams
@@ -73,6 +77,7 @@ namespace ViewModels.Frames
         public override void Dispose()
         {
             _subscriptions.UnsubscribeAll();
+            _contextMenu.Dispose();
             List.Dispose();
             base.Dispose();
         }

@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using Commands.CmdParameters.Lists.PDList;
 using Commands.CmdParameters.PDList;
 using Commands.CmdParameters.Programming;
@@ -18,11 +19,13 @@ namespace ViewModels.Frames
     /// <summary>
     /// The programming device list of a system: the local, wall and mobile nodes, each opened
     /// through the node command, which lists its devices under it. A device's card is shown for
-    /// the selected row, a new local device is made in the system, and the system's elements
-    /// marked for programming are programmed.
+    /// the selected row, which is deleted from the list's context menu, a new local device is made
+    /// in the system, and the system's elements marked for programming are programmed.
     /// </summary>
     public class VMFPDList : VMLanguage
     {
+        private readonly CmdDeleteSelectedPDs _cmdDeleteSelectedPDs;
+        private readonly CmdParamsDeleteSelectedPDs _cmdParamsDeleteSelectedPDs;
         private IPDListItem _selectedItem;
 
         public VMFPDList(IClassFactory classFactory, ISystemContext systemContext)
@@ -37,12 +40,17 @@ namespace ViewModels.Frames
                 node.CmdParamsChangePDNodeState.PDListItem = node;
             }
 
-            // The card command is the one the list's context menu runs; the list fills its
-            // parameter with the system and the selected row.
-            IContextOptionCommand showPDCard = classFactory.Managers.ServiceManager().GetService<IContextOptionCommandsService>().GetContextOptionCommand(ContextOptionType.ShowPDCard);
+            // The card and delete commands are those the list's context menu runs; the list fills
+            // their parameters with the system and the selected row.
+            IContextOptionCommandsService registry = classFactory.Managers.ServiceManager().GetService<IContextOptionCommandsService>();
+            IContextOptionCommand showPDCard = registry.GetContextOptionCommand(ContextOptionType.ShowPDCard);
             CmdShowPDCard = (CmdShowPDCard)showPDCard.Command;
             CmdParamsShowPDCard = (CmdParamsShowPDCard)showPDCard.CommandParameter;
             CmdParamsShowPDCard.SystemContext = systemContext;
+            IContextOptionCommand deleteSelectedPDs = registry.GetContextOptionCommand(ContextOptionType.DeleteSelectedPDs);
+            _cmdDeleteSelectedPDs = (CmdDeleteSelectedPDs)deleteSelectedPDs.Command;
+            _cmdParamsDeleteSelectedPDs = (CmdParamsDeleteSelectedPDs)deleteSelectedPDs.CommandParameter;
+            _cmdParamsDeleteSelectedPDs.SystemContext = systemContext;
             CmdCreateNewPD = classFactory.Commands.ResolveCommand<CmdCreateNewPD>();
             CmdParamsCreateNewPD = new CmdParamsCreateNewPD { SystemContext = systemContext, PDListItemType = PDListItemType.LocalPD };
             CmdProgrammingSelectedElements = classFactory.Commands.ResolveCommand<CmdProgrammingSelectedElements>();
@@ -62,6 +70,8 @@ namespace ViewModels.Frames
                 _selectedItem = value;
                 CmdParamsShowPDCard.Item = value?.Item;
                 CmdParamsShowPDCard.ItemType = value?.ItemType ?? PDListItemType.Unknown;
+                _cmdParamsDeleteSelectedPDs.SelectedPDs = value == null ? null : new ObservableCollection<object> { value };
+                _cmdDeleteSelectedPDs.Refresh();
                 Changed(nameof(SelectedItem));
             }
         }

@@ -32,6 +32,10 @@ namespace ViewModels.Frames
     {
         private readonly IClassFactoryFrames _frames;
         private readonly SubscriptionCache _subscriptions;
+        private readonly ListContextMenuCommands _contextMenu;
+        private readonly IApplicationContextService _context;
+        private readonly CmdChangeActiveSystem _cmdChangeActiveSystem;
+        private readonly CmdParamsChangeActiveSystem _cmdParamsChangeActiveSystem = new CmdParamsChangeActiveSystem();
 
         public VMFSystemList(IClassFactory classFactory, ListViewModel<SystemSortingField> list, IArrangeableDataSource<ArrangementData<SystemSortingField>> systemsSource, ISystemsTransceiverDispatcher systemsDispatcher)
         {
@@ -49,12 +53,18 @@ namespace ViewModels.Frames
             CmdShowSystemCYMENEXGeneratorCard = commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>();
             CmdParamsShowSystemCYMENEXGeneratorCard = new AuthorizableCmdParams { IsAuthorized = context.User.UserRights.HasRight(UserRightItemType.Installations) };
 
+            // The list's context menu makes the selected system, once opened, the active one.
+            _context = context;
+            _cmdChangeActiveSystem = commands.ResolveCommand<CmdChangeActiveSystem>();
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.SystemList).Offer(ContextOptionType.SetAsActive, _cmdChangeActiveSystem, _cmdParamsChangeActiveSystem);
+
             _frames = classFactory.Frames;
             SystemCard = _frames.Generate(FrameType.SystemCardIR);
 
             List = list;
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<SystemCreatedMessage>(m => List.Refresh());
+            _subscriptions.Subscribe<ActiveSystemChangedMessage>(m => RefreshChangeActiveSystem());
             List.DataSource.SelectedItemChanged += OnSelectedItemChanged;
             OnSelectedItemChanged(this, EventArgs.Empty);
         }
@@ -97,6 +107,7 @@ namespace ViewModels.Frames
         public override void Dispose()
         {
             _subscriptions.UnsubscribeAll();
+            _contextMenu.Dispose();
             List.DataSource.SelectedItemChanged -= OnSelectedItemChanged;
             List.Dispose();
             _frames.RemoveViewModel(SystemCard);
@@ -113,7 +124,16 @@ namespace ViewModels.Frames
             CmdParamsExportSIQFile.System = system;
             CmdParamsUploadSystemToDCS.SelectedSystem = system;
             CmdShowSimpleSystemCard.Execute(new CmdParamsShowSimpleSystemCard { System = system, Mode = UIBehaviour.Edit });
+            RefreshChangeActiveSystem();
             Changed(nameof(SelectedSystem));
+        }
+
+        private void RefreshChangeActiveSystem()
+        {
+            ISystem system = SelectedSystem;
+            var opened = _context.Systems.OpenedSystems;
+            _cmdParamsChangeActiveSystem.SystemContext = system != null && opened.IsSystemOpened(system.ID) ? opened.GetSystemContextByIDSystem(system.ID) : null;
+            _cmdChangeActiveSystem.Refresh();
         }
     }
 }

@@ -18,13 +18,14 @@ namespace ViewModels.Frames
 {
     /// <summary>
     /// The user list frame: lists the users its load-on-demand controller reads, shows the card of
-    /// the one selected (or of a new one) beside the list, deletes the one selected, and follows
-    /// the users created, changed and deleted.
+    /// the one selected (or of a new one, also from the list's context menu) beside the list,
+    /// deletes the one selected, and follows the users created, changed and deleted.
     /// </summary>
     public class VMFUserList : VMLanguage
     {
         private readonly IClassFactory _classFactory;
         private readonly SubscriptionCache _subscriptions;
+        private readonly ListContextMenuCommands _contextMenu;
         private IUser _selectedUser;
         private object _frame;
 
@@ -44,6 +45,7 @@ namespace ViewModels.Frames
                 user.UserType = UserType.User;
                 CmdShowUserCard.Execute(new CmdParamsShowUserCard(user, UIBehaviour.Add, FrameType.UserCard));
             });
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.UserList).Offer(ContextOptionType.New, CmdShowNewUserCard);
             CmdRefreshUserList = classFactory.Commands.ResolveCommand<CmdRefreshUserList>();
             CmdParamsRefreshUserList = new CmdParamsRefreshUserList { CurrentIdInstallation = List.IDInstallation };
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
@@ -104,6 +106,7 @@ namespace ViewModels.Frames
         public override void Dispose()
         {
             _subscriptions.UnsubscribeAll();
+            _contextMenu.Dispose();
             if (_frame != null)
             {
                 _classFactory.Frames.RemoveViewModel(_frame);

@@ -57,7 +57,7 @@ namespace Backend.Tests.ViewModels
             _messages.Setup(m => m.Subscribe(It.IsAny<Action<CylinderCreatedMessage>>())).Callback((Action<CylinderCreatedMessage> a) => created = a);
             var list = new Mock<IListViewModel> { DefaultValue = DefaultValue.Mock };
             var dataSource = Mock.Get(list.Object.DataSource);
-            var commands = new CylinderListCommands(_factory.Object, _system.Object, list.Object);
+            var commands = new CylinderListCommands(_factory.Object, _system.Object, list.Object, global::Types.Views.FrameType.CylinderList);
             Assert.False(commands.DeleteSelected.CanExecute(null));
 
             await ((CmdBase)commands.CmdCreateNew).ExecuteAsync(null);
@@ -87,7 +87,7 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.Managers.ServiceManager().GetService<Interfaces.Services.ApplicationContext.IApplicationContextService>().Systems.OpenedSystems.ActiveSystem).Returns(_system.Object);
             CmdBase.ClassFactory = _factory.Object;
             var list = new Mock<IListViewModel> { DefaultValue = DefaultValue.Mock };
-            var commands = new CylinderListCommands(_factory.Object, _system.Object, list.Object);
+            var commands = new CylinderListCommands(_factory.Object, _system.Object, list.Object, global::Types.Views.FrameType.CylinderList);
             var cylinder = new Mock<ICylinder> { DefaultValue = DefaultValue.Mock }.Object;
 
             Mock.Get(list.Object.DataSource).Setup(d => d.SelectedItem).Returns(new CylinderListItemViewModel(cylinder));

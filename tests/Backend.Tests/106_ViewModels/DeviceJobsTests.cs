@@ -81,6 +81,8 @@ namespace Backend.Tests.ViewModels
         {
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>().GetContextOptionCommand(ContextOptionType.ShowPDCard))
                     .Returns(Mock.Of<IContextOptionCommand>(c => c.Command == new CmdShowPDCard() && c.CommandParameter == new CmdParamsShowPDCard()));
+            _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>().GetContextOptionCommand(ContextOptionType.DeleteSelectedPDs))
+                    .Returns(Mock.Of<IContextOptionCommand>(c => c.Command == new CmdDeleteSelectedPDs() && c.CommandParameter == new CmdParamsDeleteSelectedPDs()));
             _factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
             _messages = new MessageManager(_factory.Object);
             _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);

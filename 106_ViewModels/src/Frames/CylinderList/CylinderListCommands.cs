@@ -10,21 +10,25 @@ using Interfaces.Services;
 using MessagesManager.Messages.Cylinder;
 using Types.CylinderList;
 using Types.Entities.Systems;
+using Types.Views;
 using UIModel;
+using ViewModels.Base;
 
 namespace ViewModels.Frames.CylinderList
 {
     /// <summary>
     /// What a cylinder list offers on its selection: a new cylinder, deleting the selected one,
     /// showing its card and, in a CLIQ Go system, programming it. Nothing is created in or deleted
-    /// from an imported system; a created cylinder is selected once the list is loaded again.
+    /// from an imported system; a created cylinder is selected once the list is loaded again. The
+    /// list's context menu reprograms and deletes the selected cylinder.
     /// </summary>
     public class CylinderListCommands : IDisposable
     {
         private readonly IListViewModel _list;
         private readonly SubscriptionCache _subscriptionCache;
+        private readonly ListContextMenuCommands _contextMenu;
 
-        public CylinderListCommands(IClassFactory classFactory, ISystemContext systemContext, IListViewModel list)
+        public CylinderListCommands(IClassFactory classFactory, ISystemContext systemContext, IListViewModel list, FrameType frameType)
         {
             _list = list;
             var actions = classFactory.Managers.ActionManager().SystemActions(systemContext).CylindersActions;
@@ -37,6 +41,11 @@ namespace ViewModels.Frames.CylinderList
                 CmdProgram = classFactory.Commands.ResolveCommand<CmdShowCLIQGoCylinderProgrammingCard>();
                 CmdParamsProgram = new CmdParamsShowCLIQGoCylinderProgrammingCard { SystemContext = systemContext, ItemType = CylinderListItemType.Cylinder };
             }
+
+            CmdReprogramElement = classFactory.Commands.ResolveCommand<CmdReprogramElement>();
+            _contextMenu = new ListContextMenuCommands(classFactory, frameType)
+                .Offer(ContextOptionType.ReprogramElement, CmdReprogramElement, CmdParamsReprogramElement)
+                .Offer(ContextOptionType.DeleteSelected, DeleteSelected);
 
             _subscriptionCache = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptionCache.Subscribe<CylinderCreatedMessage>(_ => OnCreated());
@@ -58,11 +67,16 @@ namespace ViewModels.Frames.CylinderList
 
         public CmdParamsShowCLIQGoCylinderProgrammingCard CmdParamsProgram { get; }
 
+        public CmdReprogramElement CmdReprogramElement { get; }
+
+        public CmdParamsReprogramElement CmdParamsReprogramElement { get; } = new CmdParamsReprogramElement();
+
         private CylinderListItemViewModel Selected => _list.DataSource.SelectedItem as CylinderListItemViewModel;
 
         public void Dispose()
         {
             _subscriptionCache.UnsubscribeAll();
+            _contextMenu.Dispose();
             _list.DataSource.SelectedItemChanged -= OnSelectedItemChanged;
         }
 
@@ -75,7 +89,9 @@ namespace ViewModels.Frames.CylinderList
         private void OnSelectedItemChanged(object sender, EventArgs e)
         {
             CmdParamsShowCylinderCard.Item = Selected?.Cylinder;
+            CmdParamsReprogramElement.Item = Selected?.Cylinder;
             DeleteSelected.Refresh();
+            CmdReprogramElement.Refresh();
             CmdShowCylinderCard.Refresh();
             if (CmdProgram != null)
             {

@@ -12,7 +12,9 @@ using Interfaces.UI.ElectronicProducts.Bootloaders;
 using LoadOnDemandControllers;
 using Messages.ElectronicProducts.Bootloaders;
 using MessagesManager.Messages.ElectronicProducts.Bootloaders;
+using Types.Views;
 using UIModel.ElectronicProducts.Bootloaders;
+using ViewModels.Base;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
@@ -31,6 +33,8 @@ namespace ViewModels.Frames.ElectronicProducts
         /// </summary>
         private const int NameField = 1, NotesField = 2;
 
+        private readonly ListContextMenuCommands _contextMenu;
+
         public VMFBootloaderList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerBootloaders(factory, isAdministrator))
         {
             Rows = new BootloaderListItems(classFactory);
@@ -40,6 +44,10 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdUpdateBootloaderField = classFactory.Commands.ResolveCommand<CmdUpdateBootloaderField>();
             CmdRefreshBootloaderList = classFactory.Commands.ResolveCommand<CmdRefreshBootloaderList>();
             CmdParamsDeleteSelectedBootloader = new CmdParamsDeleteSelectedBootloader { IsAuthorized = IsAdministrator };
+            // The list's context menu enables or disables the bootloader selected as well.
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.BootloaderList)
+                .Offer(ContextOptionType.Enable, CmdEnableDisableBootloader, CmdParamsEnableDisableBootloader)
+                .Offer(ContextOptionType.Disable, CmdEnableDisableBootloader, CmdParamsEnableDisableBootloader);
             Subscriptions.Subscribe<BootloaderCreatedMessage>(m => Reload());
             Subscriptions.Subscribe<BootloaderChangedMessage>(m => Reload());
             Subscriptions.Subscribe<BootloaderDeletedMessage>(m => Reload());
@@ -105,6 +113,12 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdParamsDeleteSelectedBootloader.SelectedBootloader = bootloader;
             Changed(nameof(Name));
             Changed(nameof(Notes));
+        }
+
+        public override void Dispose()
+        {
+            _contextMenu.Dispose();
+            base.Dispose();
         }
 
         private void UpdateField(int idField, object oldValue, object newValue)

@@ -11,6 +11,7 @@ using MessagesManager.Messages.ElectronicProducts.ElectronicProducts;
 using Types.ElectronicProducts.ElectronicProductList;
 using Types.General;
 using Types.Views;
+using ViewModels.Base;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
@@ -24,6 +25,7 @@ namespace ViewModels.Frames.ElectronicProducts
     /// </summary>
     public class VMFElectronicProductList : VMFMultiLevelList<LoadOnDemandControllerElectronicProducts, IElectronicProductListItemMultiLevel>
     {
+        private readonly ListContextMenuCommands _contextMenu;
         private object _frame;
 
         public VMFElectronicProductList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerElectronicProducts(factory, isAdministrator))
@@ -35,6 +37,8 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdRefreshElectronicProductList = classFactory.Commands.ResolveCommand<CmdRefreshElectronicProductList>();
             CmdParamsCloneElectronicProduct = new CmdParamsCloneElectronicProduct { IsAuthorized = IsAdministrator };
             CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = IsAdministrator };
+            // The list's context menu views the product selected in its card.
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.ElectronicProductsList).Offer(ContextOptionType.ViewProduct, CmdShowElectronicProductCard, CmdParamsShowElectronicProductCard);
             CmdShowPreSelectedElectronicProducts = classFactory.Commands.ResolveRelayCommand(parameter => true,
                 parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.MultipleElectronicProductCard));
             Subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m => Frame = classFactory.Frames.Generate(FrameType.ElectronicProductCard));
@@ -105,6 +109,7 @@ namespace ViewModels.Frames.ElectronicProducts
         public override void Dispose()
         {
             Frame = null;
+            _contextMenu.Dispose();
             base.Dispose();
         }
     }

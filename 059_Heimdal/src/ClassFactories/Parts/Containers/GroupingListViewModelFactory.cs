@@ -86,7 +86,7 @@ namespace Heimdal.ClassFactories.Parts.Containers
 
             // The updater works on the list's underlying source, so the list has to exist before
             // the panel.
-            var cylindersPanel = new global::ViewModels.Frames.CylindersPanel(cylinderList, cardUC, messageManager, systemContext, classFactory.Frames, new CylinderUpdater(cylinderList.DataSource.Source), new CylinderListCommands(classFactory, systemContext, cylinderList));
+            var cylindersPanel = new global::ViewModels.Frames.CylindersPanel(cylinderList, cardUC, messageManager, systemContext, classFactory.Frames, new CylinderUpdater(cylinderList.DataSource.Source), new CylinderListCommands(classFactory, systemContext, cylinderList, frameType));
 
             var cylinderGroupCardViewModel = new CylinderGroupCardViewModel();
             var cylinderGroupCardUC = new FrameCylinderGroupCard(cylinderGroupCardViewModel);
