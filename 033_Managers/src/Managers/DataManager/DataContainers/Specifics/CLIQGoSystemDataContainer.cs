@@ -125,6 +125,8 @@ namespace Managers.DataManager.DataContainers.Specifics
                 GetEntityContainer<IMechanicalPositionsEntityContainer>().SystemContext = value;
                 GetEntityContainer<ICylindersEntityContainer>().SystemContext = value;
                 GetEntityContainer<IMechanicalKeysEntityContainer>().SystemContext = value;
+                GetEntityContainer<IKeyGroupsEntityContainer>().SystemContext = value;
+                GetEntityContainer<IElectronicKeysEntityContainer>().SystemContext = value;
                 GetEntityContainer<ICKeysEntityContainer>().SystemContext = value;
                 GetEntityContainer<ILocalPDsEntityContainer>().SystemContext = value;
                 GetEntityContainer<IDiagnosticsEntityContainer>().SystemContext = value;

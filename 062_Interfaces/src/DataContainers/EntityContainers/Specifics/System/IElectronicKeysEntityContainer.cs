@@ -69,7 +69,7 @@ namespace Interfaces.DataContainers.EntityContainers.Specifics.System
         Task SavePendingChanges();
 
         // pull data
-        ISystemContext SystemContext { get; }
+        ISystemContext SystemContext { get; set; }
 
         /// <summary>
         /// Only filled after LoadElectronicKeysAsync.

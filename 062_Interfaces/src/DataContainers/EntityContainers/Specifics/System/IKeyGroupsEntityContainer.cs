@@ -53,7 +53,7 @@ namespace Interfaces.DataContainers.EntityContainers.Specifics.System
         Task SavePendingChanges();
 
         // Pull data/objects from the data container /////////////////////////////
-        ISystemContext SystemContext { get; }
+        ISystemContext SystemContext { get; set; }
 
         /// <summary>
         /// Only filled after LoadKeyGroupsAsync.
