@@ -36,13 +36,14 @@ namespace ViewModels.Frames
             _contextMenu = new ListContextMenuCommands(classFactory, FrameType.InstallationList).Offer(ContextOptionType.Detail, CmdShowInstallationCard, CmdParamsShowInstallationCard);
             CmdRefreshInstallationList = classFactory.Commands.ResolveCommand<CmdRefreshInstallationList>();
             CmdAssignResellerToSystems = classFactory.Commands.ResolveCommand<CmdAssignResellerToSystems>();
-            CmdParamsAssignResellerToSystems = new AuthorizableCmdParams
-            {
-                IsAuthorized = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User.UserRights.HasRight(UserRightItemType.Installations)
-            };
+            var user = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User;
+            CmdParamsAssignResellerToSystems = new AuthorizableCmdParams { IsAuthorized = user.UserRights.HasRight(UserRightItemType.Installations) };
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
+            // Read again, the list takes the user's rights as they now stand (another installation
+            // chosen brings the user's rights there).
             _subscriptions.Subscribe<RefreshInstallationListMessage>(message =>
             {
+                CmdParamsAssignResellerToSystems.IsAuthorized = user.UserRights.HasRight(UserRightItemType.Installations);
                 List.Reset();
                 List.Initialize();
             });
