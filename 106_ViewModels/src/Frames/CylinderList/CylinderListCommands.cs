@@ -20,7 +20,8 @@ namespace ViewModels.Frames.CylinderList
     /// What a cylinder list offers on its selection: a new cylinder, deleting the selected one,
     /// showing its card and, in a CLIQ Go system, programming it. Nothing is created in or deleted
     /// from an imported system; a created cylinder is selected once the list is loaded again. The
-    /// list's context menu reprograms and deletes the selected cylinder.
+    /// list's context menu reprograms and deletes the selected cylinder, the row selected before
+    /// the commands listened included.
     /// </summary>
     public class CylinderListCommands : IDisposable
     {
@@ -50,6 +51,7 @@ namespace ViewModels.Frames.CylinderList
             _subscriptionCache = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptionCache.Subscribe<CylinderCreatedMessage>(_ => OnCreated());
             _list.DataSource.SelectedItemChanged += OnSelectedItemChanged;
+            OnSelectedItemChanged(this, EventArgs.Empty);
         }
 
         public ICommandBase CmdCreateNew { get; }
