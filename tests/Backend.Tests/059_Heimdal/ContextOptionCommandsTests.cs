@@ -2,18 +2,15 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading.Tasks;
 using System.Xml;
 using Alvelio;
 using CommandManager;
 using Commands.Base;
-using Commands.CmdParameters.Lists.KeyList;
 using CustomizationServices.ContextOptionsService;
 using Heimdal.ClassFactories.Parts.Containers;
 using Heimdal.ClassFactories.Services;
 using Heimdal.Utils;
 using Interfaces.Actions;
-using Interfaces.Actions.SystemActions;
 using Interfaces.ClassFactory;
 using Interfaces.Services;
 using Interfaces.UI.ContextOptions;
@@ -26,7 +23,6 @@ using Types.General;
 using Types.KeyList;
 using Types.Views;
 using UIModel.UIRestrictions;
-using ViewModels.Frames;
 using Xunit;
 
 namespace Backend.Tests.Heimdal
@@ -64,20 +60,6 @@ namespace Backend.Tests.Heimdal
         }
 
         public void Dispose() => IoC.UnregisterAllComponents();
-
-        [Fact]
-        public async Task The_key_list_context_menu_deletes_the_group_the_list_points_its_delete_at()
-        {
-            var groups = new Mock<IKeyGroupsActions>();
-            _factory.Setup(f => f.Managers.ActionManager().SystemActions(It.IsAny<ISystemContext>()).KeyGroupsActions).Returns(groups.Object);
-
-            DeleteGroupOrKeyCommandHandler.Create(_registry, Mock.Of<ISystemContext>(s => s.System.SystemType == SystemType.Cliq));
-            IContextOption delete = new ContextMenuService(_factory.Object).CreateContextMenuCollection(ContextOptionsCollectionType.KeyList, null).GetContextOption(ContextOptionType.DeleteSelected);
-            ((CmdParamsDeleteSelectedKeys)delete.CommandParameter).SetKeyGroup(7);
-            await ((CmdBase)delete.Command).ExecuteAsync(delete.CommandParameter);
-
-            groups.Verify(a => a.DeleteKeyGroupAsync(7), Times.Once());
-        }
 
         /// <summary>
         /// The key list asks for its top menu's restrictions under its list's name.

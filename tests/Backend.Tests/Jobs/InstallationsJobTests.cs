@@ -6,10 +6,7 @@ using Interfaces.Services;
 using Moq;
 using OnlineSOs.Entities;
 using OnlineSOs.Enumerations.Installation;
-using OnlineSOs.Enumerations.Users;
 using OnlineSOs.Messages.Installations;
-using OnlineSOs.Replies.Installations;
-using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.General;
 using Xunit;
@@ -30,17 +27,7 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task AUserOfTheFactoryListsTheServersInstallationsWithTheirTypesAndAnUnknownTypeIsRefused()
         {
-            _program.Contract<IAdministratorInstallationsServiceContract>()
-                .Setup(a => a.GetInstallationsRange(It.Is<GetInstallationsRangeServerMessage>(m => m.AccessToken == "acc")))
-                .Returns((GetInstallationsRangeServerMessage m) => new GetInstallationsRangeServerReply
-                {
-                    RangeFrom = m.RangeFrom, RangeTo = m.RangeTo, TotalInstallations = 2,
-                    Installations = new[] { new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory },
-                                            new InstallationSO { ID = 2, Name = "Shop", InstallationType = InstallationSOType.CLIQExpress } }.Take(m.RangeTo - m.RangeFrom + 1).ToList()
-                });
-
-            var main = await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser },
-                new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory });
+            var main = await _program.SignInAtTheFactoryAsync();
 
             Assert.Equal(InstallationType.Factory, _program.Context.Installation.CurrentInstallation.InstallationType);
             Assert.Equal(new[] { (1, InstallationType.Factory), (2, InstallationType.CLIQExpress) }, main.InstallationList.Select(i => (i.ID, i.InstallationType)));

@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Threading.Tasks;
+using Alvelio.ViewModels;
 using Backend.Tests.Fixture;
 using Interfaces.Services;
 using Moq;
@@ -9,9 +11,12 @@ using OnlineSOs.Enumerations.KeyAccesses;
 using OnlineSOs.Enumerations.PublishisingRequest;
 using OnlineSOs.Enumerations.Systems;
 using OnlineSOs.Enumerations.Users;
+using OnlineSOs.Messages.Installations;
 using OpenSystemServerMessage = OnlineSOs.Messages.System.OpenSystemServerMessage;
+using OnlineSOs.Replies.Installations;
 using OnlineSOs.Replies.Special;
 using OnlineSOUtils.Utils;
+using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 
 namespace Backend.Tests.Jobs
@@ -29,6 +34,27 @@ namespace Backend.Tests.Jobs
                 new InstallationSO { ID = 1, Name = "Own", InstallationType = InstallationSOType.LockingSystem });
             // The sign-in ends once it has asked for the maintenance windows.
             await ProgramFixture.Until(() => program.Contract<IMaintenanceServiceContract>().Invocations.Count == 1);
+        }
+
+        /// <summary>
+        /// A super user of the factory, installation 1, who lists the server's two installations
+        /// (the factory and a CLIQ Express shop, 2); the main window is handed back once its menu
+        /// is built.
+        /// </summary>
+        public static async Task<VMMain_CLIQExpressDesktop> SignInAtTheFactoryAsync(this ProgramFixture program)
+        {
+            program.Contract<IAdministratorInstallationsServiceContract>()
+                .Setup(a => a.GetInstallationsRange(It.Is<GetInstallationsRangeServerMessage>(m => m.AccessToken == "acc")))
+                .Returns((GetInstallationsRangeServerMessage m) => new GetInstallationsRangeServerReply
+                {
+                    RangeFrom = m.RangeFrom, RangeTo = m.RangeTo, TotalInstallations = 2,
+                    Installations = new[] { new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory },
+                                            new InstallationSO { ID = 2, Name = "Shop", InstallationType = InstallationSOType.CLIQExpress } }.Take(m.RangeTo - m.RangeFrom + 1).ToList()
+                });
+            var main = await program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser },
+                new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory });
+            await ProgramFixture.Until(() => main.MainMenu != null);
+            return main;
         }
 
         /// <summary>
