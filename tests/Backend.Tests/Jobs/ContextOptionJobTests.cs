@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Backend.Tests.Fixture;
@@ -21,7 +22,11 @@ using Optional;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types;
 using Types.Views;
+using MessagesManager.Messages.Users;
+using Types.Entities.Users;
+using Types.General;
 using ViewModels.AdminTool;
+using ViewModels.AdminTool.Frames;
 using ViewModels.Frames;
 using ViewModels.Frames.CylinderList;
 using ViewModels.Frames.CylinderList.DataModel;
@@ -69,6 +74,36 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
+        /// New is one option of the two lists' menus, each list's own: a user of the
+        /// installation in the user list, an administrator in the administration's.
+        /// </summary>
+        [Fact]
+        public async Task TheUserListsNewShowsANewUsersCardAndTheAdministratorListsANewAdministratorsCard()
+        {
+            var main = await _program.SignInAtTheFactoryAsync();
+            _program.Frames.OnFrame<VMFUserList>(FrameType.UserList);
+            _program.Frames.OnFrame<VMFAdminToolUserList>(FrameType.AdminToolUserList);
+            VMAdminUserCard adminCard = null;
+            _program.Views.OnShow<VMAdminUserCard>(ViewType.NewAdminUserCard, card => adminCard = card);
+            var userCards = new List<ShowSimpleUserCardInListMessage>();
+            _program.ClassFactory.Managers.MessageManager().Subscribe<ShowSimpleUserCardInListMessage>(userCards.Add);
+            void New(ContextOptionType list)
+            {
+                IContextOption tile = main.MainMenu.GetContextOption(list);
+                tile.Command.Execute(tile.CommandParameter);
+                IContextOption option = main.ContextMenu.GetContextOption(ContextOptionType.New);
+                option.Command.Execute(option.CommandParameter);
+            }
+
+            New(ContextOptionType.UserList);
+            New(ContextOptionType.AdminToolShowUserList);
+            New(ContextOptionType.UserList);
+
+            Assert.Equal(new[] { (UIBehaviour.Add, UserType.User, 1), (UIBehaviour.Add, UserType.User, 1) }, userCards.Select(c => (c.Mode, c.User.UserType, c.User.Ref_IDInstallation)));
+            Assert.Equal((UserType.Administrator, 1), (adminCard.User.UserType, adminCard.User.Ref_IDInstallation));
+        }
+
+        /// <summary>
         /// The grouped list shows its cylinders' menu too. A side the server sends is never in a
         /// programmed mode, so the reprogramming it aims at the cylinder stays refused.
         /// </summary>
@@ -109,7 +144,8 @@ namespace Backend.Tests.Jobs
             Assert.False(reprogram.Command.CanExecute(reprogram.CommandParameter));
             delete.Command.Execute(delete.CommandParameter);
 
-            var message = await deleted.Task;
+            await ProgramFixture.Until(() => deleted.Task.IsCompleted);
+            var message = deleted.Task.Result;
             Assert.Equal((1, 5, 8, "acc"), (message.IDInstallation, message.IDSystem, message.IDCylinder, message.AccessToken));
             Show(FrameType.CylinderGroups);
             Assert.Equal((ContextOptionsCollectionType.CylinderList, ContextOptionsCollectionType.CylinderList), (main.FastButtons.ContextOptionsCollectionType, main.ContextMenu.ContextOptionsCollectionType));
@@ -141,7 +177,8 @@ namespace Backend.Tests.Jobs
             list.SelectedItem = list.PDList.InsertWallPD(list.PDList.FindWallNodePosition() + 1, remotePD);
             delete.Command.Execute(delete.CommandParameter);
 
-            var message = await deleted.Task;
+            await ProgramFixture.Until(() => deleted.Task.IsCompleted);
+            var message = deleted.Task.Result;
             Assert.Equal((1, 5, 4), (message.IDInstallation, message.IDSystem, message.IDRemotePD));
         }
 
