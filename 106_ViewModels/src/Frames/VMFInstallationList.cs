@@ -5,8 +5,10 @@ using Commands.Installations;
 using Commands.Systems;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.Installation;
+using Interfaces.Managers;
 using Interfaces.Services.ApplicationContext;
 using LoadOnDemandControllers;
+using MessagesManager.Messages.AdminTool;
 using MessagesManager.Messages.Installations;
 using Types.General;
 using Types.Services.Users.UserRights;
@@ -18,8 +20,8 @@ namespace ViewModels.Frames
 {
     /// <summary>
     /// The installation list frame: lists the installations its load-on-demand controller reads,
-    /// opens the card of the one selected, reads the list again when asked to, and opens the
-    /// assignment of systems to another reseller.
+    /// opens the card of the one selected or of a new one, reads the list again when asked to or
+    /// when an installation is created, and opens the assignment of systems to another reseller.
     /// </summary>
     public class VMFInstallationList : VMLanguage
     {
@@ -34,6 +36,7 @@ namespace ViewModels.Frames
             CmdShowInstallationCard = classFactory.Commands.ResolveCommand<CmdShowInstallationCard>();
             // The list's context menu shows the selected installation's detail in its card.
             _contextMenu = new ListContextMenuCommands(classFactory, FrameType.InstallationList).Offer(ContextOptionType.Detail, CmdShowInstallationCard, CmdParamsShowInstallationCard);
+            CmdShowNewInstallationCard = classFactory.Commands.ResolveRelayCommand(parameter => true, parameter => classFactory.Managers.ActionManager().InstallationActions.ShowNewInstallationCard());
             CmdRefreshInstallationList = classFactory.Commands.ResolveCommand<CmdRefreshInstallationList>();
             CmdAssignResellerToSystems = classFactory.Commands.ResolveCommand<CmdAssignResellerToSystems>();
             var user = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().User;
@@ -44,9 +47,15 @@ namespace ViewModels.Frames
             _subscriptions.Subscribe<RefreshInstallationListMessage>(message =>
             {
                 CmdParamsAssignResellerToSystems.IsAuthorized = user.UserRights.HasRight(UserRightItemType.Installations);
-                List.Reset();
-                List.Initialize();
+                Reload();
             });
+            _subscriptions.Subscribe<InstallationCreatedMessage>(message => Reload());
+        }
+
+        private void Reload()
+        {
+            List.Reset();
+            List.Initialize();
         }
 
         public LoadOnDemandControllerInstallations List { get; }
@@ -54,6 +63,11 @@ namespace ViewModels.Frames
         public CmdShowInstallationCard CmdShowInstallationCard { get; }
 
         public CmdParamsShowInstallationCard CmdParamsShowInstallationCard { get; } = new CmdParamsShowInstallationCard(null, UIBehaviour.Update);
+
+        /// <summary>
+        /// Shows the card of a new installation.
+        /// </summary>
+        public IRelayCommand CmdShowNewInstallationCard { get; }
 
         public CmdRefreshInstallationList CmdRefreshInstallationList { get; }
 
