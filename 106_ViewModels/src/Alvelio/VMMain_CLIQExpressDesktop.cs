@@ -135,11 +135,20 @@ namespace Alvelio.ViewModels
 
         /// <summary>
         /// The user's options are kept for the installation and the user, as their save keys them.
+        /// A choice whose rights could not be read is logged.
         /// </summary>
-        private void SetCurrentInstallation(IInstallation installation)
+        private async void SetCurrentInstallation(IInstallation installation)
         {
-            _classFactory.Managers.ActionManager().InstallationActions.SetCurrentInstallation(installation);
+            var chosen = _classFactory.Managers.ActionManager().InstallationActions.SetCurrentInstallation(installation);
             LoadUserOptions(installation.ID, Context.User.AuthenticatedUser.ID);
+            try
+            {
+                await chosen;
+            }
+            catch (Exception e)
+            {
+                GeneralExceptionUtilsFacade.LogException(e);
+            }
         }
 
         /// <summary>
@@ -357,7 +366,8 @@ namespace Alvelio.ViewModels
                 case FrameType.SystemList: return (ContextOptionsCollectionType.SystemList, ContextOptionsCollectionType.SystemsList);
                 case FrameType.KeyList: return (ContextOptionsCollectionType.KeyList, ContextOptionsCollectionType.KeyList);
                 case FrameType.CylinderList:
-                case FrameType.CylinderListMini: return (ContextOptionsCollectionType.CylinderList, ContextOptionsCollectionType.CylinderList);
+                case FrameType.CylinderListMini:
+                case FrameType.CylinderGroupsCombinedList: return (ContextOptionsCollectionType.CylinderList, ContextOptionsCollectionType.CylinderList);
                 case FrameType.UserList: return (ContextOptionsCollectionType.UserList, ContextOptionsCollectionType.UserList);
                 case FrameType.DownloaderList: return (ContextOptionsCollectionType.DownloaderList, ContextOptionsCollectionType.DownLoaderList);
                 case FrameType.BootloaderList: return (ContextOptionsCollectionType.BootloaderList, ContextOptionsCollectionType.BootLoaderList);

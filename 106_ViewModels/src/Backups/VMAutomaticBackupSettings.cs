@@ -45,6 +45,7 @@ namespace ViewModels.Backups
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<StartBackupTimeChangedMessage>(OnStartBackupTimeChanged);
             _subscriptions.Subscribe<EndBackupTimeChangedMessage>(OnEndBackupTimeChanged);
+            _subscriptions.Subscribe<ActiveSystemChangedMessage>(m => CmdParamsDoBackup.Data = m.SystemContext.System);
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ using MessagesManager.Messages.CylinderList;
 using OnlineSOs.Enumerations;
 using Types.Entities.Users;
 using Types.General;
+using Types.Views;
 using UIModel;
 using ViewModels.Base;
 using ViewModels.Frames.CylinderList;
@@ -21,6 +22,7 @@ namespace ViewModels.Frames
     /// </summary>
     public class VMFCylinderList : VMLanguage
     {
+        private readonly IClassFactory _classFactory;
         private readonly IMessageManager _messageManager;
         private readonly MarkForProgrammingCylinderObserver _markForProgramming;
         private readonly SubscriptionCache _subscriptionCache;
@@ -28,11 +30,12 @@ namespace ViewModels.Frames
         public VMFCylinderList(IClassFactory classFactory, ListViewModel<ElementSortingField> list, MarkForProgrammingCylinderObserver markForProgramming, ISystemContext systemContext,
             UserType userType, InstallationType installationType, UserControl cylinderCard, CylinderUpdater cylinderUpdater)
         {
+            _classFactory = classFactory;
             _messageManager = classFactory.Managers.MessageManager();
             _markForProgramming = markForProgramming;
             List = list;
             CylinderCard = cylinderCard;
-            Commands = new CylinderListCommands(classFactory, systemContext, list);
+            Commands = new CylinderListCommands(classFactory, systemContext, list, FrameType.CylinderList);
             _subscriptionCache = new SubscriptionCache(_messageManager);
             _subscriptionCache.Subscribe<CylinderUpdatedMessage>(cylinderUpdater.UpdateItemFrom);
             _subscriptionCache.Subscribe<MessagesManager.Messages.Programming.CylinderProgrammedMessage>(cylinderUpdater.Programmed);
@@ -58,6 +61,7 @@ namespace ViewModels.Frames
             List.DataSource.SelectedItemChanged -= OnSelectedItemChanged;
             List.Dispose();
             _markForProgramming.Clear();
+            _classFactory.Frames.RemoveViewModel(CylinderCard);
             base.Dispose();
         }
 

@@ -24,7 +24,8 @@ namespace ViewModels.Frames
 {
     /// <summary>
     /// The system search list: the systems of the installation, the card of the selected one
-    /// beside them, the commands that open, create, publish or export a system, and the card of
+    /// beside them, the commands that open, create, publish or export a system, the full card of
+    /// the selected system or of the active one, and the card of
     /// the generator of the installation's system numbers. A system
     /// created elsewhere makes the list read its page again.
     /// </summary>
@@ -32,6 +33,10 @@ namespace ViewModels.Frames
     {
         private readonly IClassFactoryFrames _frames;
         private readonly SubscriptionCache _subscriptions;
+        private readonly ListContextMenuCommands _contextMenu;
+        private readonly IApplicationContextService _context;
+        private readonly CmdChangeActiveSystem _cmdChangeActiveSystem;
+        private readonly CmdParamsChangeActiveSystem _cmdParamsChangeActiveSystem = new CmdParamsChangeActiveSystem();
 
         public VMFSystemList(IClassFactory classFactory, ListViewModel<SystemSortingField> list, IArrangeableDataSource<ArrangementData<SystemSortingField>> systemsSource, ISystemsTransceiverDispatcher systemsDispatcher)
         {
@@ -43,6 +48,8 @@ namespace ViewModels.Frames
             CmdExportSIQFile = commands.ResolveCommand<CmdExportSIQFile>();
             CmdUploadSystemToDCS = commands.ResolveCommand<CmdUploadSystemToDCS>();
             CmdShowSearchCustomer = commands.ResolveCommand<CmdShowSearchCustomer>();
+            CmdShowSystemCard = commands.ResolveCommand<CmdShowSystemCard>();
+            CmdShowCurrentSystemCard = commands.ResolveCommand<CmdShowCurrentSystemCard>();
             IApplicationContextService context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
             CmdParamsShowNewSystemCard.Installation = context.Installation.CurrentInstallation;
             OffersOpeningWithIDCard = context.Installation.CurrentInstallationRights?.AllowOpeningSystemWithIDCard == true;
@@ -50,12 +57,18 @@ namespace ViewModels.Frames
             CmdShowSystemCYMENEXGeneratorCard = commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>();
             CmdParamsShowSystemCYMENEXGeneratorCard = new AuthorizableCmdParams { IsAuthorized = context.User.UserRights.HasRight(UserRightItemType.Installations) };
 
+            // The list's context menu makes the selected system, once opened, the active one.
+            _context = context;
+            _cmdChangeActiveSystem = commands.ResolveCommand<CmdChangeActiveSystem>();
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.SystemList).Offer(ContextOptionType.SetAsActive, _cmdChangeActiveSystem, _cmdParamsChangeActiveSystem);
+
             _frames = classFactory.Frames;
             SystemCard = _frames.Generate(FrameType.SystemCardIR);
 
             List = list;
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<SystemCreatedMessage>(m => List.Refresh());
+            _subscriptions.Subscribe<ActiveSystemChangedMessage>(m => RefreshChangeActiveSystem());
             List.DataSource.SelectedItemChanged += OnSelectedItemChanged;
             OnSelectedItemChanged(this, EventArgs.Empty);
         }
@@ -96,6 +109,12 @@ namespace ViewModels.Frames
 
         public CmdShowSearchCustomer CmdShowSearchCustomer { get; }
 
+        public CmdShowSystemCard CmdShowSystemCard { get; }
+
+        public CmdParamsShowSystemCard CmdParamsShowSystemCard { get; } = new CmdParamsShowSystemCard { Mode = UIBehaviour.UpdateExistingItem, WindowTitle = string.Empty };
+
+        public CmdShowCurrentSystemCard CmdShowCurrentSystemCard { get; }
+
         public CmdShowSystemCYMENEXGeneratorCard CmdShowSystemCYMENEXGeneratorCard { get; }
 
         public AuthorizableCmdParams CmdParamsShowSystemCYMENEXGeneratorCard { get; }
@@ -103,6 +122,7 @@ namespace ViewModels.Frames
         public override void Dispose()
         {
             _subscriptions.UnsubscribeAll();
+            _contextMenu.Dispose();
             List.DataSource.SelectedItemChanged -= OnSelectedItemChanged;
             List.Dispose();
             _frames.RemoveViewModel(SystemCard);
@@ -118,8 +138,18 @@ namespace ViewModels.Frames
             CmdParamsOpenSystem.SelectedSystem = system;
             CmdParamsExportSIQFile.System = system;
             CmdParamsUploadSystemToDCS.SelectedSystem = system;
+            CmdParamsShowSystemCard.System = system;
             CmdShowSimpleSystemCard.Execute(new CmdParamsShowSimpleSystemCard { System = system, Mode = UIBehaviour.Edit });
+            RefreshChangeActiveSystem();
             Changed(nameof(SelectedSystem));
+        }
+
+        private void RefreshChangeActiveSystem()
+        {
+            ISystem system = SelectedSystem;
+            var opened = _context.Systems.OpenedSystems;
+            _cmdParamsChangeActiveSystem.SystemContext = system != null && opened.IsSystemOpened(system.ID) ? opened.GetSystemContextByIDSystem(system.ID) : null;
+            _cmdChangeActiveSystem.Refresh();
         }
     }
 }

@@ -13,6 +13,7 @@ using Types.General;
 using Types.Services.Users.UserRights;
 using Types.Views;
 using Utilities;
+using ViewModels.Base;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
@@ -21,11 +22,12 @@ namespace ViewModels.Frames.ElectronicProducts
     /// products its load-on-demand controller reads. A header offers a user whose rights let
     /// create a new product of its kind; the product selected shows in its card beside the list,
     /// is cloned, enabled or disabled, or deleted. The products an installation may use are chosen
-    /// on the preselected products card. The list is read again when a product is created,
-    /// changed or deleted.
+    /// on the preselected products card, the CLIQ preparation's firmwares and downloader on
+    /// theirs. The list is read again when a product is created, changed or deleted.
     /// </summary>
     public class VMFElectronicProductList : VMFMultiLevelList<LoadOnDemandControllerElectronicProducts, IElectronicProductListItemMultiLevel>
     {
+        private readonly ListContextMenuCommands _contextMenu;
         private object _frame;
 
         public VMFElectronicProductList(IClassFactory classFactory) : base(classFactory, (factory, mayCreate) => new LoadOnDemandControllerElectronicProducts(factory, mayCreate))
@@ -37,9 +39,19 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdRefreshElectronicProductList = classFactory.Commands.ResolveCommand<CmdRefreshElectronicProductList>();
             CmdParamsCloneElectronicProduct = new CmdParamsCloneElectronicProduct { IsAuthorized = MayCreate };
             CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = MayDelete };
+            // The list's context menu views the product selected in its card.
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.ElectronicProductsList).Offer(ContextOptionType.ViewProduct, CmdShowElectronicProductCard, CmdParamsShowElectronicProductCard);
             CmdShowPreSelectedElectronicProducts = classFactory.Commands.ResolveRelayCommand(parameter => UserRightsUtils.CanPerformAction(UserRightItemType.ElectronicProducts_ManagePreselected),
                 parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.MultipleElectronicProductCard));
-            Subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m => Frame = classFactory.Frames.Generate(FrameType.ElectronicProductCard));
+            CmdShowPreSelectedFirmwareDownloader = classFactory.Commands.ResolveRelayCommand(parameter => true,
+                parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.SelectedFirmwareCard));
+            // The card shown lets its view model go before the next one is built on the card the
+            // container shares.
+            Subscriptions.Subscribe<ShowSimpleElectronicProductCardInListMessage>(m =>
+            {
+                Frame = null;
+                Frame = classFactory.Frames.Generate(FrameType.ElectronicProductCard);
+            });
             Subscriptions.Subscribe<ElectronicProductCreatedMessage>(m => Reload());
             Subscriptions.Subscribe<ElectronicProductChangedMessage>(m => Reload());
             Subscriptions.Subscribe<ElectronicProductDeletedMessage>(m => Reload());
@@ -90,6 +102,8 @@ namespace ViewModels.Frames.ElectronicProducts
         /// </summary>
         public IRelayCommand CmdShowPreSelectedElectronicProducts { get; }
 
+        public IRelayCommand CmdShowPreSelectedFirmwareDownloader { get; }
+
         /// <summary>
         /// Only a product, not a header, is handed to the commands that act on one.
         /// </summary>
@@ -108,6 +122,7 @@ namespace ViewModels.Frames.ElectronicProducts
         public override void Dispose()
         {
             Frame = null;
+            _contextMenu.Dispose();
             base.Dispose();
         }
     }
