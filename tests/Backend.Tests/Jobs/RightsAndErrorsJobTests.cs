@@ -82,27 +82,10 @@ namespace Backend.Tests.Jobs
         public RightsAndErrorsJobTests()
         {
             _program.Views.OnShow<VMMessage>(ViewType.MessageDialog, message => _messages.Add(message.Text));
-            ResolveAnew();
         }
 
-        public void Dispose()
-        {
-            _program.Dispose();
-            ResolveAnew();
-        }
+        public void Dispose() => _program.Dispose();
 
-        /// <summary>
-        /// The rights checks and the error display keep what they first resolve for the rest of
-        /// the run: they resolve it anew from the class factory the start hands them (here this
-        /// program's), and again for the tests that follow.
-        /// </summary>
-        private static void ResolveAnew()
-        {
-            typeof(UserRightsUtils).GetField("_ApplicationContextService", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(UserRightsUtils).GetField("_MessageDialog", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(GeneralExceptionUtilsFacade).GetField("Impl", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, new Lazy<Interfaces.ClassFactory.IGeneralExceptionUtils>(() => GeneralExceptionUtilsFacade.ClassFactory.CreateExceptionUtils()));
-        }
 
         /// <summary>
         /// The user of the type given signs in to installation 1, of the type given, which is the
