@@ -12,6 +12,7 @@ using MessagesManager.Messages.AdminTool;
 using MessagesManager.Messages.Installations;
 using Types.General;
 using Types.Services.Users.UserRights;
+using Types.Views;
 using UIModel;
 using ViewModels.Base;
 
@@ -25,6 +26,7 @@ namespace ViewModels.Frames
     public class VMFInstallationList : VMLanguage
     {
         private readonly SubscriptionCache _subscriptions;
+        private readonly ListContextMenuCommands _contextMenu;
         private IInstallation _selectedInstallation;
 
         public VMFInstallationList(IClassFactory classFactory)
@@ -32,6 +34,8 @@ namespace ViewModels.Frames
             List = new LoadOnDemandControllerInstallations(classFactory);
             List.Initialize();
             CmdShowInstallationCard = classFactory.Commands.ResolveCommand<CmdShowInstallationCard>();
+            // The list's context menu shows the selected installation's detail in its card.
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.InstallationList).Offer(ContextOptionType.Detail, CmdShowInstallationCard, CmdParamsShowInstallationCard);
             CmdShowNewInstallationCard = classFactory.Commands.ResolveRelayCommand(parameter => true, parameter => classFactory.Managers.ActionManager().InstallationActions.ShowNewInstallationCard());
             CmdRefreshInstallationList = classFactory.Commands.ResolveCommand<CmdRefreshInstallationList>();
             CmdAssignResellerToSystems = classFactory.Commands.ResolveCommand<CmdAssignResellerToSystems>();
@@ -88,6 +92,7 @@ namespace ViewModels.Frames
         public override void Dispose()
         {
             _subscriptions.UnsubscribeAll();
+            _contextMenu.Dispose();
             List.Dispose();
             base.Dispose();
         }

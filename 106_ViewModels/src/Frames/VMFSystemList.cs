@@ -33,6 +33,10 @@ namespace ViewModels.Frames
     {
         private readonly IClassFactoryFrames _frames;
         private readonly SubscriptionCache _subscriptions;
+        private readonly ListContextMenuCommands _contextMenu;
+        private readonly IApplicationContextService _context;
+        private readonly CmdChangeActiveSystem _cmdChangeActiveSystem;
+        private readonly CmdParamsChangeActiveSystem _cmdParamsChangeActiveSystem = new CmdParamsChangeActiveSystem();
 
         public VMFSystemList(IClassFactory classFactory, ListViewModel<SystemSortingField> list, IArrangeableDataSource<ArrangementData<SystemSortingField>> systemsSource, ISystemsTransceiverDispatcher systemsDispatcher)
         {
@@ -48,9 +52,15 @@ namespace ViewModels.Frames
             CmdShowCurrentSystemCard = commands.ResolveCommand<CmdShowCurrentSystemCard>();
             IApplicationContextService context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
             CmdParamsShowNewSystemCard.Installation = context.Installation.CurrentInstallation;
+            OffersOpeningWithIDCard = context.Installation.CurrentInstallationRights?.AllowOpeningSystemWithIDCard == true;
             // The generator of the installation's system numbers is an administration setting.
             CmdShowSystemCYMENEXGeneratorCard = commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>();
             CmdParamsShowSystemCYMENEXGeneratorCard = new AuthorizableCmdParams { IsAuthorized = context.User.UserRights.HasRight(UserRightItemType.Installations) };
+
+            // The list's context menu makes the selected system, once opened, the active one.
+            _context = context;
+            _cmdChangeActiveSystem = commands.ResolveCommand<CmdChangeActiveSystem>();
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.SystemList).Offer(ContextOptionType.SetAsActive, _cmdChangeActiveSystem, _cmdParamsChangeActiveSystem);
 
             _frames = classFactory.Frames;
             SystemCard = _frames.Generate(FrameType.SystemCardIR);
@@ -58,6 +68,7 @@ namespace ViewModels.Frames
             List = list;
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<SystemCreatedMessage>(m => List.Refresh());
+            _subscriptions.Subscribe<ActiveSystemChangedMessage>(m => RefreshChangeActiveSystem());
             List.DataSource.SelectedItemChanged += OnSelectedItemChanged;
             OnSelectedItemChanged(this, EventArgs.Empty);
         }
@@ -80,6 +91,11 @@ namespace ViewModels.Frames
         public CmdParamsShowNewSystemCard CmdParamsShowNewSystemCard { get; } = new CmdParamsShowNewSystemCard { Mode = UIBehaviour.Add };
 
         public CmdOpenSystemWithMagneticCard CmdOpenSystemWithMagneticCard { get; }
+
+        /// <summary>
+        /// Opening a system by ID card is offered where the installation's rights allow it.
+        /// </summary>
+        public bool OffersOpeningWithIDCard { get; }
 
         public CmdShowSimpleSystemCard CmdShowSimpleSystemCard { get; }
 
@@ -106,6 +122,7 @@ namespace ViewModels.Frames
         public override void Dispose()
         {
             _subscriptions.UnsubscribeAll();
+            _contextMenu.Dispose();
             List.DataSource.SelectedItemChanged -= OnSelectedItemChanged;
             List.Dispose();
             _frames.RemoveViewModel(SystemCard);
@@ -123,7 +140,16 @@ namespace ViewModels.Frames
             CmdParamsUploadSystemToDCS.SelectedSystem = system;
             CmdParamsShowSystemCard.System = system;
             CmdShowSimpleSystemCard.Execute(new CmdParamsShowSimpleSystemCard { System = system, Mode = UIBehaviour.Edit });
+            RefreshChangeActiveSystem();
             Changed(nameof(SelectedSystem));
+        }
+
+        private void RefreshChangeActiveSystem()
+        {
+            ISystem system = SelectedSystem;
+            var opened = _context.Systems.OpenedSystems;
+            _cmdParamsChangeActiveSystem.SystemContext = system != null && opened.IsSystemOpened(system.ID) ? opened.GetSystemContextByIDSystem(system.ID) : null;
+            _cmdChangeActiveSystem.Refresh();
         }
     }
 }

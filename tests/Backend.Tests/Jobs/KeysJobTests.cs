@@ -231,16 +231,14 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// An administrator of the factory creates an AA key from the AA key list and deletes a
-        /// normal one the server listed; the list reads its page again after each.
+        /// A user of the factory, who manages the installation's keys, creates an AA key from the
+        /// AA key list and deletes a normal one the server listed; the list reads its page again
+        /// after each.
         /// </summary>
         [Fact]
-        public async Task AnAdministratorCreatesAnAAKeyAndDeletesANormalKeyTheServerListed()
+        public async Task AUserWhoManagesTheInstallationsKeysCreatesAnAAKeyAndDeletesANormalKeyTheServerListed()
         {
-            var factory = new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory };
-            _program.Contract<IAdministratorInstallationsServiceContract>().Setup(i => i.GetInstallationsRange(It.IsAny<GetInstallationsRangeServerMessage>()))
-                .Returns(new GetInstallationsRangeServerReply { RangeFrom = 1, RangeTo = 1, TotalInstallations = 1, Installations = { factory } });
-            await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.Administrator }, factory);
+            await _program.SignInAtTheFactoryAsync();
             var aaKeys = _program.Contract<IAdministratorAAKeysServiceContract>();
             AAKeySO Key(int id) => new AAKeySO { ID = id, IDInstallation = 1, Name = "Key " + id, KeyType = KeySOType.Normal, KeyMode = KeySOMode.AAKey, CLIQProgrammingInformation = CLIQProgrammingInformationSO.CreateWithDefaultValues() };
             var listed = Key(9);

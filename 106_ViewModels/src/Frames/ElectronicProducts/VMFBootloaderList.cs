@@ -12,16 +12,18 @@ using Interfaces.UI.ElectronicProducts.Bootloaders;
 using LoadOnDemandControllers;
 using Messages.ElectronicProducts.Bootloaders;
 using MessagesManager.Messages.ElectronicProducts.Bootloaders;
+using Types.Views;
 using UIModel.ElectronicProducts.Bootloaders;
+using ViewModels.Base;
 
 namespace ViewModels.Frames.ElectronicProducts
 {
     /// <summary>
     /// The bootloader list frame: the wall and mobile bootloader nodes with their bootloaders, as
-    /// the load-on-demand controller reads them; only an administrator may create or delete
-    /// bootloaders. The bootloader selected is renamed or annotated field by field, cloned,
-    /// enabled or disabled, or deleted; the list is read again when a bootloader is created,
-    /// changed or deleted.
+    /// the load-on-demand controller reads them; the user's rights decide who may create or
+    /// delete bootloaders. The bootloader selected is renamed or annotated field by field,
+    /// cloned, enabled or disabled, or deleted; the list is read again when a bootloader is
+    /// created, changed or deleted.
     /// </summary>
     public class VMFBootloaderList : VMFMultiLevelList<LoadOnDemandControllerBootloaders, IBootloaderListItemMultiLevel>
     {
@@ -31,7 +33,9 @@ namespace ViewModels.Frames.ElectronicProducts
         /// </summary>
         private const int NameField = 1, NotesField = 2;
 
-        public VMFBootloaderList(IClassFactory classFactory) : base(classFactory, (factory, isAdministrator) => new LoadOnDemandControllerBootloaders(factory, isAdministrator))
+        private readonly ListContextMenuCommands _contextMenu;
+
+        public VMFBootloaderList(IClassFactory classFactory) : base(classFactory, (factory, mayCreate) => new LoadOnDemandControllerBootloaders(factory, mayCreate))
         {
             Rows = new BootloaderListItems(classFactory);
             CmdCloneBootloader = classFactory.Commands.ResolveCommand<CmdCloneBootloader>();
@@ -39,7 +43,11 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdDeleteSelectedBootloader = classFactory.Commands.ResolveCommand<CmdDeleteSelectedBootloader>();
             CmdUpdateBootloaderField = classFactory.Commands.ResolveCommand<CmdUpdateBootloaderField>();
             CmdRefreshBootloaderList = classFactory.Commands.ResolveCommand<CmdRefreshBootloaderList>();
-            CmdParamsDeleteSelectedBootloader = new CmdParamsDeleteSelectedBootloader { IsAuthorized = IsAdministrator };
+            CmdParamsDeleteSelectedBootloader = new CmdParamsDeleteSelectedBootloader { IsAuthorized = MayDelete };
+            // The list's context menu enables or disables the bootloader selected as well.
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.BootloaderList)
+                .Offer(ContextOptionType.Enable, CmdEnableDisableBootloader, CmdParamsEnableDisableBootloader)
+                .Offer(ContextOptionType.Disable, CmdEnableDisableBootloader, CmdParamsEnableDisableBootloader);
             Subscriptions.Subscribe<BootloaderCreatedMessage>(m => Reload());
             Subscriptions.Subscribe<BootloaderChangedMessage>(m => Reload());
             Subscriptions.Subscribe<BootloaderDeletedMessage>(m => Reload());
@@ -105,6 +113,12 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdParamsDeleteSelectedBootloader.SelectedBootloader = bootloader;
             Changed(nameof(Name));
             Changed(nameof(Notes));
+        }
+
+        public override void Dispose()
+        {
+            _contextMenu.Dispose();
+            base.Dispose();
         }
 
         private void UpdateField(int idField, object oldValue, object newValue)
