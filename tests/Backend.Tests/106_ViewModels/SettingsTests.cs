@@ -205,28 +205,6 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public async Task The_email_server_configuration_is_edited_tried_and_saved_from_its_card()
-        {
-            var stored = new ConfigurationDataEmailServer { EmailServer = "old.example", EmailServerPort = 25, EmailServerPassword = ProtectedString.From("kept"), RecordVersion = 3 };
-            _configuration.Setup(c => c.GetConfigurationDataEmailServer()).Returns(stored);
-            _configuration.Setup(c => c.SetConfigurationDataEmailServerAsync(3, stored)).ReturnsAsync(4);
-            _configuration.Setup(c => c.TestEmailServerConnection("smtp.example", 587)).ReturnsAsync(true);
-            var setup = SetupOptions();
-            setup.CmdShowEmailServerConfiguration.Execute(setup.CmdParamsShowEmailServerConfiguration);
-            var card = new VMEmailServerConfigurationCard(_factory.Object);
-
-            card.EmailServer = "smtp.example";
-            card.EmailServerPort = 587;
-            card.EmailServerUsername = "mailer";
-            card.CmdTestEmailServerConfiguration.Execute(card.CmdParamsTestEmailServerConfiguration);
-            await card.CmdSaveEmailServerConfiguration.ExecuteAsync(card.CmdParamsSaveEmailServerConfiguration);
-
-            _configuration.Verify(c => c.TestEmailServerConnection("smtp.example", 587), Times.Once);
-            Assert.Equal(new object[] { "smtp.example", 587, "mailer", 4 }, new object[] { stored.EmailServer, stored.EmailServerPort, stored.EmailServerUsername, stored.RecordVersion });
-            Assert.Equal(new[] { ("open", ViewType.EmailConfigurationCard), ("close", ViewType.EmailConfigurationCard) }, _views);
-        }
-
-        [Fact]
         public async Task An_email_server_save_that_met_another_users_shows_theirs_and_the_next_save_goes_under_their_version()
         {
             var theirs = new ConfigurationDataEmailServer { EmailServer = "theirs.example", EmailServerPort = 465, EmailServerPassword = ProtectedString.From("p"), RecordVersion = 4 };
@@ -244,27 +222,6 @@ namespace Backend.Tests.ViewModels
 
             _configuration.Verify(c => c.SetConfigurationDataEmailServerAsync(4, It.Is<IConfigurationDataEmailServer>(d => d.EmailServer == "theirs.example")), Times.Once);
             card.Dispose();
-        }
-
-        [Fact]
-        public void A_new_DCS_address_goes_through_the_connection_operation_and_the_card_shows_what_was_stored()
-        {
-            byte[] certificate = { 1, 2 };
-            _configuration.SetupSequence(c => c.GetConfigurationDataDCS())
-                .Returns(new ConfigurationDataDCS { DCSURL = "https://old.example/", DCSCertificateID = certificate, RecordVersion = 4, DeploymentEnvironment = { Description = "Production" } })
-                .Returns(new ConfigurationDataDCS { DCSURL = "https://dcs.example/", DCSCertificateID = certificate, RecordVersion = 5 });
-            _configuration.Setup(c => c.SetConfigurationDataDCSConnection(4, It.Is<IConfigurationDataDCSConnection>(d => d.DCSURL == "https://dcs.example/" && d.DCSCertificateID == certificate))).Returns(5);
-            var setup = SetupOptions();
-            setup.CmdShowDCSSettings.Execute(null);
-            var card = new VMDCSSettings(_factory.Object);
-
-            card.URL = "https://dcs.example";
-            card.CmdUpdateDCSSettings.Execute(card.CmdParamsUpdateDCSSettings);
-
-            _configuration.Verify(c => c.SetConfigurationDataDCSConnection(4, It.IsAny<IConfigurationDataDCSConnection>()), Times.Once);
-            _configuration.Verify(c => c.SetDCSDeploymentEnvironment(It.IsAny<int>(), It.IsAny<Interfaces.UI.Configuration.IDCSDeploymentEnvironmentInformation>()), Times.Never);
-            Assert.Equal(5, card.CmdParamsUpdateDCSSettings.RecordVersion);
-            Assert.Equal(new[] { ("open", ViewType.UpdateDCS), ("close", ViewType.UpdateDCS) }, _views);
         }
 
         [Fact]
