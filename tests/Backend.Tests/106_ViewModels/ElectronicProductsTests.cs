@@ -270,48 +270,6 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void The_downloaders_are_listed_under_their_node_and_the_one_selected_is_edited_cloned_into_a_new_one_enabled_or_disabled_and_deleted()
-        {
-            _downloaders.Setup(c => c.GetDownloadersRange(1, It.IsAny<int>())).Returns(() =>
-            {
-                var range = new DownloadersRangeInformation { TotalDownloaders = 1, RangeFrom = 1, RangeTo = 1 };
-                range.Downloaders.Add(new Downloader { ID = 31, Name = "d", Filename = "d.hex", Active = true, RecordVersion = 2 });
-                return range;
-            });
-            _downloaders.Setup(c => c.GetDownloaderByID(31)).Returns(() => new Downloader { ID = 31, Name = "d", Filename = "d.hex", Active = true });
-            _downloaders.Setup(c => c.UpdateDownloaderAsync(It.IsAny<IDownloader>())).Returns(Task.CompletedTask);
-            _downloaders.Setup(c => c.DeleteDownloaderAsync(31)).Returns(Task.CompletedTask);
-            var list = new VMFDownloaderList(_factory.Object);
-            Func<IDownloaderListItem> downloader = () => list.List.Data.Single(r => r.ID == 31);
-
-            Assert.Equal(new[] { "AllDownloaders", "d" }, list.List.Data.Select(r => r.Name));
-            list.SelectedItem = downloader();
-            list.CmdShowDownloaderCard.Execute(list.CmdParamsShowDownloaderCard);
-            var card = new VMDownloaderCard(_factory.Object);
-            card.Downloader.Name = "renamed";
-            card.CmdUpdateOrCreateDownloader.Execute(card.CmdParamsUpdateOrCreateDownloader);
-            list.SelectedItem = downloader();
-            list.CmdCloneDownloader.Execute(list.CmdParamsCloneDownloader);
-            var clone = new VMDownloaderCard(_factory.Object);
-            string file = Path.GetTempFileName();
-            File.WriteAllBytes(file, new byte[] { 6 });
-            clone.FilePath = file;
-            File.Delete(file);
-            clone.CmdUpdateOrCreateDownloader.Execute(clone.CmdParamsUpdateOrCreateDownloader);
-            list.SelectedItem = downloader();
-            list.CmdEnableDisableDownloader.Execute(list.CmdParamsEnableDisableDownloader);
-            list.SelectedItem = downloader();
-            list.CmdDeleteSelectedDownloader.Execute(list.CmdParamsDeleteSelectedDownloader);
-
-            Assert.Equal(new object[] { FrameType.SimpleDownloaderCard, "close " + FrameType.SimpleDownloaderCard, FrameType.SimpleNewDownloaderCard, "close " + FrameType.SimpleNewDownloaderCard }, _asked);
-            _downloaders.Verify(c => c.CreateDownloaderAsync(It.Is<INewDownloaderInformation>(i => i.Name == "d" && i.BinaryData.Single() == 6)), Times.Once);
-            _downloaders.Verify(c => c.UpdateDownloaderAsync(It.Is<IDownloader>(d => d.Name == "renamed")), Times.Once);
-            Assert.Equal(new object[] { "d", 0, UIBehaviour.Create }, new object[] { clone.Downloader.Name, clone.Downloader.ID, clone.CmdParamsUpdateOrCreateDownloader.Mode });
-            _downloaders.Verify(c => c.UpdateDownloaderAsync(It.Is<IDownloader>(d => d.ID == 31 && !d.Active)), Times.Once);
-            _downloaders.Verify(c => c.DeleteDownloaderAsync(31), Times.Once);
-        }
-
-        [Fact]
         public void A_downloader_list_whose_range_the_service_could_not_read_opens_with_its_node_closed()
         {
             _downloaders.Setup(c => c.GetDownloadersRange(1, 1)).Returns((IDownloadersRangeInformation)null);

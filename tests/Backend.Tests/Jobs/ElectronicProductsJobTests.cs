@@ -1,26 +1,35 @@
-using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using System;
 using Backend.Tests.Fixture;
 using Commands.CmdParameters.ElectronicProducts.Firmwares;
 using Commands.ElectronicProducts.Firmwares;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.Services;
+using MessagesManager.Messages.ElectronicProducts.Firmwares;
 using Moq;
 using OnlineSOs.Entities;
 using OnlineSOs.Enumerations.ASIC;
 using OnlineSOs.Enumerations.ElectronicProducts.Firmwares;
 using OnlineSOs.Messages.Customization.Configuration;
+using OnlineSOs.Messages.Downloaders;
 using OnlineSOs.Messages.Firmwares;
+using OnlineSOs.Replies.Downloaders;
+using OnlineSOs.Replies.Special;
+using OnlineSOUtils.Utils;
+using ParametersManager.Parameters.ElectronicProducts.Firmware;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.ElectronicProducts.Firmwares;
+using Types.Entities.ElectronicProducts;
 using Types.General;
 using Types.Views;
+using ViewModels.ElectronicProducts.DownloaderCard;
 using ViewModels.ElectronicProducts.ElectronicProductCard;
-using MessagesManager.Messages.ElectronicProducts.Firmwares;
-using ParametersManager.Parameters.ElectronicProducts.Firmware;
 using ViewModels.ElectronicProducts.FirmwareCard;
+using ViewModels.Frames.ElectronicProducts;
 using Xunit;
 
 namespace Backend.Tests.Jobs
@@ -90,6 +99,90 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => firmware.RecordVersion == 4);
             administrator.Verify(f => f.SetFirmwareField(It.Is<SetFirmwareFieldServerMessage>(m => m.AccessToken == "acc" && m.IDFirmware == 5 && m.RecordVersion == 3
                 && m.IDField == 7 && m.OldValue == "F" && m.NewValue == "T")), Times.Once);
+        }
+
+        /// <summary>
+        /// The downloader list of a factory user, over one stored downloader (31), selected; the
+        /// downloaders' contracts answer each operation.
+        /// </summary>
+        private async Task<(VMFDownloaderList List, Mock<IAdministratorDownloadersServiceContract> Downloaders)> DownloaderList()
+        {
+            await _program.SignInAtTheFactoryAsync();
+            var downloaders = _program.Contract<IAdministratorDownloadersServiceContract>();
+            DownloaderSO Stored() => new DownloaderSO { ID = 31, Name = "d", Filename = "d.hex", Active = true, RecordVersion = 2 };
+            downloaders.Setup(d => d.GetDownloadersRange(It.IsAny<GetDownloadersRangeServerMessage>())).Returns(() => new GetDownloadersRangeServerReply
+            {
+                TotalDownloaders = 1, RangeFrom = 1, RangeTo = 1, Downloaders = new List<DownloaderSO> { Stored() }
+            });
+            _program.Contract<IDownloadersServiceContract>().Setup(d => d.GetDownloaderByID(It.IsAny<GetDownloaderByIDServerMessage>())).Returns(Stored);
+            downloaders.Setup(d => d.SetDownloaderField(It.IsAny<SetDownloaderFieldServerMessage>())).Returns((SetDownloaderFieldServerMessage m) => m.RecordVersion + 1);
+            var list = _program.Resolve<VMFDownloaderList>();
+            await ProgramFixture.Until(() => list.List.Data.Any(r => r?.ID == 31));
+            list.SelectedItem = list.List.Data.Single(r => r?.ID == 31);
+            return (list, downloaders);
+        }
+
+        /// <summary>
+        /// The downloader selected is renamed in its card, through the name field.
+        /// </summary>
+        [Fact]
+        public async Task TheDownloaderSelectedIsRenamedInItsCardThroughItsNameField()
+        {
+            var (list, downloaders) = await DownloaderList();
+            VMDownloaderCard card = null;
+            _program.Frames.OnFrame(FrameType.DownloaderCard, () => card = new VMDownloaderCard(_program.ClassFactory));
+
+            list.CmdShowDownloaderCard.Execute(list.CmdParamsShowDownloaderCard);
+            await ProgramFixture.Until(() => card?.Downloader != null);
+            card.Downloader.Name = "renamed";
+            card.CmdUpdateOrCreateDownloader.Execute(card.CmdParamsUpdateOrCreateDownloader);
+
+            await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.SetDownloaderField)));
+            downloaders.Verify(d => d.SetDownloaderField(It.Is<SetDownloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDDownloader == 31 && m.RecordVersion == 2
+                && m.IDField == (int)IDFieldDownloader.Name && m.NewValue == "renamed")), Times.Once);
+        }
+
+        /// <summary>
+        /// The downloader selected is cloned into a new card, which creates a downloader of the
+        /// file chosen.
+        /// </summary>
+        [Fact]
+        public async Task TheDownloaderSelectedIsClonedIntoANewCardThatCreatesOneOfTheFileChosen()
+        {
+            var (list, downloaders) = await DownloaderList();
+            downloaders.Setup(d => d.CreateDownloader(It.IsAny<CreateDownloaderServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0,
+                Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(DownloaderSO), new DownloaderSO { ID = 32, Name = "d", Filename = "d.hex", Active = true }) });
+            VMDownloaderCard card = null;
+            _program.Frames.OnFrame(FrameType.NewDownloaderCard, () => card = new VMDownloaderCard(_program.ClassFactory));
+
+            list.CmdCloneDownloader.Execute(list.CmdParamsCloneDownloader);
+            await ProgramFixture.Until(() => card?.Downloader != null);
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 6 });
+            card.FilePath = file;
+            File.Delete(file);
+            card.CmdUpdateOrCreateDownloader.Execute(card.CmdParamsUpdateOrCreateDownloader);
+
+            await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.CreateDownloader)));
+            downloaders.Verify(d => d.CreateDownloader(It.Is<CreateDownloaderServerMessage>(m => m.AccessToken == "acc" && m.Name == "d" && m.BinaryData.Single() == 6)), Times.Once);
+            Assert.Equal(0, card.Downloader.ID);
+        }
+
+        /// <summary>
+        /// The downloader selected is disabled through its active field, and deleted.
+        /// </summary>
+        [Fact]
+        public async Task TheDownloaderSelectedIsDisabledThroughItsActiveFieldAndDeleted()
+        {
+            var (list, downloaders) = await DownloaderList();
+            downloaders.Setup(d => d.DeleteDownloader(It.IsAny<DeleteDownloaderServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+
+            list.CmdEnableDisableDownloader.Execute(list.CmdParamsEnableDisableDownloader);
+            list.CmdDeleteSelectedDownloader.Execute(list.CmdParamsDeleteSelectedDownloader);
+
+            await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.DeleteDownloader)));
+            downloaders.Verify(d => d.SetDownloaderField(It.Is<SetDownloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDDownloader == 31 && m.IDField == (int)IDFieldDownloader.Active && m.NewValue == "F")), Times.Once);
+            downloaders.Verify(d => d.DeleteDownloader(It.Is<DeleteDownloaderServerMessage>(m => m.AccessToken == "acc" && m.IDDownloader == 31)), Times.Once);
         }
     }
 }
