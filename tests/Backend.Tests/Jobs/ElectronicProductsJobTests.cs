@@ -178,6 +178,11 @@ namespace Backend.Tests.Jobs
             downloaders.Setup(d => d.DeleteDownloader(It.IsAny<DeleteDownloaderServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
 
             list.CmdEnableDisableDownloader.Execute(list.CmdParamsEnableDisableDownloader);
+            await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.SetDownloaderField)));
+            // The list reads its page again once the downloader is updated: the row is selected anew.
+            await ProgramFixture.Until(() => downloaders.Invocations.Count(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.GetDownloadersRange)) > 1
+                && list.List.Data.Any(r => r?.ID == 31));
+            list.SelectedItem = list.List.Data.Single(r => r?.ID == 31);
             list.CmdDeleteSelectedDownloader.Execute(list.CmdParamsDeleteSelectedDownloader);
 
             await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.DeleteDownloader)));
