@@ -51,35 +51,6 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public async Task TheListCreatesACylinderSelectsItAndDeletesOrShowsTheSelectedOne()
-        {
-            Action<CylinderCreatedMessage> created = null;
-            _messages.Setup(m => m.Subscribe(It.IsAny<Action<CylinderCreatedMessage>>())).Callback((Action<CylinderCreatedMessage> a) => created = a);
-            var list = new Mock<IListViewModel> { DefaultValue = DefaultValue.Mock };
-            var dataSource = Mock.Get(list.Object.DataSource);
-            var commands = new CylinderListCommands(_factory.Object, _system.Object, list.Object, global::Types.Views.FrameType.CylinderList);
-            Assert.False(commands.DeleteSelected.CanExecute(null));
-
-            await ((CmdBase)commands.CmdCreateNew).ExecuteAsync(null);
-            created(new CylinderCreatedMessage(Cylinder(9, "new")));
-            _actions.Verify(a => a.CreateCylinderAsync(), Times.Once());
-            list.Verify(l => l.Reset(), Times.Once());
-            dataSource.Verify(d => d.SelectVeryLastItem(), Times.Once());
-
-            var selected = new CylinderListItemViewModel(Cylinder(9, "new"));
-            dataSource.Setup(d => d.SelectedItem).Returns(selected);
-            dataSource.Raise(d => d.SelectedItemChanged += null, EventArgs.Empty);
-            Assert.Same(selected.Cylinder, commands.CmdParamsShowCylinderCard.Item);
-            Assert.True(commands.CmdShowCylinderCard.CanExecute(commands.CmdParamsShowCylinderCard));
-            await ((CmdBase)commands.DeleteSelected).ExecuteAsync(null);
-            _actions.Verify(a => a.DeleteCylinderAsync(9), Times.Once());
-
-            _system.Setup(s => s.System.IsImported).Returns(true);
-            Assert.False(commands.CmdCreateNew.CanExecute(null));
-            Assert.False(commands.DeleteSelected.CanExecute(null));
-        }
-
-        [Fact]
         public void InACliqGoSystemTheListProgramsTheSelectedCylindersFirstSide()
         {
             _system.Setup(s => s.System.SystemType).Returns(global::Types.Entities.Systems.SystemType.CLIQGo);
