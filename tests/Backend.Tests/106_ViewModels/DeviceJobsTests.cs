@@ -122,50 +122,16 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public async Task The_wipe_centre_opens_the_wiping_card_of_a_key_which_wipes_it_through_the_registered_service()
+        public void A_key_wafer_opens_an_information_card_of_its_own()
         {
-            var wipes = new Mock<IWipeElementsService>();
-            wipes.Setup(s => s.WipeElementAsync(WipeElementType.Key)).Returns(Task.CompletedTask);
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<IWipeElementsService>()).Returns(wipes.Object);
-            _factory.Setup(f => f.Managers.ActionManager().WipeCenterActions).Returns(new WipeCenterActions(_factory.Object));
-            _factory.Setup(f => f.Commands.ResolveCommand<CmdWipeKey>()).Returns(new CmdWipeKey());
-            VMSimpleWipeCard card = null;
-            OnShown(ViewType.SimpleWipingCard, () => card = new VMSimpleWipeCard(_factory.Object, _parameters));
-
-            new VMWipeCenter(_factory.Object).CmdWipeKey.Execute(null);
-            await ((RelayCommand)card.CmdWipe).ExecuteAsync(null);
-
-            wipes.Verify(s => s.WipeElementAsync(WipeElementType.Key));
-            Assert.Contains(ViewType.SimpleWipingCard, _closed);
-            Assert.Contains(("WipeElementsService", "IWipeElementsService"), Components());
-        }
-
-        [Fact]
-        public void The_chosen_port_is_read_into_the_information_card_which_offers_its_report_and_a_key_wafer_opens_a_card_of_its_own()
-        {
-            var identity = new CLIQAPIElementIdentityExtended { CYMENEX = "C-1" };
-            var device = new Mock<ICLIQAPIService>();
-            device.Setup(d => d.GetElementCLIQAPIElementIdentityExtended(CLIQAPIPDPort.Cylinder)).Returns(identity);
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<ICLIQAPIService>()).Returns(device.Object);
-            _factory.Setup(f => f.Managers.ActionManager().ElectronicInformationActions).Returns(new ElectronicInformationActions(_factory.Object));
-            _factory.Setup(f => f.Commands.ResolveCommand<CmdShowElectronicInformationCard>()).Returns(new CmdShowElectronicInformationCard());
-            var report = Mock.Of<ICommand>();
-            _factory.Setup(f => f.CreateCmdGenerateDiagnosticReport()).Returns(report);
             var cards = new List<VMElectronicInformation>();
             OnShown(ViewType.ElectronicInformationCard, () => cards.Add(new VMElectronicInformation(_factory.Object, _parameters)));
-            var selection = new VMElectronicInformationPortSelection(_factory.Object);
             var wafer = Mock.Of<ICLIQWaferInformation>();
 
-            selection.CmdParamsShowElectronicInformation.Port = CLIQAPIPDPort.Cylinder;
-            selection.CmdShowElectronicInformationCard.Execute(selection.CmdParamsShowElectronicInformation);
             new ElectronicKeysActions(_factory.Object, _system.Object).ShowWaferInfoCard(wafer);
 
-            Assert.Equal(2, cards.Count);
-            Assert.Same(identity, cards[0].Identity);
-            Assert.Equal(CLIQAPIPDPort.Cylinder, cards[0].CmdParamsGenerateDiagnosticReport.Port);
-            Assert.Same(report, cards[0].CmdGenerateDiagnosticReport);
-            Assert.Null(cards[1].Identity);
-            Assert.Same(wafer, cards[1].WaferInformation);
+            Assert.Null(Assert.Single(cards).Identity);
+            Assert.Same(wafer, cards[0].WaferInformation);
         }
 
         [Fact]

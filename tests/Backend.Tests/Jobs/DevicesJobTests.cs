@@ -1,19 +1,26 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using System;
 using Backend.Tests.Fixture;
+using CLIQAPI.Types.Communication;
+using CLIQAPI.Types.Diagnostics;
 using Moq;
 using OnlineSOs.Entities;
 using OnlineSOs.Enumerations.CLIQ.Programming;
 using OnlineSOs.Enumerations.RemotePDs;
+using OnlineSOs.Enumerations.Wipe;
 using OnlineSOs.Messages.RemotePDs;
+using OnlineSOs.Messages.Wipe;
 using OnlineSOs.Replies.RemotePDs;
+using OnlineSOs.Replies.Special;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.Views;
+using ViewModels.ElectronicInformation;
 using ViewModels.Frames;
 using ViewModels.Misc;
 using ViewModels.PD;
+using ViewModels.WipeCenter;
 using Xunit;
 
 namespace Backend.Tests.Jobs
@@ -93,6 +100,48 @@ namespace Backend.Tests.Jobs
                 && m.IDRemotePD == 21 && m.RecordVersion == 6 && m.IDField == 4 && m.OldValue == "L1" && m.NewValue == "Lobby")), Times.Once);
             Assert.Equal(("Lobby", 7), (card.RemotePDSource.Label, card.RemotePDSource.RecordVersion));
             Assert.Same(card.RemotePDSource, list.Items.Single(i => i.RemotePDListItem.ID == 21).RemotePDListItem.Item);
+        }
+
+        /// <summary>
+        /// The wipe centre opens the wiping card of a key, which wipes the key in the device
+        /// through the wipe contract and closes.
+        /// </summary>
+        [Fact]
+        public async Task TheWipeCentreOpensTheWipingCardOfAKeyWhichWipesItThroughTheWipeContract()
+        {
+            await _program.SignInAsync();
+            var wipes = _program.Contract<IWipeServiceContract>();
+            wipes.Setup(w => w.WipeElement(It.IsAny<WipeElementServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+            var closed = _program.AskedToClose(ViewType.SimpleWipingCard);
+            _program.Views.OnShow<VMSimpleWipeCard>(ViewType.SimpleWipingCard, card => card.CmdWipe.Execute(null));
+
+            _program.Resolve<VMWipeCenter>().CmdWipeKey.Execute(null);
+
+            await ProgramFixture.Until(closed);
+            wipes.Verify(w => w.WipeElement(It.Is<WipeElementServerMessage>(m => m.AccessToken == "acc" && m.ElementType == WipeElementTypeSO.Key)), Times.Once);
+        }
+
+        /// <summary>
+        /// The port chosen is read in the programming device into the information card, which
+        /// offers the element's diagnostics report for that port.
+        /// </summary>
+        [Fact]
+        public async Task TheChosenPortIsReadIntoTheInformationCardWhichOffersItsReport()
+        {
+            await _program.SignInAsync();
+            var identity = new CLIQAPIElementIdentityExtended { CYMENEX = "C-1" };
+            _program.Device.Setup(d => d.GetElementCLIQAPIElementIdentityExtended(CLIQAPIPDPort.Cylinder)).Returns(identity);
+            VMElectronicInformation card = null;
+            _program.Views.OnShow<VMElectronicInformation>(ViewType.ElectronicInformationCard, shown => card = shown);
+            var selection = _program.Resolve<VMElectronicInformationPortSelection>();
+
+            selection.CmdParamsShowElectronicInformation.Port = CLIQAPIPDPort.Cylinder;
+            selection.CmdShowElectronicInformationCard.Execute(selection.CmdParamsShowElectronicInformation);
+
+            await ProgramFixture.Until(() => card != null);
+            Assert.Same(identity, card.Identity);
+            Assert.Equal(CLIQAPIPDPort.Cylinder, card.CmdParamsGenerateDiagnosticReport.Port);
+            Assert.NotNull(card.CmdGenerateDiagnosticReport);
         }
     }
 }
