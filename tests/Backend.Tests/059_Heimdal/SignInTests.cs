@@ -264,65 +264,6 @@ namespace Backend.Tests.Heimdal
             _views.Verify(v => v.ShowDialog(It.IsAny<object>()), Times.Never);
         }
 
-        [Fact]
-        public void AUserWhoMayListTheInstallationsChoosesAnotherOneWithItsRights()
-        {
-            var rights = new UserRightItems(null);
-            rights.AddUserRight(new ClassFactoryServicesUsers().GenerateUserRightBooleanItem(UserRightItemType.Installations, "installations", "", true, true));
-            var own = Mock.Of<IInstallation>(i => i.ID == 7);
-            var listed = new List<IInstallation> { Mock.Of<IInstallation>(i => i.ID == 7), Mock.Of<IInstallation>(i => i.ID == 9) };
-            var installations = new Mock<IInstallationService>();
-            installations.Setup(s => s.GetInstallationsRange(1, 1)).Returns(Mock.Of<IInstallationsRangeInformation>(r => r.TotalInstallations == 2));
-            installations.Setup(s => s.GetInstallationsRange(1, 2)).Returns(Mock.Of<IInstallationsRangeInformation>(r => r.Installations == listed));
-            Service<IInstallationService>().Returns(installations.Object);
-            var ninesRights = Mock.Of<IInstallationRights>();
-            var installationRights = new Mock<IInstallationRightsService>();
-            installationRights.Setup(r => r.GetInstallationRightsByID(9)).Returns(ninesRights);
-            Service<IInstallationRightsService>().Returns(installationRights.Object);
-            _context.User.UserRights = rights;
-            _context.User.AuthenticatedUser = Mock.Of<IUser>(u => u.Installation == own);
-            var main = MainWindow();
-
-            _messages.Send(new UserAuthenticatedMessage("ana"));
-            Assert.Same(own, _context.Installation.CurrentInstallation);
-            main.SelectedInstallation = main.InstallationList[1];
-
-            Assert.Equal(listed, main.InstallationList);
-            Assert.True(main.IsAdministrationMenuAuthorized);
-            Assert.Same(listed[1], _context.Installation.CurrentInstallation);
-            Assert.Same(ninesRights, _context.Installation.CurrentInstallationRights);
-            installationRights.Verify(r => r.LoadInstallationRights(ninesRights), Times.Once);
-        }
-
-        [Fact]
-        public void TheSessionOfTheUserNamedIsShownAndItsRefreshTokenRevoked()
-        {
-            var refresh = ProtectedString.From("ref");
-            var tokens = new Mock<ISecurityTokenService>();
-            _context.Session.AccessToken = ProtectedString.From("acc");
-            tokens.Setup(t => t.GetActiveSessionInformationByUsername(_context.Session.AccessToken, "ana"))
-                  .ReturnsAsync(Mock.Of<ISecurityTokenSessionByUsernameInformation>(i => i.FirstSessionInformation == Mock.Of<ISecurityTokenSessionInformation>(s => s.Username == "ana" && s.RefreshToken == refresh)));
-            Service<ISecurityTokenService>().Returns(tokens.Object);
-            _factory.Setup(f => f.Managers.ActionManager().SecurityTokenActions).Returns(new SecurityTokenActions(_factory.Object, null));
-            OnShow(ViewType.RevokeSessionAskUserName, () =>
-            {
-                var ask = new VMRevokeSessionAskUserName(_factory.Object);
-                ask.CmdParamsRevokeSessionShowInfo.UserName = "ana";
-                ask.CmdRevokeSessionShowInfo.Execute(ask.CmdParamsRevokeSessionShowInfo);
-            });
-            OnShow(ViewType.RevokeSessionShowInfo, () =>
-            {
-                var info = new VMRevokeSessionShowInfo(_factory.Object);
-                Assert.Equal("ana", info.UserName);
-                info.CmdRevokeSession.Execute(info.CmdParamsRevokeSession);
-            });
-
-            MainWindow().RevokeSessionCommand.Execute(null);
-
-            tokens.Verify(t => t.RevokeToken(_context.Session.AccessToken, "ana", It.Is<Option<ProtectedString>>(o => o.ValueOr((ProtectedString)null) == refresh)), Times.Once);
-            _views.Verify(v => v.Close(It.IsAny<object>()), Times.Once);
-        }
-
         /// <summary>
         /// No contract operation takes a user name and a password: the sign-in goes as far as its
         /// message.

@@ -1,33 +1,36 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using System.IO.Ports;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Threading.Tasks;
+using System.Threading;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System.Xml.Linq;
+using System;
 using Backend.Tests.Fixture;
+using ClientCLIQAPIs;
 using CLIQAPI.Types.Diagnostics;
 using CLIQAPI.Types.General;
 using CLIQAPIComPortManager;
-using ClientCLIQAPIs;
 using Interfaces.ClassFactory;
 using Interfaces.Services.IO.LanguagesService;
-using Interfaces.Services.SetupOptions;
 using Interfaces.Services.SetupOptions.SubParts.ComputerSetupOptionsParts;
+using Interfaces.Services.SetupOptions;
 using MessagesManager.Messages.ViewManager.ProgressBar;
 using Moq;
 using OnlineSOs.Enumerations.UserAuthentication;
 using OnlineSOs.Messages.AAKeys;
-using OnlineSOs.Misc;
+using OnlineSOs.Messages.SecurityTokens;
 using OnlineSOs.Messages.UserAuthentication;
+using OnlineSOs.Misc;
 using OnlineSOs.Replies.SecurityToken;
 using OnlineSOs.Replies.Special;
+using OnlineSOs.Sessions;
 using OnlineSOUtils.Utils;
+using Optional;
 using Strings;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalSecurityTokenServicesClient;
@@ -35,6 +38,7 @@ using Types.Dialogs;
 using Types.Views;
 using ViewModels.Dialogs;
 using ViewModels.ElectronicProducts.PDSetup;
+using ViewModels.RevokeSession;
 using ViewModels.Users;
 using Xunit;
 
@@ -266,6 +270,36 @@ namespace Backend.Tests.Jobs
             Assert.True(thread.Join(TimeSpan.FromSeconds(20)));
             Assert.Equal(uiThread, cardThread);
             Assert.False(loggedIn);
+        }
+
+        /// <summary>
+        /// The main window's revoke shows the session of the user named, and revokes it with its
+        /// refresh token.
+        /// </summary>
+        [Fact]
+        public async Task TheSessionOfTheUserNamedIsShownAndItsRefreshTokenRevoked()
+        {
+            await _program.SignInAsync();
+            var tokens = _program.Contract<ISecurityTokenServiceContract>();
+            tokens.Setup(t => t.GetActiveSessionInformationByUsername(It.Is<GetActiveSessionInformationByUsernameServerMessage>(m => m.AccessToken == "acc" && m.Username == "bob")))
+                  .Returns(new GetActiveSessionInformationByUsernameServerReply { Username = "bob", SessionCount = 1, SessionType = SessionTypeSO.Normal, AccessToken = "his", RefreshToken = "his-ref" });
+            _program.Views.OnShow<VMRevokeSessionAskUserName>(ViewType.RevokeSessionAskUserName, ask =>
+            {
+                ask.CmdParamsRevokeSessionShowInfo.UserName = "bob";
+                ask.CmdRevokeSessionShowInfo.Execute(ask.CmdParamsRevokeSessionShowInfo);
+            });
+            string shown = null;
+            _program.Views.OnShow<VMRevokeSessionShowInfo>(ViewType.RevokeSessionShowInfo, info =>
+            {
+                shown = info.UserName;
+                info.CmdRevokeSession.Execute(info.CmdParamsRevokeSession);
+            });
+
+            _program.MainWindow().RevokeSessionCommand.Execute(null);
+
+            await ProgramFixture.Until(() => tokens.Invocations.Any(i => i.Method.Name == nameof(ISecurityTokenServiceContract.RevokeSession)));
+            Assert.Equal("bob", shown);
+            tokens.Verify(t => t.RevokeSession(It.Is<RevokeSessionServerMessage>(m => m.AccessToken == "acc" && m.Username == "bob" && m.RefreshToken.ValueOr((string)null) == "his-ref")), Times.Once);
         }
     }
 }
