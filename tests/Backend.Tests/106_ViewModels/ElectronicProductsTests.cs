@@ -54,7 +54,6 @@ using UIModel.ElectronicProducts.ElectronicProducts;
 using UIModel.ElectronicProducts.Firmwares;
 using UIModel.ElectronicProducts.Summaries;
 using UIModel.EntityRanges;
-using ViewModels.ElectronicProducts.BootloaderCard;
 using ViewModels.ElectronicProducts.DownloaderCard;
 using ViewModels.ElectronicProducts.ElectronicProductCard;
 using ViewModels.ElectronicProducts.FirmwareCard;
@@ -77,7 +76,6 @@ namespace Backend.Tests.ViewModels
         private readonly MessageManager _messages;
         private readonly ParameterManager _parameters = new ParameterManager();
         private readonly Mock<IFirmwaresEntityContainer> _firmwares = new Mock<IFirmwaresEntityContainer>();
-        private readonly Mock<IBootloadersEntityContainer> _bootloaders = new Mock<IBootloadersEntityContainer>();
         private readonly Mock<IDownloadersEntityContainer> _downloaders = new Mock<IDownloadersEntityContainer>();
         private readonly Mock<IElectronicProductsTransceiverDispatcher> _products = new Mock<IElectronicProductsTransceiverDispatcher>();
         private readonly Mock<IConfigurationService> _configuration = new Mock<IConfigurationService>();
@@ -98,7 +96,6 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.Services.Customization).Returns(new ClassFactoryServicesCustomization());
             _factory.Setup(f => f.Managers.ActionManager()).Returns(() => new global::Actions.ActionManager(_factory.Object));
             _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<IFirmwareListItemMultiLevel>()).Returns(() => new PlainCollection<IFirmwareListItemMultiLevel>());
-            _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<IBootloaderListItemMultiLevel>()).Returns(() => new PlainCollection<IBootloaderListItemMultiLevel>());
             _factory.Setup(f => f.General.Collections.GenerateDispatchingObservableCollection<IElectronicProductListItemMultiLevel>()).Returns(() => new PlainCollection<IElectronicProductListItemMultiLevel>());
             _factory.Setup(f => f.Entities.GenerateEntity<IFirmware>()).Returns(() => new Firmware());
             _factory.Setup(f => f.Entities.GenerateEntity<IElectronicProduct>()).Returns(() => new ElectronicProduct());
@@ -106,12 +103,10 @@ namespace Backend.Tests.ViewModels
             _factory.Setup(f => f.UI.GenerateElectronicProductSelectionListItems()).Returns(() => new ElectronicProductSelectionListItems(_factory.Object));
             var containers = new Mock<IElectronicProductsDataContainer>();
             containers.Setup(d => d.GetEntityContainer<IFirmwaresEntityContainer>()).Returns(_firmwares.Object);
-            containers.Setup(d => d.GetEntityContainer<IBootloadersEntityContainer>()).Returns(_bootloaders.Object);
             containers.Setup(d => d.GetEntityContainer<IDownloadersEntityContainer>()).Returns(_downloaders.Object);
             _factory.Setup(f => f.Managers.DataManager().GetDataContainer<IElectronicProductsDataContainer>()).Returns(containers.Object);
             _factory.Setup(f => f.General.Communications.GenerateTransceiver().ElectronicProductsDispatcher).Returns(_products.Object);
             Service<IFirmwaresService>(new global::ElectronicProductServices.FirmwareService.FirmwaresService(_factory.Object));
-            Service<IBootloadersService>(new global::BootloadersService.BootloadersService(_factory.Object));
             Service<IDownloadersService>(new global::ElectronicProductsServices.DownloadersService.DownloadersService(_factory.Object));
             Service<IElectronicProductsService>(new global::ElectronicProductsService.ElectronicProductsService.ElectronicProductsService(_factory.Object));
             Service(_configuration.Object);
@@ -176,32 +171,10 @@ namespace Backend.Tests.ViewModels
 
         private static Firmware Firmware(int id, FirmwareType type, string name) => new Firmware { ID = id, FirmwareType = type, Name = name, Active = true, RecordVersion = 3 };
 
-        private void Open(IFirmwareListItemMultiLevel header) => header.FirmwareListItem.CmdChangeNodeState.Execute(header.FirmwareListItem.CmdParamsChangeNodeState);
-
-        [Fact]
-        public void A_kind_of_firmware_opens_onto_the_firmwares_the_service_reads_for_it()
-        {
-            FirmwareType asked = FirmwareType.Unknown;
-            _firmwares.Setup(c => c.GetFirmwaresSummaryByType()).Returns(new FirmwaresSummaryByType { ASIC2_Keys = 2 });
-            _firmwares.Setup(c => c.GetFirmwaresRangeByType(It.IsAny<FirmwareType>(), 1, It.IsAny<int>())).Returns((FirmwareType type, int from, int to) =>
-            {
-                asked = type;
-                var range = new FirmwaresRangeInformation { FirmwareType = type, TotalFirmwares = 2, RangeFrom = 1, RangeTo = 2 };
-                range.Firmwares.AddRange(new[] { Firmware(11, type, "a"), Firmware(12, type, "b") });
-                return range;
-            });
-            var list = new VMFFirmwareList(_factory.Object);
-            list.List.NumVisibleItems = 10;
-            IFirmwareListItemMultiLevel keys = list.List.VisibleItems.Single(h => h.FirmwareListItem.ItemType == FirmwareListItemType.CaptureSmartKeyASIC2Type);
-
-            Open(keys);
-
-            Assert.Equal(5 + 2, list.List.VisibleItems.Count);
-            Assert.Equal(new[] { 11, 12 }, list.List.VisibleItems.SkipWhile(h => h != keys).Skip(1).Take(2).Select(r => r.FirmwareListItem.ID));
-            // The kind asked for is one the service's types know.
-            Assert.Equal(FirmwareTypeSO.ASIC2Key, FirmwareSOConversions.FirmwareTypeToFirmwareTypeSO(asked));
-        }
-
+        /// <summary>
+        /// Stays on the entity container: through the program the new firmware is refused before
+        /// it is sent, as nothing sets the ASIC type the server's message converts.
+        /// </summary>
         [Fact]
         public void A_header_creates_a_firmware_of_its_kind_from_the_file_chosen_in_the_new_card()
         {
@@ -229,46 +202,6 @@ namespace Backend.Tests.ViewModels
             _firmwares.Verify(c => c.GetFirmwaresSummaryByType(), Times.Exactly(2));
         }
 
-        /// <summary>
-        /// Opens the header of the firmware's kind, if shut, and selects the firmware.
-        /// </summary>
-        private static void SelectFirmware(VMFFirmwareList list, int id)
-        {
-            IFirmwareListItemMultiLevel header = list.List.VisibleItems.Single(h => h.FirmwareListItem.ItemType == FirmwareListItemType.CaptureSmartKeyASIC2Type);
-            header.FirmwareListItem.CmdChangeNodeState.Execute(header.FirmwareListItem.CmdParamsChangeNodeState);
-            list.SelectedItem = list.List.VisibleItems.Single(r => r.FirmwareListItem.ID == id && r.FirmwareListItem.Item != null);
-        }
-
-        [Fact]
-        public void The_firmware_selected_is_cloned_into_a_new_card_enabled_or_disabled_and_deleted()
-        {
-            _firmwares.Setup(c => c.GetFirmwaresSummaryByType()).Returns(new FirmwaresSummaryByType { ASIC2_Keys = 1 });
-            _firmwares.Setup(c => c.GetFirmwaresRangeByType(FirmwareType.ASIC2Key, 1, It.IsAny<int>())).Returns(() =>
-            {
-                var range = new FirmwaresRangeInformation { FirmwareType = FirmwareType.ASIC2Key, TotalFirmwares = 1, RangeFrom = 1, RangeTo = 1 };
-                range.Firmwares.Add(Firmware(11, FirmwareType.ASIC2Key, "a"));
-                return range;
-            });
-            _firmwares.Setup(c => c.GetFirmwareByID(11)).Returns(() => Firmware(11, FirmwareType.ASIC2Key, "a"));
-            _firmwares.Setup(c => c.UpdateFirmwareAsync(It.IsAny<IFirmware>())).Returns(Task.CompletedTask);
-            _firmwares.Setup(c => c.DeleteFirmwareAsync(11)).Returns(Task.CompletedTask);
-            var list = new VMFFirmwareList(_factory.Object);
-            list.List.NumVisibleItems = 10;
-
-            SelectFirmware(list, 11);
-            list.CmdCloneFirmware.Execute(list.CmdParamsCloneFirmware);
-            var card = new VMFirmwareCard(_factory.Object);
-            list.CmdEnableDisableFirmware.Execute(list.CmdParamsEnableDisableFirmware);
-            // The list was read again: the firmware is selected anew.
-            SelectFirmware(list, 11);
-            list.CmdDeleteSelectedFirmware.Execute(list.CmdParamsDeleteSelectedFirmware);
-
-            Assert.Equal(FrameType.SimpleNewASIC2FirmwareCard, Assert.Single(_asked));
-            Assert.Equal(new object[] { "a", 0, UIBehaviour.New }, new object[] { card.Firmware.Name, card.Firmware.ID, card.CmdParamsUpdateOrCreateFirmware.Mode });
-            _firmwares.Verify(c => c.UpdateFirmwareAsync(It.Is<IFirmware>(f => f.ID == 11 && !f.Active)), Times.Once);
-            _firmwares.Verify(c => c.DeleteFirmwareAsync(11), Times.Once);
-        }
-
         [Fact]
         public void A_downloader_list_whose_range_the_service_could_not_read_opens_with_its_node_closed()
         {
@@ -277,66 +210,6 @@ namespace Backend.Tests.ViewModels
             var list = new VMFDownloaderList(_factory.Object);
 
             Assert.Equal(ListNodeState.Closed, list.List.Data.Single().NodeState);
-        }
-
-        [Fact]
-        public void A_bootloader_header_creates_one_of_its_kind_from_the_file_chosen_in_the_new_card()
-        {
-            _factory.Setup(f => f.Entities.GenerateEntity<IBootloader>()).Returns(() => new Bootloader());
-            _bootloaders.Setup(c => c.GetBootloadersSummaryByType()).Returns(new BootloadersSummaryByType());
-            INewBootloaderInformation sent = null;
-            _bootloaders.Setup(c => c.CreateBootloaderAsync(It.IsAny<INewBootloaderInformation>())).Callback((INewBootloaderInformation i) => sent = i).ReturnsAsync(new Bootloader { ID = 42 });
-            var list = new VMFBootloaderList(_factory.Object);
-            list.List.NumVisibleItems = 10;
-            IBootloaderListItemMultiLevel wall = list.List.VisibleItems.First();
-            string file = Path.GetTempFileName();
-            File.WriteAllBytes(file, new byte[] { 4, 5 });
-
-            wall.BootloaderListItem.CmdCreateBootloader.Execute(wall.BootloaderListItem.CmdParamsCreateBootloader);
-            var card = new VMBootloaderCard(_factory.Object);
-            card.Bootloader.Name = "new";
-            card.FilePath = file;
-            card.CmdUpdateOrCreateBootloader.Execute(card.CmdParamsUpdateOrCreateBootloader);
-            File.Delete(file);
-
-            Assert.Equal(new object[] { FrameType.SimpleNewBootloaderCard, "close " + FrameType.SimpleNewBootloaderCard }, _asked);
-            Assert.Equal(BootloaderType.WallPD, sent.BootloaderType);
-            Assert.Equal(new byte[] { 4, 5 }, sent.BinaryData);
-        }
-
-        [Fact]
-        public void The_bootloader_selected_is_renamed_enabled_or_disabled_through_its_fields_and_deleted()
-        {
-            _bootloaders.Setup(c => c.GetBootloadersSummaryByType()).Returns(new BootloadersSummaryByType { WallPD = 1 });
-            _bootloaders.Setup(c => c.GetBootloadersRangeByType(BootloaderType.WallPD, 1, It.IsAny<int>())).Returns(() =>
-            {
-                var range = new BootloadersRangeInformation { BootloaderType = BootloaderType.WallPD, TotalBootloaders = 1, RangeFrom = 1, RangeTo = 1 };
-                range.Bootloaders.Add(new Bootloader { ID = 41, BootloaderType = BootloaderType.WallPD, Name = "b", Active = true, RecordVersion = 2 });
-                return range;
-            });
-            _bootloaders.Setup(c => c.GetBootloaderByID(41)).Returns(() => new Bootloader { ID = 41, Name = "b", Active = true, RecordVersion = 2 });
-            _bootloaders.Setup(c => c.SetBootloaderField(41, 2, It.IsAny<int>(), It.IsAny<object>(), It.IsAny<object>())).Returns(3);
-            _bootloaders.Setup(c => c.DeleteBootloaderAsync(41)).Returns(Task.CompletedTask);
-            var list = new VMFBootloaderList(_factory.Object);
-            list.List.NumVisibleItems = 10;
-            Action select = () =>
-            {
-                IBootloaderListItemMultiLevel wall = list.List.VisibleItems.First();
-                wall.BootloaderListItem.CmdChangeNodeState.Execute(wall.BootloaderListItem.CmdParamsChangeNodeState);
-                list.SelectedItem = list.List.VisibleItems.Single(r => r.BootloaderListItem.ID == 41);
-            };
-
-            select();
-            list.Name = "renamed";
-            select();
-            list.CmdEnableDisableBootloader.Execute(list.CmdParamsEnableDisableBootloader);
-            select();
-            list.CmdDeleteSelectedBootloader.Execute(list.CmdParamsDeleteSelectedBootloader);
-
-            // The server's field 1 is the name, 3 the active flag.
-            _bootloaders.Verify(c => c.SetBootloaderField(41, 2, 1, "b", "renamed"), Times.Once);
-            _bootloaders.Verify(c => c.SetBootloaderField(41, 2, 3, true, false), Times.Once);
-            _bootloaders.Verify(c => c.DeleteBootloaderAsync(41), Times.Once);
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using Backend.Tests.Fixture;
 using Commands.CmdParameters.ElectronicProducts.Firmwares;
 using Commands.ElectronicProducts.Firmwares;
 using Interfaces.Entities.ElectronicProducts;
+using Interfaces.LoadOnDemanController.UIModel;
 using Interfaces.Services;
 using MessagesManager.Messages.ElectronicProducts.Firmwares;
 using Moq;
@@ -17,6 +18,7 @@ using OnlineSOs.Messages.Customization.Configuration;
 using OnlineSOs.Messages.Downloaders;
 using OnlineSOs.Messages.Firmwares;
 using OnlineSOs.Replies.Downloaders;
+using OnlineSOs.Replies.Firmwares;
 using OnlineSOs.Replies.Special;
 using OnlineSOUtils.Utils;
 using ParametersManager.Parameters.ElectronicProducts.Firmware;
@@ -30,6 +32,10 @@ using ViewModels.ElectronicProducts.DownloaderCard;
 using ViewModels.ElectronicProducts.ElectronicProductCard;
 using ViewModels.ElectronicProducts.FirmwareCard;
 using ViewModels.Frames.ElectronicProducts;
+using OnlineSOs.Enumerations.Bootloaders;
+using OnlineSOs.Messages.Bootloaders;
+using OnlineSOs.Replies.Bootloaders;
+using ViewModels.ElectronicProducts.BootloaderCard;
 using Xunit;
 
 namespace Backend.Tests.Jobs
@@ -45,8 +51,8 @@ namespace Backend.Tests.Jobs
 
         public void Dispose() => _program.Dispose();
 
-        private static FirmwareSO Firmware(int id, string name, int recordVersion = 1) =>
-            new FirmwareSO { ID = id, Name = name, Filename = name + ".hex", ASICType = ASICTypeSO.CLIQGO, FirmwareType = FirmwareTypeSO.Factory, RecordVersion = recordVersion };
+        private static FirmwareSO Firmware(int id, string name, int recordVersion = 1, FirmwareTypeSO type = FirmwareTypeSO.Factory) =>
+            new FirmwareSO { ID = id, Name = name, Filename = name + ".hex", ASICType = ASICTypeSO.CLIQGO, FirmwareType = type, Active = true, RecordVersion = recordVersion };
 
         [Fact]
         public async Task TheKeyFirmwareChosenForTheCLIQPreparationIsSavedAsItsSettingAndShownOnceReadAgain()
@@ -117,9 +123,19 @@ namespace Backend.Tests.Jobs
             _program.Contract<IDownloadersServiceContract>().Setup(d => d.GetDownloaderByID(It.IsAny<GetDownloaderByIDServerMessage>())).Returns(Stored);
             downloaders.Setup(d => d.SetDownloaderField(It.IsAny<SetDownloaderFieldServerMessage>())).Returns((SetDownloaderFieldServerMessage m) => m.RecordVersion + 1);
             var list = _program.Resolve<VMFDownloaderList>();
-            await ProgramFixture.Until(() => list.List.Data.Any(r => r?.ID == 31));
+            await ProgramFixture.Until(() => Lists(list, 31));
             list.SelectedItem = list.List.Data.Single(r => r?.ID == 31);
             return (list, downloaders);
+        }
+
+        /// <summary>
+        /// Whether the downloader list holds the downloader; the list is refilled from another
+        /// thread while it is read.
+        /// </summary>
+        private static bool Lists(VMFDownloaderList list, int id)
+        {
+            try { return list.List.Data.ToArray().Any(r => r?.ID == id); }
+            catch (Exception e) when (e is InvalidOperationException || e is ArgumentException) { return false; }
         }
 
         /// <summary>
@@ -169,25 +185,236 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// The downloader selected is disabled through its active field, and deleted.
+        /// The downloader selected is disabled through its active field.
         /// </summary>
         [Fact]
-        public async Task TheDownloaderSelectedIsDisabledThroughItsActiveFieldAndDeleted()
+        public async Task TheDownloaderSelectedIsDisabledThroughItsActiveField()
+        {
+            var (list, downloaders) = await DownloaderList();
+
+            list.CmdEnableDisableDownloader.Execute(list.CmdParamsEnableDisableDownloader);
+
+            await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.SetDownloaderField)));
+            downloaders.Verify(d => d.SetDownloaderField(It.Is<SetDownloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDDownloader == 31 && m.RecordVersion == 2
+                && m.IDField == (int)IDFieldDownloader.Active && m.OldValue == "T" && m.NewValue == "F")), Times.Once);
+        }
+
+        /// <summary>
+        /// The downloader selected is deleted.
+        /// </summary>
+        [Fact]
+        public async Task TheDownloaderSelectedIsDeleted()
         {
             var (list, downloaders) = await DownloaderList();
             downloaders.Setup(d => d.DeleteDownloader(It.IsAny<DeleteDownloaderServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
 
-            list.CmdEnableDisableDownloader.Execute(list.CmdParamsEnableDisableDownloader);
-            await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.SetDownloaderField)));
-            // The list reads its page again once the downloader is updated: the row is selected anew.
-            await ProgramFixture.Until(() => downloaders.Invocations.Count(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.GetDownloadersRange)) > 1
-                && list.List.Data.Any(r => r?.ID == 31));
-            list.SelectedItem = list.List.Data.Single(r => r?.ID == 31);
             list.CmdDeleteSelectedDownloader.Execute(list.CmdParamsDeleteSelectedDownloader);
 
             await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.DeleteDownloader)));
-            downloaders.Verify(d => d.SetDownloaderField(It.Is<SetDownloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDDownloader == 31 && m.IDField == (int)IDFieldDownloader.Active && m.NewValue == "F")), Times.Once);
             downloaders.Verify(d => d.DeleteDownloader(It.Is<DeleteDownloaderServerMessage>(m => m.AccessToken == "acc" && m.IDDownloader == 31)), Times.Once);
+        }
+
+        /// <summary>
+        /// The firmware list of a factory user, over one stored key firmware (11); the firmwares'
+        /// contracts answer each operation.
+        /// </summary>
+        private async Task<(VMFFirmwareList List, Mock<IAdministratorFirmwaresServiceContract> Firmwares)> FirmwareList()
+        {
+            await _program.SignInAtTheFactoryAsync();
+            var firmwares = _program.Contract<IAdministratorFirmwaresServiceContract>();
+            firmwares.Setup(f => f.GetFirmwaresSummaryByType(It.IsAny<GetFirmwaresSummaryByTypeServerMessage>())).Returns(new GetFirmwaresSummaryByTypeServerReply { ASIC2_Keys = 1 });
+            firmwares.Setup(f => f.GetFirmwaresRangeByType(It.Is<GetFirmwaresRangeByTypeServerMessage>(m => m.FirmwareType == FirmwareTypeSO.ASIC2Key))).Returns(() => new GetFirmwaresRangeByTypeServerReply
+            {
+                FirmwareType = FirmwareTypeSO.ASIC2Key, TotalFirmwares = 1, RangeFrom = 1, RangeTo = 1,
+                Firmwares = new List<FirmwareSO> { Firmware(11, "a", 3, FirmwareTypeSO.ASIC2Key) }
+            });
+            _program.Contract<IFirmwaresServiceContract>().Setup(f => f.GetFirmwareByID(It.Is<GetFirmwareByIDServerMessage>(m => m.IDFirmware == 11))).Returns(() => Firmware(11, "a", 3, FirmwareTypeSO.ASIC2Key));
+            firmwares.Setup(f => f.SetFirmwareField(It.IsAny<SetFirmwareFieldServerMessage>())).Returns((SetFirmwareFieldServerMessage m) => m.RecordVersion + 1);
+            var list = _program.Resolve<VMFFirmwareList>();
+            list.List.NumVisibleItems = 10;
+            return (list, firmwares);
+        }
+
+        private static IFirmwareListItemMultiLevel Header(VMFFirmwareList list, FirmwareListItemType kind) =>
+            list.List.VisibleItems.Single(h => h.FirmwareListItem.ItemType == kind);
+
+        /// <summary>
+        /// Opens the key firmwares' header and selects firmware 11 on it.
+        /// </summary>
+        private static void SelectKeyFirmware(VMFFirmwareList list)
+        {
+            var keys = Header(list, FirmwareListItemType.CaptureSmartKeyASIC2Type);
+            keys.FirmwareListItem.CmdChangeNodeState.Execute(keys.FirmwareListItem.CmdParamsChangeNodeState);
+            list.SelectedItem = list.List.VisibleItems.Single(r => r.FirmwareListItem.ID == 11 && r.FirmwareListItem.Item != null);
+        }
+
+        /// <summary>
+        /// The key firmwares' header opens onto the firmwares the server lists of that kind; the
+        /// one selected is deleted.
+        /// </summary>
+        [Fact]
+        public async Task AKindOfFirmwareOpensOntoTheServersFirmwaresOfItAndTheOneSelectedIsDeleted()
+        {
+            var (list, firmwares) = await FirmwareList();
+            firmwares.Setup(f => f.DeleteFirmware(It.IsAny<DeleteFirmwareServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+
+            SelectKeyFirmware(list);
+            list.CmdDeleteSelectedFirmware.Execute(list.CmdParamsDeleteSelectedFirmware);
+
+            await ProgramFixture.Until(() => firmwares.Invocations.Any(i => i.Method.Name == nameof(IAdministratorFirmwaresServiceContract.DeleteFirmware)));
+            firmwares.Verify(f => f.GetFirmwaresRangeByType(It.Is<GetFirmwaresRangeByTypeServerMessage>(m => m.AccessToken == "acc" && m.FirmwareType == FirmwareTypeSO.ASIC2Key && m.RangeFrom == 1)), Times.Once);
+            firmwares.Verify(f => f.DeleteFirmware(It.Is<DeleteFirmwareServerMessage>(m => m.AccessToken == "acc" && m.IDFirmware == 11)), Times.Once);
+        }
+
+        /// <summary>
+        /// The firmware selected is disabled through its active field.
+        /// </summary>
+        [Fact]
+        public async Task TheFirmwareSelectedIsDisabledThroughItsActiveField()
+        {
+            var (list, firmwares) = await FirmwareList();
+
+            SelectKeyFirmware(list);
+            list.CmdEnableDisableFirmware.Execute(list.CmdParamsEnableDisableFirmware);
+
+            await ProgramFixture.Until(() => firmwares.Invocations.Any(i => i.Method.Name == nameof(IAdministratorFirmwaresServiceContract.SetFirmwareField)));
+            firmwares.Verify(f => f.SetFirmwareField(It.Is<SetFirmwareFieldServerMessage>(m => m.AccessToken == "acc" && m.IDFirmware == 11 && m.RecordVersion == 3
+                && m.IDField == (int)IDFieldFirmware.Active && m.OldValue == "T" && m.NewValue == "F")), Times.Once);
+        }
+
+        /// <summary>
+        /// The firmware selected is cloned into a new card, which creates a firmware of its kind
+        /// and ASIC from the file chosen; the list reads its kinds again.
+        /// </summary>
+        [Fact]
+        public async Task TheFirmwareSelectedIsClonedIntoANewCardThatCreatesOneOfTheFileChosen()
+        {
+            var (list, firmwares) = await FirmwareList();
+            firmwares.Setup(f => f.CreateFirmware(It.IsAny<CreateFirmwareServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0,
+                Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(FirmwareSO), Firmware(20, "new", 1, FirmwareTypeSO.ASIC2Key)) });
+            VMFirmwareCard card = null;
+            _program.Frames.OnFrame(FrameType.SimpleNewASIC2FirmwareCard, () => card = new VMFirmwareCard(_program.ClassFactory));
+            SelectKeyFirmware(list);
+
+            list.CmdCloneFirmware.Execute(list.CmdParamsCloneFirmware);
+            await ProgramFixture.Until(() => card?.Firmware != null);
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+            card.Firmware.Name = "new";
+            card.FilePath = file;
+            File.Delete(file);
+            card.CmdUpdateOrCreateFirmware.Execute(card.CmdParamsUpdateOrCreateFirmware);
+
+            await ProgramFixture.Until(() => firmwares.Invocations.Count(i => i.Method.Name == nameof(IAdministratorFirmwaresServiceContract.GetFirmwaresSummaryByType)) > 1);
+            firmwares.Verify(f => f.CreateFirmware(It.Is<CreateFirmwareServerMessage>(m => m.AccessToken == "acc" && m.Name == "new" && m.FirmwareType == FirmwareTypeSO.ASIC2Key
+                && m.ASICType == ASICTypeSO.ASIC2 && m.Filename == Path.GetFileName(file) && m.BinaryData.SequenceEqual(new byte[] { 1, 2, 3 }))), Times.Once);
+        }
+
+        /// <summary>
+        /// The bootloader list of a factory user, over one stored wall PD bootloader (41); the
+        /// bootloaders' contracts answer each operation.
+        /// </summary>
+        private async Task<(VMFBootloaderList List, Mock<IAdministratorBootloadersServiceContract> Bootloaders)> BootloaderList()
+        {
+            await _program.SignInAtTheFactoryAsync();
+            var bootloaders = _program.Contract<IAdministratorBootloadersServiceContract>();
+            BootloaderSO Stored() => new BootloaderSO { ID = 41, BootloaderType = BootloaderSOType.WallPD, Name = "b", Filename = "b.hex", Active = true, RecordVersion = 2 };
+            bootloaders.Setup(b => b.GetBootloadersSummaryByType(It.IsAny<GetBootloadersSummaryByTypeServerMessage>())).Returns(new GetBootloadersSummaryByTypeServerReply { WallPDs = 1 });
+            bootloaders.Setup(b => b.GetBootloadersRangeByType(It.Is<GetBootloadersRangeByTypeServerMessage>(m => m.BootloaderType == BootloaderSOType.WallPD))).Returns(() => new GetBootloadersRangeByTypeServerReply
+            {
+                BootloaderType = BootloaderSOType.WallPD, TotalBootloaders = 1, RangeFrom = 1, RangeTo = 1, Bootloaders = new List<BootloaderSO> { Stored() }
+            });
+            _program.Contract<IBootloadersServiceContract>().Setup(b => b.GetBootloaderByID(It.Is<GetBootloaderByIDServerMessage>(m => m.idBootloader == 41))).Returns(Stored);
+            bootloaders.Setup(b => b.SetBootloaderField(It.IsAny<SetBootloaderFieldServerMessage>())).Returns((SetBootloaderFieldServerMessage m) => m.RecordVersion + 1);
+            var list = _program.Resolve<VMFBootloaderList>();
+            list.List.NumVisibleItems = 10;
+            return (list, bootloaders);
+        }
+
+        /// <summary>
+        /// Opens the wall PD bootloaders' header and selects bootloader 41 on it.
+        /// </summary>
+        private static void SelectWallPDBootloader(VMFBootloaderList list)
+        {
+            var wall = list.List.VisibleItems.First();
+            wall.BootloaderListItem.CmdChangeNodeState.Execute(wall.BootloaderListItem.CmdParamsChangeNodeState);
+            list.SelectedItem = list.List.VisibleItems.Single(r => r.BootloaderListItem.ID == 41);
+        }
+
+        /// <summary>
+        /// The wall PD bootloaders' header creates one of its kind from the file chosen in the new
+        /// card.
+        /// </summary>
+        [Fact]
+        public async Task ABootloaderHeaderCreatesOneOfItsKindFromTheFileChosenInTheNewCard()
+        {
+            var (list, bootloaders) = await BootloaderList();
+            bootloaders.Setup(b => b.CreateBootloader(It.IsAny<CreateBootloaderServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0,
+                Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(BootloaderSO), new BootloaderSO { ID = 42, BootloaderType = BootloaderSOType.WallPD, Name = "new" }) });
+            VMBootloaderCard card = null;
+            _program.Frames.OnFrame(FrameType.SimpleNewBootloaderCard, () => card = new VMBootloaderCard(_program.ClassFactory));
+            var wall = list.List.VisibleItems.First();
+
+            wall.BootloaderListItem.CmdCreateBootloader.Execute(wall.BootloaderListItem.CmdParamsCreateBootloader);
+            await ProgramFixture.Until(() => card?.Bootloader != null);
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 4, 5 });
+            card.Bootloader.Name = "new";
+            card.FilePath = file;
+            File.Delete(file);
+            card.CmdUpdateOrCreateBootloader.Execute(card.CmdParamsUpdateOrCreateBootloader);
+
+            await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.CreateBootloader)));
+            bootloaders.Verify(b => b.CreateBootloader(It.Is<CreateBootloaderServerMessage>(m => m.AccessToken == "acc" && m.Name == "new" && m.BootloaderType == BootloaderSOType.WallPD
+                && m.BinaryData.SequenceEqual(new byte[] { 4, 5 }))), Times.Once);
+        }
+
+        /// <summary>
+        /// The bootloader selected is renamed through its name field, the server's field 1.
+        /// </summary>
+        [Fact]
+        public async Task TheBootloaderSelectedIsRenamedThroughItsNameField()
+        {
+            var (list, bootloaders) = await BootloaderList();
+
+            SelectWallPDBootloader(list);
+            list.Name = "renamed";
+
+            await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.SetBootloaderField)));
+            bootloaders.Verify(b => b.SetBootloaderField(It.Is<SetBootloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDBootloader == 41 && m.RecordVersion == 2
+                && m.IDField == 1 && m.OldValue == "b" && m.NewValue == "renamed")), Times.Once);
+        }
+
+        /// <summary>
+        /// The bootloader selected is disabled through its active field, the server's field 3.
+        /// </summary>
+        [Fact]
+        public async Task TheBootloaderSelectedIsDisabledThroughItsActiveField()
+        {
+            var (list, bootloaders) = await BootloaderList();
+
+            SelectWallPDBootloader(list);
+            list.CmdEnableDisableBootloader.Execute(list.CmdParamsEnableDisableBootloader);
+
+            await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.SetBootloaderField)));
+            bootloaders.Verify(b => b.SetBootloaderField(It.Is<SetBootloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDBootloader == 41 && m.RecordVersion == 2
+                && m.IDField == 3 && m.NewValue == "F")), Times.Once);
+        }
+
+        /// <summary>
+        /// The bootloader selected is deleted.
+        /// </summary>
+        [Fact]
+        public async Task TheBootloaderSelectedIsDeleted()
+        {
+            var (list, bootloaders) = await BootloaderList();
+            bootloaders.Setup(b => b.DeleteBootloader(It.IsAny<DeleteBootloaderServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+
+            SelectWallPDBootloader(list);
+            list.CmdDeleteSelectedBootloader.Execute(list.CmdParamsDeleteSelectedBootloader);
+
+            await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.DeleteBootloader)));
+            bootloaders.Verify(b => b.DeleteBootloader(It.Is<DeleteBootloaderServerMessage>(m => m.AccessToken == "acc" && m.IDBootloader == 41)), Times.Once);
         }
     }
 }

@@ -9,12 +9,13 @@ namespace Types.Entities.ElectronicProducts
         Unknown = 0x00,
         WallPD = 0x01,
         MobilePD = 0x02,
-        // Other names the callers use.
+        // Other names the callers use. The conversions' firmware updater and programmer are the
+        // wall and mobile PDs' bootloaders, as the service's types name them (BootloaderSOType).
         ElectronicProductBootloader = 3,
-        FirmwareUpdater = 4,
+        FirmwareUpdater = WallPD,
         Mobile = MobilePD,
         NotValid = 6,
-        Programmer = 7,
+        Programmer = MobilePD,
         RemotePDBootloader = 8,
         Unknow = Unknown,
         Wall = WallPD,
