@@ -36,6 +36,12 @@ using OnlineSOs.Enumerations.Bootloaders;
 using OnlineSOs.Messages.Bootloaders;
 using OnlineSOs.Replies.Bootloaders;
 using ViewModels.ElectronicProducts.BootloaderCard;
+using OnlineSOs.Enumerations.CLIQ.ElectronicProducts;
+using OnlineSOs.Messages.ElectronicProducts;
+using OnlineSOs.Replies.ElectronicProducts;
+using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
+using Types.ElectronicProducts.ElectronicProductList;
+using Types.ElectronicProducts;
 using Xunit;
 
 namespace Backend.Tests.Jobs
@@ -415,6 +421,126 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.DeleteBootloader)));
             bootloaders.Verify(b => b.DeleteBootloader(It.Is<DeleteBootloaderServerMessage>(m => m.AccessToken == "acc" && m.IDBootloader == 41)), Times.Once);
+        }
+
+        /// <summary>
+        /// The product list of a factory user, over one stored C key product (51) of firmware 11,
+        /// selected; the products' contracts answer each operation.
+        /// </summary>
+        private async Task<(VMFElectronicProductList List, Mock<IAdministratorElectronicProductsServiceContract> Products)> ProductList()
+        {
+            await _program.SignInAtTheFactoryAsync();
+            var products = _program.Contract<IAdministratorElectronicProductsServiceContract>();
+            ElectronicProductSO Stored() => new ElectronicProductSO { ID = 51, IDFirmware = 11, ASICType = ASICTypeSO.ASIC2, ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, Name = "c", Active = true, RecordVersion = 6 };
+            products.Setup(p => p.GetElectronicProductsSummaryByType(It.IsAny<GetElectronicProductsSummaryByTypeServerMessage>())).Returns(new GetElectronicProductsSummaryByTypeServerReply { ASIC2_CKeys = 1 });
+            products.Setup(p => p.GetElectronicProductsRangeByType(It.IsAny<GetElectronicProductsRangeByTypeServerMessage>())).Returns(() =>
+            {
+                var range = new GetElectronicProductsRangeByTypeServerReply { ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, TotalElectronicProducts = 1, RangeFrom = 1, RangeTo = 1 };
+                range.ElectronicProducts.Add(Stored());
+                return range;
+            });
+            _program.Contract<IElectronicProductsServiceContract>().Setup(p => p.GetElectronicProductByID(It.Is<GetElectronicProductByIDServerMessage>(m => m.IDElectronicProduct == 51))).Returns(Stored);
+            _program.Contract<IFirmwaresServiceContract>().Setup(f => f.GetFirmwareByID(It.Is<GetFirmwareByIDServerMessage>(m => m.IDFirmware == 11))).Returns(() => Firmware(11, "fw", 1, FirmwareTypeSO.ASIC2Key));
+            var list = _program.Resolve<VMFElectronicProductList>();
+            list.List.NumVisibleItems = 10;
+            var cKeys = list.List.VisibleItems.Single(h => h.ElectronicProductListItem.ItemType == ElectronicProductListItemType.CKeys).ElectronicProductListItem;
+            cKeys.CmdChangeNodeState.Execute(cKeys.CmdParamsChangeNodeState);
+            await ProgramFixture.Until(() => list.List.VisibleItems.Any(r => r.ElectronicProductListItem.ID == 51));
+            list.SelectedItem = list.List.VisibleItems.Single(r => r.ElectronicProductListItem.ID == 51);
+            return (list, products);
+        }
+
+        /// <summary>
+        /// The product selected opens in its card beside the list, whose save sets the name
+        /// changed through the product's general field.
+        /// </summary>
+        [Fact]
+        public async Task AProductSelectedOpensInItsCardBesideTheListAndIsSavedThroughItsNameField()
+        {
+            var (list, products) = await ProductList();
+            products.Setup(p => p.SetElectronicProductGeneralField(It.IsAny<SetElectronicProductGeneralFieldServerMessage>())).Returns(7);
+            _program.Frames.OnFrame<VMASIC2ElectronicProductCard>(FrameType.ElectronicProductCard);
+
+            list.CmdShowElectronicProductCard.Execute(list.CmdParamsShowElectronicProductCard);
+            await ProgramFixture.Until(() => list.Frame != null);
+            var card = (VMASIC2ElectronicProductCard)((FakeWindow)list.Frame).ViewModel;
+            card.ElectronicProduct.Name = "renamed";
+            card.CmdUpdateOrCreateElectronicProduct.Execute(card.CmdParamsUpdateOrCreateElectronicProduct);
+
+            await ProgramFixture.Until(() => card.ElectronicProduct.RecordVersion == 7);
+            products.Verify(p => p.SetElectronicProductGeneralField(It.Is<SetElectronicProductGeneralFieldServerMessage>(m => m.AccessToken == "acc" && m.IDElectronicProduct == 51
+                && m.RecordVersion == 6 && m.IDField == (int)ElectronicProductField.InternalName && m.NewValue == "renamed")), Times.Once);
+        }
+
+        /// <summary>
+        /// The product selected is cloned into a new card, which creates a product of its kind and
+        /// firmware.
+        /// </summary>
+        [Fact]
+        public async Task TheProductSelectedIsClonedIntoANewCardThatCreatesItWithItsFirmware()
+        {
+            var (list, products) = await ProductList();
+            products.Setup(p => p.CreateElectronicProduct(It.IsAny<CreateElectronicProductServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0,
+                Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(ElectronicProductSO), new ElectronicProductSO { ID = 52, IDFirmware = 11, ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, Name = "c2" }) });
+            _program.Views.OnShow<VMASIC2ElectronicProductCard>(ViewType.ASIC2ElectronicProductCard, clone =>
+            {
+                clone.ElectronicProduct.Name = "c2";
+                clone.CmdUpdateOrCreateElectronicProduct.Execute(clone.CmdParamsUpdateOrCreateElectronicProduct);
+            });
+
+            list.CmdCloneElectronicProduct.Execute(list.CmdParamsCloneElectronicProduct);
+
+            await ProgramFixture.Until(() => products.Invocations.Any(i => i.Method.Name == nameof(IAdministratorElectronicProductsServiceContract.CreateElectronicProduct)));
+            products.Verify(p => p.CreateElectronicProduct(It.Is<CreateElectronicProductServerMessage>(m => m.AccessToken == "acc" && m.Name == "c2"
+                && m.ElectronicProductType == ElectronicProductTypeSO.ASIC2CKey && m.IDFirmware == 11)), Times.Once);
+        }
+
+        /// <summary>
+        /// The product selected is deleted.
+        /// </summary>
+        [Fact]
+        public async Task TheProductSelectedIsDeleted()
+        {
+            var (list, products) = await ProductList();
+            products.Setup(p => p.DeleteElectronicProduct(It.IsAny<DeleteElectronicProductServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+
+            list.CmdDeleteSelectedElectronicProduct.Execute(list.CmdParamsDeleteSelectedElectronicProduct);
+
+            await ProgramFixture.Until(() => products.Invocations.Any(i => i.Method.Name == nameof(IAdministratorElectronicProductsServiceContract.DeleteElectronicProduct)));
+            products.Verify(p => p.DeleteElectronicProduct(It.Is<DeleteElectronicProductServerMessage>(m => m.AccessToken == "acc" && m.IDElectronicProduct == 51)), Times.Once);
+        }
+
+        /// <summary>
+        /// The product chosen for AA keys on the preselected products' card takes the place of
+        /// the one the configuration held, and is saved as that kind's field.
+        /// </summary>
+        [Fact]
+        public async Task TheProductChosenForAKindOfElementIsSavedAsThatKindsPreselectedProduct()
+        {
+            await _program.SignInAtTheFactoryAsync();
+            _program.Contract<IConfigurationServiceContract>().Setup(c => c.GetPreselectedElectronicProductsConfiguration(It.IsAny<GetConfigurationDataPreselectedElectronicProductsServerMessage>()))
+                .Returns(new ConfigurationPreselectedElectronicProductsSO { AAKeyElectronicProductID = 60, RecordVersion = 4 });
+            _program.Contract<IElectronicProductsServiceContract>().Setup(p => p.GetElectronicProductByID(It.IsAny<GetElectronicProductByIDServerMessage>()))
+                .Returns((GetElectronicProductByIDServerMessage m) => new ElectronicProductSO { ID = m.IDElectronicProduct, ElectronicProductType = ElectronicProductTypeSO.ASIC2AAKey, Name = "p" + m.IDElectronicProduct });
+            var configuration = _program.Contract<IAdministratorConfigurationServiceContract>();
+            configuration.Setup(c => c.SetPreselectedElectronicProductFieldConfiguration(It.IsAny<SetConfigurationDataPreselectedElectronicProductServerMessage>())).Returns(5);
+            _program.Frames.OnFrame<VMPreSelectedElectronicProductsCard>(FrameType.MultipleElectronicProductCard);
+            // The selection card lists the products in an entity view, which does not load here:
+            // the product chosen on it is handed back as the card hands it.
+            _program.Views.OnShow<object>(ViewType.ElectronicProductSelectionCard, _ => _program.ClassFactory.Managers.ActionManager().ElectronicProductActions
+                .TryToPreselectElectronicProduct(PreselectedElectronicProductType.AAKey, _program.Service<IElectronicProductsService>().GetElectronicProductByID(61)), () => null);
+            var list = _program.Resolve<VMFElectronicProductList>();
+
+            list.CmdShowPreSelectedElectronicProducts.Execute(null);
+            await ProgramFixture.Until(() => _program.Context.AdminTool.ActiveFrame == FrameType.MultipleElectronicProductCard);
+            var card = (VMPreSelectedElectronicProductsCard)((FakeWindow)_program.ClassFactory.Managers.MainFrameManager().GetFrame(FrameType.MultipleElectronicProductCard)).ViewModel;
+            await card.Loading;
+            Assert.Equal("p60", card.CmdParamsSavePreSelectedElectronicProducts.AAKeyElectronicProduct.Name);
+            card.CmdSelectAAKeyElectronicProduct.Execute(null);
+            await card.CmdSavePreSelectedElectronicProducts.ExecuteAsync(card.CmdParamsSavePreSelectedElectronicProducts);
+
+            configuration.Verify(c => c.SetPreselectedElectronicProductFieldConfiguration(It.Is<SetConfigurationDataPreselectedElectronicProductServerMessage>(m => m.AccessToken == "acc"
+                && m.RecordVersion == 4 && m.IDFieldPreselectedElectronicProduct == (int)PreselectedElectronicProductType.AAKey && m.OldIDElectronicProduct == 60 && m.NewIDElectronicProduct == 61)), Times.Once);
         }
     }
 }
