@@ -6,9 +6,11 @@ using Backend.Tests.Fixture;
 using CLIQAPI.Types.Communication;
 using CLIQAPI.Types.Diagnostics;
 using Moq;
+using Optional;
 using OnlineSOs.Entities;
 using OnlineSOs.Enumerations.CLIQ.Programming;
 using OnlineSOs.Enumerations.RemotePDs;
+using OnlineSOs.Enumerations.Systems;
 using OnlineSOs.Enumerations.Wipe;
 using OnlineSOs.Messages.RemotePDs;
 using OnlineSOs.Messages.Wipe;
@@ -21,6 +23,18 @@ using ViewModels.Frames;
 using ViewModels.Misc;
 using ViewModels.PD;
 using ViewModels.WipeCenter;
+using Commands.CmdParameters.Programming;
+using Commands.Programming;
+using OnlineSOs.Messages.Cylinders;
+using OnlineSOs.Messages.ElectronicKeys;
+using OnlineSOs.Replies.ElectronicKeys;
+using OnlineSOUtils.Utils;
+using Types.KeyList;
+using Types.Programming;
+using ViewModels.ProgrammingCard;
+using OnlineSOs.Replies.Cylinders;
+using OnlineSOs.Enumerations.Cylinders;
+using OnlineSOs.Enumerations.Programming;
 using Xunit;
 
 namespace Backend.Tests.Jobs
@@ -142,6 +156,85 @@ namespace Backend.Tests.Jobs
             Assert.Same(identity, card.Identity);
             Assert.Equal(CLIQAPIPDPort.Cylinder, card.CmdParamsGenerateDiagnosticReport.Port);
             Assert.NotNull(card.CmdGenerateDiagnosticReport);
+        }
+
+        /// <summary>
+        /// A key of a CLIQ Go system with no marking is programmed with the marking typed in on
+        /// the marking card, through the key programming contract; its card shows it done.
+        /// </summary>
+        [Fact]
+        public async Task AKeyWithoutAMarkingIsProgrammedWithTheOneTypedInThroughTheProgrammingContract()
+        {
+            await _program.SignInAsync();
+            var system = await _program.OpenSystemAsync(8, SystemSOType.CLIQGo);
+            var keys = _program.Contract<IElectronicKeysServiceContract>();
+            keys.Setup(k => k.GetElectronicKeyByID(It.Is<GetElectronicKeyByIDServerMessage>(m => m.IDElectronicKey == 7))).Returns(() => ElectronicKeySO.CreateWithDefaultValues(1, 8, 7, 0, "k7", ""));
+            keys.Setup(k => k.ProgramElectronicKey(It.IsAny<ProgramElectronicKeyServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0,
+                Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(ProgramElectronicKeyServerReply), new ProgramElectronicKeyServerReply { ElectronicKey = ElectronicKeySO.CreateWithDefaultValues(1, 8, 7, 0, "k7", "M-9") }) });
+            var parameters = _program.ClassFactory.Managers.ParameterManager();
+            _program.Views.OnShow<VMSetMarking>(ViewType.SetMarking, marking =>
+            {
+                marking.Marking = "M-9";
+                marking.CmdSetMarking.Execute(marking.CmdParamsSetMarkingOK);
+            }, () => new VMSetMarking(parameters));
+            VMProgrammingCard card = null;
+            _program.Views.OnShow<VMProgrammingCard>(ViewType.ProgrammingCard, shown => card = shown, () => new VMProgrammingCard(_program.ClassFactory, parameters));
+            var key = system.ServicesCache.ElectronicKeysService.GetElectronicKeyByID(7);
+
+            new CmdShowCLIQGoKeyProgrammingCard().Execute(new CmdParamsShowCLIQGoKeyProgrammingCard { SystemContext = system, ItemType = KeyListItemType.ElectronicKey, Item = key });
+            await ProgramFixture.Until(() => card != null);
+            card.CmdProgram.Execute(null);
+
+            await ProgramFixture.Until(() => card.ProgrammingState == ProgrammingActionType.Done);
+            keys.Verify(k => k.ProgramElectronicKey(It.Is<ProgramElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8
+                && m.IDElectronicKey == 7 && m.KeyMarking.Equals(Option.Some("M-9")) && !m.ReprogramKey)), Times.Once);
+        }
+
+        /// <summary>
+        /// Programming the selected elements of a CLIQ Go system counts the server's keys and
+        /// cylinder sides to program on the options card; its choice programs them one by one
+        /// through the key and cylinder side programming contracts.
+        /// </summary>
+        [Fact]
+        public async Task ProgrammingTheSelectedElementsProgramsTheServersKeysAndCylinderSidesToProgramOneByOne()
+        {
+            await _program.SignInAsync();
+            var system = await _program.OpenSystemAsync(8, SystemSOType.CLIQGo);
+            var keys = _program.Contract<IElectronicKeysServiceContract>();
+            var toProgram = new GetElectronicKeysToProgramServerReply();
+            toProgram.ElectronicKeysToProgram.Add(new ProgrammingElectronicKey(7, false, 1));
+            keys.Setup(k => k.GetElectronicKeysToProgram(It.IsAny<GetElementsToProgramServerMessage>())).Returns(toProgram);
+            keys.Setup(k => k.GetElectronicKeyByID(It.Is<GetElectronicKeyByIDServerMessage>(m => m.IDElectronicKey == 7))).Returns(() => ElectronicKeySO.CreateWithDefaultValues(1, 8, 7, 0, "k7", "K7"));
+            keys.Setup(k => k.ProgramElectronicKey(It.IsAny<ProgramElectronicKeyServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0,
+                Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(ProgramElectronicKeyServerReply), new ProgramElectronicKeyServerReply { ElectronicKey = ElectronicKeySO.CreateWithDefaultValues(1, 8, 7, 0, "k7", "K7") }) });
+            var cylinders = _program.Contract<ICylindersServiceContract>();
+            cylinders.Setup(c => c.GetCylindersToProgram(It.IsAny<GetElementsToProgramServerMessage>()))
+                .Returns(new GetCylindersToProgramServerReply { CylindersToProgram = new HashSet<ProgrammingCylinderSideWithId> { new ProgrammingCylinderSideWithId(9, ProgrammingCylinderSide.A) } });
+            cylinders.Setup(c => c.GetCylinderByID(It.Is<GetCylinderByIDServerMessage>(m => m.IDCylinder == 9))).Returns(() =>
+            {
+                var cylinder = CylinderSO.CreateWithDefaultValues(9, 1, 8);
+                cylinder.Marking = "C9";
+                cylinder.ASide.SideType = CylinderSideTypeSO.Electronic;
+                cylinder.BSide.SideType = CylinderSideTypeSO.None;
+                cylinder.SidesType = CylinderSidesTypeSO.ElectronicNone;
+                return cylinder;
+            });
+            cylinders.Setup(c => c.ProgramCylinderSide(It.IsAny<ProgramCylinderSideServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0,
+                Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(ProgramCylinderSideServerReply), new ProgramCylinderSideServerReply { Cylinder = CylinderSO.CreateWithDefaultValues(9, 1, 8), Side = ProgrammingCylinderSideSO.A }) });
+            var parameters = _program.ClassFactory.Managers.ParameterManager();
+            VMProgrammingOptionsCard options = null;
+            _program.Views.OnShow<VMProgrammingOptionsCard>(ViewType.ProgrammingOptionsCard, shown => (options = shown).CmdProgram.Execute(null), () => new VMProgrammingOptionsCard(_program.ClassFactory, parameters));
+            Task programming = null;
+            _program.Views.OnShow<VMSelectedElementsProgrammingCard>(ViewType.SimpleProgrammingCard, card => programming = card.ProgramAsync(), () => new VMSelectedElementsProgrammingCard(_program.ClassFactory, parameters));
+            var list = new VMFPDList(_program.ClassFactory, system);
+
+            list.CmdProgrammingSelectedElements.Execute(list.CmdParamsProgrammingSelectedElements);
+            await ProgramFixture.Until(() => programming != null);
+            await programming;
+
+            Assert.Equal((1, 1), (options.Options.NrKeys, options.Options.NrCylsSides));
+            keys.Verify(k => k.ProgramElectronicKey(It.Is<ProgramElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDSystem == 8 && m.IDElectronicKey == 7)), Times.Once);
+            cylinders.Verify(c => c.ProgramCylinderSide(It.Is<ProgramCylinderSideServerMessage>(m => m.AccessToken == "acc" && m.IDSystem == 8 && m.IDCylinder == 9 && m.Side == ProgrammingCylinderSideSO.A)), Times.Once);
         }
     }
 }
