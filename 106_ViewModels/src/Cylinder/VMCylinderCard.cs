@@ -76,8 +76,16 @@ namespace ViewModels.Cylinder
         private async Task UpdateFieldAsync(CmdParamsUpdateEntityField field)
         {
             TextFields[(CylinderField)field.IDField].Set(Cylinder, (string)field.NewValue);
-            await _actions.SetCylinderFieldAsync(Cylinder, Cylinder.ID, field.IDField, field.OldValue, field.NewValue);
-            field.OldValue = field.NewValue;
+            try
+            {
+                await _actions.SetCylinderFieldAsync(Cylinder, Cylinder.ID, field.IDField, field.OldValue, field.NewValue);
+                field.OldValue = field.NewValue;
+            }
+            catch (Exception)
+            {
+                // As the other cards' field commands: the refusal was told where the call failed,
+                // and the action puts the field back (PutBack); the card goes on.
+            }
         }
 
         private ICylinder PutBack(CylinderFieldCancelUpdateMessage message)

@@ -87,7 +87,7 @@ namespace Backend.Tests.ViewModels
             Assert.Equal(("b", "b"), (cylinder.Name, (string)name.OldValue));
 
             name.NewValue = "c";
-            await Assert.ThrowsAsync<InvalidOperationException>(() => ((CmdBase)card.CmdUpdateField).ExecuteAsync(name));
+            await ((CmdBase)card.CmdUpdateField).ExecuteAsync(name);
             Assert.Equal(("b", "b"), (cylinder.Name, (string)card.Fields[CylinderField.Name].NewValue));
         }
     }
