@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using Alvelio;
 using Alvelio.ViewModels;
@@ -66,6 +67,8 @@ namespace Backend.Tests.Fixture
         // program's is made from the program's factory, and the one before is given back.
         private static readonly FieldInfo ExceptionUtils = typeof(GeneralExceptionUtilsFacade).GetField("Impl", BindingFlags.Static | BindingFlags.NonPublic);
         private readonly object _exceptionUtilsBefore;
+        private readonly int _busyBefore = OthersBusy;
+        private static ProgramFixture _current;
 
         public IClassFactory ClassFactory { get; }
         public FakeViews Views { get; } = new FakeViews();
@@ -124,6 +127,7 @@ namespace Backend.Tests.Fixture
             new ApplicationController(exceptionTranslations, ProgramType, strings).StartServices(ClassFactory);
             FakeContractClients();
             ContextOptionCommandsLoader.LoadContextOptionCommands(ClassFactory);
+            _current = this;
         }
 
         /// <summary>
@@ -163,13 +167,15 @@ namespace Backend.Tests.Fixture
         }
 
         /// <summary>
-        /// Waits up to ten seconds for what a job ends with on another thread.
+        /// Waits up to ten seconds for what a job ends with on another thread, then until the
+        /// program's other threads have settled.
         /// </summary>
         public static async Task Until(Func<bool> done)
         {
             for (int i = 0; i < 1000 && !done(); i++)
                 await Task.Delay(10);
             Xunit.Assert.True(done());
+            _current?.Settled();
         }
 
         /// <summary>
@@ -278,8 +284,37 @@ namespace Backend.Tests.Fixture
             catch (IOCLoaderException) { }
         }
 
+        private static int Busy
+        {
+            get
+            {
+                ThreadPool.GetMaxThreads(out int max, out _);
+                ThreadPool.GetAvailableThreads(out int available, out _);
+                return max - available;
+            }
+        }
+
+        private static int OthersBusy => Busy - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
+
+        /// <summary>
+        /// Waits up to five seconds until what the program runs on other threads has ended (no
+        /// more of the pool's threads busy than when the test began, for a tenth of a second):
+        /// what a job goes on with after the step awaited, or after the test, reaches neither the
+        /// test's next step nor the next test.
+        /// </summary>
+        public void Settled()
+        {
+            for (int i = 0, quiet = 0; i < 500 && quiet < 10; i++)
+            {
+                quiet = OthersBusy <= _busyBefore ? quiet + 1 : 0;
+                Thread.Sleep(10);
+            }
+        }
+
         public void Dispose()
         {
+            Settled();
+            _current = null;
             _restoreHolders.ForEach(restore => restore());
             for (int i = 0; i < ContainerState.Length; i++)
                 ContainerState[i].SetValue(null, _containerBefore[i]);
