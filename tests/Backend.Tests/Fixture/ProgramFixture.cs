@@ -302,7 +302,7 @@ namespace Backend.Tests.Fixture
         /// what a job goes on with after the step awaited, or after the test, reaches neither the
         /// test's next step nor the next test.
         /// </summary>
-        public void Settled()
+        private void Settled()
         {
             for (int i = 0, quiet = 0; i < 500 && quiet < 10; i++)
             {
