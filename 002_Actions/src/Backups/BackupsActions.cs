@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using ExceptionUtils;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.BackupRequests;
@@ -24,9 +25,25 @@ namespace Actions.Backups
 
         private IBackupsService Service => GetService<IBackupsService>();
 
+        /// <summary>
+        /// The commands do not wait for their requests: a request the server refuses is told here,
+        /// as the other actions show a refused request, and the program goes on.
+        /// </summary>
+        private static async Task Told(Func<Task> request)
+        {
+            try
+            {
+                await request();
+            }
+            catch (Exception exception)
+            {
+                GeneralExceptionUtilsFacade.HandleGeneralExceptions(exception);
+            }
+        }
+
         public Task RequestManualBackup(ISystem system)
         {
-            return Service.RequestManualBackup(system.Ref_IDInstallation, system.ID);
+            return Told(() => Service.RequestManualBackup(system.Ref_IDInstallation, system.ID));
         }
 
         /// <summary>
@@ -35,9 +52,7 @@ namespace Actions.Backups
         /// </summary>
         public void ChangeStartBackupTime(TimeSpan dateTime, string id)
         {
-            IConfigurationDataAutomaticBackupSettings automaticBackup = GetService<IConfigurationService>().ConfigurationData.AutomaticBackups;
-            SetConfigurationDataAutomaticBackupSettingsAsync(automaticBackup, (int)AutomaticBackupConfigurationField.Time, automaticBackup.StartAutomaticBackupsTime, dateTime);
-            MessageManager.Send(new StartBackupTimeChangedMessage(dateTime, id));
+            ChangeBackupTime(AutomaticBackupConfigurationField.Time, s => s.StartAutomaticBackupsTime, dateTime, time => MessageManager.Send(new StartBackupTimeChangedMessage(time, id)));
         }
 
         /// <summary>
@@ -45,9 +60,31 @@ namespace Actions.Backups
         /// </summary>
         public void ChangeFinishBackupTime(TimeSpan dateTime, string id)
         {
-            IConfigurationDataAutomaticBackupSettings automaticBackup = GetService<IConfigurationService>().ConfigurationData.AutomaticBackups;
-            SetConfigurationDataAutomaticBackupSettingsAsync(automaticBackup, (int)AutomaticBackupConfigurationField.TimeIntervalForCLIQBackup, automaticBackup.EndAutomaticBackupsTime, dateTime);
-            MessageManager.Send(new EndBackupTimeChangedMessage(dateTime, id));
+            ChangeBackupTime(AutomaticBackupConfigurationField.TimeIntervalForCLIQBackup, s => s.EndAutomaticBackupsTime, dateTime, time => MessageManager.Send(new EndBackupTimeChangedMessage(time, id)));
+        }
+
+        /// <summary>
+        /// The time picked is shown while it is written; a read or a write the server refuses is
+        /// told, and the time shown is put back to the one stored, as the cards' field edits are.
+        /// </summary>
+        private async void ChangeBackupTime(AutomaticBackupConfigurationField field, Func<IConfigurationDataAutomaticBackupSettings, TimeSpan> stored,
+            TimeSpan picked, Action<TimeSpan> show)
+        {
+            TimeSpan? shown = null;
+            try
+            {
+                IConfigurationDataAutomaticBackupSettings automaticBackup = GetService<IConfigurationService>().ConfigurationData.AutomaticBackups;
+                shown = stored(automaticBackup);
+                show(picked);
+                automaticBackup.RecordVersion = await GetService<IConfigurationService>()
+                    .SetConfigurationDataAutomaticBackupSettingsAsync(automaticBackup.RecordVersion, (int)field, shown.Value, picked);
+            }
+            catch (Exception exception)
+            {
+                if (shown.HasValue)
+                    show(shown.Value);
+                GeneralExceptionUtilsFacade.HandleGeneralExceptions(exception);
+            }
         }
 
         public async void SetConfigurationDataAutomaticBackupSettingsAsync(IConfigurationDataAutomaticBackupSettings automaticBackup, int idField,
@@ -67,7 +104,7 @@ namespace Actions.Backups
             // The job started by the command ends when the request does, even when it fails.
             using (job)
             {
-                await Service.RequestRestoreBackup(idInstallation, cymenex, backupInfoID);
+                await Told(() => Service.RequestRestoreBackup(idInstallation, cymenex, backupInfoID));
             }
         }
 
@@ -78,7 +115,7 @@ namespace Actions.Backups
 
         public void CancelRestoreSystemBackup(string cymenex)
         {
-            Service.CancelRestoreSystemBackup(cymenex);
+            _ = Told(() => Task.FromResult(Service.CancelRestoreSystemBackup(cymenex)));
         }
     }
 }

@@ -3,7 +3,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using System;
 using Backend.Tests.Fixture;
+using CustomExceptions.Customization.ConfigurationData;
+using CustomExceptions.Online.Validation.Backups;
+using ExceptionUtils;
 using Moq;
+using OnlineErrorManager;
 using OnlineSOs.AuditEvents.Enumerations;
 using OnlineSOs.AuditEvents.Events.Base;
 using OnlineSOs.CustomTasks;
@@ -22,6 +26,7 @@ using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.Views;
 using ViewModels.Backups;
 using ViewModels.DateTimer;
+using ViewModels.Dialogs;
 using ViewModels.Frames;
 using ViewModels.RestoreBackup;
 using Xunit;
@@ -37,8 +42,16 @@ namespace Backend.Tests.Jobs
     {
         private readonly ProgramFixture _program = new ProgramFixture();
         private int _version = 3;
+        private readonly List<string> _told = new List<string>();
+
+        public BackupsJobTests()
+        {
+            _program.Views.OnShow<VMMessage>(ViewType.MessageDialog, message => _told.Add(message.Text));
+        }
 
         public void Dispose() => _program.Dispose();
+
+        private static string Told(Exception refusal) => GeneralExceptionUtilsFacade.GetExceptionMessage(refusal);
 
         private VMAutomaticBackupSettings BackupsFrame()
         {
@@ -106,6 +119,89 @@ namespace Backend.Tests.Jobs
                 m.RecordVersion == 4 && m.IDField == (int)AutomaticBackupConfigurationField.TimeIntervalForCLIQBackup && m.OldValue == "04:00" && m.NewValue == "05:00")));
             Assert.Equal(new TimeSpan(3, 0, 0), frame.Settings.StartAutomaticBackupsTime);
             Assert.Equal(new TimeSpan(5, 0, 0), frame.Settings.EndAutomaticBackupsTime);
+        }
+
+        /// <summary>
+        /// The server refuses the start time picked: the refusal is shown and the start shown is
+        /// put back, and the end picked next is still written; a refused read of the times before
+        /// a pick is shown too, and nothing is written.
+        /// </summary>
+        [Fact]
+        public async Task ARefusedBackupTimeIsShownAndPutBackAndTheNextTimePickedIsStillWritten()
+        {
+            await _program.SignInAsync();
+            var configuration = _program.Contract<IAdministratorConfigurationServiceContract>();
+            configuration.Setup(c => c.SetConfigurationDataAutomaticBackupSettings(It.Is<SetConfigurationDataAutomaticBackupSettingsFieldServerMessage>(m => m.IDField == (int)AutomaticBackupConfigurationField.Time)))
+                .Throws(RightsAndErrorsJobTests.Refused((int)OnlineErrorCodesConfigurationDataManagerType.AutomaticBackupSettingsNotUpdated));
+            configuration.Setup(c => c.SetConfigurationDataAutomaticBackupSettings(It.Is<SetConfigurationDataAutomaticBackupSettingsFieldServerMessage>(m => m.IDField == (int)AutomaticBackupConfigurationField.TimeIntervalForCLIQBackup)))
+                .Returns(() => ++_version);
+            _program.Views.OnShow<VMTimeCard>(ViewType.TimeCard, card =>
+            {
+                card.CmdAddHours.Execute(null);
+                card.CmdAccept.Execute(null);
+            });
+            var frame = BackupsFrame();
+
+            frame.CmdSelectStart.Execute(frame.CmdParamsSelectStart);
+            await ProgramFixture.Until(() => _told.Count == 1);
+            Assert.Equal((new TimeSpan(2, 0, 0), new TimeSpan(2, 0, 0)), (frame.Settings.StartAutomaticBackupsTime, frame.CmdParamsSelectStart.StartTimeSpan));
+            frame.CmdSelectFinish.Execute(frame.CmdParamsSelectFinish);
+            await ProgramFixture.Until(() => _version == 4);
+            Assert.Equal(new TimeSpan(5, 0, 0), frame.Settings.EndAutomaticBackupsTime);
+            configuration.Setup(c => c.GetAutomaticBackupSettingsConfiguration(It.IsAny<GetConfigurationDataAutomaticBackupSettingsServerMessage>()))
+                .Throws(RightsAndErrorsJobTests.Refused((int)OnlineErrorCodesConfigurationDataManagerType.NotFound));
+            frame.CmdSelectStart.Execute(frame.CmdParamsSelectStart);
+
+            await ProgramFixture.Until(() => _told.Count == 2);
+            Assert.Equal(new[] { Told(new ConfigurationDataAutomaticBackupSettingsNotUpdatedException()), Told(new ConfigurationDataNotFoundException()) }, _told);
+            Assert.Equal(new TimeSpan(2, 0, 0), frame.Settings.StartAutomaticBackupsTime);
+            configuration.Verify(c => c.SetConfigurationDataAutomaticBackupSettings(It.IsAny<SetConfigurationDataAutomaticBackupSettingsFieldServerMessage>()), Times.Exactly(2));
+        }
+
+        /// <summary>
+        /// The server refuses a backup of the open system, the restore of a backup and the cancel
+        /// of a restore: each refusal is shown, the restore can be asked again, and the request
+        /// after each still reaches the server.
+        /// </summary>
+        [Fact]
+        public async Task ARefusedBackupRestoreOrRestoreCancelIsShownAndTheNextRequestStillReachesTheServer()
+        {
+            await _program.SignInAsync();
+            await _program.OpenSystemAsync(12);
+            var backups = _program.Contract<IBackupsServiceContract>();
+            backups.Setup(b => b.RequestManualBackup(It.IsAny<RequestManualBackupServerMessage>()))
+                .Throws(RightsAndErrorsJobTests.Refused((int)OnlineErrorCodesOnlineValidationBackups.SystemStillOpenedBySomeUsers));
+            backups.Setup(b => b.GetBackupsInformationRangeByCYMENEX(It.IsAny<GetBackupsInformationRangeByCYMENEXServerMessage>()))
+                .Returns(new GetBackupsInformationRangeByCYMENEXServerReply { CYMENEX = "CY7", RangeFrom = 1, RangeTo = 1, TotalBackups = 1, Backups = new List<BackupInformationSO> { new BackupInformationSO { ID = 40, CYMENEX = "CY7" } } });
+            backups.Setup(b => b.RequestRestoreBackup(It.IsAny<RequestRestoreBackupServerMessage>()))
+                .Throws(RightsAndErrorsJobTests.Refused((int)OnlineErrorCodesOnlineValidationBackups.SystemBeingRestoredUpAtThisMoment));
+            backups.Setup(b => b.CancelRestoreSystemBackup(It.IsAny<CancelRestoringSystemMessage>()))
+                .Throws(RightsAndErrorsJobTests.Refused((int)OnlineErrorCodesOnlineValidationBackups.RequestIDNotValid));
+            VMRestoreBackupList list = null;
+            _program.Views.OnShow<VMRestoreBackupList>(ViewType.BackupInformationList, shown => list = shown);
+            var frame = BackupsFrame();
+            _program.ClassFactory.Managers.ActionManager().SystemsActions.ShowRestoreBackupList("CY7");
+            list.SelectedBackup = list.List.VisibleItems[0];
+
+            foreach (Action request in new Action[]
+            {
+                () => frame.CmdDoBackup.Execute(frame.CmdParamsDoBackup),
+                () => list.CmdRestoreBackup.Execute(list.CmdParamsRestoreBackup),
+                () => list.CmdCancelRestoreSystemBackup.Execute(list.CmdParamsCancelRestoreSystemBackup),
+                () => frame.CmdDoBackup.Execute(frame.CmdParamsDoBackup)
+            })
+            {
+                int told = _told.Count + 1;
+                request();
+                await ProgramFixture.Until(() => _told.Count == told);
+            }
+
+            string backupRefused = Told(new OnlineValidationBackupsSystemStillOpenedBySomeUsersException());
+            Assert.Equal(new[] { backupRefused, Told(new OnlineValidationSystemsSystemBeingRestoredUpAtThisMomentException()), Told(new OnlineValidationBackupRequestIDNotValidException()), backupRefused }, _told);
+            Assert.True(list.CmdRestoreBackup.CanExecute(list.CmdParamsRestoreBackup));
+            backups.Verify(b => b.RequestManualBackup(It.IsAny<RequestManualBackupServerMessage>()), Times.Exactly(2));
+            backups.Verify(b => b.RequestRestoreBackup(It.IsAny<RequestRestoreBackupServerMessage>()), Times.Once);
+            backups.Verify(b => b.CancelRestoreSystemBackup(It.IsAny<CancelRestoringSystemMessage>()), Times.Once);
         }
 
         /// <summary>

@@ -234,7 +234,7 @@ namespace Backend.Tests.Jobs
             option.Command.Execute(option.CommandParameter);
         }
 
-        private static FaultException<HeimdalServicesFault> Refused(int faultCode) => new FaultException<HeimdalServicesFault>(new HeimdalServicesFault("refused", faultCode, null));
+        internal static FaultException<HeimdalServicesFault> Refused(int faultCode) => new FaultException<HeimdalServicesFault>(new HeimdalServicesFault("refused", faultCode, null));
 
         /// <summary>
         /// The README's own case: no device on the port. The programming cards show a device's
