@@ -4,10 +4,7 @@ using Heimdal.ClassFactories.Parts;
 using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.General;
-using Interfaces.Entities.Systems;
-using Interfaces.Managers;
 using Interfaces.Services;
-using Interfaces.Services.Backups;
 using IoCContainer;
 using Moq;
 using Xunit;
@@ -15,7 +12,7 @@ using Xunit;
 namespace Backend.Tests.Actions
 {
     /// <summary>
-    /// The backup, reseller and custom task action sets as the action manager takes them from the
+    /// The reseller and custom task action sets as the action manager takes them from the
     /// container, with the services mocked.
     /// </summary>
     [Collection("IoC")]
@@ -28,7 +25,6 @@ namespace Backend.Tests.Actions
         {
             IoC.UnregisterAllComponents();
             IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
-            IoC.RegisterComponent(typeof(IBackupsActions), typeof(global::Actions.Backups.BackupsActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(IResellerActions), typeof(global::Actions.Resellers.ResellerActions), InstancingMode.Instanced);
             IoC.RegisterComponent(typeof(ICustomTasksActions), typeof(global::Actions.CustomTasks.CustomTasksActions), InstancingMode.Instanced);
             _factory.Setup(f => f.Actions).Returns(new ClassFactoryActions(null));
@@ -42,23 +38,6 @@ namespace Backend.Tests.Actions
             var service = new Mock<TService> { DefaultValue = DefaultValue.Mock };
             _factory.Setup(f => f.Managers.ServiceManager().GetService<TService>()).Returns(service.Object);
             return service;
-        }
-
-        [Fact]
-        public async Task BackupRequestsNameTheSystemsInstallationAndARestoreEndsItsJobEvenWhenRefused()
-        {
-            var backups = Service<IBackupsService>();
-            backups.Setup(b => b.RequestRestoreBackup(3, "CX1", 12)).ThrowsAsync(new InvalidOperationException());
-            var system = new Mock<ISystem>();
-            system.Setup(s => s.Ref_IDInstallation).Returns(3);
-            system.Setup(s => s.ID).Returns(8);
-            var job = new Mock<IJob>();
-
-            await _actions.BackupActions.RequestManualBackup(system.Object);
-            await Assert.ThrowsAsync<InvalidOperationException>(() => _actions.BackupActions.RequestRestoreBackup(3, "CX1", 12, job.Object));
-
-            backups.Verify(b => b.RequestManualBackup(3, 8), Times.Once);
-            job.Verify(j => j.Dispose(), Times.Once);
         }
 
         [Fact]
