@@ -47,11 +47,10 @@ using Xunit;
 namespace Backend.Tests.ViewModels
 {
     /// <summary>
-    /// The firmware list's new card and the downloader list's refused read, run through the
-    /// commands, actions and services the program joins down to the mocked entity containers;
-    /// the commands are registered as the program's configuration names them, and each card is
-    /// built as its frame builds it, after the message that asks for it. The other electronic
-    /// product jobs run through the program in Jobs/ElectronicProductsJobTests.
+    /// The downloader list's refused read, run through the commands, actions and services the
+    /// program joins down to the mocked entity containers; the commands are registered as the
+    /// program's configuration names them. The other electronic product jobs run through the
+    /// program in Jobs/ElectronicProductsJobTests.
     /// </summary>
     [Collection("IoC")]
     public class ElectronicProductsTests : IDisposable
@@ -61,16 +60,11 @@ namespace Backend.Tests.ViewModels
         private readonly ParameterManager _parameters = new ParameterManager();
         private readonly Mock<IFirmwaresEntityContainer> _firmwares = new Mock<IFirmwaresEntityContainer>();
         private readonly Mock<IDownloadersEntityContainer> _downloaders = new Mock<IDownloadersEntityContainer>();
-        private readonly List<object> _asked = new List<object>();
 
         public ElectronicProductsTests()
         {
             _factory.Setup(f => f.General.Synchronization.GenerateDispatcher()).Returns((IDispatcher)null);
             _messages = new MessageManager(_factory.Object);
-            _messages.Subscribe<ShowFrameMessage>(m => _asked.Add(m.FrameType));
-            _messages.Subscribe<RemoveFrameMessage>(m => _asked.Add("close " + m.FrameType));
-            _messages.Subscribe<OpenViewMessage>(m => _asked.Add(m.ViewType));
-            _messages.Subscribe<CloseViewMessage>(m => _asked.Add("close " + m.ViewType));
             _factory.Setup(f => f.Managers.MessageManager()).Returns(_messages);
             _factory.Setup(f => f.Managers.ParameterManager()).Returns(_parameters);
             _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
@@ -133,39 +127,6 @@ namespace Backend.Tests.ViewModels
                 XmlElement component = doc.GetElementsByTagName("Component").Cast<XmlElement>().Single(c => c.GetAttribute("Interface") == contract.Name);
                 IoC.RegisterComponent(contract, types.Single(t => t.Name == component.GetAttribute("Type")), InstancingMode.Instanced);
             }
-        }
-
-        private static Firmware Firmware(int id, FirmwareType type, string name) => new Firmware { ID = id, FirmwareType = type, Name = name, Active = true, RecordVersion = 3 };
-
-        /// <summary>
-        /// Stays on the entity container: through the program the new firmware is refused before
-        /// it is sent, as nothing sets the ASIC type the server's message converts.
-        /// </summary>
-        [Fact]
-        public void A_header_creates_a_firmware_of_its_kind_from_the_file_chosen_in_the_new_card()
-        {
-            _firmwares.Setup(c => c.GetFirmwaresSummaryByType()).Returns(new FirmwaresSummaryByType());
-            INewFirmwareInformation sent = null;
-            _firmwares.Setup(c => c.CreateFirmwareAsync(It.IsAny<INewFirmwareInformation>())).Callback((INewFirmwareInformation i) => sent = i).ReturnsAsync(Firmware(20, FirmwareType.ASIC2Cylinder, "new"));
-            var list = new VMFFirmwareList(_factory.Object);
-            list.List.NumVisibleItems = 10;
-            IFirmwareListItemMultiLevel cylinders = list.List.VisibleItems.Single(h => h.FirmwareListItem.ItemType == FirmwareListItemType.CaptureSmartKeyASIC2CylinderType);
-            string file = Path.GetTempFileName();
-            File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
-
-            cylinders.FirmwareListItem.CmdCreateFirmware.Execute(cylinders.FirmwareListItem.CmdParamsCreateFirmware);
-            var card = new VMFirmwareCard(_factory.Object);
-            card.Firmware.Name = "new";
-            card.FilePath = file;
-            card.CmdUpdateOrCreateFirmware.Execute(card.CmdParamsUpdateOrCreateFirmware);
-            File.Delete(file);
-
-            Assert.Equal(new object[] { FrameType.SimpleNewASIC2FirmwareCard, "close " + FrameType.SimpleNewASIC2FirmwareCard }, _asked);
-            Assert.Equal(FirmwareType.ASIC2Cylinder, sent.FirmwareType);
-            Assert.Equal(new byte[] { 1, 2, 3 }, sent.BinaryData);
-            Assert.Equal(Path.GetFileName(file), sent.Filename);
-            // The list was read again once the firmware was created.
-            _firmwares.Verify(c => c.GetFirmwaresSummaryByType(), Times.Exactly(2));
         }
 
         [Fact]

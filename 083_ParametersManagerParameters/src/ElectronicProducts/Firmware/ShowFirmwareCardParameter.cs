@@ -8,6 +8,8 @@ namespace ParametersManager.Parameters.ElectronicProducts.Firmware
     using Interfaces.LoadOnDemanController.UIModel;
     using Types.Views;
     using Conversions.ElectronicProducts.Firmwares;
+    using Types.ElectronicProducts;
+    using Types.ElectronicProducts.Firmwares;
 
     /// <summary>
     /// Parameter for the firmware card. The first two constructors create a new firmware entity,
@@ -34,6 +36,8 @@ namespace ParametersManager.Parameters.ElectronicProducts.Firmware
             // reads it.
             _Firmware = ClassFactory.Entities.GenerateEntity<IFirmware>();
             _Firmware.FirmwareType = FirmwareListConversions.FirmwareListItemTypeToFirmwareType(currentFirmwareListItem.FirmwareListItem.ItemType);
+            // The kind's ASIC: the remote PDs' own, the ASIC2 for the keys and cylinders.
+            _Firmware.ASICType = _Firmware.FirmwareType == FirmwareType.WallPD || _Firmware.FirmwareType == FirmwareType.MobilePD ? ASICType.RemotePD : ASICType.ASIC2;
             _Behaviour = behaviour;
             _ShowFromFrameType = showFromFrameType;
         }
