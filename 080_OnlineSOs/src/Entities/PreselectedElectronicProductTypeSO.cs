@@ -38,7 +38,7 @@ namespace OnlineSOs.Entities
 		// Names the conversions use.
 		BleLock = 14,
 		BleLockProgrammingAdapter = 15,
-		Cylinder = 16,
+		Cylinder = NormalCylinder,
 		EasyMobileProgrammingDevice = 17,
 		ExternalPowerSupply = 18,
 		FixedBleMobileProgrammingDevice = 19,

@@ -37,8 +37,6 @@ namespace OnlineSOUtils.Conversions
                     return PreselectedElectronicProductTypeSO.DynamicKey;
                 case PreselectedElectronicProductType.NormalKey:
                     return PreselectedElectronicProductTypeSO.NormalKey;
-                case PreselectedElectronicProductType.NormalCylinder:
-                    return PreselectedElectronicProductTypeSO.NormalCylinder;
                 case PreselectedElectronicProductType.WallPD:
                     return PreselectedElectronicProductTypeSO.WallPD;
                 case PreselectedElectronicProductType.MobilePD:

@@ -23,7 +23,7 @@ namespace Types.ElectronicProducts
         // Other names the callers use.
         BleLock = 14,
         BleLockProgrammingAdapter = 15,
-        Cylinder = 16,
+        Cylinder = NormalCylinder,
         EasyMobileProgrammingDevice = 17,
         ExternalPowerSupply = 18,
         FixedBleMobileProgrammingDevice = 19,
