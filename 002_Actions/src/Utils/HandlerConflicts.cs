@@ -1841,7 +1841,7 @@ namespace Actions.Utils
         /// The int id is cast to the enum, so the numbering of ElectronicProductOptionField defines
         /// which property is read. Values not listed return null.
         /// </summary>
-        private static object GetNewOptionsFieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
+        internal static object GetNewOptionsFieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
         {
             switch ((ElectronicProductOptionField)idField)
             {
@@ -2033,7 +2033,7 @@ namespace Actions.Utils
         /// <summary>
         /// List sizes read map, ids 1 to 6. Each returns a single max size.
         /// </summary>
-        private static object GetNewListSizesFieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
+        internal static object GetNewListSizesFieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
         {
             switch (idField)
             {
@@ -2127,7 +2127,7 @@ namespace Actions.Utils
 
         }
 
-        private static object GetNewKeyFirmwareDataSettingsFieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
+        internal static object GetNewKeyFirmwareDataSettingsFieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
         {
             switch (idField)
             {
@@ -2206,7 +2206,7 @@ namespace Actions.Utils
         /// Id 1 returns the MotorDirection enum, while the setter expects a short, so the read and
         /// write sides differ in type for this field.
         /// </summary>
-        private static object GetNewMotor1FieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
+        internal static object GetNewMotor1FieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
         {
             switch (idField)
             {
@@ -2314,7 +2314,7 @@ namespace Actions.Utils
         /// Ids 5 to 10 read pulse lengths 0 to 5, and ids 13 to 17 read pulse delays 0 to 4. The
         /// arrays must hold at least 6 and 5 entries, or IndexOutOfRangeException is thrown.
         /// </summary>
-        private static object GetNewMotor2FieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
+        internal static object GetNewMotor2FieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
         {
             switch (idField)
             {
@@ -2465,7 +2465,7 @@ namespace Actions.Utils
             }
         }
 
-        private static object GetNewMotor3FieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
+        internal static object GetNewMotor3FieldValue(int idField, Interfaces.Entities.ElectronicProducts.IElectronicProduct reloadedElectronicProduct)
         {
             switch (idField)
             {

@@ -6,6 +6,7 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs
     public enum MotorDriver2SectionField
     {
         Current = 1,
-        LinearHallSensorAdjustmentNominalValue
+        // The last field the section's field command sends.
+        LinearHallSensorAdjustmentNominalValue = 17
     }
 }

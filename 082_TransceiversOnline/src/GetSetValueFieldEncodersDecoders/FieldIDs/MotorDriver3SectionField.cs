@@ -6,6 +6,7 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs
     public enum MotorDriver3SectionField
     {
         Current = 1,
-        HallSensorsSupervisionMethod
+        // The last field the section's field command sends.
+        HallSensorsSupervisionMethod = 8
     }
 }
