@@ -372,6 +372,9 @@ namespace CustomizationServices.ContextOptionsService
             coll.Add(NewContextOption(ContextOptionType.ViewProduct));
             coll.Add(NewContextOption(ContextOptionType.Separator).SetIsSeparator(true));
             coll.Add(NewContextOption(ContextOptionType.RestoreCHIppedElectronicProduct));
+            coll.Add(NewContextOption(ContextOptionType.Separator).SetIsSeparator(true));
+            coll.Add(NewContextOption(ContextOptionType.ExportElectronicProducst));
+            coll.Add(NewContextOption(ContextOptionType.ImportElectronicProducts));
 
             _ContextOptionCollection = coll;
 

@@ -631,6 +631,12 @@ namespace OnlineSOUtils.Conversions
         {
             switch (exportOptions)
             {
+                case ExportOptionsElectronicProductType.LastVersion:
+                    return ExportOptionsElectronicProductSOType.LastVersion;
+                case ExportOptionsElectronicProductType.Selected:
+                    return ExportOptionsElectronicProductSOType.Selected;
+                case ExportOptionsElectronicProductType.All:
+                    return ExportOptionsElectronicProductSOType.All;
                 case ExportOptionsElectronicProductType.ExportToCLIQWeb:
                     return ExportOptionsElectronicProductSOType.ExportToCLIQWeb;
                 case ExportOptionsElectronicProductType.ExportToSM3 :

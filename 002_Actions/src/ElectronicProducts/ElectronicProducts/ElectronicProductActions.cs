@@ -5,6 +5,7 @@ using Interfaces.Actions.ElectronicProducts.ElectronicProducts;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.GetFieldResults;
+using Interfaces.IO;
 using Interfaces.Services;
 using Interfaces.UI.ElectronicProducts.ElectronicProducts;
 using Messages.ElectronicProducts.ElectronicProducts;
@@ -175,13 +176,13 @@ namespace Actions.ElectronicProducts.ElectronicProducts
         /// </summary>
         public async Task ImportElectronicProducts()
         {
-            var dialog = new Microsoft.Win32.OpenFileDialog();
-            if (dialog.ShowDialog() != true)
+            string fileName = IoCContainer.IoC.Resolve<IOpenDialog>().ShowDialog("", "EPF files (.epf)|*.epf");
+            if (fileName == null)
             {
                 return;
             }
 
-            var statistics = await ElectronicProductsService.ImportElectronicProducts(File.ReadAllBytes(dialog.FileName), false);
+            var statistics = await ElectronicProductsService.ImportElectronicProducts(File.ReadAllBytes(fileName), false);
             MessageManager.Send(new ElectronicProductsImportedMessage());
             MessageManager.Send(new RefreshElectronicProductListMessage());
             OpenView(new ImportElectronicProductsStatisticsParameter(statistics), ViewType.ImportElectronicProductsStatistics);

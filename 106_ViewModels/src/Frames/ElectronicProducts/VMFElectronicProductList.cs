@@ -1,3 +1,4 @@
+using Commands.CmdParameters;
 using Commands.CmdParameters.ElectronicProducts.ElectronicProducts;
 using Commands.ElectronicProducts.ElectronicProducts;
 using Interfaces.ClassFactory;
@@ -23,7 +24,8 @@ namespace ViewModels.Frames.ElectronicProducts
     /// create a new product of its kind; the product selected shows in its card beside the list,
     /// is cloned, enabled or disabled, or deleted. The products an installation may use are chosen
     /// on the preselected products card, the CLIQ preparation's firmwares and downloader on
-    /// theirs. The list is read again when a product is created, changed or deleted.
+    /// theirs. The list exports the products of the row selected and imports products. The list
+    /// is read again when a product is created, changed, deleted or imported.
     /// </summary>
     public class VMFElectronicProductList : VMFMultiLevelList<LoadOnDemandControllerElectronicProducts, IElectronicProductListItemMultiLevel>
     {
@@ -39,8 +41,15 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdRefreshElectronicProductList = classFactory.Commands.ResolveCommand<CmdRefreshElectronicProductList>();
             CmdParamsCloneElectronicProduct = new CmdParamsCloneElectronicProduct { IsAuthorized = MayCreate };
             CmdParamsDeleteSelectedElectronicProduct = new CmdParamsDeleteSelectedElectronicProduct { IsAuthorized = MayDelete };
-            // The list's context menu views the product selected in its card.
-            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.ElectronicProductsList).Offer(ContextOptionType.ViewProduct, CmdShowElectronicProductCard, CmdParamsShowElectronicProductCard);
+            CmdSelectOptionsExportElectronicProduct = classFactory.Commands.ResolveCommand<CmdSelectOptionsExportElectronicProduct>();
+            CmdParamsSelectOptionsExportElectronicProduct = new CmdParamsSelectOptionsExportElectronicProduct { IsAuthorized = MayCreate };
+            CmdImportElectronicProduct = classFactory.Commands.ResolveCommand<CmdImportElectronicProduct>();
+            CmdParamsImportElectronicProduct = new AuthorizableCmdParams { IsAuthorized = MayCreate };
+            // The list's context menu views the product selected in its card, exports the
+            // products of the row selected and imports products, by the right to create them.
+            _contextMenu = new ListContextMenuCommands(classFactory, FrameType.ElectronicProductsList).Offer(ContextOptionType.ViewProduct, CmdShowElectronicProductCard, CmdParamsShowElectronicProductCard)
+                .Offer(ContextOptionType.ExportElectronicProducst, CmdSelectOptionsExportElectronicProduct, CmdParamsSelectOptionsExportElectronicProduct)
+                .Offer(ContextOptionType.ImportElectronicProducts, CmdImportElectronicProduct, CmdParamsImportElectronicProduct);
             CmdShowPreSelectedElectronicProducts = classFactory.Commands.ResolveRelayCommand(parameter => UserRightsUtils.CanPerformAction(UserRightItemType.ElectronicProducts_ManagePreselected),
                 parameter => classFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.MultipleElectronicProductCard));
             CmdShowPreSelectedFirmwareDownloader = classFactory.Commands.ResolveRelayCommand(parameter => true,
@@ -96,6 +105,14 @@ namespace ViewModels.Frames.ElectronicProducts
 
         public CmdRefreshElectronicProductList CmdRefreshElectronicProductList { get; }
 
+        public CmdSelectOptionsExportElectronicProduct CmdSelectOptionsExportElectronicProduct { get; }
+
+        public CmdParamsSelectOptionsExportElectronicProduct CmdParamsSelectOptionsExportElectronicProduct { get; }
+
+        public CmdImportElectronicProduct CmdImportElectronicProduct { get; }
+
+        public AuthorizableCmdParams CmdParamsImportElectronicProduct { get; }
+
         /// <summary>
         /// Opens the card of the products an installation may use, for a user whose rights let
         /// manage them.
@@ -117,6 +134,7 @@ namespace ViewModels.Frames.ElectronicProducts
             CmdParamsCloneElectronicProduct.SelectedElectronicProduct = product;
             CmdParamsEnableDisableElectronicProduct.SelectedElectronicProduct = product;
             CmdParamsDeleteSelectedElectronicProduct.SelectedElectronicProduct = product == null ? null : item;
+            CmdParamsSelectOptionsExportElectronicProduct.SelectedElectronicProduct = row;
         }
 
         public override void Dispose()
