@@ -51,7 +51,7 @@ namespace Backend.Tests.Jobs
     /// command to the server's answers.
     /// </summary>
     [Collection("IoC")]
-    public class ElectronicProductsJobTests : IDisposable
+    public partial class ElectronicProductsJobTests : IDisposable
     {
         private readonly ProgramFixture _program = new ProgramFixture();
 
@@ -424,14 +424,19 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// The product list of a factory user, over one stored C key product (51) of firmware 11,
-        /// selected; the products' contracts answer each operation.
+        /// The product list of a factory user, over one stored C key product (51) of firmware 11
+        /// and of the motor driver given, selected; the products' contracts answer each operation.
         /// </summary>
-        private async Task<(VMFElectronicProductList List, Mock<IAdministratorElectronicProductsServiceContract> Products)> ProductList()
+        private async Task<(VMFElectronicProductList List, Mock<IAdministratorElectronicProductsServiceContract> Products)> ProductList(short motorDriver = 0)
         {
             await _program.SignInAtTheFactoryAsync();
             var products = _program.Contract<IAdministratorElectronicProductsServiceContract>();
-            ElectronicProductSO Stored() => new ElectronicProductSO { ID = 51, IDFirmware = 11, ASICType = ASICTypeSO.ASIC2, ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, Name = "c", Active = true, RecordVersion = 6 };
+            ElectronicProductSO Stored()
+            {
+                var stored = new ElectronicProductSO { ID = 51, IDFirmware = 11, ASICType = ASICTypeSO.ASIC2, ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, Name = "c", Active = true, RecordVersion = 6 };
+                stored.ElectronicProductCylFeatures.MotorInfo.MotorDriver = motorDriver;
+                return stored;
+            }
             products.Setup(p => p.GetElectronicProductsSummaryByType(It.IsAny<GetElectronicProductsSummaryByTypeServerMessage>())).Returns(new GetElectronicProductsSummaryByTypeServerReply { ASIC2_CKeys = 1 });
             products.Setup(p => p.GetElectronicProductsRangeByType(It.IsAny<GetElectronicProductsRangeByTypeServerMessage>())).Returns(() =>
             {
