@@ -47,14 +47,16 @@ namespace CustomizationServices.ContextOptionsService
         }
 
         /// <summary>
-        /// Builds the menu again, in place of any menu of the same type.
+        /// Builds the menu again, in place of any menu of the same type. An empty menu does not
+        /// take the place of an active one that holds options: a frame built of sections, such as
+        /// the key list and its groups, shows the menu of the section that has one.
         /// </summary>
         public void AddSimpleTopMenu(ContextOptionsCollectionType collectionType, IUIRestrictionCriteria restrictionCriteria, bool isActiveSimpleTopMenu = false)
         {
             RemoveSimpleTopMenu(collectionType);
             IContextOptionCollection menu = ApplyRestrictions(CreateSimpleTopMenu(TopMenuType(collectionType)), restrictionCriteria);
             TopMenu.Items.Add(menu);
-            if (isActiveSimpleTopMenu)
+            if (isActiveSimpleTopMenu && (menu.GetNumContextOptions() > 0 || !(TopMenu.ActiveTopMenu?.GetNumContextOptions() > 0)))
             {
                 TopMenu.ActiveTopMenu = menu;
             }

@@ -146,5 +146,31 @@ namespace Backend.Tests.Jobs
             Assert.Equal(2, _program.Context.User.UserRights.IDInstallation);
             Assert.Equal(2, Shown<VMFAAKeyList>(FrameType.AAKeyListFrame).CmdParamsCreateRKey.Installation.ID);
         }
+
+        /// <summary>
+        /// The key list's panels (WPF frames, which do not load here) each add their menu as the
+        /// one shown, the group section's, which holds no option, last.
+        /// </summary>
+        [Fact]
+        public async Task TheKeyListShownShowsItsShowHideMenuThoughItsGroupSectionAddsAnEmptyMenuAfterIt()
+        {
+            var main = await SignIn();
+            var topMenu = _program.Service<ISimpleTopMenuService>();
+            var context = _program.Context;
+            IUIRestrictionCriteria Criteria(ContextOptionsCollectionType type) => _program.ClassFactory.Services.Customization.GenerateUIRestrictionCriteriaFromContextOptionsCollection(
+                type, context.Installation.InstallationType, context.User.AuthenticatedUser.UserType, global::Types.Entities.Systems.SystemType.CLIQGo);
+            _program.Frames.OnFrame(FrameType.KeyList, () =>
+            {
+                topMenu.AddSimpleTopMenu(ContextOptionsCollectionType.KeyList, Criteria(ContextOptionsCollectionType.KeyList), true);
+                topMenu.AddSimpleTopMenu(ContextOptionsCollectionType.SystemCardGroupSectionKey, Criteria(ContextOptionsCollectionType.SystemCardGroupSectionKey), true);
+                return new object();
+            });
+
+            _program.ClassFactory.Managers.MessageManager().Send(new ShowFrameMessage(FrameType.KeyList));
+
+            await ProgramFixture.Until(() => main.TopMenu != null);
+            Assert.NotNull(main.TopMenu.GetContextOption(ContextOptionType.ShowHideLostKeys));
+            Assert.NotNull(main.TopMenu.GetContextOption(ContextOptionType.ShowHideMechanicalPositions));
+        }
     }
 }
