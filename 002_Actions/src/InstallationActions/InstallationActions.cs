@@ -150,7 +150,8 @@ namespace Actions.InstallationActions
         /// <summary>
         /// The user signed in works there with the rights the sign-in reads for an installation;
         /// the lists of the installation's users and AA keys, and the installation list whose
-        /// commands those rights gate, are then told to read it.
+        /// commands those rights gate, are then told to read it (the last message is heard too
+        /// by the main menu and the system list, which those rights and the installation gate).
         /// </summary>
         public async Task SetCurrentInstallation(IInstallation installation)
         {

@@ -18,8 +18,10 @@ using Interfaces.Services.ApplicationContext;
 using Interfaces.Services.SetupOptions;
 using Interfaces.Services;
 using Interfaces.UI.ContextOptions;
+using MessagesManager.Messages.AdminTool;
 using MessagesManager.Messages.FrameManager;
 using MessagesManager.Messages.General;
+using MessagesManager.Messages.Installations;
 using MessagesManager.Messages.Main;
 using MessagesManager.Messages.UserAuthentication;
 using MessagesManager.Messages.ViewManager;
@@ -32,10 +34,11 @@ namespace Alvelio.ViewModels
     /// View model of the main window; the window tells it whether it is maximized. Once a user
     /// signs in it lists the installations the user may work on, and the one chosen becomes the
     /// current installation of the application context, with its rights; then it builds the main
-    /// menu, whose general options open their frame. It shows the frame the frame manager made
-    /// active, with that frame's top menu, fast buttons and context menu. A list that has loaded
-    /// may be out of date once the time the installation gives to refresh overdue keys has
-    /// passed: a desktop alert then offers to show it anew.
+    /// menu, whose general options open their frame, again for each installation chosen. It
+    /// shows the frame the frame manager made active, with that frame's top menu, fast buttons
+    /// and context menu. A list that has loaded may be out of date once the time the
+    /// installation gives to refresh overdue keys has passed: a desktop alert then offers to show
+    /// it anew.
     /// </summary>
     public class VMMain_CLIQExpressDesktop : VMBase
     {
@@ -58,6 +61,8 @@ namespace Alvelio.ViewModels
             RevokeSessionCommand = RelayCommand.CreateFrom(() => classFactory.Managers.MessageManager().Send(new OpenViewMessage(ViewType.RevokeSessionAskUserName)));
             IMessageManager messageManager = classFactory.Managers.MessageManager();
             messageManager.Subscribe<UserAuthenticatedMessage>(OnUserAuthenticated);
+            messageManager.Subscribe<RefreshInstallationListMessage>(OnRefreshInstallationList);
+            messageManager.Subscribe<InstallationCreatedMessage>(OnInstallationCreated);
             messageManager.Subscribe<GeneralMenuOptionChangedMessage>(OnGeneralMenuOptionChanged);
             messageManager.Subscribe<FrameChangedMessage>(OnFrameChanged);
             messageManager.Subscribe<RefreshSimpleTopMenuMessage>(OnRefreshSimpleTopMenu);
@@ -126,11 +131,28 @@ namespace Alvelio.ViewModels
                 installations.GetInstallationsRange(1, installations.GetInstallationsRange(1, 1).TotalInstallations).Installations.ForEach(InstallationList.Add);
             }
 
-            IsAdministrationMenuAuthorized = _administrationMenuUserAuthorizationFactory.IsCurrentUserAuthorized();
-            Changed(nameof(IsAdministrationMenuAuthorized));
             var current = Context.Installation.CurrentInstallation;
             SelectedInstallation = InstallationList.FirstOrDefault(i => i.ID == current?.ID) ?? own;
             BuildMainMenu();
+        }
+
+        /// <summary>
+        /// Another installation chosen brings the user's rights there, which the main menu built at
+        /// the sign-in follows.
+        /// </summary>
+        private void OnRefreshInstallationList(RefreshInstallationListMessage message)
+        {
+            if (MainMenu != null)
+                BuildMainMenu();
+        }
+
+        /// <summary>
+        /// An installation created is listed with the others, where the user lists them all.
+        /// </summary>
+        private void OnInstallationCreated(InstallationCreatedMessage message)
+        {
+            if (InstallationList.Count > 0)
+                InstallationList.Add(message.Installation);
         }
 
         /// <summary>
@@ -170,6 +192,8 @@ namespace Alvelio.ViewModels
         {
             IMessageManager messageManager = _classFactory.Managers.MessageManager();
             messageManager.Unsubscribe<UserAuthenticatedMessage>(OnUserAuthenticated);
+            messageManager.Unsubscribe<RefreshInstallationListMessage>(OnRefreshInstallationList);
+            messageManager.Unsubscribe<InstallationCreatedMessage>(OnInstallationCreated);
             messageManager.Unsubscribe<GeneralMenuOptionChangedMessage>(OnGeneralMenuOptionChanged);
             messageManager.Unsubscribe<FrameChangedMessage>(OnFrameChanged);
             messageManager.Unsubscribe<RefreshSimpleTopMenuMessage>(OnRefreshSimpleTopMenu);
@@ -198,6 +222,8 @@ namespace Alvelio.ViewModels
 
         private void BuildMainMenu()
         {
+            IsAdministrationMenuAuthorized = _administrationMenuUserAuthorizationFactory.IsCurrentUserAuthorized();
+            Changed(nameof(IsAdministrationMenuAuthorized));
             IApplicationContextService context = ServiceManager.GetService<IApplicationContextService>();
             IMainTilesService tiles = ServiceManager.GetService<IMainTilesService>();
             tiles.CreateMainTile(_classFactory.Services.Customization.GenerateUIRestrictionCriteriaFromMainTilesCollection(context.Installation.ProgramType,

@@ -23,44 +23,36 @@ namespace ViewModels.Frames
     /// </summary>
     public class VMFAAKeyList : VMLanguage
     {
+        private readonly IApplicationContextService _context;
         private readonly SubscriptionCache _subscriptions;
         private IAAKey _selectedAAKey;
 
         public VMFAAKeyList(IClassFactory classFactory)
         {
-            var context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
-            var installation = context.Installation.CurrentInstallation;
-            bool mayManageKeys = UserRightsUtils.CanPerformAction(UserRightItemType.Installations_ManageRKeys);
-
-            List = new LoadOnDemandControllerAAKeys(classFactory) { IDInstallation = installation.ID };
-            List.Initialize();
+            _context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
+            List = new LoadOnDemandControllerAAKeys(classFactory);
 
             IClassFactoryCommands commands = classFactory.Commands;
             CmdCreateAAKey = commands.ResolveCommand<CmdCreateAAKey>();
-            CmdParamsCreateAAKey = new CmdParamsCreateAAKey { Installation = installation, KeyType = KeyType.Normal, KeyMode = KeyMode.AAKey, IsAuthorized = mayManageKeys };
-            CmdParamsCreateRKey = new CmdParamsCreateAAKey { Installation = installation, KeyType = KeyType.Normal, KeyMode = KeyMode.RKey, IsAuthorized = mayManageKeys };
+            CmdParamsCreateAAKey = new CmdParamsCreateAAKey { KeyType = KeyType.Normal, KeyMode = KeyMode.AAKey };
+            CmdParamsCreateRKey = new CmdParamsCreateAAKey { KeyType = KeyType.Normal, KeyMode = KeyMode.RKey };
             CmdDeleteAAKey = commands.ResolveCommand<CmdDeleteAAKey>();
-            CmdParamsDeleteAAKey = new CmdParamsDeleteAAKey { IsAuthorized = mayManageKeys };
+            CmdParamsDeleteAAKey = new CmdParamsDeleteAAKey();
             CmdShowChangeAAKeyPinCard = commands.ResolveCommand<CmdShowChangeAAKeyPinCard>();
             CmdShowPINPUKListReport = commands.ResolveCommand<CmdShowPINPUKListReport>();
-            CmdParamsPINPUKListReport = new CmdParamsPINPUKListReport
-            {
-                CurrentIdInstallation = installation.ID,
-                InstallationName = installation.Name,
-                IsAuthorized = UserRightsUtils.CanPerformAction(UserRightItemType.OtherFunctions_ShowPinPuk)
-            };
+            CmdParamsPINPUKListReport = new CmdParamsPINPUKListReport();
+            ReadInstallation();
+            List.Initialize();
 
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<AAKeyCreatedMessage>(m => Reload());
             _subscriptions.Subscribe<AAKeyDeletedMessage>(m => Reload());
             // Asked to read the list again, it reads the keys of the installation now current,
-            // and creates them there.
+            // and creates them there, as the user's rights there allow.
             _subscriptions.Subscribe<RefreshAAKeyListMessage>(m =>
             {
-                var current = context.Installation.CurrentInstallation;
-                List.IDInstallation = CmdParamsPINPUKListReport.CurrentIdInstallation = current.ID;
-                CmdParamsCreateAAKey.Installation = CmdParamsCreateRKey.Installation = current;
-                CmdParamsPINPUKListReport.InstallationName = current.Name;
+                ReadInstallation();
+                CmdDeleteAAKey.Refresh();
                 Reload();
             });
         }
@@ -100,6 +92,17 @@ namespace ViewModels.Frames
             _subscriptions.UnsubscribeAll();
             List.Dispose();
             base.Dispose();
+        }
+
+        private void ReadInstallation()
+        {
+            var installation = _context.Installation.CurrentInstallation;
+            bool mayManageKeys = UserRightsUtils.CanPerformAction(UserRightItemType.Installations_ManageRKeys);
+            List.IDInstallation = CmdParamsPINPUKListReport.CurrentIdInstallation = installation.ID;
+            CmdParamsPINPUKListReport.InstallationName = installation.Name;
+            CmdParamsPINPUKListReport.IsAuthorized = UserRightsUtils.CanPerformAction(UserRightItemType.OtherFunctions_ShowPinPuk);
+            CmdParamsCreateAAKey.Installation = CmdParamsCreateRKey.Installation = installation;
+            CmdParamsCreateAAKey.IsAuthorized = CmdParamsCreateRKey.IsAuthorized = CmdParamsDeleteAAKey.IsAuthorized = mayManageKeys;
         }
 
         private void Reload()

@@ -9,6 +9,7 @@ using Interfaces.ClassFactory.Parts;
 using Interfaces.Communication.TransceiverDispatchers;
 using Interfaces.Entities.Systems;
 using Interfaces.Services.ApplicationContext;
+using MessagesManager.Messages.Installations;
 using MessagesManager.Messages.Systems;
 using OnlineSOs.Enumerations;
 using Transceivers.Online.Dispatchers.PagedDataSource;
@@ -51,11 +52,8 @@ namespace ViewModels.Frames
             CmdShowSystemCard = commands.ResolveCommand<CmdShowSystemCard>();
             CmdShowCurrentSystemCard = commands.ResolveCommand<CmdShowCurrentSystemCard>();
             IApplicationContextService context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
-            CmdParamsShowNewSystemCard.Installation = context.Installation.CurrentInstallation;
-            OffersOpeningWithIDCard = context.Installation.CurrentInstallationRights?.AllowOpeningSystemWithIDCard == true;
             // The generator of the installation's system numbers is an administration setting.
             CmdShowSystemCYMENEXGeneratorCard = commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>();
-            CmdParamsShowSystemCYMENEXGeneratorCard = new AuthorizableCmdParams { IsAuthorized = context.User.UserRights.HasRight(UserRightItemType.Installations) };
 
             // The list's context menu makes the selected system, once opened, the active one.
             _context = context;
@@ -69,6 +67,14 @@ namespace ViewModels.Frames
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<SystemCreatedMessage>(m => List.Refresh());
             _subscriptions.Subscribe<ActiveSystemChangedMessage>(m => RefreshChangeActiveSystem());
+            // Another installation chosen: its systems are listed, and created, with the rights
+            // read there.
+            ReadInstallation();
+            _subscriptions.Subscribe<RefreshInstallationListMessage>(m =>
+            {
+                ReadInstallation();
+                List.Refresh();
+            });
             List.DataSource.SelectedItemChanged += OnSelectedItemChanged;
             OnSelectedItemChanged(this, EventArgs.Empty);
         }
@@ -95,7 +101,7 @@ namespace ViewModels.Frames
         /// <summary>
         /// Opening a system by ID card is offered where the installation's rights allow it.
         /// </summary>
-        public bool OffersOpeningWithIDCard { get; }
+        public bool OffersOpeningWithIDCard { get; private set; }
 
         public CmdShowSimpleSystemCard CmdShowSimpleSystemCard { get; }
 
@@ -117,7 +123,7 @@ namespace ViewModels.Frames
 
         public CmdShowSystemCYMENEXGeneratorCard CmdShowSystemCYMENEXGeneratorCard { get; }
 
-        public AuthorizableCmdParams CmdParamsShowSystemCYMENEXGeneratorCard { get; }
+        public AuthorizableCmdParams CmdParamsShowSystemCYMENEXGeneratorCard { get; } = new AuthorizableCmdParams();
 
         public override void Dispose()
         {
@@ -142,6 +148,14 @@ namespace ViewModels.Frames
             CmdShowSimpleSystemCard.Execute(new CmdParamsShowSimpleSystemCard { System = system, Mode = UIBehaviour.Edit });
             RefreshChangeActiveSystem();
             Changed(nameof(SelectedSystem));
+        }
+
+        private void ReadInstallation()
+        {
+            CmdParamsShowNewSystemCard.Installation = _context.Installation.CurrentInstallation;
+            OffersOpeningWithIDCard = _context.Installation.CurrentInstallationRights?.AllowOpeningSystemWithIDCard == true;
+            CmdParamsShowSystemCYMENEXGeneratorCard.IsAuthorized = _context.User.UserRights.HasRight(UserRightItemType.Installations);
+            Changed(nameof(OffersOpeningWithIDCard));
         }
 
         private void RefreshChangeActiveSystem()

@@ -45,6 +45,7 @@ namespace Backend.Tests.Jobs
     {
         private readonly ProgramFixture _program = new ProgramFixture();
         private readonly Mock<IAdministratorInstallationsServiceContract> _installations;
+        private Alvelio.ViewModels.VMMain_CLIQExpressDesktop _main;
 
         public AdministrationJobTests()
         {
@@ -65,7 +66,7 @@ namespace Backend.Tests.Jobs
                     RangeFrom = m.RangeFrom, RangeTo = m.RangeTo, TotalInstallations = installations.Length,
                     Installations = installations.Skip(m.RangeFrom - 1).Take(m.RangeTo - m.RangeFrom + 1).ToList()
                 });
-            await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser }, installations[0]);
+            _main = await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser }, installations[0]);
             var list = _program.Resolve<VMFInstallationList>();
             list.List.NumVisibleItems = 10;
             return list;
@@ -104,8 +105,8 @@ namespace Backend.Tests.Jobs
         /// <summary>
         /// The list's New shows the card of a new installation, as the frame class factory builds
         /// it; its Create sends the installation, its first user, its reseller and its rights, and
-        /// the list reads the installations again. The card of a listed installation saves its
-        /// edited name.
+        /// the list reads the installations again, and the main window offers it to be chosen.
+        /// The card of a listed installation saves its edited name.
         /// </summary>
         [Fact]
         public async Task TheListCreatesAnInstallationFromItsNewCardAndTheCardOfAListedOneSavesItsEditedName()
@@ -147,6 +148,9 @@ namespace Backend.Tests.Jobs
             _installations.Verify(a => a.SetInstallationField(It.Is<SetInstallationFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 7 && m.RecordVersion == 4
                 && m.IDField == (int)InstallationField.Name && m.OldValue == "North" && m.NewValue == "North hall")), Times.Once);
             Assert.Equal(5, card.Installation.RecordVersion);
+
+            _main.SelectedInstallation = _main.InstallationList.Single(i => i.ID == 8);
+            await ProgramFixture.Until(() => _program.Context.User.UserRights.IDInstallation == 8);
         }
 
         /// <summary>

@@ -4,24 +4,31 @@ using System.Linq;
 using System.Threading.Tasks;
 using Alvelio.ViewModels;
 using Backend.Tests.Fixture;
+using ExceptionUtils;
 using Interfaces.Actions;
 using Interfaces.Services;
+using Interfaces.Services.IO.LanguagesService;
 using Interfaces.UI.ContextOptions;
 using Interfaces.UI.Lockchart;
 using Interfaces.UI.Restrictions;
+using InternationalPhoneCodes;
 using MessagesManager.Messages.FrameManager;
 using Moq;
+using OnlineSOs;
 using OnlineSOs.Entities;
+using OnlineSOs.Enumerations;
 using OnlineSOs.Enumerations.Installation;
 using OnlineSOs.Enumerations.Users;
 using OnlineSOs.Messages.AAKeys;
 using OnlineSOs.Messages.Downloaders;
 using OnlineSOs.Messages.Installations;
+using OnlineSOs.Messages.Systems;
 using OnlineSOs.Messages.Users;
 using OnlineSOs.Replies.AAKeys;
 using OnlineSOs.Replies.Downloaders;
 using OnlineSOs.Replies.Installations;
 using OnlineSOs.Replies.Users;
+using Transceivers.Online.Dispatchers.PagedDataSource;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.Views;
@@ -29,8 +36,11 @@ using UIModel.Lockchart;
 using UIModel.Lockchart.Services;
 using ViewModels.ElectronicProducts.DownloaderCard;
 using ViewModels.Frames;
+using ViewModels.Frames.CylinderList;
+using ViewModels.Frames.CylinderList.DataModel;
 using ViewModels.Frames.ElectronicProducts;
 using ViewModels.Lockchart;
+using ViewModels.SystemCard;
 using Xunit;
 
 namespace Backend.Tests.Jobs
@@ -120,8 +130,12 @@ namespace Backend.Tests.Jobs
             Assert.Same(Shown<VmLockchart>(FrameType.Lockchart), system.Object.LockchartPendingChangesSaver.ValueOr((ILockchartPendingChangesSaver)null));
         }
 
+        /// <summary>
+        /// The factory's rights that the shop lacks (the installations', the R keys', the PIN and
+        /// PUK list's) are no longer offered once the shop is chosen.
+        /// </summary>
         [Fact]
-        public async Task AnotherInstallationChosenListsItsUsersAndAAKeysWithTheUsersRightsThere()
+        public async Task AnotherInstallationChosenListsItsUsersAndAAKeysAndTheMenuAndKeysOfferWhatTheUsersRightsThereAllow()
         {
             var main = await SignIn();
             var users = _program.Contract<IUsersServiceContract>();
@@ -136,6 +150,8 @@ namespace Backend.Tests.Jobs
             Open(main, ContextOptionType.AdminToolShowAAKeyList);
             users.Verify(u => u.GetUsersRangeByInstallation(It.Is<GetUsersRangeByInstallationServerMessage>(m => m.IDInstallation == 1)), Times.Once);
             aaKeys.Verify(k => k.GetKeysRangeByInstallation(It.Is<GetKeysRangeByInstallationServerMessage>(m => m.IDInstallation == 1)), Times.Once);
+            var aaList = Shown<VMFAAKeyList>(FrameType.AAKeyListFrame);
+            Assert.True(aaList.CmdCreateAAKey.CanExecute(aaList.CmdParamsCreateRKey));
 
             main.SelectedInstallation = main.InstallationList.Single(i => i.ID == 2);
 
@@ -144,7 +160,51 @@ namespace Backend.Tests.Jobs
             users.Verify(u => u.GetUsersRangeByInstallation(It.Is<GetUsersRangeByInstallationServerMessage>(m => m.IDInstallation == 2)), Times.Once);
             aaKeys.Verify(k => k.GetKeysRangeByInstallation(It.Is<GetKeysRangeByInstallationServerMessage>(m => m.IDInstallation == 2)), Times.Once);
             Assert.Equal(2, _program.Context.User.UserRights.IDInstallation);
-            Assert.Equal(2, Shown<VMFAAKeyList>(FrameType.AAKeyListFrame).CmdParamsCreateRKey.Installation.ID);
+            Assert.Equal(2, aaList.CmdParamsCreateRKey.Installation.ID);
+            Assert.False(aaList.CmdCreateAAKey.CanExecute(aaList.CmdParamsCreateRKey));
+            Assert.False(aaList.CmdShowPINPUKListReport.CanExecute(aaList.CmdParamsPINPUKListReport));
+            Assert.False(main.MainMenu.GetContextOption(CategoryContextOptionsType.AdministrationCategory).IsVisible);
+            IContextOption generator = main.MainMenu.GetContextOption(ContextOptionType.ShowSystemCYMENEXGenerator);
+            Assert.False(generator.Command.CanExecute(generator.CommandParameter));
+        }
+
+        /// <summary>
+        /// The system list, as the frame class factory builds it, shown while the shop is chosen.
+        /// The card's create is not followed: it looks the customer's phone prefix up in the phone
+        /// codes of the current language, which holds a WPF image and does not load here.
+        /// </summary>
+        [Fact]
+        public async Task AnotherInstallationChosenWithTheSystemListShownListsItsSystemsAndItsNewSystemCardIsThere()
+        {
+            var main = await SignIn();
+            var systems = _program.Contract<ISystemsServiceContract>();
+            systems.Setup(s => s.GetSystemsRange(It.IsAny<GetSystemsRangeServerMessage>())).Returns((GetSystemsRangeServerMessage m) =>
+            {
+                var row = JobSteps.ListedSystem(m.IdInstallation + 4);
+                row.IDInstallation = m.IdInstallation;
+                return new RangeInformation<ViewSystemSo> { Elements = new List<ViewSystemSo> { row }, Total = 1, TotalFiltered = 1 };
+            });
+            _program.Frames.OnFrame(FrameType.SystemList, () =>
+            {
+                var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, GeneralExceptionUtilsFacade.Instance);
+                return new VMFSystemList(_program.ClassFactory, new ListViewModel<SystemSortingField>(new SelectableDataSource<IArrangeableDataSource<ArrangementData<SystemSortingField>>>(source, true),
+                    new FilterableDataSource(source), SortingItemCollectionFactory.SystemSortingItems()), source, _program.ClassFactory.General.Communications.GenerateTransceiver().SystemsDispatcher);
+            });
+            VMSystemCard card = null;
+            _program.Views.OnShow<VMSystemCard>(ViewType.SystemCard, shown => card = shown, () => new VMSystemCard(_program.ClassFactory,
+                InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(_program.Service<ILanguagesService>()),
+                new TimeZoneServices.TimeZoneService.TimeZoneService(_program.ClassFactory, new TimeZoneService.IanaTimeZoneFormatter())));
+            Open(main, ContextOptionType.SystemList);
+            var list = Shown<VMFSystemList>(FrameType.SystemList);
+            await ProgramFixture.Until(() => list.SelectedSystem?.ID == 5);
+
+            main.SelectedInstallation = main.InstallationList.Single(i => i.ID == 2);
+
+            await ProgramFixture.Until(() => ((System.Collections.IEnumerable)list.List.DataSource.Source).Cast<SystemListItemViewModel>().SingleOrDefault()?.System.ID == 6);
+            list.CmdShowNewSystemCard.Execute(list.CmdParamsShowNewSystemCard);
+
+            Assert.True(card.IsNew);
+            Assert.Equal(2, card.System.Ref_IDInstallation);
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace ViewModels.Frames.CylinderList.DataModel
         public static IArrangeableDataSource<ArrangementData<SystemSortingField>> ForSystems(ArrangementData<SystemSortingField> arrangement, IGeneralExceptionUtils exceptionUtils)
         {
             var classFactory = IoC.Resolve<IClassFactory>();
-            var installation = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Installation.CurrentInstallation;
-            var pageService = new SystemsPageService(installation, classFactory.General.Communications.GenerateTransceiver().SystemsDispatcher);
+            var pageService = new CurrentInstallationSystems(classFactory.Managers.ServiceManager().GetService<IApplicationContextService>(), classFactory.General.Communications.GenerateTransceiver().SystemsDispatcher);
             return Paged(new ElementPageProvider<ISystem, ArrangementData<SystemSortingField>>(pageService, Rows<ISystem>(s => new SystemListItemViewModel(s))), arrangement, exceptionUtils);
         }
 
@@ -110,6 +109,25 @@ namespace ViewModels.Frames.CylinderList.DataModel
 
         private static ElementListItemConverter<ElementsGrouping<T>> GroupRows<T>()
             => Rows<ElementsGrouping<T>>(g => new FilterableListBoxGroup(g.GroupName, g.TotalFilteredCount, g.TotalCount, new IntIdentity(g.Id)));
+
+        /// <summary>
+        /// The systems of the installation current when a page is read: the list shown while
+        /// another installation is chosen reads that one's once it is read again.
+        /// </summary>
+        private class CurrentInstallationSystems : IElementPageService<ISystem, ArrangementData<SystemSortingField>>
+        {
+            private readonly IApplicationContextService _context;
+            private readonly ISystemsTransceiverDispatcher _dispatcher;
+
+            public CurrentInstallationSystems(IApplicationContextService context, ISystemsTransceiverDispatcher dispatcher)
+            {
+                _context = context;
+                _dispatcher = dispatcher;
+            }
+
+            public Task<DataPage<ISystem>> GetDataPageAsync(PageIndex pageIndex, int pageSize, ArrangementData<SystemSortingField> arrangement) =>
+                new SystemsPageService(_context.Installation.CurrentInstallation, _dispatcher).GetDataPageAsync(pageIndex, pageSize, arrangement);
+        }
 
         private static ICheckIdsToProgramLoaded KeysToProgram(ISystem system, IElectronicKeysTransceiverDispatcher dispatcher, IApplicationContextService contextService, Option<string> orderExternalId)
             => new IdsToProgramLoader(
