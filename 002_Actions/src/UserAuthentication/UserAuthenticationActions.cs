@@ -90,12 +90,13 @@ namespace Actions.UserAuthentication
             // The user signed in and the rights the checks read, with the session's token.
             var users = ServiceManager.GetService<IUsersService>();
             var user = await users.GetUserByUsernameAsync(authentication.Username);
-            // The default rights are those of the current installation: at the first sign-in, the
-            // user's own, until the main window sets the one chosen.
-            if (context.Installation.CurrentInstallation == null)
-                _classFactory.Managers.ActionManager().InstallationActions.SetCurrentInstallation(user.Installation);
-            context.User.UserRights = await users.GetUserRightsAsync(user.Ref_IDInstallation, user.ID, user.UserType);
+            // The default rights are those of the current installation: at each sign-in, as at the
+            // first, the user's own, where they are read, until the main window sets the one chosen.
             context.User.AuthenticatedUser = user;
+            if (context.Installation.CurrentInstallation?.ID != user.Ref_IDInstallation)
+                await _classFactory.Managers.ActionManager().InstallationActions.SetCurrentInstallation(user.Installation);
+            else
+                context.User.UserRights = await users.GetUserRightsAsync(user.Ref_IDInstallation, user.ID, user.UserType);
 
             _classFactory.Managers.MessageManager().Send(new UserAuthenticatedMessage(authentication.Username));
             // The user signed in is told of the server's maintenance windows to come.

@@ -115,8 +115,8 @@ namespace Alvelio.ViewModels
         }
 
         /// <summary>
-        /// A sign-in again (a session renewed) keeps the installation chosen when the user may
-        /// still list it.
+        /// A sign-in again (a session renewed) chooses, as the first one does, the installation
+        /// the sign-in made current: the user's own.
         /// </summary>
         private void OnUserAuthenticated(UserAuthenticatedMessage message)
         {

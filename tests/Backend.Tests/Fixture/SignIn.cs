@@ -50,7 +50,19 @@ namespace Backend.Tests.Fixture
                 .Setup(b => b.GetBrandingCodeByCode(It.IsAny<GetBrandingCodeByCodeServerMessage>())).Returns(new BrandingCodeSO { Brand = "CLIQ" });
             program.Contract<ISetupOptionsServiceContract>()
                 .Setup(o => o.GetUserSetupOptions(It.IsAny<GetUserSetupOptionsServerMessage>())).Returns(new UserSetupOptionsSO { LockchartFlipped = true });
-            // Answered once: a login that fails asks again, and would be answered again for ever.
+            program.TypesThePINOnce();
+            var main = program.MainWindow();
+            main.SignInCommand.Execute(null);
+            await ProgramFixture.Until(() => program.Service<ISetupOptionsService>().UserOptions.Lockchart.LockchartFlipped);
+            return main;
+        }
+
+        /// <summary>
+        /// The key's PIN card, when next shown, is answered with the key's PIN. Answered once: a
+        /// login that fails asks again, and would be answered again for ever.
+        /// </summary>
+        public static void TypesThePINOnce(this ProgramFixture program)
+        {
             bool typed = false;
             program.Views.OnShow<VMKeyUserAuthentication>(ViewType.KeyUserAuthenticationCard, card =>
             {
@@ -60,10 +72,6 @@ namespace Backend.Tests.Fixture
                 card.SetPIN("123456");
                 card.CmdLaunchKeyUserAuthentication.Execute(card.CmdParamsLaunchKeyUserAuthentication);
             });
-            var main = program.MainWindow();
-            main.SignInCommand.Execute(null);
-            await ProgramFixture.Until(() => program.Service<ISetupOptionsService>().UserOptions.Lockchart.LockchartFlipped);
-            return main;
         }
     }
 }

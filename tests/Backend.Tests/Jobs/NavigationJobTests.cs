@@ -208,6 +208,26 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
+        /// Signed in again (the main window's Sign in, as a refused session renewal does) while
+        /// the shop is current, the user's rights are read at the factory, as at the first sign-in.
+        /// </summary>
+        [Fact]
+        public async Task AFactoryUserSignedInAgainWhileTheShopIsCurrentKeepsTheFactoryInstallationsAndTheAdministration()
+        {
+            var main = await SignIn();
+            main.SelectedInstallation = main.InstallationList.Single(i => i.ID == 2);
+            await ProgramFixture.Until(() => !main.IsAdministrationMenuAuthorized);
+            _program.TypesThePINOnce();
+
+            main.SignInCommand.Execute(null);
+
+            await ProgramFixture.Until(() => _program.Contract<IMaintenanceServiceContract>().Invocations.Count == 2);
+            Assert.Equal(1, _program.Context.Installation.CurrentInstallation.ID);
+            Assert.Equal(new[] { 1, 2 }, main.InstallationList.Select(i => i.ID));
+            Assert.True(main.MainMenu.GetContextOption(CategoryContextOptionsType.AdministrationCategory).IsVisible);
+        }
+
+        /// <summary>
         /// The key list's panels (WPF frames, which do not load here) each add their menu as the
         /// one shown, the group section's, which holds no option, last.
         /// </summary>
