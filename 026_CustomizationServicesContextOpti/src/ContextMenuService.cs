@@ -133,6 +133,7 @@ namespace CustomizationServices.ContextOptionsService
 
             coll.ContextOptionsCollectionType = ContextOptionsCollectionType.SystemsList;
             coll.Add(NewContextOption(ContextOptionType.SetAsActive));
+            coll.Add(NewContextOption(ContextOptionType.CloseSystem));
             coll.Add(NewContextOption(ContextOptionType.Separator).SetIsSeparator(true));
             coll.Add(NewContextOption(ContextOptionType.ShowCylinders));
             coll.Add(NewContextOption(ContextOptionType.Separator).SetIsSeparator(true));

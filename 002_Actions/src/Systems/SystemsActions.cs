@@ -211,7 +211,6 @@ namespace Actions.Systems
         {
             var newSystem = new NewSystemInformation
             {
-                SystemType = system.SystemType,
                 Project = system.Project ?? string.Empty,
                 BrandingCode = system.BrandingCode?.Code ?? 0,
                 MaxNumberOfCLIQGoCylinders = system.MaxNumberOfCLIQGoCylinders,
@@ -224,6 +223,9 @@ namespace Actions.Systems
                 IDInstallationCreated = system.Ref_IDInstallation,
                 CustomerNumber = system.CustomerNumber ?? string.Empty,
             };
+            // The new system keeps NewSystemInformation's type unless its card has set one.
+            if (system.SystemType != SystemType.Unknown)
+                newSystem.SystemType = system.SystemType;
             CopyAddress(system.Address, a => newSystem.Address1 = a, a => newSystem.Address2 = a, a => newSystem.City = a, a => newSystem.ZipCode = a, a => newSystem.State = a, a => newSystem.Country = a);
 
             var newCustomer = new NewSystemCustomerInformation();

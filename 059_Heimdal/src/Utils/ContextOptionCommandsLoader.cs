@@ -64,6 +64,7 @@ namespace Heimdal.Utils
             Add(classFactory, ContextOptionType.ElectronicInformation, commands.ResolveCommand<CmdShowElectronicInformationPortSelection>(), null);
             Add(classFactory, ContextOptionType.ShowSystemCYMENEXGenerator, commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>(), new AuthorizableCmdParams());
             Add(classFactory, ContextOptionType.AssignResellerToSystem, commands.ResolveCommand<CmdAssignResellerToSystems>(), new AuthorizableCmdParams());
+            Add(classFactory, ContextOptionType.CloseSystem, commands.ResolveCommand<CmdCloseActiveSystem>(), null);
             Add(classFactory, ContextOptionType.AdminToolShowInstallationList, commands.ResolveCommand<CmdShowHomeMasterAdministration>(), new CmdParamsShowFrame(FrameType.InstallationList));
             Add(classFactory, ContextOptionType.AdminToolShowUserList, commands.ResolveCommand<CmdShowAdministratorsList>(), new CmdParamsShowFrame(FrameType.AdminToolUserList));
             Add(classFactory, ContextOptionType.AdminToolShowDatabaseUpdateList, commands.ResolveCommand<CmdShowDBCreation>(), new CmdParamsShowFrame(FrameType.AdminToolDatabaseUpdateList));

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Windows.Input;
 using Commands.CmdParameters.Systems;
 using Commands.SystemCard;
 using Commands.Systems;
+using Interfaces.Actions;
 using Interfaces.ClassFactory;
 using Interfaces.Entities.General;
 using Interfaces.Entities.Misc;
@@ -24,7 +26,8 @@ namespace ViewModels.SystemCard
     /// system its opener hands over: a new one is created with its customer (and the ID card the
     /// opener read) or discarded; an existing one's project, notes and customer are saved field by
     /// field as they are edited, and OK hands it back as updated. The activation code receipt is
-    /// the active system's customer's, so the card offers it when it shows the active system.
+    /// the active system's customer's, so the card offers it when it shows the active system. An
+    /// existing system's card offers its customer's data-protection requests.
     /// </summary>
     public class VMSystemCard : VMLanguage
     {
@@ -56,6 +59,11 @@ namespace ViewModels.SystemCard
             CmdPrintActivationCodeReport = classFactory.Commands.ResolveCommand<CmdPrintActivationCodeReport>();
             CmdUpdateSystemField = classFactory.Commands.ResolveCommand<CmdUpdateSystemField>();
             CmdUpdateCustomerField = new CmdUpdateCustomerField(phoneCodesService);
+            // The customer's data-protection requests, each confirmed by the user first; they take the card's system.
+            var indicator = new JobManager.UiProcessIndicator(classFactory.Managers.JobManager());
+            ISystemsActions systemsActions = classFactory.Managers.ActionManager().SystemsActions;
+            CmdStopProcessingCustomerData = classFactory.Commands.CreateStopProcessingCustomerDataCommand(indicator, classFactory.Dialogs.GenerateMessageDialog(), systemsActions);
+            CmdDeleteCustomerPersonalData = classFactory.Commands.CreateDeleteCustomerPersonalDataCommand(indicator, classFactory.Dialogs.GenerateMessageDialog(), systemsActions);
             ISystem active = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>().Systems.OpenedSystems.ActiveSystem?.System;
             IsActiveSystemsCard = IsExisting && System != null && active != null && active.ID == System.ID && active.Ref_IDInstallation == System.Ref_IDInstallation;
         }
@@ -124,6 +132,16 @@ namespace ViewModels.SystemCard
         public CmdUpdateSystemField CmdUpdateSystemField { get; }
 
         public CmdUpdateCustomerField CmdUpdateCustomerField { get; }
+
+        /// <summary>
+        /// Stops the processing of the customer's data; once done, the active system is closed.
+        /// </summary>
+        public ICommand CmdStopProcessingCustomerData { get; }
+
+        /// <summary>
+        /// Deletes the customer's personal data; once done, the customer is read again.
+        /// </summary>
+        public ICommand CmdDeleteCustomerPersonalData { get; }
 
         /// <summary>
         /// A new system's fields go to the server with the system.

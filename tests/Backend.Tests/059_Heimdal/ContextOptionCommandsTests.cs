@@ -49,6 +49,8 @@ namespace Backend.Tests.Heimdal
             {
                 new CommandRegisterer().RegisterCommand(types.Single(t => t.Name == command.InnerText));
             }
+            // The close of the active system runs under the progress indicator the configuration names.
+            IoC.RegisterComponent(typeof(Interfaces.Managers.IUiProcessIndicator), typeof(global::JobManager.UiProcessIndicator), InstancingMode.Singleton).SingletonInstance = Mock.Of<Interfaces.Managers.IUiProcessIndicator>();
             _factory.Setup(f => f.Commands).Returns(new ClassFactoryCommands(null));
             _factory.Setup(f => f.Managers.ServiceManager().GetService<IContextOptionCommandsService>()).Returns(_registry);
             _factory.Setup(f => f.Services.Customization.GenerateContextOptionCommand(It.IsAny<IClassFactory>())).Returns(() => new ContextOptionCommand());

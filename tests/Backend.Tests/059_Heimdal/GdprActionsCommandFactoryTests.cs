@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Threading.Tasks;
 using Heimdal.ClassFactories.Parts.Containers;
 using Interfaces.Actions;
@@ -9,13 +8,9 @@ using Interfaces.Entities.General;
 using Interfaces.Entities.PublishingRequests;
 using Interfaces.Entities.Systems;
 using Interfaces.Managers;
-using Interfaces.Services;
 using Interfaces.Services.IO.LanguagesService;
-using MessagesManager.Messages.Systems;
 using Moq;
 using Optional;
-using Strings;
-using Types.Dialogs;
 using Types.Entities.Misc;
 using Types.General;
 using ViewModels.SystemCard;
@@ -29,13 +24,11 @@ namespace Backend.Tests.Heimdal
         private readonly Mock<IMessageDialog> _dialog = new Mock<IMessageDialog>();
         private readonly Mock<IRequestWithPublishingTranslations> _translations = new Mock<IRequestWithPublishingTranslations>();
         private readonly Mock<ISystemsActions> _actions = new Mock<ISystemsActions>();
-        private readonly Mock<IMessageManager> _messages = new Mock<IMessageManager>();
         private readonly Mock<IUiProcessIndicator> _indicator = new Mock<IUiProcessIndicator>();
         private readonly ISystem _system = Mock.Of<ISystem>(s => s.ID == 5 && s.Ref_IDInstallation == 1 && s.Customer == Option.Some(Mock.Of<ICustomer>(c => c.ID == 8)));
 
         public GdprActionsCommandFactoryTests()
         {
-            _translations.Setup(t => t.GetRequestConfirmation()).Returns("sure?");
             _translations.Setup(t => t.GetRequestFailed()).Returns("failed");
             _translations.Setup(t => t.GetPublishingStageFailed()).Returns("publishing failed");
             _indicator.Setup(i => i.ExecuteAsync(It.IsAny<Func<Task>>(), It.IsAny<JobType>())).Returns((Func<Task> a, JobType j) => a());
@@ -43,31 +36,6 @@ namespace Backend.Tests.Heimdal
         }
 
         private IPublishingRequest Request(PublishingRequestStatus status) => Mock.Of<IPublishingRequest>(r => r.Status == status);
-
-        [Fact]
-        public void DeletingTheCustomerDataWaitsForItsPublishingAndThenRefreshesTheCustomer()
-        {
-            var factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
-            factory.Setup(f => f.Managers.ServiceManager().GetService<ILanguagesService>()).Returns(Mock.Of<ILanguagesService>(l => l.StringGroups == new StringGroups()));
-            StringHelper.ClassFactory = factory.Object;
-            global::ExceptionUtils.GeneralExceptionUtilsFacade.ClassFactory = factory.Object;
-            var translations = Mock.Of<ITranslations>(t => t.CreateDeleteCustomerDataTranslations() == _translations.Object);
-            _actions.Setup(a => a.GetPublishingRequestAsync(9)).ReturnsAsync(Option.Some(Request(PublishingRequestStatus.Published)));
-            _dialog.Setup(d => d.ShowQuestion_Yes_No("sure?")).Returns(MessageDialogButtonType.No);
-            var command = new GdprActionsCommandFactory(translations, Mock.Of<ICustomersService>(), _messages.Object, Mock.Of<ISystemsService>())
-                .DeleteCustomerPersonalDataCommand(_indicator.Object, _dialog.Object, _actions.Object);
-
-            // Nothing is asked of the server until the user confirms.
-            command.Execute(_system);
-            _actions.Verify(a => a.DeleteCustomerDataAsync(It.IsAny<int>(), It.IsAny<int>()), Times.Never);
-
-            _dialog.Setup(d => d.ShowQuestion_Yes_No("sure?")).Returns(MessageDialogButtonType.Yes);
-            command.Execute(_system);
-            SpinWait.SpinUntil(() => _messages.Invocations.Count >= 2, TimeSpan.FromSeconds(10));
-            _actions.Verify(a => a.GetPublishingRequestAsync(9), Times.Once);
-            _messages.Verify(m => m.Send(It.IsAny<SystemUpdatedMessage>()), Times.Once);
-            _dialog.Verify(d => d.ShowError(It.IsAny<string>()), Times.Never);
-        }
 
         [Fact]
         public async Task AFailedPublishingOrRequestIsToldAndOnlyAFinishedCommandFollowsIt()

@@ -93,6 +93,8 @@ namespace Backend.Tests.ViewModels
             {
                 new CommandRegisterer().RegisterCommand(types.Single(t => t.Name == command.InnerText));
             }
+            // The close of the active system runs under the progress indicator the configuration names.
+            IoC.RegisterComponent(typeof(IUiProcessIndicator), typeof(global::JobManager.UiProcessIndicator), InstancingMode.Singleton).SingletonInstance = Mock.Of<IUiProcessIndicator>();
             CmdBase.ClassFactory = _factory.Object;
             CmdBase.WPFCommandManager = Mock.Of<Interfaces.UI.Commands.IWPFCommandManager>();
             ContextOptionCommandsLoader.LoadContextOptionCommands(_factory.Object);

@@ -96,18 +96,6 @@ namespace Backend.Tests.ViewModels
         private static void Singleton<TInterface>(TInterface instance)
             => IoC.RegisterComponent(typeof(TInterface), instance.GetType(), InstancingMode.Singleton).SingletonInstance = instance;
 
-        private static global::InternationalPhoneCodes.InternationalPhoneCodesService PhoneCodes()
-            => global::InternationalPhoneCodes.InternationalPhoneCodesService.CreateLanguageInvariantPhoneCodesService();
-
-        /// <summary>
-        /// The system list of the frame class factory, over the given rows (none read yet).
-        /// </summary>
-        private VMFSystemList SystemList(Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>> source)
-        {
-            source.Setup(s => s.GetEnumerator()).Returns(() => Enumerable.Empty<object>().GetEnumerator());
-            return new VMFSystemList(_factory.Object, List(source.Object), source.Object, null);
-        }
-
         private static Type[] ProgramTypes()
         {
             try { return typeof(CmdBase).Assembly.GetTypes(); }
@@ -139,9 +127,6 @@ namespace Backend.Tests.ViewModels
             IoC.RegisterComponent(typeof(TInterface), ProgramTypes().Single(t => t.Name == type), InstancingMode.Instanced);
         }
 
-        private ListViewModel<SystemSortingField> List(IArrangeableDataSource<ArrangementData<SystemSortingField>> source)
-            => new ListViewModel<SystemSortingField>(new SelectableDataSource<IArrangeableDataSource<ArrangementData<SystemSortingField>>>(source, true), new FilterableDataSource(source), SortingItemCollectionFactory.SystemSortingItems());
-
         /// <summary>
         /// Shows a view as the view manager would, running what the user does in it meanwhile.
         /// </summary>
@@ -152,46 +137,6 @@ namespace Backend.Tests.ViewModels
             _views.Setup(v => v.GetSignature(view)).Returns(viewType + "_");
             _views.Setup(v => v.ShowDialog(view)).Callback(whileShown);
             return view;
-        }
-
-        private static Mock<ISystem> System(int id)
-        {
-            var system = new Mock<ISystem> { DefaultValue = DefaultValue.Mock };
-            system.Setup(s => s.ID).Returns(id);
-            system.SetupProperty(s => s.Ref_IDInstallation, 3);
-            system.Setup(s => s.SystemNo).Returns("S-" + id);
-            return system;
-        }
-
-        /// <summary>
-        /// The systems actions look the customer's phone prefix up in the phone codes of the
-        /// current language, whose type holds a WPF image: no language loads under Mono.
-        /// </summary>
-        [Fact]
-        public void TheListsNewSystemCardCreatesTheSystemWithItsCustomerClosesAndTheListReadsItsPageAgain()
-        {
-            var installation = Mock.Of<IInstallation>(i => i.ID == 3);
-            _context.Setup(c => c.Installation.CurrentInstallation).Returns(installation);
-            RegisterConfiguredComponent<Interfaces.Entities.General.ICustomer>();
-            var created = System(9).Object;
-            _systems.Setup(s => s.CreateSystemAsync(It.Is<Interfaces.Services.Replies.INewSystemInformation>(n => n.Project == "Main" && n.IDInstallationCreated == 3),
-                                                    It.Is<Interfaces.Services.Replies.INewSystemCustomerInformation>(c => c.DisplayName == "Owner")))
-                    .ReturnsAsync(Mock.Of<Interfaces.ServerOperationResults.ICreateSystemResult>(r => r.System == created));
-            var source = new Mock<IArrangeableDataSource<ArrangementData<SystemSortingField>>>();
-            var list = SystemList(source);
-            var card = Shows(ViewType.SystemCard, () =>
-            {
-                var vm = new global::ViewModels.SystemCard.VMSystemCard(_factory.Object, PhoneCodes(), null);
-                Assert.True(vm.IsNew);
-                vm.System.Project = "Main";
-                vm.Customer.DisplayName = "Owner";
-                vm.CmdCreateSystemAndCloseCard.Execute(vm.CmdParamsCreateSystemAndCloseCard);
-            });
-
-            list.CmdShowNewSystemCard.Execute(list.CmdParamsShowNewSystemCard);
-
-            _views.Verify(v => v.Close(card), Times.Once);
-            source.Verify(s => s.Refresh(), Times.Once);
         }
 
         /// <summary>

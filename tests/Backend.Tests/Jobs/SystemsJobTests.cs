@@ -1,12 +1,17 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System;
+using Alvelio.ViewModels;
 using Backend.Tests.Fixture;
 using ExceptionUtils;
 using FixedReports.Business_Objects;
 using Interfaces.Services.IO.LanguagesService;
 using Interfaces.Services;
+using Interfaces.UI.ContextOptions;
+using Interfaces.UI.Lockchart;
 using InternationalPhoneCodes;
 using IoCContainer;
 using MessagesManager.Messages.SystemLoader;
@@ -36,9 +41,11 @@ using Transceivers.Online.Dispatchers.PagedDataSource;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.DataContainers.SystemLoaders;
+using Types.Dialogs;
 using Types.Entities.Systems;
 using Types.Views;
 using ViewModels.Customers;
+using ViewModels.Dialogs;
 using ViewModels.Frames.Cards;
 using ViewModels.Frames.CylinderList.DataModel;
 using ViewModels.Frames.CylinderList;
@@ -59,6 +66,7 @@ namespace Backend.Tests.Jobs
     {
         private readonly ProgramFixture _program = new ProgramFixture();
         private readonly Mock<ISystemsServiceContract> _systems;
+        private VMMain_CLIQExpressDesktop _main;
 
         public SystemsJobTests()
         {
@@ -98,7 +106,7 @@ namespace Backend.Tests.Jobs
         {
             _systems.Setup(s => s.GetSystemsRange(It.Is<GetSystemsRangeServerMessage>(m => m.IdInstallation == 1)))
                     .Returns(new RangeInformation<ViewSystemSo> { Elements = rows.ToList(), Total = rows.Length, TotalFiltered = rows.Length });
-            await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser }, installation);
+            _main = await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser }, installation);
             var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, GeneralExceptionUtilsFacade.Instance);
             var list = new VMFSystemList(_program.ClassFactory, new ListViewModel<SystemSortingField>(new SelectableDataSource<IArrangeableDataSource<ArrangementData<SystemSortingField>>>(source, true),
                 new FilterableDataSource(source), SortingItemCollectionFactory.SystemSortingItems()), source, _program.ClassFactory.General.Communications.GenerateTransceiver().SystemsDispatcher);
@@ -137,6 +145,7 @@ namespace Backend.Tests.Jobs
                 card = vm;
                 vm.Project = "Hall";
                 vm.CustomerName = "New owner";
+                vm.CustomerEmail = "hall@shop.example";
                 vm.CmdUpdateSystemAndCloseCard.Execute(vm.CmdParamsUpdateSystem);
             }, SystemCard);
             Select(list, 6);
@@ -149,6 +158,9 @@ namespace Backend.Tests.Jobs
                 && m.IDField == (int)SystemField.Project && m.OldValue == "Project 6" && m.NewValue == "Hall")), Times.Once);
             _program.Contract<ICustomersServiceContract>().Verify(c => c.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m => m.IDInstallation == 1 && m.IDCustomer == 46
                 && m.OldValue == "Owner 6" && m.NewValue == "New owner")), Times.Once);
+            // The e-mail is the customer's field 3, as the server's customer update numbers it.
+            _program.Contract<ICustomersServiceContract>().Verify(c => c.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m => m.IDCustomer == 46 && m.IDField == 3
+                && m.OldValue == "o@shop.example" && m.NewValue == "hall@shop.example")), Times.Once);
 
             _program.Views.OnShow<VMSystemCard>(ViewType.SystemCard, vm =>
             {
@@ -347,6 +359,107 @@ namespace Backend.Tests.Jobs
             list.CmdOpenSystemWithMagneticCard.Execute(null);
 
             await ProgramFixture.Until(() => _program.Context.Systems.OpenedSystems.ActiveSystem?.System.ID == 5);
+        }
+
+        /// <summary>
+        /// The list's new system card creates the system of the type a new system takes when its
+        /// card sets none, with the customer typed in; the card closes and the list reads its page
+        /// again.
+        /// </summary>
+        [Fact]
+        public async Task TheListsNewSystemCardCreatesASystemOfTheNewSystemsTypeWithItsCustomer()
+        {
+            VMFSystemList list = await SystemList(Row(5, SystemSOType.CLIQGo));
+            // The phone codes are named in the invariant culture: a language holds its flag, a WPF image, which does not load here.
+            typeof(global::Actions.Systems.SystemsActions).GetField("_phoneCodesService", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(_program.ClassFactory.Managers.ActionManager().SystemsActions, InternationalPhoneCodesService.CreateLanguageInvariantPhoneCodesService());
+            _systems.Setup(s => s.CreateSystem(It.IsAny<CreateSystemServerMessage>())).Returns(JobSteps.Done(typeof(CreateSystemServerReply),
+                new CreateSystemServerReply { System = Exported(new SystemSO { ID = 9, IDInstallation = 1, SystemNo = "S-9", SystemType = SystemSOType.LSM }) }));
+            _program.Views.OnShow<VMSystemCard>(ViewType.SystemCard, card =>
+            {
+                card.Project = "Hall";
+                card.CustomerName = "Owner";
+                card.CustomerEmail = "o@shop.example";
+                card.CmdCreateSystemAndCloseCard.Execute(card.CmdParamsCreateSystemAndCloseCard);
+            }, SystemCard);
+            var closed = _program.AskedToClose(ViewType.SystemCard);
+
+            list.CmdShowNewSystemCard.Execute(list.CmdParamsShowNewSystemCard);
+
+            await ProgramFixture.Until(closed);
+            _systems.Verify(s => s.CreateSystem(It.Is<CreateSystemServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.NewSystemInformation.SystemType == SystemSOType.LSM
+                && m.NewSystemInformation.Project == "Hall" && m.CustomerInformation.DisplayName == "Owner" && m.CustomerInformation.Email == "o@shop.example")), Times.Once);
+            _systems.Verify(s => s.GetSystemsRange(It.IsAny<GetSystemsRangeServerMessage>()), Times.AtLeast(2));
+        }
+
+        /// <summary>
+        /// The list's menu closes the open system once the lock chart lets it go (the first time
+        /// it keeps its unsaved changes, and the system stays open), and the server is told; a
+        /// CLIQ Express installation keeps one system open, so another opens only then.
+        /// </summary>
+        [Fact]
+        public async Task TheListsMenuClosesTheOpenSystemOnceTheLockChartLetsItGoAndAnotherThenOpens()
+        {
+            VMFSystemList list = await SystemList(Row(5, SystemSOType.CLIQGo), Row(6, SystemSOType.CLIQGo));
+            ISystemContext open = await _program.OpenSystemAsync(5);
+            _systems.Setup(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.IDSystem == 6)))
+                    .Returns(JobSteps.Done(typeof(SystemSO), Exported(new SystemSO { ID = 6, IDInstallation = 1, SystemNo = "S-6", SystemType = SystemSOType.CLIQGo })));
+            var lockChart = new Mock<ILockchartPendingChangesSaver>();
+            lockChart.SetupSequence(l => l.CanLeave()).ReturnsAsync(false).ReturnsAsync(true);
+            open.LockchartPendingChangesSaver = Option.Some(lockChart.Object);
+            _program.Frames.OnFrame(FrameType.SystemList, () => list);
+            await ProgramFixture.Until(() => _main.MainMenu != null);
+            IContextOption tile = _main.MainMenu.GetContextOption(ContextOptionType.SystemList);
+            tile.Command.Execute(tile.CommandParameter);
+            IContextOption close = _main.ContextMenu.GetContextOption(ContextOptionType.CloseSystem);
+            Select(list, 6);
+
+            close.Command.Execute(close.CommandParameter);
+            Assert.Same(open, _program.Context.Systems.OpenedSystems.ActiveSystem);
+            Assert.False(list.CmdOpenSystem.CanExecute(list.CmdParamsOpenSystem));
+            close.Command.Execute(close.CommandParameter);
+
+            await ProgramFixture.Until(() => _program.Context.Systems.OpenedSystems.ActiveSystem == null);
+            _systems.Verify(s => s.CloseSystem(It.Is<CloseSystemServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 5)), Times.Once);
+            list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
+            await ProgramFixture.Until(() => _program.Context.Systems.OpenedSystems.ActiveSystem?.System.ID == 6);
+        }
+
+        /// <summary>
+        /// Each data-protection request of the system card asks the user first and is sent only
+        /// once confirmed: the deletion of the customer's data waits for its publishing and reads
+        /// the customer and the system again; stopping the processing closes the active system.
+        /// </summary>
+        [Fact]
+        public async Task TheSystemCardsDataProtectionRequestsAreSentOnceConfirmed()
+        {
+            VMFSystemList list = await SystemList(Row(5, SystemSOType.CLIQGo));
+            await _program.OpenSystemAsync(5);
+            _systems.Setup(s => s.DeleteCustomerData(It.IsAny<SystemIdentificationMessage>()))
+                    .Returns(Option.Some(JobSteps.Done(typeof(PublishingRequestSO), new PublishingRequestSO { PublishingRequestID = 9 })));
+            _systems.Setup(s => s.GetPublishingResult(It.Is<GetPublishingRequestByIdMessage>(m => m.PublishingRequestId == 9)))
+                    .Returns(Option.Some(new PublishingRequestSO { PublishingRequestID = 9, Status = PublishingRequestStatusSOType.Published }));
+            _systems.Setup(s => s.GetSystemByID(It.IsAny<GetSystemByIDServerMessage>())).Returns(Exported(new SystemSO { ID = 5, IDInstallation = 1, SystemNo = "S-5", SystemType = SystemSOType.CLIQGo }));
+            var customers = _program.Contract<ICustomersServiceContract>();
+            customers.Setup(c => c.GetCustomerByID(It.Is<GetCustomerByIDServerMessage>(m => m.IDCustomer == 45))).Returns(Customer(5));
+            var answers = new Queue<MessageDialogButtonType>(new[] { MessageDialogButtonType.No, MessageDialogButtonType.Yes, MessageDialogButtonType.Yes });
+            _program.Views.OnShow<VMMessage>(ViewType.MessageDialog, dialog => dialog.CmdButtonPressed.Execute(answers.Dequeue()));
+            VMSystemCard card = null;
+            _program.Views.OnShow<VMSystemCard>(ViewType.SystemCard, shown => card = shown, SystemCard);
+            list.CmdShowSystemCard.Execute(list.CmdParamsShowSystemCard);
+
+            card.CmdDeleteCustomerPersonalData.Execute(card.System);
+            _systems.Verify(s => s.DeleteCustomerData(It.IsAny<SystemIdentificationMessage>()), Times.Never);
+            card.CmdDeleteCustomerPersonalData.Execute(card.System);
+
+            await ProgramFixture.Until(() => customers.Invocations.Any(i => i.Method.Name == nameof(ICustomersServiceContract.GetCustomerByID)));
+            _systems.Verify(s => s.DeleteCustomerData(It.Is<SystemIdentificationMessage>(m => m.AccessToken == "acc" && m.InstallationId == 1 && m.SystemId == 5)), Times.Once);
+            _systems.Verify(s => s.GetPublishingResult(It.IsAny<GetPublishingRequestByIdMessage>()), Times.Once);
+            card.CmdStopProcessingCustomerData.Execute(card.System);
+
+            await ProgramFixture.Until(() => _program.Context.Systems.OpenedSystems.ActiveSystem == null);
+            _systems.Verify(s => s.StopProcessing(It.Is<SystemIdentificationMessage>(m => m.AccessToken == "acc" && m.InstallationId == 1 && m.SystemId == 5)), Times.Once);
+            _systems.Verify(s => s.CloseSystem(It.Is<CloseSystemServerMessage>(m => m.IDSystem == 5)), Times.Once);
         }
     }
 }

@@ -24,10 +24,10 @@ namespace ViewModels.Frames.Cards
     public class VMSystemCardInList : VMCardInList<ISystem>
     {
         /// <summary>
-        /// The customer fields the card edits, as the customer field encoder numbers them.
+        /// The customer fields the card edits, as the server's customer field update numbers them.
         /// </summary>
         public const int CustomerNameField = 1;
-        public const int CustomerEmailField = 8;
+        public const int CustomerEmailField = 3;
 
         private readonly IInternationalPhoneCodesService _phoneCodesService;
         private readonly SubscriptionCache _subscriptions;
