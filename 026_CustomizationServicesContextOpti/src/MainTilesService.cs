@@ -38,7 +38,7 @@ namespace CustomizationServices.ContextOptionsService
                 ContextOptionType.AssignResellerToSystem)
                 .SubItems.GetContextOption(ContextOptionType.AdminToolShowAAKeyList).RestrictForInstallationType(InstallationType.FieldStation);
             AddCategory(tiles, CategoryContextOptionsType.OptionsCategory, ContextOptionType.ShowComputerSettings,
-                ContextOptionType.ShowProgrammingDeviceSetup, ContextOptionType.Electronics_ShowAutomaticBackupCategory, ContextOptionType.RevokeSession);
+                ContextOptionType.ShowProgrammingDeviceSetup, ContextOptionType.Electronics_ShowAutomaticBackupCategory, ContextOptionType.ShowAuthenticatedUserCard, ContextOptionType.RevokeSession);
             TileCollection = ApplyRestrictions(tiles, fieldRestrictionCriteria, true);
         }
 

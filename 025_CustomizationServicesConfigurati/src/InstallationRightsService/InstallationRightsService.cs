@@ -122,8 +122,13 @@ namespace CustomizationServices.InstallationRightsService
             return items;
         }
 
+        /// <summary>
+        /// A new installation is created with the branding code alone of the rights in the list,
+        /// so the new card offers only that one.
+        /// </summary>
         public ObservableCollection<IInstallationRightsItem> PrepareDefaultInstallationRightsValues(InstallationType installationType) =>
-            PrepareInstallationRightsValues(installationType, _classFactory.Services.Customization.GenerateInstallationRights());
+            new ObservableCollection<IInstallationRightsItem>(PrepareInstallationRightsValues(installationType, _classFactory.Services.Customization.GenerateInstallationRights())
+                .Where(item => item.InstallationRightId == InstallationRightId.BrandingCode));
 
         public void RefreshInstallationRighFieldValue(ObservableCollection<IInstallationRightsItem> data, InstallationRightId idRight, Object value)
         {

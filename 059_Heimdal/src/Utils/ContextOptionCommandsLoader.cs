@@ -15,6 +15,7 @@ using Commands.PDList;
 using Commands.Programming;
 using Commands.SystemCYMENEXGenerator;
 using Commands.Systems;
+using Commands.UserList;
 using Commands.WipeCenter;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
@@ -65,6 +66,7 @@ namespace Heimdal.Utils
             Add(classFactory, ContextOptionType.ShowSystemCYMENEXGenerator, commands.ResolveCommand<CmdShowSystemCYMENEXGeneratorCard>(), new AuthorizableCmdParams());
             Add(classFactory, ContextOptionType.AssignResellerToSystem, commands.ResolveCommand<CmdAssignResellerToSystems>(), new AuthorizableCmdParams());
             Add(classFactory, ContextOptionType.CloseSystem, commands.ResolveCommand<CmdCloseActiveSystem>(), null);
+            Add(classFactory, ContextOptionType.ShowAuthenticatedUserCard, commands.ResolveCommand<CmdShowAuthenticatedUserCard>(), null);
             Add(classFactory, ContextOptionType.AdminToolShowInstallationList, commands.ResolveCommand<CmdShowHomeMasterAdministration>(), new CmdParamsShowFrame(FrameType.InstallationList));
             Add(classFactory, ContextOptionType.AdminToolShowUserList, commands.ResolveCommand<CmdShowAdministratorsList>(), new CmdParamsShowFrame(FrameType.AdminToolUserList));
             Add(classFactory, ContextOptionType.AdminToolShowDatabaseUpdateList, commands.ResolveCommand<CmdShowDBCreation>(), new CmdParamsShowFrame(FrameType.AdminToolDatabaseUpdateList));

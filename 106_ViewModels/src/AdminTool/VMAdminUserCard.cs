@@ -10,8 +10,9 @@ using ViewModels.Base;
 namespace ViewModels.AdminTool
 {
     /// <summary>
-    /// View model of the card of an administrator user, shown and edited: a new administrator takes
-    /// the type and installation its opener hands, a user that exists is edited in a copy.
+    /// View model of the card of an administrator user, shown and edited, and of the signed-in
+    /// user's own card, only shown: a new administrator takes the type and installation its opener
+    /// hands, a user that exists is shown or edited in a copy.
     /// </summary>
     public class VMAdminUserCard : VMBase
     {

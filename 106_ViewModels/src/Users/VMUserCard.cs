@@ -52,6 +52,11 @@ namespace ViewModels.Users
 
         public UIBehaviour Mode { get; private set; }
 
+        /// <summary>
+        /// Only a new user's card creates one.
+        /// </summary>
+        public bool IsNew => Mode == UIBehaviour.Add;
+
         public IUserRightItems UserRights
         {
             get => _userRights;
@@ -82,6 +87,7 @@ namespace ViewModels.Users
         {
             Mode = message.Mode;
             Changed(nameof(Mode));
+            Changed(nameof(IsNew));
             IUser user = message.User == null || message.Mode == UIBehaviour.Add ? message.User : message.User.Clone();
             CmdParamsCreateUser.User = user;
             CmdParamsCreateUser.UserType = user?.UserType ?? default(Types.Entities.Users.UserType);

@@ -58,7 +58,7 @@ namespace Backend.Tests.Jobs
                 FrameType.RemoteProgrammingDeviceList, FrameType.AuditTrailList,
                 FrameType.InstallationList, FrameType.AdminToolUserList, FrameType.AdminToolDatabaseUpdateList, FrameType.AAKeyListFrame,
                 FrameType.System_ResellerAssignment,
-                FrameType.SetupOptions, FrameType.PersonalSettings, FrameType.AutomaticBackupSettings, ViewType.RevokeSessionAskUserName
+                FrameType.SetupOptions, FrameType.PersonalSettings, FrameType.AutomaticBackupSettings, ViewType.UserInformation, ViewType.RevokeSessionAskUserName
             }, opened);
         }
 

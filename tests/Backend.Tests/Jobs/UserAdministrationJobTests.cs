@@ -5,10 +5,12 @@ using Backend.Tests.Fixture;
 using CustomizationServices.InstallationRightsService;
 using Interfaces.Services.IO.LanguagesService;
 using Interfaces.Services.Users;
+using Interfaces.UI.ContextOptions;
 using InternationalPhoneCodes;
 using Moq;
 using OnlineSOs.Entities.SubEntities;
 using OnlineSOs.Entities;
+using OnlineSOs.Enumerations.Installation;
 using OnlineSOs.Enumerations.Users;
 using OnlineSOs.Messages.Users;
 using OnlineSOs.Replies.Users;
@@ -221,6 +223,24 @@ namespace Backend.Tests.Jobs
             _users.Verify(u => u.SetUserField(It.Is<SetUserFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDUser == 41 && m.RecordVersion == 6
                 && m.IDField == (int)UserField.Notes && m.NewValue == "on call")));
             Assert.Equal(("on call", 7), (list.Users.SelectedUser.Notes, list.Users.SelectedUser.RecordVersion));
+        }
+
+        /// <summary>
+        /// The main menu's option shows the signed-in user's own card.
+        /// </summary>
+        [Fact]
+        public async Task TheMainMenuShowsTheSignedInUsersOwnCard()
+        {
+            var main = await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser },
+                new InstallationSO { ID = 1, Name = "Own", InstallationType = InstallationSOType.LockingSystem });
+            await ProgramFixture.Until(() => main.MainMenu != null);
+            VMAdminUserCard card = null;
+            _program.Views.OnShow<VMAdminUserCard>(ViewType.UserInformation, shown => card = shown);
+
+            IContextOption option = main.MainMenu.GetContextOption(ContextOptionType.ShowAuthenticatedUserCard);
+            option.Command.Execute(option.CommandParameter);
+
+            Assert.Equal(("ana", 3), (card.User.Username, card.User.ID));
         }
     }
 }
