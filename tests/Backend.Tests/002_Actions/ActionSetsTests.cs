@@ -14,7 +14,6 @@ using Interfaces.Services;
 using Interfaces.UI;
 using IoCContainer;
 using Messages.CylinderList;
-using Messages.KeyList;
 using MessagesManager.Messages.Cylinder;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.ViewManager;
@@ -145,18 +144,6 @@ namespace Backend.Tests.Actions
 
             Assert.Equal("Night shift", result.Value);
             Assert.Equal(6, result.IDKeyGroup);
-        }
-
-        [Fact]
-        public async Task KeyRangeIsAnnouncedFromTheFirstIdTheServerGives()
-        {
-            var keys = new Mock<IElectronicKeysService>();
-            _context.Setup(c => c.ServicesCache.ElectronicKeysService).Returns(keys.Object);
-            keys.Setup(k => k.CreateElectronicKeysRangeAsync(5, 3, false)).ReturnsAsync(40);
-
-            await _system.ElectronicKeysActions.CreateCWMElectronicKeyRange(5, 3, false);
-
-            _messages.Verify(m => m.Send(It.Is<ElectronicKeyRangeCreatedMessage>(r => r.GroupId == 5 && string.Join(",", r.Ids) == "40,41,42")), Times.Once);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
 using Alvelio;
@@ -15,10 +16,15 @@ using ExceptionUtils;
 using Heimdal;
 using Heimdal.Utils;
 using Backend.Tests.Collections;
+using Castle.DynamicProxy;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.General;
+using Interfaces.ClassFactory.Parts;
 using Interfaces.Collections;
 using Interfaces.Controls;
+using Interfaces.Entities.Base;
+using Interfaces.Entities.Misc;
+using Interfaces.Entities.Systems;
 using Interfaces.IO;
 using Interfaces.Misc;
 using Interfaces.PDCommandProcessor;
@@ -48,9 +54,10 @@ namespace Backend.Tests.Fixture
     /// in goes through the security token and users contracts' answers, as any other job. WPF does
     /// not load here: the views, frames and selectors register as far as they load, the class
     /// factory's Views and Frames hold the faked WPF objects (the program's view and frame managers
-    /// run over them), the UI dispatcher runs inline, the save dialog (`program.SaveDialog`) stands
-    /// for the file chosen and the device service (`program.Device`) for the serial port, which
-    /// has no seam below it. `ProgramFixture.Until` waits for what a job ends on another thread.
+    /// run over them), an entity list's view is the plain list of its items, a list gets no row
+    /// template or style selectors, the UI dispatcher runs inline, the save dialog
+    /// (`program.SaveDialog`) stands for the file chosen and the device service (`program.Device`)
+    /// for the serial port, which has no seam below it. `ProgramFixture.Until` waits for what a job ends on another thread.
     /// Under Mono a class holding WPF members (VMReportViewer, DesktopAlertManager, SaveDialog) must
     /// never be made or tested for assignability: once it fails to load, it is out of the
     /// program's types for the rest of the run, and every later fixture fails to load.
@@ -100,7 +107,11 @@ namespace Backend.Tests.Fixture
             }));
             SetField(ClassFactory, "_Views", Views);
             SetField(ClassFactory, "_Frames", Frames);
+            // A list's selectors of row templates and styles are WPF's: a list gets none.
+            SetField(ClassFactory, "_DataTemplateSelectors", Mock.Of<IClassFactoryDataTemplateSelectors>());
+            SetField(ClassFactory, "_StyleSelectors", Mock.Of<IClassFactoryStyleSelectors>());
             ClassFactory.General.Collections = new PlainCollections();
+            SetField(ClassFactory, "_Entities", new PlainEntityViews(ClassFactory.Entities));
             Register<IDispatcher>(new InlineDispatcher());
             Register(Mock.Of<IWPFCommandManager>());
             // Windows both, never made (see above).
@@ -190,18 +201,53 @@ namespace Backend.Tests.Fixture
         /// <summary>
         /// The contract clients stand where each dispatcher of the connected transceiver keeps
         /// the client it would build from the endpoint manager on first use. A dispatcher that
-        /// keeps a concrete WCF client class (key accesses, cylinder groups) is left as it is.
+        /// keeps a WCF client class (key accesses) keeps one whose channel to the server is the
+        /// contract's.
         /// </summary>
         private void FakeContractClients()
         {
             object transceiver = ClassFactory.General.Communications.GenerateTransceiver();
             foreach (object dispatcher in Fields(transceiver.GetType()).Select(f => f.GetValue(transceiver)).Where(d => d != null))
-                foreach (FieldInfo field in Fields(dispatcher.GetType()).Where(f => IsContract(f.FieldType)))
-                    field.SetValue(dispatcher, Contract(field.FieldType).Object);
+                foreach (FieldInfo field in Fields(dispatcher.GetType()))
+                    if (IsContract(field.FieldType))
+                        field.SetValue(dispatcher, Contract(field.FieldType).Object);
+                    else if (ContractOfClient(field.FieldType) is Type contract)
+                        field.SetValue(dispatcher, new ProxyGenerator().CreateClassProxy(field.FieldType, new object[] { new BasicHttpBinding(), new EndpointAddress("http://localhost/") },
+                            new Channel(Contract(contract))));
         }
 
         private static bool IsContract(Type type) => type.IsInterface
             && (type == typeof(IMulticommandResultsServiceClient) || type.Namespace.StartsWith("Transceivers.Online.") && type.Name.EndsWith("ServiceContract"));
+
+        private static Type ContractOfClient(Type type)
+        {
+            for (; type != null && type.IsClass; type = type.BaseType)
+                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(ClientBase<>))
+                    return type.GetGenericArguments()[0];
+            return null;
+        }
+
+        /// <summary>
+        /// The channel a WCF client class makes to call the server through.
+        /// </summary>
+        private sealed class Channel : IInterceptor
+        {
+            private readonly object _contract;
+
+            public Channel(Mock contract)
+            {
+                contract.As<IClientChannel>();
+                _contract = contract.Object;
+            }
+
+            public void Intercept(Castle.DynamicProxy.IInvocation invocation)
+            {
+                if (invocation.Method.Name == "CreateChannel")
+                    invocation.ReturnValue = _contract;
+                else
+                    invocation.Proceed();
+            }
+        }
 
         private static IEnumerable<FieldInfo> Fields(Type type)
         {
@@ -327,6 +373,50 @@ namespace Backend.Tests.Fixture
             public void RunAsync<T>(Action<T> action, object[] parameters) => action((T)parameters[0]);
 
             public void RunSync<T>(Action<T> action, object[] parameters) => action((T)parameters[0]);
+        }
+
+        /// <summary>
+        /// The class factory's entities, whose view of an entity list is a WPF collection view:
+        /// here, the list's items that its filter lets through, in the list's order.
+        /// </summary>
+        private sealed class PlainEntityViews : IClassFactoryEntities
+        {
+            private readonly IClassFactoryEntities _entities;
+
+            public PlainEntityViews(IClassFactoryEntities entities) => _entities = entities;
+
+            public T GenerateEntity<T>() => _entities.GenerateEntity<T>();
+
+            public IEntityList<T> GenerateEntityList<T>() => _entities.GenerateEntityList<T>();
+
+            public IEntityCompositeList<T> GenerateEntityCompositeList<T>() => _entities.GenerateEntityCompositeList<T>();
+
+            public IEntityView<T> GenerateEntityView<T>(IEntityList<T> entityList) => new PlainEntityView<T>(entityList);
+
+            public IEntityLockings GenerateEntityLockings() => _entities.GenerateEntityLockings();
+
+            public IEntityLockings GenerateEntityLockings(ISystem system) => _entities.GenerateEntityLockings(system);
+        }
+
+        private sealed class PlainEntityView<T> : IEntityView<T>
+        {
+            private readonly IEntityList<T> _list;
+            private Func<object, object, bool> _filter = (item, args) => true;
+            private object _filterArgs;
+
+            public PlainEntityView(IEntityList<T> list) => _list = list;
+
+            private List<T> Shown => _list.DataSource.Where(item => _filter(item, _filterArgs)).ToList();
+
+            public object Source => _list.DataSource;
+
+            public int Count() => Shown.Count;
+
+            public T Get(int index) => Shown[index - 1];
+
+            public T GetByID(int id) => Shown.Single(item => ((IEntitySimpleIdentifiable)item).ID == id);
+
+            public void SetFilter(Func<object, object, bool> filterLogic, object filterArgs) => (_filter, _filterArgs) = (filterLogic, filterArgs);
         }
 
         private sealed class PlainCollections : IClassFactoryGeneralCollections

@@ -8,11 +8,14 @@ using Commands.CmdParameters.Lists.KeyList;
 using Commands.CmdParameters.Systems;
 using Commands.KeyList;
 using Commands.Systems;
+using Interfaces.Commands;
 using Interfaces.Entities.Systems;
 using Interfaces.Services;
 using Interfaces.UI.ContextOptions;
 using Messages.KeyList;
+using MessagesManager.Messages.Cylinder;
 using MessagesManager.Messages.ElectronicKey;
+using MessagesManager.Messages.KeyList;
 using Moq;
 using OnlineSOs.Entities;
 using OnlineSOs.Entities.SubEntities.CLIQ.Programming;
@@ -24,11 +27,14 @@ using OnlineSOs.Enumerations.Systems;
 using OnlineSOs.Enumerations.Users;
 using OnlineSOs.Messages.AAKeys;
 using OnlineSOs.Messages.CKeys;
+using OnlineSOs.Messages.Cylinders;
 using OnlineSOs.Messages.ElectronicKeys;
 using OnlineSOs.Messages.Installations;
 using OnlineSOs.Messages.KeyGroups;
 using OnlineSOs.Misc;
 using OnlineSOs.Replies.AAKeys;
+using OnlineSOs.Replies.CKeys;
+using OnlineSOs.Replies.ElectronicKeys;
 using OnlineSOs.Replies.Installations;
 using OnlineSOs.Replies.Special;
 using OnlineSOs.SecureServerMessages;
@@ -36,6 +42,7 @@ using OnlineSOUtils.Conversions;
 using Optional;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
+using Types;
 using Types.CKeyList;
 using Types.Entities.Systems;
 using Types.General;
@@ -46,6 +53,9 @@ using ViewModels.AAKeyCard;
 using ViewModels.CKeyCard;
 using ViewModels.ElecKeyCard;
 using ViewModels.Frames;
+using ViewModels.Frames.CylinderList;
+using ViewModels.Frames.KeyGroupList;
+using ViewModels.Frames.KeyList;
 using ViewModels.Groups;
 using ViewModels.Misc;
 using Xunit;
@@ -132,6 +142,77 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
+        /// In a standard CLIQ system the key list's create makes a key in the group selected, and
+        /// its new range adds the number of keys typed in the expand-elements card to that group.
+        /// </summary>
+        [Fact]
+        public async Task AStandardCLIQKeyAndARangeOfKeysAreCreatedInTheGroupSelected()
+        {
+            await _program.SignInAsync();
+            ISystemContext system = await _program.OpenSystemAsync(8);
+            var keys = _program.Contract<IElectronicKeysServiceContract>();
+            keys.Setup(k => k.CreateElectronicKey(It.IsAny<CreateElectronicKeyServerMessage>())).Returns(ElectronicKeySO.CreateWithDefaultValues(1, 8, 12, 3, "Key 12", "M12"));
+            keys.Setup(k => k.CreateElectronicKeysRange(It.IsAny<CreateElectronicKeysRangeServerMessage>())).Returns(13);
+            var messages = _program.ClassFactory.Managers.MessageManager();
+            IElectronicKey created = null;
+            ElectronicKeyRangeCreatedMessage range = null;
+            messages.Subscribe<ElectronicKeyCreatedMessage>(m => created = m.ElectronicKey);
+            messages.Subscribe<ElectronicKeyRangeCreatedMessage>(m => range = m);
+            _program.Views.OnShow<VMExpandElements>(ViewType.AddElectronicKeyRangeWindow, card =>
+            {
+                card.CmdParamsExpandElements.Quantity = 4;
+                card.CmdExpandElements.Execute(card.CmdParamsExpandElements);
+            });
+
+            new CmdCreateNewKey().Execute(new CmdParamsCreateNewKey { SystemContext = system, KeyGroupId = 3 });
+            await ProgramFixture.Until(() => created != null);
+            new CmdCreateKeyRange().Execute(new CmdParamsCreateKeyRange(system) { SelectedKeyGroupId = 3 });
+
+            await ProgramFixture.Until(() => range != null);
+            Assert.Equal((12, 3), (created.ID, created.Ref_IDKeyGroup));
+            Assert.Equal(new[] { 13, 14, 15, 16 }, range.Ids);
+            keys.Verify(k => k.CreateElectronicKey(It.Is<CreateElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDGroup == 3)), Times.Once);
+            keys.Verify(k => k.CreateElectronicKeysRange(It.Is<CreateElectronicKeysRangeServerMessage>(m => m.AccessToken == "acc" && m.IDSystem == 8 && m.IDGroup == 3
+                && m.HowManyElectronicKeys == 4 && !m.IsCLIQConnect)), Times.Once);
+        }
+
+        /// <summary>
+        /// While the key list is shown, the expand-elements card adds key groups; the key list's
+        /// menu deletes the group focused there.
+        /// </summary>
+        [Fact]
+        public async Task TheKeyListAddsARangeOfKeyGroupsAndItsMenuDeletesTheGroupFocused()
+        {
+            var main = await _program.SignInAtTheFactoryAsync();
+            ISystemContext system = await _program.OpenSystemAsync(8);
+            var groups = _program.Contract<IKeyGroupsServiceContract>();
+            groups.Setup(g => g.CreateKeyGroupsRange(It.IsAny<CreateKeyGroupsRangeServerMessage>())).Returns(9);
+            var messages = _program.ClassFactory.Managers.MessageManager();
+            int? added = null, deleted = null;
+            messages.Subscribe<KeyGroupRangeCreatedMessage>(m => added = m.numKeyGroups);
+            messages.Subscribe<KeyGroupDeletedMessage>(m => deleted = m.GroupId);
+            _program.Views.OnShow<VMExpandElements>(ViewType.ExpandElements, card =>
+            {
+                card.CmdParamsExpandElements.Quantity = 3;
+                card.CmdExpandElements.Execute(card.CmdParamsExpandElements);
+            });
+            var handler = DeleteGroupOrKeyCommandHandler.Create(_program.Service<IContextOptionCommandsService>(), system);
+
+            IContextOption tile = main.MainMenu.GetContextOption(ContextOptionType.KeyList);
+            tile.Command.Execute(tile.CommandParameter);
+            _program.ClassFactory.Commands.ResolveCommand<CmdShowExpandElementsCard>().Execute(new CmdParamsShowExpandElements { SystemContext = system });
+            await ProgramFixture.Until(() => added != null);
+            handler.OnFocusedItemChanged(Option.Some(Either<KeyGroupListItemViewModel, KeyListItemViewModel>.FromLeft(KeyGroupListItemViewModel.Create(Mock.Of<IKeyGroup>(g => g.ID == 5), new IdsSelectionObserver()))));
+            IContextOption delete = main.ContextMenu.GetContextOption(ContextOptionType.DeleteSelected);
+            delete.Command.Execute(delete.CommandParameter);
+
+            await ProgramFixture.Until(() => deleted == 5);
+            Assert.Equal(3, added);
+            groups.Verify(g => g.CreateKeyGroupsRange(It.Is<CreateKeyGroupsRangeServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.HowManyKeyGroups == 3)), Times.Once);
+            groups.Verify(g => g.DeleteKeyGroup(It.Is<DeleteKeyGroupServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDKeyGroup == 5)), Times.Once);
+        }
+
+        /// <summary>
         /// The name of the key shown in its card is saved under the key's record version; a name
         /// the server refuses is put back.
         /// </summary>
@@ -211,10 +292,10 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// A normal C key is created in the open system, and the C key list may delete it.
+        /// A normal C key is created in the open system.
         /// </summary>
         [Fact]
-        public async Task ANormalCKeyIsCreatedInTheOpenSystemAndMayBeDeleted()
+        public async Task ANormalCKeyIsCreatedInTheOpenSystem()
         {
             await _program.SignInAsync();
             ISystemContext system = await _program.OpenSystemAsync(8);
@@ -227,7 +308,50 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => cKeys.Invocations.Any(i => i.Method.Name == nameof(ICKeysServiceContract.CreateNormalCKey)));
             cKeys.Verify(c => c.CreateNormalCKey(It.Is<CreateCKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
-            Assert.True(new CmdDeleteSelectedCKey().CanExecute(new CmdParamsDeleteSelectedCKey { SystemContext = system, CKey = CKeySOConversions.CKeySOToCKey(created) }));
+        }
+
+        /// <summary>
+        /// The C key list shown reads the open system's C keys and deletes the one selected; once
+        /// another system becomes active it reads that system's.
+        /// </summary>
+        [Fact]
+        public async Task TheCKeyListReadsTheActiveSystemsCKeysDeletesTheOneSelectedAndFollowsTheNextSystemOpened()
+        {
+            await _program.SignInAsync();
+            await _program.OpenSystemAsync(8);
+            var cKeys = _program.Contract<ICKeysServiceContract>();
+            cKeys.Setup(c => c.GetCKeysRangeBySystem(It.IsAny<GetCKeysRangeBySystemServerMessage>())).Returns((GetCKeysRangeBySystemServerMessage m) =>
+            {
+                var cKey = CKeySO.CreateWithDefaultValues();
+                (cKey.ID, cKey.IDInstallation, cKey.IDSystem, cKey.Name, cKey.CKeyType) = (10 + m.IDSystem, 1, m.IDSystem, "C" + m.IDSystem, CKeySOType.Normal);
+                return new GetCKeysRangeBySystemServerReply { IDInstallation = 1, IDSystem = m.IDSystem, TotalCKeys = 1, RangeFrom = 1, RangeTo = 1, CKeys = { cKey } };
+            });
+            cKeys.Setup(c => c.GetCKeysToProgram(It.IsAny<GetElementsToProgramServerMessage>())).Returns(new GetCKeysToProgramServerReply());
+            _program.Frames.OnSharedFrame<VMFCKeyList>(FrameType.KeyRegistry);
+
+            _program.ClassFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.KeyRegistry);
+            await ProgramFixture.Until(() => _program.Context.AdminTool.ActiveFrame == FrameType.KeyRegistry);
+            var list = (VMFCKeyList)((FakeWindow)_program.ClassFactory.Managers.MainFrameManager().GetFrame(FrameType.KeyRegistry)).ViewModel;
+            // What the list's view (FrameSimpleCKeyList's A2ListView) does once it has measured
+            // the placeholder row the list sets up: it shows as many rows as fit, its setting is
+            // over, and it reads the list again.
+            void Shown()
+            {
+                list.LoadOnDemandController.NumVisibleItems = 10;
+                list.LoadOnDemandController.SettingUXList = false;
+                _ = list.LoadOnDemandController;
+            }
+            Shown();
+            await ProgramFixture.Until(() => list.LoadOnDemandController.VisibleItems.Any(k => k.ID == 18));
+            list.SelectedCKey = list.LoadOnDemandController.VisibleItems.Single(k => k.ID == 18);
+            list.CmdDeleteSelectedCKey.Execute(list.CmdParamsDeleteSelectedCKey);
+            await ProgramFixture.Until(() => list.LoadOnDemandController.VisibleItems.Count == 0);
+            await _program.OpenSystemAsync(9);
+            Shown();
+
+            await ProgramFixture.Until(() => list.LoadOnDemandController.VisibleItems.Any(k => k.ID == 19));
+            cKeys.Verify(c => c.DeleteCKey(It.Is<DeleteCKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDCKey == 18)), Times.Once);
+            Assert.Equal(9, list.CmdParamsDeleteSelectedCKey.SystemContext.System.ID);
         }
 
         /// <summary>
