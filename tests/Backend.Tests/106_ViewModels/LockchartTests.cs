@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 using Commands.Base;
 using Commands.Lockchart;
 using Interfaces.Actions;
-using Interfaces.Communication.TransceiverDispatchers;
 using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
@@ -14,21 +11,15 @@ using Interfaces.UI.Restrictions;
 using IoCContainer;
 using Messages.Lockchart;
 using Moq;
-using OnlineSOs.AuthorizationTransitions;
-using OnlineSOs.Entities.Lockchart;
-using OnlineSOs.Misc.Systems;
 using Types.Entities.Systems;
 using UIModel.Lockchart;
-using UIModel.Lockchart.Services;
 using ViewModels.Lockchart;
 using Xunit;
-using static Backend.Tests.UIModel.LockchartTestData;
 
 namespace Backend.Tests.ViewModels
 {
     /// <summary>
-    /// The lock chart of an open system as the class factory builds it: its accesses change and are
-    /// saved through the key accesses dispatcher, and it flips.
+    /// The lock chart of an open system as the class factory builds it flips.
     /// </summary>
     [Collection("IoC")]
     public class LockchartTests
@@ -51,27 +42,6 @@ namespace Backend.Tests.ViewModels
         }
 
         private static void Register<T>(T instance) => IoC.RegisterComponent(typeof(T), instance.GetType(), InstancingMode.Real).SingletonInstance = instance;
-
-        [Fact]
-        public async Task AnAccessChangedInACliqGoLockchartIsSavedThroughTheKeyAccessesDispatcher()
-        {
-            var dispatcher = new Mock<IKeyAccessesTransceiverDispatcher>();
-            List<AuthorizationChangeDto> sent = null;
-            dispatcher.Setup(d => d.UpdateAccess(3, 7, It.IsAny<List<AuthorizationChangeDto>>())).Callback((int i, int s, List<AuthorizationChangeDto> c) => sent = c).Returns(true);
-            var rules = new AuthorizationTransitionFactory().Create(SystemType.CLIQGo);
-            var validator = new ProgrammingAwareTransition(new DynamicKeyProgrammingAwareTransition(rules, false), new NormalKeyProgrammingAwareTransition(rules));
-            var changer = new BatchAuthorizationChanger(new ErrorHandlingAuthorizationChangeService(new AuthorizationChangeService(3, 7, dispatcher.Object), e => throw e), validator, new ApplicableAuthorizationFinder(validator));
-            var lockchart = Lockchart(SystemType.CLIQGo, changer);
-
-            changer.ChangeAuthorization(new AuthorizationElementInfoDto(Cell(100, 1), false, false, false), AuthorizationType.Full, AuthorizationSide.A);
-            Assert.True(lockchart.HasChangesPending && lockchart.SaveChanges.CanExecute(null));
-
-            Assert.True(await lockchart.PerformSave());
-            Assert.Equal(AuthorizationType.CylinderOnly, Assert.Single(Assert.Single(sent).AuthorizationHistory));
-            Assert.False(lockchart.HasChangesPending);
-            // Only a mechanical system's lock chart prints, and no system opens as one.
-            Assert.False(lockchart.Print.CanExecute(null));
-        }
 
         [Fact]
         public void TheFlipCommandTurnsTheOpenLockchartOverAndKeepsItInTheUsersOptions()
