@@ -4,26 +4,23 @@ using OnlineSOs.Enumerations.ASIC;
 namespace Actions.DiagnosticsReport
 {
     /// <summary>
-    /// Reads the ASIC version word of the element's hardware data: 0 is ASIC1, 1 is ASIC2, any
-    /// other value is unknown.
+    /// Reads the ASIC version in the high byte of the device code the element's downloader request
+    /// gives, a request made on every element port (the hardware data read is made on the key and
+    /// cylinder ports only): 1 is ASIC2, any other value ASIC1, as the device code's converter
+    /// reads it.
     /// </summary>
     public class AsicVersionProvider : IAsicVersionProvider
     {
-        private readonly IKeyCylinderDiagnosticsProvider _diagnosticsProvider;
+        private readonly ICliqElementDiagnosticsProvider _diagnosticsProvider;
 
-        public AsicVersionProvider(IKeyCylinderDiagnosticsProvider diagnosticsProvider)
+        public AsicVersionProvider(ICliqElementDiagnosticsProvider diagnosticsProvider)
         {
             _diagnosticsProvider = diagnosticsProvider;
         }
 
         public ASICTypeSO GetElementAsicVersion()
         {
-            switch (_diagnosticsProvider.GetHardwareData().HardwareData)
-            {
-                case 0: return ASICTypeSO.ASIC1;
-                case 1: return ASICTypeSO.ASIC2;
-                default: return ASICTypeSO.Unknown;
-            }
+            return (_diagnosticsProvider.GetRequestDownloader().DeviceCode >> 8 & 0xFF) == 1 ? ASICTypeSO.ASIC2 : ASICTypeSO.ASIC1;
         }
     }
 }

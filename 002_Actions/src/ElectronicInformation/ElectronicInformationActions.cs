@@ -54,9 +54,20 @@ namespace Actions.ElectronicInformation
 
         public void ShowElectronicInformationRemotePDCard(CLIQAPIPDPort port) => ShowElectronicInformationCard(port);
 
-        public Task GenerateDiagnosticReportAsync(CLIQAPIPDPort port)
+        /// <summary>
+        /// A report that cannot be read or shown, as with no element on the port, is shown as the
+        /// card's read shows a device error.
+        /// </summary>
+        public async Task GenerateDiagnosticReportAsync(CLIQAPIPDPort port)
         {
-            return _classFactory.CreateDiagnosticReport().GenerateAsync(port);
+            try
+            {
+                await _classFactory.CreateDiagnosticReport().GenerateAsync(port);
+            }
+            catch (Exception exception)
+            {
+                GeneralExceptionUtilsFacade.HandleGeneralExceptions(exception);
+            }
         }
     }
 }

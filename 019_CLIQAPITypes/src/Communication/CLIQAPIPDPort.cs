@@ -37,7 +37,6 @@ namespace CLIQAPI.Types.Communication
         KeyPort = Key,
         CylinderPort = Cylinder,
         RemotePDPort = RemotePD,
-        REM = RemotePD,
         PD_KEY_MASTER = SystemKey,
         PD_KEY_NORMAL = Key,
         PD_LOCK = Cylinder,
@@ -46,9 +45,11 @@ namespace CLIQAPI.Types.Communication
         BACKEND1_PDPORT = Key,
         BACKEND2_PDPORT = Cylinder,
         /// <summary>
-        /// Ports outside the programming device: an external and a mobile one.
+        /// The element ports as the element information card names those it offers a diagnostics
+        /// report for, in the same order.
         /// </summary>
-        EXT = 6,
-        MOB = 7
+        EXT = SystemKey,
+        MOB = Key,
+        REM = Cylinder
     }
 }

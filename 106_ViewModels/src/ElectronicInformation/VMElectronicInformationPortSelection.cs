@@ -18,9 +18,9 @@ namespace ViewModels.ElectronicInformation
         }
 
         /// <summary>
-        /// The element ports of the device, and the external and mobile ones.
+        /// The element ports of the device.
         /// </summary>
-        public IReadOnlyList<CLIQAPIPDPort> Ports { get; } = new[] { CLIQAPIPDPort.SystemKey, CLIQAPIPDPort.Key, CLIQAPIPDPort.Cylinder, CLIQAPIPDPort.RemotePD, CLIQAPIPDPort.EXT, CLIQAPIPDPort.MOB };
+        public IReadOnlyList<CLIQAPIPDPort> Ports { get; } = new[] { CLIQAPIPDPort.SystemKey, CLIQAPIPDPort.Key, CLIQAPIPDPort.Cylinder };
 
         public CmdParamsShowElectronicInformation CmdParamsShowElectronicInformation { get; } = new CmdParamsShowElectronicInformation { Port = CLIQAPIPDPort.Key };
 

@@ -171,18 +171,6 @@ namespace Backend.Tests.Actions
         }
 
         [Fact]
-        public void ElectronicInformationCardShowsTheIdentityReadOnItsPort()
-        {
-            var identity = new global::CLIQAPI.Types.Diagnostics.CLIQAPIElementIdentityExtended { CYMENEX = "C1" };
-            Service<ICLIQAPIService>().Setup(c => c.GetElementCLIQAPIElementIdentityExtended(CLIQAPIPDPort.Cylinder)).Returns(identity);
-
-            new global::Actions.ElectronicInformation.ElectronicInformationActions(_factory.Object).ShowElectronicInformationCard(CLIQAPIPDPort.Cylinder);
-
-            _parameters.Verify(p => p.AddParameter(It.Is<ParametersManager.Parameters.ElectronicInformation.ShowElectronicInformationParameter>(x => x.CLIQAPIElementIdentityExtended == identity && x.CLIQAPIPDPort == CLIQAPIPDPort.Cylinder)), Times.Once);
-            _messages.Verify(m => m.Send(It.Is<OpenViewMessage>(v => v.ViewType == global::Types.Views.ViewType.ElectronicInformationCard)), Times.Once);
-        }
-
-        [Fact]
         public async Task ResellerActivationCodeIsPrintedDirectlyOnlyWhenAsked()
         {
             var installation = new Mock<Interfaces.Entities.Installation.IInstallation>().Object;

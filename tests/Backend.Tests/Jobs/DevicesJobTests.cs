@@ -2,7 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System;
+using System.IO;
+using System.Text;
 using Backend.Tests.Fixture;
+using CLIQAPI.Types.General;
+using CLIQAPI.Utils.Conversions;
+using CLIQAPIConstants;
 using CLIQAPI.Types.Communication;
 using CLIQAPI.Types.Diagnostics;
 using Moq;
@@ -12,12 +17,17 @@ using OnlineSOs.Enumerations.CLIQ.Programming;
 using OnlineSOs.Enumerations.RemotePDs;
 using OnlineSOs.Enumerations.Systems;
 using OnlineSOs.Enumerations.Wipe;
+using OnlineSOs.Messages.Diagnostic;
+using OnlineSOs.Messages.InstallationRights;
 using OnlineSOs.Messages.RemotePDs;
 using OnlineSOs.Messages.Wipe;
+using OnlineSOs.Replies.Diagnostics;
 using OnlineSOs.Replies.RemotePDs;
 using OnlineSOs.Replies.Special;
 using Transceivers.Online.HeimdalBusinessServicesClient;
+using Types.Dialogs;
 using Types.Views;
+using ViewModels.Dialogs;
 using ViewModels.ElectronicInformation;
 using ViewModels.Frames;
 using ViewModels.Misc;
@@ -136,26 +146,59 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// The port chosen is read in the programming device into the information card, which
-        /// offers the element's diagnostics report for that port.
+        /// The element on the port picked is read into its information card. Its diagnostics
+        /// report, with the installation's right to it and the user's consent to the long read,
+        /// reads the element on that port in the programming device (an ASIC2 element of the port's
+        /// family that answers its presence and its downloader and refuses the rest) and the
+        /// protected reads the server makes of that port, and is written as the file that the
+        /// system's viewer is asked to open.
         /// </summary>
-        [Fact]
-        public async Task TheChosenPortIsReadIntoTheInformationCardWhichOffersItsReport()
+        [Theory]
+        [InlineData(0, CLIQAPIFCode.Asic2FCI_ProgrammablePowerSupply, "SystemKey", "Port system key", SecureCommandPortType.SystemKey)]
+        [InlineData(1, CLIQAPIFCode.Asic2FCI_Depositing_M, "Key", "Port key", SecureCommandPortType.Key)]
+        [InlineData(2, CLIQAPIFCode.Asic2FCI_Depositing_P, "Cylinder", "Port cylinder", SecureCommandPortType.Cylinder)]
+        public async Task TheElementOnThePortPickedIsReadIntoItsCardWhoseReportReadsItInTheDeviceIntoTheFileShown(int picked, CLIQAPIFCode fCode, string element, string port,
+            SecureCommandPortType serverPort)
         {
-            await _program.SignInAsync();
+            var main = await _program.SignInAsync();
+            _program.Contract<IInstallationRightsServiceContract>().Setup(r => r.GetInstallationRightsByID(It.IsAny<GetInstallationRightsByIDServerMessage>()))
+                .Returns(new InstallationRightsSO { GetCliqElementDebugInformation = true });
+            main.SelectedInstallation = main.SelectedInstallation;
             var identity = new CLIQAPIElementIdentityExtended { CYMENEX = "C-1" };
-            _program.Device.Setup(d => d.GetElementCLIQAPIElementIdentityExtended(CLIQAPIPDPort.Cylinder)).Returns(identity);
+            _program.Device.Setup(d => d.GetElementCLIQAPIElementIdentityExtended(It.IsAny<CLIQAPIPDPort>())).Returns(identity);
+            var protectedReads = _program.Contract<IDiagnosticsServiceContract>();
+            protectedReads.Setup(d => d.ExecuteProtectedCommand(It.IsAny<ExecuteProtectedCommandMessage>()))
+                .Returns(JobSteps.Done(typeof(ExecuteProtectedCommandsServerReply), new ExecuteProtectedCommandsServerReply { ProtectedCommands = new List<ProtectedCommandServerReply>() }));
+            byte[] presence = new byte[24];
+            Encoding.ASCII.GetBytes("C-1").CopyTo(presence, 1);
+            presence[16] = CLIQAPIConversions.CLIQAPIFCodeToByte(fCode);
+            presence[17] = 3;
+            presence[19] = 12;
+            byte onPort = (byte)(0x20 * (picked + 1));
+            using var device = new FakeSerialPort((address, command, data) =>
+                address == onPort && command == 0x01 ? (CLIQAPIACKs.Executed, presence)
+                : address == onPort && command == 0x15 ? (CLIQAPIACKs.Executed, new byte[] { 0, 0, 0x08, 0x01, 0, 0 })
+                : (CLIQAPIACKs.BadDataInCommand, new byte[0]));
+            string shown = Path.Combine(Path.GetTempPath(), element + "_gr-3_id-12_aaCode--_C-1.txt");
+            File.Delete(shown);
             VMElectronicInformation card = null;
-            _program.Views.OnShow<VMElectronicInformation>(ViewType.ElectronicInformationCard, shown => card = shown);
+            _program.Views.OnShow<VMElectronicInformation>(ViewType.ElectronicInformationCard, opened => card = opened);
+            _program.Views.OnShow<VMMessage>(ViewType.MessageDialog, message => message.CmdButtonPressed.Execute(MessageDialogButtonType.OK));
             var selection = _program.Resolve<VMElectronicInformationPortSelection>();
 
-            selection.CmdParamsShowElectronicInformation.Port = CLIQAPIPDPort.Cylinder;
+            selection.CmdParamsShowElectronicInformation.Port = selection.Ports[picked];
             selection.CmdShowElectronicInformationCard.Execute(selection.CmdParamsShowElectronicInformation);
-
             await ProgramFixture.Until(() => card != null);
+            card.CmdGenerateDiagnosticReport.Execute(card.CmdParamsGenerateDiagnosticReport);
+            await ProgramFixture.Until(() => File.Exists(shown));
+
+            string report = File.ReadAllText(shown);
+            File.Delete(shown);
             Assert.Same(identity, card.Identity);
-            Assert.Equal(CLIQAPIPDPort.Cylinder, card.CmdParamsGenerateDiagnosticReport.Port);
-            Assert.NotNull(card.CmdGenerateDiagnosticReport);
+            Assert.Matches("Cliq port +\\| +" + port + "\\s", report);
+            Assert.Matches("Unit number in the group +\\| +12 ", report);
+            Assert.Contains("Command 0x04 failed with error 10052", report);
+            protectedReads.Verify(d => d.ExecuteProtectedCommand(It.Is<ExecuteProtectedCommandMessage>(m => m.AccessToken == "acc" && m.Port == serverPort && m.CommandCode == 0x37)), Times.Once);
         }
 
         /// <summary>

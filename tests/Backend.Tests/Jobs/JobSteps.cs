@@ -37,12 +37,13 @@ namespace Backend.Tests.Jobs
         /// <summary>The access token the server hands the signed-in user, sent with each call.</summary>
         public const string Token = "acc";
 
-        public static async Task SignInAsync(this ProgramFixture program)
+        public static async Task<VMMain_CLIQExpressDesktop> SignInAsync(this ProgramFixture program)
         {
-            await program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser },
+            var main = await program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser },
                 new InstallationSO { ID = 1, Name = "Own", InstallationType = InstallationSOType.LockingSystem });
             // The sign-in ends once it has asked for the maintenance windows.
             await ProgramFixture.Until(() => program.Contract<IMaintenanceServiceContract>().Invocations.Count == 1);
+            return main;
         }
 
         /// <summary>
