@@ -97,8 +97,8 @@ namespace LocalPDsService
         });
 
         /// <summary>
-        /// Without a dispatcher the new device, or the change the card makes to it, waits among
-        /// the system's pending changes.
+        /// Without a dispatcher the new device, the change the card makes to it, or its delete,
+        /// waits among the system's pending changes.
         /// </summary>
         public async Task UpdateLocalPDAsync(ILocalPD localPD)
         {
@@ -112,22 +112,22 @@ namespace LocalPDsService
             await EntityContainer.CreateLocalPDAsync(localPD);
         }
 
-        public Task DeleteLocalPDAsync(ILocalPD localPD)
+        public async Task DeleteLocalPDAsync(ILocalPD localPD)
         {
-            EntityContainer.CheckDataIsLoaded();
-            return EntityContainer.DeleteLocalPDAsync(localPD);
+            await LoadLocalPDs();
+            await EntityContainer.DeleteLocalPDAsync(localPD);
         }
 
-        public Task SetLocalPDAsDeletedAsync(ILocalPD localPD)
+        public async Task SetLocalPDAsDeletedAsync(ILocalPD localPD)
         {
-            EntityContainer.CheckDataIsLoaded();
-            return EntityContainer.SetLocalPDAsDeletedAsync(localPD);
+            await LoadLocalPDs();
+            await EntityContainer.SetLocalPDAsDeletedAsync(localPD);
         }
 
-        public Task SetLocalPDAsNotDeletedAsync(ILocalPD localPD)
+        public async Task SetLocalPDAsNotDeletedAsync(ILocalPD localPD)
         {
-            EntityContainer.CheckDataIsLoaded();
-            return EntityContainer.SetLocalPDAsNotDeletedAsync(localPD);
+            await LoadLocalPDs();
+            await EntityContainer.SetLocalPDAsNotDeletedAsync(localPD);
         }
 
         public Task<int> GetNumLocalPDsAsync() => Task.Run(() =>

@@ -35,6 +35,9 @@ using ViewModels.PD;
 using ViewModels.WipeCenter;
 using Commands.CmdParameters.Programming;
 using Commands.Programming;
+using Interfaces.Entities.Systems;
+using Interfaces.Services;
+using Interfaces.UI.ContextOptions;
 using OnlineSOs.Messages.Cylinders;
 using OnlineSOs.Messages.ElectronicKeys;
 using OnlineSOs.Replies.ElectronicKeys;
@@ -199,6 +202,34 @@ namespace Backend.Tests.Jobs
             Assert.Matches("Unit number in the group +\\| +12 ", report);
             Assert.Contains("Command 0x04 failed with error 10052", report);
             protectedReads.Verify(d => d.ExecuteProtectedCommand(It.Is<ExecuteProtectedCommandMessage>(m => m.AccessToken == "acc" && m.Port == serverPort && m.CommandCode == 0x37)), Times.Once);
+        }
+
+        /// <summary>
+        /// A local PD of the PD list the main menu shows (the one made new there, in the row the
+        /// local node lists it in) is deleted from the list's context menu: no operation serves the
+        /// local PDs, so it is marked deleted and waits among the system's changes.
+        /// </summary>
+        [Fact]
+        public async Task ALocalPDDeletedFromThePDListsContextMenuIsMarkedDeletedAmongTheSystemsChanges()
+        {
+            var main = await _program.SignInAsync();
+            ISystemContext system = await _program.OpenSystemAsync(8, SystemSOType.CLIQGo);
+            _program.Frames.OnFrame(FrameType.PDList, () => new VMFPDList(_program.ClassFactory, system));
+            ILocalPD made = null;
+            _program.Views.OnShow<VMLocalPDCard>(ViewType.LocalPDCard, card => made = card.LocalPDSource);
+            IContextOption tile = main.MainMenu.GetContextOption(ContextOptionType.ShowPDList);
+            tile.Command.Execute(tile.CommandParameter);
+            var list = (VMFPDList)Frame(FrameType.PDList).ViewModel;
+            list.CmdCreateNewPD.Execute(list.CmdParamsCreateNewPD);
+            await ProgramFixture.Until(() => made != null);
+            list.SelectedItem = list.PDList.InsertLocalPD(list.PDList.FindLocalNodePosition() + 1, made);
+
+            IContextOption delete = main.ContextMenu.GetContextOption(ContextOptionType.DeleteSelectedPDs);
+            delete.Command.Execute(delete.CommandParameter);
+
+            await ProgramFixture.Until(() => made.Deleted);
+            Assert.True(system.ServicesCache.LocalPDsService.AreTherePendingChanges());
+            Assert.True(system.PendingChanges);
         }
 
         /// <summary>
