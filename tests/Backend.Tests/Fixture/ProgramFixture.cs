@@ -49,8 +49,10 @@ namespace Backend.Tests.Fixture
     /// not load here: the views, frames and selectors register as far as they load, the class
     /// factory's Views and Frames hold the faked WPF objects (the program's view and frame managers
     /// run over them), the UI dispatcher runs inline, the save dialog (`program.SaveDialog`) stands
-    /// for the file chosen and the device service (`program.Device`) for the serial port, which
-    /// has no seam below it. `ProgramFixture.Until` waits for what a job ends on another thread.
+    /// for the file chosen and the device service (`program.Device`) for the device API on the
+    /// serial port; what reads the port manager itself (the diagnostics report) meets the device
+    /// a `FakeSerialPort` puts at the port. `ProgramFixture.Until` waits for what a job ends on
+    /// another thread.
     /// Under Mono a class holding WPF members (VMReportViewer, DesktopAlertManager, SaveDialog) must
     /// never be made or tested for assignability: once it fails to load, it is out of the
     /// program's types for the rest of the run, and every later fixture fails to load.
