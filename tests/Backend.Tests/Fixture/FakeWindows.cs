@@ -34,7 +34,13 @@ namespace Backend.Tests.Fixture
         private readonly Dictionary<ViewType, Func<object>> _viewModels = new Dictionary<ViewType, Func<object>>();
         private readonly Dictionary<ViewType, Action<object>> _answers = new Dictionary<ViewType, Action<object>>();
 
-        public List<FakeWindow> Shown { get; } = new List<FakeWindow>();
+        private readonly List<FakeWindow> _shown = new List<FakeWindow>();
+
+        /// <summary>The views shown so far; the program shows some from its other threads.</summary>
+        public FakeWindow[] Shown
+        {
+            get { lock (_shown) return _shown.ToArray(); }
+        }
 
         public void OnShow<TViewModel>(ViewType viewType, Action<TViewModel> answer, Func<TViewModel> create = null)
         {
@@ -50,7 +56,8 @@ namespace Backend.Tests.Fixture
         public void Show(object view)
         {
             var window = (FakeWindow)view;
-            Shown.Add(window);
+            lock (_shown)
+                _shown.Add(window);
             if (_answers.TryGetValue((ViewType)window.Type, out var answer))
                 answer(window.ViewModel);
         }
