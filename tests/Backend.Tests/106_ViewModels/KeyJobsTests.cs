@@ -27,7 +27,6 @@ using Interfaces.Entities.Systems;
 using Interfaces.Managers;
 using Interfaces.Services;
 using Interfaces.Services.ApplicationContext;
-using Interfaces.Services.IO.LanguagesService;
 using Interfaces.UI.Commands;
 using Interfaces.UI.ContextOptions;
 using IoCContainer;
@@ -165,24 +164,6 @@ namespace Backend.Tests.ViewModels
             container.ClearData();
 
             transceiver.Verify(t => t.MechanicalKeysDispatcher, Times.Once);
-        }
-
-        [Fact]
-        public void ThePukWindowKeepsThePukAndNewPinForTheLoginItStarts()
-        {
-            global::Strings.StringHelper.ClassFactory = _factory.Object;
-            _factory.Setup(f => f.Managers.ServiceManager().GetService<ILanguagesService>().StringGroups).Returns(new global::Strings.StringGroups());
-            bool loginShown = false;
-            _messages.Subscribe<ShowLoginProcessMessage>(m => loginShown = true);
-            var window = new VMKeyPukUserAuthentication(_factory.Object, Mock.Of<ITranslations>());
-            window.CmdParamsChangeAAKeyPinUsingPukAndLogin.CurrentPuk = ProtectedString.From("123456789012");
-            window.CmdParamsChangeAAKeyPinUsingPukAndLogin.NewPin1 = ProtectedString.From("654321");
-            window.CmdParamsChangeAAKeyPinUsingPukAndLogin.NewPin2 = ProtectedString.From("654321");
-
-            window.CmdChangeAAKeyPinUsingPukAndLogin.Execute(window.CmdParamsChangeAAKeyPinUsingPukAndLogin);
-
-            _parameters.Verify(p => p.AddParameter(It.Is<UserTypedInPUKAndNewPINParameter>(u => u.PUK.GetData() == "123456789012" && u.NewPIN.GetData() == "654321")), Times.Once);
-            Assert.True(loginShown);
         }
     }
 }

@@ -15,7 +15,6 @@ using Commands.SetupOptions;
 using Commands.TimeZone;
 using CustomizationServices.ConfigurationService;
 using CustomizationServices.ConfigurationService.ConfigurationDataParts;
-using CustomizationServices.SetupOptionsService;
 using Heimdal.ClassFactories.Parts;
 using Heimdal.ClassFactories.Parts.Containers;
 using Heimdal.ClassFactories.Services;
@@ -24,43 +23,32 @@ using Interfaces.ClassFactory;
 using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
-using Interfaces.Entities.Misc;
 using Interfaces.Managers;
 using Interfaces.Misc;
 using Interfaces.Services;
-using Interfaces.Services.ApplicationContext;
-using Interfaces.Services.ApplicationContext.SubInterfaces;
 using Interfaces.Services.ConfigurationService;
-using Interfaces.Services.IO.LanguagesService;
-using Interfaces.Services.SetupOptions;
-using Interfaces.Services.SetupOptions.SubParts.ComputerSetupOptionsParts;
-using Interfaces.Services.SetupOptions.SubParts.InstallationSetupOptionsParts;
 using IoCContainer;
 using Managers.MessagesManager;
 using MessagesManager.Messages.Customization;
 using MessagesManager.Messages.Dialogs;
-using MessagesManager.Messages.LanguageSelector;
 using MessagesManager.Messages.ViewManager;
 using Moq;
 using OnlineSOs.Misc;
 using ParametersManager;
 using ParametersManager.Parameters.DateTimePicker;
-using TimeZoneService;
-using Types.Services.Users.UserRights;
 using Types.UI;
 using Types.Views;
 using ViewModels.DateTimer;
 using ViewModels.Setup;
-using ViewModels.SetupOptions;
-using ViewModels.TimeZones;
 using Xunit;
 
 namespace Backend.Tests.ViewModels
 {
     /// <summary>
-    /// The settings as the setup options view model offers them, each run through the commands,
-    /// actions and services the program joins, down to the mocked entity containers; the commands
-    /// and the action sets are registered as the program's configuration names them.
+    /// The date and time cards' buttons and the e-mail server card's save that meets another
+    /// user's, run through the commands, actions and services the program joins, down to the
+    /// mocked entity containers; the commands and the action sets are registered as the
+    /// program's configuration names them.
     /// </summary>
     [Collection("IoC")]
     public class SettingsTests : IDisposable
@@ -68,36 +56,22 @@ namespace Backend.Tests.ViewModels
         private readonly Mock<IClassFactory> _factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
         private readonly MessageManager _messages;
         private readonly ParameterManager _parameters = new ParameterManager();
-        private readonly Mock<ISetupOptionsEntityContainer> _setupOptions = new Mock<ISetupOptionsEntityContainer>();
         private readonly Mock<IConfigurationEntityContainer> _configuration = new Mock<IConfigurationEntityContainer>();
-        private readonly Mock<IApplicationContextService> _context = new Mock<IApplicationContextService> { DefaultValue = DefaultValue.Mock };
-        private readonly Mock<IApplicationContextServiceLocalPDSettings> _localPD = new Mock<IApplicationContextServiceLocalPDSettings>();
-        private readonly Mock<ICLIQAPIService> _cliqApi = new Mock<ICLIQAPIService>();
-        private readonly List<(string, ViewType)> _views = new List<(string, ViewType)>();
 
         public SettingsTests()
         {
-            _messages = JoinAsTheProgram(_factory, _parameters, _views);
+            _messages = JoinAsTheProgram(_factory, _parameters, new List<(string, ViewType)>());
             _factory.Setup(f => f.Services.Customization).Returns(new ClassFactoryServicesCustomization());
             var customization = new Mock<ICustomizationDataContainer>();
-            customization.As<IDataContainer>().Setup(d => d.GetEntityContainer<ISetupOptionsEntityContainer>()).Returns(_setupOptions.Object);
             customization.As<IDataContainer>().Setup(d => d.GetEntityContainer<IConfigurationEntityContainer>()).Returns(_configuration.Object);
             _factory.Setup(f => f.Managers.DataManager().GetDataContainer<ICustomizationDataContainer>()).Returns(customization.Object);
-            Service<ISetupOptionsService>(new SetupOptionsService(_factory.Object));
             Service<IConfigurationService>(new ConfigurationService(_factory.Object));
-            Service(_context.Object);
-            Service(_cliqApi.Object);
-            _context.Setup(c => c.Installation.CurrentInstallation.ID).Returns(7);
-            _context.Setup(c => c.User.AuthenticatedUser.ID).Returns(5);
-            _context.Setup(c => c.Computer.IDComputer).Returns("PC1");
-            _context.Setup(c => c.User.UserRights.HasRight(UserRightItemType.Installations)).Returns(true);
-            _context.Setup(c => c.LocalPDSettings).Returns(_localPD.SetupAllProperties().Object);
             CmdBase.ClassFactory = _factory.Object;
 
             IoC.UnregisterAllComponents();
             IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
             IoC.RegisterComponent(typeof(IMessageManager), typeof(MessageManager), InstancingMode.Singleton).SingletonInstance = _messages;
-            RegisterAsConfigured(typeof(ISetupOptionsActions), typeof(IPDSetupActions), typeof(ICustomizationActions), typeof(ITimeZoneActions), typeof(IComputerSetupOptionsLocalPD));
+            RegisterAsConfigured(typeof(ICustomizationActions));
         }
 
         public void Dispose() => IoC.UnregisterAllComponents();
@@ -147,9 +121,6 @@ namespace Backend.Tests.ViewModels
             }
         }
 
-        private VMSetupOptions SetupOptions() =>
-            new VMSetupOptions(_factory.Object, new global::TimeZoneServices.TimeZoneService.TimeZoneService(_factory.Object, new IanaTimeZoneFormatter()));
-
         [Fact]
         public void The_picker_buttons_move_the_value_shown_until_the_card_closes()
         {
@@ -171,40 +142,6 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public void The_time_zone_chosen_in_the_picker_goes_to_the_setup_options_that_asked_for_it()
-        {
-            var setup = SetupOptions();
-            setup.CmdSelectTimeZone.Execute(null);
-            var picker = new VMSelectTimeZones(_factory.Object, new global::TimeZoneServices.TimeZoneService.TimeZoneService(_factory.Object, new IanaTimeZoneFormatter()));
-            IIANATimeZoneItem europe = picker.TimeZones.Single(a => a.Name == "Europe");
-
-            europe.IsSelected = true;
-            Assert.False(picker.CmdAssignTimeZone.CanExecute(picker.CmdParamsAssignTimeZone));
-            europe.Children.Single(z => z.TreeViewItemName == "Madrid").IsSelected = true;
-            picker.CmdAssignTimeZone.Execute(picker.CmdParamsAssignTimeZone);
-
-            Assert.Equal("Europe/Madrid", setup.ComputerSetupData.ComputerTimeZone);
-            Assert.Equal(new[] { ("open", ViewType.SelectTimeZone), ("close", ViewType.SelectTimeZone) }, _views);
-        }
-
-        [Fact]
-        public void Saving_all_setup_options_saves_the_user_and_computer_parts_where_no_installation_part_was_loaded()
-        {
-            _setupOptions.Setup(c => c.SaveInstallationSetupOptionsToDatabaseAsync(It.IsAny<int>(), It.IsAny<IInstallationSetupOptionsCombinedData>())).Throws<NotSupportedException>();
-            var setup = SetupOptions();
-            setup.UserSetupData.LockchartFlipped = true;
-            setup.ComputerSetupData.LocalPDPort = 3;
-            setup.ComputerSetupData.LocalPDPortSpeed = 9600;
-
-            setup.CmdSaveSetupOptionsAndClose.Execute(setup.CmdParamsSaveSetupOptionsAndClose);
-
-            Assert.Null(setup.InstallationSetupData);
-            _setupOptions.Verify(c => c.SaveUserSetupOptionsFieldAsync(7, 5, 1, true), Times.Once);
-            _setupOptions.Verify(c => c.SaveLocalPDComputerSetupOptionsAsync("PC1", 3, 9600), Times.Once);
-            Assert.Equal(("close", ViewType.SetupOptions), Assert.Single(_views));
-        }
-
-        [Fact]
         public async Task An_email_server_save_that_met_another_users_shows_theirs_and_the_next_save_goes_under_their_version()
         {
             var theirs = new ConfigurationDataEmailServer { EmailServer = "theirs.example", EmailServerPort = 465, EmailServerPassword = ProtectedString.From("p"), RecordVersion = 4 };
@@ -222,22 +159,6 @@ namespace Backend.Tests.ViewModels
 
             _configuration.Verify(c => c.SetConfigurationDataEmailServerAsync(4, It.Is<IConfigurationDataEmailServer>(d => d.EmailServer == "theirs.example")), Times.Once);
             card.Dispose();
-        }
-
-        [Fact]
-        public void The_languages_are_offered_and_the_one_chosen_is_the_current_one()
-        {
-            var languages = new Mock<ILanguagesService>();
-            Service(languages.Object);
-            bool told = false;
-            _messages.Subscribe<CurrentLanguageHasChangedMessage>(m => told = true);
-            var setup = SetupOptions();
-
-            setup.CurrentLanguage = "en";
-
-            Assert.Same(languages.Object.Languages, setup.Languages);
-            languages.Verify(l => l.SetCurrentLanguage("en"), Times.Once);
-            Assert.True(told);
         }
     }
 }

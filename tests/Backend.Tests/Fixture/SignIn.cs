@@ -32,24 +32,9 @@ namespace Backend.Tests.Fixture
     /// </summary>
     public static class SignIn
     {
-        public static async Task<VMMain_CLIQExpressDesktop> SignedIn(this ProgramFixture program, UserSO user, InstallationSO installation)
+        public static async Task<VMMain_CLIQExpressDesktop> SignedIn(this ProgramFixture program, UserSO user, InstallationSO installation, InstallationRightsSO rights = null)
         {
-            program.Device.Setup(d => d.GetTokenKeyElementIdentity()).Returns(new CLIQAPIElementIdentityExtended { FCode = CLIQAPIFCode.AAKeyAES, CYMENEX = "K7", UID = 5 });
-            program.Contract<ISecurityTokenServiceContract>().Setup(t => t.GetAccessToken(It.IsAny<GetAccessTokenServerMessage2>()))
-                .Returns(new MulticommandServerReply { Done = true, ResultCode = 0, Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(GetAccessTokenServerReply),
-                    new GetAccessTokenServerReply("acc", "ref", user.Username, UserAuthenticationServerResult.Authenticated)) });
-            var users = program.Contract<IUsersServiceContract>();
-            users.Setup(u => u.GetUserByUsername(It.Is<UsernameServerMessage>(m => m.Username == user.Username))).Returns(user);
-            users.Setup(u => u.GetUserRights(It.IsAny<GetUserRightsServerMessage>()))
-                 .Returns((GetUserRightsServerMessage m) => new UserRightsSO { IDInstallation = m.IDInstallation, IDUser = m.IDUser });
-            program.Contract<IInstallationsServiceContract>()
-                .Setup(i => i.GetInstallationByID(It.Is<GetInstallationByIDServerMessage>(m => m.IDInstallation == installation.ID))).Returns(installation);
-            program.Contract<IInstallationRightsServiceContract>()
-                .Setup(r => r.GetInstallationRightsByID(It.IsAny<GetInstallationRightsByIDServerMessage>())).Returns(new InstallationRightsSO());
-            program.Contract<IBrandingCodesServiceContract>()
-                .Setup(b => b.GetBrandingCodeByCode(It.IsAny<GetBrandingCodeByCodeServerMessage>())).Returns(new BrandingCodeSO { Brand = "CLIQ" });
-            program.Contract<ISetupOptionsServiceContract>()
-                .Setup(o => o.GetUserSetupOptions(It.IsAny<GetUserSetupOptionsServerMessage>())).Returns(new UserSetupOptionsSO { LockchartFlipped = true });
+            program.AnswersTheSignInOf(user, installation, rights);
             // Answered once: a login that fails asks again, and would be answered again for ever.
             bool typed = false;
             program.Views.OnShow<VMKeyUserAuthentication>(ViewType.KeyUserAuthenticationCard, card =>
@@ -64,6 +49,30 @@ namespace Backend.Tests.Fixture
             main.SignInCommand.Execute(null);
             await ProgramFixture.Until(() => program.Service<ISetupOptionsService>().UserOptions.Lockchart.LockchartFlipped);
             return main;
+        }
+
+        /// <summary>
+        /// The server's answers to the key's code, whichever is typed, and to what the sign-in
+        /// reads next; the installation's rights are those given, else none.
+        /// </summary>
+        public static void AnswersTheSignInOf(this ProgramFixture program, UserSO user, InstallationSO installation, InstallationRightsSO rights = null)
+        {
+            program.Device.Setup(d => d.GetTokenKeyElementIdentity()).Returns(new CLIQAPIElementIdentityExtended { FCode = CLIQAPIFCode.AAKeyAES, CYMENEX = "K7", UID = 5 });
+            program.Contract<ISecurityTokenServiceContract>().Setup(t => t.GetAccessToken(It.IsAny<GetAccessTokenServerMessage2>()))
+                .Returns(new MulticommandServerReply { Done = true, ResultCode = 0, Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(GetAccessTokenServerReply),
+                    new GetAccessTokenServerReply("acc", "ref", user.Username, UserAuthenticationServerResult.Authenticated)) });
+            var users = program.Contract<IUsersServiceContract>();
+            users.Setup(u => u.GetUserByUsername(It.Is<UsernameServerMessage>(m => m.Username == user.Username))).Returns(user);
+            users.Setup(u => u.GetUserRights(It.IsAny<GetUserRightsServerMessage>()))
+                 .Returns((GetUserRightsServerMessage m) => new UserRightsSO { IDInstallation = m.IDInstallation, IDUser = m.IDUser });
+            program.Contract<IInstallationsServiceContract>()
+                .Setup(i => i.GetInstallationByID(It.Is<GetInstallationByIDServerMessage>(m => m.IDInstallation == installation.ID))).Returns(installation);
+            program.Contract<IInstallationRightsServiceContract>()
+                .Setup(r => r.GetInstallationRightsByID(It.IsAny<GetInstallationRightsByIDServerMessage>())).Returns(rights ?? new InstallationRightsSO());
+            program.Contract<IBrandingCodesServiceContract>()
+                .Setup(b => b.GetBrandingCodeByCode(It.IsAny<GetBrandingCodeByCodeServerMessage>())).Returns(new BrandingCodeSO { Brand = "CLIQ" });
+            program.Contract<ISetupOptionsServiceContract>()
+                .Setup(o => o.GetUserSetupOptions(It.IsAny<GetUserSetupOptionsServerMessage>())).Returns(new UserSetupOptionsSO { LockchartFlipped = true });
         }
     }
 }

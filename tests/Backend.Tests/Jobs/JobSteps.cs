@@ -67,11 +67,13 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// The system the server opens becomes the active one, once its sections are read.
+        /// The system the server opens, as described, becomes the active one, once its sections
+        /// are read.
         /// </summary>
-        public static async Task<ISystemContext> OpenSystemAsync(this ProgramFixture program, int idSystem, SystemSOType type = SystemSOType.StandardCLIQ)
+        public static async Task<ISystemContext> OpenSystemAsync(this ProgramFixture program, int idSystem, SystemSOType type = SystemSOType.StandardCLIQ, Action<SystemSO> described = null)
         {
             var system = new SystemSO { ID = idSystem, IDInstallation = 1, SystemNo = "S" + idSystem, SystemType = type, KeyAccessesMode = KeyAccessesModeSO.MasterList, SystemCylinderType = SystemCylinderSOType.Others };
+            described?.Invoke(system);
             system.ExportingInformation.ExportingInformation_CMX.Status = PublishingRequestStatusSOType.Published;
             system.BackupInformation.Status = system.RestoreInformation.Status = BackupRequestStatusSOType.Canceled;
             program.Contract<ISystemsServiceContract>().Setup(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.IDInstallation == 1 && m.IDSystem == idSystem)))

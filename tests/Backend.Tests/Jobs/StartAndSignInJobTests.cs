@@ -19,9 +19,13 @@ using Interfaces.ClassFactory;
 using Interfaces.Services.IO.LanguagesService;
 using Interfaces.Services.SetupOptions.SubParts.ComputerSetupOptionsParts;
 using Interfaces.Services.SetupOptions;
+using MessagesManager.Messages.General;
 using MessagesManager.Messages.ViewManager.ProgressBar;
 using Moq;
+using OnlineSOs.Entities;
+using OnlineSOs.Enumerations.Installation;
 using OnlineSOs.Enumerations.UserAuthentication;
+using OnlineSOs.Enumerations.Users;
 using OnlineSOs.Messages.AAKeys;
 using OnlineSOs.Messages.SecurityTokens;
 using OnlineSOs.Messages.UserAuthentication;
@@ -216,6 +220,28 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
+        /// The key's answer to the PIN change the PUK login asks for: 0 taken, else refused.
+        /// </summary>
+        private Mock<IAdministratorAAKeysServiceContract> KeyAnswersThePINChange(int resultCode)
+        {
+            var keys = _program.Contract<IAdministratorAAKeysServiceContract>();
+            keys.Setup(k => k.ChangePIN(It.IsAny<ChangePINServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = resultCode });
+            return keys;
+        }
+
+        /// <summary>
+        /// The PUK and the new PIN typed twice on the PUK card, and its OK.
+        /// </summary>
+        private void TypePUKAndNewPIN()
+        {
+            var card = new VMKeyPukUserAuthentication(_program.ClassFactory, _program.Resolve<ITranslations>());
+            card.CmdParamsChangeAAKeyPinUsingPukAndLogin.CurrentPuk = ProtectedString.From("123456789012");
+            card.CmdParamsChangeAAKeyPinUsingPukAndLogin.NewPin1 = ProtectedString.From("654321");
+            card.CmdParamsChangeAAKeyPinUsingPukAndLogin.NewPin2 = ProtectedString.From("654321");
+            card.CmdChangeAAKeyPinUsingPukAndLogin.Execute(card.CmdParamsChangeAAKeyPinUsingPukAndLogin);
+        }
+
+        /// <summary>
         /// The PUK logs the key in, but the key does not take the new PIN: the login process tells
         /// so and the user stops, so nobody is signed in.
         /// </summary>
@@ -223,20 +249,38 @@ namespace Backend.Tests.Jobs
         public async Task ANewPINTheKeyDoesNotTakeAfterItsPUKIsToldAndNobodyIsSignedIn()
         {
             ServerAnswers("123456789012", UserAuthenticationServerResult.Authenticated);
-            var keys = _program.Contract<IAdministratorAAKeysServiceContract>();
-            keys.Setup(k => k.ChangePIN(It.IsAny<ChangePINServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 1 });
+            var keys = KeyAnswersThePINChange(1);
             AnswerMessages(MessageDialogButtonType.No);
-            var card = new VMKeyPukUserAuthentication(_program.ClassFactory, _program.Resolve<ITranslations>());
-            card.CmdParamsChangeAAKeyPinUsingPukAndLogin.CurrentPuk = ProtectedString.From("123456789012");
-            card.CmdParamsChangeAAKeyPinUsingPukAndLogin.NewPin1 = ProtectedString.From("654321");
-            card.CmdParamsChangeAAKeyPinUsingPukAndLogin.NewPin2 = ProtectedString.From("654321");
 
-            card.CmdChangeAAKeyPinUsingPukAndLogin.Execute(card.CmdParamsChangeAAKeyPinUsingPukAndLogin);
+            TypePUKAndNewPIN();
 
             await LoginEnded();
             keys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == "acc" && m.NewPIN.Value == "654321")), Times.Once);
             Assert.Equal(TriedAgain(StringHelper.StringGroups.StringGroup_CustomExceptions.EntityException_AAKeyNotUpdatedException), _told.Last());
             Assert.Null(_program.Context.User.AuthenticatedUser);
+        }
+
+        /// <summary>
+        /// The PUK card's code logs the key in, the key takes the new PIN typed with it, and
+        /// the user is signed in; the card's own request to log in, which comes after, finds
+        /// its code taken and starts no second login.
+        /// </summary>
+        [Fact]
+        public async Task APUKWithANewPINTheKeyTakesSignsTheUserIn()
+        {
+            _program.AnswersTheSignInOf(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser },
+                new InstallationSO { ID = 1, Name = "Own", InstallationType = InstallationSOType.LockingSystem });
+            var keys = KeyAnswersThePINChange(0);
+            AnswerMessages(MessageDialogButtonType.No);
+
+            TypePUKAndNewPIN();
+            await LoginEnded();
+            _program.ClassFactory.Managers.MessageManager().Send(new ShowLoginProcessMessage(Guid.NewGuid()));
+
+            _program.Contract<ISecurityTokenServiceContract>().Verify(t => t.GetAccessToken(It.Is<GetAccessTokenServerMessage2>(m => m.PINPUK == "123456789012")), Times.Once);
+            keys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == "acc" && m.NewPIN.Value == "654321")), Times.Once);
+            Assert.Equal("ana", _program.Context.User.AuthenticatedUser.Username);
+            Assert.Empty(_told);
         }
 
         /// <summary>
@@ -300,6 +344,39 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => tokens.Invocations.Any(i => i.Method.Name == nameof(ISecurityTokenServiceContract.RevokeSession)));
             Assert.Equal("bob", shown);
             tokens.Verify(t => t.RevokeSession(It.Is<RevokeSessionServerMessage>(m => m.AccessToken == "acc" && m.Username == "bob" && m.RefreshToken.ValueOr((string)null) == "his-ref")), Times.Once);
+        }
+    }
+
+    /// <summary>
+    /// The start with the settings of the programming device kept beside the program: the
+    /// program is built once they are there.
+    /// </summary>
+    [Collection("IoC")]
+    public class StoredPortStartJobTests
+    {
+        /// <summary>
+        /// The start sets the current language, hands the port and speed kept to the device API,
+        /// and the programming device's setup card shows that port.
+        /// </summary>
+        [Fact]
+        public void TheStartSetsTheLanguageHandsThePortKeptToTheDeviceAPIAndThePDSetupCardShowsIt()
+        {
+            string cacheFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LocalPDSettings.xml");
+            new XElement("LocalPD", new XAttribute("Port", 5), new XAttribute("PortSpeed", 57600)).Save(cacheFile);
+            try
+            {
+                using (var program = new ProgramFixture())
+                {
+                    program.Device.Setup(d => d.GetComPortList()).Returns(new List<int> { 5 });
+                    Mock.Get(program.Service<ILanguagesService>()).Verify(l => l.SetCurrentLanguage("en"), Times.Once);
+                    program.Device.Verify(d => d.SetComPortSettings(5, 57600), Times.Once);
+                    Assert.Equal("COM 5", program.Resolve<VMPDSetupCard>().Port);
+                }
+            }
+            finally
+            {
+                File.Delete(cacheFile);
+            }
         }
     }
 }
