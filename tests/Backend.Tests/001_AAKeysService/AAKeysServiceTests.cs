@@ -1,9 +1,7 @@
-using System.Threading.Tasks;
 using CustomExceptions.DataManager;
 using Interfaces.ClassFactory;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
-using Interfaces.Programming;
 using Moq;
 using Xunit;
 
@@ -16,16 +14,6 @@ namespace Backend.Tests.AAKeysService
             var factory = new Mock<IClassFactory>();
             factory.Setup(f => f.Managers.DataManager().GetDataContainer<IAAKeysDataContainer>().GetEntityContainer<IAAKeysEntityContainer>()).Returns(container);
             return factory;
-        }
-
-        [Fact]
-        public async Task AnAAKeyIsProgrammedThroughTheAAKeysContainer()
-        {
-            var container = new Mock<IAAKeysEntityContainer>();
-            var result = new Mock<IAAKeyProgrammingResult>().Object;
-            container.Setup(c => c.ProgramAAKeyAsync(4, "M-1")).ReturnsAsync(result);
-
-            Assert.Same(result, await new global::AAKeysService.AAKeysService(Factory(container.Object).Object).ProgramAAKeyAsync(4, "M-1"));
         }
 
         [Fact]

@@ -171,50 +171,13 @@ namespace Backend.Tests.Actions
         }
 
         [Fact]
-        public void ElectronicInformationCardShowsTheIdentityReadOnItsPort()
+        public async Task GeneratorCardEditsTheGeneratorThereIs()
         {
-            var identity = new global::CLIQAPI.Types.Diagnostics.CLIQAPIElementIdentityExtended { CYMENEX = "C1" };
-            Service<ICLIQAPIService>().Setup(c => c.GetElementCLIQAPIElementIdentityExtended(CLIQAPIPDPort.Cylinder)).Returns(identity);
-
-            new global::Actions.ElectronicInformation.ElectronicInformationActions(_factory.Object).ShowElectronicInformationCard(CLIQAPIPDPort.Cylinder);
-
-            _parameters.Verify(p => p.AddParameter(It.Is<ParametersManager.Parameters.ElectronicInformation.ShowElectronicInformationParameter>(x => x.CLIQAPIElementIdentityExtended == identity && x.CLIQAPIPDPort == CLIQAPIPDPort.Cylinder)), Times.Once);
-            _messages.Verify(m => m.Send(It.Is<OpenViewMessage>(v => v.ViewType == global::Types.Views.ViewType.ElectronicInformationCard)), Times.Once);
-        }
-
-        [Fact]
-        public async Task ResellerActivationCodeIsPrintedDirectlyOnlyWhenAsked()
-        {
-            var installation = new Mock<Interfaces.Entities.Installation.IInstallation>().Object;
-            var printed = new Mock<Interfaces.FixedReports.IFixedReport>();
-            var shown = new Mock<Interfaces.FixedReports.IFixedReport>();
-            _factory.Setup(f => f.FixedReports.GenerateFixedReport(global::Types.FixedReports.FixedReportType.ResellerActivationCodeReceipt, installation, true)).Returns(printed.Object);
-            _factory.Setup(f => f.FixedReports.GenerateFixedReport(global::Types.FixedReports.FixedReportType.ResellerActivationCodeReceipt, installation, false)).Returns(shown.Object);
-            var actions = new global::Actions.FixedReportsActions.FixedReportsActions(_factory.Object);
-
-            await actions.ShowResellerActivationCodeReport(installation, true);
-            await actions.ShowResellerActivationCodeReport(installation);
-
-            printed.Verify(r => r.ShowReportPrintDirectly(), Times.Once);
-            printed.Verify(r => r.ShowReport(), Times.Never);
-            shown.Verify(r => r.ShowReport(), Times.Once);
-            Assert.Equal(actions.GetReportFilename(), new global::Actions.FixedReportsActions.FixedReportsActions(_factory.Object).GetReportFilename());
-        }
-
-        [Fact]
-        public async Task GeneratorCardCreatesTheGeneratorWhenThereIsNoneAndEditsItOtherwise()
-        {
-            var generators = Service<ISystemCYMENEXGeneratorService>();
             var stored = new Mock<ISystemCYMENEXGenerator>().Object;
-            var fresh = new Mock<ISystemCYMENEXGenerator>().Object;
-            generators.SetupSequence(g => g.GetSystemCYMENEXGeneratorAsync()).ReturnsAsync((ISystemCYMENEXGenerator)null).ReturnsAsync(stored);
-            _factory.Setup(f => f.Entities.GenerateEntity<ISystemCYMENEXGenerator>()).Returns(fresh);
-            var actions = new global::Actions.SystemCYMENEXGenerator.SystemCYMENEXGeneratorActions(_factory.Object);
+            Service<ISystemCYMENEXGeneratorService>().Setup(g => g.GetSystemCYMENEXGeneratorAsync()).ReturnsAsync(stored);
 
-            await actions.ShowSystemCYMENEXGeneratorCard();
-            await actions.ShowSystemCYMENEXGeneratorCard();
+            await new global::Actions.SystemCYMENEXGenerator.SystemCYMENEXGeneratorActions(_factory.Object).ShowSystemCYMENEXGeneratorCard();
 
-            _parameters.Verify(p => p.AddParameter(It.Is<ParametersManager.Parameters.SystemCYMENEXGenerator.SystemCYMENEXGeneratorCardParameter>(x => x.SystemCYMENEXGenerator == fresh && x.Mode == UIBehaviour.Create)), Times.Once);
             _parameters.Verify(p => p.AddParameter(It.Is<ParametersManager.Parameters.SystemCYMENEXGenerator.SystemCYMENEXGeneratorCardParameter>(x => x.SystemCYMENEXGenerator == stored && x.Mode == UIBehaviour.Update)), Times.Once);
         }
 

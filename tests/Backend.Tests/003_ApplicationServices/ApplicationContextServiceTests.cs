@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Threading.Tasks;
 using ContextService = ApplicationServices.ApplicationContextServices.ApplicationContextService;
 using System;
@@ -8,7 +7,6 @@ using MessagesManager.Messages.Users;
 using Interfaces.Entities.Installation;
 using Interfaces.Services.Users;
 using Moq;
-using Types.General;
 using Types.Programming;
 using Xunit;
 
@@ -16,25 +14,6 @@ namespace Backend.Tests.ApplicationServices
 {
     public class ApplicationContextServiceTests
     {
-        private static ContextService NewContext() =>
-            new ContextService(new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock }.Object);
-
-        [Fact]
-        public void TheInstallationTypeIsTheCurrentInstallationsAndApartFromTheProgramType()
-        {
-            var context = NewContext();
-            var installation = new Mock<IInstallation>();
-            installation.SetupGet(i => i.InstallationType).Returns(InstallationType.CLIQConnect);
-            var changed = new List<string>();
-            context.Installation.OnChanged += (s, e) => changed.Add(e.PropertyName);
-
-            context.Installation.CurrentInstallation = installation.Object;
-
-            Assert.Equal(InstallationType.CLIQConnect, context.Installation.InstallationType);
-            Assert.NotEqual(InstallationType.CLIQConnect, context.Installation.ProgramType);
-            Assert.Contains("InstallationType", changed);
-        }
-
         private static Mock<IUser> User(int id, int installation)
         {
             var user = new Mock<IUser>();

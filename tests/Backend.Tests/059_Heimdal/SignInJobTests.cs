@@ -45,7 +45,7 @@ namespace Backend.Tests.Heimdal
 
         /// <summary>
         /// The main window offers the user's own installation: listing the others is a right of a
-        /// factory installation, and no installation type that the server sends converts to one.
+        /// factory installation, and the user's is a locking system's.
         /// </summary>
         [Fact]
         public async Task ThePINTypedAtTheSignInLogsTheKeyInAndTheUsersInstallationBecomesTheCurrentOneWithTheUsersOptions()

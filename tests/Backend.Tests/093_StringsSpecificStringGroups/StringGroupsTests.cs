@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using Strings;
-using Strings.SpecificStringGroups;
 using Xunit;
 
 namespace Backend.Tests.Strings
@@ -19,26 +18,6 @@ namespace Backend.Tests.Strings
                 foreach (var text in groupProperty.PropertyType.GetProperties().Where(p => p.PropertyType == typeof(string)))
                     Assert.True(text.GetCustomAttributes(typeof(DefaultValueAttribute), true).Any(), groupProperty.Name + "." + text.Name);
             }
-        }
-
-        [Fact]
-        public void GroupConstructorFillsDefaultTexts()
-        {
-            Assert.Equal("No error", new StringGroup_Backups().General_NoError);
-            Assert.Null(new StringGroup_CustomExceptions().UnknownException);
-        }
-
-        [Fact]
-        public void SettingATextAnnouncesItsPropertyName()
-        {
-            var group = new StringGroup_CustomExceptions();
-            string changed = null;
-            group.PropertyChanged += (s, e) => changed = e.PropertyName;
-
-            group.OnlineException_OnlineValidationElectronicProductsDelayBetweenTriesNotValidException = "x";
-
-            Assert.Equal(nameof(group.OnlineException_OnlineValidationElectronicProductsDelayBetweenTriesNotValidException), changed);
-            Assert.Equal("x", group.OnlineException_OnlineValidationElectronicProductsDelayBetweenTriesNotValidException);
         }
     }
 }

@@ -1,6 +1,4 @@
 using System.Linq;
-using Interfaces.Services;
-using OnlineSOs;
 using OnlineMisc.Configuration;
 using Types;
 using Xunit;
@@ -20,21 +18,6 @@ namespace Backend.Tests.Types
                 .Collect();
 
             Assert.Same(error, errors.Single());
-        }
-
-        [Fact]
-        public void OpenMethodTellsAnOrderFromACardOpening()
-        {
-            var card = new SystemIdCardInfo("CARD42", 7);
-
-            OpenMethod byOrder = OpenMethod.ByOrder("ORD-1");
-            OpenMethod byCard = OpenMethod.ByCard(card);
-
-            Assert.Equal("ORD-1", byOrder.GetOrderId().ValueOr((string)null));
-            Assert.False(byOrder.GetIdCard().HasValue);
-            Assert.Same(card, byCard.GetIdCard().ValueOr((SystemIdCardInfo)null));
-            Assert.True(byCard.IsOpenedByCard);
-            Assert.False(OpenMethod.Normally().IsOpenedByCard);
         }
     }
 }

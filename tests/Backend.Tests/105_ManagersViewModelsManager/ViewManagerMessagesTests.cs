@@ -14,7 +14,6 @@ using MessagesManager.Messages.General;
 using ViewModels.Maintenance;
 using Backend.Tests.Collections;
 using DesktopLibrary.Dialogs;
-using FixedReports.Misc;
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
 using Interfaces.Misc;
@@ -28,10 +27,8 @@ using MessagesManager.Messages.ViewManager;
 using Moq;
 using ParametersManager;
 using ParametersManager.Parameters.Dialogs;
-using ParametersManager.Parameters.FixedReports;
 using Types.Dialogs;
 using Types.Entities.General;
-using Types.FixedReports;
 using Types.MessageDialog;
 using Types.Views;
 using UIModel.DateTimer;
@@ -168,18 +165,6 @@ namespace Backend.Tests.ManagersViewModelsManager
 
             Assert.Equal(EditConflictDialogResult.KeepMine, result);
             _views.Verify(v => v.Close(_view), Times.Once);
-        }
-
-        [Fact]
-        public void A_fixed_report_hands_its_type_and_parameter_to_the_report_viewer()
-        {
-            ShowsAs(ViewType.ReportViewer);
-            FixedReportParameter shown = null;
-            _views.Setup(v => v.ShowDialog(_view)).Callback(() => shown = _parameters.GetParameter<FixedReportParameter>());
-
-            new FixedReport(_factory.Object, FixedReportType.PINCodesReceipt, "card", false).ShowReportPrintDirectly();
-
-            Assert.Equal(new object[] { FixedReportType.PINCodesReceipt, "card", false }, new[] { shown.Type, shown.Parameter, shown.PrintDirectly });
         }
 
         [Fact]

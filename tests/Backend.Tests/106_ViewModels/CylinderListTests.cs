@@ -69,7 +69,7 @@ namespace Backend.Tests.ViewModels
         }
 
         [Fact]
-        public async Task TheCardSendsAnEditedFieldAndPutsItBackWhenTheServerRefusesIt()
+        public async Task TheCardPutsBackAFieldTheServerRefuses()
         {
             Action<ShowSimpleCylinderCardInListMessage> show = null;
             _messages.Setup(m => m.Subscribe(It.IsAny<Action<ShowSimpleCylinderCardInListMessage>>())).Callback((Action<ShowSimpleCylinderCardInListMessage> a) => show = a);
@@ -79,16 +79,11 @@ namespace Backend.Tests.ViewModels
             var card = new VMCylinderCard(_factory.Object, Option.None<IContextOptionCommand>(), Mock.Of<ICylindersService>(s => s.GetCylinderByID(4) == cylinder), _system.Object);
             show(new ShowSimpleCylinderCardInListMessage(4, UIBehaviour.RefreshFrame));
             var name = card.Fields[CylinderField.Name];
-            _actions.Setup(a => a.SetCylinderFieldAsync(cylinder, 4, 1, "a", "b")).Returns(Task.CompletedTask);
-            _actions.Setup(a => a.SetCylinderFieldAsync(cylinder, 4, 1, "b", "c")).Callback(() => refused(new CylinderFieldCancelUpdateMessage(1, "b"))).ThrowsAsync(new InvalidOperationException());
-
-            name.NewValue = "b";
-            await ((CmdBase)card.CmdUpdateField).ExecuteAsync(name);
-            Assert.Equal(("b", "b"), (cylinder.Name, (string)name.OldValue));
+            _actions.Setup(a => a.SetCylinderFieldAsync(cylinder, 4, 1, "a", "c")).Callback(() => refused(new CylinderFieldCancelUpdateMessage(1, "a"))).ThrowsAsync(new InvalidOperationException());
 
             name.NewValue = "c";
             await ((CmdBase)card.CmdUpdateField).ExecuteAsync(name);
-            Assert.Equal(("b", "b"), (cylinder.Name, (string)card.Fields[CylinderField.Name].NewValue));
+            Assert.Equal(("a", "a"), (cylinder.Name, (string)card.Fields[CylinderField.Name].NewValue));
         }
     }
 }

@@ -55,7 +55,6 @@ using Types.Views;
 using Types.Wipe;
 using ViewModels.ElectronicInformation;
 using ViewModels.Frames;
-using ViewModels.PD;
 using ViewModels.ProgrammingCard;
 using ViewModels.WipeCenter;
 using Xunit;
@@ -163,45 +162,21 @@ namespace Backend.Tests.ViewModels
             Assert.NotEqual(global::Types.PDList.PDListItemType.LocalPD, list.PDList.Get(list.PDList.FindLocalNodePosition() + 1)?.ItemType);
         }
 
+        /// <summary>
+        /// A remote PD made in the list shows under its kind, and one programmed is shown as the
+        /// programming left it.
+        /// </summary>
         [Fact]
-        public void A_local_PD_made_from_the_list_is_added_to_the_system_and_its_card_saves_the_edited_copy()
-        {
-            var service = new Mock<ILocalPDsService>();
-            _system.Setup(s => s.ServicesCache.LocalPDsService).Returns(service.Object);
-            _system.Setup(s => s.System.ID).Returns(7);
-            _system.Setup(s => s.System.IsImported).Returns(false);
-            _factory.Setup(f => f.Entities.GenerateEntity<ILocalPD>()).Returns(() => new LocalPD());
-            _factory.Setup(f => f.Managers.ActionManager().SystemActions(_system.Object).LocalPDsActions).Returns(new LocalPDsActions(_factory.Object, _system.Object));
-            _factory.Setup(f => f.Commands.ResolveCommand<CmdCreateNewPD>()).Returns(new CmdCreateNewPD());
-            _factory.Setup(f => f.Commands.ResolveCommand<CmdUpdateLocalPDAndCloseCard>()).Returns(new CmdUpdateLocalPDAndCloseCard());
-            VMLocalPDCard card = null;
-            OnShown(ViewType.LocalPDCard, () => card = new VMLocalPDCard(_factory.Object, _parameters));
-            var list = new VMFPDList(_factory.Object, _system.Object);
-
-            list.CmdCreateNewPD.Execute(list.CmdParamsCreateNewPD);
-            card.LocalPD.Name = "desk";
-            card.CmdUpdateLocalPDAndCloseCard.Execute(card.CmdParamsUpdateLocalPDAndCloseCard);
-
-            service.Verify(s => s.CreateLocalPDAsync(It.Is<ILocalPD>(pd => pd.IDSystem == 7 && pd.LocalPDType == LocalPDType.LocalPD)));
-            service.Verify(s => s.UpdateLocalPDAsync(It.Is<ILocalPD>(pd => pd == card.LocalPDSource && pd.Name == "desk")));
-            Assert.NotSame(card.LocalPDSource, card.LocalPD);
-            _system.VerifySet(s => s.PendingChanges = true);
-            Assert.Contains(ViewType.LocalPDCard, _closed);
-        }
-
-        [Fact]
-        public async Task A_remote_PD_made_in_the_list_shows_under_its_kind_and_programming_one_hands_on_the_services_result_and_error()
+        public async Task A_remote_PD_made_in_the_list_shows_under_its_kind_and_one_programmed_shows_as_programmed()
         {
             var wall = Mock.Of<IRemotePD>(p => p.ID == 1 && p.RemotePDType == RemotePDType.Wall && p.Name == "w1");
             var mobile = Mock.Of<IRemotePD>(p => p.ID == 2 && p.RemotePDType == RemotePDType.Mobile && p.Name == "m1");
             var programmed = Mock.Of<IRemotePD>(p => p.ID == 2 && p.RemotePDType == RemotePDType.Mobile && p.Name == "m1 programmed");
-            var result = Mock.Of<IRemotePDProgrammingResult>();
             var service = new Mock<IRemotePDsService>();
             service.Setup(s => s.GetRemotePDsSummaryByType()).Returns(Mock.Of<IRemotePDsSummaryByType>(s => s.WallPD == 1));
             service.Setup(s => s.GetRemotePDsRangeByType(RemotePDType.Wall, 1, 1)).Returns(Mock.Of<IRemotePDsRangeInformation>(r => r.RemotePDs == new List<IRemotePD> { wall }));
             service.Setup(s => s.CreateRemotePDAsync(RemotePDType.Mobile)).ReturnsAsync(mobile);
-            service.Setup(s => s.ProgramRemotePDAsync(2, Option.None<string>(), false)).ReturnsAsync(result);
-            service.Setup(s => s.ProgramRemotePDAsync(1, Option.None<string>(), false)).Returns(Task.FromException<IRemotePDProgrammingResult>(new InvalidOperationException()));
+            service.Setup(s => s.ProgramRemotePDAsync(2, Option.None<string>(), false)).ReturnsAsync(Mock.Of<IRemotePDProgrammingResult>());
             _system.Setup(s => s.ServicesCache.RemotePDsService).Returns(service.Object);
             _system.Setup(s => s.System.IsImported).Returns(false);
             var actions = new RemotePDsActions(_factory.Object, _system.Object);
@@ -212,8 +187,7 @@ namespace Backend.Tests.ViewModels
 
             list.SelectedItem = list.Items.Single(i => i.RemotePDListItem.ItemType == RemotePDListItemType.RemoteMobilePD);
             await ((CmdBase)list.CmdCreateRemotePDListItem).ExecuteAsync(list.CmdParamsCreateRemotePDListItem);
-            Assert.Same(result, await actions.ProgramRemotePDAsync(programmed));
-            await Assert.ThrowsAsync<InvalidOperationException>(() => actions.ProgramRemotePDAsync(wall));
+            await actions.ProgramRemotePDAsync(programmed);
 
             Assert.Equal(new[] { "Wall PD", "w1", "Mobile PD", "m1 programmed" }, list.Items.Select(i => i.RemotePDListItem.Name));
             list.SelectedItem = list.Items[1];

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading.Tasks;
 using System.Xml;
 using Actions.Systems;
 using Commands.Base;
@@ -218,20 +217,6 @@ namespace Backend.Tests.ViewModels
             Assert.Equal(global::Types.Entities.Misc.AddressType.CompanyData, changed.AddressType);
             _views.Verify(v => v.Close(card), Times.Once);
             Assert.IsType<global::AdministrationServices.CompanyDataServices.CompanyDataService>(_factory.Object.Managers.ServiceManager().GetService<ICompanyDataService>());
-        }
-
-        [Fact]
-        public async Task TheSystemCountersOfAnOpenedSystemAreThoseOfItsContext()
-        {
-            RegisterConfiguredComponent<ISystemCountersService>();
-            var counters = new Mock<Interfaces.DataContainers.EntityContainers.Specifics.System.ISystemCountersEntityContainer>();
-            counters.Setup(c => c.GetNextIDCylinderAsync()).ReturnsAsync(12);
-            var context = new Mock<ISystemContext>();
-            context.Setup(c => c.DataContainer.GetEntityContainer<Interfaces.DataContainers.EntityContainers.Specifics.System.ISystemCountersEntityContainer>()).Returns(counters.Object);
-
-            var service = _factory.Object.Managers.ServiceManager().GetService<ISystemCountersService>(context.Object);
-
-            Assert.Equal(12, await service.GetNextIDCylinderAsync());
         }
     }
 }

@@ -95,8 +95,8 @@ namespace Backend.Tests.Jobs
 
         /// <summary>
         /// The card of the cylinder shown saves a field edited under the cylinder's record
-        /// version. (A field the server refuses is put back and the error thrown on to the
-        /// command, which ends the program: CylinderListTests keeps that rule.)
+        /// version. (A field the server refuses is put back and the card goes on:
+        /// CylinderListTests keeps that rule.)
         /// </summary>
         [Fact]
         public async Task TheCardSavesAnEditedFieldUnderTheCylindersRecordVersion()

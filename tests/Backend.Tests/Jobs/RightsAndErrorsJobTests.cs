@@ -375,9 +375,10 @@ namespace Backend.Tests.Jobs
 
         /// <summary>
         /// The viewer's report prints on its viewer's Print until the viewer closes, by its
-        /// close command or by its window. (The viewer's view model holds the WPF PDF viewer,
-        /// which does not load here: each viewer shown holds the report it builds, and prints it
-        /// as its Print does.)
+        /// close command or by its window: here the window's modal show returns at once, as when
+        /// the user closes it, and nothing else closes the first viewer. (The viewer's view model
+        /// holds the WPF PDF viewer, which does not load here: each viewer shown holds the report
+        /// it builds, and prints it as its Print does.)
         /// </summary>
         [Fact]
         public async Task AReportViewerClosedByItsWindowLeavesItsReportSoTheNextViewersPrintPrintsOnlyItsOwn()
