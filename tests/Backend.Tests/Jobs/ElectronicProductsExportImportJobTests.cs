@@ -94,10 +94,8 @@ namespace Backend.Tests.Jobs
             await card.Loading;
             card.CmdSelectCylinderElectronicProduct.Execute(null);
             var selection = (VMElectronicProductSelectionCard)_program.Views.Shown.Single(w => (ViewType)w.Type == ViewType.ElectronicProductSelectionCard).ViewModel;
-            await ProgramFixture.Until(() => configuration.Invocations.Any(i => i.Method.Name == nameof(IAdministratorConfigurationServiceContract.GetValidPreselectedElectronicProducts)));
-            // The card's rows are an entity view, which is WPF and does not load here: the product
-            // the server listed is chosen as its row hands it.
-            selection.CmdParamsLaunchElectronicProductSelection.ElectronicProduct = _program.Service<IElectronicProductsService>().GetElectronicProductByID(71);
+            await selection.Loading;
+            selection.SelectedItem = selection.ElectronicProducts.Data.Single();
             selection.CmdLaunchElectronicProductSelection.Execute(selection.CmdParamsLaunchElectronicProductSelection);
             await card.CmdSavePreSelectedElectronicProducts.ExecuteAsync(card.CmdParamsSavePreSelectedElectronicProducts);
 

@@ -61,38 +61,6 @@ namespace Backend.Tests.Jobs
             new FirmwareSO { ID = id, Name = name, Filename = name + ".hex", ASICType = ASICTypeSO.CLIQGO, FirmwareType = type, Active = true, RecordVersion = recordVersion };
 
         [Fact]
-        public async Task TheKeyFirmwareChosenForTheCLIQPreparationIsSavedAsItsSettingAndShownOnceReadAgain()
-        {
-            await _program.SignInAsync();
-            var configuration = _program.Contract<IAdministratorConfigurationServiceContract>();
-            configuration.SetupSequence(c => c.GetCLIQPreparationSettingsConfiguration(It.IsAny<GetConfigurationDataCLIQPreparationSettingsServerMessage>()))
-                .Returns(new ConfigurationCLIQPreparationSettingsSO { RecordVersion = 4 })
-                .Returns(new ConfigurationCLIQPreparationSettingsSO { KeyFirmwareID = 11, RecordVersion = 5 });
-            configuration.Setup(c => c.SetCLIQPreparationSettingsFieldConfiguration(It.IsAny<SetConfigurationDataCLIQPreparationSettingsServerMessage>())).Returns(5);
-            _program.Contract<IFirmwaresServiceContract>().Setup(f => f.GetFirmwareByID(It.Is<GetFirmwareByIDServerMessage>(m => m.IDFirmware == 11))).Returns(() => Firmware(11, "fw"));
-            _program.Frames.OnFrame(FrameType.SelectedFirmwareCard, () => new VMPreSelectedFirmwareDownloaderCard(_program.ClassFactory));
-            // The selection card's list is a WPF collection view: the firmware chosen on it is
-            // handed back for the kind its parameter names, as the card does.
-            IFirmware chosen = _program.Service<IFirmwaresService>().GetFirmwareByID(11);
-            var parameters = _program.ClassFactory.Managers.ParameterManager();
-            _program.Views.OnShow<object>(ViewType.FirmwareSelectionCard, _ => _program.ClassFactory.Managers.MessageManager()
-                .Send(new FirmwareWasSelectedMessage(chosen, parameters.GetParameter<FirmwareSelectionCardParameter>().FirmwareType)), () => null);
-
-            _program.ClassFactory.Managers.ActionManager().CustomizationActions.ShowFrame(FrameType.SelectedFirmwareCard);
-            await ProgramFixture.Until(() => _program.Context.AdminTool.ActiveFrame == FrameType.SelectedFirmwareCard);
-            var card = (VMPreSelectedFirmwareDownloaderCard)((FakeWindow)_program.ClassFactory.Managers.MainFrameManager().GetFrame(FrameType.SelectedFirmwareCard)).ViewModel;
-            await card.Loading;
-            var keyFirmware = card.Choices.Single(c => c.Kind == "Key firmware");
-            keyFirmware.Select.Execute(keyFirmware.Parameter);
-            await card.Saving;
-            await card.Loading;
-
-            configuration.Verify(c => c.SetCLIQPreparationSettingsFieldConfiguration(It.Is<SetConfigurationDataCLIQPreparationSettingsServerMessage>(m => m.AccessToken == "acc"
-                && m.RecordVersion == 4 && m.IDField == 5 && m.OldValue == "0" && m.NewValue == "11")), Times.Once);
-            Assert.Equal((11, "fw"), (card.Choices.Single(c => c.Kind == "Key firmware").ID, card.Choices.Single(c => c.Kind == "Key firmware").Name));
-        }
-
-        [Fact]
         public async Task TheUnreleasedFlagSetOnAFirmwaresCardIsSavedAsTheServersField7()
         {
             await _program.SignInAsync();
@@ -513,39 +481,6 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => products.Invocations.Any(i => i.Method.Name == nameof(IAdministratorElectronicProductsServiceContract.DeleteElectronicProduct)));
             products.Verify(p => p.DeleteElectronicProduct(It.Is<DeleteElectronicProductServerMessage>(m => m.AccessToken == "acc" && m.IDElectronicProduct == 51)), Times.Once);
-        }
-
-        /// <summary>
-        /// The product chosen for AA keys on the preselected products' card takes the place of
-        /// the one the configuration held, and is saved as that kind's field.
-        /// </summary>
-        [Fact]
-        public async Task TheProductChosenForAKindOfElementIsSavedAsThatKindsPreselectedProduct()
-        {
-            await _program.SignInAtTheFactoryAsync();
-            _program.Contract<IConfigurationServiceContract>().Setup(c => c.GetPreselectedElectronicProductsConfiguration(It.IsAny<GetConfigurationDataPreselectedElectronicProductsServerMessage>()))
-                .Returns(new ConfigurationPreselectedElectronicProductsSO { AAKeyElectronicProductID = 60, RecordVersion = 4 });
-            _program.Contract<IElectronicProductsServiceContract>().Setup(p => p.GetElectronicProductByID(It.IsAny<GetElectronicProductByIDServerMessage>()))
-                .Returns((GetElectronicProductByIDServerMessage m) => new ElectronicProductSO { ID = m.IDElectronicProduct, ElectronicProductType = ElectronicProductTypeSO.ASIC2AAKey, Name = "p" + m.IDElectronicProduct });
-            var configuration = _program.Contract<IAdministratorConfigurationServiceContract>();
-            configuration.Setup(c => c.SetPreselectedElectronicProductFieldConfiguration(It.IsAny<SetConfigurationDataPreselectedElectronicProductServerMessage>())).Returns(5);
-            _program.Frames.OnFrame<VMPreSelectedElectronicProductsCard>(FrameType.MultipleElectronicProductCard);
-            // The selection card lists the products in an entity view, which does not load here:
-            // the product chosen on it is handed back as the card hands it.
-            _program.Views.OnShow<object>(ViewType.ElectronicProductSelectionCard, _ => _program.ClassFactory.Managers.ActionManager().ElectronicProductActions
-                .TryToPreselectElectronicProduct(PreselectedElectronicProductType.AAKey, _program.Service<IElectronicProductsService>().GetElectronicProductByID(61)), () => null);
-            var list = _program.Resolve<VMFElectronicProductList>();
-
-            list.CmdShowPreSelectedElectronicProducts.Execute(null);
-            await ProgramFixture.Until(() => _program.Context.AdminTool.ActiveFrame == FrameType.MultipleElectronicProductCard);
-            var card = (VMPreSelectedElectronicProductsCard)((FakeWindow)_program.ClassFactory.Managers.MainFrameManager().GetFrame(FrameType.MultipleElectronicProductCard)).ViewModel;
-            await card.Loading;
-            Assert.Equal("p60", card.CmdParamsSavePreSelectedElectronicProducts.AAKeyElectronicProduct.Name);
-            card.CmdSelectAAKeyElectronicProduct.Execute(null);
-            await card.CmdSavePreSelectedElectronicProducts.ExecuteAsync(card.CmdParamsSavePreSelectedElectronicProducts);
-
-            configuration.Verify(c => c.SetPreselectedElectronicProductFieldConfiguration(It.Is<SetConfigurationDataPreselectedElectronicProductServerMessage>(m => m.AccessToken == "acc"
-                && m.RecordVersion == 4 && m.IDFieldPreselectedElectronicProduct == (int)PreselectedElectronicProductType.AAKey && m.OldIDElectronicProduct == 60 && m.NewIDElectronicProduct == 61)), Times.Once);
         }
     }
 }

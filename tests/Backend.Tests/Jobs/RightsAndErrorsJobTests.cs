@@ -284,8 +284,7 @@ namespace Backend.Tests.Jobs
 
         /// <summary>
         /// No operation serves the local PDs: a new one is loaded among them as the system's own
-        /// load ends, edited in its card and waits among the system's changes. (The local node
-        /// lists them in an entity view, a WPF collection view that does not load here.)
+        /// load ends, edited in its card and waits among the system's changes.
         /// </summary>
         [Fact]
         public async Task WithoutTheLocalPDsDispatcherANewLocalPDOfThePDListIsEditedInItsCardAndWaitsInTheSystemsChanges()
@@ -329,8 +328,7 @@ namespace Backend.Tests.Jobs
         /// <summary>
         /// The save of a product that exists sets its name and comments only: its card shows the
         /// rest without offering it for edit, and a firmware chosen for a new product's card
-        /// goes to that card alone. (The selection card lists the firmwares in an entity view,
-        /// which does not load here: its hand-back is sent as it sends it.)
+        /// goes to that card alone. (The selection card's hand-back is sent as it sends it.)
         /// </summary>
         [Fact]
         public async Task AProductCardOffersNoPartOfAStoredProductForEditAndAFirmwareChosenGoesToTheNewProductsCardThatAskedOnly()

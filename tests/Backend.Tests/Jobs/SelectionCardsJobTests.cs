@@ -32,9 +32,9 @@ using Xunit;
 namespace Backend.Tests.Jobs
 {
     /// <summary>
-    /// The firmware, bootloader, downloader and product selection cards, each listing what the
-    /// server offers and handing the one chosen back to the card that opened it, through the
-    /// program as the start builds it.
+    /// The firmware, bootloader and downloader selection cards, each listing what the server
+    /// offers and handing the one chosen back to the card that opened it, through the program as
+    /// the start builds it (the product selection card: ElectronicProductsExportImportJobTests).
     /// </summary>
     [Collection("IoC")]
     public class SelectionCardsJobTests : IDisposable
@@ -120,41 +120,6 @@ namespace Backend.Tests.Jobs
                 (CLIQPreparationSettingsField.Downloader, 6, "31"), (CLIQPreparationSettingsField.ForceDownloadFirmware, 7, "T") })
                 configuration.Verify(c => c.SetCLIQPreparationSettingsFieldConfiguration(It.Is<SetConfigurationDataCLIQPreparationSettingsServerMessage>(m => m.AccessToken == "acc"
                     && m.IDField == (int)field && m.RecordVersion == recordVersion && m.NewValue == value)), Times.Once);
-        }
-
-        /// <summary>
-        /// The preselected products card's C key product is chosen among the products the server
-        /// holds valid for C keys, listed on the product selection card.
-        /// </summary>
-        [Fact]
-        public async Task ThePreselectedCKeyProductIsChosenAmongTheProductsTheSelectionCardListsForCKeys()
-        {
-            await _program.SignInAtTheFactoryAsync();
-            _program.Contract<IConfigurationServiceContract>().Setup(c => c.GetPreselectedElectronicProductsConfiguration(It.IsAny<GetConfigurationDataPreselectedElectronicProductsServerMessage>()))
-                .Returns(new ConfigurationPreselectedElectronicProductsSO { RecordVersion = 4 });
-            var configuration = _program.Contract<IAdministratorConfigurationServiceContract>();
-            configuration.Setup(c => c.GetValidPreselectedElectronicProducts(It.IsAny<GetValidPreselectedElectronicProductsServerMessage>())).Returns(new GetValidPreselectedElectronicProductsServerReply
-            {
-                ValidElectronicProducts = new List<ElectronicProductSO> { new ElectronicProductSO { ID = 61, Name = "p61", ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey },
-                                                                          new ElectronicProductSO { ID = 62, Name = "p62", ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey } }
-            });
-            var selections = Opened<VMElectronicProductSelectionCard>(ViewType.ElectronicProductSelectionCard);
-            _program.Frames.OnFrame<VMPreSelectedElectronicProductsCard>(FrameType.MultipleElectronicProductCard);
-            var list = _program.Resolve<VMFElectronicProductList>();
-
-            list.CmdShowPreSelectedElectronicProducts.Execute(null);
-            var card = (VMPreSelectedElectronicProductsCard)((FakeWindow)_program.ClassFactory.Managers.MainFrameManager().GetFrame(FrameType.MultipleElectronicProductCard)).ViewModel;
-            await card.Loading;
-            card.CmdSelectCKeyElectronicProduct.Execute(null);
-            var selection = selections();
-            await selection.Loading;
-            selection.SelectedItem = selection.ElectronicProducts.Data.Single(p => p.ID == 62);
-            selection.CmdLaunchElectronicProductSelection.Execute(selection.CmdParamsLaunchElectronicProductSelection);
-
-            Assert.Equal(new[] { "p61", "p62" }, selection.ElectronicProducts.Data.Select(p => p.Name));
-            Assert.Equal(62, card.CmdParamsSavePreSelectedElectronicProducts.CKeyElectronicProduct.ID);
-            configuration.Verify(c => c.GetValidPreselectedElectronicProducts(It.Is<GetValidPreselectedElectronicProductsServerMessage>(m => m.AccessToken == "acc"
-                && m.PreselectedElectronicProductType == PreselectedElectronicProductTypeSO.CKey)), Times.Once);
         }
     }
 }
