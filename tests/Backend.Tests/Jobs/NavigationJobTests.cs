@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Alvelio.ViewModels;
 using Backend.Tests.Fixture;
@@ -18,15 +19,18 @@ using OnlineSOs;
 using OnlineSOs.Entities;
 using OnlineSOs.Enumerations;
 using OnlineSOs.Enumerations.Installation;
+using OnlineSOs.Enumerations.Systems;
 using OnlineSOs.Enumerations.Users;
 using OnlineSOs.Messages.AAKeys;
 using OnlineSOs.Messages.Downloaders;
 using OnlineSOs.Messages.Installations;
+using OnlineSOs.Messages.System;
 using OnlineSOs.Messages.Systems;
 using OnlineSOs.Messages.Users;
 using OnlineSOs.Replies.AAKeys;
 using OnlineSOs.Replies.Downloaders;
 using OnlineSOs.Replies.Installations;
+using OnlineSOs.Replies.Systems;
 using OnlineSOs.Replies.Users;
 using Transceivers.Online.Dispatchers.PagedDataSource;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
@@ -169,12 +173,11 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// The system list, as the frame class factory builds it, shown while the shop is chosen.
-        /// The card's create is not followed: it looks the customer's phone prefix up in the phone
-        /// codes of the current language, which holds a WPF image and does not load here.
+        /// The system list, as the frame class factory builds it, shown while the shop is chosen,
+        /// lists the shop's systems, and its new system card creates the system in the shop.
         /// </summary>
         [Fact]
-        public async Task AnotherInstallationChosenWithTheSystemListShownListsItsSystemsAndItsNewSystemCardIsThere()
+        public async Task AnotherInstallationChosenWithTheSystemListShownListsItsSystemsAndItsNewSystemCardCreatesThere()
         {
             var main = await SignIn();
             var systems = _program.Contract<ISystemsServiceContract>();
@@ -202,9 +205,19 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => ((System.Collections.IEnumerable)list.List.DataSource.Source).Cast<SystemListItemViewModel>().SingleOrDefault()?.System.ID == 6);
             list.CmdShowNewSystemCard.Execute(list.CmdParamsShowNewSystemCard);
+            // The phone codes are named in the invariant culture: a language holds its flag, a WPF image, which does not load here.
+            typeof(global::Actions.Systems.SystemsActions).GetField("_phoneCodesService", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(_program.ClassFactory.Managers.ActionManager().SystemsActions, InternationalPhoneCodesService.CreateLanguageInvariantPhoneCodesService());
+            systems.Setup(s => s.CreateSystem(It.IsAny<CreateSystemServerMessage>())).Returns(JobSteps.Done(typeof(CreateSystemServerReply),
+                new CreateSystemServerReply { System = SystemsJobTests.Exported(new SystemSO { ID = 9, IDInstallation = 2, SystemNo = "S-9", SystemType = SystemSOType.LSM }) }));
+            card.Project = "Hall";
+            card.CustomerName = "Owner";
+            card.CustomerEmail = "o@shop.example";
+            card.CmdCreateSystemAndCloseCard.Execute(card.CmdParamsCreateSystemAndCloseCard);
 
             Assert.True(card.IsNew);
-            Assert.Equal(2, card.System.Ref_IDInstallation);
+            await ProgramFixture.Until(() => systems.Invocations.Any(i => i.Method.Name == nameof(ISystemsServiceContract.CreateSystem)));
+            systems.Verify(s => s.CreateSystem(It.Is<CreateSystemServerMessage>(m => m.IDInstallation == 2 && m.NewSystemInformation.Project == "Hall")), Times.Once);
         }
 
         /// <summary>
