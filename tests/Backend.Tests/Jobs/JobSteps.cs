@@ -1,8 +1,10 @@
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System;
 using Alvelio.ViewModels;
 using Backend.Tests.Fixture;
+using Heimdal.ClassFactories.Parts.Containers;
 using Interfaces.Services;
 using MessagesManager.Messages.Dialogs;
 using Moq;
@@ -23,6 +25,7 @@ using OnlineSOUtils.Utils;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.Views;
+using ViewModels.Frames;
 using OpenSystemServerMessage = OnlineSOs.Messages.System.OpenSystemServerMessage;
 
 namespace Backend.Tests.Jobs
@@ -66,6 +69,13 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => main.MainMenu != null);
             return main;
         }
+
+        /// <summary>
+        /// The system list the frame class factory makes for the main menu's tile, by its own
+        /// CreateSystemList.
+        /// </summary>
+        public static VMFSystemList CreateSystemList() =>
+            (VMFSystemList)typeof(ClassFactoryFrames).GetMethod("CreateSystemList", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 
         /// <summary>
         /// The system the server opens, as described, becomes the active one, once its sections

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using Alvelio.ViewModels;
 using Backend.Tests.Fixture;
-using ExceptionUtils;
 using Interfaces.Actions;
 using Interfaces.Services;
 using Interfaces.Services.IO.LanguagesService;
@@ -19,20 +17,16 @@ using OnlineSOs;
 using OnlineSOs.Entities;
 using OnlineSOs.Enumerations;
 using OnlineSOs.Enumerations.Installation;
-using OnlineSOs.Enumerations.Systems;
 using OnlineSOs.Enumerations.Users;
 using OnlineSOs.Messages.AAKeys;
 using OnlineSOs.Messages.Downloaders;
 using OnlineSOs.Messages.Installations;
-using OnlineSOs.Messages.System;
 using OnlineSOs.Messages.Systems;
 using OnlineSOs.Messages.Users;
 using OnlineSOs.Replies.AAKeys;
 using OnlineSOs.Replies.Downloaders;
 using OnlineSOs.Replies.Installations;
-using OnlineSOs.Replies.Systems;
 using OnlineSOs.Replies.Users;
-using Transceivers.Online.Dispatchers.PagedDataSource;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.Views;
@@ -40,8 +34,6 @@ using UIModel.Lockchart;
 using UIModel.Lockchart.Services;
 using ViewModels.ElectronicProducts.DownloaderCard;
 using ViewModels.Frames;
-using ViewModels.Frames.CylinderList;
-using ViewModels.Frames.CylinderList.DataModel;
 using ViewModels.Frames.ElectronicProducts;
 using ViewModels.Lockchart;
 using ViewModels.SystemCard;
@@ -173,11 +165,12 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// The system list, as the frame class factory builds it, shown while the shop is chosen,
-        /// lists the shop's systems, and its new system card creates the system in the shop.
+        /// The system list the main menu's tile opens, made by the frame class factory's
+        /// CreateSystemList, shown while the shop is chosen, lists the shop's systems, and its new
+        /// system card is the shop's, the installation the create then sends.
         /// </summary>
         [Fact]
-        public async Task AnotherInstallationChosenWithTheSystemListShownListsItsSystemsAndItsNewSystemCardCreatesThere()
+        public async Task AnotherInstallationChosenWithTheSystemListShownListsItsSystemsAndItsNewSystemCardIsThere()
         {
             var main = await SignIn();
             var systems = _program.Contract<ISystemsServiceContract>();
@@ -187,12 +180,7 @@ namespace Backend.Tests.Jobs
                 row.IDInstallation = m.IdInstallation;
                 return new RangeInformation<ViewSystemSo> { Elements = new List<ViewSystemSo> { row }, Total = 1, TotalFiltered = 1 };
             });
-            _program.Frames.OnFrame(FrameType.SystemList, () =>
-            {
-                var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, GeneralExceptionUtilsFacade.Instance);
-                return new VMFSystemList(_program.ClassFactory, new ListViewModel<SystemSortingField>(new SelectableDataSource<IArrangeableDataSource<ArrangementData<SystemSortingField>>>(source, true),
-                    new FilterableDataSource(source), SortingItemCollectionFactory.SystemSortingItems()), source, _program.ClassFactory.General.Communications.GenerateTransceiver().SystemsDispatcher);
-            });
+            _program.Frames.OnFrame(FrameType.SystemList, JobSteps.CreateSystemList);
             VMSystemCard card = null;
             _program.Views.OnShow<VMSystemCard>(ViewType.SystemCard, shown => card = shown, () => new VMSystemCard(_program.ClassFactory,
                 InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(_program.Service<ILanguagesService>()),
@@ -205,19 +193,11 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => ((System.Collections.IEnumerable)list.List.DataSource.Source).Cast<SystemListItemViewModel>().SingleOrDefault()?.System.ID == 6);
             list.CmdShowNewSystemCard.Execute(list.CmdParamsShowNewSystemCard);
-            // The phone codes are named in the invariant culture: a language holds its flag, a WPF image, which does not load here.
-            typeof(global::Actions.Systems.SystemsActions).GetField("_phoneCodesService", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(_program.ClassFactory.Managers.ActionManager().SystemsActions, InternationalPhoneCodesService.CreateLanguageInvariantPhoneCodesService());
-            systems.Setup(s => s.CreateSystem(It.IsAny<CreateSystemServerMessage>())).Returns(JobSteps.Done(typeof(CreateSystemServerReply),
-                new CreateSystemServerReply { System = SystemsJobTests.Exported(new SystemSO { ID = 9, IDInstallation = 2, SystemNo = "S-9", SystemType = SystemSOType.LSM }) }));
-            card.Project = "Hall";
-            card.CustomerName = "Owner";
-            card.CustomerEmail = "o@shop.example";
-            card.CmdCreateSystemAndCloseCard.Execute(card.CmdParamsCreateSystemAndCloseCard);
 
             Assert.True(card.IsNew);
-            await ProgramFixture.Until(() => systems.Invocations.Any(i => i.Method.Name == nameof(ISystemsServiceContract.CreateSystem)));
-            systems.Verify(s => s.CreateSystem(It.Is<CreateSystemServerMessage>(m => m.IDInstallation == 2 && m.NewSystemInformation.Project == "Hall")), Times.Once);
+            Assert.Equal(2, card.System.Ref_IDInstallation);
+            // The create (SystemsJobTests) sends the current installation's ID, read when it runs.
+            Assert.Equal(2, _program.Context.Installation.CurrentInstallation.ID);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Backend.Tests.Fixture;
-using Commands.CKeyList;
 using DesktopLibrary.IO;
 using FixedReports.Misc;
 using Interfaces.IO;
@@ -66,10 +65,9 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// The C key list's PIN/PUK list reads the open system's list from the server and shows
-        /// each key with its identity, PIN and PUK. (The list's view model asks for its WPF
-        /// template selector when made, which does not load here: its button's command is made
-        /// as the view model makes it.)
+        /// The C key list's PIN/PUK list button reads the open system's list from the server and
+        /// shows each key with its identity, PIN and PUK. The list is the container's view model,
+        /// as KeysJobTests makes it (the fixture gives lists no template selectors).
         /// </summary>
         [Fact]
         public async Task TheCKeyListsPINPUKListShowsEachKeyOfTheOpenSystemTheServerLists()
@@ -81,7 +79,9 @@ namespace Backend.Tests.Jobs
             listed.PinPukList.Add(new PinPukListItemSO(3, 17, "Front door", "M-17", "4711", "99887766"));
             cKeys.Setup(c => c.ListPINPUK(It.IsAny<CKeyListPINPUKServerMessage>())).Returns(JobSteps.Done(typeof(CKeyListPINPUKServerReply), listed));
 
-            _program.ClassFactory.Commands.ResolveCommand<CmdShowCKeyPINPUKListReport>().Execute(null);
+            var list = _program.Resolve<VMFCKeyList>();
+
+            list.CmdShowCKeyPINPUKListReport.Execute(null);
 
             await ProgramFixture.Until(() => _shown != null);
             cKeys.Verify(c => c.ListPINPUK(It.Is<CKeyListPINPUKServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);

@@ -45,7 +45,6 @@ using OnlineSOs.Replies.Special;
 using OnlineSOUtils.Conversions;
 using OnlineSOUtils.Utils;
 using Strings;
-using Transceivers.Online.Dispatchers.PagedDataSource;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
 using Types.ElectronicProducts.ElectronicProductList;
@@ -59,8 +58,6 @@ using ViewModels.Dialogs;
 using ViewModels.ElectronicInformation;
 using ViewModels.ElectronicProducts.ElectronicProductCard;
 using ViewModels.Frames;
-using ViewModels.Frames.CylinderList;
-using ViewModels.Frames.CylinderList.DataModel;
 using ViewModels.Frames.ElectronicProducts;
 using ViewModels.PD;
 using Xunit;
@@ -172,17 +169,14 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// The system list as the class factory's frames build it, once it has read the page of
-        /// systems the server lists.
+        /// The system list made by the frame class factory's CreateSystemList, once it has read the
+        /// page of systems the server lists.
         /// </summary>
         private async Task<VMFSystemList> SystemList()
         {
             _program.Contract<ISystemsServiceContract>().Setup(c => c.GetSystemsRange(It.IsAny<GetSystemsRangeServerMessage>())).Returns(new RangeInformation<ViewSystemSo> { Total = 1, TotalFiltered = 1 });
-            var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, GeneralExceptionUtilsFacade.Instance);
-            var list = new ListViewModel<SystemSortingField>(new SelectableDataSource<IArrangeableDataSource<ArrangementData<SystemSortingField>>>(source, true),
-                new FilterableDataSource(source), SortingItemCollectionFactory.SystemSortingItems());
-            var systemList = new VMFSystemList(_program.ClassFactory, list, source, _program.ClassFactory.General.Communications.GenerateTransceiver().SystemsDispatcher);
-            await ProgramFixture.Until(() => source.TotalItemCount == 1);
+            VMFSystemList systemList = JobSteps.CreateSystemList();
+            await ProgramFixture.Until(() => systemList.List.DataSource.Source.TotalItemCount == 1);
             return systemList;
         }
 

@@ -97,8 +97,8 @@ namespace Backend.Tests.Jobs
         private static CustomerSO Customer(int id) => new CustomerSO { ID = 40 + id, DisplayName = "Owner " + id, Email = "o@shop.example", RecordVersion = 1, Address = new global::OnlineSOs.Entities.SubEntities.General.AddressSO() };
 
         /// <summary>
-        /// The signed-in user's system list, as the frame class factory builds it, once the
-        /// server's first page is selected.
+        /// The signed-in user's system list, made by the frame class factory's CreateSystemList,
+        /// once the server's first page is selected.
         /// </summary>
         private Task<VMFSystemList> SystemList(params ViewSystemSo[] rows) => SystemList(new InstallationSO { ID = 1, Name = "Shop", InstallationType = InstallationSOType.CLIQExpress }, rows);
 
@@ -107,9 +107,7 @@ namespace Backend.Tests.Jobs
             _systems.Setup(s => s.GetSystemsRange(It.Is<GetSystemsRangeServerMessage>(m => m.IdInstallation == 1)))
                     .Returns(new RangeInformation<ViewSystemSo> { Elements = rows.ToList(), Total = rows.Length, TotalFiltered = rows.Length });
             _main = await _program.SignedIn(new UserSO { ID = 3, IDInstallation = 1, Username = "ana", UserType = UserSOType.SuperUser }, installation);
-            var source = DataSourceFactory.ForSystems(ArrangementData<SystemSortingField>.Default, GeneralExceptionUtilsFacade.Instance);
-            var list = new VMFSystemList(_program.ClassFactory, new ListViewModel<SystemSortingField>(new SelectableDataSource<IArrangeableDataSource<ArrangementData<SystemSortingField>>>(source, true),
-                new FilterableDataSource(source), SortingItemCollectionFactory.SystemSortingItems()), source, _program.ClassFactory.General.Communications.GenerateTransceiver().SystemsDispatcher);
+            VMFSystemList list = JobSteps.CreateSystemList();
             await ProgramFixture.Until(() => list.SelectedSystem != null);
             return list;
         }
