@@ -10,6 +10,7 @@ using Interfaces.Communication.TransceiverDispatchers;
 using Interfaces.Entities.Systems;
 using Interfaces.Services.ApplicationContext;
 using MessagesManager.Messages.Installations;
+using MessagesManager.Messages.SystemLoader;
 using MessagesManager.Messages.Systems;
 using OnlineSOs.Enumerations;
 using Transceivers.Online.Dispatchers.PagedDataSource;
@@ -66,7 +67,9 @@ namespace ViewModels.Frames
             List = list;
             _subscriptions = new SubscriptionCache(classFactory.Managers.MessageManager());
             _subscriptions.Subscribe<SystemCreatedMessage>(m => List.Refresh());
+            _subscriptions.Subscribe<SystemUpdatedMessage>(m => List.Refresh());
             _subscriptions.Subscribe<ActiveSystemChangedMessage>(m => RefreshChangeActiveSystem());
+            _subscriptions.Subscribe<SystemClosedMessage>(m => RefreshChangeActiveSystem());
             // Another installation chosen: its systems are listed, and created, with the rights
             // read there.
             ReadInstallation();

@@ -394,8 +394,9 @@ namespace Backend.Tests.Jobs
 
         /// <summary>
         /// The list's menu closes the open system once the lock chart lets it go (the first time
-        /// it keeps its unsaved changes, and the system stays open), and the server is told; a
-        /// CLIQ Express installation keeps one system open, so another opens only then.
+        /// it keeps its unsaved changes, and the system stays open), and the server is told; its
+        /// row, still selected, is no more offered to be made active. A CLIQ Express installation
+        /// keeps one system open, so another opens only then.
         /// </summary>
         [Fact]
         public async Task TheListsMenuClosesTheOpenSystemOnceTheLockChartLetsItGoAndAnotherThenOpens()
@@ -412,7 +413,7 @@ namespace Backend.Tests.Jobs
             IContextOption tile = _main.MainMenu.GetContextOption(ContextOptionType.SystemList);
             tile.Command.Execute(tile.CommandParameter);
             IContextOption close = _main.ContextMenu.GetContextOption(ContextOptionType.CloseSystem);
-            Select(list, 6);
+            IContextOption setAsActive = _main.ContextMenu.GetContextOption(ContextOptionType.SetAsActive);
 
             close.Command.Execute(close.CommandParameter);
             Assert.Same(open, _program.Context.Systems.OpenedSystems.ActiveSystem);
@@ -421,6 +422,9 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => _program.Context.Systems.OpenedSystems.ActiveSystem == null);
             _systems.Verify(s => s.CloseSystem(It.Is<CloseSystemServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 5)), Times.Once);
+            Assert.Equal(5, list.SelectedSystem.ID);
+            Assert.False(setAsActive.Command.CanExecute(setAsActive.CommandParameter));
+            Select(list, 6);
             list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
             await ProgramFixture.Until(() => _program.Context.Systems.OpenedSystems.ActiveSystem?.System.ID == 6);
         }
@@ -428,7 +432,8 @@ namespace Backend.Tests.Jobs
         /// <summary>
         /// Each data-protection request of the system card asks the user first and is sent only
         /// once confirmed: the deletion of the customer's data waits for its publishing and reads
-        /// the customer and the system again; stopping the processing closes the active system.
+        /// the customer and the system again, which the list then shows; stopping the processing
+        /// closes the active system.
         /// </summary>
         [Fact]
         public async Task TheSystemCardsDataProtectionRequestsAreSentOnceConfirmed()
@@ -441,7 +446,9 @@ namespace Backend.Tests.Jobs
                     .Returns(Option.Some(new PublishingRequestSO { PublishingRequestID = 9, Status = PublishingRequestStatusSOType.Published }));
             _systems.Setup(s => s.GetSystemByID(It.IsAny<GetSystemByIDServerMessage>())).Returns(Exported(new SystemSO { ID = 5, IDInstallation = 1, SystemNo = "S-5", SystemType = SystemSOType.CLIQGo }));
             var customers = _program.Contract<ICustomersServiceContract>();
-            customers.Setup(c => c.GetCustomerByID(It.Is<GetCustomerByIDServerMessage>(m => m.IDCustomer == 45))).Returns(Customer(5));
+            CustomerSO erased = Customer(5);
+            erased.DisplayName = string.Empty;
+            customers.Setup(c => c.GetCustomerByID(It.Is<GetCustomerByIDServerMessage>(m => m.IDCustomer == 45))).Returns(erased);
             var answers = new Queue<MessageDialogButtonType>(new[] { MessageDialogButtonType.No, MessageDialogButtonType.Yes, MessageDialogButtonType.Yes });
             _program.Views.OnShow<VMMessage>(ViewType.MessageDialog, dialog => dialog.CmdButtonPressed.Execute(answers.Dequeue()));
             VMSystemCard card = null;
@@ -450,9 +457,13 @@ namespace Backend.Tests.Jobs
 
             card.CmdDeleteCustomerPersonalData.Execute(card.System);
             _systems.Verify(s => s.DeleteCustomerData(It.IsAny<SystemIdentificationMessage>()), Times.Never);
+            ViewSystemSo row = Row(5, SystemSOType.CLIQGo);
+            row.Customer = Option.Some(erased);
+            _systems.Setup(s => s.GetSystemsRange(It.IsAny<GetSystemsRangeServerMessage>())).Returns(new RangeInformation<ViewSystemSo> { Elements = { row }, Total = 1, TotalFiltered = 1 });
             card.CmdDeleteCustomerPersonalData.Execute(card.System);
 
             await ProgramFixture.Until(() => customers.Invocations.Any(i => i.Method.Name == nameof(ICustomersServiceContract.GetCustomerByID)));
+            await ProgramFixture.Until(() => list.SelectedSystem.Customer.Exists(c => c.DisplayName == string.Empty));
             _systems.Verify(s => s.DeleteCustomerData(It.Is<SystemIdentificationMessage>(m => m.AccessToken == "acc" && m.InstallationId == 1 && m.SystemId == 5)), Times.Once);
             _systems.Verify(s => s.GetPublishingResult(It.IsAny<GetPublishingRequestByIdMessage>()), Times.Once);
             card.CmdStopProcessingCustomerData.Execute(card.System);
