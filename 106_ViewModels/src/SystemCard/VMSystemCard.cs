@@ -27,7 +27,8 @@ namespace ViewModels.SystemCard
     /// opener read) or discarded; an existing one's project, notes and customer are saved field by
     /// field as they are edited, and OK hands it back as updated. The activation code receipt is
     /// the active system's customer's, so the card offers it when it shows the active system. An
-    /// existing system's card offers its customer's data-protection requests.
+    /// existing system's card offers its customer's data deletion; stopping the processing closes
+    /// the active system, so the card offers it, as the receipt, when it shows the active system.
     /// </summary>
     public class VMSystemCard : VMLanguage
     {

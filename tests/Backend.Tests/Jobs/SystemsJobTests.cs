@@ -127,7 +127,8 @@ namespace Backend.Tests.Jobs
         /// <summary>
         /// The card of a listed system saves each field edited; the receipt is the active
         /// system's customer's, so only the active system's card offers it, and it prints that
-        /// card's customer.
+        /// card's customer. Stopping the processing closes the active system: only its card's view
+        /// shows that request, read, not run.
         /// </summary>
         [Fact]
         public async Task TheCardOfAListedSystemSavesTheFieldsEditedAndTheActiveSystemsCardPrintsItsCustomersReceipt()
@@ -151,8 +152,17 @@ namespace Backend.Tests.Jobs
             Select(list, 6);
             list.CmdShowSystemCard.Execute(list.CmdParamsShowSystemCard);
 
+            string view = Path.Combine("059_Heimdal", "src", "Frames", "Cards", "FrameSimpleSystemCard.xaml");
+            var source = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(source.FullName, view)))
+                source = source.Parent;
+            string shown = global::System.Xml.Linq.XDocument.Load(Path.Combine(source.FullName, view)).Descendants()
+                .Single(e => (string)e.Attribute("Command") == "{Binding CmdStopProcessingCustomerData}").Attribute("Visibility").Value.Split(' ', ',')[1];
+            bool StopOffered() => (bool)typeof(VMSystemCard).GetProperty(shown).GetValue(card);
+
             Assert.Equal(6, card.System.ID);
             Assert.False(card.IsActiveSystemsCard);
+            Assert.False(StopOffered());
             await ProgramFixture.Until(() => _program.Views.Shown.Single(v => Equals(v.Type, ViewType.SystemCard)).Closed);
             _systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 6 && m.RecordVersion == 2
                 && m.IDField == (int)SystemField.Project && m.OldValue == "Project 6" && m.NewValue == "Hall")), Times.Once);
@@ -171,6 +181,7 @@ namespace Backend.Tests.Jobs
 
             Assert.Equal(5, card.System.ID);
             Assert.True(card.IsActiveSystemsCard);
+            Assert.True(StopOffered());
             Assert.Contains(_program.Views.Shown, v => Equals(v.Type, ViewType.ReportViewer));
             // What the receipt renders, read as its report reads it once the viewer builds it.
             var before = BOCustomerActivationCode.ClassFactory;
