@@ -23,6 +23,7 @@ namespace ViewModels.Frames
     /// </summary>
     public class VMFAAKeyList : VMLanguage
     {
+        private const int PageSize = 25;
         private readonly IApplicationContextService _context;
         private readonly SubscriptionCache _subscriptions;
         private IAAKey _selectedAAKey;
@@ -30,7 +31,7 @@ namespace ViewModels.Frames
         public VMFAAKeyList(IClassFactory classFactory)
         {
             _context = classFactory.Managers.ServiceManager().GetService<IApplicationContextService>();
-            List = new LoadOnDemandControllerAAKeys(classFactory);
+            List = new LoadOnDemandControllerAAKeys(classFactory) { NumVisibleItems = PageSize };
 
             IClassFactoryCommands commands = classFactory.Commands;
             CmdCreateAAKey = commands.ResolveCommand<CmdCreateAAKey>();

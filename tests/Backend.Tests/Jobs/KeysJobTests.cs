@@ -38,7 +38,6 @@ using OnlineSOs.Replies.ElectronicKeys;
 using OnlineSOs.Replies.Installations;
 using OnlineSOs.Replies.Special;
 using OnlineSOs.SecureServerMessages;
-using OnlineSOUtils.Conversions;
 using Optional;
 using Transceivers.Online.HeimdalAdministratorServicesClient;
 using Transceivers.Online.HeimdalBusinessServicesClient;
@@ -355,26 +354,31 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
-        /// A user of the factory, who manages the installation's keys, creates an AA key from the
-        /// AA key list and deletes a normal one the server listed; the list reads its page again
-        /// after each.
+        /// A user of the factory, who manages the installation's keys, opens the AA key list from
+        /// the main menu's tile, which shows the AA and R keys the server lists among its rows;
+        /// the user creates an AA key there and deletes a normal one picked among those rows. The
+        /// list reads its page again after each.
         /// </summary>
         [Fact]
-        public async Task AUserWhoManagesTheInstallationsKeysCreatesAnAAKeyAndDeletesANormalKeyTheServerListed()
+        public async Task TheAAKeyListOpenedFromItsTileShowsTheServersKeysCreatesAnAAKeyAndDeletesTheRowSelected()
         {
-            await _program.SignInAtTheFactoryAsync();
+            var main = await _program.SignInAtTheFactoryAsync();
             var aaKeys = _program.Contract<IAdministratorAAKeysServiceContract>();
-            AAKeySO Key(int id) => new AAKeySO { ID = id, IDInstallation = 1, Name = "Key " + id, KeyType = KeySOType.Normal, KeyMode = KeySOMode.AAKey, CLIQProgrammingInformation = CLIQProgrammingInformationSO.CreateWithDefaultValues() };
-            var listed = Key(9);
+            AAKeySO Key(int id, KeySOMode mode) => new AAKeySO { ID = id, IDInstallation = 1, Name = "Key " + id, KeyType = KeySOType.Normal, KeyMode = mode, CLIQProgrammingInformation = CLIQProgrammingInformationSO.CreateWithDefaultValues() };
             aaKeys.Setup(k => k.GetKeysRangeByInstallation(It.IsAny<GetKeysRangeByInstallationServerMessage>()))
-                  .Returns((GetKeysRangeByInstallationServerMessage m) => new GetKeysRangeByInstallationServerReply { IDInstallation = 1, RangeFrom = m.RangeFrom, RangeTo = m.RangeTo, TotalKeys = 1, Keys = { listed } });
-            aaKeys.Setup(k => k.CreateAAKey(It.IsAny<CreateAAKeyServerMessage>())).Returns(Key(10));
+                  .Returns((GetKeysRangeByInstallationServerMessage m) => new GetKeysRangeByInstallationServerReply { IDInstallation = 1, RangeFrom = m.RangeFrom, RangeTo = m.RangeTo, TotalKeys = 2, Keys = { Key(9, KeySOMode.AAKey), Key(11, KeySOMode.RKey) } });
+            aaKeys.Setup(k => k.CreateAAKey(It.IsAny<CreateAAKeyServerMessage>())).Returns(Key(10, KeySOMode.AAKey));
             aaKeys.Setup(k => k.DeleteAAKey(It.IsAny<DeleteAAKeyServerMessage>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
-            var list = _program.Resolve<VMFAAKeyList>();
+            _program.Frames.OnSharedFrame<VMFAAKeyList>(FrameType.AAKeyListFrame);
 
+            IContextOption tile = main.MainMenu.GetContextOption(ContextOptionType.AdminToolShowAAKeyList);
+            tile.Command.Execute(tile.CommandParameter);
+            var list = (VMFAAKeyList)((FakeWindow)_program.ClassFactory.Managers.MainFrameManager().GetFrame(FrameType.AAKeyListFrame)).ViewModel;
+            await ProgramFixture.Until(() => list.List.VisibleItems.Select(k => k.ID).SequenceEqual(new[] { 9, 11 }));
             list.CmdCreateAAKey.Execute(list.CmdParamsCreateAAKey);
-            await ProgramFixture.Until(() => aaKeys.Invocations.Count(i => i.Method.Name == nameof(IAdministratorAAKeysServiceContract.GetKeysRangeByInstallation)) == 2);
-            list.SelectedAAKey = AAKeySOConversions.AAKeySOToAAKey(listed);
+            await ProgramFixture.Until(() => aaKeys.Invocations.Count(i => i.Method.Name == nameof(IAdministratorAAKeysServiceContract.GetKeysRangeByInstallation)) == 2
+                && list.List.VisibleItems.Any(k => k.ID == 9));
+            list.SelectedAAKey = list.List.VisibleItems.Single(k => k.ID == 9);
             list.CmdDeleteAAKey.Execute(list.CmdParamsDeleteAAKey);
 
             await ProgramFixture.Until(() => aaKeys.Invocations.Count(i => i.Method.Name == nameof(IAdministratorAAKeysServiceContract.GetKeysRangeByInstallation)) == 3);

@@ -148,27 +148,25 @@ namespace Backend.Tests.Jobs
 
         /// <summary>
         /// No right of the AA keys stands apart in the rights tree: they are the installation's
-        /// keys, which a user who manages them creates and deletes.
+        /// keys, which a user who does not manage them, an administrator, neither creates nor
+        /// deletes, though the list shows them.
         /// </summary>
-        [Theory]
-        [InlineData(UserSOType.SuperUser, true)]
-        [InlineData(UserSOType.Administrator, false)]
-        public async Task TheAAKeyListCreatesAndDeletesAAAndRKeysForAUserWhoManagesTheInstallationsKeys(UserSOType userType, bool allowed)
+        [Fact]
+        public async Task TheAAKeyListOffersAnAdministratorNoCreatingNorDeletingOfTheKeyItShows()
         {
             var keys = new GetKeysRangeByInstallationServerReply { RangeFrom = 1, RangeTo = 1, TotalKeys = 1 };
             keys.Keys.Add(new AAKeySO { ID = 9, IDInstallation = 1, Name = "k", KeyType = AAKeySOConversions.ByteToKeySOType(0x0A), KeyMode = AAKeySOConversions.ByteToKeySOMode(0x01),
                 CLIQProgrammingInformation = global::OnlineSOs.Entities.SubEntities.CLIQ.Programming.CLIQProgrammingInformationSO.CreateWithDefaultValues() });
             _program.Contract<IAdministratorAAKeysServiceContract>().Setup(c => c.GetKeysRangeByInstallation(It.IsAny<GetKeysRangeByInstallationServerMessage>())).Returns(keys);
-            await SignedIn(userType, InstallationSOType.Factory);
+            await SignedIn(UserSOType.Administrator, InstallationSOType.Factory);
 
             var list = _program.Resolve<VMFAAKeyList>();
-            list.List.NumVisibleItems = 10;
             await ProgramFixture.Until(() => list.List.VisibleItems.Count == 1);
             list.SelectedAAKey = list.List.VisibleItems.Single();
 
-            Assert.Equal(allowed, list.CmdCreateAAKey.CanExecute(list.CmdParamsCreateAAKey));
-            Assert.Equal(allowed, list.CmdCreateAAKey.CanExecute(list.CmdParamsCreateRKey));
-            Assert.Equal(allowed, list.CmdDeleteAAKey.CanExecute(list.CmdParamsDeleteAAKey));
+            Assert.False(list.CmdCreateAAKey.CanExecute(list.CmdParamsCreateAAKey));
+            Assert.False(list.CmdCreateAAKey.CanExecute(list.CmdParamsCreateRKey));
+            Assert.False(list.CmdDeleteAAKey.CanExecute(list.CmdParamsDeleteAAKey));
         }
 
         /// <summary>
