@@ -11,8 +11,8 @@ using Xunit;
 namespace Backend.Tests.Jobs
 {
     /// <summary>
-    /// The admin tool's database update list, through the program as the start builds it, on a SQL
-    /// Server of this machine that holds only the updates table.
+    /// The admin tool's database update list, through the program as the start builds it, on the
+    /// tests' stand-in of a SQL Server (FakeSqlServer) that holds only the updates table.
     /// </summary>
     [Collection("IoC")]
     public class DatabaseUpdateJobTests : IDisposable
