@@ -137,10 +137,7 @@ namespace Backend.Tests.Heimdal
         [Fact]
         public void EveryStyleKeyTheStyleServicesLookUpIsInTheDictionaryTheApplicationMerges()
         {
-            var source = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(source.FullName, "051_CLIQExpress")))
-                source = source.Parent;
-            string folder = Path.Combine(source.FullName, "051_CLIQExpress", "src");
+            string folder = Path.GetDirectoryName(global::Backend.Tests.Jobs.JobSteps.SourceFile(Path.Combine("051_CLIQExpress", "src", "App.xaml")));
             XNamespace presentation = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
             XNamespace xaml = "http://schemas.microsoft.com/winfx/2006/xaml";
             var merged = XDocument.Load(Path.Combine(folder, "App.xaml")).Descendants(presentation + "ResourceDictionary").Select(d => (string)d.Attribute("Source")).Where(s => s != null);

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -76,6 +77,18 @@ namespace Backend.Tests.Jobs
         /// </summary>
         public static VMFSystemList CreateSystemList() =>
             (VMFSystemList)typeof(ClassFactoryFrames).GetMethod("CreateSystemList", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+
+        /// <summary>
+        /// The repository's file at the path, found in the first folder above the tests' output
+        /// that holds it.
+        /// </summary>
+        public static string SourceFile(string path)
+        {
+            var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(folder.FullName, path)))
+                folder = folder.Parent;
+            return Path.Combine(folder.FullName, path);
+        }
 
         /// <summary>
         /// The system the server opens, as described, becomes the active one, once its sections

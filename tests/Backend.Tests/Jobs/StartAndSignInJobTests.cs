@@ -184,11 +184,8 @@ namespace Backend.Tests.Jobs
         /// </summary>
         private static IEnumerable<(string Command, Action FirstAsked)> BoundCommands(object viewModel, string view)
         {
-            var source = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(source.FullName, view)))
-                source = source.Parent;
             object Bound(XAttribute attribute) => viewModel.GetType().GetProperty(Regex.Match(attribute.Value, @"\{Binding (\w+)\}").Groups[1].Value).GetValue(viewModel);
-            foreach (XElement element in XDocument.Load(Path.Combine(source.FullName, view)).Descendants().Where(e => e.Attribute("Command") != null))
+            foreach (XElement element in XDocument.Load(JobSteps.SourceFile(view)).Descendants().Where(e => e.Attribute("Command") != null))
             {
                 List<XAttribute> attributes = element.Attributes().ToList();
                 XAttribute command = element.Attribute("Command"), parameter = element.Attribute("CommandParameter");

@@ -146,11 +146,8 @@ namespace Backend.Tests.Jobs
             Select(list, 6);
             list.CmdShowSystemCard.Execute(list.CmdParamsShowSystemCard);
 
-            string view = Path.Combine("059_Heimdal", "src", "Frames", "Cards", "FrameSimpleSystemCard.xaml");
-            var source = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(source.FullName, view)))
-                source = source.Parent;
-            string shown = global::System.Xml.Linq.XDocument.Load(Path.Combine(source.FullName, view)).Descendants()
+            string view = JobSteps.SourceFile(Path.Combine("059_Heimdal", "src", "Frames", "Cards", "FrameSimpleSystemCard.xaml"));
+            string shown = global::System.Xml.Linq.XDocument.Load(view).Descendants()
                 .Single(e => (string)e.Attribute("Command") == "{Binding CmdStopProcessingCustomerData}").Attribute("Visibility").Value.Split(' ', ',')[1];
             bool StopOffered() => (bool)typeof(VMSystemCard).GetProperty(shown).GetValue(card);
 
