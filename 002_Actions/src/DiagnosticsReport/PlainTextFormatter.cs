@@ -257,11 +257,12 @@ namespace Actions.DiagnosticsReport
                 {
                     descEntity.Name.MatchSome(processCaption);
 
-                    ValueEntityWithOptionalComment value = GetValueWithComment(val, descEntity);
                     // An item whose property is null gets an empty field, keeping the columns
                     // aligned across rows.
-                    Option<string> str = descEntity.Value.Some().Map(
-                        v => value.Value + (value.Comment.Map(c => " (" + c + ")").ValueOr(String.Empty))
+                    Option<string> str = descEntity.Value.SomeNotNull().Map(
+                        v => GetValueWithComment(val, descEntity)
+                    ).Map(
+                        value => value.Value + (value.Comment.Map(c => " (" + c + ")").ValueOr(String.Empty))
                     );
                     stringBuilder.AppendField(str.ValueOr(String.Empty));
                     // Set after the first field, so every later caption in the row is indented
