@@ -421,7 +421,7 @@ namespace Actions.System.SubActions
                 // The header's own position. Child rows are always read and removed at ind + 1,
                 // because each removal moves the next row up into that slot.
                 var ind = list.FindItemPosition(pdListItem);
-                var nextType = list.Get(ind + 1).ItemType;
+                var nextType = list.Get(ind + 1)?.ItemType;
 
                 // nextType is read once before the loop. The loop ends through the check below,
                 // which stops at the end of the list or at the first row of another type.
@@ -461,7 +461,7 @@ namespace Actions.System.SubActions
                 // The header's own position. Child rows are always read and removed at ind + 1,
                 // because each removal moves the next row up into that slot.
                 var ind = list.FindItemPosition(pdListItem);
-                var nextType = list.Get(ind + 1).ItemType;
+                var nextType = list.Get(ind + 1)?.ItemType;
 
                 // nextType is read once before the loop. The loop ends through the check below,
                 // which stops at the end of the list or at the first row of another type.
@@ -500,7 +500,7 @@ namespace Actions.System.SubActions
                 // The header's own position. Child rows are always read and removed at ind + 1,
                 // because each removal moves the next row up into that slot.
                 var ind = list.FindItemPosition(pdListItem);
-                var nextType = list.Get(ind + 1).ItemType;
+                var nextType = list.Get(ind + 1)?.ItemType;
 
                 // nextType is read once before the loop. The loop ends through the check below,
                 // which stops at the end of the list or at the first row of another type.
