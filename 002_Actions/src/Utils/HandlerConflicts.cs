@@ -358,9 +358,8 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new CurrentSystemUpdatedMessage(system));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        // newValue is cast to string. For field 8 or 9, SetNewFieldValue also
-                        // accepts an int, so an int here would throw and be caught below.
-                        ClassFactory.Managers.MessageManager().Send(new SystemFieldCancelUpdateMessage(idField, (string)newValue, reloadSystem));
+                        // newValue is sent as text. For field 8 or 9 it may be an int.
+                        ClassFactory.Managers.MessageManager().Send(new SystemFieldCancelUpdateMessage(idField, newValue?.ToString(), reloadSystem));
                         break;
                 }
             }
@@ -617,13 +616,11 @@ namespace Actions.Utils
             {
                 string virtualize = Transceivers.Online.GetSetValueFieldEncodersDecoders.ClientCustomersGetSetValueFieldEncoderDecoder.EncodeValueFieldToVisualize(idField, newValue);
                 // GetFieldValue numbers customer fields from 11, while SetFieldValue numbers them
-                // from 1, so the same idField selects different properties in the two maps. For
-                // example, 10 reads nothing but writes PrivateEndUser.
-                object currentValue = GetFieldValue(idField, reloadedCustomer);
+                // from 1, so idField is shifted by 10 before reading.
+                object currentValue = GetFieldValue(idField + 10, reloadedCustomer);
 
                 // Field 10 is shown as "T" or "F" for true or false. This needs currentValue to be
-                // a boxed bool; the null returned by GetFieldValue for id 10 would fail the
-                // unboxing.
+                // a boxed bool.
                 if (idField == 10)
                 {
                     if ((bool)currentValue)
@@ -650,7 +647,7 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new CustomerUpdatedMessage(customer));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        ClassFactory.Managers.MessageManager().Send(new CustomerFieldCancelUpdateMessage(idField, (string)newValue, reloadedCustomer));
+                        ClassFactory.Managers.MessageManager().Send(new CustomerFieldCancelUpdateMessage(idField, newValue?.ToString(), reloadedCustomer));
                         break;
                 }
             }
@@ -1036,15 +1033,14 @@ namespace Actions.Utils
                         break;
                     case EditConflictDialogResult.Cancel:
                         // The Active flag is cancelled with the bool overload; every other field
-                        // is unboxed as string. Version fields 4 to 6 arriving as boxed ints would
-                        // throw here.
+                        // is sent as text. Version fields 4 to 6 arrive as boxed ints.
                         if (idField == 3)
                         {
                             ClassFactory.Managers.MessageManager().Send(new DownloaderFieldCancelUpdateMessage(idField, (bool)newValue, reloadedDownloader));
                         }
                         else
                         {
-                            ClassFactory.Managers.MessageManager().Send(new DownloaderFieldCancelUpdateMessage(idField, (string)newValue, reloadedDownloader));
+                            ClassFactory.Managers.MessageManager().Send(new DownloaderFieldCancelUpdateMessage(idField, newValue?.ToString(), reloadedDownloader));
                         }
                         break;
                 }
@@ -1142,7 +1138,7 @@ namespace Actions.Utils
                         if (idField == 6 || idField == 7 || idField == 8)
                             ClassFactory.Managers.MessageManager().Send(new FirmwareFieldCancelUpdateMessage(idField, (bool)newValue));
                         else
-                            ClassFactory.Managers.MessageManager().Send(new FirmwareFieldCancelUpdateMessage(idField, (string)newValue));
+                            ClassFactory.Managers.MessageManager().Send(new FirmwareFieldCancelUpdateMessage(idField, newValue?.ToString()));
                         break;
                 }
             }
@@ -1290,10 +1286,8 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new CylinderUpdatedMessage(cylinder));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        // newValue here is expected to be the sides type, yet it is cast to
-                        // string. A boxed CylinderSidesType would throw on this path and be caught
-                        // below.
-                        ClassFactory.Managers.MessageManager().Send(new CylinderFieldCancelUpdateMessage(10, (string)newValue));
+                        // newValue here is expected to be the sides type; it is sent as its text.
+                        ClassFactory.Managers.MessageManager().Send(new CylinderFieldCancelUpdateMessage(10, newValue?.ToString()));
                         break;
                 }
             }
@@ -1715,7 +1709,7 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new ElectronicProductChangedMessage(electronicProduct));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, (string)newValue, 0));
+                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, newValue?.ToString(), 0));
                         break;
                 }
 
@@ -1822,9 +1816,8 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new ElectronicProductChangedMessage(electronicProduct));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        // Many option fields are bool or numeric, but the cancel path unboxes
-                        // newValue as string, so it only succeeds for string values.
-                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, (string)newValue, 1));
+                        // Many option fields are bool or numeric, so newValue is sent as text.
+                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, newValue?.ToString(), 1));
                         break;
                 }
 
@@ -2017,7 +2010,7 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new ElectronicProductChangedMessage(electronicProduct));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, (string)newValue, 2));
+                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, newValue?.ToString(), 2));
                         break;
                 }
 
@@ -2114,7 +2107,7 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new ElectronicProductChangedMessage(electronicProduct));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, (string)newValue, 3));
+                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, newValue?.ToString(), 3));
                         break;
                 }
 
@@ -2190,7 +2183,7 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new ElectronicProductChangedMessage(electronicProduct));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, (string)newValue, 0));
+                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, newValue?.ToString(), 0));
                         break;
                 }
             }
@@ -2298,7 +2291,7 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new ElectronicProductChangedMessage(electronicProduct));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, (string)newValue, 0));
+                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, newValue?.ToString(), 0));
                         break;
                 }
             }
@@ -2454,7 +2447,7 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new ElectronicProductChangedMessage(electronicProduct));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, (string)newValue, 0));
+                        ClassFactory.Managers.MessageManager().Send(new ElectronicProductFieldCancelUpdateMessage(idField, newValue?.ToString(), 0));
                         break;
                 }
             }
