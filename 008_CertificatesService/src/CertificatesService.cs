@@ -31,7 +31,7 @@ namespace CertificatesService
                 foreach (X509Certificate x509Certificate in x509Store.Certificates)
                     if (keyCertificateIdentity.ID.ToString() + "." + keyCertificateIdentity.Group.ToString() == x509Certificate.Subject)
                         return true;
-                throw new Exception();
+                return false;
             });
         }
     }
