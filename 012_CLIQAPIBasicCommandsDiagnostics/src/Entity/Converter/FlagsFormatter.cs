@@ -46,12 +46,12 @@ namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
         }
 
         /// <summary>
-        /// Shifting right by the bit index and taking the remainder mod 2 reads that bit. For
+        /// Shifting right by the bit index and masking the lowest bit reads that bit. For
         /// example, value 0b1010 with code 1 gives 1, so the flag is set.
         /// </summary>
         private static bool IsSet(short value, T code)
         {
-            return ((value >> (int)(object)code) % 2) == 1;
+            return ((value >> (int)(object)code) & 1) == 1;
         }
 
         /// <summary>
