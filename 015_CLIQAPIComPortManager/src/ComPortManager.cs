@@ -105,6 +105,7 @@ namespace CLIQAPIComPortManager
 
                 // Create new serial port object
                 SerialPort = new SerialPort("COM" + comPort.ToString(), comPortSpeed);
+                SerialPort.ReadTimeout = _ReceivingTimeOut;
 
                 // Open the serial port
                 SerialPort.Open();
@@ -346,6 +347,7 @@ namespace CLIQAPIComPortManager
                 {
                     SerialPort.PortName = prevcomPortName;
                     SerialPort.BaudRate = prevComPortSpeed;
+                    SerialPort.ReadTimeout = _ReceivingTimeOut;
                     Thread.Sleep(250);
                     SerialPort.Open();
                     Thread.Sleep(250);
@@ -371,8 +373,8 @@ namespace CLIQAPIComPortManager
         }
 
         /// <summary>
-        /// The setter also applies the value to the port's ReadTimeout. Replacement SerialPort
-        /// objects built elsewhere keep the default ReadTimeout, not this value.
+        /// The setter also applies the value to the port's ReadTimeout. A replacement SerialPort
+        /// object is given this value when it is opened.
         /// </summary>
         public static int ReceivingTimeOut
         {
@@ -664,6 +666,7 @@ namespace CLIQAPIComPortManager
                         // Reinitialise serial port with previous setting values
                         int prevSpeed = _SerialPort.BaudRate;
                         SerialPort = new SerialPort(_SerialPort.PortName, prevSpeed);
+                        SerialPort.ReadTimeout = _ReceivingTimeOut;
 
                         SerialPort.Open();
                         Thread.Sleep(250);
@@ -847,6 +850,12 @@ namespace CLIQAPIComPortManager
             do
             {
                 long bytesRead = 0;
+
+                if (!SerialPort.IsOpen || SerialPort.BytesToRead == 0)
+                {
+                    Thread.Sleep(10);
+                    continue;
+                }
 
                 // We are expecting to get the full amount of data before the loop breaks at timeout, so no
                 // need for outer check on the return value.
