@@ -38,7 +38,7 @@ namespace CLIQAPIRemotePD
       get
       {
         if (_RemotePD == null)
-          LazyInitializer.EnsureInitialized(ref _RemotePD, RpdApiClassClassFinder);
+          Interlocked.CompareExchange(ref _RemotePD, RpdApiClassClassFinder(), null);
         return _RemotePD;
       }
     }
@@ -196,6 +196,8 @@ namespace CLIQAPIRemotePD
     public static CLIQAPI.Types.Diagnostics.CLIQAPIElementIdentityExtended IsRemotePDRemoved()
     {
       string rpdStatus;
+      if (RemotePD == null)
+        return null;
       if (RemotePD.getRpdStatus(out rpdStatus) == 0)
         return _RemotePDIdentity;
       return null;
