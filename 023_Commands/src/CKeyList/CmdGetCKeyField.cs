@@ -66,15 +66,15 @@ namespace Commands.CKeyList
 
             IActionManager actionManager = IoC.Resolve<IActionManager>();
 
-            // The ID holds two numbers separated by ';'. Example: "12;34" gives key1 = 12 and key2
-            // = 34.
-            int slashIndex = cmdParameters.ID.IndexOf(";");
+            // The ID holds three numbers separated by ';'. Example: "1;8;11" gives key1 = 1,
+            // key2 = 8 and key3 = 11.
+            string[] keys = cmdParameters.ID.Split(';');
 
-            int key1 = int.Parse(cmdParameters.ID.Substring(0, slashIndex));
+            int key1 = int.Parse(keys[0]);
 
-            int key2 = int.Parse(cmdParameters.ID.Substring(slashIndex + 1, (cmdParameters.ID.Length - (slashIndex + 1))));
+            int key2 = int.Parse(keys[1]);
 
-            int key3 = int.Parse(cmdParameters.ID.Substring(slashIndex + 2, (cmdParameters.ID.Length - (slashIndex + 1))));
+            int key3 = int.Parse(keys[2]);
 
             var fieldResult = actionManager.SystemActions(ApplicationContextService.Systems.OpenedSystems.ActiveSystem).CKeysActions.GetCKeyField(key1, key2, key3, cmdParameters.IDField);
 
