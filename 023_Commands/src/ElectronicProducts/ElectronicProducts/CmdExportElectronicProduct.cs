@@ -119,7 +119,7 @@ namespace Commands.ElectronicProducts.ElectronicProducts
                 }
 
                 dialog.DefaultExt = "epf";
-                dialog.Filter = "EPF files (.epf)|*.eep";
+                dialog.Filter = "EPF files (.epf)|*.epf";
                 // Default name carries today's date, for example "ElectronicProducts_20240131".
                 dialog.FileName = "ElectronicProducts_" + DateTime.Now.ToString("yyyyMMdd");
 
