@@ -106,9 +106,9 @@ namespace Commands.KeyList
 
             IElectronicKeysActions electronicKeysActions = ActionManager.SystemActions(cmdParameters.SystemContext).ElectronicKeysActions;
 
-            // Dispatch uses the active system's type, while the actions come from the parameters'
-            // context. Any type other than the three listed throws.
-            switch (ApplicationContextService.Systems.OpenedSystems.ActiveSystem.System.SystemType)
+            // Dispatch uses the system type of the parameters' context, which also supplies the
+            // actions. Any type other than the three listed throws.
+            switch (cmdParameters.SystemContext.System.SystemType)
             {
                 case SystemType.StandardCLIQ:
                 case SystemType.LocalManager:
