@@ -31,16 +31,13 @@ namespace Commands.KeyList
 			}
 			ICmdParamsGetEntityField cmdParamsGetEntityField = (CmdParamsGetEntityField)parameter;
 			IActionManager actionManager = IoC.Resolve<IActionManager>();
-			// The ID is parsed at offsets from the first ";" only, so the format of the ID string
-			// decides whether each parse succeeds.
-			int separatorIndex = cmdParamsGetEntityField.ID.IndexOf(";");
-			int sysId = int.Parse(cmdParamsGetEntityField.ID.Substring(0, separatorIndex));
-			// For "5;7" parentId is 7; any further text after the ";" makes int.Parse throw.
-			int parentId = int.Parse(cmdParamsGetEntityField.ID.Substring(separatorIndex + 1, cmdParamsGetEntityField.ID.Length - (separatorIndex + 1)));
-			int grpId = int.Parse(cmdParamsGetEntityField.ID.Substring(separatorIndex + 2, cmdParamsGetEntityField.ID.Length - (separatorIndex + 1)));
-			// Each later offset keeps the same length as the parentId substring, so every extra
-			// shift needs a longer string to stay in range.
-			int itemID = int.Parse(cmdParamsGetEntityField.ID.Substring(separatorIndex + 3, cmdParamsGetEntityField.ID.Length - (separatorIndex + 1)));
+			// The ID holds four numbers separated by ";": "1;8;3;12" gives sysId 1, parentId 8,
+			// grpId 3 and itemID 12.
+			string[] ids = cmdParamsGetEntityField.ID.Split(';');
+			int sysId = int.Parse(ids[0]);
+			int parentId = int.Parse(ids[1]);
+			int grpId = int.Parse(ids[2]);
+			int itemID = int.Parse(ids[3]);
 			IGetElecKeyFieldResult getElecKeyFieldResult = actionManager.SystemActions(ApplicationContextService.Systems.OpenedSystems.ActiveSystem).ElectronicKeysActions.GetElecKeyField(sysId, parentId, grpId, itemID, cmdParamsGetEntityField.IDField);
 			MessageManager.Process<ElecKeyGetFieldMessage>(new ElecKeyGetFieldMessage(getElecKeyFieldResult));
 			this.ElapseTime();
