@@ -31,16 +31,12 @@ namespace Commands.KeyList
 			}
 			ICmdParamsGetEntityField cmdParamsGetEntityField = (CmdParamsGetEntityField)parameter;
 			IActionManager actionManager = IoC.Resolve<IActionManager>();
-			// The ID is expected to hold ";"-separated numbers. Without a ";" IndexOf returns -1
-			// and Substring(0, -1) throws.
-			int separatorIndex = cmdParamsGetEntityField.ID.IndexOf(";");
-			int sysId = int.Parse(cmdParamsGetEntityField.ID.Substring(0, separatorIndex));
-			// Takes everything after the ";" as one number. For "5;7" parentId is 7, and the text
-			// after the ";" must be a single integer or int.Parse throws.
-			int parentId = int.Parse(cmdParamsGetEntityField.ID.Substring(separatorIndex + 1, cmdParamsGetEntityField.ID.Length - (separatorIndex + 1)));
-			// Starts one character later but asks for the same length, which reaches past the end
-			// of the string unless the length works out.
-			int itemID = int.Parse(cmdParamsGetEntityField.ID.Substring(separatorIndex + 2, cmdParamsGetEntityField.ID.Length - (separatorIndex + 1)));
+			// The ID holds three numbers separated by ";": "1;8;3" gives sysId 1, parentId 8 and
+			// itemID 3.
+			string[] ids = cmdParamsGetEntityField.ID.Split(';');
+			int sysId = int.Parse(ids[0]);
+			int parentId = int.Parse(ids[1]);
+			int itemID = int.Parse(ids[2]);
 			IGetKeyGroupFieldResult getKeyGroupFieldResult = actionManager.SystemActions(ApplicationContextService.Systems.OpenedSystems.ActiveSystem).KeyGroupsActions.GetKeyGroupField(sysId, parentId, itemID, cmdParamsGetEntityField.IDField);
 			MessageManager.Process<KeyGroupGetFieldMessage>(new KeyGroupGetFieldMessage(getKeyGroupFieldResult));
 			this.ElapseTime();
