@@ -290,21 +290,18 @@ namespace CustomizationServices.ContextOptionsService
 
 		void RefreshOneCommand(IContextOption contextOption)
 		{
-			// Hidden entries and entries without a command are skipped together with all their
-			// children, so a child under such an entry is never refreshed.
+			// Hidden entries are skipped together with all their children, so a child under such
+			// an entry is never refreshed.
 			if (contextOption.IsVisible == false)
 			{
 				return;
 			}
 
 
-			if (contextOption.Command == null)
+			if (contextOption.Command != null)
 			{
-				return;
+				((CmdBase)contextOption.Command).Refresh();
 			}
-
-
-			((CmdBase)contextOption.Command).Refresh();
 
 			if (contextOption.SubItems != null)
 			{
