@@ -44,14 +44,15 @@ namespace Conversions.ElectronicProducts.Bootloaders
 		/// <returns>The correspondeing <see cref="BootloaderType"/> (or Unknown if not applicable).</returns>
 		public static BootloaderType BootloaderListItemTypeToBootloaderType(BootloaderListItemType itemType)
 		{
-			// Only the node entries map to a bootloader type; Bootloader1 and Bootloader2 fall to
-			// Unknown, so mapping a type to its bootloader entry and back gives Unknown.
+			// Both the node entries and the bootloader entries map to a bootloader type.
 			switch (itemType)
 			{
 				case BootloaderListItemType.Node1:
+				case BootloaderListItemType.Bootloader1:
 					return BootloaderType.WallPD;
 
 				case BootloaderListItemType.Node2:
+				case BootloaderListItemType.Bootloader2:
 					return BootloaderType.MobilePD;
 
 				default:
@@ -66,8 +67,7 @@ namespace Conversions.ElectronicProducts.Bootloaders
 		/// <returns>The corresponding <see cref="BootloaderListItemType"/> (or unknown).</returns>
 		public static BootloaderListItemType BootloaderTypeToBootloaderListItemType(BootloaderType bootloaderType)
 		{
-			// This gives the bootloader entry, which the conversion above does not map back to a
-			// type.
+			// This gives the bootloader entry, which the conversion above maps back to the type.
 			switch (bootloaderType)
 			{
 				case BootloaderType.WallPD:
