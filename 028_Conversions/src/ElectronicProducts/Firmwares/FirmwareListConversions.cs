@@ -107,20 +107,20 @@ namespace Conversions.ElectronicProducts.Firmwares
         /// <param name="firmwareType">Firmware type</param>
         public static FirmwareListItemType FirmwareTypeToNodeFirmwareListItemType(FirmwareType firmwareType)
         {
-            // Despite its name this returns the same sub node values as
-            // FirmwareTypeToFirmwareListItemType.
+            // Returns the main node values, whereas FirmwareTypeToFirmwareListItemType returns
+            // the sub node values.
             switch (firmwareType)
             {
                 case FirmwareType.AsicType2SystemKeyFirmware:
-                    return FirmwareListItemType.ASIC2SystemKeyFirmwareSubNode;
+                    return FirmwareListItemType.ASIC2SystemKeyFirmware;
                 case FirmwareType.AsicType2KeyFirmware:
-                    return FirmwareListItemType.ASIC2KeyFirmwareSubNode;
+                    return FirmwareListItemType.ASIC2KeyFirmware;
                 case FirmwareType.AsicType2Cylinder:
-                    return FirmwareListItemType.ASIC2CylinderSubNode;
+                    return FirmwareListItemType.ASIC2Cylinder;
                 case FirmwareType.MobilePD:
-                    return FirmwareListItemType.MobileRemoteFirmwareSubNode;
+                    return FirmwareListItemType.MobileRemoteFirmware;
                 case FirmwareType.WallMountedPD:
-                    return FirmwareListItemType.WallMountedRemoteFirmwareSubNode;
+                    return FirmwareListItemType.WallMountedRemoteFirmware;
             }
             return FirmwareListItemType.Unknown;
         }
