@@ -38,15 +38,14 @@ namespace CustomExceptions.Entities.Users.UserRights
     #endregion
 
     /// <summary>
-    /// Always adds a UserRights line, whether or not data was given.
+    /// Adds a UserRights line with the bytes of the data given; the parsers always give some.
     /// </summary>
     public override string ToString()
     {
       var data = new ExceptionData(this);
 
-      // This concatenation calls ToString on the array, so a null array throws here instead of
-      // producing text.
-      data.AddCustomData("UserRights = " + UserRights.ToString());
+      // This concatenation writes the bytes of the array.
+      data.AddCustomData("UserRights = " + BitConverter.ToString(UserRights));
 
       return data.ToString();
     }
