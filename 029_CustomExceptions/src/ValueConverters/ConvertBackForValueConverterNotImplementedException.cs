@@ -82,15 +82,15 @@ namespace CustomExceptions.ValueConverters
         /// <returns>String containing the exception data</returns>
         public override string ToString()
         {
-            // Every value below is printed through ToString, so a null value, target type,
-            // parameter or culture makes this method throw a NullReferenceException instead of
+            // The types and culture below are printed through ToString, so a null target type
+            // or culture makes this method throw a NullReferenceException instead of
             // producing the log text.
             ExceptionData e = new ExceptionData(this);
             e.AddCustomData("ValueConverterType = " + ValueConverterType.ToString());
-            e.AddCustomData("Value = " + Value.ToString());
+            e.AddCustomData("Value = " + Value);
             e.AddCustomData("TargetType = " + TargetType.ToString());
-            // A binding often passes no converter parameter; in that case this line throws.
-            e.AddCustomData("Parameter = " + Parameter.ToString());
+            // A binding often passes no converter parameter; in that case an empty value is printed.
+            e.AddCustomData("Parameter = " + Parameter);
             e.AddCustomData("CultureInfo = " + CultureInfo.ToString());
             return e.ToString();
         }
