@@ -104,7 +104,7 @@ namespace DatabaseManager.SQLServer
         {
             // The SqlParameterCollection indexer matches ParameterName exactly, so the lookup name
             // must match the name given to AddParameter, including any '@'.
-            SqlParameter nativeParameter = _Command.Parameters[parameterName];
+            SqlParameter nativeParameter = _Command.Parameters.Contains(parameterName) ? _Command.Parameters[parameterName] : null;
             if (nativeParameter == null)
             {
                 return null;
