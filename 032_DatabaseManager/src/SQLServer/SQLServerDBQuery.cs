@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using DatabaseManager.Exceptions.Queries;
 
@@ -63,7 +64,8 @@ namespace DatabaseManager.SQLServer
 
             // The SQL text should write the placeholder without its own parentheses, for example
             // "IN @ids", because parentheses are added here.
-            _Query.CommandText = _Query.CommandText.Replace(parameterName, "(" + String.Join(", ", parameters.Select(p => p.ParameterName)) + ")");
+            string expandedList = "(" + String.Join(", ", parameters.Select(p => p.ParameterName)) + ")";
+            _Query.CommandText = Regex.Replace(_Query.CommandText, Regex.Escape(parameterName) + @"(?![\w@$#])", m => expandedList);
             _Query.Parameters.AddRange(parameters);
 
             return this;
