@@ -141,19 +141,21 @@ namespace Managers.DataManager.DataContainers.SystemLoaders.Base
         }
 
         /// <summary>
-        /// Returns true only on the first check after cancellation. That check sets
-        /// LoadingCancelled and sends the cancelled message once; later checks return false.
+        /// Returns true on every check after cancellation. The first check sets
+        /// LoadingCancelled and sends the cancelled message once.
         /// </summary>
         protected bool CancellationRequested()
         {
             if (_CancellationToken.IsCancellationRequested)
+            {
                 if (ProgressTracker.LoadedStatus != SystemLoadedStatus.LoadingCancelled)
                 {
                     _ProgressTracker.LoadedStatus = SystemLoadedStatus.LoadingCancelled;
                     MessageManager.Send(new SystemLoadingCancelledMessage(SystemContext));
-
-                    return true;
                 }
+
+                return true;
+            }
             return false;
         }
 
