@@ -65,8 +65,8 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
         /// <summary>
         /// The async void method returns to its caller at the first await. Any ordering between
-        /// sections therefore depends on how the base class runs tasks, and exceptions thrown after
-        /// the await do not reach the caller.
+        /// sections therefore depends on how the base class runs tasks; a load that throws ends the
+        /// section unloaded, so the system still ends its load.
         /// </summary>
         private async void LoadSystemInformation()
         {
@@ -78,7 +78,15 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
             MessageManager.Send(new BeginLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.SystemInformation));
             
             SystemContext.ServicesCache.SystemService = ServiceManager.GetService<ISystemService>(SystemContext);
-            await SystemContext.ServicesCache.SystemService.LoadSystemAsync();
+            try
+            {
+                await SystemContext.ServicesCache.SystemService.LoadSystemAsync();
+            }
+            catch (Exception)
+            {
+                MessageManager.Send(new EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.SystemInformation));
+                return;
+            }
 
             // If cancellation happens during the load, the section is left not Completed and no
             // end message is sent, even though the service was already cached.
