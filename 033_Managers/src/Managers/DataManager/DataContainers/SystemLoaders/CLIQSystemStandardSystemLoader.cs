@@ -37,20 +37,20 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 		/// </summary>
 		private void SetupDetailProgress()
 		{
-			// Every section is set to NotReady before any task is queued, so a section skipped by
+			// Every loaded section is set to NotReady before any task is queued, so a section skipped by
 			// cancellation still reads as not ready instead of keeping its NotRequired default.
 			SystemContext.LoaderProgress.DetailedStatus.SystemInformation = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.SystemCounters = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.MechanicalPositions = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.MechanicalKeys = SystemLoaderSectionStatus.NotReady;
-			SystemContext.LoaderProgress.DetailedStatus.Cylinders = SystemLoaderSectionStatus.NotReady;
+			SystemContext.LoaderProgress.DetailedStatus.Cylinders = SystemLoaderSectionStatus.NotRequired;
 			SystemContext.LoaderProgress.DetailedStatus.KeyGroups = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.ElectronicKeys = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.RemotePDs = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.LocalPDs = SystemLoaderSectionStatus.NotReady;
-			// Cylinders and CKeys are marked NotReady here, but no task in this loader sets them
-			// to Ready, so their Is...Ready checks stay false after a full load.
-			SystemContext.LoaderProgress.DetailedStatus.CKeys = SystemLoaderSectionStatus.NotReady;
+			// Cylinders and CKeys are not loaded by any task in this loader, so they are marked
+			// NotRequired and do not hold back a full load.
+			SystemContext.LoaderProgress.DetailedStatus.CKeys = SystemLoaderSectionStatus.NotRequired;
 		}
 
 		/// <summary>
