@@ -42,13 +42,13 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 		/// </summary>
 		private void SetupDetailProgress()
 		{
-			// A mechanical system sets only these five sections. Key groups, electronic keys,
-			// programming devices and CKeys keep their NotRequired default and count as ready.
+			// A mechanical system loads only four sections; cylinders are not loaded here. Key groups,
+			// electronic keys, programming devices and CKeys keep their NotRequired default and count as ready.
 			SystemContext.LoaderProgress.DetailedStatus.SystemInformation = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.SystemCounters = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.MechanicalPositions = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.MechanicalKeys = SystemLoaderSectionStatus.NotReady;
-			SystemContext.LoaderProgress.DetailedStatus.Cylinders = SystemLoaderSectionStatus.NotReady;
+			SystemContext.LoaderProgress.DetailedStatus.Cylinders = SystemLoaderSectionStatus.NotRequired;
 		}
 
 		/// <summary>
@@ -61,7 +61,7 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 			SetupDetailProgress();
 
 			// There are only four tasks here, in the order system information, counters,
-			// positions, keys. Cylinders is set NotReady but never set to Ready in this loader.
+			// positions, keys. Cylinders is set NotRequired since this loader does not load it.
 			AddTask(LoadSystemInformation);
 			AddTask(LoadSystemCounters);
 			AddTask(LoadMechanicalPositions);
