@@ -594,6 +594,7 @@ namespace DataModel.ElectronicProducts
                         // Cleared after the message has been handled, so the next ReadPD call
                         // reads the device again.
                         Readed = false;
+                        return true;
                     }
                     else
                     {
