@@ -57,27 +57,47 @@ namespace DataModel.Misc.CLIQ
         public ICLIQProgrammingHardwareInformation HardwareInformation
         {
             get { return _HardwareInformation; }
-            private set { _HardwareInformation = value; }
+            private set
+            {
+                if (_HardwareInformation != null) _HardwareInformation.OnChanged -= OnHardwareChanged;
+                _HardwareInformation = value;
+                if (_HardwareInformation != null) _HardwareInformation.OnChanged += OnHardwareChanged;
+            }
         }
 
 
         public ICLIQOptionsInformation OptionsInformation
         {
             get { return _OptionsInformation; }
-            private set { _OptionsInformation = value; }
+            private set
+            {
+                if (_OptionsInformation != null) _OptionsInformation.OnChanged -= OnOptionsChanged;
+                _OptionsInformation = value;
+                if (_OptionsInformation != null) _OptionsInformation.OnChanged += OnOptionsChanged;
+            }
         }
 
         public ICLIQWaferInformation WaferInformation
         {
             get { return _WaferInformation; }
-            private set { _WaferInformation = value; }
+            private set
+            {
+                if (_WaferInformation != null) _WaferInformation.OnChanged -= OnWaferChanged;
+                _WaferInformation = value;
+                if (_WaferInformation != null) _WaferInformation.OnChanged += OnWaferChanged;
+            }
         }
 
 
         public ICLIQProgrammingFirmwareInformation FirmwareInformation
         {
             get { return _FirmwareInformation; }
-            private set { _FirmwareInformation = value; }
+            private set
+            {
+                if (_FirmwareInformation != null) _FirmwareInformation.OnChanged -= OnFirmwareChanged;
+                _FirmwareInformation = value;
+                if (_FirmwareInformation != null) _FirmwareInformation.OnChanged += OnFirmwareChanged;
+            }
         }
 
         #endregion
@@ -109,8 +129,8 @@ namespace DataModel.Misc.CLIQ
                 programmingInformationClone.Ref_IDElectronicProductUsed = information.ElectronicProductUsed.ID;
             }
 
-            // Each sub-object is cloned, but the clone's constructor handlers stay on the
-            // originals it replaced, so changes inside the new sub-objects are not forwarded.
+            // Each sub-object is cloned; the setters move the clone's handlers onto the new
+            // sub-objects, so changes inside them are forwarded.
             programmingInformationClone.SerialNumber = SerialNumber;
             (programmingInformationClone as CLIQProgrammingInformation).HardwareInformation = HardwareInformation.Clone();
             (programmingInformationClone as CLIQProgrammingInformation).OptionsInformation = OptionsInformation.Clone();
@@ -121,7 +141,7 @@ namespace DataModel.Misc.CLIQ
         }
 
         /// <summary>
-        /// The sub-objects are assigned by reference, so source and target share them; the target
+        /// The sub-objects are cloned, so source and target do not share them; the target
         /// must be a CLIQProgrammingInformation, or the cast yields null and the call throws.
         /// </summary>
         public void CopyTo(ICLIQProgrammingInformation target)
@@ -130,10 +150,10 @@ namespace DataModel.Misc.CLIQ
             target.ProgrammingDateTime = ProgrammingDateTime;
             target.Ref_IDElectronicProductUsed = Ref_IDElectronicProductUsed;
             target.SerialNumber = SerialNumber;
-            (target as CLIQProgrammingInformation).HardwareInformation = HardwareInformation;
-            (target as CLIQProgrammingInformation).OptionsInformation = OptionsInformation;
-            (target as CLIQProgrammingInformation).WaferInformation = WaferInformation;
-            (target as CLIQProgrammingInformation).FirmwareInformation = FirmwareInformation;
+            (target as CLIQProgrammingInformation).HardwareInformation = HardwareInformation.Clone();
+            (target as CLIQProgrammingInformation).OptionsInformation = OptionsInformation.Clone();
+            (target as CLIQProgrammingInformation).WaferInformation = WaferInformation.Clone();
+            (target as CLIQProgrammingInformation).FirmwareInformation = FirmwareInformation.Clone();
 
         }
 
