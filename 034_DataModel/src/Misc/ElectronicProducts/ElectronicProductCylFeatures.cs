@@ -42,12 +42,19 @@ namespace DataModel.Misc.ElectronicProducts
             {
                 return _MotorInfo;
             }
-            // Replacing the motor info does not move the subscription: the object built in the
-            // constructor stays subscribed, and edits inside the new object raise no "MotorInfo"
-            // change here.
+            // Replacing the motor info moves the subscription: the previous object is detached,
+            // and edits inside the new object raise a "MotorInfo" change here.
             set
             {
+                if (_MotorInfo != null)
+                {
+                    _MotorInfo.OnChanged -= OnMotorInfoChanged;
+                }
                 _MotorInfo = value;
+                if (_MotorInfo != null)
+                {
+                    _MotorInfo.OnChanged += OnMotorInfoChanged;
+                }
                 Changed("MotorInfo");
             }
         }
@@ -174,7 +181,7 @@ namespace DataModel.Misc.ElectronicProducts
             var features = new ElectronicProductCylFeatures();
 
             // The copy's own motor info, created in its constructor, is replaced here, and that
-            // replaced object still reports its changes to the copy.
+            // replaced object no longer reports its changes to the copy.
             features.MotorInfo = MotorInfo;
             features.LoadBigCapTo2_7v = LoadBigCapTo2_7v;
             features.SupportDelayLockOptions = SupportDelayLockOptions;
