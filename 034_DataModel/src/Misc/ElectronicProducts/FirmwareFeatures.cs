@@ -62,11 +62,12 @@ namespace DataModel.Misc.ElectronicProducts
 		}
 
 		/// <summary>
-		/// ForCLIQConnectKeys is not copied, so the clone keeps its default of false.
+		/// Copies every feature flag, including ForCLIQConnectKeys, into a new object.
 		/// </summary>
 		public IFirmwareFeatures Clone()
 		{
 			FirmwareFeatures output = new FirmwareFeatures();
+			output.ForCLIQConnectKeys = ForCLIQConnectKeys;
 
 			((IFirmwareFeatures) output).SupportRemotePDAlternativeFCodes = SupportRemotePDAlternativeFCodes;
 			((IFirmwareFeatures) output).Unreleased = Unreleased;
@@ -77,11 +78,12 @@ namespace DataModel.Misc.ElectronicProducts
 		}
 		
 		/// <summary>
-		/// ForCLIQConnectKeys is not copied; the target keeps its own value.
+		/// Copies every feature flag, including ForCLIQConnectKeys, onto the target.
 		/// </summary>
 		public void CopyTo(IFirmwareFeatures target)
 		{
 			target.SupportRemotePDAlternativeFCodes = SupportRemotePDAlternativeFCodes;
+			target.ForCLIQConnectKeys = ForCLIQConnectKeys;
 			target.SupportCLIQGO = SupportCLIQGO;
 			target.Unreleased = Unreleased;
 			target.RemotePDOptions = RemotePDOptions;
