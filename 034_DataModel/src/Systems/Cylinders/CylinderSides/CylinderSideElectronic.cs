@@ -25,8 +25,8 @@ namespace DataModel.Systems.Cylinders.CylinderSides
         private ICLIQProgrammingInformation _ProgrammingInfo = null;
 
         /// <summary>
-        /// Subscribes to the child objects created here; a replacement assigned through the setters
-        /// is not subscribed.
+        /// Subscribes to the child objects created here; a replacement identity assigned through its
+        /// setter is not subscribed.
         /// </summary>
         public CylinderSideElectronic()
         {
@@ -80,7 +80,11 @@ namespace DataModel.Systems.Cylinders.CylinderSides
 
             set
             {
+                if (_ProgrammingInfo != null) _ProgrammingInfo.OnChanged -= OnProgrammingInfoChanged;
+
                 _ProgrammingInfo = value;
+
+                if (_ProgrammingInfo != null) _ProgrammingInfo.OnChanged += OnProgrammingInfoChanged;
 
                 Changed(nameof(CLIQProgrammingInformation));
             }
@@ -137,7 +141,7 @@ namespace DataModel.Systems.Cylinders.CylinderSides
             ((result.CLIQIdentity as CLIQIdentity)).SetData(CLIQIdentity.Clone());
             result.Ref_IDElectronicProductAssigned = Ref_IDElectronicProductAssigned;
             // Assigning a cloned programming information replaces the object the constructor
-            // subscribed to, so later changes inside it are not forwarded by the clone.
+            // subscribed to; the setter moves the subscription to the new object.
             result.CLIQProgrammingInformation = CLIQProgrammingInformation.Clone();
 
             return result;
