@@ -528,7 +528,7 @@ namespace DataModel.Systems
 		/// </summary>
 		public ISystem Clone()
 		{
-			ISystem clone = Create();
+			System clone = Create();
 
 			clone.Ref_IDInstallation = this.Installation.ID;
 			clone.ID = this.ID;
@@ -561,18 +561,18 @@ namespace DataModel.Systems
 			clone.DCS_DeploymentEnvironment = this.DCS_DeploymentEnvironment;
 			clone.ActivationCodeRandomPart = this.ActivationCodeRandomPart;
 
-			// The clone's sub-entities also report to this instance, so changing them raises
-			// notifications on the original as well as on the clone.
-			clone.Address.OnChanged += this.OnAddressChanged;
-			clone.CreationInformation.OnChanged += this.OnCreationInfoChanged;
-			clone.UpdatingInformation.OnChanged += this.OnUpdatingInfoChanged;
-			clone.ImportingInformation.OnChanged += this.OnImportingInfoChanged;
-			clone.ExportingInformation.OnChanged += this.OnExportingInfoChanged;
-			clone.BackupInformation.OnChanged += this.OnBackupInfoChanged;
-			clone.RestoreInformation.OnChanged += this.OnRestoreInfoChanged;
-			clone.UseInformation.OnChanged += this.OnUseInfoChanged;
-			clone.Statistics.OnChanged += this.OnStatisticsChanged;
-			clone.Lockings.OnChanged += this.OnLockingsChanged;
+			// The clone's replaced sub-entities report to the clone, so changing them raises
+			// notifications on the clone only.
+			clone.Address.OnChanged += clone.OnAddressChanged;
+			clone.CreationInformation.OnChanged += clone.OnCreationInfoChanged;
+			clone.UpdatingInformation.OnChanged += clone.OnUpdatingInfoChanged;
+			clone.ImportingInformation.OnChanged += clone.OnImportingInfoChanged;
+			clone.ExportingInformation.OnChanged += clone.OnExportingInfoChanged;
+			clone.BackupInformation.OnChanged += clone.OnBackupInfoChanged;
+			clone.RestoreInformation.OnChanged += clone.OnRestoreInfoChanged;
+			clone.UseInformation.OnChanged += clone.OnUseInfoChanged;
+			// Statistics already reports to the clone from its constructor.
+			clone.Lockings.OnChanged += clone.OnLockingsChanged;
 
 			clone.RecordVersion = this.RecordVersion;
 			clone.Deleted = this.Deleted;
@@ -606,9 +606,8 @@ namespace DataModel.Systems
 			this.RestoreInformation.CopyTo(target.RestoreInformation);
 			this.UseInformation.CopyTo(target.UseInformation);
 			this.Lockings.CopyTo(target.Lockings);
-			// Writes into the target's current branding code object, which may be the cached
-			// shared instance or a default created after a failed lookup.
-			this.BrandingCode.CopyTo(target.BrandingCode);
+			// Stores the code, not the object, so the target looks up its branding again.
+			target.Ref_IDBrandingCode = this.BrandingCode.Code;
 			target.MaxNumberOfCLIQGoCylinders = this.MaxNumberOfCLIQGoCylinders;
 			target.KeyAccessesMode = this.KeyAccessesMode;
 			target.SystemCylinderType = this.SystemCylinderType;
