@@ -137,6 +137,10 @@ namespace DBSchemaUpdater.Managers
 					try
 					{
 						task.Wait();
+						if (!task.Result)
+						{
+							throw new InvalidOperationException("The update step was not applied.");
+						}
 					}
 					catch (Exception ex)
 					{
@@ -527,8 +531,15 @@ namespace DBSchemaUpdater.Managers
 						return false;
 					}
 					string sql = "SELECT COUNT(*) FROM " + DatabaseUtils.GetDBSchemaUpdatesTableName();
-					Task<int> task = DatabaseUtils.ExecuteQueryValue<int>(connection, sql);
+					Task<int?> task = DatabaseUtils.ExecuteQueryValue<int?>(connection, sql);
 					task.Wait();
+
+					// A failed count reads as null: the table is not known to be empty, so nothing is
+					// seeded and the error goes to the caller.
+					if (task.Result == null)
+					{
+						throw new InvalidOperationException("The schema updates table could not be read.");
+					}
 
 					// Any rows at all means the table has been seeded.
 					if (task.Result == 0)
@@ -540,7 +551,7 @@ namespace DBSchemaUpdater.Managers
 				}
 				catch
 				{
-					return false;
+					throw;
 				}
 			});
 		}
