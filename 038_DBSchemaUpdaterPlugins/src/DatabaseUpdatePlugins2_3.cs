@@ -588,8 +588,9 @@ END;";
 AS
 BEGIN
    SET NOCOUNT ON;
-   UPDATE SystemCounters SET NextIDRemotePD = NextIDRemotePD + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
-   SELECT NextIDRemotePD - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
+   UPDATE SystemCounters SET NextIDRemotePD = NextIDRemotePD + 1
+   OUTPUT inserted.NextIDRemotePD - 1
+   WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
 END;";
                 var task = DatabaseUtils.ExecuteNonQuery(connection, update);
                 task.Wait();
