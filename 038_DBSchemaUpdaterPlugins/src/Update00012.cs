@@ -62,14 +62,14 @@ namespace DBSchemaUpdater.Plugins
                 {
                     // It increments the counter first and then returns the value minus one, so the
                     // caller gets the value held before the call. For example, with 1 stored, 2 is
-                    // stored and 1 is returned. The SELECT reads a literal Counters table, while
-                    // the UPDATE uses the resolved table name.
+                    // stored and 1 is returned. The UPDATE uses the resolved table name and outputs
+                    // the value held before the increment in the same statement.
                     string this_command = String.Format(@"CREATE PROCEDURE [counters].[GetNextIDDownloader]
 AS
 BEGIN
    SET NOCOUNT ON;
    UPDATE {0} SET NextIDDownloader = NextIDDownloader + 1
-   SELECT NextIDDownloader - 1 FROM Counters
+   OUTPUT deleted.NextIDDownloader
 END;", DatabaseUtils.GetDBTableName("Counters"));
                     var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Blocks until the CREATE completes.
