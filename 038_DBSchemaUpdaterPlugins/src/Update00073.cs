@@ -80,7 +80,7 @@ namespace DBSchemaUpdater.Plugins
                 // returned. A counter at 1 hands out 1 and leaves 2. This depends on the
                 // NextIDKeyGroup column that step 71 adds. A missing SystemCounters row gives an
                 // empty result.
-                string Query = "CREATE PROCEDURE [systemCounters].[GetNextIDKeyGroup]\r\n   -- Add the parameters for the stored procedure here\r\n   @IDInstallation int,\r\n   @IDSystem int\r\nAS\r\nBEGIN\r\n   -- SET NOCOUNT ON added to prevent extra result sets from\r\n   -- interfering with SELECT statements.\r\n   SET NOCOUNT ON;\r\n\r\n    -- Insert statements for procedure here\r\n   UPDATE SystemCounters SET NextIDKeyGroup = NextIDKeyGroup + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)\r\n   SELECT NextIDKeyGroup - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)\r\nEND";
+                string Query = "CREATE PROCEDURE [systemCounters].[GetNextIDKeyGroup]\r\n   -- Add the parameters for the stored procedure here\r\n   @IDInstallation int,\r\n   @IDSystem int\r\nAS\r\nBEGIN\r\n   -- SET NOCOUNT ON added to prevent extra result sets from\r\n   -- interfering with SELECT statements.\r\n   SET NOCOUNT ON;\r\n\r\n    -- Insert statements for procedure here\r\n   UPDATE SystemCounters SET NextIDKeyGroup = NextIDKeyGroup + 1 OUTPUT inserted.NextIDKeyGroup - 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)\r\nEND";
                 Task<bool> RetVal = DatabaseUtils.ExecuteNonQuery(connection, Query);
                 RetVal.Wait();
                 return RetVal.Result;
