@@ -52,8 +52,11 @@ namespace DBSchemaUpdater.Plugins
 AS
 BEGIN
    SET NOCOUNT ON;
+   SET XACT_ABORT ON;
+   BEGIN TRANSACTION;
    UPDATE SystemCounters SET NextIDLocalPD = NextIDLocalPD + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
    SELECT NextIDLocalPD - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
+   COMMIT TRANSACTION;
 END;";
 
             // Waits synchronously for the command; any exception, including an existing procedure,
