@@ -53,8 +53,11 @@ namespace DBSchemaUpdater.Plugins
 AS
 BEGIN
    SET NOCOUNT ON;
+   SET XACT_ABORT ON;
+   BEGIN TRANSACTION;
    UPDATE SystemCounters SET NextIDCKey = NextIDCKey + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
    SELECT NextIDCKey - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
+   COMMIT TRANSACTION;
 END;";
 
             // The step runs once as one statement; running it again fails because the procedure
