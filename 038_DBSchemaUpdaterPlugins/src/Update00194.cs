@@ -25,8 +25,8 @@ namespace DBSchemaUpdater.Plugins
                 }
                 // The counter is incremented first and the value before the increment is returned.
                 // For example, if the counter is 1, it becomes 2 and 1 is returned. The UPDATE
-                // uses the resolved table name, while the SELECT reads Counters unqualified.
-                string str = string.Format("CREATE PROCEDURE [counters].[GetNextIDBootloader]\r\nAS\r\nBEGIN\r\n   SET NOCOUNT ON;\r\n   UPDATE {0} SET NextIDBootloader = NextIDBootloader + 1\r\n   SELECT NextIDBootloader - 1 FROM Counters\r\nEND;", DatabaseUtils.GetDBTableName("Counters"));
+                // uses the resolved table name and returns the value in the same statement.
+                string str = string.Format("CREATE PROCEDURE [counters].[GetNextIDBootloader]\r\nAS\r\nBEGIN\r\n   SET NOCOUNT ON;\r\n   UPDATE {0} SET NextIDBootloader = NextIDBootloader + 1\r\n   OUTPUT inserted.NextIDBootloader - 1\r\nEND;", DatabaseUtils.GetDBTableName("Counters"));
                 var r = DatabaseUtils.ExecuteNonQuery(connection, str);
                 // Waits so the returned boolean is final.
                 r.Wait();
