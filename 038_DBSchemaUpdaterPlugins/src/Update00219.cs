@@ -62,15 +62,15 @@ namespace DBSchemaUpdater.Plugins
                 if(DatabaseUtils.IsConnectionReadyForExecuteACommand(connection) == false)
                     return false;
 
-                // The increment runs first and the SELECT then returns the value from before it.
+                // The increment and the read run as one statement that returns the value from before it.
                 // For example, a stored 5 becomes 6 and 5 is returned. The UPDATE uses the
-                // resolved table name, but the SELECT reads Counters directly.
+                // resolved table name.
                 String strCommand = String.Format(@"CREATE PROCEDURE [counters].[GetNextIDFirmware]
 AS
 BEGIN
    SET NOCOUNT ON;
    UPDATE {0} SET NextIDFirmware = NextIDFirmware + 1
-   SELECT NextIDFirmware - 1 FROM Counters
+   OUTPUT deleted.NextIDFirmware
 END;",DatabaseUtils.GetDBTableName("Counters"));
 
                 Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, strCommand);
