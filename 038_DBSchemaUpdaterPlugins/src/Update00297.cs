@@ -56,8 +56,10 @@ namespace DBSchemaUpdater.Plugins
                                                "AS\r\n" +
                                                "BEGIN\r\n" +
                                                "   SET NOCOUNT ON;\r\n" +
+                                               "   BEGIN TRANSACTION;\r\n" +
                                                "   UPDATE {0} SET NextIDElectronicProduct = NextIDElectronicProduct + 1\r\n" +
                                                "   SELECT NextIDElectronicProduct - 1 FROM Counters\r\n" +
+                                               "   COMMIT TRANSACTION;\r\n" +
                                                "END;", DBSchemaUpdaterCommon.DatabaseUtils.GetDBTableName("Counters"));
 
             // Only creates the procedure. The counter is not touched until the procedure is
