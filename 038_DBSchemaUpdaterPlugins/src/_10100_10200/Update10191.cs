@@ -72,8 +72,9 @@ namespace DBSchemaUpdater.Plugins._10100_10200
                 // Cylinders.Pickmarked in the old catalog views and drops it with dynamic SQL. It
                 // only looks at objects owned by the current user (uid = user_id()). If no
                 // constraint matches, the subquery yields NULL, the concatenated string becomes
-                // NULL, and exec runs nothing. The second block looks up the literal names
-                // __TableName__ and __ColumnName__. The final ALTER then drops the column itself.
+                // NULL, and exec runs nothing. The second block looks up the default constraint on
+                // Cylinders.Pickmarked in sys.default_constraints, whatever its owner, and drops it.
+                // The final ALTER then drops the column itself.
                 const String query = @"Declare @TABLENAME varchar(max), @COLUMN varchar(max)
 SET @TABLENAME = 'Cylinders'
 SET @COLUMN = 'Pickmarked'
@@ -92,10 +93,10 @@ Declare @CONSTRAINT varchar(max)
                     exec(@CONSTRAINT);
 
 DECLARE @ConstraintName nvarchar(200)
-SELECT @ConstraintName = Name FROM SYS.DEFAULT_CONSTRAINTS WHERE PARENT_OBJECT_ID = OBJECT_ID('__TableName__') AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns 
-WHERE NAME = N'__ColumnName__' AND object_id = OBJECT_ID(N'__TableName__'))
+SELECT @ConstraintName = Name FROM SYS.DEFAULT_CONSTRAINTS WHERE PARENT_OBJECT_ID = OBJECT_ID('Cylinders') AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns 
+WHERE NAME = N'Pickmarked' AND object_id = OBJECT_ID(N'Cylinders'))
 IF @ConstraintName IS NOT NULL
-    EXEC('ALTER TABLE __TableName__ DROP CONSTRAINT ' + @ConstraintName);
+    EXEC('ALTER TABLE Cylinders DROP CONSTRAINT ' + @ConstraintName);
 
 ALTER TABLE Cylinders DROP Column Pickmarked;";
 
