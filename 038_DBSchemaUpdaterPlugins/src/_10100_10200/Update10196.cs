@@ -41,8 +41,8 @@ namespace DBSchemaUpdater.Plugins._10100_10200
                 // SQL Server does not allow a column to be dropped while a default constraint is
                 // bound to it, so the constraint name is looked up in the catalog and dropped
                 // first. If no constraint is found, the subquery gives NULL, the concatenated
-                // string becomes NULL, and exec runs nothing. The second block uses the literal
-                // placeholder names __TableName__ and __ColumnName__ exactly as written. Only the
+                // string becomes NULL, and exec runs nothing. The second block uses the same
+                // @TABLENAME and @COLUMN values as the first. Only the
                 // Pickmarked column is dropped here, not the other columns named in Description.
                 Task<bool> taskNonQuery = DatabaseUtils.ExecuteNonQuery(connection, @"Declare @TABLENAME varchar(max), @COLUMN varchar(max)
 SET @TABLENAME = 'MechanicalPositions'
@@ -62,10 +62,10 @@ Declare @CONSTRAINT varchar(max)
                     exec(@CONSTRAINT);
 
 DECLARE @ConstraintName nvarchar(200)
-SELECT @ConstraintName = Name FROM SYS.DEFAULT_CONSTRAINTS WHERE PARENT_OBJECT_ID = OBJECT_ID('__TableName__') AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns 
-WHERE NAME = N'__ColumnName__' AND object_id = OBJECT_ID(N'__TableName__'))
+SELECT @ConstraintName = Name FROM SYS.DEFAULT_CONSTRAINTS WHERE PARENT_OBJECT_ID = OBJECT_ID(@TABLENAME) AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns 
+WHERE NAME = @COLUMN AND object_id = OBJECT_ID(@TABLENAME))
 IF @ConstraintName IS NOT NULL
-    EXEC('ALTER TABLE __TableName__ DROP CONSTRAINT ' + @ConstraintName);
+    EXEC('ALTER TABLE ' + @TABLENAME + ' DROP CONSTRAINT ' + @ConstraintName);
 
 ALTER TABLE MechanicalPositions DROP Column Pickmarked;");
                 // Waits synchronously; a fault in the task is caught below and reported as false.
