@@ -96,8 +96,9 @@ namespace DBSchemaUpdater.Plugins._10100_10200
 AS
 BEGIN
 
-   UPDATE SystemCounters Set NextIDCKey = NextIDCKey + 1   WHERE IDSystem = @IDSystem AND IDInstallation = @IDInstallation
-    SET @NewCKeyID = (SELECT NextIDCKey - 1 FROM SystemCounters WHERE IDSystem = @IDSystem AND IDInstallation = @IDInstallation)
+   SET @NewCKeyID = NULL
+   UPDATE SystemCounters Set @NewCKeyID = NextIDCKey = NextIDCKey + 1   WHERE IDSystem = @IDSystem AND IDInstallation = @IDInstallation
+    SET @NewCKeyID = @NewCKeyID - 1
 
 END  ;";
                 // The call blocks until the script finishes; errors end in the catch and return
