@@ -70,8 +70,9 @@ AS
 BEGIN
    SET NOCOUNT ON;
 
-   UPDATE SystemCounters SET NextIDKeyGroup = NextIDKeyGroup + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
-   SET @NewIDKeyGroup = ( SELECT NextIDKeyGroup - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) )
+   SET @NewIDKeyGroup = NULL
+   UPDATE SystemCounters SET @NewIDKeyGroup = NextIDKeyGroup = NextIDKeyGroup + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
+   SET @NewIDKeyGroup = @NewIDKeyGroup - 1
 END;";
 
                 // Defines the procedure; it is not called here.
