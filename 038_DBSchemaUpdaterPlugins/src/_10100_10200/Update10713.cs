@@ -71,8 +71,8 @@ AS
 BEGIN
    SET NOCOUNT ON;
 
-   UPDATE SystemCounters SET NextIDElectronicKey = NextIDElectronicKey + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
-   SET @NewIDElectronicKey = ( SELECT NextIDElectronicKey - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) )
+   SET @NewIDElectronicKey = NULL
+   UPDATE SystemCounters SET @NewIDElectronicKey = NextIDElectronicKey, NextIDElectronicKey = NextIDElectronicKey + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
 END ;";
 
                 // Creates the procedure only; no counter changes here.
