@@ -87,8 +87,9 @@ namespace DBSchemaUpdater.Plugins._10100_10200
                                     + "BEGIN" + Environment.NewLine 
                                     + "   SET NOCOUNT ON;" + Environment.NewLine 
                                     + "" + Environment.NewLine 
-                                    + "   UPDATE SystemCounters SET NextIDCylinder = NextIDCylinder + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)" + Environment.NewLine 
-                                    + "   SET @NewCylinderID = ( SELECT NextIDCylinder - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) )" + Environment.NewLine 
+                                    + "   SET @NewCylinderID = NULL" + Environment.NewLine 
+                                    + "   UPDATE SystemCounters SET @NewCylinderID = NextIDCylinder = NextIDCylinder + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)" + Environment.NewLine 
+                                    + "   SET @NewCylinderID = @NewCylinderID - 1" + Environment.NewLine 
                                     + "END ;";
 
                 System.Threading.Tasks.Task< bool > taskResult = DatabaseUtils.ExecuteNonQuery( connection, sSQLString );
