@@ -81,7 +81,7 @@ namespace DBSchemaUpdater.Plugins._10100_10200
                 if ( ! DatabaseUtils.IsConnectionReadyForExecuteACommand( connection ) )
                     return false;
 
-                // The counter is bumped first and the value minus one is read back. For example,
+                // The counter is bumped and its previous value is returned by the same statement. For example,
                 // if the stored value is 5, it becomes 6 and the procedure returns 5. The update
                 // has no WHERE clause, so it applies to every row of CompanyCounters.
                 string sSQLString =   "ALTER PROCEDURE [companyCounters].[GetNextIDDownloader]" + Environment.NewLine
@@ -89,7 +89,7 @@ namespace DBSchemaUpdater.Plugins._10100_10200
                                     + "BEGIN" + Environment.NewLine
                                     + "   SET NOCOUNT ON;" + Environment.NewLine
                                     + "   UPDATE CompanyCounters SET NextIDDownloader = NextIDDownloader + 1" + Environment.NewLine
-                                    + "   SELECT NextIDDownloader - 1 FROM CompanyCounters " + Environment.NewLine
+                                    + "   OUTPUT deleted.NextIDDownloader " + Environment.NewLine
                                     + "END;";
 
                 System.Threading.Tasks.Task< bool > taskResult = DatabaseUtils.ExecuteNonQuery( connection, sSQLString );
