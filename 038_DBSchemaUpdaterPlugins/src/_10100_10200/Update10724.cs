@@ -90,8 +90,11 @@ namespace DBSchemaUpdater.Plugins._10100_10200
 AS
 BEGIN
    SET NOCOUNT ON;
+   SET XACT_ABORT ON;
+   BEGIN TRANSACTION;
    UPDATE CompanyCounters SET NextIDFirmware = NextIDFirmware + 1
    SELECT NextIDFirmware - 1 FROM CompanyCounters 
+   COMMIT TRANSACTION;
 END;";
                 // Waits for the ALTER to finish before returning its result.
                 Task<bool> result = DatabaseUtils.ExecuteNonQuery(connection, sql);
