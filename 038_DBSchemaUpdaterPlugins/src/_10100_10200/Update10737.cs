@@ -78,13 +78,13 @@ namespace DBSchemaUpdater.Plugins._10100_10200
                 // The procedure increments the counter and then returns the value from before the
                 // increment. If NextIDElectronicProduct is 100, it becomes 101 and 100 is handed
                 // out. The UPDATE has no WHERE, so every row in CompanyCounters is incremented,
-                // and the SELECT returns one value per row.
+                // and its OUTPUT clause returns one value per row.
                 string commandText = @"ALTER PROCEDURE [companyCounters].[GetNextIDElectronicProduct]
 AS
 BEGIN
    SET NOCOUNT ON;
    UPDATE CompanyCounters SET NextIDElectronicProduct = NextIDElectronicProduct + 1 
-   SELECT NextIDElectronicProduct - 1 FROM CompanyCounters  
+   OUTPUT inserted.NextIDElectronicProduct - 1
 END;";
                 var t = DatabaseUtils.ExecuteNonQuery(connection, commandText);
                 t.Wait();
