@@ -253,7 +253,7 @@ BEGIN
 
    BEGIN TRANSACTION
       DECLARE @id INT 
-      SET @id = @FirstCylinderID
+      SET @id = @FirstCylinderID - 1
       UPDATE #CreateCylindersASac    SET @id = id = @id + 1
    COMMIT TRANSACTION 
    -- WE END THE LAST TRANSACCTION SO WE CAN PARALLELIZE AGAIN
