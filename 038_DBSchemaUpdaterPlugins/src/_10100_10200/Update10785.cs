@@ -75,6 +75,7 @@ namespace DBSchemaUpdater.Plugins._10100_10200 {
             "AS\r\n" +
             "BEGIN\r\n" +
             "   SET NOCOUNT ON;\r\n" +
+            "   BEGIN TRANSACTION\r\n" +
             "   -- normal update\r\n" +
             "   UPDATE SystemCounters SET NextIDCylinder = NextIDCylinder + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)\r\n" +
             "   SET @NewCylinderID = ( SELECT NextIDCylinder - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) )\r\n" +
@@ -83,6 +84,7 @@ namespace DBSchemaUpdater.Plugins._10100_10200 {
             "   IF @CylinderRange > 1 \r\n" +
             "      UPDATE SystemCounters SET NextIDCylinder = NextIDCylinder + @CylinderRange -1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)\r\n" +
             "\r\n" +
+            "   COMMIT TRANSACTION\r\n" +
             "END "
             +"  ;";
                 var res = DatabaseUtils.ExecuteNonQuery(connection, UPDATE_QRY);
