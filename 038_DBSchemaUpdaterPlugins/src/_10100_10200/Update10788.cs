@@ -72,12 +72,13 @@ AS
 BEGIN
    SET NOCOUNT ON;
 
-   UPDATE SystemCounters SET NextIDElectronicKey = NextIDElectronicKey + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
-   SET @NewIDElectronicKey = ( SELECT NextIDElectronicKey - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) )
-
    -- check if we have to jump a @KeyRange number 
-   IF @KeyRange > 1 
-      UPDATE SystemCounters SET NextIDElectronicKey = NextIDElectronicKey + @KeyRange -1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
+   DECLARE @Step int
+   SET @Step = CASE WHEN @KeyRange > 1 THEN @KeyRange ELSE 1 END
+   SET @NewIDElectronicKey = NULL
+
+   UPDATE SystemCounters SET @NewIDElectronicKey = NextIDElectronicKey = NextIDElectronicKey + @Step WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
+   SET @NewIDElectronicKey = @NewIDElectronicKey - @Step
 END   ;";
 
             Task<bool> doTask = DatabaseUtils.ExecuteNonQuery(connection, updateStoreProcedure);
