@@ -137,8 +137,8 @@ namespace DBSchemaUpdater.Plugins._10100_10200
             "         (IDKeyGroup = @IDKeyGroup) AND                                            "+Environment.NewLine+
             "         (CLIQIdentity_Group = 0) AND                                              "+Environment.NewLine+
             "         (CLIQIdentity_ID = 0) AND                                                 "+Environment.NewLine+
-            "         (ProgrammingInfo_Mode = 2) AND                                            "+Environment.NewLine+
-            "         ((Lockings & 2) = 1)                                                      "+Environment.NewLine+
+            "         (ProgrammingInfo_Mode <> 2) AND                                           "+Environment.NewLine+
+            "         ((Lockings & 2) = 0)                                                      "+Environment.NewLine+
             "                                                                                   "+Environment.NewLine+
             "      DECLARE @NewElectronicKeyQty Int;                                            "+Environment.NewLine+
             "                                                                                   "+Environment.NewLine+
