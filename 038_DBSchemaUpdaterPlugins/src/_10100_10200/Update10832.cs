@@ -77,7 +77,7 @@ namespace DBSchemaUpdater.Plugins._10100_10200
             "   SELECT * FROM Customers WHERE ID In (SELECT IDCustomer FROM #TempTable) AND (DisplayName LIKE '%' + @Filter + '%')\r\n" +
             "   ORDER BY DisplayName OFFSET @RangeFrom - 1 ROWS FETCH NEXT (@RangeTo - @RangeFrom + 1) ROWS ONLY\r\n" +
             "\r\n" +
-            "   SELECT @TOTAL = (SELECT TOP 1 Count(1) FROM #TempTable)\r\n" +
+            "   SELECT @TOTAL = (SELECT Count(1) FROM Customers WHERE ID In (SELECT IDCustomer FROM #TempTable) AND (DisplayName LIKE '%' + @Filter + '%'))\r\n" +
             "   \r\n" +
             "END;"
             ;
