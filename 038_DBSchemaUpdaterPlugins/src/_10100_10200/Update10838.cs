@@ -64,11 +64,14 @@ namespace DBSchemaUpdater.Plugins._10100_10200
             "AS\r\n" +
             "BEGIN\r\n" +
             " SET NOCOUNT ON;\r\n" +
+            " SET XACT_ABORT ON;\r\n" +
+            " BEGIN TRAN;\r\n" +
             " UPDATE dbo.SystemCYMENEXGenerator \r\n" +
             "                SET CurrentCounter = CurrentCounter + 1,\r\n" +
             "                        RecordVersion = RecordVersion + 1\r\n" +
             "                        WHERE (AACompanyCode = @AACompanyCode);\r\n" +
             " SELECT * FROM dbo.SystemCYMENEXGenerator WHERE (AACompanyCode = @AACompanyCode); \r\n" +
+            " COMMIT TRAN;\r\n" +
             "END;"
             ;
 
