@@ -65,8 +65,8 @@ namespace DBSchemaUpdater.Plugins._10100_10200
             "AS\r\n" +
             "BEGIN\r\n" +
             "   SET NOCOUNT ON;\r\n" +
-            "   UPDATE InstallationCounters SET NextIDSystem = NextIDSystem + 1 WHERE IDInstallation = @IDInstallation\r\n" +
-            "   SET @NewIDSystem = ( SELECT NextIDSystem - 1 FROM InstallationCounters WHERE IDInstallation = @IDInstallation )\r\n" +
+            "   UPDATE InstallationCounters SET @NewIDSystem = NextIDSystem = NextIDSystem + 1 WHERE IDInstallation = @IDInstallation\r\n" +
+            "   SET @NewIDSystem = @NewIDSystem - 1\r\n" +
             "END;"
              ;
 
