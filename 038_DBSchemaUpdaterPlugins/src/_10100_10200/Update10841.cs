@@ -64,8 +64,8 @@ namespace DBSchemaUpdater.Plugins._10100_10200
             "AS\r\n" +
             "BEGIN\r\n" +
             "   SET NOCOUNT ON;\r\n" +
-            "   UPDATE Counters SET NextIDCustomer = NextIDCustomer + 1\r\n" +
-            "   SET @NewIDCustomer = ( SELECT NextIDCustomer - 1 FROM Counters)\r\n" +
+            "   UPDATE Counters SET @NewIDCustomer = NextIDCustomer = NextIDCustomer + 1\r\n" +
+            "   SET @NewIDCustomer = @NewIDCustomer - 1\r\n" +
             "END;"
              ;
 
