@@ -95,10 +95,10 @@ namespace DBSchemaUpdater.Plugins._10100_10200
 
             "DECLARE @ConstraintName nvarchar(200)\r\n" +
             "SELECT @ConstraintName = Name FROM SYS.DEFAULT_CONSTRAINTS \r\n" +
-            "    WHERE PARENT_OBJECT_ID = OBJECT_ID('__TableName__') \r\n" +
-            "    AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = N'__ColumnName__' AND object_id = OBJECT_ID(N'__TableName__'))\r\n" +
+            "    WHERE PARENT_OBJECT_ID = OBJECT_ID('KeyAccesses') \r\n" +
+            "    AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = N'Block' AND object_id = OBJECT_ID(N'KeyAccesses'))\r\n" +
             "IF @ConstraintName IS NOT NULL\r\n" +
-            "    EXEC('ALTER TABLE __TableName__ DROP CONSTRAINT ' + @ConstraintName);\r\n\r\n" + 
+            "    EXEC('ALTER TABLE KeyAccesses DROP CONSTRAINT ' + @ConstraintName);\r\n\r\n" + 
 
             
             "ALTER TABLE KeyAccesses DROP Column Block;";
