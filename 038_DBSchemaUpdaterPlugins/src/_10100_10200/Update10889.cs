@@ -66,9 +66,10 @@ namespace DBSchemaUpdater.Plugins._10100_10200
 
             // AccessesOffset is the count of non-deleted cylinders in the same installation and
             // system plus one. With three live cylinders it is 4, and with none it is 1. Deleted
-            // cylinders are not counted, so after a deletion a new cylinder can get an offset an
-            // existing cylinder already holds. The count and the insert are separate statements
-            // with no lock, so two creates running at once can read the same count.
+            // cylinders are not counted; the offsets above a deleted one are moved down by
+            // SynchroniceAllCylindersOffsetByIDSystem (10890). The count and the insert run in
+            // one transaction with range locks, so two creates running at once cannot read the
+            // same count.
             string cmd = @"  ALTER PROCEDURE [cylinders].[CreateCylinder]
    @NewCylinderID int = 0,
     @IDInstallation int = 0,
@@ -143,9 +144,11 @@ namespace DBSchemaUpdater.Plugins._10100_10200
 AS     
 BEGIN
     SET NOCOUNT ON;
+    SET XACT_ABORT ON;
+   BEGIN TRANSACTION
    -- get new AccessesOffset
    DECLARE @AccessesOffset int = 0 
-   SET @AccessesOffset  = ( SELECT COUNT(*) + 1 FROM Cylinders WHERE IDInstallation = @IDInstallation AND IDSystem = @IDSystem AND Deleted = 0 )
+   SET @AccessesOffset  = ( SELECT COUNT(*) + 1 FROM Cylinders WITH (UPDLOCK, HOLDLOCK) WHERE IDInstallation = @IDInstallation AND IDSystem = @IDSystem AND Deleted = 0 )
    --
     INSERT INTO Cylinders (IDInstallation, IDSystem, ID, Name, SecondName, Marking, AlternativeMarking, Color, Locktype, Notes, CreationPlace, InstalledStatus, 
          Location, Broken, SideTypeA, SideTypeB, LengthA, LengthB, Deleted, Lockings, Replaced, CLIQIdentityA_Group, CLIQIdentityA_ID, 
@@ -171,6 +174,7 @@ BEGIN
          @ProgrammingInfoB_Options_AA, @ProgrammingInfoB_Options_C, @ProgrammingInfoB_Firmware_DownloadedStatus, @ProgrammingInfoB_Firmware_BoardFCode, @ProgrammingInfoB_Firmware_BoardAACode,
          @ProgrammingInfoB_Firmware_BoardFlavorCode, @ProgrammingInfoB_Firmware_BoardMajorVersion, @ProgrammingInfoB_Firmware_BoardMinorVersion, @ProgrammingInfoB_Firmware_BoardStamp,
          @AccessesOffset, @IDAux, @Model, @LockingsSideB,@RecordVersion )
+   COMMIT TRANSACTION
    --
     SELECT * FROM Cylinders WHERE (ID = @NewCylinderID) AND (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
 END   ;";
