@@ -99,10 +99,9 @@ namespace DBSchemaUpdater.Plugins._10200_10400
             }
 
             #region Create Statement Code
-            // Rows are matched on installation and user only, not on IDComputer. The update forces
-            // IDComputer to '', so a matching computer row for the same user is overwritten. When
-            // no row exists, an insert with an empty computer is made. NULL options are allowed
-            // and stored as NULL.
+            // Rows are matched on installation, user and an empty IDComputer, so per-computer rows
+            // for the same user are left untouched. When no row exists, an insert with an empty
+            // computer is made. NULL options are allowed and stored as NULL.
             string lstrCommandText = @"ALTER PROCEDURE [customization].[SetUserSetupOptions]
    @IDInstallation int = 0,
    @IDUser int = 0,
@@ -111,7 +110,7 @@ AS
 BEGIN
    SET NOCOUNT OFF;
 
-   IF NOT EXISTS (SELECT [IDInstallation] FROM dbo.SetupOptions WHERE ([IDInstallation] = @IDInstallation) AND [IDUser] = @IDUser)
+   IF NOT EXISTS (SELECT [IDInstallation] FROM dbo.SetupOptions WHERE ([IDInstallation] = @IDInstallation) AND [IDUser] = @IDUser AND ISNULL([IDComputer], '') = '')
       BEGIN         
          INSERT INTO dbo.SetupOptions (IDInstallation, IDUser, Options, IDComputer) 
          VALUES (@IDInstallation, @IDUser, @SetupOptions, '')                              
@@ -123,7 +122,7 @@ BEGIN
          IDUser = @IDUser,
          Options = @SetupOptions,
             IDComputer = ''
-         WHERE IDInstallation = @IDInstallation AND IDUser = @IDUser
+         WHERE IDInstallation = @IDInstallation AND IDUser = @IDUser AND ISNULL(IDComputer, '') = ''
       END
 END;";
             #endregion Create Statement Code
