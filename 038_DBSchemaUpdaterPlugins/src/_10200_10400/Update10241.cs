@@ -109,7 +109,7 @@ namespace DBSchemaUpdater.Plugins._10200_10400
    @IDInstallation int,
     @IDUser int,
     @IDField int,
-    @FieldValue varchar(MAX)
+    @FieldValue nvarchar(MAX)
 AS
 BEGIN
    SET NOCOUNT OFF;
