@@ -788,6 +788,8 @@ BEGIN
       WHERE (ID = @IDKey) AND (IDInstallation = @IDInstallation) AND (IDUser = @IDUser);
    IF (@@ROWCOUNT <> 1)
    BEGIN
+      UPDATE dbo.Users SET IDKey = @IDKey, RecordVersion = RecordVersion - 1
+         WHERE (IDInstallation = @IDInstallation) AND (ID = @IDUser) AND (IDKey = 0);
       SELECT 0;
       RETURN;
    END
@@ -885,9 +887,11 @@ BEGIN
 
    UPDATE dbo.AAKeys SET IDUser = @IDUser, RecordVersion = RecordVersion + 1      
         WHERE (ID = @IDKey) AND (Active = 1) AND (IDUser = 0) AND (Deleted = 0) AND ((KeyType = 1) OR (KeyType = 3)) AND (ProgrammingInfo_Mode = 2) 
-            AND (CLIQIdentity_Group != 0) AND (CLIQIdentity_ID != 0);
+            AND (CLIQIdentity_Group != 0) AND (CLIQIdentity_ID != 0) AND (IDInstallation = @IDInstallation);
    IF (@@ROWCOUNT <> 1)
    BEGIN
+      UPDATE dbo.Users SET IDKey = 0, RecordVersion = RecordVersion - 1
+         WHERE (IDInstallation = @IDInstallation) AND (ID = @IDUser) AND (IDKey = @IDKey);
       SELECT 0;
       RETURN;
    END
