@@ -83,10 +83,10 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                // ProgrammingInfo_Mode 2 and non-zero CLIQIdentity group and ID can be issued.
                ssql.Append("    WHERE (ID = @IDKey) AND (Active = 1) AND (IDUser = 0) AND (Deleted = 0) AND ((KeyType = 1) OR (KeyType = 3)) AND (ProgrammingInfo_Mode = 2) \r\n");
                ssql.Append("        AND (CLIQIdentity_Group != 0) AND (CLIQIdentity_ID != 0);\r\n");
-               // The user row already changed and isn't reverted, so a 0 here can leave the user's
-               // IDKey set.
+               // The user row already changed, so it is set back to IDKey = 0 before returning 0.
                ssql.Append("   IF (@@ROWCOUNT <> 1)\r\n");
                ssql.Append("   BEGIN\r\n");
+               ssql.Append("      UPDATE dbo.Users SET IDKey = 0 WHERE (IDInstallation = @IDInstallation) AND (ID = @IDUser) AND (IDKey = @IDKey);\r\n");
                ssql.Append("      SELECT 0;\r\n");
                ssql.Append("      RETURN;\r\n");
                ssql.Append("   END\r\n");
