@@ -72,6 +72,7 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                ssql.Append("   SET NOCOUNT OFF;   \r\n");
                ssql.Append("\r\n");
                ssql.Append("   DECLARE @TempTable TABLE (RecordVersion int)\r\n");
+               ssql.Append("   BEGIN TRANSACTION;\r\n");
                ssql.Append("\r\n");
                // Clearing only succeeds if the user currently holds exactly this key, and the
                // version goes up by one.
@@ -82,6 +83,7 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                // is.
                ssql.Append("   IF (@@ROWCOUNT <> 1)\r\n");
                ssql.Append("   BEGIN\r\n");
+               ssql.Append("      ROLLBACK TRANSACTION;\r\n");
                ssql.Append("      SELECT 0;\r\n");
                ssql.Append("      RETURN;\r\n");
                ssql.Append("   END\r\n");
@@ -89,15 +91,17 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                ssql.Append("   UPDATE dbo.AAKeys SET IDUser = 0, RecordVersion = RecordVersion + 1 \r\n");
                // The key must belong to both this installation and this user.
                ssql.Append("      WHERE (ID = @IDKey) AND (IDInstallation = @IDInstallation) AND (IDUser = @IDUser);\r\n");
-               // The earlier user update isn't undone here, so a failure can leave the user
-               // cleared while the key still points at the user.
+               // A failure here rolls back the earlier user update, so both rows stay as they
+               // were.
                ssql.Append("   IF (@@ROWCOUNT <> 1)\r\n");
                ssql.Append("   BEGIN\r\n");
+               ssql.Append("      ROLLBACK TRANSACTION;\r\n");
                ssql.Append("      SELECT 0;\r\n");
                ssql.Append("      RETURN;\r\n");
                ssql.Append("   END\r\n");
                ssql.Append("\r\n");
                ssql.Append("   SELECT TOP 1 @NewRecordVersion = RecordVersion FROM @TempTable\r\n");
+               ssql.Append("   COMMIT TRANSACTION;\r\n");
                ssql.Append("\r\n");
                // 1 means both sides were released and @NewRecordVersion has been set.
                ssql.Append("   SELECT 1;\r\n");
