@@ -78,6 +78,7 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                ssql.Append("\r\n");
                // Issuing only succeeds for an active user who holds no key (IDKey = 0). Each
                // successful change raises the version by one, for example 4 becomes 5.
+               ssql.Append("   BEGIN TRANSACTION;\r\n");
                ssql.Append("    UPDATE dbo.Users SET IDKey = @IDKey, RecordVersion = RecordVersion + 1 \r\n");
                ssql.Append("      OUTPUT INSERTED.RecordVersion INTO @TempTable\r\n");
                ssql.Append("      WHERE (IDInstallation = @IDInstallation) AND (ID = @IDUser) AND (Active = 1) AND (IDKey = 0);   \r\n");
@@ -85,6 +86,7 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                // table is never touched.
                ssql.Append("   IF (@@ROWCOUNT <> 1)\r\n");
                ssql.Append("   BEGIN\r\n");
+               ssql.Append("      ROLLBACK TRANSACTION;\r\n");
                ssql.Append("      SELECT 0;\r\n");
                ssql.Append("      RETURN;\r\n");
                ssql.Append("   END\r\n");
@@ -92,18 +94,20 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                ssql.Append("   UPDATE dbo.AAKeys SET IDUser = @IDUser, RecordVersion = RecordVersion + 1\r\n");
                // The key must be active, unassigned, not deleted, of KeyType 1 or 3, in
                // ProgrammingInfo_Mode 2, and have non-zero CLIQIdentity group and ID.
-               ssql.Append("        WHERE (ID = @IDKey) AND (Active = 1) AND (IDUser = 0) AND (Deleted = 0) AND ((KeyType = 1) OR (KeyType = 3)) AND (ProgrammingInfo_Mode = 2) \r\n");
+               ssql.Append("        WHERE (ID = @IDKey) AND (IDInstallation = @IDInstallation) AND (Active = 1) AND (IDUser = 0) AND (Deleted = 0) AND ((KeyType = 1) OR (KeyType = 3)) AND (ProgrammingInfo_Mode = 2) \r\n");
                ssql.Append("          AND (CLIQIdentity_Group != 0) AND (CLIQIdentity_ID != 0);\r\n");
-               // Nothing here rolls back the earlier user update, so a failure at this point
-               // leaves the user holding IDKey.
+               // A failure at this point rolls back the earlier user update, so the user
+               // does not keep IDKey.
                ssql.Append("   IF (@@ROWCOUNT <> 1)\r\n");
                ssql.Append("   BEGIN\r\n");
+               ssql.Append("      ROLLBACK TRANSACTION;\r\n");
                ssql.Append("      SELECT 0;\r\n");
                ssql.Append("      RETURN;\r\n");
                ssql.Append("   END\r\n");
                ssql.Append("\r\n");
                // The version reported is the user row's, not the key row's.
                ssql.Append("   SELECT TOP 1 @NewRecordVersion = RecordVersion FROM @TempTable\r\n");
+               ssql.Append("   COMMIT TRANSACTION;\r\n");
                ssql.Append("\r\n");
                // 1 means both rows changed. The status comes back as a result set, not a return
                // code.
