@@ -70,12 +70,12 @@ AS
 BEGIN
  SET NOCOUNT OFF;
  -- Variable for the NewUserID
- DECLARE @NewUserID AS int = 0 ;
+ DECLARE @NewUserID AS int ;
  
  -- Create and Get the NewUserID
- UPDATE InstallationCounters SET NextIDUser = NextIDUser + 1 WHERE IDInstallation = @IDInstallation
+ UPDATE InstallationCounters SET @NewUserID = NextIDUser = NextIDUser + 1 WHERE IDInstallation = @IDInstallation
  --SELECT NextIDUser - 1 INTO @NewUserID FROM InstallationCounters WHERE IDInstallation = @IDInstallation 
- SET @NewUserID = ( SELECT NextIDUser -1 FROM InstallationCounters WHERE IDInstallation = @IDInstallation )
+ SET @NewUserID = @NewUserID - 1
  
  -- Insert the new User. If it exists ERROR
  IF NOT EXISTS (SELECT [ID] FROM dbo.Users WHERE ([ID] = @ID) AND (IDInstallation = @IDInstallation))
