@@ -104,9 +104,9 @@ Declare @CONSTRAINT varchar(max)
 
 DECLARE @ConstraintName nvarchar(200)
 SELECT @ConstraintName = Name FROM SYS.DEFAULT_CONSTRAINTS 
-WHERE PARENT_OBJECT_ID = OBJECT_ID('__TableName__') AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = N'__ColumnName__' AND object_id = OBJECT_ID(N'__TableName__'))
+WHERE PARENT_OBJECT_ID = OBJECT_ID(@TABLENAME) AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = @COLUMN AND object_id = OBJECT_ID(@TABLENAME))
 IF @ConstraintName IS NOT NULL
-    EXEC('ALTER TABLE __TableName__ DROP CONSTRAINT ' + @ConstraintName);";
+    EXEC('ALTER TABLE ' + @TABLENAME + ' DROP CONSTRAINT ' + @ConstraintName);";
 
             Task<bool> t = DatabaseUtils.ExecuteNonQuery(connection, query);
             // Waits synchronously so that the result is returned.
