@@ -66,6 +66,7 @@ namespace DBSchemaUpdater.Plugins._10401_10500
                "    SET NOCOUNT OFF;\r\n\r\n" +
                "   DECLARE @TempTable TABLE (RecordVersion int)\r\n\r\n"+
                "    UPDATE Configuration SET \r\n" +
+               "      RecordVersion = RecordVersion + 1,\r\n" +
                "      EmailServer = @EmailServerName,\r\n" +
                "      EmailServerPort = @EmailServerPort,\r\n" +
                "      EmailServerUsername = @EmailServerUsername,\r\n" +
