@@ -78,9 +78,11 @@ namespace DBSchemaUpdater.Plugins._10401_10500
                " DECLARE @NewUserID AS int = 0 ;\r\n" + 
                " \r\n"+
                " -- Create and Get the NewUserID\r\n"+
+               " BEGIN TRAN\r\n"+
                " UPDATE InstallationCounters SET NextIDUser = NextIDUser + 1 WHERE IDInstallation = @IDInstallation\r\n"+
                " --SELECT NextIDUser - 1 INTO @NewUserID FROM InstallationCounters WHERE IDInstallation = @IDInstallation \r\n" +
                " SET @NewUserID = ( SELECT NextIDUser -1 FROM InstallationCounters WHERE IDInstallation = @IDInstallation )\r\n" +
+               " COMMIT TRAN\r\n" +
                " \r\n" +
                " -- Insert the new User. If it exists ERROR\r\n" +
                " IF NOT EXISTS (SELECT [ID] FROM dbo.Users WHERE ([ID] = @ID) AND (IDInstallation = @IDInstallation))\r\n" +
