@@ -51,8 +51,8 @@ namespace DBSchemaUpdater.Plugins._10401_10500
             if (!connection.IsConnectionReadyForExecuteACommand()) return false;
 
             // The user list is built before the delete, because afterwards the expired rows are
-            // gone. The list uses the server's local time minus one hour, while the delete uses
-            // @UTCTokenExpiration, so the two sets can differ. When no rows qualify, FOR XML RAW
+            // gone. Both the list and the delete use @UTCTokenExpiration, so they select the same
+            // rows. When no rows qualify, FOR XML RAW
             // yields NULL, so the final SELECT returns NULL.
             var command = @"CREATE PROCEDURE [sessions].[DeleteExpiredTokens]
  -- USED WITH  AlvelioProg users.SetUsersNotLoggedInByXML
@@ -66,7 +66,7 @@ BEGIN
    -- create list of users to mark as not connected (IDInstallation, IDUser)
    SET @ListUsersXML = (  SELECT IDInstallation,IDUser
                      FROM dbo.Sessions 
-                     WHERE (dateadd(hh,-1,getdate()) > RefreshTokenExpiration)
+                     WHERE (@UTCTokenExpiration > RefreshTokenExpiration)
                     FOR XML RAW )
 
    -- delete sessions expired
