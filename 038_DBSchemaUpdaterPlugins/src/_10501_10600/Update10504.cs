@@ -85,8 +85,8 @@ BEGIN
 
     DECLARE @NewInstallationID AS int = 0;
 
-    UPDATE Counters Set NextIDInstallation = NextIDInstallation + 1   
-    SET @NewInstallationID = (SELECT NExtIDInstallation - 1 FROM Counters)
+    UPDATE Counters Set @NewInstallationID = NextIDInstallation = NextIDInstallation + 1   
+    SET @NewInstallationID = @NewInstallationID - 1
 
     INSERT INTO dbo.Installations (ID, Name, Notes, InstallationType, AACompanyCode, IsMaster, IDReseller, Active, Functionality) 
    VALUES (@NewInstallationID, @Name, @Notes, @InstallationType, @AACompanyCode, 0, @IDReseller, @Active, @InstallationRights)                              
