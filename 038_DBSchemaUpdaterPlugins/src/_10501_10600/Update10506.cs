@@ -101,8 +101,7 @@ namespace DBSchemaUpdater.Plugins._10501_10600
                                         "BEGIN\r\n" +
                                         "   SET NOCOUNT OFF;\r\n\r\n" +
                                         "    DECLARE @NewIDReseller AS int = 0;\r\n\r\n" +
-                                        "    UPDATE Counters Set NextIDReseller = NextIDReseller + 1   \r\n" +
-                                        "    SET @NewIDReseller = (SELECT NextIDReseller - 1 FROM Counters)\r\n\r\n" +
+                                        "    UPDATE Counters Set @NewIDReseller = NextIDReseller, NextIDReseller = NextIDReseller + 1   \r\n\r\n" +
                                         "    INSERT INTO dbo.Resellers (ID, ResellerID, DisplayName, ActivationCode, Email, MobilePhone, PrefixPhone) \r\n" +
                                         "   VALUES (@NewIDReseller, @ResellerID, @DisplayName, @ActivationCode, @Email, @MobilePhone, @PrefixPhone)                              \r\n\r\n" +
                                         "    SELECT * FROM Resellers WHERE (ID = @NewIDReseller)\r\n\r\n" +
