@@ -130,8 +130,8 @@ namespace DBSchemaUpdater.Plugins._10501_10600
                                         "BEGIN\r\n" +
                                         "    SET NOCOUNT OFF;\r\n\r\n" +
                                         "    DECLARE @NewAAKeyID AS int = 0;\r\n\r\n" +
-                                        "    UPDATE CompanyCounters Set NextIDAAKey = NextIDAAKey + 1   \r\n" +
-                                        "    SET @NewAAKeyID = (SELECT NextIDAAKey - 1 FROM CompanyCounters)\r\n\r\n" +
+                                        "    UPDATE CompanyCounters Set @NewAAKeyID = NextIDAAKey = NextIDAAKey + 1   \r\n" +
+                                        "    SET @NewAAKeyID = @NewAAKeyID - 1\r\n\r\n" +
                                         "    INSERT INTO AAKeys (ID, AACompanyCode, Name, Marking, AlternativeMarking, Notes, KeyType, KeyMode, Deleted,  \r\n" +
                                         "        CLIQIdentity_Group, CLIQIdentity_ID, ProgrammingInfo_Mode, ProgrammingInfo_DateTime, ProgrammingInfo_SerialNumber,\r\n" +
                                         "        ProgrammingInfo_IDElectronicProductUsed, IDElectronicProductAssigned, IDInstallation, ProgrammingInfo_Hardware_CompVersion, ProgrammingInfo_Hardware_BoardDateStamp,\r\n" +
