@@ -97,6 +97,8 @@ namespace DBSchemaUpdater.Plugins._10501_10600
                                     "AS\r\n" +
                                     "BEGIN\r\n" +
                                     "   SET NOCOUNT OFF;   \r\n\r\n" +
+                                    "   DECLARE @Rows int;\r\n" +
+                                    "   SET @Rows = 0;\r\n\r\n" +
                                     "    UPDATE dbo.Users SET IDKey = @IDKey, RecordVersion = RecordVersion + 1 \r\n" +
                                     "      WHERE (IDInstallation = @IDInstallation) AND (ID = @IDUser) AND (Active = 1) AND (IDKey = 0);   \r\n" +
                                     "   IF (@@ROWCOUNT <> 1)\r\n" +
@@ -109,14 +111,18 @@ namespace DBSchemaUpdater.Plugins._10501_10600
                                     "       UPDATE dbo.AAKeys SET IDUser = @IDUser, RecordVersion = RecordVersion + 1      \r\n" +
                                     "            WHERE (ID = @IDKey) AND (Active = 1) AND (IDUser = 0) AND (Deleted = 0) AND ((KeyType = 1) OR (KeyType = 3)) AND (ProgrammingInfo_Mode = 2) \r\n" +
                                     "            AND (CLIQIdentity_Group != 0) AND (CLIQIdentity_ID != 0);\r\n" +
+                                    "       SET @Rows = @@ROWCOUNT;\r\n" +
                                     "    END\r\n\r\n" +
                                     "    IF (@AllowNonProgrammed = 1)\r\n" +
                                     "    BEGIN\r\n" +
                                     "       UPDATE dbo.AAKeys SET IDUser = @IDUser, RecordVersion = RecordVersion + 1      \r\n" +
                                     "            WHERE (ID = @IDKey) AND (Active = 1) AND (IDUser = 0) AND (Deleted = 0) AND ((KeyType = 1) OR (KeyType = 3));\r\n" +
+                                    "       SET @Rows = @@ROWCOUNT;\r\n" +
                                     "    END\r\n\r\n" +
-                                    "   IF (@@ROWCOUNT <> 1)\r\n" +
+                                    "   IF (@Rows <> 1)\r\n" +
                                     "   BEGIN\r\n" +
+                                    "      UPDATE dbo.Users SET IDKey = 0, RecordVersion = RecordVersion + 1 \r\n" +
+                                    "         WHERE (IDInstallation = @IDInstallation) AND (ID = @IDUser) AND (IDKey = @IDKey);\r\n" +
                                     "      SELECT 0\r\n" +
                                     "      RETURN;\r\n" +
                                     "   END\r\n   \r\n" +
