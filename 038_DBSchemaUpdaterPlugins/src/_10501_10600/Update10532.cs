@@ -68,8 +68,8 @@ namespace DBSchemaUpdater.Plugins._10501_10600
             string sqlCmd;
 
 
-            // The user is updated first and the key second, with no transaction. If the key update
-            // then matches no row, the procedure returns 0 but the user keeps the new IDKey. With
+            // The user is updated first and the key second, in one transaction. If the key update
+            // then matches no row, the procedure rolls back both updates and returns 0. With
             // @AllowNonProgrammed = 0, the key must also be in programming mode 2 with a nonzero
             // CLIQ group and ID. Values other than 0 or 1 skip both key branches and still return
             // 1. Each @@ROWCOUNT check requires exactly one row, so a user that already has a key
@@ -82,6 +82,7 @@ namespace DBSchemaUpdater.Plugins._10501_10600
 @AllowNonProgrammed Bit = 0
 AS
 BEGIN
+       BEGIN TRANSACTION;
        SET NOCOUNT OFF;     
 
     UPDATE dbo.Users SET IDKey = @IDKey, RecordVersion = RecordVersion + 1 
@@ -89,6 +90,7 @@ BEGIN
               
        IF  (@@ROWCOUNT <> 1)
        BEGIN
+              ROLLBACK TRANSACTION;
               SELECT 0;
               RETURN;
        END
@@ -102,6 +104,7 @@ BEGIN
               
               IF   (@@ROWCOUNT <> 1)
                      BEGIN
+                           ROLLBACK TRANSACTION;
                            SELECT 0
                            RETURN;
                      END
@@ -114,11 +117,13 @@ BEGIN
 
               IF   (@@ROWCOUNT <> 1)
                      BEGIN
+                           ROLLBACK TRANSACTION;
                            SELECT 0
                            RETURN;
                      END
     END
        
+       COMMIT TRANSACTION;
        SELECT 1;
 END
 ;";
