@@ -75,8 +75,8 @@ namespace DBSchemaUpdater.Plugins._10501_10600
                 }
 
                 // Returns one row with the requested field and the RecordVersion. An unknown field
-                // id gives NULL, and no row is returned for an unknown system. The CASE branches
-                // mix column types, so the result type follows SQL Server type precedence.
+                // id gives NULL, and no row is returned for an unknown system. The numeric columns
+                // are converted to text, so every CASE branch yields a text value.
                 string commandText = "CREATE PROCEDURE [systems].[GetSystemField] \r\n" + 
 "   @IDInstallation int,\r\n" + 
 "    @IDSystem int,\r\n" + 
@@ -93,8 +93,8 @@ namespace DBSchemaUpdater.Plugins._10501_10600
 "         WHEN 5 THEN Country\r\n" + 
 "         WHEN 6 THEN State\r\n" + 
 "            WHEN 7 THEN ZipCode\r\n" + 
-"            WHEN 8 THEN BrandingCode\r\n" + 
-"            WHEN 9 THEN MaxNumberOfCLIQGoCylinders\r\n" + 
+"            WHEN 8 THEN CONVERT(nvarchar(max), BrandingCode)\r\n" + 
+"            WHEN 9 THEN CONVERT(nvarchar(max), MaxNumberOfCLIQGoCylinders)\r\n" + 
 "            WHEN 10 THEN Notes\r\n" + 
 "         WHEN 11 THEN SystemTimeZone\r\n" + 
 "               ELSE NULL\r\n" + 
