@@ -83,7 +83,7 @@ namespace DBSchemaUpdater.Plugins._10501_10600
 "   @IDInstallation int,\r\n" + 
 "    @IDSystem int,\r\n" + 
 "    @IDField int,\r\n" + 
-"    @FieldValue varchar(MAX),\r\n" + 
+"    @FieldValue nvarchar(MAX),\r\n" + 
 "   @NewRecordVersion int OUTPUT\r\n" + 
 "AS\r\n" + 
 "BEGIN\r\n" + 
