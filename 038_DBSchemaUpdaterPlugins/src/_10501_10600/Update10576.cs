@@ -102,8 +102,8 @@ BEGIN
 
     DECLARE @NewAAKeyID AS int = 0;
 
-    UPDATE CompanyCounters Set NextIDAAKey = NextIDAAKey + 1   
-    SET @NewAAKeyID = (SELECT NextIDAAKey - 1 FROM CompanyCounters)
+    UPDATE CompanyCounters Set @NewAAKeyID = NextIDAAKey = NextIDAAKey + 1   
+    SET @NewAAKeyID = @NewAAKeyID - 1
 
     INSERT INTO AAKeys (ID, AACompanyCode, Name, Marking, AlternativeMarking, Notes, KeyType, KeyMode, Deleted,  
         CLIQIdentity_Group, CLIQIdentity_ID, ProgrammingInfo_Mode, ProgrammingInfo_DateTime, ProgrammingInfo_SerialNumber,
