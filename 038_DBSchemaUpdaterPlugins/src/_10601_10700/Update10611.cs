@@ -74,16 +74,15 @@ namespace DBSchemaUpdater.Plugins._10601_10700
                 }
 
 
-                // The procedure increments and then subtracts one, giving the caller the old
-                // counter value. For example, 7 becomes 8 and 7 is returned. Counters must have
-                // exactly one row for the subquery to give a single value.
+                // The procedure increments the counter and, in the same statement, gives the caller
+                // the old counter value. For example, 7 becomes 8 and 7 is returned. Counters must have
+                // exactly one row for the statement to give a single value.
                 string sql = @" ALTER PROCEDURE [counters].[GetNextIDReseller]
 @NewIDReseller int output
 AS
 BEGIN
    SET NOCOUNT ON;
-   UPDATE Counters SET NextIDReseller = NextIDReseller + 1
-   SET @NewIDReseller = (SELECT NextIDReseller - 1 FROM Counters )
+   UPDATE Counters SET @NewIDReseller = NextIDReseller, NextIDReseller = NextIDReseller + 1
 END ;";
 
                 Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, sql);
