@@ -85,8 +85,8 @@ BEGIN
    SET NOCOUNT ON;
 
     -- Insert statements for procedure here
-   UPDATE Counters SET NextIDInstallation = NextIDInstallation + 1
-   SET @NewIDInstallation = ( SELECT NextIDInstallation - 1 FROM Counters )
+   UPDATE Counters SET @NewIDInstallation = NextIDInstallation = NextIDInstallation + 1
+   SET @NewIDInstallation = @NewIDInstallation - 1
 END ;";
 
                 Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, sql);
