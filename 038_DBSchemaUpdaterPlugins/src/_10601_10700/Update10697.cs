@@ -88,7 +88,7 @@ BEGIN
                            FROM  @SystemsTempTable2 T1,
                                 systems T2,
                                 users T3
-                           WHERE  T1.IDInstallation = T2.IDInstallation AND T1.WorkingSystemIDSystem = T2.ID AND
+                           WHERE  T1.WorkingSystemIDInstallation = T2.IDInstallation AND T1.WorkingSystemIDSystem = T2.ID AND
                                 T3.WorkingSystemIDInstallation = T1.WorkingSystemIDInstallation AND T3.WorkingSystemIDSystem = T1.WorkingSystemIDSystem  
                          FOR XML PATH )
 
