@@ -102,8 +102,10 @@ BEGIN
 
     DECLARE @NewElectronicKeyID AS int = 0;
 
+    BEGIN TRANSACTION;
    UPDATE SystemCounters Set NextIDElectronicKey = NextIDElectronicKey + 1   WHERE IDSystem = @IDSystem AND IDInstallation = @IDInstallation
     SET @NewElectronicKeyID = (SELECT NextIDElectronicKey - 1 FROM SystemCounters WHERE IDSystem = @IDSystem AND IDInstallation = @IDInstallation)
+    COMMIT TRANSACTION;
 
 
     INSERT INTO ElectronicKeys (ID, IDInstallation, IDSystem, IDMechanicalPosition, IDKeyGroup, Name, Marking, AlternativeMarking, Notes, ElectronicKeyType, Deleted,  
