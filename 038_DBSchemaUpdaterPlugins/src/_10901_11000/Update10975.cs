@@ -66,8 +66,9 @@ namespace DBSchemaUpdater.Plugins._10901_11000
                                 "AS\r\n" +
                                 "BEGIN\r\n" +
                                 "   SET NOCOUNT OFF;\r\n" +
-                                "   UPDATE InstallationCounters SET NextAAKeyHWUID = NextAAKeyHWUID + 1 WHERE IDInstallation = @IDInstallation\r\n" +
-                                "   SET @NewAAKeyHWUID = ( SELECT NextAAKeyHWUID - 1 FROM InstallationCounters WHERE IDInstallation = @IDInstallation )\r\n" +
+                                "   SET @NewAAKeyHWUID = NULL;\r\n" +
+                                "   UPDATE InstallationCounters SET @NewAAKeyHWUID = NextAAKeyHWUID = NextAAKeyHWUID + 1 WHERE IDInstallation = @IDInstallation\r\n" +
+                                "   SET @NewAAKeyHWUID = @NewAAKeyHWUID - 1\r\n" +
                                 "END;";
 
                 // Blocks on the task; any exception returns false.
