@@ -104,8 +104,9 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 AS
 BEGIN
 
-   UPDATE SystemCounters Set NextKeyGroupHwGroup = NextKeyGroupHwGroup + 1   WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation)
-    SET @NewKeyGroupHWGroup = (SELECT NextKeyGroupHwGroup - 1 FROM SystemCounters WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation))
+   SET @NewKeyGroupHWGroup = NULL
+   UPDATE SystemCounters Set @NewKeyGroupHWGroup = NextKeyGroupHwGroup = NextKeyGroupHwGroup + 1   WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation)
+    SET @NewKeyGroupHWGroup = @NewKeyGroupHWGroup - 1
    
 END;";
 
