@@ -66,8 +66,8 @@ namespace DBSchemaUpdater.Plugins._10901_11000
                return false;
             }
 
-            // The procedure increments the counter first and then reads it back minus one, so it
-            // returns the value as it was before the call. For example, if NextElectronicKeyHwUID
+            // The procedure increments the counter and, in the same statement, captures the value
+            // as it was before the call. For example, if NextElectronicKeyHwUID
             // is 7, the output is 7 and the stored value becomes 8. If the group is missing, the
             // output is NULL.
             var SQLCommand = "ALTER PROCEDURE [keyGroups].[GetNextElectronicKeyHwUID]\r\n" +
@@ -79,8 +79,8 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "BEGIN\r\n" +
 "   SET NOCOUNT OFF;\r\n" +
 "\r\n" +
-"   UPDATE keyGroups SET NextElectronicKeyHwUID = NextElectronicKeyHwUID + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (ID = @IDKeyGroup)\r\n" +
-"   SET @NewElectronicKeyHwUID = ( SELECT NextElectronicKeyHwUID - 1 FROM keyGroups WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (ID = @IDKeyGroup))\r\n" +
+"   SET @NewElectronicKeyHwUID = NULL\r\n" +
+"   UPDATE keyGroups SET @NewElectronicKeyHwUID = NextElectronicKeyHwUID, NextElectronicKeyHwUID = NextElectronicKeyHwUID + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (ID = @IDKeyGroup)\r\n" +
 "   \r\n" +
 "END;";
             // ALTER requires the procedure to exist already, so this step depends on an earlier
