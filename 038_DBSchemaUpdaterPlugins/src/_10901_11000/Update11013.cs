@@ -48,16 +48,17 @@ namespace DBSchemaUpdater.Plugins._10901_11000
             if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection)) return false;
 
             // The counter is incremented first and the value before the increment is returned. For
-            // example, a stored 5 becomes 6 and the caller receives 5. The update and the read are
-            // two separate statements. If no counter row exists, the SELECT yields NULL.
+            // example, a stored 5 becomes 6 and the caller receives 5. The update and the read are in
+            // one statement. If no counter row exists, the output is NULL.
             var cmd = "CREATE PROCEDURE [systemCounters].[GetNextCylinderHwGroup]   \r\n" +
                       "   @IDInstallation int,\r\n" +
                       "   @IDSystem int,      \r\n" +
                       "   @NewCylinderHWGroup int output\r\n" +
                       "AS\r\n" +
                       "BEGIN\r\n\r\n" +
-                      "   UPDATE SystemCounters Set NextCylinderHwGroup = NextCylinderHwGroup + 1   WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation)\r\n" +
-                      "    SET @NewCylinderHWGroup = (SELECT NextCylinderHwGroup - 1 FROM SystemCounters WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation))\r\n" +
+                      "   SET @NewCylinderHWGroup = NULL\r\n" +
+                      "   UPDATE SystemCounters Set @NewCylinderHWGroup = NextCylinderHwGroup = NextCylinderHwGroup + 1   WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation)\r\n" +
+                      "    SET @NewCylinderHWGroup = @NewCylinderHWGroup - 1\r\n" +
                       "   \r\n" +
                       "END;";
             Task<bool> result = DatabaseUtils.ExecuteNonQuery(connection, cmd);
