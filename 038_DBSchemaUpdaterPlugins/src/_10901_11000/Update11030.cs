@@ -55,8 +55,9 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 AS
 BEGIN
 
-   UPDATE SystemCounters Set NextCKeySecurityUID = NextCKeySecurityUID + 1   WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation)
-    SET @NewCKeyHwUID = (SELECT NextCKeySecurityUID - 1 FROM SystemCounters WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation))
+   SET @NewCKeyHwUID = NULL
+   UPDATE SystemCounters Set @NewCKeyHwUID = NextCKeySecurityUID = NextCKeySecurityUID + 1   WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation)
+    SET @NewCKeyHwUID = @NewCKeyHwUID - 1
    
 END;";
 
