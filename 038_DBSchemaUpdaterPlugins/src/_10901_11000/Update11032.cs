@@ -54,8 +54,9 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 AS
 BEGIN
 
-   UPDATE SystemCounters Set NextSubMasterCKeySecurityUID = NextSubMasterCKeySecurityUID + 1   WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation)
-    SET @NewCKeyHwUID = (SELECT NextSubMasterCKeySecurityUID - 1 FROM SystemCounters WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation))
+   SET @NewCKeyHwUID = NULL
+   UPDATE SystemCounters Set @NewCKeyHwUID = NextSubMasterCKeySecurityUID = NextSubMasterCKeySecurityUID + 1   WHERE (IDSystem = @IDSystem) AND (IDInstallation = @IDInstallation)
+    SET @NewCKeyHwUID = @NewCKeyHwUID - 1
    
 END;";
 
