@@ -81,15 +81,15 @@ namespace DBSchemaUpdater.Plugins._15001_15099
 
             #region Create Stored Procedures
             // The SELECT returns only rows where Status = 1 and RequestType = 2. The UPDATE
-            // filters only on Status = 1, so the row it changes to 2 can differ from the row that
-            // was returned. With no pending rows, the SELECT returns nothing and the UPDATE
+            // uses the same filter, so it changes to 2 a pending restore request rather than
+            // any other pending request. With no pending rows, the SELECT returns nothing and the UPDATE
             // touches no rows.
             string Query = @"CREATE PROCEDURE [backupRequests].[GetNextSystemToRestoreBackup]
 AS    
 BEGIN
     SET NOCOUNT OFF;
     SELECT TOP 1 * FROM dbo.BackupRequests Where Status = 1 And RequestType = 2
-   UPDATE TOP (1) BackupRequests SET Status = 2 Where Status = 1
+   UPDATE TOP (1) BackupRequests SET Status = 2 Where Status = 1 And RequestType = 2
 
    END;
 ";
