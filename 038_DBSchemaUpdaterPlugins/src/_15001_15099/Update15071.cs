@@ -65,15 +65,17 @@ namespace DBSchemaUpdater.Plugins._15001_15099
 
             // The pattern is the same as the restore claim: pick one request with Status 1, return
             // its row, then set Status 2. When none is pending, an empty result set comes back.
-            // The select and update are separate statements in no explicit transaction.
+            // The select and update run in one transaction, and the select locks the row it picks.
             string script = @"CREATE PROCEDURE [backupRequests].[GetNextSystemToDoAutomaticBackup]
 AS    
 BEGIN
     SET NOCOUNT OFF;
    DECLARE @ID as int = 0;
-SET @ID = (select TOP 1 BackupRequestID FROM dbo.BackupRequests Where Status = 1 And RequestType = 1)
+   BEGIN TRAN;
+SET @ID = (select TOP 1 BackupRequestID FROM dbo.BackupRequests WITH (UPDLOCK, READPAST, ROWLOCK) Where Status = 1 And RequestType = 1)
 select * FROM dbo.BackupRequests Where BackupRequestID = @ID
     Update dbo.BackupRequests set Status=2 where BackupRequestID = @ID
+   COMMIT TRAN;
    END;";
 
             // CREATE fails on rerun, so a repeated apply reports false.
