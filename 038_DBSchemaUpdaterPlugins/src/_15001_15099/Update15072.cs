@@ -71,9 +71,12 @@ AS
 BEGIN
     SET NOCOUNT OFF;
    DECLARE @ID as int = 0;
-SET @ID = (select TOP 1 BackupRequestID FROM dbo.BackupRequests Where Status = 1 And RequestType = 2)
+   SET XACT_ABORT ON;
+   BEGIN TRANSACTION;
+SET @ID = (select TOP 1 BackupRequestID FROM dbo.BackupRequests WITH (UPDLOCK, READPAST) Where Status = 1 And RequestType = 2)
 select * FROM dbo.BackupRequests Where BackupRequestID = @ID
     Update dbo.BackupRequests set Status=2 where BackupRequestID = @ID
+   COMMIT TRANSACTION;
    END;";
 
             // ALTER requires the procedure to exist already; otherwise the step returns false.
