@@ -546,7 +546,7 @@ END;";
         }
     }
     /// <summary>
-    /// Migration step 15017. Returns the next manual backup request that is waiting, then marks a
+    /// Migration step 15017. Returns the next manual backup request that is waiting, and marks that
     /// request as taken.
     /// </summary>
     public class Update15017 : DatabaseUpdatePluginBase, IDatabaseUpdatePlugin
@@ -583,15 +583,14 @@ END;";
                 if (DatabaseUtils.IsConnectionReadyForExecuteACommand(connection) == false)
                     return false;
 
-                // Status 1 is selected and then changed to 2 in a separate statement, so the row
-                // returned is the state before the update. The SELECT has no ORDER BY, so which
-                // waiting row comes back is not fixed.
+                // Status 1 is changed to 2 and the row is returned in the same statement, so the
+                // row returned is the state before the update. The UPDATE has no ORDER BY, so
+                // which waiting row comes back is not fixed.
                 string holdQuery = @"CREATE PROCEDURE [backupRequests].[GetNextSystemToDoManualBackup]
 AS    
 BEGIN
     SET NOCOUNT OFF;
-    SELECT TOP 1 * FROM dbo.BackupRequests Where Status = 1 And RequestType = 0
-   UPDATE TOP (1) BackupRequests SET Status = 2 Where Status = 1
+   UPDATE TOP (1) dbo.BackupRequests SET Status = 2 OUTPUT DELETED.* Where Status = 1 And RequestType = 0
 
    END;";
                 Task<bool> holdTask = DatabaseUtils.ExecuteNonQuery(connection, holdQuery);
