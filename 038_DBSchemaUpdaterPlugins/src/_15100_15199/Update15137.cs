@@ -54,11 +54,13 @@ namespace DBSchemaUpdater.Plugins._15100_15199
                    "AS\r\n" +
                    "BEGIN\r\n" +  
                    "       SET NOCOUNT OFF;     \r\n\r\n" +
+                   "       BEGIN TRANSACTION;\r\n" +
                    "    UPDATE dbo.Users SET IDKey = @IDKey, RecordVersion = RecordVersion + 1 \r\n" +  
                    "              WHERE (IDInstallation = @IDInstallation) AND (ID = @IDUser) AND (Active = 1) AND (IDKey = 0)   \r\n" +  
                    "              \r\n" + 
                    "       IF  (@@ROWCOUNT <> 1)\r\n" +
                    "       BEGIN\r\n" +
+                   "              ROLLBACK TRANSACTION;\r\n" +
                    "              SELECT 0;\r\n" +
                    "              RETURN;\r\n" +
                    "       END\r\n\r\n    " +
@@ -70,6 +72,7 @@ namespace DBSchemaUpdater.Plugins._15100_15199
                    "              \r\n" +
                    "              IF   (@@ROWCOUNT <> 1)\r\n" +
                    "                     BEGIN\r\n" +
+                   "                           ROLLBACK TRANSACTION;\r\n" +
                    "                           SELECT 0\r\n" +
                    "                           RETURN;\r\n" +
                    "                     END\r\n" +
@@ -81,11 +84,13 @@ namespace DBSchemaUpdater.Plugins._15100_15199
                    "            WHERE (ID = @IDKey) AND (Active = 1) AND (IDUser = 0) AND (Deleted = 0) AND ((KeyType = 1) OR (KeyType = 10));\r\n\r\n" +
                    "              IF   (@@ROWCOUNT <> 1)\r\n" +
                    "                     BEGIN\r\n" +
+                   "                           ROLLBACK TRANSACTION;\r\n" +
                    "                           SELECT 0\r\n" +
                    "                           RETURN;\r\n" +
                    "                     END\r\n" +
                    "    END\r\n" +
                    "       \r\n" +
+                   "       COMMIT TRANSACTION;\r\n" +
                    "       SELECT 1;\r\n" +
                    "END;");
 
