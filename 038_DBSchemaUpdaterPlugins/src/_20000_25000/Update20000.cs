@@ -98,8 +98,10 @@ namespace DBSchemaUpdater.Plugins._20000_25000
                 // A connection that is not ready fails the step before any SQL runs.
                 if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection)) return false;
                 // Both columns are added in one ALTER statement, so if it errors neither column is
-                // added. Rerunning after success fails because the columns already exist.
-                string stringCommand = @"ALTER TABLE Bootloaders Add RecordVersion Int Not Null, BinarySize Int not null;";
+                // added. Rerunning after success fails because the columns already exist. The
+                // defaults only fill the rows already there and are dropped again.
+                string stringCommand = @"ALTER TABLE Bootloaders Add RecordVersion Int Not Null CONSTRAINT DF_Bootloaders_RecordVersion DEFAULT 0, BinarySize Int not null CONSTRAINT DF_Bootloaders_BinarySize DEFAULT 0;
+ALTER TABLE Bootloaders DROP CONSTRAINT DF_Bootloaders_RecordVersion, DF_Bootloaders_BinarySize;";
                 Task<bool> taskToReturnQuery = DatabaseUtils.ExecuteNonQuery(connection, stringCommand);
                 // This blocks on the command. Any exception ends in the catch as false.
                 taskToReturnQuery.Wait();
