@@ -91,12 +91,11 @@ AS
 BEGIN
    SET NOCOUNT ON;
 
-   UPDATE SystemCounters SET NextIDRemotePD = NextIDRemotePD + 1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
-   SET @NewRemotePDID = ( SELECT NextIDRemotePD - 1 FROM SystemCounters WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) )
-
-   -- check if we have to jump a @RemotePDRange number 
-   IF @RemotePDRange > 1 
-      UPDATE SystemCounters SET NextIDRemotePD = NextIDRemotePD + @RemotePDRange -1 WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
+   -- check if we have to jump a @RemotePDRange number, and reserve the IDs in one statement
+   DECLARE @Step int = CASE WHEN @RemotePDRange > 1 THEN @RemotePDRange ELSE 1 END
+   SET @NewRemotePDID = NULL
+   UPDATE SystemCounters SET @NewRemotePDID = NextIDRemotePD = NextIDRemotePD + @Step WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem)
+   SET @NewRemotePDID = @NewRemotePDID - @Step
 END;";
 
                 // Blocks on the result so the plugin stays synchronous for its caller.
