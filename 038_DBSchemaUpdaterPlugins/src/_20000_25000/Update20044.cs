@@ -83,8 +83,8 @@ namespace DBSchemaUpdater.Plugins._20000_25000
             try
             {
                 if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection)) return false;
-                // The list version is read with IDList 19 and IDInstallation fixed to 1, not the
-                // parameter; a missing row gives 0 instead of NULL.
+                // The list version is read with IDList 19 and the IDInstallation parameter;
+                // a missing row gives 0 instead of NULL.
                 string _sCommand = @"ALTER PROCEDURE [remotePDs].[GetRemotePDsSummaryByType]
 @IDInstallation int = 0,
 @IDSystem int = 0,
@@ -98,7 +98,7 @@ BEGIN
     SET @WallPDs = (SELECT COUNT(1) FROM RemotePDs WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (RemotePDType = 1) AND (Deleted = 0))
     SET @MobilePDs = (SELECT COUNT(1) FROM RemotePDs WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (RemotePDType = 2) AND (Deleted = 0))
    
-   SET @ListRecordVersion = (SELECT RecordVersion FROM ListRecordVersion WHERE IDInstallation = 1 AND IDSystem = @IDSystem AND IDList = 19);
+   SET @ListRecordVersion = (SELECT RecordVersion FROM ListRecordVersion WHERE IDInstallation = @IDInstallation AND IDSystem = @IDSystem AND IDList = 19);
     IF @ListRecordVersion IS NULL SET @ListRecordVersion = 0 
 END;";
                 var task = DatabaseUtils.ExecuteNonQuery(connection, _sCommand);
