@@ -87,10 +87,10 @@ Declare @CONSTRAINT varchar(max)
 
 DECLARE @ConstraintName nvarchar(200)
 SELECT @ConstraintName = Name FROM SYS.DEFAULT_CONSTRAINTS 
-    WHERE PARENT_OBJECT_ID = OBJECT_ID('__TableName__') 
-        AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = N'__ColumnName__' AND object_id = OBJECT_ID(N'__TableName__'))
+    WHERE PARENT_OBJECT_ID = OBJECT_ID('Firmwares') 
+        AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = N'Features_SupportSMB' AND object_id = OBJECT_ID(N'Firmwares'))
 IF @ConstraintName IS NOT NULL
-    EXEC('ALTER TABLE __TableName__ DROP CONSTRAINT ' + @ConstraintName);
+    EXEC('ALTER TABLE Firmwares DROP CONSTRAINT ' + @ConstraintName);
 
 ALTER TABLE Firmwares DROP COLUMN Features_SupportSMB;");
 
