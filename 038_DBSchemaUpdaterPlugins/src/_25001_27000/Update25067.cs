@@ -78,7 +78,7 @@ BEGIN
 			[Systems].[SystemNo] as SystemNo,
 			[Cylinders].[Marking] as ElementMarking,
 			CAST (1 as tinyint) as ElementType
-			FROM (([Installations] INNER JOIN [Systems] ON [Installations].[ID] = [Systems].[IDInstallation]) INNER JOIN [Cylinders] ON [Systems].[ID] = [Cylinders].[IDSystem]) WHERE @CheckCylinders > 0 AND [Cylinders].[Marking] LIKE @Filter
+			FROM (([Installations] INNER JOIN [Systems] ON [Installations].[ID] = [Systems].[IDInstallation]) INNER JOIN [Cylinders] ON [Systems].[ID] = [Cylinders].[IDSystem]) WHERE @CheckCylinders > 0 AND [Cylinders].[Marking] LIKE @Filter AND (@IDInstallation = -1 OR [Installations].[ID] = @IDInstallation)
 
 	UNION
 
@@ -88,7 +88,7 @@ BEGIN
 			[Systems].[SystemNo] as SystemNo,
 			[ElectronicKeys].[Marking] as ElementMarking,
 			CAST (2 as tinyint) as ElementType
-			FROM (([Installations] INNER JOIN [Systems] ON [Installations].[ID] = [Systems].[IDInstallation]) INNER JOIN [ElectronicKeys] ON [Systems].[ID] = [ElectronicKeys].[IDSystem])  WHERE @CheckKeys > 0 AND [ElectronicKeys].[Marking] LIKE @Filter
+			FROM (([Installations] INNER JOIN [Systems] ON [Installations].[ID] = [Systems].[IDInstallation]) INNER JOIN [ElectronicKeys] ON [Systems].[ID] = [ElectronicKeys].[IDSystem])  WHERE @CheckKeys > 0 AND [ElectronicKeys].[Marking] LIKE @Filter AND (@IDInstallation = -1 OR [Installations].[ID] = @IDInstallation)
 	UNION
 
 	SELECT	[Installations].[ID] as InstallationID,
@@ -97,7 +97,7 @@ BEGIN
 			[Systems].[SystemNo] as SystemNo,
 			[CKeys].[Marking] as ElementMarking,
 			CAST (3 as tinyint) as ElementType
-			FROM (([Installations] INNER JOIN [Systems] ON [Installations].[ID] = [Systems].[IDInstallation]) INNER JOIN [CKeys] ON [Systems].[ID] = [CKeys].[IDSystem])  WHERE @CheckCKeys > 0 AND [CKeys].[Marking] LIKE @Filter
+			FROM (([Installations] INNER JOIN [Systems] ON [Installations].[ID] = [Systems].[IDInstallation]) INNER JOIN [CKeys] ON [Systems].[ID] = [CKeys].[IDSystem])  WHERE @CheckCKeys > 0 AND [CKeys].[Marking] LIKE @Filter AND (@IDInstallation = -1 OR [Installations].[ID] = @IDInstallation)
 	UNION
 
 	SELECT	[Installations].[ID] as InstallationID,
@@ -106,7 +106,7 @@ BEGIN
 			[Systems].[SystemNo] as SystemNo,
 			[RemotePDs].[Marking] as ElementMarking,
 			CAST (4 as tinyint) as ElementType
-			FROM (([Installations] INNER JOIN [Systems] ON [Installations].[ID] = [Systems].[IDInstallation]) INNER JOIN [RemotePDs] ON [Systems].[ID] = [RemotePDs].[IDSystem])  WHERE @CheckRemotePDs > 0 AND [RemotePDs].[Marking] LIKE @Filter;
+			FROM (([Installations] INNER JOIN [Systems] ON [Installations].[ID] = [Systems].[IDInstallation]) INNER JOIN [RemotePDs] ON [Systems].[ID] = [RemotePDs].[IDSystem])  WHERE @CheckRemotePDs > 0 AND [RemotePDs].[Marking] LIKE @Filter AND (@IDInstallation = -1 OR [Installations].[ID] = @IDInstallation);
 END;";
 
                 var task = DatabaseUtils.ExecuteNonQuery(connection, commandText);
