@@ -71,12 +71,12 @@ namespace DBSchemaUpdater.Plugins._27001_29000
 
 
                 // @Filter is used in LIKE exactly as passed, so the caller supplies any wildcards,
-                // for example '%smi%'. It is nvarchar(10), so a longer filter is cut to 10
-                // characters. A null filter matches no rows. UNION ALL keeps duplicates: a
+                // for example '%smi%'. It is nvarchar(max), so a filter of any length is kept
+                // whole. A null filter matches no rows. UNION ALL keeps duplicates: a
                 // customer whose name and email both match appears twice for each system. The
                 // INNER JOIN drops customers with no Systems row.
                 string sql = @"CREATE PROCEDURE [customers].[SearchCustomers] 
-	@Filter nvarchar(10) = null
+	@Filter nvarchar(max) = null
 AS
 BEGIN
 	SET NOCOUNT ON;	
