@@ -24,7 +24,7 @@ namespace DBSchemaUpdater.Plugins._27001_29000
 
         private const string AlterSearchCustomersProcedure = @"
 ALTER PROCEDURE [customers].[SearchCustomers] 
-                @Filter nvarchar(10) = null,
+                @Filter nvarchar(max) = null,
                 @StopProcessing bit = null
 AS
 BEGIN
