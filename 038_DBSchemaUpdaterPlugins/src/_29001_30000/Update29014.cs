@@ -201,7 +201,7 @@ END;
 ";
 		private const string UpdateSearchCustomers = @"
 ALTER PROCEDURE [customers].[SearchCustomers]
-                @Filter nvarchar(10) = null,
+                @Filter nvarchar(MAX) = null,
                 @StopProcessing bit = null
 AS
 BEGIN
