@@ -490,6 +490,8 @@ BEGIN
          (IDInstallation = @IDInstallation) AND
          (IDSystem = @IDSystem) AND
          (IDKeyGroup = @IDKeyGroup) AND
+         (CLIQIdentity_Group <= 0) AND
+         (CLIQIdentity_ID <= 0) AND
          (ProgrammingInfo_Mode <> 2) AND
          ((Lockings & 2) = 0)
    END
