@@ -120,7 +120,7 @@ namespace DBSchemaUpdater.Plugins._301_400
     @BrandingCode int = 0,
     @IDCustomer int = 0,
     @DCS_ID int = 0,
-    @DCS_DeploymentEnvironment varchar(200) = null
+    @DCS_DeploymentEnvironment varchar(200) = ''
 AS
 BEGIN
    SET NOCOUNT ON;
@@ -133,9 +133,9 @@ BEGIN
         @UpdatingInfoVersion, @ImportingInfoProgramType, @ImportingInfoUsername, @ImportingInfoDateTime, @Lockings,
         @ExportingInfo_CMX_Username, @ExportingInfo_CMX_DateTime, @ExportingInfo_CMX_Version, @BrandingCode, @IDCustomer, @DCS_ID, @DCS_DeploymentEnvironment)
 END;");
-            // The parameter default is null, not the column default of ''. Passing an explicit
-            // null into the NOT NULL column makes the insert fail, so callers must always supply a
-            // value.
+            // The parameter default matches the column default of ''. Passing an explicit
+            // null into the NOT NULL column makes the insert fail, so callers must not pass a
+            // null value.
             var result = DatabaseUtils.ExecuteNonQuery(connection, sqlCommand);
             result.Wait();
 
