@@ -120,12 +120,11 @@ BEGIN
         BrandingCode = @BrandingCode,
         IDCustomer = @IDCustomer,
         DCS_ID = @DCS_ID,
-        DCS_DeploymentEnvironment = @DCS_DeploymentEnvironment
+        DCS_DeploymentEnvironment = ISNULL(@DCS_DeploymentEnvironment, DCS_DeploymentEnvironment)
       WHERE (IDInstallation = @IDInstallation) AND (ID = @ID)
 END;");
-            // A caller that omits @DCS_DeploymentEnvironment passes null into a NOT NULL column,
-            // so the UPDATE fails instead of keeping the stored value. Every other listed column
-            // is also overwritten on each call.
+            // A caller that omits @DCS_DeploymentEnvironment keeps the stored value of that
+            // NOT NULL column. Every other listed column is overwritten on each call.
             var result = DatabaseUtils.ExecuteNonQuery(connection, sqlCommand);
             result.Wait();
 
