@@ -67,7 +67,7 @@ namespace DBSchemaUpdater.Plugins._301_400
                                                     "BEGIN\r\n" +
                                                     "   SET NOCOUNT ON;\r\n" +
                                                     "   UPDATE Counters SET NextMasterAAKeyHWUID = NextMasterAAKeyHWUID + 1\r\n" +
-                                                    "   SELECT NextMasterAAKeyHWUID - 1 FROM Counters\r\n"+
+                                                    "   OUTPUT deleted.NextMasterAAKeyHWUID\r\n"+
                                                     "END;"
                                                     );
 
