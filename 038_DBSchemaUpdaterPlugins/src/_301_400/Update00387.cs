@@ -67,7 +67,7 @@ namespace DBSchemaUpdater.Plugins._301_400
                                                     "BEGIN\r\n" +
                                                     "   SET NOCOUNT ON;\r\n" +
                                                     "   UPDATE Counters SET NextAAKeyHWUID = NextAAKeyHWUID + 1\r\n" +
-                                                    "   SELECT NextAAKeyHWUID - 1 FROM Counters\r\n"+
+                                                    "   OUTPUT deleted.NextAAKeyHWUID\r\n"+
                                                     "END;"
                                                     );
 
