@@ -97,9 +97,7 @@ namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 
         private static bool IsSet(short flavorCodesValue, FlavorCodes code)
         {
-            // A negative flavour code gives a remainder of -1 for odd values, so a set bit in a
-            // negative short can read as not set.
-            return ((flavorCodesValue >> (int) code) % 2) == 1;
+            return ((flavorCodesValue >> (int) code) & 1) == 1;
         }
     }
 }

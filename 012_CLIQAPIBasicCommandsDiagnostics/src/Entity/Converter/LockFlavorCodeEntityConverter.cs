@@ -78,7 +78,7 @@ namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 
         private static bool IsSet(short flavorCodesValue, FlavorCodes code)
         {
-            return ((flavorCodesValue >> (int)code) % 2) == 1;
+            return ((flavorCodesValue >> (int)code) & 1) == 1;
         }
     }
 }
