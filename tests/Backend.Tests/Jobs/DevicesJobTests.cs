@@ -9,6 +9,8 @@ using CLIQAPI.Types.General;
 using CLIQAPI.Utils.Conversions;
 using CLIQAPIConstants;
 using CLIQAPI.Types.Communication;
+using CLIQAPI.Utils.QueryAndResponse;
+using CLIQAPIComPortManager;
 using CLIQAPI.Types.Diagnostics;
 using Moq;
 using Optional;
@@ -205,6 +207,21 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
+        /// A reply longer than a response may be is refused with its code once the line is quiet,
+        /// and the serial port answers the next command.
+        /// </summary>
+        [Fact]
+        public void AReplyTooLongIsRefusedWithItsCodeAndThePortAnswersTheNextCommand()
+        {
+            using var device = new FakeSerialPort((address, command, data) => (CLIQAPIACKs.Executed, new byte[command == 0x15 ? 70 : 6]));
+            var response = new CLIQAPIResponseCommand();
+
+            Assert.Equal(206, ComPortManager.SendAndReceiveCommand(CLIQAPICommandUtils.BuildQueryCommand(CLIQAPIPDPort.Cylinder, 0x15, new byte[0]), ref response));
+            Assert.Equal(0, ComPortManager.SendAndReceiveCommand(CLIQAPICommandUtils.BuildQueryCommand(CLIQAPIPDPort.Cylinder, 0x01, new byte[0]), ref response));
+            Assert.Equal(6, response.SLN);
+        }
+
+        /// <summary>
         /// A local PD of the PD list the main menu shows (the one made new there, in the row the
         /// local node lists it in) is deleted from the list's context menu: no operation serves the
         /// local PDs, so it is marked deleted and waits among the system's changes.
@@ -230,6 +247,28 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => made.Deleted);
             Assert.True(system.ServicesCache.LocalPDsService.AreTherePendingChanges());
             Assert.True(system.PendingChanges);
+        }
+
+        /// <summary>
+        /// The mobile node, the last row of the PD list the main menu shows, is opened and closed
+        /// again by its node command.
+        /// </summary>
+        [Fact]
+        public async Task ThePDListsLastNodeOpenedIsClosedAgainByItsNodeCommand()
+        {
+            var main = await _program.SignInAsync();
+            ISystemContext system = await _program.OpenSystemAsync(8, SystemSOType.CLIQGo);
+            _program.Frames.OnFrame(FrameType.PDList, () => new VMFPDList(_program.ClassFactory, system));
+            IContextOption tile = main.MainMenu.GetContextOption(ContextOptionType.ShowPDList);
+            tile.Command.Execute(tile.CommandParameter);
+            var list = (VMFPDList)Frame(FrameType.PDList).ViewModel;
+            var mobile = list.PDList.Get(list.PDList.FindMobileNodePosition());
+
+            mobile.CmdChangePDNodeState.Execute(mobile.CmdParamsChangePDNodeState);
+            mobile.CmdChangePDNodeState.Execute(mobile.CmdParamsChangePDNodeState);
+
+            Assert.Null(list.PDList.Get(list.PDList.FindMobileNodePosition() + 1));
+            Assert.Equal(global::Types.UI.ListNodeState.Close, mobile.NodeState);
         }
 
         /// <summary>
