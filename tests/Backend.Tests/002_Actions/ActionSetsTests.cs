@@ -398,5 +398,45 @@ namespace Backend.Tests.Actions
             _messages.Verify(m => m.Send(It.Is<MessagesManager.Messages.Users.UserUpdatedMessage>(u => u.User == stored.Object)), Times.Once);
             _messages.Verify(m => m.Send(It.IsAny<Messages.Users.UserFieldCancelUpdateMessage>()), Times.Never);
         }
+
+        /// <summary>
+        /// The conflict of a customer's field (numbered as the card saves it) shows that field's
+        /// stored value.
+        /// </summary>
+        [Fact]
+        public async Task CustomerFieldEditThatMetAnotherEditShowsThatFieldsStoredValue()
+        {
+            var customers = Service<ICustomersService>();
+            var stored = new Mock<Interfaces.Entities.General.ICustomer>();
+            stored.Setup(c => c.DisplayName).Returns("stored");
+            customers.Setup(c => c.SetCustomerFieldAsync(1, 2, It.IsAny<int>(), 1, "old", "mine", "")).ThrowsAsync(new global::CustomExceptions.Online.Edit.OnlineEditConflictException());
+            customers.Setup(c => c.GetCustomerByIDAsync(2)).ReturnsAsync(stored.Object);
+            var dialog = new Mock<Interfaces.Dialogs.IEditConflictDialog>();
+            _factory.Setup(f => f.Dialogs.GenerateEditConflictDialog()).Returns(dialog.Object);
+            global::Actions.Utils.HandlerConflicts.ClassFactory = _factory.Object;
+
+            await new global::Actions.ActionManager(_factory.Object).SystemsActions.UpdateCustomerFieldAsync(new Mock<Interfaces.Entities.General.ICustomer>().Object, 1, 2, 1, "old", "mine");
+
+            dialog.Verify(d => d.ShowEditConflict(global::Types.Entities.General.EntityType.Customer, "2", 1, "stored", "mine"), Times.Once);
+        }
+
+        /// <summary>
+        /// A product's option flag that met another edit and is cancelled in the conflict dialog
+        /// is put back on the screen.
+        /// </summary>
+        [Fact]
+        public void ProductOptionFlagEditThatMetAnotherEditAndIsCancelledIsPutBack()
+        {
+            var products = Service<IElectronicProductsService>();
+            products.Setup(p => p.SetElectronicProductOptionField(4, It.IsAny<int>(), 11, true, false)).Throws(new global::CustomExceptions.Online.Edit.OnlineEditConflictException());
+            var dialog = new Mock<Interfaces.Dialogs.IEditConflictDialog>();
+            dialog.Setup(d => d.ShowEditConflict(It.IsAny<global::Types.Entities.General.EntityType>(), "4", 11, It.IsAny<string>(), It.IsAny<string>())).Returns(global::Types.MessageDialog.EditConflictDialogResult.Cancel);
+            _factory.Setup(f => f.Dialogs.GenerateEditConflictDialog()).Returns(dialog.Object);
+            global::Actions.Utils.HandlerConflicts.ClassFactory = _factory.Object;
+
+            new global::Actions.ActionManager(_factory.Object).ElectronicProductActions.SetElectronicProductOptionField(new Mock<Interfaces.Entities.ElectronicProducts.IElectronicProduct>().Object, 4, 11, true, false);
+
+            _messages.Verify(m => m.Send(It.Is<Messages.ElectronicProducts.ElectronicProducts.ElectronicProductFieldCancelUpdateMessage>(c => c.IDField == 11 && c.Zone == 1)), Times.Once);
+        }
     }
 }
