@@ -1,4 +1,6 @@
 using System;
+using CLIQAPI.Types.General;
+using CLIQAPI.Utils.Conversions;
 using CLIQAPIBasicCommands.Diagnostics.Converter;
 using CLIQAPIBasicCommands.Diagnostics.Entity;
 using CLIQAPIBasicCommands.Diagnostics.Entity.Converter;
@@ -27,6 +29,15 @@ namespace Backend.Tests.CLIQAPIBasicCommandsDiagnostics
             Assert.Equal(0x030201, new byte[] { 1, 2, 3 }.AsSpan().ConvertToInt());
             Assert.Equal((ushort)0x0201, new byte[] { 1, 2 }.AsSpan().ConvertToUnsignedShort());
             Assert.Throws<ArgumentException>(() => new byte[] { 1, 2, 3 }.AsSpan().ConvertToUnsignedShort());
+        }
+
+        [Fact]
+        public void ALocksFlavourCodeWithItsTopBitSetShowsTheFlagsSet()
+        {
+            short fCode = CLIQAPIConversions.CLIQAPIFCodeToByte(CLIQAPIFCode.Lock);
+            var version = new RequestVersionEntity(fCode, 12, unchecked((short)0x8009), 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+
+            Assert.Equal("IL12N", FlavorCodeEntityConverter.Create().Convert(version).Comment.ValueOr(""));
         }
     }
 }
