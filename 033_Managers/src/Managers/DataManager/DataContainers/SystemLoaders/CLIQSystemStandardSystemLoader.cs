@@ -90,9 +90,17 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
 			//Load the system
 			SystemContext.ServicesCache.SystemService = ServiceManager.GetService<ISystemService>(SystemContext);
-			// The method is async void, so the caller regains control at this await, and an
-			// exception thrown by the load is not returned to AddTask's caller.
-			await SystemContext.ServicesCache.SystemService.LoadSystemAsync();
+			// The method is async void, so the caller regains control at this await; a load that
+			// throws ends the section unloaded, so the system still ends its load.
+			try
+			{
+				await SystemContext.ServicesCache.SystemService.LoadSystemAsync();
+			}
+			catch (Exception)
+			{
+				MessageManager.Send(new SystemMessages.EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.SystemInformation));
+				return;
+			}
 
 			// A second check after the await keeps a load cancelled mid-way from being reported as
 			// Ready or sending its end message.

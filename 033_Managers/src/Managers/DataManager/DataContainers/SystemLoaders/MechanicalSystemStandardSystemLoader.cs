@@ -84,7 +84,15 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
 			//Load the system
 			SystemContext.ServicesCache.SystemService = ServiceManager.GetService<ISystemService>(SystemContext);
-			await SystemContext.ServicesCache.SystemService.LoadSystemAsync();
+			try
+			{
+				await SystemContext.ServicesCache.SystemService.LoadSystemAsync();
+			}
+			catch (Exception)
+			{
+				MessageManager.Send(new SystemMessages.EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.SystemInformation));
+				return;
+			}
 
 			// The await in this async void method returns control to the caller early, and this
 			// check after it stops a cancelled load from reporting Ready.
