@@ -233,6 +233,22 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
+        /// A system the server no longer finds when its load reads it still ends its load, its
+        /// system information left unloaded.
+        /// </summary>
+        [Fact]
+        public async Task ASystemWhoseReadIsRefusedDuringItsLoadStillEndsItsLoad()
+        {
+            await _program.SignInAsync();
+            _systems.Setup(s => s.GetSystemByID(It.IsAny<GetSystemByIDServerMessage>()))
+                    .Throws(RightsAndErrorsJobTests.Refused((int)OnlineErrorManager.OnlineErrorCodesSystemsManagerType.SystemNotFound));
+
+            ISystemContext opened = await _program.OpenSystemAsync(7, SystemSOType.CLIQGo);
+
+            Assert.NotEqual(SystemLoaderSectionStatus.Completed, opened.LoaderProgress.DetailedStatus.SystemInformation);
+        }
+
+        /// <summary>
         /// The card beside the list shows the selected system; a field edited there is saved under
         /// the system's record version, and a field the server refuses is put back.
         /// </summary>
