@@ -19,8 +19,8 @@ namespace Backend.Tests.SchemaUpdaterPlugins
         private class RecordingStep : IDatabaseUpdatePlugin
         {
             private readonly List<int> _Runs;
-            private readonly bool _Succeeds;
-            public RecordingStep(int version, bool applied, bool succeeds, List<int> runs) { SchemaVersion = version; Applied = applied; _Succeeds = succeeds; _Runs = runs; }
+            private readonly bool? _Succeeds;
+            public RecordingStep(int version, bool applied, bool? succeeds, List<int> runs) { SchemaVersion = version; Applied = applied; _Succeeds = succeeds; _Runs = runs; }
             public Guid ID => Guid.Empty;
             public string Description => null;
             public int SchemaVersion { get; }
@@ -31,8 +31,8 @@ namespace Backend.Tests.SchemaUpdaterPlugins
             public Task<bool> ApplyUpdateAsync(SqlConnection sqlConnection) => Task.Run(() =>
             {
                 _Runs.Add(SchemaVersion);
-                if (!_Succeeds) throw new InvalidOperationException();
-                return true;
+                if (_Succeeds == false) throw new InvalidOperationException();
+                return _Succeeds == true; // null: the step reports that it was not applied
             });
         }
 
@@ -67,6 +67,19 @@ namespace Backend.Tests.SchemaUpdaterPlugins
             var notApplied = Assert.IsType<DatabaseSchemaUpdatePluginNotAppliedException>(error.InnerException);
             Assert.Same(failing, notApplied.DatabaseUpdatePlugin);
             Assert.Equal(new[] { 11, 12 }, runs);
+        }
+
+        [Fact]
+        public void AStepThatReportsItWasNotAppliedStopsTheRunAsOneThatThrows()
+        {
+            var runs = new List<int>();
+            var failing = new RecordingStep(11, false, null, runs);
+            var steps = new StepList { failing, new RecordingStep(12, false, true, runs) };
+
+            var error = Assert.Throws<AggregateException>(() => new DatabaseUpdatePluginManager().LaunchDatabaseUpdatePluginsAsync(steps).Wait());
+
+            Assert.Same(failing, Assert.IsType<DatabaseSchemaUpdatePluginNotAppliedException>(error.InnerException).DatabaseUpdatePlugin);
+            Assert.Equal(new[] { 11 }, runs);
         }
 
         /// <summary>
