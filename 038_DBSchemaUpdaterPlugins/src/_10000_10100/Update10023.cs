@@ -38,10 +38,9 @@ namespace DBSchemaUpdater.Plugins._10000_10100
 
                 // The first block looks up the column's default constraint in the legacy catalog
                 // views and drops it with dynamic SQL. If none exists, the concatenation yields
-                // NULL, and EXEC of a NULL string does nothing. The second block filters on the
-                // literal '__TableName__' and '__ColumnName__', which are never replaced here. Its
-                // lookup therefore finds no match, so @ConstraintName stays NULL and its EXEC
-                // never runs.
+                // NULL, and EXEC of a NULL string does nothing. The second block drops a default
+                // the first did not find, such as one owned by another user; when there is none,
+                // @ConstraintName stays NULL and its EXEC never runs.
                 const string sql = "Declare @TABLENAME varchar(max), @COLUMN varchar(max)\r\n" +
                                     "SET @TABLENAME = 'Configuration'\r\n" +
                                     "SET @COLUMN = 'CLIQGoSerialNumberRangeFrom'\r\n" +
@@ -61,9 +60,9 @@ namespace DBSchemaUpdater.Plugins._10000_10100
                     "\r\n" +
                     "DECLARE @ConstraintName nvarchar(200)\r\n" +
                     "SELECT @ConstraintName = Name FROM SYS.DEFAULT_CONSTRAINTS\r\n" +
-                    "WHERE PARENT_OBJECT_ID = OBJECT_ID('__TableName__') AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = N'__ColumnName__' AND object_id = OBJECT_ID(N'__TableName__'))\r\n" +
+                    "WHERE PARENT_OBJECT_ID = OBJECT_ID(@TABLENAME) AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = @COLUMN AND object_id = OBJECT_ID(@TABLENAME))\r\n" +
                     "IF @ConstraintName IS NOT NULL\r\n" +
-                    "    EXEC('ALTER TABLE __TableName__ DROP CONSTRAINT ' + @ConstraintName);\r\n" +
+                    "    EXEC('ALTER TABLE ' + @TABLENAME + ' DROP CONSTRAINT ' + @ConstraintName);\r\n" +
                     "\r\n"+
                     "ALTER TABLE Configuration DROP Column CLIQGoSerialNumberRangeFrom;";
 

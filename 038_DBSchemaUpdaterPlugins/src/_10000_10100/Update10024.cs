@@ -38,9 +38,8 @@ namespace DBSchemaUpdater.Plugins._10000_10100
 
                 // The default constraint is found through the legacy catalog views and dropped
                 // before the column, because a bound default blocks DROP COLUMN. A NULL lookup
-                // leaves @CONSTRAINT NULL, so its EXEC does nothing. The second block's lookup
-                // uses literal placeholders that are never substituted, so it finds no match and
-                // drops nothing.
+                // leaves @CONSTRAINT NULL, so its EXEC does nothing. The second block drops a
+                // default the first did not find, such as one owned by another user.
                 const string sql = "Declare @TABLENAME varchar(max), @COLUMN varchar(max)\r\n" +
                                     "SET @TABLENAME = 'Configuration'\r\n" +
                                     "SET @COLUMN = 'CLIQGoSerialNumberRangeTo'\r\n" +
@@ -60,9 +59,9 @@ namespace DBSchemaUpdater.Plugins._10000_10100
                     "\r\n" +
                     "DECLARE @ConstraintName nvarchar(200)\r\n" +
                     "SELECT @ConstraintName = Name FROM SYS.DEFAULT_CONSTRAINTS \r\n" +
-                    "WHERE PARENT_OBJECT_ID = OBJECT_ID('__TableName__') AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = N'__ColumnName__' AND object_id = OBJECT_ID(N'__TableName__'))\r\n" +
+                    "WHERE PARENT_OBJECT_ID = OBJECT_ID(@TABLENAME) AND PARENT_COLUMN_ID = (SELECT column_id FROM sys.columns WHERE NAME = @COLUMN AND object_id = OBJECT_ID(@TABLENAME))\r\n" +
                     "IF @ConstraintName IS NOT NULL\r\n" +
-                    "    EXEC('ALTER TABLE __TableName__ DROP CONSTRAINT ' + @ConstraintName);\r\n" +
+                    "    EXEC('ALTER TABLE ' + @TABLENAME + ' DROP CONSTRAINT ' + @ConstraintName);\r\n" +
                     "\r\n"+
                     "ALTER TABLE Configuration DROP Column CLIQGoSerialNumberRangeTo;";
 
