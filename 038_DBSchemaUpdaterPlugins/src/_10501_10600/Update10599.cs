@@ -66,8 +66,8 @@ namespace DBSchemaUpdater.Plugins._10501_10600
             {
                 if (!DatabaseUtils.IsConnectionReadyForExecuteACommand(connection))
                     return false;
-                // The procedure increments the counter first and then reads it back minus one, so
-                // it returns the value before the increment. For example, a NextIDUser of 7
+                // The procedure increments the counter and, in the same statement, takes the value
+                // before the increment. For example, a NextIDUser of 7
                 // becomes 8 and @NewIDUser is 7. An installation with no counter row gives NULL.
                 string query = @"ALTER PROCEDURE [installationCounters].[GetNextIDUser]
 @IDInstallation int,
@@ -75,8 +75,8 @@ namespace DBSchemaUpdater.Plugins._10501_10600
 AS
 BEGIN
    SET NOCOUNT ON;
-   UPDATE InstallationCounters SET NextIDUser = NextIDUser + 1 WHERE IDInstallation = @IDInstallation
-   set @NewIDUser = ( SELECT NextIDUser - 1 FROM InstallationCounters WHERE IDInstallation = @IDInstallation )
+   set @NewIDUser = NULL
+   UPDATE InstallationCounters SET @NewIDUser = NextIDUser, NextIDUser = NextIDUser + 1 WHERE IDInstallation = @IDInstallation
 END ;";
                 // Execute a command
                 Task<bool> TExec = DatabaseUtils.ExecuteNonQuery(connection, query);
