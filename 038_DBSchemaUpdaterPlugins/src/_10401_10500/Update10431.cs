@@ -65,7 +65,7 @@ namespace DBSchemaUpdater.Plugins._10401_10500
             const string query = @"CREATE PROCEDURE [aaKeys].[SetAAKeyField]    
     @IDAAKey int,
     @IDField int,
-    @FieldValue varchar(MAX),
+    @FieldValue nvarchar(MAX),
    @NewRecordVersion int OUTPUT
 AS
 BEGIN
