@@ -72,9 +72,12 @@ AS
 BEGIN
     SET NOCOUNT OFF;
    DECLARE @ID as int = 0;
-SET @ID = (select TOP 1 BackupRequestID FROM dbo.BackupRequests Where Status = 1 And RequestType = 0)
+   SET XACT_ABORT ON;
+   BEGIN TRANSACTION;
+SET @ID = (select TOP 1 BackupRequestID FROM dbo.BackupRequests WITH (UPDLOCK, READPAST) Where Status = 1 And RequestType = 0)
 select * FROM dbo.BackupRequests Where BackupRequestID = @ID
     Update dbo.BackupRequests set Status=2 where BackupRequestID = @ID
+   COMMIT TRANSACTION;
    END;";
 
             // The wait blocks until the script finishes; failure and exceptions both yield false.
