@@ -63,15 +63,14 @@ namespace DBSchemaUpdater.Plugins._401_500
                 var strSQLCommand = string.Format(@"DROP PROCEDURE [counters].[GetNextMasterAAKeyHWUID]");
                 DatabaseUtils.ExecuteNonQuery(connection, strSQLCommand).Wait();	
 
-                // The UPDATE and SELECT run as two separate statements that return the
-                // pre-increment value, for example 10 is returned and 11 is stored.
+                // The UPDATE returns the pre-increment value itself, in the same statement, for
+                // example 10 is returned and 11 is stored.
                 strSQLCommand = string.Format(@"CREATE PROCEDURE [companyCounters].[GetNextMasterAAKeyHWUID]
 @AACompanyCode tinyint
 AS
 BEGIN
    SET NOCOUNT ON;
-   UPDATE {0} SET NextMasterAAKeyHWUID = NextMasterAAKeyHWUID + 1 WHERE AACompanyCode = @AACompanyCode
-   SELECT NextMasterAAKeyHWUID - 1 FROM {1} WHERE AACompanyCode = @AACompanyCode 
+   UPDATE {0} SET NextMasterAAKeyHWUID = NextMasterAAKeyHWUID + 1 OUTPUT deleted.NextMasterAAKeyHWUID WHERE AACompanyCode = @AACompanyCode
 END;", DatabaseUtils.GetDBTableName("CompanyCounters"), DatabaseUtils.GetDBTableName("CompanyCounters"));
                 var task = DatabaseUtils.ExecuteNonQuery(connection, strSQLCommand);
                 task.Wait();

@@ -62,15 +62,14 @@ namespace DBSchemaUpdater.Plugins._401_500
                 var strSQLCommand = string.Format(@"DROP PROCEDURE [counters].[GetNextAAKeyHWUID]");
                 DatabaseUtils.ExecuteNonQuery(connection, strSQLCommand).Wait();	
 
-                // The procedure returns the counter minus one after the increment, which is the
-                // value before the increment. An unknown company code gives an empty result.
+                // The update itself returns the value before the increment, in the same
+                // statement. An unknown company code gives an empty result.
                 strSQLCommand = string.Format(@"CREATE PROCEDURE [companyCounters].[GetNextAAKeyHWUID]
 @AACompanyCode tinyint
 AS
 BEGIN
    SET NOCOUNT ON;
-   UPDATE {0} SET NextAAKeyHWUID = NextAAKeyHWUID + 1 WHERE AACompanyCode = @AACompanyCode
-   SELECT NextAAKeyHWUID - 1 FROM {1} WHERE AACompanyCode = @AACompanyCode 
+   UPDATE {0} SET NextAAKeyHWUID = NextAAKeyHWUID + 1 OUTPUT deleted.NextAAKeyHWUID WHERE AACompanyCode = @AACompanyCode
 END;", DatabaseUtils.GetDBTableName("CompanyCounters"), DatabaseUtils.GetDBTableName("CompanyCounters"));
                 var task = DatabaseUtils.ExecuteNonQuery(connection, strSQLCommand);
                 task.Wait();
