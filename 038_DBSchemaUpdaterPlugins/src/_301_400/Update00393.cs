@@ -117,7 +117,7 @@ Declare @CONSTRAINT varchar(max)
                     join syscolumns SYS_COL on SYS_OBJx.id = SYS_COL.id
                     and SYS_CON.colid = SYS_COL.colid
                     where
-                    SYS_OBJ.uid = user_id() and SYS_OBJ.xtype = 'D'
+                    SYS_OBJx.id = object_id(@TABLENAME) and SYS_OBJ.xtype = 'D'
                     and SYS_OBJx.name=@TABLENAME and SYS_COL.name=@COLUMN)
                     exec(@CONSTRAINT);
 DECLARE @ConstraintName nvarchar(200)
@@ -128,7 +128,7 @@ IF @ConstraintName IS NOT NULL
 
 ALTER TABLE Counters DROP COLUMN NextIDBootloader;";
                     // The first batch drops the column's default constraint. It is found through
-                    // the legacy catalog views and limited to objects owned by the current user.
+                    // the legacy catalog views on the table itself, whichever user owns it.
                     // When no default exists, the concatenation gives NULL and exec does nothing.
                     // The __TableName__ and __ColumnName__ block is never substituted, so it
                     // matches nothing. The column can only be dropped after its default is gone.

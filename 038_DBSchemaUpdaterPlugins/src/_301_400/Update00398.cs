@@ -90,7 +90,7 @@ Declare @CONSTRAINT varchar(max)
                     join syscolumns SYS_COL on SYS_OBJx.id = SYS_COL.id
                     and SYS_CON.colid = SYS_COL.colid
                     where
-                    SYS_OBJ.uid = user_id() and SYS_OBJ.xtype = 'D'
+                    SYS_OBJx.id = object_id(@TABLENAME) and SYS_OBJ.xtype = 'D'
                     and SYS_OBJx.name=@TABLENAME and SYS_COL.name=@COLUMN)
                     exec(@CONSTRAINT);
 DECLARE @ConstraintName nvarchar(200)
