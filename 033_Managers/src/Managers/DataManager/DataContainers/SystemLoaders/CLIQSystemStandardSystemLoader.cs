@@ -37,20 +37,20 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 		/// </summary>
 		private void SetupDetailProgress()
 		{
-			// Every section is set to NotReady before any task is queued, so a section skipped by
+			// Every loaded section is set to NotReady before any task is queued, so a section skipped by
 			// cancellation still reads as not ready instead of keeping its NotRequired default.
 			SystemContext.LoaderProgress.DetailedStatus.SystemInformation = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.SystemCounters = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.MechanicalPositions = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.MechanicalKeys = SystemLoaderSectionStatus.NotReady;
-			SystemContext.LoaderProgress.DetailedStatus.Cylinders = SystemLoaderSectionStatus.NotReady;
+			SystemContext.LoaderProgress.DetailedStatus.Cylinders = SystemLoaderSectionStatus.NotRequired;
 			SystemContext.LoaderProgress.DetailedStatus.KeyGroups = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.ElectronicKeys = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.RemotePDs = SystemLoaderSectionStatus.NotReady;
 			SystemContext.LoaderProgress.DetailedStatus.LocalPDs = SystemLoaderSectionStatus.NotReady;
-			// Cylinders and CKeys are marked NotReady here, but no task in this loader sets them
-			// to Ready, so their Is...Ready checks stay false after a full load.
-			SystemContext.LoaderProgress.DetailedStatus.CKeys = SystemLoaderSectionStatus.NotReady;
+			// Cylinders and CKeys are not loaded by any task in this loader, so they are marked
+			// NotRequired and do not hold back a full load.
+			SystemContext.LoaderProgress.DetailedStatus.CKeys = SystemLoaderSectionStatus.NotRequired;
 		}
 
 		/// <summary>
@@ -90,9 +90,17 @@ namespace Managers.DataManager.DataContainers.SystemLoaders
 
 			//Load the system
 			SystemContext.ServicesCache.SystemService = ServiceManager.GetService<ISystemService>(SystemContext);
-			// The method is async void, so the caller regains control at this await, and an
-			// exception thrown by the load is not returned to AddTask's caller.
-			await SystemContext.ServicesCache.SystemService.LoadSystemAsync();
+			// The method is async void, so the caller regains control at this await; a load that
+			// throws ends the section unloaded, so the system still ends its load.
+			try
+			{
+				await SystemContext.ServicesCache.SystemService.LoadSystemAsync();
+			}
+			catch (Exception)
+			{
+				MessageManager.Send(new SystemMessages.EndLoadSystemSectionMessage(SystemContext, SystemLoaderSystemSection.SystemInformation));
+				return;
+			}
 
 			// A second check after the await keeps a load cancelled mid-way from being reported as
 			// Ready or sending its end message.
