@@ -180,14 +180,20 @@ namespace Backend.Tests.Fixture
         }
 
         /// <summary>
-        /// Waits up to ten seconds for what a job ends with on another thread, then until the
-        /// program's other threads have settled.
+        /// Waits up to ten seconds for what a job ends with on another thread (read as the UI
+        /// thread reads it, between the dispatcher's runs), then until the program's other
+        /// threads have settled.
         /// </summary>
         public static async Task Until(Func<bool> done)
         {
-            for (int i = 0; i < 1000 && !done(); i++)
+            bool Done()
+            {
+                lock (InlineDispatcher.UIThread)
+                    return done();
+            }
+            for (int i = 0; i < 1000 && !Done(); i++)
                 await Task.Delay(10);
-            Xunit.Assert.True(done());
+            Xunit.Assert.True(Done());
             _current?.Settled();
         }
 
@@ -370,11 +376,21 @@ namespace Backend.Tests.Fixture
             Directory.SetCurrentDirectory(_directory);
         }
 
+        /// <summary>
+        /// The UI thread's dispatcher: what the program hands it runs at once, on the caller's
+        /// thread, but one at a time, as on the one UI thread (a test's checks wait for it too).
+        /// </summary>
         private sealed class InlineDispatcher : IDispatcher
         {
-            public void RunAsync<T>(Action<T> action, object[] parameters) => action((T)parameters[0]);
+            public static readonly object UIThread = new object();
 
-            public void RunSync<T>(Action<T> action, object[] parameters) => action((T)parameters[0]);
+            public void RunAsync<T>(Action<T> action, object[] parameters) => RunSync(action, parameters);
+
+            public void RunSync<T>(Action<T> action, object[] parameters)
+            {
+                lock (UIThread)
+                    action((T)parameters[0]);
+            }
         }
 
         /// <summary>
@@ -423,7 +439,19 @@ namespace Backend.Tests.Fixture
 
         private sealed class PlainCollections : IClassFactoryGeneralCollections
         {
-            public IDispatchingObservableCollection<T> GenerateDispatchingObservableCollection<T>() => new PlainCollection<T>();
+            public IDispatchingObservableCollection<T> GenerateDispatchingObservableCollection<T>() => new UICollection<T>();
+        }
+
+        /// <summary>
+        /// The dispatching collection's changes run on the UI thread, as the desktop's do.
+        /// </summary>
+        private sealed class UICollection<T> : PlainCollection<T>
+        {
+            protected override void InsertItem(int index, T item) { lock (InlineDispatcher.UIThread) base.InsertItem(index, item); }
+            protected override void RemoveItem(int index) { lock (InlineDispatcher.UIThread) base.RemoveItem(index); }
+            protected override void SetItem(int index, T item) { lock (InlineDispatcher.UIThread) base.SetItem(index, item); }
+            protected override void ClearItems() { lock (InlineDispatcher.UIThread) base.ClearItems(); }
+            protected override void MoveItem(int oldIndex, int newIndex) { lock (InlineDispatcher.UIThread) base.MoveItem(oldIndex, newIndex); }
         }
     }
 }
