@@ -24,6 +24,7 @@ namespace Backend.Tests.Fixture
         private readonly SerialPort _port;
         private readonly int _device;
         private readonly Func<byte, byte, byte[], (byte Ack, byte[] Data)> _answer;
+        private readonly Thread _answering;
 
         [DllImport("libc")] private static extern int posix_openpt(int flags);
         [DllImport("libc")] private static extern int grantpt(int fd);
@@ -51,7 +52,8 @@ namespace Backend.Tests.Fixture
             typeof(SerialPort).GetField("stream", Members).SetValue(_port, stream);
             typeof(SerialPort).GetField("is_open", Members).SetValue(_port, true);
             PortOfTheManager.SetValue(null, _port);
-            new Thread(Answer) { IsBackground = true }.Start();
+            _answering = new Thread(Answer) { IsBackground = true };
+            _answering.Start();
         }
 
         /// <summary>
@@ -89,6 +91,8 @@ namespace Backend.Tests.Fixture
         {
             PortOfTheManager.SetValue(null, _portBefore);
             _port.Dispose();
+            // The far end reads nothing more once the port is closed; its number is then freed.
+            _answering.Join(2000);
             close(_device);
         }
     }
