@@ -79,6 +79,8 @@ namespace Backend.Tests.Jobs
             var list = new ListViewModel<ElementSortingField>(new SelectableDataSource<IArrangeableDataSource<ArrangementData<ElementSortingField>>>(source, true),
                 new FilterableDataSource(source), SortingItemCollectionFactory.ElementSortingItems());
             var commands = new CylinderListCommands(_program.ClassFactory, system, list, FrameType.CylinderList);
+            // The list shown first, as the user sees it: a first page read later would take the new one's place.
+            await ProgramFixture.Until(() => list.DataSource.SelectedItem != null);
 
             commands.CmdCreateNew.Execute(null);
             await ProgramFixture.Until(() => (commands.CmdParamsShowCylinderCard.Item as ICylinder)?.ID == 2);
