@@ -81,8 +81,9 @@ namespace DBSchemaUpdater.Plugins._401_500
                     DatabaseUtils.GetDBTableName(@"Configuration"));
                 DatabaseUtils.ExecuteNonQuery(connection, SQLQuery).Wait();
 
-                // If there are no installations, the list is empty and indexing it throws after
-                // the column has already been added, so the step returns false.
+                // If there are no installations, the list is empty and every row keeps the
+                // column default of 0.
+                if (MostRepeated.Count == 0) return true;
                 SQLQuery = string.Format(@"UPDATE Configuration SET AACompanyCode = {0};", MostRepeated[0]);
                 Task<bool> TaskSQLQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLQuery);
                 TaskSQLQuery.Wait();
