@@ -188,9 +188,9 @@ namespace DBSchemaUpdaterCommon
                         }
                         ret.Add(row);
                     }
-                    // The reader is never closed, and SqlClient allows only one open reader per
-                    // connection unless MARS is enabled, so later commands on this connection may
-                    // fail.
+                    // The reader is closed before returning, since SqlClient allows only one open
+                    // reader per connection unless MARS is enabled.
+                    reader.Close();
                     return ret;
                 }
                 catch
