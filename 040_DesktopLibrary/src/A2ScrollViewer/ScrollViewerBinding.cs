@@ -146,7 +146,8 @@ namespace DesktopLibrary.A2ScrollViewer
 
         /// <summary>
         /// SingleOrDefault returns null when none match but throws when several do, for example
-        /// with nested scroll viewers. The fallback then takes the first in descendant order.
+        /// with nested scroll viewers. The fallback then prefers a bar from this viewer's own
+        /// template, else the first in descendant order.
         /// </summary>
         private static ScrollBar GetScrollBar(FrameworkElement fe, Orientation orientation)
         {
@@ -162,6 +163,7 @@ namespace DesktopLibrary.A2ScrollViewer
                 return fe.Descendants()
                          .OfType<ScrollBar>()
                          .Where(s => s.Orientation == orientation)
+                         .OrderBy(s => s.TemplatedParent == fe ? 0 : 1)
                          .First();
             }
         }
