@@ -142,10 +142,10 @@ namespace DesktopLibrary.Collections
         }
 
         /// <summary>
-        /// Reads base[_EnumeratorPointer] after MoveNext, so the pointer is one ahead of a
+        /// Reads base[_EnumeratorPointer - 1] after MoveNext, since the pointer is one ahead of a
         /// zero-based index.
         /// </summary>
-        public T Current => this[_EnumeratorPointer];
+        public T Current => this[_EnumeratorPointer - 1];
 
         public bool MoveNext()
         {
@@ -165,18 +165,18 @@ namespace DesktopLibrary.Collections
         public void AddRange(IEnumerable<T> items)
         {
             _ValidEnumerator = false;
-            foreach(T item in items)
+            DoDispatchedAction(() => { foreach(T item in items)
             {
                 // Items are added to the inner list directly, so no per-item notifications are
-                // raised and the add runs on the calling thread.
+                // raised; the add runs on the dispatcher thread.
                 this.Items.Add(item);
-            }
+            } });
 
             DoDispatchedAction(() => OnPropertyChanged(new PropertyChangedEventArgs("Count")));
             DoDispatchedAction(() => OnPropertyChanged(new PropertyChangedEventArgs("Item[]")));
-            // A single Add event carries all added items at once; the event is raised only while
+            // A single Reset event covers all added items at once; the event is raised only while
             // notifications are not paused.
-            DoDispatchedAction(() => OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, items.ToList())));
+            DoDispatchedAction(() => OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset)));
         }
 
         public void PauseNotifications()
