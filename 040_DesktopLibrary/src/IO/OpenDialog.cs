@@ -22,7 +22,7 @@ public class OpenDialog : IOpenDialog
 
     public string GetFileNameForImageFiles()
     {
-      _FileDialog.Filter = "Image files (*.jpg, *.jpeg, *.bmp, *.png) | *.jpg; *.bmp; *.jpe; *.png";
+      _FileDialog.Filter = "Image files (*.jpg, *.jpeg, *.bmp, *.png) | *.jpg; *.jpeg; *.bmp; *.jpe; *.png";
       _FileDialog.InitialDirectory = PathDesktop.GetApplicationPath();
       // ShowDialog returns bool?; the cast assumes a non-null result after the dialog closes.
       if ((bool)_FileDialog.ShowDialog()) return _FileDialog.FileName;
@@ -37,7 +37,7 @@ public class OpenDialog : IOpenDialog
       {
         defaultPath = PathDesktop.GetApplicationPath();
       }
-      _FileDialog.Filter = "Image files (*.jpg, *.jpeg, *.bmp, *.png) | *.jpg; *.bmp; *.jpe; *.png";
+      _FileDialog.Filter = "Image files (*.jpg, *.jpeg, *.bmp, *.png) | *.jpg; *.jpeg; *.bmp; *.jpe; *.png";
       _FileDialog.InitialDirectory = defaultPath;
       if ((bool)_FileDialog.ShowDialog()) return _FileDialog.FileName;
       return null;
