@@ -86,8 +86,7 @@ namespace DesktopLibrary.IO
     }
 
     /// <summary>
-    /// An existing file is opened without truncation, so writing shorter content leaves old bytes
-    /// at the end.
+    /// An existing file is opened with truncation, so its old content is replaced.
     /// </summary>
     public BinaryWriter OpenBinaryWriter(string FileName)
     {
@@ -100,7 +99,7 @@ namespace DesktopLibrary.IO
         }
         else
         {
-          fileStream = new FileStream(FileName, FileMode.Open);
+          fileStream = new FileStream(FileName, FileMode.Create);
         }
       }
       else
