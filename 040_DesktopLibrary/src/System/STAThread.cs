@@ -50,10 +50,10 @@ namespace DesktopLibrary.SystemDesktop
             }
             catch (Exception Thrown)
             {
-                if (RetryOnFail)
+                if (!RetryOnFail)
                     throw Thrown;
 
-                // With RetryOnFail false, a failed Work is tried once more after RetryOnFailTime
+                // With RetryOnFail true, a failed Work is tried once more after RetryOnFailTime
                 // milliseconds (default 500); a second failure is swallowed.
                 try
                 {
