@@ -165,7 +165,7 @@ namespace DesktopLibrary.TimeZones
             }
             var tzNda = DateTimeZoneProviders.Tzdb[name];
             ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
-            return tzNda.GetZoneInterval(Instant.FromDateTimeOffset(now.ToOffsetDateTime().ToDateTimeOffset())).Start != Instant.MaxValue;
+            return tzNda.GetZoneInterval(Instant.FromDateTimeOffset(now.ToOffsetDateTime().ToDateTimeOffset())).HasStart;
         }
 
         public bool ZoneHasEndDST(string name)
