@@ -30,7 +30,7 @@ namespace FilterEngine
             // Get is indexed from 1 through Count inclusive; a count of zero skips the loop.
             for (int i = 1; i <= dataCount; i++)
             {
-                data.Get(i);
+                returnList.Add(data.Get(i));
             }
 
             return returnList;
