@@ -58,7 +58,7 @@ namespace Utilities
             
                 // The hh format gives a 12-hour clock with no AM/PM marker, so 01:00 and 13:00
                 // print the same.
-                writer.WriteLine(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss.ffff") + " : " + e.Source.Trim() + "; " +
+                writer.WriteLine(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss.ffff") + " : " + (e.Source ?? string.Empty).Trim() + "; " +
                                  e.Message.Trim());
                 writer.Flush();
                 writer.Close();
