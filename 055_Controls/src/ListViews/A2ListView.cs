@@ -31,7 +31,7 @@ namespace Controls.ListViews
         private Object _SelectedItem;
         private Boolean _ChangingMaxPosition;
         /// <summary>
-        /// Row height taken once, from the first container, and reused on every later row count;
+        /// Row height taken from the first container once it is above zero, and reused on every later row count;
         /// all rows are assumed to have this height.
         /// </summary>
         private Double? _Height;
@@ -400,9 +400,18 @@ namespace Controls.ListViews
         private static void OnTotalRecordsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             A2ListView list = (A2ListView)d;
-            // MaxValue follows TotalRecords, then OnMaxValueChanged adds one while a ghost row is
-            // shown, e.g. 100 records give MaxValue 101.
-            list.MaxValue = (int)e.NewValue;
+            // MaxValue follows TotalRecords, plus one while a ghost row is shown, e.g. 100 records
+            // give MaxValue 101.
+            if (list.ThereIsGhostItem)
+            {
+                list._AddingGhostItem = true;
+                list.MaxValue = (int)e.NewValue + 1;
+                list._AddingGhostItem = false;
+            }
+            else
+            {
+                list.MaxValue = (int)e.NewValue;
+            }
         }
 
         private static void OnItemDesiredChanged(DependencyObject source, DependencyPropertyChangedEventArgs e)
@@ -801,7 +810,7 @@ namespace Controls.ListViews
                 // change as a count change.
                 _LastNumVisible = NumVisibleItems;
 
-                if (_Height == null && container.Items.Count() > 0)
+                if ((_Height == null || _Height <= 0) && container.Items.Count() > 0)
                 {
                     ListViewItem itemTik = this.ItemContainerGenerator.ContainerFromIndex(0) as ListViewItem;
 
@@ -809,7 +818,7 @@ namespace Controls.ListViews
                     _Height = itemTik.DesiredSize.Height;
                 }
 
-                if (_Height != null)
+                if (_Height > 0)
                 {
                     // Counts whole rows strictly below the height: 100 with rows of 30 gives 3
                     // rows (90), leaving 10.
