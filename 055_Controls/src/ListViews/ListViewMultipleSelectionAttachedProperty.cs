@@ -48,6 +48,10 @@ namespace Controls.ListViews
         {
             ListView listView = sender as ListView;
             ObservableCollection<object> items = (ObservableCollection<object>)listView.GetValue(SelectedItemListProperty);
+            if (items == null)
+            {
+                return;
+            }
             items.Clear();
             foreach (object item in listView.SelectedItems)
             {
