@@ -95,6 +95,8 @@ namespace Controls.Lockchart
 
         private bool _suspendScrollValueChanged;
 
+        private bool _handlersAttached;
+
         public Lockchart()
         {
             InitializeComponent();
@@ -123,26 +125,33 @@ namespace Controls.Lockchart
 
         private void OnLoaded(object sender, RoutedEventArgs routedEventArgs)
         {
-            // Handlers are attached on load rather than in the constructor. Loading twice without
-            // unloading would attach them again.
-            HorizontalScrollBar.ValueChanged += ScrollBarOnValueChanged;
-            VerticalScrollBar.ValueChanged += ScrollBarOnValueChanged;
+            // Handlers are attached on the first load rather than in the constructor.
+            if (!_handlersAttached)
+            {
+                _handlersAttached = true;
 
-            MouseDown += (s, e) => Focus();
-            KeyDown += (s, e) => e.Handled = OnKeyPressed(e.Key);
-            SizeChanged += (s, e) => Refresh(e.NewSize);
+                HorizontalScrollBar.ValueChanged += ScrollBarOnValueChanged;
+                VerticalScrollBar.ValueChanged += ScrollBarOnValueChanged;
+
+                MouseDown += (s, e) => Focus();
+                KeyDown += (s, e) => e.Handled = OnKeyPressed(e.Key);
+                SizeChanged += (s, e) => Refresh(e.NewSize);
+            }
 
             if (DataSource != null)
             {
+                DataSource.PropertyChanged -= OnDataSourcePropertyChanged;
+                DataSource.PropertyChanged += OnDataSourcePropertyChanged;
+
                 // A data source set before load could not measure the chart yet, so the first real
                 // refresh happens here.
-                Refresh(CurrentSize);
+                OnTotalItemsChanged(DataSource.TotalItems);
             }
         }
 
         /// <summary>
-        /// Only the data source subscription is dropped here. The DataSource changed callback
-        /// subscribes again if a new source is assigned.
+        /// Only the data source subscription is dropped here. OnLoaded subscribes again, as does
+        /// the DataSource changed callback if a new source is assigned.
         /// </summary>
         private void OnUnloaded(object sender, RoutedEventArgs routedEventArgs)
         {
