@@ -30,7 +30,7 @@ namespace FixedReports.Business_Objects
 				IDCard = systemIDCard.IDCardNo,
 				NumPage = systemIDCard.PINCodes.PINCodeListID.ToString(),
 				PINCodesColumn1 = systemIDCard.PINCodes.PINCodes[0],
-				PINCodesColumn2 = systemIDCard.PINCodes.PINCodes[0]
+				PINCodesColumn2 = systemIDCard.PINCodes.PINCodes[1]
 			};
 		}
 	}
