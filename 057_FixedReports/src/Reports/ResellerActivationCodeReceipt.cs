@@ -165,16 +165,21 @@ namespace FixedReports.Reports
             // ignored.
             if (msg.FixedReportType == FixedReportType.ResellerActivationCodeReceipt)
             {
-                // A null result from the dialog means it was cancelled, and nothing is printed.
-                var printerSettings = (PrinterSettings)IoCContainer.IoC.Resolve<IPrinterDialog>().ShowDialog();
-                if (printerSettings != null)
-                {
-                    _reportPrinter.PrintOnStandardPrinter(this, printerSettings);
-                }
+                PrintOrSaveAsPDF();
             }
         }
         private void PrintReport()
         {
+            PrintOrSaveAsPDF();
+
+            // The report viewer is closed on every path, including a cancelled print dialog or
+            // save dialog.
+            _classFactory.Managers.ActionManager().FixedReportsActions.CloseReportViewer();
+        }
+
+        private void PrintOrSaveAsPDF()
+        {
+            // A null result from the dialog means it was cancelled, and nothing is printed.
             var printerSettings = (PrinterSettings)IoCContainer.IoC.Resolve<IPrinterDialog>().ShowDialog();
             if (printerSettings != null)
             {
@@ -195,10 +200,6 @@ namespace FixedReports.Reports
                     _reportPrinter.PrintOnStandardPrinter(this, printerSettings);
                 }
             }
-
-            // The report viewer is closed on every path, including a cancelled print dialog or
-            // save dialog.
-            _classFactory.Managers.ActionManager().FixedReportsActions.CloseReportViewer();
         }
 
         private void SaveAsTempPdf()
