@@ -90,7 +90,7 @@ namespace Alvelio.Views.MagneticCard
         /// </summary>
         public void Dispose()
         {
-            HwndSource.FromHwnd(_windowInteropHelper.Handle).RemoveHook(_rawInputChannel.WndProc);
+            HwndSource.FromHwnd(_windowInteropHelper.Handle)?.RemoveHook(_rawInputChannel.WndProc);
             _rawInputChannel?.Dispose();
             GC.SuppressFinalize(this);
         }
