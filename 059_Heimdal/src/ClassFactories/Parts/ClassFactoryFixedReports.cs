@@ -160,13 +160,13 @@ namespace Heimdal.ClassFactories.Parts
         }
 
         /// <summary>
-        /// Returns true only when the jump succeeds. int.Parse runs before the try block, so
-        /// non-numeric or null text throws. There is no lower bound check, so a value such as "0"
+        /// Returns true only when the jump succeeds. Non-numeric or null text returns false.
+        /// There is no lower bound check, so a value such as "0"
         /// reaches GoToPage and returns false only if GoToPage throws.
         /// </summary>
         public bool OnKeyDownHandler(object pdfViewer, object selectedPage)
         {
-            if ((((Telerik.Windows.Controls.RadPdfViewer)pdfViewer).Document.Pages.Count() >= 1) && (int.Parse((String)selectedPage) <= ((Telerik.Windows.Controls.RadPdfViewer)pdfViewer).Document.Pages.Count()))
+            if ((((Telerik.Windows.Controls.RadPdfViewer)pdfViewer).Document.Pages.Count() >= 1) && int.TryParse((String)selectedPage, out int pageNumber) && (pageNumber <= ((Telerik.Windows.Controls.RadPdfViewer)pdfViewer).Document.Pages.Count()))
             {
                 try
                 {
