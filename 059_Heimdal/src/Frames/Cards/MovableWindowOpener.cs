@@ -68,7 +68,7 @@ namespace Heimdal.Frames.Cards {
             Binding? dataContextBinding = BindingOperations.GetBinding(window, DataContextProperty);
             Binding newWindowBinding = new() {
                 Source = dataContextBinding?.Source ?? parent.DataContext,
-                Path = dataContextBinding?.Path ?? new PropertyPath(DataContextProperty.Name)
+                Path = dataContextBinding?.Path ?? new PropertyPath(".")
             };
 
             window.SetBinding(DataContextProperty, newWindowBinding);
