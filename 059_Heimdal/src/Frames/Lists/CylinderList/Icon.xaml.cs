@@ -27,13 +27,12 @@ namespace Heimdal.Frames.Lists.CylinderList
         }
 
         /// <summary>
-        /// Reads and writes the control's Foreground; the getter's cast throws if Foreground holds
-        /// another brush type.
+        /// Reads and writes the registered IconForeground property.
         /// </summary>
         public SolidColorBrush IconForeground
         {
-            get => (SolidColorBrush)GetValue(ForegroundProperty);
-            set => SetValue(ForegroundProperty, value);
+            get => (SolidColorBrush)GetValue(IconForegroundProperty);
+            set => SetValue(IconForegroundProperty, value);
         }
     }
 }
