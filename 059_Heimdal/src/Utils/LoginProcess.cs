@@ -325,17 +325,17 @@ namespace Heimdal.Utils
                 else if (ex is ServerIsInMaintenanceModeException)
                 {
                     _messageDialog.ShowError(StringHelper.StringGroups.StringGroup_CustomExceptions.OthersBaseException_ServerIsInMaintenanceModeException);
-                    return (false, Option.Some(ex.InnerException));
+                    return (false, Option.Some(ex));
                 }
 
                 else if (ex is ComputerSetupOptionsLoadLocalPDSettingsCacheFileException)
                 {
-                    return await LaunchLoginProcess();
+                    return await LaunchLoginProcess(isPuk);
                 }
 
                 else if (ex is StartPaperKeysException)
                 {
-                    return (false, Option.Some(ex.InnerException));
+                    return (false, Option.Some(ex));
                 }
 
                 else
