@@ -290,10 +290,10 @@ namespace IoCContainer
                     }
                     if (!canResolveParameter)
                     {
-                        // This only checks that some component was registered for the type, in any
-                        // group; the actual resolve below looks in the component's own group under
-                        // the empty name and can still yield null.
-                        if (_RegisteredComponents.Contains(parameter.ParameterType))
+                        // This checks that the type was registered and that the component's own
+                        // group holds it under the empty name, which is where the resolve below looks.
+                        IoCComponentGroup parameterGroup = GetGroup(component.Group);
+                        if (_RegisteredComponents.Contains(parameter.ParameterType) && parameterGroup != null && parameterGroup.GetComponent(new IoCComponent(parameter.ParameterType, null).GetSignature("")) != null)
                         {
                             canResolveParameter = true;
                         }
