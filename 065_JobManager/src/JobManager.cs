@@ -22,6 +22,8 @@ namespace JobManager
         private ConcurrentDictionary<Guid, IJob> _Dict;
         private ConcurrentDictionary<JobType, ConcurrentDictionary<Guid, IJob>> _DictByType;
         private readonly SynchronizationContext _Context;
+        private readonly ConcurrentDictionary<Guid, long> _Order;
+        private long _Sequence;
 
         public JobManager()
         {
@@ -30,6 +32,7 @@ namespace JobManager
             _Context = AsyncOperationManager.SynchronizationContext;
             _Dict = new ConcurrentDictionary<Guid, IJob>();
             _DictByType = new ConcurrentDictionary<JobType, ConcurrentDictionary<Guid, IJob>>();
+            _Order = new ConcurrentDictionary<Guid, long>();
         }
 
         public int Count
@@ -95,8 +98,9 @@ namespace JobManager
         {
             ConcurrentDictionary<Guid, IJob> dictValue;
             var job = new Job(jobType);
+            _Order[job.ID] = Interlocked.Increment(ref _Sequence);
             _Dict.AddOrUpdate(job.ID, job, (existingKey, existingValue) => job);
-            _DictByType.TryGetValue(jobType, out dictValue);
+            dictValue = _DictByType.GetOrAdd(jobType, key => new ConcurrentDictionary<Guid, IJob>());
             
             if(dictValue == null)
             {
@@ -124,6 +128,8 @@ namespace JobManager
 
             _Dict.TryRemove(job.ID, out oldValue);
             dictValue.TryRemove(job.ID, out oldValue);
+            long order;
+            _Order.TryRemove(job.ID, out order);
             // Raised even if the job was already removed.
             this.NotifyObserversOfChange(NotifyCollectionChangedAction.Remove, job);
         }
@@ -144,7 +150,7 @@ namespace JobManager
 
         public void TryGetLastJob(out IJob job)
         {
-            IJob value = _Dict.Values.LastOrDefault();
+            IJob value = this.LastStarted(_Dict.Values);
             if (value == null)
             {
                 job = null;
@@ -165,7 +171,7 @@ namespace JobManager
                 return;
             }
 
-            IJob value = dictValue.Values.LastOrDefault();
+            IJob value = this.LastStarted(dictValue.Values);
             if (value == null)
             {
                 job = null;
@@ -187,7 +193,7 @@ namespace JobManager
                 return;
             }
 
-            IJob value = dictValue.Values.LastOrDefault();
+            IJob value = this.LastStarted(dictValue.Values);
             if (value == null)
             {
                 job = null;
@@ -199,10 +205,17 @@ namespace JobManager
             this.FinalizeJob(job);
         }
 
+        private IJob LastStarted(IEnumerable<IJob> jobs)
+        {
+            long order;
+            return jobs.OrderBy(j => _Order.TryGetValue(j.ID, out order) ? order : 0L).LastOrDefault();
+        }
+
         public void Clear()
         {
             _Dict.Clear();
             _DictByType.Clear();
+            _Order.Clear();
             // A Reset event must carry a null item; any other value makes the event-args
             // constructor throw.
             this.NotifyObserversOfChange(NotifyCollectionChangedAction.Reset, null);
