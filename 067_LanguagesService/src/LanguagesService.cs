@@ -27,6 +27,7 @@ namespace LanguagesService
         #region private-readonly-fields
 
         private readonly ObservableCollection<ILanguage> _languages;
+        private readonly ReadOnlyObservableCollection<ILanguage> _readOnlyLanguages;
 
         #endregion
 
@@ -41,6 +42,7 @@ namespace LanguagesService
         {
             _translations = translations;
             _languages = new ObservableCollection<ILanguage>();
+            _readOnlyLanguages = new ReadOnlyObservableCollection<ILanguage>(_languages);
             _indexers = new Dictionary<string, int>();
             _stringGroups = new StringGroups();
             _invariantStringGroups = new StringGroups();
@@ -51,7 +53,7 @@ namespace LanguagesService
         /// <summary>
         /// All available languages
         /// </summary>
-        public ReadOnlyObservableCollection<ILanguage> Languages => new ReadOnlyObservableCollection<ILanguage>(_languages);
+        public ReadOnlyObservableCollection<ILanguage> Languages => _readOnlyLanguages;
 
         /// <summary>
         /// Loads all languages
