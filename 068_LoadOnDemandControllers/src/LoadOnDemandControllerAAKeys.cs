@@ -140,7 +140,8 @@ namespace LoadOnDemandControllers
             {
                 IAAKey item = BufferItems[i];
 
-                if (aaKey.Ref_IDInstallation == item.Ref_IDInstallation &&
+                if (item != null &&
+                    aaKey.Ref_IDInstallation == item.Ref_IDInstallation &&
                     aaKey.ID == item.ID)
                 {
                     BufferItems[i] = aaKey.Clone();
@@ -213,13 +214,13 @@ namespace LoadOnDemandControllers
 
             for (int i = 0; i < BufferItems.Count; i++)
             {
-                if (BufferItems[i].ID == selectedItem.ID && BufferItems[i].Ref_IDInstallation == selectedItem.Ref_IDInstallation)
+                if (BufferItems[i] != null && BufferItems[i].ID == selectedItem.ID && BufferItems[i].Ref_IDInstallation == selectedItem.Ref_IDInstallation)
                 {
                     RePositionLastSelected();
 
                     for (int j = 0; j < VisibleItems.Count; j++)
                     {
-                        if (VisibleItems[j].ID == selectedItem.ID && VisibleItems[j].Ref_IDInstallation == selectedItem.Ref_IDInstallation)
+                        if (VisibleItems[j] != null && VisibleItems[j].ID == selectedItem.ID && VisibleItems[j].Ref_IDInstallation == selectedItem.Ref_IDInstallation)
                         {
                             return j;
                         }
