@@ -122,8 +122,8 @@ namespace LoadOnDemandControllers
         }
 
         /// <summary>
-        /// Visible items match on EventType and ID and skip null slots; buffer items are not
-        /// null-checked, so a null buffer entry throws.
+        /// Visible items match on EventType and ID and skip null slots; buffer items also
+        /// skip null slots.
         /// </summary>
         public void UpdateRecord(IAuditEvent auditEventItem)
         {
@@ -140,7 +140,7 @@ namespace LoadOnDemandControllers
             for (int index = 0; index < this.BufferItems.Count; index++)
             {
                 IAuditEvent item = this.BufferItems[index];
-                if ((item.ID == auditEventItem.ID) && (item.EventType == auditEventItem.EventType))
+                if ((item != null) && (item.ID == auditEventItem.ID) && (item.EventType == auditEventItem.EventType))
                 {
                     this.BufferItems[index] = auditEventItem;
                     return;
