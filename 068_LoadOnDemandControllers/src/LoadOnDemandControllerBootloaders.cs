@@ -944,10 +944,14 @@ namespace LoadOnDemandControllers
                 var visibleTo = -1;
                 if (parent != null && parent.SubBufferItems.Items != null && parent.SubBufferItems.Items.Count > 0)
                 {
-                    // Same scan as GetVisibleBoundsForNode, but without a bound on the buffer
-                    // length, so a window longer than the buffer would index out of range.
-                    for (int i = (basicInfo.BufferInfo.Position - basicInfo.BufferInfo.BufferTop); i <= (basicInfo.BufferInfo.BufferBottom - basicInfo.BufferInfo.BufferTop); i++)
+                    // Same scan as GetVisibleBoundsForNode, limited to the rows actually
+                    // buffered.
+                    for (int i = Math.Max(0, basicInfo.BufferInfo.Position - basicInfo.BufferInfo.BufferTop); i <= (basicInfo.BufferInfo.BufferBottom - basicInfo.BufferInfo.BufferTop); i++)
                     {
+                        if (i >= parent.SubBufferItems.Items.Count)
+                        {
+                            break;
+                        }
                         if (visibleFrom == -1 && this.VisibleItems.IndexOf(parent.SubBufferItems.Items[i]) != -1)
                         {
                             visibleFrom = i;
@@ -1551,7 +1555,7 @@ namespace LoadOnDemandControllers
                 }
                 else
                 {
-                    bufferPositionOfPosItem = this.FindPosInBufferItems(item);
+                    bufferPositionOfPosItem = this.FindPosInBufferItems(item) - 1;
                 }
                 #endregion
                 if (!IsThereFreeSpaceInVisibleItems())
