@@ -157,7 +157,7 @@ namespace LoadOnDemandControllers
             for (int index = 0; index < this.VisibleItems.Count; index++)
             {
                 ICKeyListItem item = this.VisibleItems[index];
-                if ((item.ItemType == keyListItem.ItemType) && (item.ID == keyListItem.ID) && (item.System.Ref_IDInstallation == keyListItem.System.Ref_IDInstallation) && (item.IDSystem == keyListItem.IDSystem))
+                if ((item != null) && (item.ItemType == keyListItem.ItemType) && (item.ID == keyListItem.ID) && (item.System.Ref_IDInstallation == keyListItem.System.Ref_IDInstallation) && (item.IDSystem == keyListItem.IDSystem))
                 {
                     this.VisibleItems[index] = keyListItem;
                     break;
@@ -167,7 +167,7 @@ namespace LoadOnDemandControllers
             for (int index = 0; index < this.BufferItems.Count; index++)
             {
                 ICKeyListItem item = this.BufferItems[index];
-                if ((item.ID == keyListItem.ID) && (item.System.Ref_IDInstallation == keyListItem.System.Ref_IDInstallation) && (item.IDSystem == keyListItem.IDSystem))
+                if ((item != null) && (item.ID == keyListItem.ID) && (item.System.Ref_IDInstallation == keyListItem.System.Ref_IDInstallation) && (item.IDSystem == keyListItem.IDSystem))
                 {
                     this.BufferItems[index] = keyListItem;
                     return;
@@ -249,7 +249,7 @@ namespace LoadOnDemandControllers
 
             for (int i = 0; i < this.BufferItems.Count; i++)
             {
-                if ((this.BufferItems[i].ID == selectedItem.ID) && (this.BufferItems[i].System.Ref_IDInstallation == selectedItem.System.Ref_IDInstallation) && (this.BufferItems[i].IDSystem == selectedItem.IDSystem))
+                if ((this.BufferItems[i] != null) && (this.BufferItems[i].ID == selectedItem.ID) && (this.BufferItems[i].System.Ref_IDInstallation == selectedItem.System.Ref_IDInstallation) && (this.BufferItems[i].IDSystem == selectedItem.IDSystem))
                 {
                     // Example: buffer index 19 (20th item) with 10 visible rows gives 1 + (20 -
                     // 10) + 1 = 12; items near the top clamp to 1.
