@@ -628,7 +628,7 @@ namespace LoadOnDemandControllers
                 // group header.
                 if (itemParent.VisibleFrom - itemBasicInfo.BufferInfo.BufferTop + 1 == 1)
                 {
-                    BufferInfo.Position = Math.Max(BufferInfo.Position--, 1);
+                    BufferInfo.Position = Math.Max(BufferInfo.Position - 1, 1);
                     return itemParent;
                 }
 
@@ -1683,7 +1683,7 @@ namespace LoadOnDemandControllers
                     {
                         if (VisibleItems[0] != null)
                         {
-                            if (item.FirmwareListItem.ItemType.ToString().ToLower().IndexOf(VisibleItems[0].FirmwareListItem.ItemType.ToString().ToLower()) >= 0)
+                            if (!ItIsFirmwareNode(VisibleItems[0]) && NodeTypeToID(VisibleItems[0].FirmwareListItem.ItemType) == item.FirmwareListItem.ID)
                             {
                                 numItems++;
                                 VisibleItems.RemoveAt(0);
