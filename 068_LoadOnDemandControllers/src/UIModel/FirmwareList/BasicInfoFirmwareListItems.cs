@@ -139,6 +139,10 @@ namespace LoadOnDemandControllers.UIModel.FirmwareList
         public void RemoveSubItems(object itemType, int id)
         {
             int pos = GetPosInList(itemType, id);
+            if (pos < 0)
+            {
+                return;
+            }
             bool doItAgain = true;
             // Each RemoveAt shifts the next row into pos, so pos stays where it is.
             while (doItAgain && pos < Items.Count())
