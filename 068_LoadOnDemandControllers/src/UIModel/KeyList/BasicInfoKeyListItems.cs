@@ -136,6 +136,10 @@ namespace LoadOnDemandControllers.UIModel.KeyList
         public void RemoveSubItems(object itemType, int id)
         {
             int pos = GetPosInList(itemType, id);
+            if (pos < 0)
+            {
+                return;
+            }
             bool doItAgain = true;
             // No increment is needed because each RemoveAt shifts the following row into pos.
             while (doItAgain && pos < Items.Count())
