@@ -143,6 +143,10 @@ namespace LoadOnDemandControllers.UIModel.RemotePDList
         public void RemoveSubItems(object itemType, int id)
         {
             int pos = GetPosInList(itemType, id);
+            if (pos < 0)
+            {
+                return;
+            }
             bool doItAgain = true;
             // Removing at pos shifts the next row into pos, which is why pos is never incremented.
             while (doItAgain && pos < Items.Count())
