@@ -110,39 +110,47 @@ namespace Managers.MessagesManager
         private void InternalSubscribe<TMessage>(Action<TMessage> action, IDispatcher dispatcher) where TMessage : IMessageBase
         {
             List<MessageManagerSubscriberInfor> list = null;
-            if (!_Subscribers.TryGetValue(typeof(TMessage), out list))
+            lock (_LockObject)
             {
-                list = new List<MessageManagerSubscriberInfor>();
-                list.Add(new MessageManagerSubscriberInfor(action, dispatcher));
+                if (!_Subscribers.TryGetValue(typeof(TMessage), out list))
+                {
+                    list = new List<MessageManagerSubscriberInfor>();
+                    list.Add(new MessageManagerSubscriberInfor(action, dispatcher));
 
-                // If another thread added a list for this type first, TryAdd returns false and
-                // this subscriber is dropped without notice.
-                _Subscribers.TryAdd(typeof(TMessage), list);
-            }
-            else
-            {
-                if (IsSubscribed(list, action, dispatcher))
-                    throw new MessageActionAlreadySubscribedException<TMessage>(action, dispatcher);
+                    // Lists are only added under the lock, so no other thread can have added a
+                    // list for this type first.
+                    _Subscribers.TryAdd(typeof(TMessage), list);
+                }
+                else
+                {
+                    CleanUpNullTargets(list);
+                    if (IsSubscribed(list, action, dispatcher))
+                        throw new MessageActionAlreadySubscribedException<TMessage>(action, dispatcher);
 
-                list.Add(new MessageManagerSubscriberInfor(action, dispatcher));
+                    list.Add(new MessageManagerSubscriberInfor(action, dispatcher));
+                }
             }
         }
 
         private void InternalUnsubscribe<TMessage>(Action<TMessage> action) where TMessage : IMessageBase
         {
             List<MessageManagerSubscriberInfor> list = null;
-            if (_Subscribers.TryGetValue(typeof(TMessage), out list))
+            lock (_LockObject)
             {
-                for (int i = 0; i < list.Count; ++i)
+                if (_Subscribers.TryGetValue(typeof(TMessage), out list))
                 {
-                    Action<TMessage> subscriber = (Action<TMessage>)list[i].Action;
-                    // Matching is by target and method only, so one call removes the handler under
-                    // every dispatcher it was subscribed with.
-                    if (subscriber.Target == action.Target && subscriber.Method == action.Method)
+                    CleanUpNullTargets(list);
+                    for (int i = 0; i < list.Count; ++i)
                     {
-                        list.RemoveAt(i);
-                        // Steps back so the element shifted into slot i is checked too.
-                        --i;
+                        Action<TMessage> subscriber = (Action<TMessage>)list[i].Action;
+                        // Matching is by target and method only, so one call removes the handler under
+                        // every dispatcher it was subscribed with.
+                        if (subscriber.Target == action.Target && subscriber.Method == action.Method)
+                        {
+                            list.RemoveAt(i);
+                            // Steps back so the element shifted into slot i is checked too.
+                            --i;
+                        }
                     }
                 }
             }
@@ -204,11 +212,15 @@ namespace Managers.MessagesManager
             {
                 // Entries with a null action would throw on the cast below, so they are removed
                 // first.
-                CleanUpNullTargets(list);
+                List<MessageManagerSubscriberInfor> copy = null;
+                lock (_LockObject)
+                {
+                    CleanUpNullTargets(list);
 
-                // Iterates a snapshot so handlers that subscribe or unsubscribe during delivery do
-                // not break the loop.
-                List<MessageManagerSubscriberInfor> copy = new List<MessageManagerSubscriberInfor>(list);
+                    // Iterates a snapshot so handlers that subscribe or unsubscribe during delivery do
+                    // not break the loop.
+                    copy = new List<MessageManagerSubscriberInfor>(list);
+                }
                 foreach (var item in copy)
                 {
                     if (item.Dispatcher == null)
@@ -224,9 +236,13 @@ namespace Managers.MessagesManager
             List<MessageManagerSubscriberInfor> list = null;
             if(_Subscribers.TryGetValue(typeof(TMessage), out list))
             {
-                CleanUpNullTargets(list);
+                List<MessageManagerSubscriberInfor> copy = null;
+                lock (_LockObject)
+                {
+                    CleanUpNullTargets(list);
 
-                List<MessageManagerSubscriberInfor> copy = new List<MessageManagerSubscriberInfor>(list);
+                    copy = new List<MessageManagerSubscriberInfor>(list);
+                }
                 foreach (var item in copy)
                 {
                     // A subscriber with no dispatcher runs inline on the caller's thread even
