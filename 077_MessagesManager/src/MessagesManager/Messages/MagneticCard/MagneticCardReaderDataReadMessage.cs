@@ -27,7 +27,7 @@ namespace MessagesManager.Messages.MagneticCard
         {
             get
             {
-                if (_Result == MagneticCardOperationResult.Fail)
+                if (_Result == MagneticCardOperationResult.Fail || _Data == null)
                     return "";
 
                 // Each byte maps to the char with the same code, for example 0x41 becomes 'A', so
