@@ -2762,12 +2762,22 @@ namespace OnlineErrorManager
                 System.Net.WebException wex = e as System.Net.WebException;
                 if (wex.Response is System.Net.HttpWebResponse)
                 {
-                    // The body must deserialize into HttpErrorInformation. If the body is not
-                    // JSON, the parser throws, and that exception escapes instead of a fault being
-                    // thrown. If the body is empty, the result may be null, and errInfo.Message
-                    // would then throw.
-                    HttpErrorInformation errInfo = DeserializeJSONErrorInformation(wex.Response as System.Net.HttpWebResponse);
-                    ThrowHeimdalServicesFault(errInfo.Message, errInfo.Code);
+                    // The body should deserialize into HttpErrorInformation. If it cannot be read
+                    // or parsed, or carries no message, the failure is reported with code 284.
+                    HttpErrorInformation errInfo = null;
+                    try
+                    {
+                        errInfo = DeserializeJSONErrorInformation(wex.Response as System.Net.HttpWebResponse);
+                    }
+                    catch (Exception)
+                    {
+                        errInfo = null;
+                    }
+                    if (errInfo != null && errInfo.Message != null)
+                    {
+                        ThrowHeimdalServicesFault(errInfo.Message, errInfo.Code);
+                    }
+                    ThrowHeimdalServicesFault(e.Message, 284);
                 }
                 else
                 {
