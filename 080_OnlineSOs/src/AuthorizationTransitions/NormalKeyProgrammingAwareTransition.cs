@@ -23,9 +23,9 @@ namespace OnlineSOs.AuthorizationTransitions
             bool isCylinderExported,
             KeyGroupType keyGroupType)
         {
-            // Allows any target, even one that is not the next in the cycle, as long as the
-            // cylinder side is not programmed.
-            return !cylinderSideProgrammed;
+            // Allows any target the inner rules allow, even one that is not the next in the cycle,
+            // as long as the cylinder side is not programmed.
+            return !cylinderSideProgrammed && _innerTransition.CanChangeAuthorization(newAuthorization);
         }
 
         public AuthorizationType GetNextAuthorization(AuthorizationType currentAuthorization, 
