@@ -42,7 +42,7 @@ namespace OnlineSOs.Entities.Lockchart
             {
                 // The parent keeps this cylinder id and key group type and has no parent of its
                 // own, so IsChildOf on it holds.
-                return new LockchartAuthorizationElementIdentityDto(LockchartElementType.KeyGroup, LockchartElementType.Lockchart,
+                return new LockchartAuthorizationElementIdentityDto(LockchartElementType.KeyGroup, this.CylinderElementType,
                     this.KeyGroupParentId.Value, this.CylinderId, null,KeyGroupType).Some();
             }
             return Option.None<LockchartAuthorizationElementIdentityDto>();
