@@ -12,11 +12,11 @@ namespace OnlineSOs.Messages.Accesses {
         public int? CylinderGroupId { get; set; }
 
         /// <summary>
-        /// This override does not call base.IsValid. KeyGroupId must be 1 or more, and
+        /// This override also requires base.IsValid. KeyGroupId must be 1 or more, and
         /// CylinderGroupId must be null or 1 or more.
         /// </summary>
         public override bool IsValid {
-            get { return KeyGroupId > 0 && (CylinderGroupId == null || (CylinderGroupId ?? 0) > 0); }
+            get { return base.IsValid && KeyGroupId > 0 && (CylinderGroupId == null || (CylinderGroupId ?? 0) > 0); }
         }
 
         /// <summary>
