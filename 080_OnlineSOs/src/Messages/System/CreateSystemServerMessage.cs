@@ -25,7 +25,7 @@ namespace OnlineSOs.Messages.System
 
         [DataMember] public int IDInstallation { get; set; }
 
-        [DataMember] public TokenKeySO TokenKey { get; set; }
+        [DataMember] public TokenKeySO TokenKey { get => _TokenKey; set => _TokenKey = value; }
 
         private NewSystemInformationSO _NewSystemInformation;
         private NewSystemCustomerInformationSO _CustomerInformation;
