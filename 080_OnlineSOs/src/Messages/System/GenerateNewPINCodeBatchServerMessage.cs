@@ -26,6 +26,6 @@ namespace OnlineSOs.Messages.System
         private TokenKeySO _TokenKey;
 
         [DataMember]
-        public TokenKeySO TokenKey { get; set; }
+        public TokenKeySO TokenKey { get { return this._TokenKey; } set { this._TokenKey = value; } }
     }
 }
