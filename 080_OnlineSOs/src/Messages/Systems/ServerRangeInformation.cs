@@ -15,10 +15,10 @@ namespace OnlineSOs.Messages.Systems
 
         // Total numbers of elements in the collection.
         [DataMember]
-        public int Total { get; }
+        public int Total { get; set; }
 
         // Total numbers of elements after having applied the definition filters.
         [DataMember]
-        public int TotalFiltered { get; }
+        public int TotalFiltered { get; set; }
     }
 }
