@@ -105,9 +105,11 @@ namespace OnlineSOUtils.Conversions
         /// <returns><see cref="KeyAccessesModeSO"/></returns>
         public static KeyAccessesModeSO ByteToKeyAccessesModeSO(Byte keyAccessesMode)
         {
-            // Only LocalList is accepted from a byte; MasterList arrives as a byte and throws.
+            // LocalList and MasterList are accepted from a byte; any other value throws.
             if (keyAccessesMode == (byte)KeyAccessesModeSO.LocalList)
                 return KeyAccessesModeSO.LocalList;
+            if (keyAccessesMode == (byte)KeyAccessesModeSO.MasterList)
+                return KeyAccessesModeSO.MasterList;
             throw new KeyAccessesModeNotValidException(keyAccessesMode);
         }
 
@@ -118,8 +120,8 @@ namespace OnlineSOUtils.Conversions
         /// <returns>Byte</returns>
         public static Byte KeyAccessesModeSOToByte(KeyAccessesModeSO keyAccessesMode)
         {
-            // No check is made here, so this accepts MasterList even though
-            // ByteToKeyAccessesModeSO rejects it, and the round trip is not symmetric.
+            // No check is made here; the byte is the enum value that
+            // ByteToKeyAccessesModeSO reads back.
             return (Byte)keyAccessesMode;
         }
 
