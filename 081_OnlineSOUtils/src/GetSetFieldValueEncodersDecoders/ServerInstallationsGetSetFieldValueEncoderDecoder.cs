@@ -78,9 +78,8 @@ namespace OnlineSOUtils.GetSetFieldValueEncodersDecoders
                     case 4: // InstallationDirectory
                     case 5: // FirmwareDirectory
 
-                        // Directories are encoded as trimmed text but decoded with Convert.ToByte,
-                        // so only numeric text from 0 to 255 succeeds here.
-                        return Convert.ToByte(value);
+                        // Directories are encoded as trimmed text and decoded as the same text.
+                        return value;
 
                     default:
 
