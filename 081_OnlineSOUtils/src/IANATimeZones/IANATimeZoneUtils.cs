@@ -37,7 +37,7 @@ namespace OnlineSOUtils.IANATimeZones
         #endregion
 
         /// <summary>
-        /// The offset is taken at the default Instant, which is the Unix epoch, not now. For
+        /// The offset is taken at the current instant. For
         /// example, a zone at +01:00 then gives 3600.
         /// </summary>
         public static double GetSecondsUTCOffset(string timeZoneName)
@@ -46,7 +46,7 @@ namespace OnlineSOUtils.IANATimeZones
                 return 0.0d;
 
             DateTimeZone timeZoneInfo = GetTimeZoneInfo(timeZoneName);
-            Offset utcOffset = timeZoneInfo.GetUtcOffset(new Instant());
+            Offset utcOffset = timeZoneInfo.GetUtcOffset(SystemClock.Instance.GetCurrentInstant());
             TimeSpan utcOffsetTimeSpan = utcOffset.ToTimeSpan();
             return utcOffsetTimeSpan.TotalSeconds;
         }
@@ -62,9 +62,8 @@ namespace OnlineSOUtils.IANATimeZones
             ZonedDateTime currentZonedDateTime = SystemClock.Instance.GetCurrentInstant().InZone(timeZoneInfo);
             ZoneInterval zonedBasedCurrentZoneInterval = timeZoneInfo.GetZoneInterval(Instant.FromDateTimeOffset(currentZonedDateTime.ToOffsetDateTime().ToDateTimeOffset()));
 
-            // Compares Start with MaxValue, not MinValue, so the result holds for nearly any
-            // interval.
-            return zonedBasedCurrentZoneInterval.Start != Instant.MaxValue;
+            // False only for an interval with no start; Start itself throws for such an interval.
+            return zonedBasedCurrentZoneInterval.HasStart;
         }
 
         public static bool HasDSTEnd(string timeZoneName)
