@@ -5,7 +5,7 @@ namespace OnlineSOUtils.Utils
     public static class CustomRegularExpressions
     {
         #region PRIVATE_CONSTANTS
-        private const string REGEX_EMAIL_STRING = "^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$";
+        private const string REGEX_EMAIL_STRING = "^([\\w\\.\\-]+)@([\\w\\-]+)((\\.[\\w\\-]+)*\\.(\\w){2,})$";
         /// <summary>
         /// Not anchored, so a match anywhere in the text is enough.
         /// </summary>
