@@ -132,7 +132,11 @@ namespace OnlineSOUtils.Utils
                 System.Collections.Generic.List<String> octetList = new System.Collections.Generic.List<String>(octets);
                 if (inet6Address.EndsWith("::"))
                 {
-                    octetList.Add("");
+                    octetList.RemoveAt(octetList.Count - 1);
+                    if (inet6Address.StartsWith("::"))
+                    {
+                        octetList.RemoveAt(0);
+                    }
                 }
                 else if (inet6Address.StartsWith("::") && octetList.Count > 0)
                 {
