@@ -22,7 +22,7 @@ namespace OnlineSOUtils.Utils
                 {
                     throw new ArgumentException("Regular expression[" + i + "] is missing");
                 }
-                patterns[i] = new Regex(regexs[i]);
+                patterns[i] = caseSensitive ? new Regex(regexs[i]) : new Regex(regexs[i], RegexOptions.IgnoreCase);
             }
         }
 
