@@ -57,9 +57,9 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
                     case Types.InstallationField.InternalName:
                         return (string)value;
                     case Types.InstallationField.Company:
-                        string encodedValue = "";
-                        // A plain-text or null company name is shown as empty; only RTF content is
-                        // converted.
+                        string encodedValue = (string)value ?? "";
+                        // A null company name is shown as empty and plain text as it is; only RTF
+                        // content is converted.
                         if (value != null && ((string)value).Trim().StartsWith("{\\rtf"))
                         {
                             using (RichTextBox rtb = new RichTextBox { Rtf = ((string)value) })
