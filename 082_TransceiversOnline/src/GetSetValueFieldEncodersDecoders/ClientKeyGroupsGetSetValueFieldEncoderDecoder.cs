@@ -60,8 +60,8 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
                         return (string)value;
                     case Types.KeyGroupField.Description:
                         // Only the description is converted from RTF for display; a non-RTF
-                        // description is shown as empty.
-                        string encodedValue = "";
+                        // description is shown as its plain text.
+                        string encodedValue = (string)value ?? "";
                         if (value != null && ((string)value).Trim().StartsWith("{\\rtf"))
                         {
                             using (RichTextBox rtb = new RichTextBox { Rtf = ((string)value) })
