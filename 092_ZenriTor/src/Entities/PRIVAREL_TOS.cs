@@ -42,10 +42,9 @@ namespace ZenriTor.Entities
         /// </summary>
         public void ClearTOS()
         {
-            // Array.Clear only nulls the entries and keeps the length, so items read earlier stay
-            // counted, and a new fill appends after the null slots.
+            // Replaces the items with an empty array, so a new fill starts from the first slot.
             NumberOfSystems = 0;
-            Array.Clear(_TOSItems, 0, _TOSItems.Length);
+            _TOSItems = new PRIVAREL_TOSItem[0];
         }
 
         /// <summary>
