@@ -79,7 +79,7 @@ namespace ZenriTor.Utils
                               CreationInfo_Username = downloaderSO.CreationInformation.Username
                           };
                           
-                              downloaderSO.Deleted       = downloaderSO.Deleted;
+                              section.Deleted       = downloaderSO.Deleted;
                               section.DownloaderType = (byte)downloaderSO.DownloaderType;
                               section.Filename       = downloaderSO.Filename;
                               section.ID             = downloaderSO.ID;
@@ -113,7 +113,7 @@ namespace ZenriTor.Utils
                 CreationInfo_Username = bootloaderSO.CreationInformation.Username
             };
 
-            bootloaderSO.Deleted = bootloaderSO.Deleted;
+            section.Deleted = bootloaderSO.Deleted;
             section.BootloaderType = (byte)bootloaderSO.BootloaderType;
             section.Filename = bootloaderSO.Filename;
             section.ID = bootloaderSO.ID;
