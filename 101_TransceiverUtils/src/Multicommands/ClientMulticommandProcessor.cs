@@ -180,14 +180,13 @@ namespace TransceiverUtils.Multicommands
 
                         //Send the command results to the server
                         if (logger != null) logger.LogInfo("Send the command results to the server");
-                        // Unlike every other message built here, this one does not pass
-                        // aaCompanyCode, so the generator's own handling applies.
+                        // Like every other message built here, this one passes aaCompanyCode.
                         MulticommandServerMessage serverMessage = MulticommandServerGenerator.GenerateMulticommandServerMessage(
                             accessToken,
                             serverReply.ID,
                             serverReply.Operation,
                             commandResults,
-                            serverReply.Status);
+                            serverReply.Status, aaCompanyCode);
                         serverReply = client.SendMulticommandResults(serverMessage);
                     }
                 }
