@@ -251,9 +251,9 @@ namespace TransceiversUtils.Online
         }
 
         /// <summary>
-        /// Returns the first store match, or null. The subject checks are plain substring matches,
-        /// so "OU=1" also matches "OU=12", and the serial "1-2-3" also matches "1-2-34". The store
-        /// order decides which one wins.
+        /// Returns the first store match, or null. Each subject value must match whole, up to the
+        /// comma that ends it, so "OU=1" does not match "OU=12", and the serial "1-2-3" does not
+        /// match "1-2-34". The store order decides which one wins.
         /// </summary>
         private static X509Certificate2 ObtainClientCertificate(CLIQAPIAACompany aaCompany, CLIQAPIFCode fCode, int group, int uid)
         {
@@ -268,10 +268,10 @@ namespace TransceiversUtils.Online
                     X509Certificate2 temp = tempH[i];
                     if (temp.Subject.IndexOf("O=ALVELIO") != -1)
                     {
-                        if (temp.Subject.IndexOf("OU=" + CLIQAPIConversions.AACompanyCodeToByte(aaCompany).ToString()) != -1)
+                        if ((temp.Subject + ",").IndexOf("OU=" + CLIQAPIConversions.AACompanyCodeToByte(aaCompany).ToString() + ",") != -1)
                         {
                             string sN = CLIQAPIConversions.CLIQAPIFCodeToByte(fCode) + "-" + group + "-" + uid;
-                            if (temp.Subject.IndexOf("SERIALNUMBER=" + sN) != -1)
+                            if ((temp.Subject + ",").IndexOf("SERIALNUMBER=" + sN + ",") != -1)
                             {
                                 tmpCol.Add(temp);
                             }
