@@ -88,7 +88,7 @@ namespace UIModel.Lockchart
             // saved DTO carries every step in order.
             var pendingChange = changes.GetValueOrNone(elementInfo.ElementIdentity)
                 .Match(
-                    c => c.Append(newAuthorization),
+                    c => c.Append(newAuthorization).CloneWithNewSaveTask(_currentSaveTaskSource.Task),
                     () => PendingAuthorizationChange.Create(
                         newAuthorization,
                         elementInfo,
@@ -178,21 +178,23 @@ namespace UIModel.Lockchart
         {
             IsSaving = true;
 
+            // Swapped before the service call and before completing the old task, so changes
+            // registered while saving or in continuations of the finished save attach to the
+            // fresh task.
+            var taskSource = _currentSaveTaskSource;
+            _currentSaveTaskSource = new TaskCompletionSource<ChangeResult>();
+            var committed = _changesA.Values.Concat(_changesB.Values).ToList();
+
             var result = await CommitChanges();
             var wasSuccessful = result == ChangeResult.Successful;
 
             IsSaving = false;
 
-            // Swapped before completing the old task, so continuations of the finished save that
-            // register new changes attach to the fresh task.
-            var taskSource = _currentSaveTaskSource;
-            _currentSaveTaskSource = new TaskCompletionSource<ChangeResult>();
-
             if (wasSuccessful)
             {
-                // Only a successful save drops the pending changes; a failed one keeps them for a
-                // retry.
-                ClearChanges();
+                // Only a successful save drops the pending changes it sent; a failed one keeps
+                // them for a retry.
+                RemoveCommittedChanges(committed);
             }
             else
             {
@@ -224,6 +226,19 @@ namespace UIModel.Lockchart
             _changesB.Clear();
 
             IsEmpty = true;
+        }
+
+        private void RemoveCommittedChanges(ICollection<PendingAuthorizationChange> committed)
+        {
+            foreach (var changes in new[] { _changesA, _changesB })
+            {
+                foreach (var change in changes.Values.Where(committed.Contains).ToList())
+                {
+                    changes.Remove(change.ElementIdentity);
+                }
+            }
+
+            IsEmpty = _changesA.Count == 0 && _changesB.Count == 0;
         }
 
         private void RefreshSaveTask(Task<ChangeResult> task)
