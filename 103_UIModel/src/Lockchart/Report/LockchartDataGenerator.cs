@@ -234,8 +234,8 @@ namespace UIModel.Lockchart.Report
         private delegate RangeInformation<T> GetElements<T>(int pageIndex);
 
         /// <summary>
-        /// Comma only when both sides have a length; otherwise the raw lengths are concatenated,
-        /// which gives the one present value.
+        /// Comma only when both sides have a length; otherwise only the lengths of sides that
+        /// have one are concatenated, which gives the one present value.
         /// </summary>
         private static string FormatLength(ICylinder cylinder)
         {
@@ -244,7 +244,7 @@ namespace UIModel.Lockchart.Report
                 return $"{cylinder.ASide.Length}, {cylinder.BSide.Length}";
             }
 
-            return $"{cylinder.ASide.Length}{cylinder.BSide.Length}";
+            return $"{(HasLength(cylinder.ASide) ? cylinder.ASide.Length : string.Empty)}{(HasLength(cylinder.BSide) ? cylinder.BSide.Length : string.Empty)}";
         }
     }
 }
