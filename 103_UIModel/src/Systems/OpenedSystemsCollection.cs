@@ -159,7 +159,7 @@ namespace UIModel.Systems
 			_List.Remove(sysCont);
 
 			// Si el sistema eliminado era el activo
-			if (ActiveSystem == systemContext)
+			if (ActiveSystem == sysCont)
 			{
 				// Se selecciona un sistema activo entre los restantes o ninguno si no se han abierto más
 				if (_List.Count == 0)
