@@ -158,11 +158,12 @@ namespace UIModel.UIRestrictions
 		/// <param name="functions">bool Function[](TObjectType param)</param>
 		public void RestrictForCustomFunction<TObjectType>(object[] functions)
 		{
-			// Si la lista se crea aquí, _CustomType queda null y la primera llamada individual
-			// lanzará la excepción de tipo que no coincide.
+			// Si la lista se crea aquí, _CustomType queda fijado a TObjectType, igual que en la
+			// versión individual.
 			if (_CustomRestrictions == null)
 			{
 				_CustomRestrictions = new List<object>();
+				_CustomType = typeof(TObjectType);
 			}
 
 			for (int i = 0, l = functions.Length; i < l; ++i)
