@@ -33,11 +33,15 @@ namespace ValueConverters.CylinderList
         }
 
     /// <summary>
-    /// Writes back the button's side type whatever the bool value is, so it relies on WPF only
-    /// pushing back the checked button.
+    /// Writes back the button's side type when the button is checked; an unchecked button
+    /// leaves the source untouched.
     /// </summary>
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
     {
+            if (value is bool && !(bool) value)
+            {
+                return Binding.DoNothing;
+            }
             CylinderSideType side;
             if (!Enum.TryParse((string) parameter, out side))
             {
