@@ -15,7 +15,7 @@ namespace ValueConverters.Systems
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            if (value is null or int)
+            if (value is null)
                 return "";
 
             try
