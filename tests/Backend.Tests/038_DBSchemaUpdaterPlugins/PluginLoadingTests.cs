@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using DBSchemaUpdater.Managers;
 using DBSchemaUpdater.Plugins;
+using DBSchemaUpdater.Plugins._401_500;
 using DBSchemaUpdater.Utils.DataModels;
 using DBSchemaUpdater.Utils.Misc;
 using Interfaces.Entities.AdminTool;
@@ -64,6 +65,19 @@ namespace Backend.Tests.SchemaUpdaterPlugins
             {
                 Assert.False(new Update00148().ApplyUpdate(closed));
                 Assert.False(new Update00148().ApplyUpdate(null));
+            }
+        }
+
+        [Fact]
+        public void TheCompanyCodeStepPassesADatabaseWithoutInstallations()
+        {
+            using (var server = new FakeSqlServer())
+            using (var connection = new SqlConnection($"Data Source=tcp:127.0.0.1,{server.Port};User ID=admin;Password=secret;MultipleActiveResultSets=true;"))
+            {
+                connection.Open();
+
+                Assert.True(new Update00406().ApplyUpdate(connection));
+                Assert.DoesNotContain(server.Received, sql => sql.StartsWith("UPDATE"));
             }
         }
     }
