@@ -176,7 +176,7 @@ namespace DesktopLibrary.TimeZones
             }
             var tzNda = DateTimeZoneProviders.Tzdb[name];
             ZonedDateTime now = SystemClock.Instance.GetCurrentInstant().InZone(tzNda);
-            return tzNda.GetZoneInterval(Instant.FromDateTimeOffset(now.ToOffsetDateTime().ToDateTimeOffset())).End != Instant.MaxValue;
+            return tzNda.GetZoneInterval(Instant.FromDateTimeOffset(now.ToOffsetDateTime().ToDateTimeOffset())).HasEnd;
         }
     }
 }
