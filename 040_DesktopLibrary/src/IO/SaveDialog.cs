@@ -40,20 +40,19 @@ namespace DesktopLibrary.IO
           if (file != null)
           {
             // Returns the caller's open file when the names match; otherwise opens the chosen path
-            // with OpenOrCreate, which does not truncate, so a longer old file keeps its trailing
-            // bytes.
+            // with Create, which truncates an existing file.
             if (file.IsOpened() && file.GetFilename(true).Equals(Path.GetFileName(_SaveFileDialog.FileName)))
             {
               return file;
             }
             else
             {
-              return new FileDesktop(new System.IO.FileStream(_SaveFileDialog.FileName, System.IO.FileMode.OpenOrCreate), _SaveFileDialog.FileName);
+              return new FileDesktop(new System.IO.FileStream(_SaveFileDialog.FileName, System.IO.FileMode.Create), _SaveFileDialog.FileName);
             }
           }
           else
           {
-            return new FileDesktop(new System.IO.FileStream(_SaveFileDialog.FileName, System.IO.FileMode.OpenOrCreate), _SaveFileDialog.FileName);
+            return new FileDesktop(new System.IO.FileStream(_SaveFileDialog.FileName, System.IO.FileMode.Create), _SaveFileDialog.FileName);
           }
         }
         return null;
