@@ -6,6 +6,7 @@ using Interfaces.FixedReports;
 using Interfaces.IO;
 using MessagesManager.Messages.Dialogs;
 using MessagesManager.Messages.FixedReport;
+using Strings;
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;
 using Types.FixedReports;
@@ -121,7 +122,18 @@ namespace FixedReports.Reports
                 var printerSettings = (PrinterSettings)IoCContainer.IoC.Resolve<IPrinterDialog>().ShowDialog();
                 if (printerSettings != null)
                 {
-                    _reportPrinter.PrintOnStandardPrinter(this, printerSettings);
+                    if (printerSettings.PrinterName == StringHelper.StringGroups.StringGroup_PrintDialog.SaveAsPDF)
+                    {
+                        IFile file = _classFactory.Dialogs.GenerateSaveDialog().SaveIFileDialog("", StringHelper.StringGroups.StringGroup_FileFilters.PDFFiles);
+                        if (file != null)
+                        {
+                            _reportPrinter.PrintToPdf(this, file);
+                        }
+                    }
+                    else
+                    {
+                        _reportPrinter.PrintOnStandardPrinter(this, printerSettings);
+                    }
                 }
             }
         }
