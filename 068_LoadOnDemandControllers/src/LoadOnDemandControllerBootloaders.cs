@@ -1478,8 +1478,7 @@ namespace LoadOnDemandControllers
                 #region Se eliminan de los VisibleItems los elementos pertenecientes a dicho nodo
                 int itemsRemoved = 0;
                 // The node row itself is not visible, so its children can only be at the top of
-                // VisibleItems. Leading rows are removed while their type name is a substring of
-                // the node's type name, for example "wallbootloader" inside "wallbootloaders".
+                // VisibleItems. Leading rows are removed while they are rows of the node's group.
                 if (posItemInVisibleItems < 0)
                 {
                     var sizeArray = this.VisibleItems.Count;
@@ -1487,7 +1486,7 @@ namespace LoadOnDemandControllers
                     {
                         if (this.VisibleItems[0] != null)
                         {
-                            if (item.BootloaderListItem.ItemType.ToString().ToLower().IndexOf(this.VisibleItems[0].BootloaderListItem.ItemType.ToString().ToLower()) >= 0)
+                            if (!ItIsBootloaderNode(this.VisibleItems[0]) && NodeTypeToID(this.VisibleItems[0].BootloaderListItem.ItemType) == item.BootloaderListItem.ID)
                             {
                                 itemsRemoved++;
                                 this.VisibleItems.RemoveAt(0);

@@ -1726,8 +1726,8 @@ namespace LoadOnDemandControllers
                 int removedItems = 0;
 
                 // The node row is not visible, so its children may lead the window. Rows at the
-                // top are removed while their type name contains the node type's name, compared
-                // without case. The test always looks at index 0.
+                // top are removed while they are rows of the node's group. The test always looks
+                // at index 0.
                 if (pos < 0)
                 {
                     int numVisibleItems = VisibleItems.Count;
@@ -1735,9 +1735,7 @@ namespace LoadOnDemandControllers
                     {
                         if (VisibleItems[0] != null)
                         {
-                            // The match is by substring of enum names. A plural group name such as
-                            // "NormalKeys" contains a child type name such as "NormalKey".
-                            if (item.ElectronicProductListItem.ItemType.ToString().ToLower().IndexOf(VisibleItems[0].ElectronicProductListItem.ItemType.ToString().ToLower()) >= 0)
+                            if (!ItIsElectronicProductNode(VisibleItems[0]) && NodeTypeToID(VisibleItems[0].ElectronicProductListItem.ItemType) == item.ElectronicProductListItem.ID)
                             {
                                 removedItems++;
                                 VisibleItems.RemoveAt(0);
