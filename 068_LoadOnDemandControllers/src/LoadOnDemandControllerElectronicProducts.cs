@@ -1806,7 +1806,7 @@ namespace LoadOnDemandControllers
                 }
                 else
                 {
-                    posFirstElecProdInBuffertItems = FindPosInBufferItems(item);
+                    posFirstElecProdInBuffertItems = FindPosInBufferItems(item) - 1;
                 }
 
                 if (!IsThereFreeSpaceInVisibleItems())

@@ -1747,7 +1747,7 @@ namespace LoadOnDemandControllers
                 }
                 else
                 {
-                    posFromBuffer = FindPosInBufferItems(item);
+                    posFromBuffer = FindPosInBufferItems(item) - 1;
                 }
 
                 if (IsThereFreeSpaceInVisibleItems() == false)
