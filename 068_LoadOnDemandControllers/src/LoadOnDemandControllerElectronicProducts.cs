@@ -1019,8 +1019,13 @@ namespace LoadOnDemandControllers
                         {
                             if (parentItem.SubBufferItems.Items.Count > 0)
                             {
-                                for (int i = basicInfoParent.BufferInfo.Position - basicInfoParent.BufferInfo.BufferTop; i <= basicInfoParent.BufferInfo.BufferBottom - basicInfoParent.BufferInfo.BufferTop; i++)
+                                for (int i = Math.Max(0, basicInfoParent.BufferInfo.Position - basicInfoParent.BufferInfo.BufferTop); i <= basicInfoParent.BufferInfo.BufferBottom - basicInfoParent.BufferInfo.BufferTop; i++)
                                 {
+                                    if (i >= parentItem.SubBufferItems.Items.Count)
+                                    {
+                                        break;
+                                    }
+
                                     if (newVisibleFrom == -1 && this.VisibleItems.IndexOf(parentItem.SubBufferItems.Items[i]) != -1)
                                     {
                                         newVisibleFrom = i;

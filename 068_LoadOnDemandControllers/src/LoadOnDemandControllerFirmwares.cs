@@ -985,8 +985,13 @@ namespace LoadOnDemandControllers
             int endItem = -1;
             if (itemNode != null && itemNode.SubBufferItems.Items != null && itemNode.SubBufferItems.Items.Count > 0)
             {
-                for (int posItem = itemBasicInfo.BufferInfo.Position - itemBasicInfo.BufferInfo.BufferTop; posItem <= itemBasicInfo.BufferInfo.BufferBottom - itemBasicInfo.BufferInfo.BufferTop; posItem++)
+                for (int posItem = Math.Max(0, itemBasicInfo.BufferInfo.Position - itemBasicInfo.BufferInfo.BufferTop); posItem <= itemBasicInfo.BufferInfo.BufferBottom - itemBasicInfo.BufferInfo.BufferTop; posItem++)
                 {
+                    if (posItem >= itemNode.SubBufferItems.Items.Count)
+                    {
+                        break;
+                    }
+
                     if (beginItem == -1 && VisibleItems.IndexOf(itemNode.SubBufferItems.Items[posItem]) != -1)
                     {
                         beginItem = posItem;
