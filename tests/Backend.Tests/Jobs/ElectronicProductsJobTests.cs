@@ -9,6 +9,7 @@ using Commands.ElectronicProducts.Firmwares;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.LoadOnDemanController.UIModel;
 using Interfaces.Services;
+using LoadOnDemandControllers;
 using MessagesManager.Messages.ElectronicProducts.Firmwares;
 using Moq;
 using OnlineSOs.Entities;
@@ -389,6 +390,55 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.DeleteBootloader)));
             bootloaders.Verify(b => b.DeleteBootloader(It.Is<DeleteBootloaderServerMessage>(m => m.AccessToken == "acc" && m.IDBootloader == 41)), Times.Once);
+        }
+
+        /// <summary>
+        /// A kind closed while its header is scrolled off and its twelve rows fill the window
+        /// leaves the list's headers from the first, in the firmware, bootloader and product lists.
+        /// </summary>
+        [Fact]
+        public async Task AKindClosedWhileItsHeaderIsScrolledOffLeavesTheListsHeaders()
+        {
+            await _program.SignInAtTheFactoryAsync();
+            IEnumerable<int> Rows(int from, int to) => Enumerable.Range(from, Math.Min(to, 12) - from + 1);
+            var firmwares = _program.Contract<IAdministratorFirmwaresServiceContract>();
+            firmwares.Setup(f => f.GetFirmwaresSummaryByType(It.IsAny<GetFirmwaresSummaryByTypeServerMessage>())).Returns(new GetFirmwaresSummaryByTypeServerReply { ASIC2_Keys = 12 });
+            firmwares.Setup(f => f.GetFirmwaresRangeByType(It.IsAny<GetFirmwaresRangeByTypeServerMessage>())).Returns((GetFirmwaresRangeByTypeServerMessage m) => new GetFirmwaresRangeByTypeServerReply
+            {
+                FirmwareType = FirmwareTypeSO.ASIC2Key, TotalFirmwares = 12, RangeFrom = m.RangeFrom, RangeTo = m.RangeTo,
+                Firmwares = Rows(m.RangeFrom, m.RangeTo).Select(id => Firmware(id, "k", 1, FirmwareTypeSO.ASIC2Key)).ToList()
+            });
+            var bootloaders = _program.Contract<IAdministratorBootloadersServiceContract>();
+            bootloaders.Setup(b => b.GetBootloadersSummaryByType(It.IsAny<GetBootloadersSummaryByTypeServerMessage>())).Returns(new GetBootloadersSummaryByTypeServerReply { WallPDs = 12 });
+            bootloaders.Setup(b => b.GetBootloadersRangeByType(It.IsAny<GetBootloadersRangeByTypeServerMessage>())).Returns((GetBootloadersRangeByTypeServerMessage m) => new GetBootloadersRangeByTypeServerReply
+            {
+                BootloaderType = BootloaderSOType.WallPD, TotalBootloaders = 12, RangeFrom = m.RangeFrom, RangeTo = m.RangeTo,
+                Bootloaders = Rows(m.RangeFrom, m.RangeTo).Select(id => new BootloaderSO { ID = id, BootloaderType = BootloaderSOType.WallPD, Name = "w" }).ToList()
+            });
+            var products = _program.Contract<IAdministratorElectronicProductsServiceContract>();
+            products.Setup(p => p.GetElectronicProductsSummaryByType(It.IsAny<GetElectronicProductsSummaryByTypeServerMessage>())).Returns(new GetElectronicProductsSummaryByTypeServerReply { ASIC2_CKeys = 12 });
+            products.Setup(p => p.GetElectronicProductsRangeByType(It.IsAny<GetElectronicProductsRangeByTypeServerMessage>())).Returns((GetElectronicProductsRangeByTypeServerMessage m) => new GetElectronicProductsRangeByTypeServerReply
+            {
+                ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, TotalElectronicProducts = 12, RangeFrom = m.RangeFrom, RangeTo = m.RangeTo,
+                ElectronicProducts = Rows(m.RangeFrom, m.RangeTo).Select(id => new ElectronicProductSO { ID = id, ASICType = ASICTypeSO.ASIC2, ElectronicProductType = ElectronicProductTypeSO.ASIC2CKey, Name = "c" }).ToList()
+            });
+
+            async Task CloseScrolledOff<T>(LoadOnDemandControllerMultiLevels<T> list, int kind, Action<T> changeNodeState) where T : class
+            {
+                list.NumVisibleItems = 10;
+                var headers = list.VisibleItems.ToList();
+                changeNodeState(headers[kind]);
+                await ProgramFixture.Until(() => list.TotalRecords == headers.Count + 12);
+                list.Position = kind + 2;
+                changeNodeState(headers[kind]);
+                await ProgramFixture.Until(() => list.TotalRecords == headers.Count);
+                Assert.Equal(headers, list.VisibleItems);
+                Assert.Equal(1, list.Position);
+            }
+
+            await CloseScrolledOff(_program.Resolve<VMFFirmwareList>().List, 1, h => h.FirmwareListItem.CmdChangeNodeState.Execute(h.FirmwareListItem.CmdParamsChangeNodeState));
+            await CloseScrolledOff(_program.Resolve<VMFBootloaderList>().List, 0, h => h.BootloaderListItem.CmdChangeNodeState.Execute(h.BootloaderListItem.CmdParamsChangeNodeState));
+            await CloseScrolledOff(_program.Resolve<VMFElectronicProductList>().List, 1, h => h.ElectronicProductListItem.CmdChangeNodeState.Execute(h.ElectronicProductListItem.CmdParamsChangeNodeState));
         }
 
         /// <summary>
