@@ -11,10 +11,6 @@ namespace OnlineSOs.Messages.AAKeys
 	{
 		private TokenKeySO _TokenKey;
 
-		/// <summary>
-		/// This sets the private field, not the TokenKey property, so TokenKey stays null until it
-		/// is assigned.
-		/// </summary>
 		public CreateAAKeyServerMessage()
 		{
 			this.AccessToken = "";
@@ -25,6 +21,6 @@ namespace OnlineSOs.Messages.AAKeys
 		public string AccessToken { get; set; }
 
 		[DataMember()]
-		public TokenKeySO TokenKey { get; set; }
+		public TokenKeySO TokenKey { get { return this._TokenKey; } set { this._TokenKey = value; } }
 	}
 }

@@ -11,10 +11,6 @@ namespace OnlineSOs.Messages.AAKeys
 	{
 		private TokenKeySO _TokenKey;
 
-		/// <summary>
-		/// This initialises the private field, not the TokenKey property, so TokenKey stays null
-		/// until it is set.
-		/// </summary>
 		public DeleteAAKeyServerMessage()
 		{
 			this._TokenKey = new TokenKeySO();
@@ -27,6 +23,6 @@ namespace OnlineSOs.Messages.AAKeys
 		public int IDAAKey { get; set; }
 
 		[DataMember()]
-		public TokenKeySO TokenKey { get; set; }
+		public TokenKeySO TokenKey { get { return this._TokenKey; } set { this._TokenKey = value; } }
 	}
 }

@@ -11,10 +11,6 @@ namespace OnlineSOs.Messages.AAKeys
 	{
 		private TokenKeySO _TokenKey;
 
-		/// <summary>
-		/// This initialises the private field, not the TokenKey property, so TokenKey stays null
-		/// until it is set.
-		/// </summary>
 		public DeleteRKeyServerMessage()
 		{
 			this._TokenKey = new TokenKeySO();
@@ -30,6 +26,6 @@ namespace OnlineSOs.Messages.AAKeys
 		public int IDInstallation { get; set; }
 
 		[DataMember()]
-		public TokenKeySO TokenKey { get; set; }
+		public TokenKeySO TokenKey { get { return this._TokenKey; } set { this._TokenKey = value; } }
 	}
 }
