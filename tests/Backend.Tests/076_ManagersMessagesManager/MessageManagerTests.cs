@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using CustomExceptions.MessageActions;
 using Interfaces.ClassFactory;
 using Interfaces.Misc;
@@ -78,6 +79,48 @@ namespace Backend.Tests.ManagersMessagesManager
 
             Assert.Throws<MessageActionAlreadySubscribedException<RefreshTopMenuMessage>>(() => manager.Subscribe(handler));
             Assert.Throws<MessageNotSubscribedException<AAKeyAuthenticationCanceledMessage>>(() => manager.UnsubscribeAll<AAKeyAuthenticationCanceledMessage>());
+        }
+
+        /// <summary>
+        /// Handlers that subscribe on several threads at once all receive the message.
+        /// </summary>
+        [Fact]
+        public void HandlersSubscribedOnSeveralThreadsAtOnceAllReceiveTheMessage()
+        {
+            var manager = Create(null);
+            for (int round = 0; round < 50; round++)
+            {
+                var received = new List<object>[8];
+                var failures = new Exception[received.Length];
+                var start = new Barrier(received.Length);
+                var threads = new Thread[received.Length];
+                for (int i = 0; i < threads.Length; i++)
+                {
+                    int index = i;
+                    var mine = received[i] = new List<object>();
+                    threads[i] = new Thread(() =>
+                    {
+                        start.SignalAndWait();
+                        try
+                        {
+                            manager.Subscribe<RefreshTopMenuMessage>(m => mine.Add(m));
+                        }
+                        catch (Exception e)
+                        {
+                            failures[index] = e;
+                        }
+                    });
+                    threads[i].Start();
+                }
+                foreach (var thread in threads)
+                    thread.Join();
+
+                manager.Process(new RefreshTopMenuMessage());
+
+                Assert.All(failures, Assert.Null);
+                Assert.All(received, r => Assert.Single(r));
+                manager.UnsubscribeAll();
+            }
         }
     }
 }
