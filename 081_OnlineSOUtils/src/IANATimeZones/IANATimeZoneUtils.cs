@@ -75,7 +75,7 @@ namespace OnlineSOUtils.IANATimeZones
             ZonedDateTime currentZonedDateTime = SystemClock.Instance.GetCurrentInstant().InZone(timeZoneInfo);
             ZoneInterval zonedBasedCurrentZoneInterval = timeZoneInfo.GetZoneInterval(Instant.FromDateTimeOffset(currentZonedDateTime.ToOffsetDateTime().ToDateTimeOffset()));
 
-            return zonedBasedCurrentZoneInterval.End != Instant.MaxValue;
+            return zonedBasedCurrentZoneInterval.HasEnd;
         }
 
         /// <summary>
