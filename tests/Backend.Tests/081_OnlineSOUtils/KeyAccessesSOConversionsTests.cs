@@ -20,12 +20,12 @@ namespace Backend.Tests.OnlineSOUtils
         }
 
         [Fact]
-        public void OnlyTheLocalListModeIsReadFromAByte()
+        public void BothListModesAreReadBackFromTheirByte()
         {
             Assert.Equal(KeyAccessesModeSO.LocalList,
                 KeyAccessesSOConversions.ByteToKeyAccessesModeSO(KeyAccessesSOConversions.KeyAccessesModeSOToByte(KeyAccessesModeSO.LocalList)));
-            Assert.Throws<KeyAccessesModeNotValidException>(
-                () => KeyAccessesSOConversions.ByteToKeyAccessesModeSO(KeyAccessesSOConversions.KeyAccessesModeSOToByte(KeyAccessesModeSO.MasterList)));
+            Assert.Equal(KeyAccessesModeSO.MasterList,
+                KeyAccessesSOConversions.ByteToKeyAccessesModeSO(KeyAccessesSOConversions.KeyAccessesModeSOToByte(KeyAccessesModeSO.MasterList)));
             Assert.Equal(KeyAccessNodeStatusSO.Closed, KeyAccessesSOConversions.ListNodeStateToKeyAccessNodeStatusSO((ListNodeState)99));
         }
     }
