@@ -8,6 +8,7 @@ namespace Backend.Tests.OnlineSOUtils
         [Theory]
         [InlineData("john.doe@mail.example.com", true)]
         [InlineData("ops@[192.168.1.20]", true)]
+        [InlineData("ops@[fe80::]", true)]
         [InlineData("john@localhost", false)]
         [InlineData("john@-bad.example.com", false)]
         [InlineData("john@example.c0m", false)]
