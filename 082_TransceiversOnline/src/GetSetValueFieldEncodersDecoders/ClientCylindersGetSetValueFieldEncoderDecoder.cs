@@ -77,8 +77,8 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
                         return (string)value;
                     case Types.CylinderField.Comments:
                         // Only comments get RTF-to-text conversion; a non-RTF comment is shown as
-                        // an empty string.
-                        string encodedValue = "";
+                        // it is.
+                        string encodedValue = (string)value ?? "";
                         if (value != null && ((string)value).Trim().StartsWith("{\\rtf"))
                         {
                             using (System.Windows.Forms.RichTextBox rtb = new System.Windows.Forms.RichTextBox { Rtf = ((string)value) })

@@ -64,9 +64,9 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
                 {
                     case Types.DownloaderField.InternalName:
                     case Types.DownloaderField.SerialNumber:
-                        // For display, the name and serial number go through RTF conversion, so a
-                        // plain-text serial number is shown as empty.
-                        string encodedValue = "";
+                        // For display, the name and serial number go through RTF conversion; a
+                        // plain-text value is shown as it is.
+                        string encodedValue = (string)value ?? "";
                         if (value != null && ((string)value).Trim().StartsWith("{\\rtf"))
                         {
                             using (RichTextBox rtb = new RichTextBox { Rtf = ((string)value) })

@@ -63,8 +63,9 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
                     case Types.ElectronicKeyField.BackupPassword:
                         return (string)value;
                     case Types.ElectronicKeyField.Description:
-                        // A non-RTF or null description gives an empty display string.
-                        string encodedValue = "";
+                        // A null description gives an empty display string and a non-RTF one is
+                        // shown as it is.
+                        string encodedValue = (string)value ?? "";
                         if (value != null && ((string)value).Trim().StartsWith("{\\rtf"))
                         {
                             using (RichTextBox rtb = new RichTextBox { Rtf = ((string)value) })

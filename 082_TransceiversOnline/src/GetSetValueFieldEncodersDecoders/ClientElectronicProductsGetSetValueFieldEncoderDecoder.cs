@@ -324,11 +324,11 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
                         encodedValue = ClientGetSetValueFieldEncoderDecoder.EncodeBooleanValue(value);
                         break;
                     case (int)Types.ElectronicProductField.Comments:
-                        // Comments start as an empty string, so a null or plain-text comment is
-                        // shown as empty; only RTF content is converted.
-                        encodedValue = "";
+                        // A null comment is shown as empty and a plain-text one as it is; only RTF
+                        // content is converted.
+                        encodedValue = (string)value ?? "";
                         // Only values that begin with the RTF header "{\rtf", after trimming, are
-                        // parsed; anything else keeps the empty result.
+                        // parsed; anything else is kept as it is.
                         if (value != null && ((string)value).Trim().StartsWith("{\\rtf"))
                         {
                             // A temporary RichTextBox turns the RTF into plain text and is

@@ -80,9 +80,9 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
                 {
                     case Types.FirmwareField.InternalName:
                     case Types.FirmwareField.ApplicabilityAdapter:
-                        // For display, a plain-text name or adapter that is not RTF becomes an
-                        // empty string, unlike the send path, which returns the text as is.
-                        string encodedValue = "";
+                        // For display, a plain-text name or adapter that is not RTF is shown as it
+                        // is, as the send path returns it.
+                        string encodedValue = (string)value ?? "";
                         if (value != null && ((string)value).Trim().StartsWith("{\\rtf"))
                         {
                             // Parses RTF into plain text through a throwaway control that is

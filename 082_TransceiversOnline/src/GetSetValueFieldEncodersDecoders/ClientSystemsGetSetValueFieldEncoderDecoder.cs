@@ -97,8 +97,8 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
                         return ((int)value).ToString();
                     case Types.SystemField.Comments:
                         // Only comments are converted from RTF for display; a plain comment is
-                        // shown as empty.
-                        string encodedValue = "";
+                        // shown as it is.
+                        string encodedValue = (string)value ?? "";
                         if (value != null && ((string)value).Trim().StartsWith("{\\rtf"))
                         {
                             using (RichTextBox rtb = new RichTextBox { Rtf = ((string)value) })
