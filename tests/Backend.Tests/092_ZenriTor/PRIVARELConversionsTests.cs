@@ -9,6 +9,8 @@ using Xunit;
 using ZenriTor;
 using ZenriTor.Entities;
 using ZenriTor.Sections.ElectronicProducts;
+using ZenriTor.Sections.ElectronicProducts.Bootloaders;
+using ZenriTor.Sections.ElectronicProducts.Downloaders;
 using ZenriTor.Sections.Users;
 using ZenriTor.Types;
 using ZenriTor.Utils;
@@ -54,6 +56,16 @@ namespace Backend.Tests.Backups
 
             section.ForCLIQConnect = true;
             Assert.Equal(PairingMode.NoPairing, PRIVAREL_Conversions.PrivarelElectronicProductToElectronicProductSo(section).ElectronicProductKeyFeatures.PairingMode);
+        }
+
+        [Fact]
+        public void DeletedLoadersAreBackedUpAsDeleted()
+        {
+            var downloader = (PRIVAREL_Downloaders_1_0)PRIVAREL_Conversions.DownloaderSOToPRIVARELDownloader(null, new DownloaderSO { Deleted = true }, new byte[0]);
+            var bootloader = (PRIVAREL_Bootloaders_1_0)PRIVAREL_Conversions.BootloaderSOToPRIVARELDownloader(null, new BootloaderSO { Deleted = true }, new byte[0]);
+
+            Assert.True(downloader.Deleted);
+            Assert.True(bootloader.Deleted);
         }
     }
 }
