@@ -2,6 +2,7 @@ using CustomExceptions.Online.Validation.GetFieldValues;
 using Interfaces.Entities.Misc;
 using Moq;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders;
+using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
 using Xunit;
 
 namespace Backend.Tests.TransceiversOnline
@@ -23,6 +24,13 @@ namespace Backend.Tests.TransceiversOnline
             var field = (int)ClientCKeysGetFieldValueFieldsIDs.BlockWhenAttachedToAnotherComputer;
             Assert.Throws<OnlineValidationGetFieldValueEncodingException>(() => ClientCKeysGetSetValueFieldEncoderDecoder.EncodeValueField(field, "yes"));
             Assert.Throws<OnlineValidationGetFieldValueEncodingException>(() => ClientRemotePDsGetSetValueFieldEncoderDecoder.EncodeValueField(999, "x"));
+        }
+
+        [Fact]
+        public void PlainTextIsShownAsItIs()
+        {
+            Assert.Equal("Front doors", ClientKeyGroupsGetSetValueFieldEncoderDecoder.EncodeValueFieldToVisualize((int)KeyGroupField.Description, "Front doors"));
+            Assert.Equal("Acme", ClientInstallationsGetSetValueFieldEncoderDecoder.EncodeValueFieldToVisualize((int)InstallationField.Company, "Acme"));
         }
     }
 }
