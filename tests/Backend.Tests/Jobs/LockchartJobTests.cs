@@ -42,6 +42,60 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task ACliqGoLockChartShowsTheServersAccessAndSavesTheOneChanged()
         {
+            var (accesses, lockchart, access) = await OpenALockChartOfOneAccessAsync();
+            List<AuthorizationChangeDto> saved = null;
+            accesses.Setup(a => a.UpdateAccess(It.IsAny<UpdateAccessesServerMessageSo>())).Callback((UpdateAccessesServerMessageSo m) => saved = m.AuthorizationChanges)
+                .Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+            Assert.Equal(AuthorizationType.Full, access.SideA);
+            access.ChangeSideACommand.Execute(null);
+            lockchart.SaveChanges.Execute(null);
+
+            await ProgramFixture.Until(() => saved != null && !lockchart.HasChangesPending);
+            var change = Assert.Single(saved);
+            Assert.Equal((100, 1, AuthorizationSide.A), (change.ElementIdentity.ElementId, change.ElementIdentity.CylinderId, change.Side));
+            accesses.Verify(a => a.UpdateAccess(It.Is<UpdateAccessesServerMessageSo>(m => m.AccessToken == JobSteps.Token && m.IdInstallation == 1 && m.IdSystem == 8)), Times.Once);
+        }
+
+        /// <summary>
+        /// An access changed while the save runs is kept, and the next save sends it.
+        /// </summary>
+        [Fact]
+        public async Task AnAccessChangedWhileTheSaveRunsIsSavedNext()
+        {
+            var (accesses, lockchart, access) = await OpenALockChartOfOneAccessAsync();
+            var saves = new List<List<AuthorizationChangeDto>>();
+            var sending = new SemaphoreSlim(0);
+            var answer = new SemaphoreSlim(0);
+            accesses.Setup(a => a.UpdateAccess(It.IsAny<UpdateAccessesServerMessageSo>())).Callback((UpdateAccessesServerMessageSo m) =>
+            {
+                saves.Add(m.AuthorizationChanges);
+                sending.Release();
+                answer.Wait(TimeSpan.FromSeconds(10));
+            }).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+            access.ChangeSideACommand.Execute(null);
+            var changed = access.SideA;
+
+            var first = lockchart.PerformSave();
+            Assert.True(await sending.WaitAsync(TimeSpan.FromSeconds(10)));
+            access.ChangeSideACommand.Execute(null);
+            Assert.NotEqual(changed, access.SideA);
+            answer.Release();
+            Assert.True(await first);
+
+            Assert.True(lockchart.HasChangesPending);
+            answer.Release();
+            Assert.True(await lockchart.PerformSave());
+            Assert.Equal(2, saves.Count);
+            Assert.Equal(access.SideA, Assert.Single(saves[1]).AuthorizationHistory.Last());
+            Assert.False(lockchart.HasChangesPending);
+        }
+
+        /// <summary>
+        /// The lock chart of an open CLIQ Go system, as the main menu's tile opens it, once it
+        /// shows the one access the server sends: key 100 on cylinder 1, Full on side A.
+        /// </summary>
+        private async Task<(Mock<IKeyAccessesServiceContract>, VmLockchart, LoadableLockchartAuthorizationItem)> OpenALockChartOfOneAccessAsync()
+        {
             await _program.SignInAsync();
             await _program.OpenSystemAsync(8, SystemSOType.CLIQGo);
             var accesses = _program.Contract<IKeyAccessesServiceContract>();
@@ -52,9 +106,6 @@ namespace Backend.Tests.Jobs
                 Cylinders = new List<CylinderProgrammingInfoSo> { new CylinderProgrammingInfoSo { Id = 1, Name = "C", SideA = CylinderSideTypeSO.Electronic, SideB = CylinderSideTypeSO.None } },
                 Authorizations = new List<LockchartAuthorizationItemSo> { new LockchartAuthorizationItemSo { ElementId = 100, CylinderId = 1, SideA = AuthorizationType.Full } }
             }));
-            List<AuthorizationChangeDto> saved = null;
-            accesses.Setup(a => a.UpdateAccess(It.IsAny<UpdateAccessesServerMessageSo>())).Callback((UpdateAccessesServerMessageSo m) => saved = m.AuthorizationChanges)
-                .Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
             // The frame class factory's own lock chart, of the active system.
             _program.Frames.OnFrame(FrameType.Lockchart, () => (VmLockchart)typeof(ClassFactoryFrames).GetMethod("CreateLockchartVm", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
 
@@ -66,14 +117,7 @@ namespace Backend.Tests.Jobs
             new UIThread().Post(_ => lockchart.DataSource.SetItemsRequest(0, 10, 0, 10), null);
             await ProgramFixture.Until(() => (lockchart.DataSource.Items?.GetAuthorization(0, 0) as LoadableLockchartAuthorizationItem)?.IsLoaded == true);
             var access = (LoadableLockchartAuthorizationItem)lockchart.DataSource.Items.GetAuthorization(0, 0);
-            Assert.Equal(AuthorizationType.Full, access.SideA);
-            access.ChangeSideACommand.Execute(null);
-            lockchart.SaveChanges.Execute(null);
-
-            await ProgramFixture.Until(() => saved != null && !lockchart.HasChangesPending);
-            var change = Assert.Single(saved);
-            Assert.Equal((100, 1, AuthorizationSide.A), (change.ElementIdentity.ElementId, change.ElementIdentity.CylinderId, change.Side));
-            accesses.Verify(a => a.UpdateAccess(It.Is<UpdateAccessesServerMessageSo>(m => m.AccessToken == JobSteps.Token && m.IdInstallation == 1 && m.IdSystem == 8)), Times.Once);
+            return (accesses, lockchart, access);
         }
 
         /// <summary>
