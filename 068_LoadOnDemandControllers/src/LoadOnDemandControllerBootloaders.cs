@@ -944,10 +944,14 @@ namespace LoadOnDemandControllers
                 var visibleTo = -1;
                 if (parent != null && parent.SubBufferItems.Items != null && parent.SubBufferItems.Items.Count > 0)
                 {
-                    // Same scan as GetVisibleBoundsForNode, but without a bound on the buffer
-                    // length, so a window longer than the buffer would index out of range.
-                    for (int i = (basicInfo.BufferInfo.Position - basicInfo.BufferInfo.BufferTop); i <= (basicInfo.BufferInfo.BufferBottom - basicInfo.BufferInfo.BufferTop); i++)
+                    // Same scan as GetVisibleBoundsForNode, limited to the rows actually
+                    // buffered.
+                    for (int i = Math.Max(0, basicInfo.BufferInfo.Position - basicInfo.BufferInfo.BufferTop); i <= (basicInfo.BufferInfo.BufferBottom - basicInfo.BufferInfo.BufferTop); i++)
                     {
+                        if (i >= parent.SubBufferItems.Items.Count)
+                        {
+                            break;
+                        }
                         if (visibleFrom == -1 && this.VisibleItems.IndexOf(parent.SubBufferItems.Items[i]) != -1)
                         {
                             visibleFrom = i;
@@ -1474,8 +1478,7 @@ namespace LoadOnDemandControllers
                 #region Se eliminan de los VisibleItems los elementos pertenecientes a dicho nodo
                 int itemsRemoved = 0;
                 // The node row itself is not visible, so its children can only be at the top of
-                // VisibleItems. Leading rows are removed while their type name is a substring of
-                // the node's type name, for example "wallbootloader" inside "wallbootloaders".
+                // VisibleItems. Leading rows are removed while they are rows of the node's group.
                 if (posItemInVisibleItems < 0)
                 {
                     var sizeArray = this.VisibleItems.Count;
@@ -1483,7 +1486,7 @@ namespace LoadOnDemandControllers
                     {
                         if (this.VisibleItems[0] != null)
                         {
-                            if (item.BootloaderListItem.ItemType.ToString().ToLower().IndexOf(this.VisibleItems[0].BootloaderListItem.ItemType.ToString().ToLower()) >= 0)
+                            if (!ItIsBootloaderNode(this.VisibleItems[0]) && NodeTypeToID(this.VisibleItems[0].BootloaderListItem.ItemType) == item.BootloaderListItem.ID)
                             {
                                 itemsRemoved++;
                                 this.VisibleItems.RemoveAt(0);
@@ -1551,7 +1554,7 @@ namespace LoadOnDemandControllers
                 }
                 else
                 {
-                    bufferPositionOfPosItem = this.FindPosInBufferItems(item);
+                    bufferPositionOfPosItem = this.FindPosInBufferItems(item) - 1;
                 }
                 #endregion
                 if (!IsThereFreeSpaceInVisibleItems())

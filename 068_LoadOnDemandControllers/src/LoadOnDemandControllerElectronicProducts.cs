@@ -1019,8 +1019,13 @@ namespace LoadOnDemandControllers
                         {
                             if (parentItem.SubBufferItems.Items.Count > 0)
                             {
-                                for (int i = basicInfoParent.BufferInfo.Position - basicInfoParent.BufferInfo.BufferTop; i <= basicInfoParent.BufferInfo.BufferBottom - basicInfoParent.BufferInfo.BufferTop; i++)
+                                for (int i = Math.Max(0, basicInfoParent.BufferInfo.Position - basicInfoParent.BufferInfo.BufferTop); i <= basicInfoParent.BufferInfo.BufferBottom - basicInfoParent.BufferInfo.BufferTop; i++)
                                 {
+                                    if (i >= parentItem.SubBufferItems.Items.Count)
+                                    {
+                                        break;
+                                    }
+
                                     if (newVisibleFrom == -1 && this.VisibleItems.IndexOf(parentItem.SubBufferItems.Items[i]) != -1)
                                     {
                                         newVisibleFrom = i;
@@ -1726,8 +1731,8 @@ namespace LoadOnDemandControllers
                 int removedItems = 0;
 
                 // The node row is not visible, so its children may lead the window. Rows at the
-                // top are removed while their type name contains the node type's name, compared
-                // without case. The test always looks at index 0.
+                // top are removed while they are rows of the node's group. The test always looks
+                // at index 0.
                 if (pos < 0)
                 {
                     int numVisibleItems = VisibleItems.Count;
@@ -1735,9 +1740,7 @@ namespace LoadOnDemandControllers
                     {
                         if (VisibleItems[0] != null)
                         {
-                            // The match is by substring of enum names. A plural group name such as
-                            // "NormalKeys" contains a child type name such as "NormalKey".
-                            if (item.ElectronicProductListItem.ItemType.ToString().ToLower().IndexOf(VisibleItems[0].ElectronicProductListItem.ItemType.ToString().ToLower()) >= 0)
+                            if (!ItIsElectronicProductNode(VisibleItems[0]) && NodeTypeToID(VisibleItems[0].ElectronicProductListItem.ItemType) == item.ElectronicProductListItem.ID)
                             {
                                 removedItems++;
                                 VisibleItems.RemoveAt(0);
@@ -1808,7 +1811,7 @@ namespace LoadOnDemandControllers
                 }
                 else
                 {
-                    posFirstElecProdInBuffertItems = FindPosInBufferItems(item);
+                    posFirstElecProdInBuffertItems = FindPosInBufferItems(item) - 1;
                 }
 
                 if (!IsThereFreeSpaceInVisibleItems())

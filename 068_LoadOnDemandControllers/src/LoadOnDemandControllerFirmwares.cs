@@ -628,7 +628,7 @@ namespace LoadOnDemandControllers
                 // group header.
                 if (itemParent.VisibleFrom - itemBasicInfo.BufferInfo.BufferTop + 1 == 1)
                 {
-                    BufferInfo.Position = Math.Max(BufferInfo.Position--, 1);
+                    BufferInfo.Position = Math.Max(BufferInfo.Position - 1, 1);
                     return itemParent;
                 }
 
@@ -985,8 +985,13 @@ namespace LoadOnDemandControllers
             int endItem = -1;
             if (itemNode != null && itemNode.SubBufferItems.Items != null && itemNode.SubBufferItems.Items.Count > 0)
             {
-                for (int posItem = itemBasicInfo.BufferInfo.Position - itemBasicInfo.BufferInfo.BufferTop; posItem <= itemBasicInfo.BufferInfo.BufferBottom - itemBasicInfo.BufferInfo.BufferTop; posItem++)
+                for (int posItem = Math.Max(0, itemBasicInfo.BufferInfo.Position - itemBasicInfo.BufferInfo.BufferTop); posItem <= itemBasicInfo.BufferInfo.BufferBottom - itemBasicInfo.BufferInfo.BufferTop; posItem++)
                 {
+                    if (posItem >= itemNode.SubBufferItems.Items.Count)
+                    {
+                        break;
+                    }
+
                     if (beginItem == -1 && VisibleItems.IndexOf(itemNode.SubBufferItems.Items[posItem]) != -1)
                     {
                         beginItem = posItem;
@@ -1683,7 +1688,7 @@ namespace LoadOnDemandControllers
                     {
                         if (VisibleItems[0] != null)
                         {
-                            if (item.FirmwareListItem.ItemType.ToString().ToLower().IndexOf(VisibleItems[0].FirmwareListItem.ItemType.ToString().ToLower()) >= 0)
+                            if (!ItIsFirmwareNode(VisibleItems[0]) && NodeTypeToID(VisibleItems[0].FirmwareListItem.ItemType) == item.FirmwareListItem.ID)
                             {
                                 numItems++;
                                 VisibleItems.RemoveAt(0);
@@ -1747,7 +1752,7 @@ namespace LoadOnDemandControllers
                 }
                 else
                 {
-                    posFromBuffer = FindPosInBufferItems(item);
+                    posFromBuffer = FindPosInBufferItems(item) - 1;
                 }
 
                 if (IsThereFreeSpaceInVisibleItems() == false)
