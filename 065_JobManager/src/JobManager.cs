@@ -101,14 +101,8 @@ namespace JobManager
             _Order[job.ID] = Interlocked.Increment(ref _Sequence);
             _Dict.AddOrUpdate(job.ID, job, (existingKey, existingValue) => job);
             dictValue = _DictByType.GetOrAdd(jobType, key => new ConcurrentDictionary<Guid, IJob>());
-            
-            if(dictValue == null)
-            {
-                dictValue = new ConcurrentDictionary<Guid, IJob>();
-            }
 
             dictValue.AddOrUpdate(job.ID, job, (existingKey, existingValue) => job);
-            _DictByType.AddOrUpdate(jobType, dictValue, (existingKey, existingValue) => dictValue);
             this.NotifyObserversOfChange(NotifyCollectionChangedAction.Add, job);
             
             return job;
