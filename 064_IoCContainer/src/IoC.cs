@@ -267,6 +267,7 @@ namespace IoCContainer
             ConstructorInfo ctorInfo = null;
             int numParameters = -1;
             IEnumerable<ConstructorInfo> constructors = implementation.GetTypeInfo().DeclaredConstructors;
+            IoCComponentGroup componentGroup = GetGroup(component.Group);
             foreach(ConstructorInfo constructor in constructors)
             {
                 if (constructor.IsStatic)
@@ -292,8 +293,7 @@ namespace IoCContainer
                     {
                         // This checks that the type was registered and that the component's own
                         // group holds it under the empty name, which is where the resolve below looks.
-                        IoCComponentGroup parameterGroup = GetGroup(component.Group);
-                        if (_RegisteredComponents.Contains(parameter.ParameterType) && parameterGroup != null && parameterGroup.GetComponent(new IoCComponent(parameter.ParameterType, null).GetSignature("")) != null)
+                        if (_RegisteredComponents.Contains(parameter.ParameterType) && componentGroup != null && componentGroup.GetComponent(new IoCComponent(parameter.ParameterType, null).GetSignature("")) != null)
                         {
                             canResolveParameter = true;
                         }
