@@ -183,7 +183,7 @@ namespace UIModel.Lockchart
             // fresh task.
             var taskSource = _currentSaveTaskSource;
             _currentSaveTaskSource = new TaskCompletionSource<ChangeResult>();
-            var committed = _changesA.Values.Concat(_changesB.Values).ToList();
+            var committed = new HashSet<PendingAuthorizationChange>(_changesA.Values.Concat(_changesB.Values));
 
             var result = await CommitChanges();
             var wasSuccessful = result == ChangeResult.Successful;
