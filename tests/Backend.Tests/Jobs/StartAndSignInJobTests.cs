@@ -169,7 +169,7 @@ namespace Backend.Tests.Jobs
             var asked = new List<(string Command, Exception Error)>();
             _program.Views.OnShow<VMKeyUserAuthentication>(ViewType.KeyUserAuthenticationCard, card =>
             {
-                foreach (var button in BoundCommands(card, Path.Combine("059_Heimdal", "src", "Views", "Users", "VKeyUserAuthentication.xaml")))
+                foreach (var button in BoundCommands(card, Path.Combine("src", "Heimdal", "Views", "Users", "VKeyUserAuthentication.xaml")))
                     asked.Add((button.Command, Record.Exception(() => button.FirstAsked())));
             });
 

@@ -146,7 +146,7 @@ namespace Backend.Tests.Jobs
             Select(list, 6);
             list.CmdShowSystemCard.Execute(list.CmdParamsShowSystemCard);
 
-            string view = JobSteps.SourceFile(Path.Combine("059_Heimdal", "src", "Frames", "Cards", "FrameSimpleSystemCard.xaml"));
+            string view = JobSteps.SourceFile(Path.Combine("src", "Heimdal", "Frames", "Cards", "FrameSimpleSystemCard.xaml"));
             string shown = global::System.Xml.Linq.XDocument.Load(view).Descendants()
                 .Single(e => (string)e.Attribute("Command") == "{Binding CmdStopProcessingCustomerData}").Attribute("Visibility").Value.Split(' ', ',')[1];
             bool StopOffered() => (bool)typeof(VMSystemCard).GetProperty(shown).GetValue(card);
