@@ -10,7 +10,7 @@ using Types.Views;
 using UIModel.UIRestrictions;
 using Xunit;
 
-namespace Backend.Tests.CustomizationServicesContextOpti
+namespace Backend.Tests.CustomizationServices
 {
     public class ContextOptionServicesTests
     {

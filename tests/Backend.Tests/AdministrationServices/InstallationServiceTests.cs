@@ -6,7 +6,7 @@ using Moq;
 using Xunit;
 using AdministrationServices.InstallationServices;
 
-namespace Backend.Tests.AdministrationServicesInstallati
+namespace Backend.Tests.AdministrationServices
 {
     public class InstallationServiceTests
     {
