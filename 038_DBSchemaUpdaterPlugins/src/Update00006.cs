@@ -74,10 +74,10 @@ AS
     FROM {0} 
     WHERE 
     (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (IDKey = @IDKey) AND (Active = 0);", DatabaseUtils.GetDBTableName("HandOutInItems"));
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Waits for the asynchronous execution before reading Result.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

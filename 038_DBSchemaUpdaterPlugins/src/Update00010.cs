@@ -68,11 +68,11 @@ namespace DBSchemaUpdater.Plugins
    [ID] ASC
 )WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, SORT_IN_TEMPDB = OFF, IGNORE_DUP_KEY = OFF, DROP_EXISTING = OFF, ONLINE = OFF, ALLOW_ROW_LOCKS  = ON, 
 ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY];";
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Blocks until the index build finishes, which can take a while on a large
                     // table with ONLINE = OFF.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

@@ -63,10 +63,10 @@ namespace DBSchemaUpdater.Plugins
                     // NOT NULL with DEFAULT 1 fills existing counter rows, so the first ID handed
                     // out is 1. Steps 12 and 13 depend on this column.
                     string this_command = String.Format("ALTER TABLE {0} ADD NextIDDownloader INT NOT NULL DEFAULT 1;", DatabaseUtils.GetDBTableName("Counters"));
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Waits so the success flag can be returned synchronously.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

@@ -71,10 +71,10 @@ BEGIN
    UPDATE {0} SET NextIDDownloader = NextIDDownloader + 1
    OUTPUT deleted.NextIDDownloader
 END;", DatabaseUtils.GetDBTableName("Counters"));
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Blocks until the CREATE completes.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

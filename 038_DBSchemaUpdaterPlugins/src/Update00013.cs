@@ -69,10 +69,10 @@ BEGIN
    SET NOCOUNT ON;
    INSERT INTO {0} (NextIDInstallation, NextIDUser, NextIDDownloader) VALUES (1, 1, 1)
 END;", DatabaseUtils.GetDBTableName("Counters"));
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Waits for the asynchronous execution before reading Result.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

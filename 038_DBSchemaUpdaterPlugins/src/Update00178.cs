@@ -26,10 +26,10 @@ namespace DBSchemaUpdater.Plugins
                 // Only the row matching both IDInstallation and ID is removed. When nothing
                 // matches, the delete changes no rows and raises no error.
                 string str = string.Format("CREATE PROCEDURE [downloaders].[DeleteDownloader]\r\n   @IDInstallation int,\r\n   @ID int\r\nAS\r\nBEGIN\r\n   SET NOCOUNT ON;\r\n   DELETE FROM Downloaders WHERE (IDInstallation = @IDInstallation AND ID = @ID)\r\nEND;", new object[0]);
-                var r = DatabaseUtils.ExecuteNonQuery(connection, str);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, str);
                 // Waits so a failure shows up in the returned value.
-                r.Wait();
-                return r.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -26,10 +26,10 @@ namespace DBSchemaUpdater.Plugins
                 // Run a second time, this statement fails because the schema already exists, and
                 // the step reports false.
                 string commandText = "CREATE SCHEMA [bootloaders] AUTHORIZATION [dbo];";
-                var r = DatabaseUtils.ExecuteNonQuery(connection, commandText);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, commandText);
                 // Waits for completion before returning the result.
-                r.Wait();
-                return r.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -28,10 +28,10 @@ namespace DBSchemaUpdater.Plugins
                 // padded with spaces. TEXTIMAGE_ON places the text column Notes in the PRIMARY
                 // filegroup.
                 string str = string.Format("CREATE TABLE {0} \r\n(\r\n   [IDInstallation] [int] NOT NULL,\r\n   [ID] [int] NOT NULL,\r\n   [BootloaderType] [tinyint] NOT NULL,\r\n   [Name] [char](50) NULL,\r\n   [Notes] [text] NULL,\r\n   [Filename] [char](30) NULL,\r\n   [Deleted] [bit] NOT NULL,\r\n   [Active] [bit] NOT NULL,\r\n   [Assigned] [bit] NOT NULL,\r\n   [CreationInfo_Mode] [tinyint] NOT NULL,\r\n   [CreationInfo_Username] [char](50) NOT NULL,\r\n   [CreationInfo_DateTime] [smalldatetime] NOT NULL,\r\n   [Version_Major] [int] NOT NULL,\r\n   [Version_Minor] [int] NOT NULL,\r\n   [Version_Stamp] [int] NOT NULL\r\n) ON [PRIMARY] TEXTIMAGE_ON [PRIMARY];", DatabaseUtils.GetDBTableName("Bootloaders"));
-                var r = DatabaseUtils.ExecuteNonQuery(connection, str);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, str);
                 // Waits so a failed CREATE is reported as false.
-                r.Wait();
-                return r.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -26,10 +26,10 @@ namespace DBSchemaUpdater.Plugins
                 // NOT NULL with a default of 1 fills existing rows with 1, so the first ID handed
                 // out is 1.
                 string commandText = string.Format("ALTER TABLE {0} ADD NextIDBootloader INT NOT NULL DEFAULT 1;", DatabaseUtils.GetDBTableName("Counters"));
-                var r = DatabaseUtils.ExecuteNonQuery(connection, commandText);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, commandText);
                 // Waits so the result is known before the step returns.
-                r.Wait();
-                return r.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

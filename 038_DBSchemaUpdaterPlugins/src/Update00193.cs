@@ -27,10 +27,10 @@ namespace DBSchemaUpdater.Plugins
                 // duplicate insert fail instead of being skipped silently. Building the index also
                 // fails if the table already holds duplicate pairs.
                 string str = string.Format("CREATE UNIQUE NONCLUSTERED INDEX [Bootloaders_IND_IDInstallation_ID] ON [dbo].[Bootloaders] \r\n(\r\n   [IDInstallation] ASC,\r\n   [ID] ASC\r\n)WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, SORT_IN_TEMPDB = OFF, IGNORE_DUP_KEY = OFF, DROP_EXISTING = OFF, ONLINE = OFF, \r\n            ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY];", new object[0]);
-                var r = DatabaseUtils.ExecuteNonQuery(connection, str);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, str);
                 // Waits until the index is built before the step reports a result.
-                r.Wait();
-                return r.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

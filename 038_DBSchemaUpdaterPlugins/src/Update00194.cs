@@ -27,10 +27,10 @@ namespace DBSchemaUpdater.Plugins
                 // For example, if the counter is 1, it becomes 2 and 1 is returned. The UPDATE
                 // uses the resolved table name and returns the value in the same statement.
                 string str = string.Format("CREATE PROCEDURE [counters].[GetNextIDBootloader]\r\nAS\r\nBEGIN\r\n   SET NOCOUNT ON;\r\n   UPDATE {0} SET NextIDBootloader = NextIDBootloader + 1\r\n   OUTPUT inserted.NextIDBootloader - 1\r\nEND;", DatabaseUtils.GetDBTableName("Counters"));
-                var r = DatabaseUtils.ExecuteNonQuery(connection, str);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, str);
                 // Waits so the returned boolean is final.
-                r.Wait();
-                return r.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -28,10 +28,10 @@ namespace DBSchemaUpdater.Plugins
                 // row with the same IDInstallation and ID. The caller supplies the ID, for example
                 // from GetNextIDBootloader.
                 string str = string.Format("CREATE PROCEDURE [bootloaders].[CreateBootloader]\r\n    @IDInstallation int,\r\n   @ID int,\r\n   @Name char(50), \r\n   @Notes text,\r\n   @BootloaderType tinyint,    \r\n    @Deleted bit,\r\n    @Active bit,    \r\n    @Assigned bit,\r\n    @Filename char(30),\r\n    @CreationInfo_Mode tinyint,\r\n    @CreationInfo_Username char(50),\r\n    @CreationInfo_DateTime smalldatetime,\r\n    @Version_Major int,\r\n    @Version_Minor int,\r\n    @Version_Stamp int\r\nAS     \r\nBEGIN\r\n    SET NOCOUNT ON;\r\n    INSERT INTO Bootloaders (IDInstallation, ID, BootloaderType, Name, Notes, Filename, Deleted, Active, Assigned, CreationInfo_Mode, CreationInfo_Username, \r\n            CreationInfo_DateTime, Version_Major, Version_Minor, Version_Stamp)\r\n    VALUES (@IDInstallation, @ID, @BootloaderType, @Name, @Notes, @Filename, @Deleted, @Active, @Assigned, @CreationInfo_Mode, @CreationInfo_Username, \r\n            @CreationInfo_DateTime, @Version_Major, @Version_Minor, @Version_Stamp)\r\nEND;", new object[0]);
-                var r = DatabaseUtils.ExecuteNonQuery(connection, str);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, str);
                 // Waits for completion so the step returns a definite result.
-                r.Wait();
-                return r.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -28,10 +28,10 @@ namespace DBSchemaUpdater.Plugins
                 // in the WHERE clause, so the key never changes. A parameter longer than its char
                 // size is cut to fit that size.
                 string str = string.Format("CREATE PROCEDURE [bootloaders].[UpdateBootloader]\r\n   @IDInstallation int,\r\n   @ID int,\r\n   @Name char(50), \r\n   @Notes text,\r\n   @BootloaderType tinyint,    \r\n    @Deleted bit,\r\n    @Active bit,    \r\n    @Assigned bit,\r\n    @Filename char(30),\r\n    @CreationInfo_Mode tinyint,\r\n    @CreationInfo_Username char(50),\r\n    @CreationInfo_DateTime smalldatetime,\r\n    @Version_Major int,\r\n    @Version_Minor int,\r\n    @Version_Stamp int\r\nAS\r\nBEGIN\r\n   SET NOCOUNT ON;\r\n   UPDATE dbo.Bootloaders SET \r\n      IDInstallation = @IDInstallation,\r\n      ID = @ID,\r\n      BootloaderType = @BootloaderType,\r\n      Name = @Name,\r\n      Notes = @Notes,\r\n      Filename = @Filename,\r\n      Deleted = @Deleted,\r\n      Active = @Active,\r\n      Assigned = @Assigned,\r\n      CreationInfo_Mode = @CreationInfo_Mode,\r\n      CreationInfo_Username = @CreationInfo_Username,\r\n      CreationInfo_DateTime = @CreationInfo_DateTime,\r\n      Version_Major = @Version_Major,\r\n      Version_Minor = @Version_Minor,\r\n      Version_Stamp = @Version_Stamp\r\n WHERE (IDInstallation = @IDInstallation AND ID = @ID)\r\nEND;", new object[0]);
-                var r = DatabaseUtils.ExecuteNonQuery(connection, str);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, str);
                 // Waits so the boolean result is final before it is returned.
-                r.Wait();
-                return r.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -27,11 +27,11 @@ namespace DBSchemaUpdater.Plugins
                 // matches, the delete changes nothing and raises no error. The format call has no
                 // arguments, so braces in the text would need escaping.
                 string str = string.Format("CREATE PROCEDURE [bootloaders].[DeleteBootloader]\r\n   @IDInstallation int,\r\n   @ID int\r\nAS\r\nBEGIN\r\n   SET NOCOUNT ON;\r\n   DELETE FROM Bootloaders WHERE (IDInstallation = @IDInstallation AND ID = @ID)\r\nEND;", new object[0]);
-                var r = DatabaseUtils.ExecuteNonQuery(connection, str);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, str);
                 // Blocks until the command finishes, so the step reports a result rather than a
                 // pending task.
-                r.Wait();
-                return r.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -70,10 +70,10 @@ BEGIN
 SET NOCOUNT ON;
    SELECT * FROM dbo.Downloaders WHERE (DownloaderType = @DownloaderType) AND (Deleted = 0)
 END;";
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Blocks until execution completes.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

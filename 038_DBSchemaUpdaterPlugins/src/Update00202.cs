@@ -71,10 +71,10 @@ BEGIN
 SET NOCOUNT ON;
    SELECT * FROM dbo.Bootloaders WHERE (BootloaderType = @BootloaderType) AND (Deleted = 0)
 END;";
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Blocks until execution completes.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

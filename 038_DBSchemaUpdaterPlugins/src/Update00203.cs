@@ -70,10 +70,10 @@ BEGIN
    SET NOCOUNT ON;
    SELECT COUNT(*) FROM dbo.Bootloaders WHERE (BootloaderType = @BootloaderType) AND (Deleted = 0)
 END;";
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Waits so the success flag can be returned synchronously.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

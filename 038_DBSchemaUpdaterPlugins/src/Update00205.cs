@@ -72,10 +72,10 @@ BEGIN
  SET NOCOUNT ON;
  UPDATE dbo.Systems SET InUse = 0, InUseSince = null, InUseBy = 0 WHERE (IDInstallation = @IDInstallation) AND (InUseBy = @IDUser)
 END;";
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Blocks on the asynchronous execution before reading Result.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

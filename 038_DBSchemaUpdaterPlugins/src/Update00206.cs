@@ -73,11 +73,11 @@ BEGIN
  SET NOCOUNT ON;
  SELECT * FROM dbo.Systems WHERE (IDInstallation = @IDInstallation) AND (InUseBy = @IDUser)
 END;";
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Waits for the asynchronous execution so the result is available when the
                     // method returns.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

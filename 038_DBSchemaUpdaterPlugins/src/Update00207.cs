@@ -67,11 +67,11 @@ namespace DBSchemaUpdater.Plugins
                     // NOT NULL with DEFAULT 0 is what lets the column be added to a table that
                     // already has rows; without the default the ALTER fails on a non-empty table.
                     string this_command = String.Format("ALTER TABLE {0} ADD Deleted Bit NOT NULL DEFAULT 0;", DatabaseUtils.GetDBTableName("KeyHolders"));
-                    var dummy = DatabaseUtils.ExecuteNonQuery(connection, this_command);
+                    var task = DatabaseUtils.ExecuteNonQuery(connection, this_command);
                     // Blocks until the command finishes so the result can be returned
                     // synchronously.
-                    dummy.Wait();
-                    return dummy.Result;
+                    task.Wait();
+                    return task.Result;
                 }
                 else
                 {

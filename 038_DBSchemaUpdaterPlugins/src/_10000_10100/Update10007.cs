@@ -129,9 +129,9 @@ END;";
 
                 // Blocks until the command finishes. A false result or any exception both come
                 // back as false, so the caller sees one failure signal either way.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
-                return (Task.Result);
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
+                return (task.Result);
             }
             catch
             {

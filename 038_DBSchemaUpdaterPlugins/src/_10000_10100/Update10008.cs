@@ -80,9 +80,9 @@ BEGIN
       WHERE (IDInstallation = @IDInstallation) AND (ID = @IDSystem)
 END;";
 
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
-                return (Task.Result);
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
+                return (task.Result);
             }
             catch
             {

@@ -73,9 +73,9 @@ namespace DBSchemaUpdater.Plugins._10000_10100
 
                 // Any exception or false result from the execute call makes the step report
                 // failure.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
-                return (Task.Result);
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
+                return (task.Result);
             }
             catch
             {

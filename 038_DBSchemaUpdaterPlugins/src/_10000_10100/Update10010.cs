@@ -62,9 +62,9 @@ namespace DBSchemaUpdater.Plugins._10000_10100
 
                 // Reads every row of dbo.Systems only to get a count. With no systems, the loop
                 // never runs and the step still returns true.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, SQLCommand);
-                Task.Wait();
-                var SystemList = Task.Result;
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, SQLCommand);
+                task.Wait();
+                var SystemList = task.Result;
 
                 for (Int32 CurrentSystem = 1; CurrentSystem <= SystemList.Count; CurrentSystem++)
                 {

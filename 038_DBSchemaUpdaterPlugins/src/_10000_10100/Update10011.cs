@@ -69,9 +69,9 @@ namespace DBSchemaUpdater.Plugins._10000_10100
     END;";
 
                 // Blocks on the task; an exception or a false result both end as false.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
-                return (Task.Result);
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
+                return (task.Result);
             }
             catch
             {

@@ -71,9 +71,9 @@ namespace DBSchemaUpdater.Plugins._10000_10100
 
                 // Only the ALTER is run here; the SELECT inside runs each time the procedure is
                 // called.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
-                return (Task.Result);
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
+                return (task.Result);
             }
             catch
             {

@@ -116,9 +116,9 @@ IF @ConstraintName IS NOT NULL
 
 ALTER TABLE Cylinders DROP Column PublicID1;";
             // Runs the whole batch at once; any error in it returns false through the catch.
-            var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
-                Task.Wait();
-                return Task.Result;
+            var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -95,9 +95,9 @@ SET NOCOUNT OFF;
    SELECT * FROM dbo.Downloaders WHERE (DownloaderType = 2) AND (Active = 1) AND (Deleted = 0) AND (AACompanyCode = @AACompanyCode) ORDER BY ID
 END;";
                 // Blocks until done; an exception or a failed execution gives false.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
-                Task.Wait();
-                return Task.Result;
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -88,9 +88,9 @@ namespace DBSchemaUpdater.Plugins._10100_10200
                 // procedure throws and the step returns false.
                 string Script = @"DROP PROCEDURE [downloaders].[GetDownloadersByType];";
                 // The step's success depends only on whether the drop executed.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
-                Task.Wait();
-                return Task.Result;
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

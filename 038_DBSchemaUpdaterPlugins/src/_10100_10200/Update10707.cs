@@ -146,9 +146,9 @@ BEGIN
         SELECT * FROM AAKeys WHERE (IDInstallation = @IDInstallation) AND (ID = @NewAAKeyID)
 END  ;";
                 // A synchronous wait on the async helper; any failure becomes a false return.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
-                Task.Wait();
-                return Task.Result;
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -103,9 +103,9 @@ BEGIN
 END  ;";
                 // The call blocks until the script finishes; errors end in the catch and return
                 // false.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
-                Task.Wait();
-                return Task.Result;
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -153,11 +153,11 @@ BEGIN
 END  ;";
                 // The task is waited on synchronously. Any exception, including one wrapped by
                 // Wait, is caught below and reported as false.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
-                Task.Wait();
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
+                task.Wait();
                 // The result reports whether the script ran; a failure inside SQL comes back as
                 // false or an exception, never as a partial success flag.
-                return Task.Result;
+                return task.Result;
             }
             catch
             {

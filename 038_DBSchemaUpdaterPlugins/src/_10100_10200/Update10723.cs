@@ -100,9 +100,9 @@ BEGIN
     WHERE IDInstallation = @IDInstallation AND IDSystem = @IDSystem AND ID = @IDCylinder
 END ;";
                 // The call blocks until the script completes; a failure yields false.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
-                Task.Wait();
-                return Task.Result;
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, Script);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

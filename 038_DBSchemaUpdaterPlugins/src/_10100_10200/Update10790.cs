@@ -197,11 +197,11 @@ BEGIN
 END   ;";
 
             // Executes the ALTER on the given connection and passes its bool result through.
-            Task<bool> TT = DatabaseUtils.ExecuteNonQuery(connection, script);
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, script);
             // Blocks until the ALTER finishes. Task faults are rethrown here and caught below.
-            TT.Wait();
+            task.Wait();
 
-            return TT.Result;
+            return task.Result;
 
          }
          catch

@@ -247,12 +247,12 @@ END
 
             // Runs the script over the caller's connection. A false result is passed back
             // unchanged.
-            Task<bool> TT = DatabaseUtils.ExecuteNonQuery(connection, script);
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, script);
             // Blocks until the script finishes, so the step's result is known before returning. A
             // fault here surfaces as an exception and is turned into false by the catch.
-            TT.Wait();
+            task.Wait();
 
-            return TT.Result;
+            return task.Result;
 
          }
          catch

@@ -128,9 +128,9 @@ namespace DBSchemaUpdater.Plugins._10100_10200
             "END;                                                                                "+Environment.NewLine + 
                                                                                                    
             "";  
-            Task<bool> Retorn = DatabaseUtils.ExecuteNonQuery(connection, Query);
-            Retorn.Wait();
-            return Retorn.Result;
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, Query);
+            task.Wait();
+            return task.Result;
          }
          catch
          {

@@ -271,11 +271,11 @@ namespace DBSchemaUpdater.Plugins._10100_10200
             "   -- Proces Completed.                                                               "+Environment.NewLine+
             "                                                                                      "+Environment.NewLine+
             "END  ;";
-            Task<bool> Retorn = DatabaseUtils.ExecuteNonQuery(connection, Query);
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, Query);
             // Blocks until the command has finished; the result tells whether the schema change
             // ran.
-            Retorn.Wait();
-            return Retorn.Result;
+            task.Wait();
+            return task.Result;
          }
          catch
          {

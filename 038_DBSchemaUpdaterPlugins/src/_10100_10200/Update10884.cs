@@ -78,9 +78,9 @@ BEGIN
           WHERE (IDInstallation = @IDUserInstallation) AND (IDUser = @IDUser)
 END;";
 
-                var tas = DatabaseUtils.ExecuteNonQuery(connection, sCommand);
-                tas.Wait();
-                return tas.Result;
+                var task = DatabaseUtils.ExecuteNonQuery(connection, sCommand);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

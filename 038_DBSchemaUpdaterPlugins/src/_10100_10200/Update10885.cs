@@ -78,9 +78,9 @@ BEGIN
    SELECT Accesses FROM dbo.KeyAccesses WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (KeyType = @KeyType) AND (IDKey = @IDKey)
 END;";
 
-                var tas = DatabaseUtils.ExecuteNonQuery(connection, sCommand);
-                tas.Wait();
-                return tas.Result;
+                var task = DatabaseUtils.ExecuteNonQuery(connection, sCommand);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

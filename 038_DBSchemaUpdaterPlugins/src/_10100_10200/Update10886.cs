@@ -80,9 +80,9 @@ BEGIN
         (@IDInstallation, @IDSystem, @KeyType, @IDKey, @Accesses);
 END;";
 
-                var tas = DatabaseUtils.ExecuteNonQuery(connection, sCommand);
-                tas.Wait();
-                return tas.Result;
+                var task = DatabaseUtils.ExecuteNonQuery(connection, sCommand);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

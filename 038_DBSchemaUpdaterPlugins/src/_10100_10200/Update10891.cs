@@ -272,11 +272,11 @@ BEGIN
    -- Proces Completed.
 END    ;";
 
-                var tas = DatabaseUtils.ExecuteNonQuery(connection, sCommand);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, sCommand);
                 // Blocks until the command finishes; an exception from the task surfaces here and
                 // lands in the catch.
-                tas.Wait();
-                return tas.Result;
+                task.Wait();
+                return task.Result;
             }
             catch
             {

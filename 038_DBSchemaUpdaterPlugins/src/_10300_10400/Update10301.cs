@@ -64,10 +64,10 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                 #region Do the update
 
                 string SQL = "ALTER TABLE Downloaders ALTER COLUMN Name nvarchar(50);";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Blocks until the server has executed the statement.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

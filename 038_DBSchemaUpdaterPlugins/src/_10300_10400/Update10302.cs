@@ -68,10 +68,10 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                 #region Do the update
 
                 string SQL = "ALTER TABLE Downloaders ALTER COLUMN Notes nvarchar(max);";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Waits synchronously because ApplyUpdate must return a completed result.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

@@ -68,10 +68,10 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                 #region Do the update
 
                 string SQL = "ALTER TABLE Downloaders ALTER COLUMN Filename nvarchar(30);";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // The caller gets a bool only after the ALTER has completed.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

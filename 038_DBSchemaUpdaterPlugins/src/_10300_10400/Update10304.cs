@@ -70,11 +70,11 @@ namespace DBSchemaUpdater.Plugins._10300_10400
                 #region Do the update
 
                 string SQL = "ALTER TABLE Downloaders ALTER COLUMN CreationInfo_Username nvarchar(50) Not Null;";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Blocks until the command finishes, so the step is done before the next version
                 // runs.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

@@ -95,10 +95,10 @@ BEGIN
          SELECT TOP 1 @NewRecordVersion = RecordVersion FROM @TempTable
       END
 END ;";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Synchronous wait so that schema steps never overlap.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

@@ -71,10 +71,10 @@ namespace DBSchemaUpdater.Plugins._10501_10600
                 // longer than 8 characters do not fit.
                 string SQL = @"ALTER TABLE Configuration Add CLIQExpressRequiredClientVersion char(8) NOT NULL DEFAULT '1.0.0', 
                                 CLIQFactoryRequiredClientVersion char(8) NOT NULL DEFAULT '1.0.0', RequiredClientVersionControllerMessage nvarchar(2000);";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Blocks until the columns exist.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

@@ -68,10 +68,10 @@ namespace DBSchemaUpdater.Plugins._10501_10600
 
                 // An int caps the size at 2,147,483,647, so larger binaries do not fit.
                 string SQL = @"ALTER TABLE Downloaders Add BinarySize int not null default(0);";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Blocks until the column has been added.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

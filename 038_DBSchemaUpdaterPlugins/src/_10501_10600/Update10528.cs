@@ -76,10 +76,10 @@ BEGIN
     SELECT RecordVersion FROM SystemCYMENEXGenerator
 
 END;";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Waits for the procedure to be created.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

@@ -90,10 +90,10 @@ BEGIN
    SELECT TOP 1 @NewRecordVersion = RecordVersion FROM @TempTable
 
 END;";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Synchronous wait for the CREATE to finish.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

@@ -68,10 +68,10 @@ namespace DBSchemaUpdater.Plugins._10501_10600
                 #region Do the update
 
                 string SQL = @"DROP PROCEDURE [systemCYMENEXGenerator].[GetRecordVersion];";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Blocks until the drop is complete.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

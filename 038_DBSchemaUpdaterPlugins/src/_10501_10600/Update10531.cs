@@ -90,10 +90,10 @@ BEGIN
    END
 
 END;";
-                var T = connection.ExecuteNonQuery(SQL);
+                var task = connection.ExecuteNonQuery(SQL);
                 // Waits so that the procedure is in place before the next step.
-                T.Wait();
-                return T.Result;
+                task.Wait();
+                return task.Result;
 
                 #endregion
             }

@@ -84,10 +84,10 @@ namespace DBSchemaUpdater.Plugins._10601_10700
             // SetListRecordVersionByID is used, so the insert is not atomic.
             String SQLCommand = " CREATE PROCEDURE [List].[GetListRecordVersionByID]\r\n @IDInstallation int = 0,\r\n @IDSystem int = 0,\r\n @IDList int = 0 \r\nAS\r\nBEGIN\r\n   SET NOCOUNT ON;\r\n   \r\n   IF NOT EXISTS (SELECT  RecordVersion FROM dbo.ListRecordVersion WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (IDList = @IDList))\r\n      BEGIN         \r\n         INSERT INTO dbo.ListRecordVersion (IDInstallation, IDSystem, IDList, RecordVersion) VALUES(@IDInstallation, @IDSystem, @IDList, 1) \r\n         SELECT  1\r\n      END\r\n   ELSE \r\n      SELECT  RecordVersion FROM dbo.ListRecordVersion WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (IDList = @IDList)     \r\nEND  ; ";
 
-            Task<bool> ExecuteNonQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-            ExecuteNonQuery.Wait();
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            task.Wait();
 
-            return ExecuteNonQuery.Result;
+            return task.Result;
          }
          catch
          {

@@ -83,10 +83,10 @@ namespace DBSchemaUpdater.Plugins._10601_10700
             // of NULL. This depends on dbo.ListRecordVersion existing.
             String SQLCommand = " ALTER PROCEDURE [users].[GetUsersRangeByInstallation] \r\n   @IDInstallation int = -1,\r\n   @RangeFrom int = 0,\r\n   @RangeTo int = 0,\r\n   @Total int OUTPUT,\r\n   @ListRecordVersion int OUTPUT\r\n    \r\n   AS\r\nBEGIN\r\n   SET NOCOUNT ON;   \r\n   SELECT * FROM Users WHERE IDInstallation = @IDInstallation and Deleted = 0 ORDER BY IDInstallation, UserType, ID OFFSET @RangeFrom - 1 ROWS FETCH NEXT (@RangeTo - @RangeFrom + 1) ROWS ONLY   \r\n   SELECT @TOTAL = (SELECT TOP 1 Count(1) FROM Users WHERE IDInstallation = @IDInstallation and Deleted = 0 );\r\n    SET @ListRecordVersion = (SELECT RecordVersion FROM ListRecordVersion WHERE IDInstallation = @IDInstallation AND idsystem = 0 AND IDList = 2);\r\n    IF @ListRecordVersion IS NULL SET @ListRecordVersion = 0 \r\nEND ; ";
 
-            Task<bool> ExecuteNonQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-            ExecuteNonQuery.Wait();
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            task.Wait();
 
-            return ExecuteNonQuery.Result;
+            return task.Result;
          }
          catch
          {

@@ -82,10 +82,10 @@ namespace DBSchemaUpdater.Plugins._10601_10700
             // a non-empty table.
             String SQLCommand = "ALTER TABLE CKeys Add RecordVersion Int Not Null Default 1;";
 
-            Task<bool> ExecuteNonQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-            ExecuteNonQuery.Wait();
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            task.Wait();
 
-            return ExecuteNonQuery.Result;
+            return task.Result;
          }
          catch
          {

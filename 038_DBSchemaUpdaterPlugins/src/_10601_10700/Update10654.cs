@@ -84,10 +84,10 @@ namespace DBSchemaUpdater.Plugins._10601_10700
             // page.
             String SQLCommand = "CREATE PROCEDURE [cKeys].[GetCKeysRangeBySystem] \r\n   @IDInstallation int = -1,\r\n    @IDSystem int = -1,\r\n   @RangeFrom int = 0,\r\n   @RangeTo int = 0,\r\n   @Total int OUTPUT   \r\n   AS\r\nBEGIN\r\n   SET NOCOUNT ON;   \r\n   SELECT * FROM dbo.CKeys WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) And (Deleted = 0) \r\n    ORDER BY IDInstallation, IDSystem, CKeyType, ID OFFSET @RangeFrom - 1 ROWS FETCH NEXT (@RangeTo - @RangeFrom + 1) ROWS ONLY   \r\n   SELECT @TOTAL = (SELECT TOP 1 Count(1) FROM dbo.CKeys WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (Deleted = 0));\r\nEND;";
 
-            Task<bool> ExecuteNonQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-            ExecuteNonQuery.Wait();
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            task.Wait();
 
-            return ExecuteNonQuery.Result;
+            return task.Result;
          }
          catch
          {

@@ -82,10 +82,10 @@ namespace DBSchemaUpdater.Plugins._10601_10700
             // the result.
             String SQLCommand = "CREATE PROCEDURE [cKEys].[GetCKeyByID] \r\n   @IDInstallation int = 0,\r\n    @IDSystem int = 0,\r\n    @IDCKey int = 0   \r\nAS\r\nBEGIN\r\n   SET NOCOUNT ON;\r\n   SELECT * FROM dbo.CKeys WHERE (dbo.CKeys.IDInstallation = @IDInstallation) AND (dbo.CKeys.IDSystem = @IDSystem) AND (dbo.CKEys.ID = @IDCKey);\r\nEND;";
 
-            Task<bool> ExecuteNonQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-            ExecuteNonQuery.Wait();
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            task.Wait();
 
-            return ExecuteNonQuery.Result;
+            return task.Result;
          }
          catch
          {

@@ -83,10 +83,10 @@ namespace DBSchemaUpdater.Plugins._10601_10700
             // result. The procedure relies on step 10653 for RecordVersion.
             String SQLCommand = "CREATE PROCEDURE [cKeys].[GetCKeyField] \r\n   @IDInstallation int,\r\n    @IDSystem int,\r\n    @IDCKey int,\r\n    @IDField int \r\nAS\r\nBEGIN\r\n   SET NOCOUNT ON;\r\n   SELECT \r\n      CASE @IDField\r\n         WHEN 1 THEN Name\r\n         WHEN 2 THEN AlternativeMarking\r\n         WHEN 3 THEN Notes\r\n               ELSE NULL\r\n   END , RecordVersion FROM dbo.CKeys WHERE \r\n                                                                                (IDInstallation = @IDInstallation) AND \r\n                                                                                (IDSystem = @IDSystem) AND\r\n                                                                                (ID = @IDCKey)\r\nEND;";
 
-            Task<bool> ExecuteNonQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-            ExecuteNonQuery.Wait();
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            task.Wait();
 
-            return ExecuteNonQuery.Result;
+            return task.Result;
          }
          catch
          {

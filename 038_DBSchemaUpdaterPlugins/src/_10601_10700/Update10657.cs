@@ -84,10 +84,10 @@ namespace DBSchemaUpdater.Plugins._10601_10700
             // needs the RecordVersion column from step 10653.
             String SQLCommand = "CREATE PROCEDURE [cKeys].[SetCKeyField] \r\n   @IDInstallation int,\r\n    @IDSystem int,\r\n    @IDCKey int,\r\n    @IDField int,\r\n    @FieldValue nvarchar(MAX),\r\n   @NewRecordVersion int OUTPUT\r\nAS\r\nBEGIN\r\n   SET NOCOUNT OFF;\r\n\r\n   DECLARE @TempTable TABLE (RecordVersion int)   \r\n\r\n   UPDATE dbo.CKeys SET \r\n         Name = (CASE WHEN @IDField = 1 THEN @FieldValue ELSE Name END),\r\n         AlternativeMarking = (CASE WHEN @IDField = 2 THEN @FieldValue ELSE AlternativeMarking END),\r\n            Notes = (CASE WHEN @IDField = 3 THEN @FieldValue ELSE Notes END),\r\n            RecordVersion = RecordVersion + 1 \r\n      OUTPUT INSERTED.RecordVersion INTO @TempTable\r\n      WHERE (IDInstallation = @IDInstallation) AND (IDSystem = @IDSystem) AND (ID = @IDCKey)\r\n\r\n   SELECT TOP 1 @NewRecordVersion = RecordVersion FROM @TempTable\r\n   \r\nEND;";
 
-            Task<bool> ExecuteNonQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-            ExecuteNonQuery.Wait();
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            task.Wait();
 
-            return ExecuteNonQuery.Result;
+            return task.Result;
          }
          catch
          {

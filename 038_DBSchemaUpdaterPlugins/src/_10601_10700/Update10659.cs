@@ -82,10 +82,10 @@ namespace DBSchemaUpdater.Plugins._10601_10700
             // statement fails and the step returns false.
             String SQLCommand = "ALTER TABLE Firmwares DROP Column Features_SupportSequenceLock, Features_SupportDelayLockOptions;";
 
-            Task<bool> ExecuteNonQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-            ExecuteNonQuery.Wait();
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            task.Wait();
 
-            return ExecuteNonQuery.Result;
+            return task.Result;
          }
          catch
          {

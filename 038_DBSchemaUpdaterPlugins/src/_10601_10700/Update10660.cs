@@ -89,11 +89,11 @@ namespace DBSchemaUpdater.Plugins._10601_10700
             // 21 entries each; an extra or missing one makes the ALTER or later calls fail.
             String SQLCommand = "ALTER PROCEDURE [firmwares].[CreateFirmware]\r\n    @IDInstallation int,\r\n   @ID int,\r\n   @Name nvarchar(50), \r\n   @Notes nvarchar(max),\r\n    @ASICType tinyint,    \r\n   @FirmwareType tinyint,    \r\n    @Deleted bit,\r\n    @Active bit,    \r\n    @Assigned bit,\r\n    @Filename nvarchar(30),\r\n    @CreationInfo_Mode tinyint,\r\n    @CreationInfo_Username nvarchar(50),\r\n    @CreationInfo_DateTime smalldatetime,\r\n    @Version_Major int,\r\n    @Version_Minor int,\r\n    @Version_Stamp int,\r\n    @Features_SupportRemotePDAlternativeFCodes bit,\r\n    @Features_Unreleased bit,\r\n    @Features_SupportCLIQGO bit,\r\n    @Features_RemotePDOptions tinyint,\r\n    @AACompanyCode tinyint\r\nAS     \r\nBEGIN\r\n    SET NOCOUNT OFF;\r\n    INSERT INTO Firmwares (IDInstallation, ID, ASICType, FirmwareType, Name, Notes, Filename, Deleted, Active, Assigned, CreationInfo_Mode, CreationInfo_Username, \r\n        CreationInfo_DateTime, Version_Major, Version_Minor, Version_Stamp, Features_SupportRemotePDAlternativeFCodes, Features_Unreleased, Features_SupportCLIQGO, \r\n        Features_RemotePDOptions,AACompanyCode)\r\n    VALUES (@IDInstallation, @ID, @ASICType, @FirmwareType, @Name, @Notes, @Filename, @Deleted, @Active, @Assigned, @CreationInfo_Mode, @CreationInfo_Username, \r\n        @CreationInfo_DateTime, @Version_Major, @Version_Minor, @Version_Stamp, @Features_SupportRemotePDAlternativeFCodes, @Features_Unreleased,  @Features_SupportCLIQGO, \r\n        @Features_RemotePDOptions,@AACompanyCode);\r\nEND;";
 
-            Task<bool> ExecuteNonQuery = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
             // Blocks until the command finishes, so the step reports its real outcome.
-            ExecuteNonQuery.Wait();
+            task.Wait();
 
-            return ExecuteNonQuery.Result;
+            return task.Result;
          }
          catch
          {

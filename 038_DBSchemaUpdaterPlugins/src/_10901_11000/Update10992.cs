@@ -77,12 +77,12 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "   UPDATE AAKeys SET KeyType = @KeyType WHERE (ID = @ID) AND (AACompanyCode = @AACompanyCode);   \r\n" +
 "END;";
 
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
-            Task.Wait();
+            task.Wait();
 
             // Blocking here keeps ApplyUpdate synchronous, as the plugin interface expects a bool.
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

@@ -78,12 +78,12 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "   UPDATE AAKeys SET Marking = @Marking WHERE (ID = @ID) AND (AACompanyCode = @AACompanyCode);   \r\n" +
 "END;";
 
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
-            Task.Wait();
+            task.Wait();
 
             // CREATE fails if the procedure exists, so a rerun returns false.
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

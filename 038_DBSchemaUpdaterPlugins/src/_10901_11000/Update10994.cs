@@ -76,13 +76,13 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "   SELECT * FROM AAKeys WHERE (IDInstallation = @IDInstallation) AND (AACompanyCode = @AACompanyCode);   \r\n" +
 "END;";
 
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
-            Task.Wait();
+            task.Wait();
 
             // The success flag comes from the helper. The catch below turns any failure into
             // false.
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

@@ -88,11 +88,11 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 
             // The procedure is only defined here, not run, so the non-query helper is enough even
             // though the procedure itself selects.
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
-            Task.Wait();
+            task.Wait();
 
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

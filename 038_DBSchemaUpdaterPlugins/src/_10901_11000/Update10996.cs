@@ -79,12 +79,12 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "\r\n" +
 "END;";
 
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
             // Waits for completion so that schema steps run strictly one after another.
-            Task.Wait();
+            task.Wait();
 
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

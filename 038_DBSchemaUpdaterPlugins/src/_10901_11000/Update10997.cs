@@ -81,12 +81,12 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "\r\n" +
 "END;";
 
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
-            Task.Wait();
+            task.Wait();
 
             // Returns false on an unready connection, a failed execution or any exception.
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

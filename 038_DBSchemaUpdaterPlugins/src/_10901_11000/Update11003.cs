@@ -80,13 +80,13 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "   \r\n" +
 "END;";
 
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
-            Task.Wait();
+            task.Wait();
 
             // Waiting on the task makes the step synchronous. The result is the helper's success
             // flag.
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

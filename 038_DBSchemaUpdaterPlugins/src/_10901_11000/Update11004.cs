@@ -85,11 +85,11 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "END;";
             // ALTER requires the procedure to exist already, so this step depends on an earlier
             // step having created it.
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
-            Task.Wait();
+            task.Wait();
 
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

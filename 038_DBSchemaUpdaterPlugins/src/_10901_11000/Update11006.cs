@@ -90,11 +90,11 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 
             // The procedure text goes through the same helper as every step here. A false result
             // or an exception both mean the step failed.
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
-            Task.Wait();
+            task.Wait();
 
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

@@ -92,13 +92,13 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "\r\n" +
 "END;";
 
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
-            Task.Wait();
+            task.Wait();
 
             // True only when the helper reports success. A plain CREATE fails if the procedure
             // already exists, so this step cannot be rerun.
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

@@ -98,13 +98,13 @@ namespace DBSchemaUpdater.Plugins._10901_11000
 "\r\n" +
 "END;";
 
-            var Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+            var task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
 
             // Blocks until the command finishes, so the caller gets a plain success flag. Any
             // exception, including one wrapped by Wait, ends in the catch and returns false.
-            Task.Wait();
+            task.Wait();
 
-            return Task.Result;
+            return task.Result;
          }
          catch
          {

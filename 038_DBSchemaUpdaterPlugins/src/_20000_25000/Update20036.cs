@@ -63,9 +63,9 @@ namespace DBSchemaUpdater.Plugins._20000_25000
                     @"DROP PROCEDURE [remotePDs].[CreateRemotePD];";
 
                 // If this step is not applied, the old procedure stays alongside the newer ones.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
-                return (Task.Result);
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
+                return (task.Result);
             }
             catch
             {

@@ -78,9 +78,9 @@ BEGIN
    SELECT * FROM @tempTable order by ID, RemotePDType
 END ;";
                 // CREATE fails if the procedure already exists, so a repeated run reports false.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
-                return (Task.Result);
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
+                return (task.Result);
             }
             catch
             {

@@ -88,9 +88,9 @@ BEGIN
 END ;";
                 // The paging is applied before the mode and type filters, so one page can return
                 // fewer rows than the range asks for.
-                var Task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
-                return (Task.Result);
+                var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
+                return (task.Result);
             }
             catch
             {

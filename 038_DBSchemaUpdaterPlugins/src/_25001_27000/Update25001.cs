@@ -83,10 +83,10 @@ namespace DBSchemaUpdater.Plugins._25001_27000
                 // column already exists.
                 string command = @"ALTER TABLE ElectronicProducts Add Features_ForCLIQConnectKeys bit not null default 0;";
 
-                var t1 = DatabaseUtils.ExecuteNonQuery(connection, command);
-                t1.Wait();
+                var task = DatabaseUtils.ExecuteNonQuery(connection, command);
+                task.Wait();
 
-                return t1.Result;
+                return task.Result;
             }
             catch
             {

@@ -134,10 +134,10 @@ BEGIN
 END;";
 
                 // The procedure text is only compiled here and is not executed.
-                var t1 = DatabaseUtils.ExecuteNonQuery(connection, command);
-                t1.Wait();
+                var task = DatabaseUtils.ExecuteNonQuery(connection, command);
+                task.Wait();
 
-                return t1.Result;
+                return task.Result;
             }
             catch
             {

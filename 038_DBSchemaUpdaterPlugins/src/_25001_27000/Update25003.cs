@@ -192,12 +192,12 @@ END;
                 // The column list and the VALUES list in the command must stay in the same order,
                 // one for one. RecordVersion has no parameter and is always inserted as the
                 // literal 1, which sits between @AACompanyCode and @Features_DelayLockTime.
-                var t1 = DatabaseUtils.ExecuteNonQuery(connection, command);
+                var task = DatabaseUtils.ExecuteNonQuery(connection, command);
                 // Wait blocks until the command finishes. A failure inside the task surfaces as an
                 // AggregateException, which the catch below turns into false.
-                t1.Wait();
+                task.Wait();
 
-                return t1.Result;
+                return task.Result;
             }
             catch
             {

@@ -82,10 +82,10 @@ namespace DBSchemaUpdater.Plugins._25001_27000
                 // do. DEFAULT 0 lets existing Configuration rows receive a value despite NOT NULL.
                 string command = @"ALTER TABLE Configuration Add PreselectedCLIQGo_KeyBLEElectronicProductID int not null default 0, PreselectedCKeyBLEElectronicProductID int not null default 0, PreselectedDynamicKeyBLEElectronicProductID int not null default 0, PreselectedNormalKeyBLEElectronicProductID int not null default 0;";
 
-                var t1 = DatabaseUtils.ExecuteNonQuery(connection, command);
-                t1.Wait();
+                var task = DatabaseUtils.ExecuteNonQuery(connection, command);
+                task.Wait();
 
-                return t1.Result;
+                return task.Result;
             }
             catch
             {

@@ -125,10 +125,10 @@ BEGIN
 END;
 ";
 
-                var t1 = DatabaseUtils.ExecuteNonQuery(connection, command);
-                t1.Wait();
+                var task = DatabaseUtils.ExecuteNonQuery(connection, command);
+                task.Wait();
 
-                return t1.Result;
+                return task.Result;
             }
             catch
             {

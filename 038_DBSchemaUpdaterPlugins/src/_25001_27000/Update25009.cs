@@ -103,10 +103,10 @@ BEGIN
     FROM dbo.Configuration 
 END;";
 
-                var t1 = DatabaseUtils.ExecuteNonQuery(connection, command);
-                t1.Wait();
+                var task = DatabaseUtils.ExecuteNonQuery(connection, command);
+                task.Wait();
 
-                return t1.Result;
+                return task.Result;
             }
             catch
             {

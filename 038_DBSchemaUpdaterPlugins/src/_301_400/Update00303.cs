@@ -102,10 +102,10 @@ namespace DBSchemaUpdater.Plugins._301_400
 
                 // This blocks until the command finishes, and a failure is turned into false by
                 // the catch.
-                Task<bool> Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
+                Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
 
-                return Task.Result;
+                return task.Result;
             }
             catch
             {

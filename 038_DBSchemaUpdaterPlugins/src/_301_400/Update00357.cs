@@ -249,10 +249,10 @@ namespace DBSchemaUpdater.Plugins._301_400
                 // The task is waited on synchronously, so this step blocks until the command
                 // completes. A fault in the task surfaces as an exception from Wait and is caught
                 // below.
-                Task<bool> Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
+                Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
 
-                return Task.Result;
+                return task.Result;
             }
             catch
             {

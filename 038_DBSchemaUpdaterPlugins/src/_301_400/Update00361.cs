@@ -99,10 +99,10 @@ namespace DBSchemaUpdater.Plugins._301_400
                     "END;";
 
                 // This blocks until the command finishes, and any fault becomes false.
-                Task<bool> Task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
-                Task.Wait();
+                Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, SQLCommand);
+                task.Wait();
 
-                return Task.Result;
+                return task.Result;
             }
             catch
             {

@@ -207,9 +207,9 @@ BEGIN
  WHERE (IDInstallation = @IDInstallation AND ID = @ID)
 END;");
                 // Blocking here makes the ALTER complete, or fail, before the result is reported.
-                var tas = connection.ExecuteNonQuery(s);
-                tas.Wait();
-                return tas.Result;
+                var task = connection.ExecuteNonQuery(s);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

@@ -174,9 +174,9 @@ BEGIN
 END;");
                 // The command runs asynchronously. Blocking on Wait makes the schema change finish
                 // before the next update is applied.
-                var tas = connection.ExecuteNonQuery(s);
-                tas.Wait();
-                return tas.Result;
+                var task = connection.ExecuteNonQuery(s);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

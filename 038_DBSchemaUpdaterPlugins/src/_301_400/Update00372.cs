@@ -69,9 +69,9 @@ BEGIN
 END;");
                 // Waits so that a failure surfaces here as false rather than after the next update
                 // starts.
-                var tas = connection.ExecuteNonQuery(s);
-                tas.Wait();
-                return tas.Result;
+                var task = connection.ExecuteNonQuery(s);
+                task.Wait();
+                return task.Result;
             }
             catch
             {

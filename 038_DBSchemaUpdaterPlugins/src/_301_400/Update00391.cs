@@ -102,14 +102,14 @@ namespace DBSchemaUpdater.Plugins._301_400
                     //Create companyCounters
                     //Select rows needed for inserting values
                     var qry1 = $@"SELECT DISTINCT AACompanyCode FROM Installations";
-                    var t1 = DatabaseUtils.ExecuteQuery(connection, qry1);
+                    var task = DatabaseUtils.ExecuteQuery(connection, qry1);
                     // Blocks until the query finishes. A failure surfaces here as an exception,
                     // which the inner catch turns into false.
-                    t1.Wait();
+                    task.Wait();
 
                     //Create list of all AACompanyCodes from Installations
                     var lstAAcodes = new List<byte>();
-                    foreach (Dictionary<string, object> item in t1.Result)
+                    foreach (Dictionary<string, object> item in task.Result)
                     {
                         // The direct cast requires the column to come back boxed as a byte. Any
                         // other numeric type throws InvalidCastException and the plugin returns

@@ -210,10 +210,10 @@ END;";
 
 
                 // Wait blocks until the command finishes; a fault is thrown and caught below.
-                Task<bool> u = DatabaseUtils.ExecuteNonQuery(connection, sQuery);
-                u.Wait();
+                Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, sQuery);
+                task.Wait();
                 // The result of the command decides whether the update counts as applied.
-                return u.Result;
+                return task.Result;
             }
             catch
             {

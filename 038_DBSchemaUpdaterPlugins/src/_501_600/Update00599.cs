@@ -101,10 +101,10 @@ namespace DBSchemaUpdater.Plugins._501_600
                 string sQuery = String.Format(
 @"ALTER TABLE {0} DROP COLUMN Features_Wipe;", DatabaseUtils.GetDBTableName("ElectronicProducts"));
 
-                Task<bool> u = DatabaseUtils.ExecuteNonQuery(connection, sQuery);
-                u.Wait();
+                Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, sQuery);
+                task.Wait();
                 // The result of the command decides whether the update counts as applied.
-                return u.Result;
+                return task.Result;
             }
             catch
             {

@@ -67,12 +67,12 @@ namespace DBSchemaUpdater.Plugins._601_700
 							"    SELECT * FROM {0} WHERE IDInstallation = @IDInstallation;",
 							DatabaseUtils . GetDBTableName ( "CustomersForInstallation" ) );
 
-				var Task = DatabaseUtils . ExecuteNonQuery ( connection , SP );
+				var task = DatabaseUtils . ExecuteNonQuery ( connection , SP );
 
 				// Blocks until the command finishes; an exception raised inside the task surfaces
 				// here and becomes false.
-				Task . Wait ();
-				return Task . Result;
+				task . Wait ();
+				return task . Result;
 			}
 			catch
 			{

@@ -262,10 +262,10 @@ END;");
                 // The command runs asynchronously; Wait blocks until it finishes so the plugin
                 // reports its outcome synchronously. A fault surfaces as an exception and is
                 // caught below.
-                Task<bool> u = DatabaseUtils.ExecuteNonQuery(connection, sQuery);
-                u.Wait();
+                Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, sQuery);
+                task.Wait();
                 // The result of the command decides whether the update counts as applied.
-                return u.Result;
+                return task.Result;
             }
             catch
             {

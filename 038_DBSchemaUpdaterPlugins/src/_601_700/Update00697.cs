@@ -101,8 +101,8 @@ namespace DBSchemaUpdater.Plugins._601_700
 @"UPDATE SystemCounters SET NextSubMasterCKeySecurityUID = (NextSubMasterCKeySecurityUID - 8001 + 32769);");
 
 
-                Task<bool> u = DatabaseUtils.ExecuteNonQuery(connection, sQuery);
-                u.Wait();
+                Task<bool> task = DatabaseUtils.ExecuteNonQuery(connection, sQuery);
+                task.Wait();
                 // Success is reported once the task completes without an exception; the boolean
                 // result of the task is not read.
                 return true;
