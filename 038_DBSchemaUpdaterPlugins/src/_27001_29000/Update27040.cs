@@ -20,17 +20,17 @@ namespace DBSchemaUpdater.Plugins._27001_29000 {
         public override string Description => "Add right to search customer for all users with user rights";
 
         public override bool ApplyUpdate(object connection) {
-            List<Dictionary<string, object>> coffees = DatabaseUtils.ExecuteQuery(
+            List<Dictionary<string, object>> userRights = DatabaseUtils.ExecuteQuery(
                 connection, "SELECT * FROM [dbo].[UserRights] WHERE [Rights] IS NOT NULL").Result;
 
             StringBuilder updateCommandsStringBuilder = new StringBuilder();
 
             // With no rows the update is skipped, so an empty batch is never executed.
-            if(coffees.Count == 0) {
+            if(userRights.Count == 0) {
                 return true;// there is nothing to update
             }
 
-            foreach(Dictionary<string, object> data in coffees) {
+            foreach(Dictionary<string, object> data in userRights) {
                 (int userId, byte[] rights, int idInstallation, int recordVersion) = ReadEntry(data);
 
                 var updatedRights = CreateUpdatedRights(rights);
@@ -65,10 +65,10 @@ namespace DBSchemaUpdater.Plugins._27001_29000 {
         /// </summary>
         private static byte[] SearchUserRightToByteArray() {
             byte[] searchCustomerIdBytes = BitConverter.GetBytes(80);
-            byte[] tenElements = new byte[searchCustomerIdBytes.Length + 1];
-            tenElements[0] = 0x02;
-            searchCustomerIdBytes.CopyTo(tenElements, 1);
-            return tenElements;
+            byte[] rightBytes = new byte[searchCustomerIdBytes.Length + 1];
+            rightBytes[0] = 0x02;
+            searchCustomerIdBytes.CopyTo(rightBytes, 1);
+            return rightBytes;
         }
 
         /// <summary>

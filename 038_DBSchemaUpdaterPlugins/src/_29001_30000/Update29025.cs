@@ -238,14 +238,14 @@ ALTER TABLE [dbo].[{0}] CHECK CONSTRAINT [FK_{0}_Systems]
                     // Unpacking example: byte 0x25 gives high nibble 2 and low nibble 5, so side A
                     // is 2 and side B is 5. Byte 0x05 has high nibble 0, so side A is 5 and side B
                     // is null.
-                    var sideAHigh = accessesByte & 0x0F;
-                    var sideALow = accessesByte >> 4;
+                    var lowNibble = accessesByte & 0x0F;
+                    var highNibble = accessesByte >> 4;
 
                     // A zero high nibble means the entry is single-sided.
-                    var sideBHigher = sideALow != 0;
+                    var hasSideB = highNibble != 0;
     
-                    var sideA = sideBHigher ? sideALow : sideAHigh;
-                    int? sideB = sideBHigher ? sideAHigh : (int?) null;
+                    var sideA = hasSideB ? highNibble : lowNibble;
+                    int? sideB = hasSideB ? lowNibble : (int?) null;
 
                     var offsetIdentity = new OffsetIdentity(offset, accessesEntry.Identity.IdSystem, accessesEntry.Identity.IdInstallation);
                     // Throws if no non-deleted cylinder in the same system and installation has

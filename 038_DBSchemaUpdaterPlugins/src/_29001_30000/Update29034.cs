@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using System.Threading.Tasks;
 using DBSchemaUpdater.Utils.Misc;
 
 namespace DBSchemaUpdater.Plugins._29001_30000
@@ -26,7 +25,7 @@ namespace DBSchemaUpdater.Plugins._29001_30000
         /// </summary>
         public override bool ApplyUpdate(object connection)
         {
-            var userRights = ((Task<List<Dictionary<string, object>>>)DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, $"SELECT * FROM [dbo].[UserRights] WHERE [Rights] IS NOT NULL")).Result;
+            var userRights = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, $"SELECT * FROM [dbo].[UserRights] WHERE [Rights] IS NOT NULL").Result;
             var updateScript = new StringBuilder();
 
             // With no rows, this returns success without sending an empty script to the database.

@@ -75,29 +75,29 @@ namespace DBSchemaUpdater.Plugins._601_700
 
                int id = (int)tempObject;
                indexColumnIDUsers[i - 1].TryGetValue("IDInstallation", out tempObject);
-               int idins = (int)tempObject;
+               int idInstallation = (int)tempObject;
                indexColumnIDUsers[i - 1].TryGetValue("ContactInformation", out tempObject);
                byte[] binaryContact = (byte[])tempObject;
-               IContactInformation ic = RawToContactInformation(binaryContact);
-               for (int j = 0; j < ic.Count(); j++)
+               IContactInformation contactInformation = RawToContactInformation(binaryContact);
+               for (int j = 0; j < contactInformation.Count(); j++)
                {
                   // Others, Work and Mobil items receive prefix "34". Every other item receives an
                   // empty prefix, so each rewritten item carries a prefix field.
-                  if (ic.Items[j].Type == ContactInformationItemType.Others || ic.Items[j].Type == ContactInformationItemType.Work || ic.Items[j].Type == ContactInformationItemType.Mobil)
+                  if (contactInformation.Items[j].Type == ContactInformationItemType.Others || contactInformation.Items[j].Type == ContactInformationItemType.Work || contactInformation.Items[j].Type == ContactInformationItemType.Mobil)
                   {
-                     ic.Items[j].PrefixCode = "34";
+                     contactInformation.Items[j].PrefixCode = "34";
 
                   }
                   else
                   {
-                     ic.Items[j].PrefixCode = "";
+                     contactInformation.Items[j].PrefixCode = "";
                   }
                }
-               byte[] b = ContactInformationToRaw(ic);
+               byte[] rawContact = ContactInformationToRaw(contactInformation);
 
                // The blob is embedded as a hex literal. For example, bytes 01-0A become 0x010A.
-               var hexContactInformation = "0x" + BitConverter.ToString(b).Replace("-", "");
-               string sqlCommandUpdate = "UPDATE Users SET ContactInformation = " + hexContactInformation + " WHERE (ID = " + id.ToString() + ") AND (IDInstallation = " + idins.ToString() + ")";
+               var hexContactInformation = "0x" + BitConverter.ToString(rawContact).Replace("-", "");
+               string sqlCommandUpdate = "UPDATE Users SET ContactInformation = " + hexContactInformation + " WHERE (ID = " + id.ToString() + ") AND (IDInstallation = " + idInstallation.ToString() + ")";
                var task1 = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, sqlCommandUpdate);
                // Reading Result blocks until the update completes, and a false result aborts the
                // step.
@@ -137,26 +137,26 @@ namespace DBSchemaUpdater.Plugins._601_700
 
                int id = (int)tempObject;
                indexColumnIDKeyholders[i - 1].TryGetValue("IDInstallation", out tempObject);
-               int idins = (int)tempObject;
+               int idInstallation = (int)tempObject;
                indexColumnIDKeyholders[i - 1].TryGetValue("ContactInformation", out tempObject);
                byte[] binaryContact = (byte[])tempObject;
-               IContactInformation ic = RawToContactInformation(binaryContact);
-               for (int j = 0; j < ic.Count(); j++)
+               IContactInformation contactInformation = RawToContactInformation(binaryContact);
+               for (int j = 0; j < contactInformation.Count(); j++)
                {
-                  if (ic.Items[j].Type == ContactInformationItemType.Others || ic.Items[j].Type == ContactInformationItemType.Work || ic.Items[j].Type == ContactInformationItemType.Mobil)
+                  if (contactInformation.Items[j].Type == ContactInformationItemType.Others || contactInformation.Items[j].Type == ContactInformationItemType.Work || contactInformation.Items[j].Type == ContactInformationItemType.Mobil)
                   {
-                     ic.Items[j].PrefixCode = "34";
+                     contactInformation.Items[j].PrefixCode = "34";
 
                   }
                   else
                   {
-                     ic.Items[j].PrefixCode = "";
+                     contactInformation.Items[j].PrefixCode = "";
                   }
                }
-               byte[] b = ContactInformationToRaw(ic);
+               byte[] rawContact = ContactInformationToRaw(contactInformation);
 
-               var hexContactInformation = "0x" + BitConverter.ToString(b).Replace("-", "");
-               string sqlCommandUpdate = "UPDATE KeyHolders SET ContactInformation = " + hexContactInformation + " WHERE (ID = " + id.ToString() + ") AND (IDInstallation = " + idins.ToString() + ")";
+               var hexContactInformation = "0x" + BitConverter.ToString(rawContact).Replace("-", "");
+               string sqlCommandUpdate = "UPDATE KeyHolders SET ContactInformation = " + hexContactInformation + " WHERE (ID = " + id.ToString() + ") AND (IDInstallation = " + idInstallation.ToString() + ")";
                var task1 = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, sqlCommandUpdate);
                if (!task1.Result)
                {

@@ -63,9 +63,9 @@ namespace DBSchemaUpdater.Plugins._601_700
             // Customers are read in ascending ID order, so the last counter update in each
             // installation's pass writes the highest ID plus one.
             sqlCommand = string.Format(@"SELECT * from Customers order by ID;");
-            var taskinsertCommand = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, sqlCommand);
-            taskinsertCommand.Wait();
-            List<Dictionary<string, Object>> indexColumnCustomer = taskinsertCommand.Result;
+            var taskCustomers = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, sqlCommand);
+            taskCustomers.Wait();
+            List<Dictionary<string, Object>> indexColumnCustomer = taskCustomers.Result;
             for (var i = 0; i < indexColumnInstallation.Count; i++)
             {
                 int installationID = (int) indexColumnInstallation[i]["ID"];
@@ -88,9 +88,8 @@ namespace DBSchemaUpdater.Plugins._601_700
                         // ID 41 gives 42. Every row in Counters is affected because there is no
                         // WHERE clause.
                         customerCommand = string.Format(@"UPDATE Counters SET NextIDCustomer = {0}", (int)indexColumnCustomer[j]["ID"]+1);
-                        var taskInsert = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, customerCommand);
-                        taskInsert.Wait();
-                        var ii = taskInsert.Result;
+                        var taskUpdateCounter = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, customerCommand);
+                        taskUpdateCounter.Wait();
                     }
                 }
             }

@@ -16,22 +16,22 @@ namespace DBSchemaUpdater.Utils.Misc
             try
             {
                 var DataLength = data.Length;
-                var Cpt = 0;
-                var CptInterpret = 0;
+                var ReadPosition = 0;
+                var WritePosition = 0;
                 var RetData = new byte[0];
 
                 // Starts as true, so bytes before the first tag 1 are kept.
                 bool InterpretData = true;
-                while (Cpt < DataLength)
+                while (ReadPosition < DataLength)
                 {
-                    byte tmp = data[Cpt];
+                    byte tag = data[ReadPosition];
 
                     // The keep/drop decision made at a tag 1 covers every following tag until the
                     // next tag 1. Example, on a little-endian machine: 1,7,0,0,0,3,9 with field 7
                     // excluded yields an empty array; otherwise all seven bytes are kept.
-                    if (tmp == 1)
+                    if (tag == 1)
                     {
-                        if (fieldsToBeExcluded.Contains((DataModelField)BitConverter.ToInt32(data, Cpt + 1)))
+                        if (fieldsToBeExcluded.Contains((DataModelField)BitConverter.ToInt32(data, ReadPosition + 1)))
                         {
                             InterpretData = false;
                         }
@@ -44,58 +44,58 @@ namespace DBSchemaUpdater.Utils.Misc
                     if (InterpretData)
                     {
                         Array.Resize(ref RetData, RetData.Length + 1);
-                        Array.Copy(data, Cpt, RetData, CptInterpret, 1);
-                        CptInterpret++;
+                        Array.Copy(data, ReadPosition, RetData, WritePosition, 1);
+                        WritePosition++;
                     }
 
-                    Cpt++;
+                    ReadPosition++;
 
-                    switch (tmp)
+                    switch (tag)
                     {
                         case 1:
                             if (InterpretData)
                             {
                                 Array.Resize(ref RetData, RetData.Length + 4);
-                                Array.Copy(data, Cpt, RetData, CptInterpret, 4);
-                                CptInterpret += 4;
+                                Array.Copy(data, ReadPosition, RetData, WritePosition, 4);
+                                WritePosition += 4;
                             }
-                            Cpt += 4;
+                            ReadPosition += 4;
                             break;
                         case 2:
                             if (InterpretData)
                             {
                                 Array.Resize(ref RetData, RetData.Length + 4);
-                                Array.Copy(data, Cpt, RetData, CptInterpret, 4);
-                                CptInterpret += 4;
+                                Array.Copy(data, ReadPosition, RetData, WritePosition, 4);
+                                WritePosition += 4;
                             }
-                            Cpt += 4;
+                            ReadPosition += 4;
                             break;
                         case 3:
                             if (InterpretData)
                             {
                                 Array.Resize(ref RetData, RetData.Length + 1);
-                                Array.Copy(data, Cpt, RetData, CptInterpret, 1);
-                                CptInterpret++;
+                                Array.Copy(data, ReadPosition, RetData, WritePosition, 1);
+                                WritePosition++;
                             }
-                            Cpt++;
+                            ReadPosition++;
                             break;
                         case 4:
                             if (InterpretData)
                             {
                                 Array.Resize(ref RetData, RetData.Length + 1);
-                                Array.Copy(data, Cpt, RetData, CptInterpret, 1);
-                                CptInterpret++;
+                                Array.Copy(data, ReadPosition, RetData, WritePosition, 1);
+                                WritePosition++;
                             }
-                            Cpt++;
+                            ReadPosition++;
                             break;
                         case 5:
                             if (InterpretData)
                             {
                                 Array.Resize(ref RetData, RetData.Length + 1);
-                                Array.Copy(data, Cpt, RetData, CptInterpret, 1);
-                                CptInterpret++;
+                                Array.Copy(data, ReadPosition, RetData, WritePosition, 1);
+                                WritePosition++;
                             }
-                            Cpt++;
+                            ReadPosition++;
                             break;
                         // An unknown tag stops the walk; the catch below handles it.
                         default:
