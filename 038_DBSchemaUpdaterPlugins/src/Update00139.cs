@@ -74,8 +74,7 @@ namespace DBSchemaUpdater.Plugins {
       /// </summary>
       /// <returns>IDatabaseUpdatePlugin.</returns>
       public IDatabaseUpdatePlugin Clone() {
-         var retValue = (IDatabaseUpdatePlugin)MemberwiseClone();
-         return retValue;
+         return (IDatabaseUpdatePlugin)MemberwiseClone();
       }
       /// <summary>
       /// Main Code that apply a change in the Datatbase schema

@@ -116,8 +116,7 @@ exec (@sql)
                 Task<bool> taskToReturnQuery = DatabaseUtils.ExecuteNonQuery(connection, stringCommand);
                 // This blocks on the command. Any exception ends in the catch as false.
                 taskToReturnQuery.Wait();
-                bool resultStatus = taskToReturnQuery.Result;
-                return resultStatus;
+                return taskToReturnQuery.Result;
             }
             catch
             {

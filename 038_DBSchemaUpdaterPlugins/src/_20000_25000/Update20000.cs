@@ -105,8 +105,7 @@ ALTER TABLE Bootloaders DROP CONSTRAINT DF_Bootloaders_RecordVersion, DF_Bootloa
                 Task<bool> taskToReturnQuery = DatabaseUtils.ExecuteNonQuery(connection, stringCommand);
                 // This blocks on the command. Any exception ends in the catch as false.
                 taskToReturnQuery.Wait();
-                bool resultStatus = taskToReturnQuery.Result;
-                return resultStatus;
+                return taskToReturnQuery.Result;
             }
             catch
             {

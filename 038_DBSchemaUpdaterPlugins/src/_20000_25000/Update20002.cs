@@ -103,8 +103,7 @@ namespace DBSchemaUpdater.Plugins._20000_25000
                 Task<bool> taskToReturnQuery = DatabaseUtils.ExecuteNonQuery(connection, stringCommand);
                 // This blocks on the command. Any exception ends in the catch as false.
                 taskToReturnQuery.Wait();
-                bool resultStatus = taskToReturnQuery.Result;
-                return resultStatus;
+                return taskToReturnQuery.Result;
             }
             catch
             {

@@ -81,8 +81,7 @@ namespace DBSchemaUpdater.Plugins._20000_25000 {
 				Task<bool> taskToReturnQuery = DatabaseUtils.ExecuteNonQuery(connection, stringCommand);
 				// This blocks. Exceptions become false in the catch.
 				taskToReturnQuery.Wait( );
-				bool resultStatus = taskToReturnQuery.Result;
-				return resultStatus;
+				return taskToReturnQuery.Result;
 			} catch {
 				return false;
 			}

@@ -123,8 +123,7 @@ END;";
                 // This blocks until the command ends. A fault in the task surfaces here and is
                 // turned into false by the catch below.
                 taskToReturnQuery.Wait();
-                bool resultStatus = taskToReturnQuery.Result;
-                return resultStatus;
+                return taskToReturnQuery.Result;
             }
             catch
             {

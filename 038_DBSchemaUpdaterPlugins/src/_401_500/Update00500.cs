@@ -224,8 +224,7 @@ END;");
             // Wait blocks until the script finishes. A failure inside the task is rethrown here
             // and is turned into false by the catch.
             task.Wait();
-            bool result = task.Result;
-            return (result);
+            return task.Result;
          }
          catch
          {

@@ -65,8 +65,7 @@ namespace DBSchemaUpdater.Plugins._401_500
             );
             // Errors from the task come out of Wait and are caught below.
             task.Wait();
-            bool result = task.Result;
-            return (result);
+            return task.Result;
          }
          catch
          {

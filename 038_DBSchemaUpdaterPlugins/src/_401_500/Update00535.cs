@@ -72,8 +72,7 @@ END;");
             );
             // Wait rethrows script errors, and the catch turns them into false.
             task.Wait();
-            bool result = task.Result;
-            return (result);
+            return task.Result;
          }
          catch
          {

@@ -85,8 +85,7 @@ END;");
             );
             // Errors from the script come out of Wait and become false.
             task.Wait();
-            bool result = task.Result;
-            return (result);
+            return task.Result;
          }
          catch
          {

@@ -145,8 +145,7 @@ WHERE (ID = @ID) AND (AACompanyCode = @AACompanyCode);");
             );
             // Blocking here turns script errors into exceptions, which the catch maps to false.
             task.Wait();
-            bool result = task.Result;
-            return (result);
+            return task.Result;
          }
          catch
          {

@@ -265,8 +265,7 @@ public class StorageDesktop : IStorage
     {
       string directory = Path.GetDirectoryName(filePath) + "\\";
       IFolder folder = GetFolderFromPath(directory);
-      IFile file = folder.GetFile(Path.GetFileName(filePath));
-      return file;
+      return folder.GetFile(Path.GetFileName(filePath));
     }
     #endregion
 
