@@ -64,19 +64,19 @@ namespace DBSchemaUpdater.Plugins._601_700
             string sqlCommand = string.Format(@"SELECT * FROM dbo.Users;");
             var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, sqlCommand);
             task.Wait();
-            List<Dictionary<string, Object>> indexColumnIDUsers = task.Result;
+            List<Dictionary<string, Object>> userRows = task.Result;
             Object tempObject = null;
-            int countUsers = indexColumnIDUsers.Count;
+            int countUsers = userRows.Count;
             // Rows are read one at a time. A missing or null ID or IDInstallation makes the cast
             // throw, and the whole step then returns false.
             for (int i = 1; i <= countUsers; i++)
             {
-               indexColumnIDUsers[i - 1].TryGetValue("ID", out tempObject);
+               userRows[i - 1].TryGetValue("ID", out tempObject);
 
                int id = (int)tempObject;
-               indexColumnIDUsers[i - 1].TryGetValue("IDInstallation", out tempObject);
+               userRows[i - 1].TryGetValue("IDInstallation", out tempObject);
                int idInstallation = (int)tempObject;
-               indexColumnIDUsers[i - 1].TryGetValue("ContactInformation", out tempObject);
+               userRows[i - 1].TryGetValue("ContactInformation", out tempObject);
                byte[] binaryContact = (byte[])tempObject;
                IContactInformation contactInformation = RawToContactInformation(binaryContact);
                for (int j = 0; j < contactInformation.Count(); j++)
@@ -112,9 +112,9 @@ namespace DBSchemaUpdater.Plugins._601_700
             sqlCommand = string.Format(@"SELECT * FROM dbo.KeyHolders;");
             var taskKeyholders = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, sqlCommand);
             taskKeyholders.Wait();
-            List<Dictionary<string, Object>> indexColumnIDKeyholders = taskKeyholders.Result;
+            List<Dictionary<string, Object>> keyholderRows = taskKeyholders.Result;
             tempObject = null;
-            int countKeyholders = indexColumnIDKeyholders.Count;
+            int countKeyholders = keyholderRows.Count;
 
             // This UPDATE has no WHERE clause, so every keyholder row is blanked once per
             // keyholder. The loop over the list that was read earlier still uses the original
@@ -133,12 +133,12 @@ namespace DBSchemaUpdater.Plugins._601_700
 
             for (int i = 1; i <= countKeyholders; i++)
             {
-               indexColumnIDKeyholders[i - 1].TryGetValue("ID", out tempObject);
+               keyholderRows[i - 1].TryGetValue("ID", out tempObject);
 
                int id = (int)tempObject;
-               indexColumnIDKeyholders[i - 1].TryGetValue("IDInstallation", out tempObject);
+               keyholderRows[i - 1].TryGetValue("IDInstallation", out tempObject);
                int idInstallation = (int)tempObject;
-               indexColumnIDKeyholders[i - 1].TryGetValue("ContactInformation", out tempObject);
+               keyholderRows[i - 1].TryGetValue("ContactInformation", out tempObject);
                byte[] binaryContact = (byte[])tempObject;
                IContactInformation contactInformation = RawToContactInformation(binaryContact);
                for (int j = 0; j < contactInformation.Count(); j++)

@@ -59,19 +59,19 @@ namespace DBSchemaUpdater.Plugins._601_700
             sqlCommand = string.Format(@"SELECT * FROM Installations");
             var taskInstallation = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, sqlCommand);
             taskInstallation.Wait();
-            List<Dictionary<string, Object>> indexColumnInstallation = taskInstallation.Result;
+            List<Dictionary<string, Object>> installationRows = taskInstallation.Result;
             // Customers are read in ascending ID order, so the last counter update in each
             // installation's pass writes the highest ID plus one.
             sqlCommand = string.Format(@"SELECT * from Customers order by ID;");
             var taskCustomers = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, sqlCommand);
             taskCustomers.Wait();
-            List<Dictionary<string, Object>> indexColumnCustomer = taskCustomers.Result;
-            for (var i = 0; i < indexColumnInstallation.Count; i++)
+            List<Dictionary<string, Object>> customerRows = taskCustomers.Result;
+            for (var i = 0; i < installationRows.Count; i++)
             {
-                int installationID = (int) indexColumnInstallation[i]["ID"];
+                int installationID = (int) installationRows[i]["ID"];
                 // Issues one statement per customer for each installation. For example, 3
                 // installations and 50 customers give 150 round trips.
-                for (var j = 0; j < indexColumnCustomer.Count; j++)
+                for (var j = 0; j < customerRows.Count; j++)
                 {
                     // The IF NOT EXISTS guard lets this step run again without creating duplicate
                     // pairs. It also avoids tripping the unique index created in version 692.
@@ -79,7 +79,7 @@ namespace DBSchemaUpdater.Plugins._601_700
   BEGIN 
     INSERT INTO CustomersForInstallation (IDCustomer, IDInstallation) VALUES({2}, {3}) 
     END;",
-                  (int)indexColumnCustomer[j]["ID"], installationID, (int)indexColumnCustomer[j]["ID"], installationID);
+                  (int)customerRows[j]["ID"], installationID, (int)customerRows[j]["ID"], installationID);
                     var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, customerCommand);
                     task.Wait();
                     if (task.Result)
@@ -87,7 +87,7 @@ namespace DBSchemaUpdater.Plugins._601_700
                         // Sets NextIDCustomer to this customer's ID plus 1. For example, customer
                         // ID 41 gives 42. Every row in Counters is affected because there is no
                         // WHERE clause.
-                        customerCommand = string.Format(@"UPDATE Counters SET NextIDCustomer = {0}", (int)indexColumnCustomer[j]["ID"]+1);
+                        customerCommand = string.Format(@"UPDATE Counters SET NextIDCustomer = {0}", (int)customerRows[j]["ID"]+1);
                         var taskUpdateCounter = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, customerCommand);
                         taskUpdateCounter.Wait();
                     }

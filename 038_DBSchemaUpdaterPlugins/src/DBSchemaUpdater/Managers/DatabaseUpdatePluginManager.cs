@@ -101,7 +101,7 @@ namespace DBSchemaUpdater.Managers
 				{
 					if (this.Plugins == null)
 					{
-						LoadThingsAsync().Wait();
+						LoadAndSetPluginsAsync().Wait();
 					}
 
 					Task<bool> task = IsDatabaseSchemaInitializedAsync(_Connection);
@@ -287,10 +287,10 @@ namespace DBSchemaUpdater.Managers
 
 		#region Private methods
 		/// <summary>
-		/// Loads the things asynchronous.
+		/// Loads the plugins and sets them asynchronous.
 		/// </summary>
 		/// <returns></returns>
-		private Task<bool> LoadThingsAsync()
+		private Task<bool> LoadAndSetPluginsAsync()
 		{
 			return Task.Factory.StartNew(() =>
 			{
