@@ -64,40 +64,40 @@ namespace DBSchemaUpdater.Plugins._601_700
             string sqlCommand = string.Format(@"SELECT * FROM dbo.Users;");
             var task = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, sqlCommand);
             task.Wait();
-            List<Dictionary<string, Object>> indexColumnIDUsers = task.Result;
+            List<Dictionary<string, Object>> userRows = task.Result;
             Object tempObject = null;
-            int countUsers = indexColumnIDUsers.Count;
+            int countUsers = userRows.Count;
             // Rows are read one at a time. A missing or null ID or IDInstallation makes the cast
             // throw, and the whole step then returns false.
             for (int i = 1; i <= countUsers; i++)
             {
-               indexColumnIDUsers[i - 1].TryGetValue("ID", out tempObject);
+               userRows[i - 1].TryGetValue("ID", out tempObject);
 
                int id = (int)tempObject;
-               indexColumnIDUsers[i - 1].TryGetValue("IDInstallation", out tempObject);
-               int idins = (int)tempObject;
-               indexColumnIDUsers[i - 1].TryGetValue("ContactInformation", out tempObject);
+               userRows[i - 1].TryGetValue("IDInstallation", out tempObject);
+               int idInstallation = (int)tempObject;
+               userRows[i - 1].TryGetValue("ContactInformation", out tempObject);
                byte[] binaryContact = (byte[])tempObject;
-               IContactInformation ic = RawToContactInformation(binaryContact);
-               for (int j = 0; j < ic.Count(); j++)
+               IContactInformation contactInformation = RawToContactInformation(binaryContact);
+               for (int j = 0; j < contactInformation.Count(); j++)
                {
                   // Others, Work and Mobil items receive prefix "34". Every other item receives an
                   // empty prefix, so each rewritten item carries a prefix field.
-                  if (ic.Items[j].Type == ContactInformationItemType.Others || ic.Items[j].Type == ContactInformationItemType.Work || ic.Items[j].Type == ContactInformationItemType.Mobil)
+                  if (contactInformation.Items[j].Type == ContactInformationItemType.Others || contactInformation.Items[j].Type == ContactInformationItemType.Work || contactInformation.Items[j].Type == ContactInformationItemType.Mobil)
                   {
-                     ic.Items[j].PrefixCode = "34";
+                     contactInformation.Items[j].PrefixCode = "34";
 
                   }
                   else
                   {
-                     ic.Items[j].PrefixCode = "";
+                     contactInformation.Items[j].PrefixCode = "";
                   }
                }
-               byte[] b = ContactInformationToRaw(ic);
+               byte[] rawContact = ContactInformationToRaw(contactInformation);
 
                // The blob is embedded as a hex literal. For example, bytes 01-0A become 0x010A.
-               var hexContactInformation = "0x" + BitConverter.ToString(b).Replace("-", "");
-               string sqlCommandUpdate = "UPDATE Users SET ContactInformation = " + hexContactInformation + " WHERE (ID = " + id.ToString() + ") AND (IDInstallation = " + idins.ToString() + ")";
+               var hexContactInformation = "0x" + BitConverter.ToString(rawContact).Replace("-", "");
+               string sqlCommandUpdate = "UPDATE Users SET ContactInformation = " + hexContactInformation + " WHERE (ID = " + id.ToString() + ") AND (IDInstallation = " + idInstallation.ToString() + ")";
                var task1 = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, sqlCommandUpdate);
                // Reading Result blocks until the update completes, and a false result aborts the
                // step.
@@ -112,9 +112,9 @@ namespace DBSchemaUpdater.Plugins._601_700
             sqlCommand = string.Format(@"SELECT * FROM dbo.KeyHolders;");
             var taskKeyholders = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteQuery(connection, sqlCommand);
             taskKeyholders.Wait();
-            List<Dictionary<string, Object>> indexColumnIDKeyholders = taskKeyholders.Result;
+            List<Dictionary<string, Object>> keyholderRows = taskKeyholders.Result;
             tempObject = null;
-            int countKeyholders = indexColumnIDKeyholders.Count;
+            int countKeyholders = keyholderRows.Count;
 
             // This UPDATE has no WHERE clause, so every keyholder row is blanked once per
             // keyholder. The loop over the list that was read earlier still uses the original
@@ -133,30 +133,30 @@ namespace DBSchemaUpdater.Plugins._601_700
 
             for (int i = 1; i <= countKeyholders; i++)
             {
-               indexColumnIDKeyholders[i - 1].TryGetValue("ID", out tempObject);
+               keyholderRows[i - 1].TryGetValue("ID", out tempObject);
 
                int id = (int)tempObject;
-               indexColumnIDKeyholders[i - 1].TryGetValue("IDInstallation", out tempObject);
-               int idins = (int)tempObject;
-               indexColumnIDKeyholders[i - 1].TryGetValue("ContactInformation", out tempObject);
+               keyholderRows[i - 1].TryGetValue("IDInstallation", out tempObject);
+               int idInstallation = (int)tempObject;
+               keyholderRows[i - 1].TryGetValue("ContactInformation", out tempObject);
                byte[] binaryContact = (byte[])tempObject;
-               IContactInformation ic = RawToContactInformation(binaryContact);
-               for (int j = 0; j < ic.Count(); j++)
+               IContactInformation contactInformation = RawToContactInformation(binaryContact);
+               for (int j = 0; j < contactInformation.Count(); j++)
                {
-                  if (ic.Items[j].Type == ContactInformationItemType.Others || ic.Items[j].Type == ContactInformationItemType.Work || ic.Items[j].Type == ContactInformationItemType.Mobil)
+                  if (contactInformation.Items[j].Type == ContactInformationItemType.Others || contactInformation.Items[j].Type == ContactInformationItemType.Work || contactInformation.Items[j].Type == ContactInformationItemType.Mobil)
                   {
-                     ic.Items[j].PrefixCode = "34";
+                     contactInformation.Items[j].PrefixCode = "34";
 
                   }
                   else
                   {
-                     ic.Items[j].PrefixCode = "";
+                     contactInformation.Items[j].PrefixCode = "";
                   }
                }
-               byte[] b = ContactInformationToRaw(ic);
+               byte[] rawContact = ContactInformationToRaw(contactInformation);
 
-               var hexContactInformation = "0x" + BitConverter.ToString(b).Replace("-", "");
-               string sqlCommandUpdate = "UPDATE KeyHolders SET ContactInformation = " + hexContactInformation + " WHERE (ID = " + id.ToString() + ") AND (IDInstallation = " + idins.ToString() + ")";
+               var hexContactInformation = "0x" + BitConverter.ToString(rawContact).Replace("-", "");
+               string sqlCommandUpdate = "UPDATE KeyHolders SET ContactInformation = " + hexContactInformation + " WHERE (ID = " + id.ToString() + ") AND (IDInstallation = " + idInstallation.ToString() + ")";
                var task1 = DBSchemaUpdaterCommon.DatabaseUtils.ExecuteNonQuery(connection, sqlCommandUpdate);
                if (!task1.Result)
                {
