@@ -1,6 +1,8 @@
 using System;
 using CLIQAPI.Types.CommandProcessor;
 using CLIQAPI.Utils.General;
+using CLIQAPIConstants;
+using CLIQAPI.Constants;
 
 namespace ClientCLIQAPIs
 {
@@ -25,7 +27,7 @@ namespace ClientCLIQAPIs
                 if (!CheckCKS(command))
                 {
                     // Remote PD checksum failures report 0xA0, not the 1 used for custom commands.
-                    return new CLIQAPIClientCommandProcessedResult(this.GenerateWrongCKSCommandResultCommand(command), 0xA0, true);
+                    return new CLIQAPIClientCommandProcessedResult(this.GenerateWrongCKSCommandResultCommand(command), CLIQAPIRemotePDCommandResults.RemotePDCommandResult_WrongCKS, true);
                 }
 
                 var commandAnswer = new byte[0];
@@ -67,7 +69,7 @@ namespace ClientCLIQAPIs
                 return false;
             }
 
-            if (command[0] != 0x90) //byte[0] = 144
+            if (command[0] != CLIQAPICommunicationConstants.KCommunications_RemotePDQueryCommandKey) //byte[0] = 144
             {
                 return false;
             }
@@ -118,7 +120,7 @@ namespace ClientCLIQAPIs
             // port.
             var response = new byte[8];
 
-            response[0] = 0x92;
+            response[0] = CLIQAPICommunicationConstants.KCommunications_RemotePDResponseCommandKey;
             response[(int)CLIQAPIRemotePDCommandDefinition.PDComCustomCommandResult.PD_PORT] = command[(int)CLIQAPIRemotePDCommandDefinition.PDComCustomCommand.PD_PORT];
             response[(int)CLIQAPIRemotePDCommandDefinition.PDComCustomCommandResult.RESULT] = 1;
             CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes(0), 0, ref response, (int)CLIQAPIRemotePDCommandDefinition.PDComCustomCommandResult.DATA_LENGTH0, 4);

@@ -15,6 +15,7 @@ using CLIQAPILocalPDAutodetector;
 using CLIQAPI.Types.Diagnostics;
 using CLIQAPIClientCommandProcessor;
 using CLIQAPI.Types.CommandProcessor;
+using CLIQAPIConstants;
 
 namespace ClientCLIQAPIs
 {
@@ -440,7 +441,7 @@ namespace ClientCLIQAPIs
                 return false;
             }
 
-            if(command[0] != 0x82) //byte[0] = 130
+            if(command[0] != CLIQAPICommunicationConstants.KCommunications_QueryCommandKey) //byte[0] = 130
             {
                 return false;
             }

@@ -1,6 +1,8 @@
 using System;
 using CLIQAPI.Types.CommandProcessor;
 using CLIQAPI.Utils.General;
+using CLIQAPIConstants;
+using CLIQAPI.Constants;
 
 namespace ClientCLIQAPIs
 {
@@ -38,7 +40,7 @@ namespace ClientCLIQAPIs
                 // error reply.
                 if (!CheckCKS(command))
                 {
-                    return new CLIQAPIClientCommandProcessedResult(this.GenerateWrongCKSCommandResultCommand(command), 1, true);
+                    return new CLIQAPIClientCommandProcessedResult(this.GenerateWrongCKSCommandResultCommand(command), CLIQAPICustomCommandResults.CustomCommandResult_WrongCKS, true);
                 }
 
                 var commandAnswer = new byte[0];
@@ -80,7 +82,7 @@ namespace ClientCLIQAPIs
 
             // At least 6 bytes are required so the header and checksum indexes below are in range
             // with no data.
-            if (command[0] != 0x96) //byte[0] = 150
+            if (command[0] != CLIQAPICommunicationConstants.KCommunications_CustomQueryCommandKey) //byte[0] = 150
             {
                 return false;
             }
@@ -130,7 +132,7 @@ namespace ClientCLIQAPIs
             // fields.
             var response = new byte[6];
 
-            response[0] = 0x98;
+            response[0] = CLIQAPICommunicationConstants.KCommunications_CustomResponseCommandKey;
             response[(int)CLIQAPICustomCommandDefinitions.PDComCustomCommandResult.PATH] = command[(int)CLIQAPICustomCommandDefinitions.PDComCustomCommand.PATH];
             response[(int)CLIQAPICustomCommandDefinitions.PDComCustomCommandResult.PATH_AFFILIATION] = command[(int)CLIQAPICustomCommandDefinitions.PDComCustomCommand.PATH_AFFILIATION];
             response[(int)CLIQAPICustomCommandDefinitions.PDComCustomCommandResult.DATA_LENGTH] = (byte)CLIQAPICustomCommandDefinitions.ResultOfCustomCommand.CKS_FAIL;

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Threading;
+using CLIQAPIConstants;
 
 namespace CLIQAPIComPortManager
 {
@@ -749,7 +750,7 @@ namespace CLIQAPIComPortManager
             response.ACK = ReadBuffer[3];
             response.SLN = ReadBuffer[4];
 
-            if (response.KEY != 0x84)
+            if (response.KEY != CLIQAPICommunicationConstants.KCommunications_ResponseCommandKey)
             {
                 // Just read in case any extra bytes came through
                 WaitForComPortSilence();

@@ -9,6 +9,7 @@ using CLIQAPI.Utils.Encryption;
 using CLIQAPI.Exceptions.QueriesAndResponses;
 using CLIQAPI.Utils.General;
 using CLIQAPI.Types.QueryAndResponse;
+using CLIQAPIConstants;
 
 namespace CLIQAPI.Utils.QueryAndResponse
 {
@@ -31,7 +32,7 @@ namespace CLIQAPI.Utils.QueryAndResponse
         {
             CLIQAPIQueryCommand command = new CLIQAPIQueryCommand();
 
-            command.KEY = 0x82;
+            command.KEY = CLIQAPICommunicationConstants.KCommunications_QueryCommandKey;
             command.ADR = GetCommandAddress(pdPort);
             command.SRC = GetCommandSRC();
             command.CMD = commandCode;
@@ -86,7 +87,7 @@ namespace CLIQAPI.Utils.QueryAndResponse
         {
             CLIQAPICustomQueryCommand command = new CLIQAPICustomQueryCommand()
             {
-                KEY = 0x96,
+                KEY = CLIQAPICommunicationConstants.KCommunications_CustomQueryCommandKey,
                 ADR = GetCommandAddress(pdPort),
                 SRC = GetCommandSRC(),
                 CMD = commandCode,
@@ -109,7 +110,7 @@ namespace CLIQAPI.Utils.QueryAndResponse
         {
             CLIQAPIRemotePDQueryCommand command = new CLIQAPIRemotePDQueryCommand()
             {
-                KEY = 0x90,
+                KEY = CLIQAPICommunicationConstants.KCommunications_RemotePDQueryCommandKey,
                 SRC = GetCommandSRC(),
                 CMD = commandCode,
                 SLN = cmdData.Length,
@@ -202,9 +203,9 @@ namespace CLIQAPI.Utils.QueryAndResponse
         {
             switch (command[0])
             {
-                case 0x84: return CLIQAPIQueryResponseType.LocalPD;
-                case 0x98: return CLIQAPIQueryResponseType.Custom;
-                case 0x92: return CLIQAPIQueryResponseType.RemotePD;
+                case CLIQAPICommunicationConstants.KCommunications_ResponseCommandKey: return CLIQAPIQueryResponseType.LocalPD;
+                case CLIQAPICommunicationConstants.KCommunications_CustomResponseCommandKey: return CLIQAPIQueryResponseType.Custom;
+                case CLIQAPICommunicationConstants.KCommunications_RemotePDResponseCommandKey: return CLIQAPIQueryResponseType.RemotePD;
                 default: return CLIQAPIQueryResponseType.Unknown;
             }
         }
