@@ -22,35 +22,35 @@ namespace CLIQAPIUtils.ResponseParsers
         {
             var version = new CLIQAPI.Types.Diagnostics.CLIQAPIElementVersion();
 
-            // The payload must be exactly 20 bytes, so the fixed indexes up to tmp[19] below are
+            // The payload must be exactly 20 bytes, so the fixed indexes up to raw[19] below are
             // always in range.
             if (!CLIQAPICommandDataUtils.CheckExactCommandLength(data, 20))
             {
                 throw new CLIQAPIQueryAndResponseResponseDataLengthNotValidException();
             }
 
-            var tmp = new byte[data.Length - 6];
-            CLIQAPIArrayUtils.CopyArrayIntoArray(data, 5, ref tmp, 0, tmp.Length);
-            version.FwFCode = CLIQAPIConversions.ByteToCLIQAPIFCode(tmp[0]);
-            version.FwAACode = CLIQAPIConversions.ByteToAACompanyCode(tmp[1]);
-            // Multi-byte fields are little-endian: bytes 0x34, 0x12 at tmp[2], tmp[3] give 0x1234.
-            version.FwFlavorCode = (ushort)(tmp[3] * 256 + tmp[2]);
-            version.FwVersionMajor = tmp[5];
-            version.FwVersionMinor = tmp[4];
-            version.FwVersionStamp = (ushort)(tmp[7] * 256 + tmp[6]);
+            var raw = new byte[data.Length - 6];
+            CLIQAPIArrayUtils.CopyArrayIntoArray(data, 5, ref raw, 0, raw.Length);
+            version.FwFCode = CLIQAPIConversions.ByteToCLIQAPIFCode(raw[0]);
+            version.FwAACode = CLIQAPIConversions.ByteToAACompanyCode(raw[1]);
+            // Multi-byte fields are little-endian: bytes 0x34, 0x12 at raw[2], raw[3] give 0x1234.
+            version.FwFlavorCode = (ushort)(raw[3] * 256 + raw[2]);
+            version.FwVersionMajor = raw[5];
+            version.FwVersionMinor = raw[4];
+            version.FwVersionStamp = (ushort)(raw[7] * 256 + raw[6]);
             // Board number is sent as an offset from 400; a byte of 12 gives board 412.
-            version.BoardNumber = (ushort)(tmp[8] + 400);
-            version.BoardVersion = tmp[9];
+            version.BoardNumber = (ushort)(raw[8] + 400);
+            version.BoardVersion = raw[9];
             version.BoardVersionChar = CLIQAPIConversions.BoardVersionToCharacter(version.BoardVersion);
-            // The top three bits of tmp[10] hold the manufacturer and the low five bits the CV
+            // The top three bits of raw[10] hold the manufacturer and the low five bits the CV
             // code; 0xA3 gives manufacturer 5 and CV code 3.
-            version.Manufacturer = (byte)((tmp[10] & 0xE0) >> 5);
-            version.CVCode = (byte)(tmp[10] & 0x1F);
-            version.CACode = tmp[11];
-            var tmp2 = (ushort)(tmp[13] * 256 + tmp[12]);
-            version.BoardTestDateStamp = DateAndTime.CLIQAPIDateTimeUtils.CLIQDateToDate(tmp2);
+            version.Manufacturer = (byte)((raw[10] & 0xE0) >> 5);
+            version.CVCode = (byte)(raw[10] & 0x1F);
+            version.CACode = raw[11];
+            var boardTestDate = (ushort)(raw[13] * 256 + raw[12]);
+            version.BoardTestDateStamp = DateAndTime.CLIQAPIDateTimeUtils.CLIQDateToDate(boardTestDate);
 
-            version.HwData = (ushort)(tmp[15] * 256 + tmp[14]);
+            version.HwData = (ushort)(raw[15] * 256 + raw[14]);
 
             // data[1] is the address byte; any value other than the four known ports throws before
             // the ASIC check runs.
@@ -79,7 +79,7 @@ namespace CLIQAPIUtils.ResponseParsers
 
             // Bytes 16 to 19 form a little-endian 32-bit serial number; the uint casts keep the
             // top byte from shifting into the sign bit.
-            version.SerialNumber = tmp[16] + ((uint)tmp[17] << 8) + ((uint)tmp[18] << 16) + ((uint)tmp[19] << 24);
+            version.SerialNumber = raw[16] + ((uint)raw[17] << 8) + ((uint)raw[18] << 16) + ((uint)raw[19] << 24);
 
             return version;
         }
@@ -591,13 +591,13 @@ namespace CLIQAPIUtils.ResponseParsers
         /// </summary>
         private static string GetFixedStringFromCommandData(byte[] commandData, int startIndex0B, int len)
         {
-            var tmp = new System.Text.StringBuilder();
+            var text = new System.Text.StringBuilder();
             for (var i = 1; i <= len; i++)
             {
-                tmp.Append(Convert.ToChar(commandData[i + startIndex0B - 1]));
+                text.Append(Convert.ToChar(commandData[i + startIndex0B - 1]));
             }
 
-            return tmp.ToString();
+            return text.ToString();
         }
 
         /// <summary>
