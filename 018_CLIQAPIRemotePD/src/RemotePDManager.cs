@@ -214,7 +214,7 @@ namespace CLIQAPIRemotePD
     /// </summary>
     private static bool IsRemotePDConnectedInPort(int comPort, bool isRemoving = false)
     {
-      bool flag = true;
+      bool connected = true;
       try
       {
         // The int port is cast to short; ports above 32767 wrap.
@@ -224,17 +224,17 @@ namespace CLIQAPIRemotePD
         if (remotePdIdentity != null)
         {
           _RemotePDIdentity = remotePdIdentity;
-          flag = true;
+          connected = true;
         }
       }
       catch (Exception ex)
       {
         EventLogLogger.LogWarning("Cannot discover Remote PD device: " + ex.Message, LogEntryType.CannotDiscoverRemotePd);
-        flag = false;
+        connected = false;
       }
       // True only when GetRemotePDIdentity did not throw; it never returns null, so success always
       // refreshes the cached identity.
-      return flag;
+      return connected;
     }
 
     public static CLIQAPI.Types.Diagnostics.CLIQAPIElementIdentityExtended GetRemotePDIdentityAutoDetected(int comPort)
@@ -273,9 +273,9 @@ namespace CLIQAPIRemotePD
       int error = RemotePD.setFirmwareFile(CLIQAPIConversions.CLIQAPIFCodeToByte(fCode), firmwareFilename);
       if (error != 0)
         throw new CLIQAPIRemotePDDownloadFirmwareException(error, null);
-      int num = RemotePD.progRpdFirmware(CLIQAPIConversions.CLIQAPIFCodeToByte(fCode));
-      if (num != 0)
-        throw new CLIQAPIRemotePDDownloadFirmwareException(num, null);
+      int programError = RemotePD.progRpdFirmware(CLIQAPIConversions.CLIQAPIFCodeToByte(fCode));
+      if (programError != 0)
+        throw new CLIQAPIRemotePDDownloadFirmwareException(programError, null);
     }
 
     public static Task DownloadRemotePDBootloaderAsync(CLIQAPIFCode fCode, string bootloaderFilename)
@@ -292,9 +292,9 @@ namespace CLIQAPIRemotePD
       int error = RemotePD.setBootloaderFile(CLIQAPIConversions.CLIQAPIFCodeToByte(fCode), bootloaderFilename);
       if (error != 0)
         throw new CLIQAPIRemotePDDownloadBootloaderException(error, null);
-      int num = RemotePD.progRpdBootloader(CLIQAPIConversions.CLIQAPIFCodeToByte(fCode));
-      if (num != 0)
-        throw new CLIQAPIRemotePDDownloadBootloaderException(num, null);
+      int programError = RemotePD.progRpdBootloader(CLIQAPIConversions.CLIQAPIFCodeToByte(fCode));
+      if (programError != 0)
+        throw new CLIQAPIRemotePDDownloadBootloaderException(programError, null);
     }
 
     public static string GetRemotePDMACAddress()
