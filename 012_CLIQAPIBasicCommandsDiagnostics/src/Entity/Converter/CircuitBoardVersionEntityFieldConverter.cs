@@ -16,8 +16,8 @@ namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
             var versionChar = (char) (circuitBoardVersion > 0 && circuitBoardVersion <= 26
                                           ? 'a' + circuitBoardVersion - 1
                                           : '-');
-            Option<string> versionChar1 = $"Printed circuit board version: {versionChar}".SomeNotNull();
-            return new ValueEntityWithOptionalComment(circuitBoardVersion.ToString(), versionChar1);
+            Option<string> versionComment = $"Printed circuit board version: {versionChar}".SomeNotNull();
+            return new ValueEntityWithOptionalComment(circuitBoardVersion.ToString(), versionComment);
         }
     }
 }

@@ -12,8 +12,7 @@ namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
         public ValueEntityWithOptionalComment Convert<T>(T entity)
         {
             var boardManufacturerId = EntityValueConverter.GetValue<T, short>(entity);
-            var value = ConvertBoardManufacturerId(boardManufacturerId);
-            return value;
+            return ConvertBoardManufacturerId(boardManufacturerId);
         }
 
         private static ValueEntityWithOptionalComment ConvertBoardManufacturerId(short boardManufacturerId)

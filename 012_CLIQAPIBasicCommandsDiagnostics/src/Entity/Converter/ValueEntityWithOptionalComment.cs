@@ -18,8 +18,7 @@ namespace CLIQAPIBasicCommands.Diagnostics.Entity.Converter
 
         public static implicit operator ValueEntityWithOptionalComment(string value)
         {
-            Option<string> none = Option.None<string>();
-            return new ValueEntityWithOptionalComment(value, none);
+            return new ValueEntityWithOptionalComment(value, Option.None<string>());
         }
     }
 }
