@@ -284,9 +284,8 @@ namespace Actions.Utils
                 // stored encoding. The same string is later saved as the new value.
                 string virtualize = Transceivers.Online.GetSetValueFieldEncodersDecoders.ClientAAKeysGetSetValueFieldEncoderDecoder.EncodeValueField(idField, newValue);
 
-                // The double cast through object allows Value to be passed as a string whatever
-                // its static type. It throws if the runtime value is not a string.
-                EditConflictDialogResult result = ClassFactory.Dialogs.GenerateEditConflictDialog().ShowEditConflict(EntityType.AAKey, idAAKey.ToString(), idField, (string)(object)currentAAKeyField.Value, virtualize);
+                // Value is an object: the cast throws if the runtime value is not a string.
+                EditConflictDialogResult result = ClassFactory.Dialogs.GenerateEditConflictDialog().ShowEditConflict(EntityType.AAKey, idAAKey.ToString(), idField, (string)currentAAKeyField.Value, virtualize);
 
                 switch (result)
                 {
@@ -295,17 +294,17 @@ namespace Actions.Utils
                     case EditConflictDialogResult.KeepDBValue:
                         currentAAKeyField = ClassFactory.Actions.GenerateAAKeysActions().GetAAKeyField(idInstallation, idAAKey, idField);
 
-                        ClassFactory.Managers.MessageManager().Send(new AAKeyFieldKeepDBFieldValueMessage(idField, (string)(object)currentAAKeyField.Value));
+                        ClassFactory.Managers.MessageManager().Send(new AAKeyFieldKeepDBFieldValueMessage(idField, (string)currentAAKeyField.Value));
                         break;
                     // No refresh message is sent on this path; only the save is issued.
                     case EditConflictDialogResult.KeepInScreenValue:
-                        ClassFactory.Actions.GenerateAAKeysActions().SetAAKeyField(aaKey, idInstallation, idAAKey, idField, (string)(object)currentAAKeyField.Value,
+                        ClassFactory.Actions.GenerateAAKeysActions().SetAAKeyField(aaKey, idInstallation, idAAKey, idField, (string)currentAAKeyField.Value,
                                             virtualize);
                         break;
                     case EditConflictDialogResult.Cancel:
                         currentAAKeyField = ClassFactory.Actions.GenerateAAKeysActions().GetAAKeyField(idInstallation, idAAKey, idField);
 
-                        ClassFactory.Managers.MessageManager().Send(new AAKeyFieldCancelUpdateMessage(idField, (string)(object)currentAAKeyField.Value));
+                        ClassFactory.Managers.MessageManager().Send(new AAKeyFieldCancelUpdateMessage(idField, (string)currentAAKeyField.Value));
                         break;
                 }
             }
@@ -383,12 +382,12 @@ namespace Actions.Utils
                 switch (result)
                 {
                     case EditConflictDialogResult.KeepDBValue:
-                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID);
+                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, system.ID);
 
                         ClassFactory.Managers.MessageManager().Send(new SystemUpdatedMessage(system));
                         break;
                     case EditConflictDialogResult.KeepInScreenValue:
-                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID);
+                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, system.ID);
 
                         SetNewFieldValue(idField, system, newValue);
 
@@ -399,7 +398,7 @@ namespace Actions.Utils
                         ClassFactory.Managers.MessageManager().Send(new SystemUpdatedMessage(system));
                         break;
                     case EditConflictDialogResult.Cancel:
-                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID);
+                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, system.ID);
 
                         ClassFactory.Managers.MessageManager().Send(new SystemFieldCancelUpdateMessage(idField, newValue, system));
                         break;
@@ -424,11 +423,11 @@ namespace Actions.Utils
                 switch (result)
                 {
                     case EditConflictDialogResult.KeepDBValue:
-                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID);
+                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, system.ID);
                         ClassFactory.Managers.MessageManager().Send(new CurrentSystemUpdatedMessage(system));
                         break;
                     case EditConflictDialogResult.KeepInScreenValue:
-                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID);
+                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, system.ID);
 
                         SetNewFieldValue(idField, system, newCreationDate);
                         // The "old" creation date argument is read after SetNewFieldValue, so it
@@ -440,7 +439,7 @@ namespace Actions.Utils
                     // On cancel the system is re-read, but no message is sent, so screens keep
                     // whatever they currently show.
                     case EditConflictDialogResult.Cancel:
-                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID);
+                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, system.ID);
                         break;
                 }
             }
@@ -462,7 +461,7 @@ namespace Actions.Utils
                 switch (result)
                 {
                     case EditConflictDialogResult.KeepDBValue:
-                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID);
+                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, system.ID);
                         ClassFactory.Managers.MessageManager().Send(new CurrentSystemUpdatedMessage(system));
                         // Other screens are told the zone now in the store, with the gmt supplied
                         // by the caller, not one derived from that zone.
@@ -470,7 +469,7 @@ namespace Actions.Utils
 
                         break;
                     case EditConflictDialogResult.KeepInScreenValue:
-                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID);
+                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, system.ID);
 
                         SetNewFieldValue(idField, system, newTimezone);
                         // system.SystemTimeZone has already been set to newTimezone by the line
@@ -483,7 +482,7 @@ namespace Actions.Utils
 
                         break;
                     case EditConflictDialogResult.Cancel:
-                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID);
+                        system = await ClassFactory.Managers.ServiceManager().GetService<ISystemsService>().GetSystemByIDAsync(system.Installation.ID, system.ID);
                         break;
                 }
             }
