@@ -31,8 +31,8 @@ namespace Backend.Tests.ClientCLIQAPIs
 
         private static byte[] CustomFrame()
         {
-            var c = CLIQAPICommandUtils.BuildCustomQueryCommand(CLIQAPIPDPort.Key, 0x02, new byte[] { 7, 8 });
-            return new[] { c.KEY, c.ADR, c.SRC, c.CMD, c.SLN }.Concat(c.DTA).Concat(new[] { c.CKS }).ToArray();
+            var query = CLIQAPICommandUtils.BuildCustomQueryCommand(CLIQAPIPDPort.Key, 0x02, new byte[] { 7, 8 });
+            return new[] { query.KEY, query.ADR, query.SRC, query.CMD, query.SLN }.Concat(query.DTA).Concat(new[] { query.CKS }).ToArray();
         }
 
         [Fact]
@@ -66,8 +66,8 @@ namespace Backend.Tests.ClientCLIQAPIs
         [Fact]
         public void RemotePDCommandBuiltByTheAPIIsCheckedAndDispatched()
         {
-            var c = CLIQAPICommandUtils.BuildRemotePDQueryCommand(0x03, new byte[] { 1, 2, 3 });
-            var frame = new[] { c.KEY, c.SRC, c.CMD }.Concat(BitConverter.GetBytes(c.SLN)).Concat(c.DTA).Concat(new[] { c.CKS }).ToArray();
+            var query = CLIQAPICommandUtils.BuildRemotePDQueryCommand(0x03, new byte[] { 1, 2, 3 });
+            var frame = new[] { query.KEY, query.SRC, query.CMD }.Concat(BitConverter.GetBytes(query.SLN)).Concat(query.DTA).Concat(new[] { query.CKS }).ToArray();
             var dispatcher = new Dispatcher();
             var processor = new ClienCLIQAPIRemotePDCommandClientProcessor(dispatcher);
 

@@ -12,8 +12,7 @@ namespace Backend.Tests.CLIQAPIBasicCommandsDiagnostics
     {
         private static CLIQAPIResponseCommand Reply(byte fCode, params byte[] groupAndUnit)
         {
-            var data = new byte[] { 10 }.Concat(Enumerable.Repeat((byte)'A', 15)).Concat(new[] { fCode }).Concat(groupAndUnit).Concat(new byte[] { 4, 0x3C, 0 }).ToArray();
-            return new CLIQAPIResponseCommand { DTA = data };
+            return new CLIQAPIResponseCommand { DTA = new byte[] { 10 }.Concat(Enumerable.Repeat((byte)'A', 15)).Concat(new[] { fCode }).Concat(groupAndUnit).Concat(new byte[] { 4, 0x3C, 0 }).ToArray() };
         }
 
         [Fact]

@@ -15,9 +15,9 @@ namespace Backend.Tests.CLIQAPI
     {
         private static readonly byte[] Key = Enumerable.Range(1, 16).Select(i => (byte)i).ToArray();
 
-        private static byte[] ToFrame(CLIQAPIQueryCommand c)
+        private static byte[] ToFrame(CLIQAPIQueryCommand query)
         {
-            return new[] { c.KEY, c.ADR, c.SRC, c.CMD, c.SLN }.Concat(c.DTA).Concat(new[] { c.CKS }).ToArray();
+            return new[] { query.KEY, query.ADR, query.SRC, query.CMD, query.SLN }.Concat(query.DTA).Concat(new[] { query.CKS }).ToArray();
         }
 
         [Fact]
