@@ -134,7 +134,7 @@ namespace Backend.Tests.Jobs
             card.CmdCreateInstallation.Execute(created);
 
             await ProgramFixture.Until(() => _installations.Invocations.Count(i => i.Method.Name == nameof(IAdministratorInstallationsServiceContract.GetInstallationsRange)) > reads);
-            _installations.Verify(a => a.CreateNewExpressInstallation(It.Is<CreateNewInstallationServerMessage>(m => m.AccessToken == "acc" && m.InstallationName == "South"
+            _installations.Verify(a => a.CreateNewExpressInstallation(It.Is<CreateNewInstallationServerMessage>(m => m.AccessToken == JobSteps.Token && m.InstallationName == "South"
                 && m.Username == "eva" && m.UserLanguage == "sv" && m.ResellerName == "Locks AB" && m.ResellerEmail == "sales@locks.example"
                 && m.ResellerMobilePhonePrefix == "SE" && m.ResellerCountryCode == "46" && m.ResellerMobilePhone == "701234567" && m.InstallationRights != null)), Times.Once);
 
@@ -145,7 +145,7 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => card != null);
             card.Name = "North hall";
 
-            _installations.Verify(a => a.SetInstallationField(It.Is<SetInstallationFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 7 && m.RecordVersion == 4
+            _installations.Verify(a => a.SetInstallationField(It.Is<SetInstallationFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 7 && m.RecordVersion == 4
                 && m.IDField == (int)InstallationField.Name && m.OldValue == "North" && m.NewValue == "North hall")), Times.Once);
             Assert.Equal(5, card.Installation.RecordVersion);
 
@@ -164,7 +164,7 @@ namespace Backend.Tests.Jobs
             VMFInstallationList list = await InstallationList(new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory });
             var names = new GetInstallationNamesServerReply();
             names.Installations.AddRange(Enumerable.Range(1, 150).Select(i => new InstallationNameInformationSO { ID = i, Name = "Reseller " + i }));
-            _installations.Setup(a => a.GetInstallationNames(It.Is<GetInstallationNamesServerMessage>(m => m.AccessToken == "acc"))).Returns(names);
+            _installations.Setup(a => a.GetInstallationNames(It.Is<GetInstallationNamesServerMessage>(m => m.AccessToken == JobSteps.Token))).Returns(names);
             var systems = new GetSystemsRangeByInstallationServerReply { IDInstallation = 130, RangeFrom = 1, RangeTo = 2, TotalSystems = 2 };
             systems.Systems = new[] { 5, 6 }.Select(id => SystemsJobTests.Exported(new SystemSO { ID = id, IDInstallation = 130, SystemNo = "S-" + id, SystemType = SystemSOType.CLIQGo })).ToList();
             _program.Contract<ISystemsServiceContract>().Setup(s => s.GetSystemsRangeByInstallation(It.Is<GetSystemsRangeByInstallationServerMessage>(m => m.IDInstallation == 130))).Returns(systems);
@@ -197,7 +197,7 @@ namespace Backend.Tests.Jobs
             Assert.Equal(149, listed);
             Assert.Equal(("Reseller 130", "Reseller 140"), (frame.FromReseller.Name, frame.ToReseller.Name));
             await ProgramFixture.Until(() => transfer.Invocations.Count > 0);
-            transfer.Verify(t => t.TransferSystemsToReseller(It.Is<TransferSystemsToResellerMessage>(m => m.AccessToken == "acc" && m.FromReseller == 130 && m.ToReseller == 140
+            transfer.Verify(t => t.TransferSystemsToReseller(It.Is<TransferSystemsToResellerMessage>(m => m.AccessToken == JobSteps.Token && m.FromReseller == 130 && m.ToReseller == 140
                 && m.SystemsID.SequenceEqual(new[] { 6 }) && m.SystemsCYMENEX.SequenceEqual(new[] { "S-6" }))), Times.Once);
         }
 
@@ -231,7 +231,7 @@ namespace Backend.Tests.Jobs
             card.BrandingCode.CmdSetInstallationRight.Execute(card.BrandingCode.CmdParamSetInstallationRight);
 
             await ProgramFixture.Until(() => brandingCode.Text == "5");
-            rights.Verify(r => r.SetInstallationRightField(It.Is<SetInstallationRightFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 7 && m.RecordVersion == 3
+            rights.Verify(r => r.SetInstallationRightField(It.Is<SetInstallationRightFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 7 && m.RecordVersion == 3
                 && m.IdRight == InstallationRightId.OpenLocks && m.NewValue == "T")));
             Assert.True(((ICheckBoxUserControl)openLocks.UserControl).IsChecked);
         }

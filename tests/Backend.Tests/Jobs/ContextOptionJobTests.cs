@@ -146,7 +146,7 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => deleted.Task.IsCompleted);
             var message = deleted.Task.Result;
-            Assert.Equal((1, 5, 8, "acc"), (message.IDInstallation, message.IDSystem, message.IDCylinder, message.AccessToken));
+            Assert.Equal((1, 5, 8, JobSteps.Token), (message.IDInstallation, message.IDSystem, message.IDCylinder, message.AccessToken));
             Show(FrameType.CylinderGroups);
             Assert.Equal((ContextOptionsCollectionType.CylinderList, ContextOptionsCollectionType.CylinderList), (main.FastButtons.ContextOptionsCollectionType, main.ContextMenu.ContextOptionsCollectionType));
         }

@@ -87,8 +87,8 @@ namespace Backend.Tests.Jobs
             commands.DeleteSelected.Execute(null);
 
             await ProgramFixture.Until(() => _cylinders.Invocations.Any(i => i.Method.Name == nameof(ICylindersServiceContract.DeleteCylinder)));
-            _cylinders.Verify(c => c.CreateCylinder(It.Is<CreateCylinderServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
-            _cylinders.Verify(c => c.DeleteCylinder(It.Is<DeleteCylinderServerMessage>(m => m.AccessToken == "acc" && m.IDSystem == 8 && m.IDCylinder == 2)), Times.Once);
+            _cylinders.Verify(c => c.CreateCylinder(It.Is<CreateCylinderServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
+            _cylinders.Verify(c => c.DeleteCylinder(It.Is<DeleteCylinderServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDSystem == 8 && m.IDCylinder == 2)), Times.Once);
             // An imported system's cylinders are neither created nor deleted.
             system.System.IsImported = true;
             Assert.False(commands.CmdCreateNew.CanExecute(null));
@@ -116,7 +116,7 @@ namespace Backend.Tests.Jobs
             card.CmdUpdateField.Execute(name);
 
             await ProgramFixture.Until(() => card.Cylinder.RecordVersion == 2);
-            _cylinders.Verify(c => c.SetCylinderField(It.Is<SetCylinderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDSystem == 8 && m.IDCylinder == 4 && m.RecordVersion == 1
+            _cylinders.Verify(c => c.SetCylinderField(It.Is<SetCylinderFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDSystem == 8 && m.IDCylinder == 4 && m.RecordVersion == 1
                 && m.OldValue == "a" && m.NewValue == "b")), Times.Once);
             Assert.Equal("b", card.Cylinder.Name);
         }

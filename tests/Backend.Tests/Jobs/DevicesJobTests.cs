@@ -108,7 +108,7 @@ namespace Backend.Tests.Jobs
             list.CmdShowExpandRemotePDElementsCard.Execute(list.CmdParamsShowExpandRemotePDElements);
 
             await ProgramFixture.Until(() => _remotePDs.Invocations.Any(i => i.Method.Name == nameof(IRemotePDsServiceContract.CreateRemotePDsRange)));
-            _remotePDs.Verify(r => r.CreateRemotePDsRange(It.Is<CreateRemotePDsRangeServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8
+            _remotePDs.Verify(r => r.CreateRemotePDsRange(It.Is<CreateRemotePDsRangeServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8
                 && m.RemotePDType == RemotePDSOType.WallPD && m.HowManyRemotePDs == 3)), Times.Once);
         }
 
@@ -125,7 +125,7 @@ namespace Backend.Tests.Jobs
             card.CmdUpdateRemotePDAndCloseCard.Execute(card.CmdParamsUpdateRemotePDAndCloseCard);
 
             await ProgramFixture.Until(() => _program.Context.AdminTool.ActiveFrame == FrameType.RemoteProgrammingDeviceList);
-            _remotePDs.Verify(r => r.SetRemotePDField(It.Is<SetRemotePDFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8
+            _remotePDs.Verify(r => r.SetRemotePDField(It.Is<SetRemotePDFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8
                 && m.IDRemotePD == 21 && m.RecordVersion == 6 && m.IDField == 4 && m.OldValue == "L1" && m.NewValue == "Lobby")), Times.Once);
             Assert.Equal(("Lobby", 7), (card.RemotePDSource.Label, card.RemotePDSource.RecordVersion));
             Assert.Same(card.RemotePDSource, list.Items.Single(i => i.RemotePDListItem.ID == 21).RemotePDListItem.Item);
@@ -147,7 +147,7 @@ namespace Backend.Tests.Jobs
             _program.Resolve<VMWipeCenter>().CmdWipeKey.Execute(null);
 
             await ProgramFixture.Until(closed);
-            wipes.Verify(w => w.WipeElement(It.Is<WipeElementServerMessage>(m => m.AccessToken == "acc" && m.ElementType == WipeElementTypeSO.Key)), Times.Once);
+            wipes.Verify(w => w.WipeElement(It.Is<WipeElementServerMessage>(m => m.AccessToken == JobSteps.Token && m.ElementType == WipeElementTypeSO.Key)), Times.Once);
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace Backend.Tests.Jobs
             Assert.Matches("Cliq port +\\| +" + port + "\\s", report);
             Assert.Matches("Unit number in the group +\\| +12 ", report);
             Assert.Contains("Command 0x04 failed with error 10052", report);
-            protectedReads.Verify(d => d.ExecuteProtectedCommand(It.Is<ExecuteProtectedCommandMessage>(m => m.AccessToken == "acc" && m.Port == serverPort && m.CommandCode == 0x37)), Times.Once);
+            protectedReads.Verify(d => d.ExecuteProtectedCommand(It.Is<ExecuteProtectedCommandMessage>(m => m.AccessToken == JobSteps.Token && m.Port == serverPort && m.CommandCode == 0x37)), Times.Once);
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace Backend.Tests.Jobs
             card.CmdProgram.Execute(null);
 
             await ProgramFixture.Until(() => card.ProgrammingState == ProgrammingActionType.Done);
-            keys.Verify(k => k.ProgramElectronicKey(It.Is<ProgramElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8
+            keys.Verify(k => k.ProgramElectronicKey(It.Is<ProgramElectronicKeyServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8
                 && m.IDElectronicKey == 7 && m.KeyMarking.Equals(Option.Some("M-9")) && !m.ReprogramKey)), Times.Once);
         }
 
@@ -346,8 +346,8 @@ namespace Backend.Tests.Jobs
             await programming;
 
             Assert.Equal((1, 1), (options.Options.NrKeys, options.Options.NrCylsSides));
-            keys.Verify(k => k.ProgramElectronicKey(It.Is<ProgramElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDSystem == 8 && m.IDElectronicKey == 7)), Times.Once);
-            cylinders.Verify(c => c.ProgramCylinderSide(It.Is<ProgramCylinderSideServerMessage>(m => m.AccessToken == "acc" && m.IDSystem == 8 && m.IDCylinder == 9 && m.Side == ProgrammingCylinderSideSO.A)), Times.Once);
+            keys.Verify(k => k.ProgramElectronicKey(It.Is<ProgramElectronicKeyServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDSystem == 8 && m.IDElectronicKey == 7)), Times.Once);
+            cylinders.Verify(c => c.ProgramCylinderSide(It.Is<ProgramCylinderSideServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDSystem == 8 && m.IDCylinder == 9 && m.Side == ProgrammingCylinderSideSO.A)), Times.Once);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace Backend.Tests.Jobs
             card.CmdUpdateOrCreateFirmware.Execute(card.CmdParamsUpdateOrCreateFirmware);
 
             await ProgramFixture.Until(() => firmwares.Invocations.Any(i => i.Method.Name == nameof(IAdministratorFirmwaresServiceContract.CreateFirmware)));
-            firmwares.Verify(f => f.CreateFirmware(It.Is<CreateFirmwareServerMessage>(m => m.AccessToken == "acc" && m.Name == "new" && m.FirmwareType == type
+            firmwares.Verify(f => f.CreateFirmware(It.Is<CreateFirmwareServerMessage>(m => m.AccessToken == JobSteps.Token && m.Name == "new" && m.FirmwareType == type
                 && m.ASICType == asic && m.BinaryData.Single() == 7)), Times.Once);
         }
 
@@ -99,9 +99,9 @@ namespace Backend.Tests.Jobs
             selection.CmdLaunchElectronicProductSelection.Execute(selection.CmdParamsLaunchElectronicProductSelection);
             await card.CmdSavePreSelectedElectronicProducts.ExecuteAsync(card.CmdParamsSavePreSelectedElectronicProducts);
 
-            configuration.Verify(c => c.GetValidPreselectedElectronicProducts(It.Is<GetValidPreselectedElectronicProductsServerMessage>(m => m.AccessToken == "acc"
+            configuration.Verify(c => c.GetValidPreselectedElectronicProducts(It.Is<GetValidPreselectedElectronicProductsServerMessage>(m => m.AccessToken == JobSteps.Token
                 && m.PreselectedElectronicProductType == PreselectedElectronicProductTypeSO.NormalCylinder)), Times.Once);
-            configuration.Verify(c => c.SetPreselectedElectronicProductFieldConfiguration(It.Is<SetConfigurationDataPreselectedElectronicProductServerMessage>(m => m.AccessToken == "acc"
+            configuration.Verify(c => c.SetPreselectedElectronicProductFieldConfiguration(It.Is<SetConfigurationDataPreselectedElectronicProductServerMessage>(m => m.AccessToken == JobSteps.Token
                 && m.RecordVersion == 4 && m.IDFieldPreselectedElectronicProduct == (int)PreselectedElectronicProductTypeSO.NormalCylinder && m.OldIDElectronicProduct == 70
                 && m.NewIDElectronicProduct == 71)), Times.Once);
         }
@@ -130,9 +130,9 @@ namespace Backend.Tests.Jobs
             pulses.Parameter.NewValue = "5";
             pulses.Save.Execute(pulses.Parameter);
 
-            products.Verify(p => p.SetElectronicProductOptionField(It.Is<SetElectronicProductOptionFieldServerMessage>(m => m.AccessToken == "acc" && m.IDElectronicProduct == 51
+            products.Verify(p => p.SetElectronicProductOptionField(It.Is<SetElectronicProductOptionFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDElectronicProduct == 51
                 && m.RecordVersion == 6 && m.IDField == 3 && m.OldValue == "0" && m.NewValue == "300")), Times.Once);
-            products.Verify(p => p.SetElectronicProductMotorDriver1Field(It.Is<SetElectronicProductMotorDriver1FieldServerMessage>(m => m.AccessToken == "acc" && m.IDElectronicProduct == 51
+            products.Verify(p => p.SetElectronicProductMotorDriver1Field(It.Is<SetElectronicProductMotorDriver1FieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDElectronicProduct == 51
                 && m.RecordVersion == 7 && m.IDField == 3 && m.OldValue == storedPulses && m.NewValue == "5")), Times.Once);
             Assert.Equal(("300", "5", 8), ((string)shutdown.Parameter.OldValue, (string)pulses.Parameter.OldValue, card.ElectronicProduct.RecordVersion));
         }
@@ -169,9 +169,9 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => _program.Views.Shown.Any(w => (ViewType)w.Type == ViewType.ImportElectronicProductsStatistics));
             File.Delete(file);
 
-            products.Verify(p => p.ExportElectronicProducts(It.Is<ExportElectronicProductsServerMessage>(m => m.AccessToken == "acc" && m.IDElectronicProduct == 51
+            products.Verify(p => p.ExportElectronicProducts(It.Is<ExportElectronicProductsServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDElectronicProduct == 51
                 && m.ExportOptions == ExportOptionsElectronicProductSOType.Selected)), Times.Once);
-            products.Verify(p => p.ImportElectronicProducts(It.Is<ImportElectronicProductsWithOperationDataServerMessage>(m => m.AccessToken == "acc"
+            products.Verify(p => p.ImportElectronicProducts(It.Is<ImportElectronicProductsWithOperationDataServerMessage>(m => m.AccessToken == JobSteps.Token
                 && m.FileData.SequenceEqual(new byte[] { 9, 8 }) && !m.OverwriteExisting)), Times.Once);
             var statistics = ((VMImportElectronicProductsStatistics)_program.Views.Shown.Single(w => (ViewType)w.Type == ViewType.ImportElectronicProductsStatistics).ViewModel).Statistics;
             Assert.Equal((1, 2, 3), (statistics.News, statistics.Updated, statistics.Ignored));

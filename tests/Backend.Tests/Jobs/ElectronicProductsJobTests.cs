@@ -78,7 +78,7 @@ namespace Backend.Tests.Jobs
             card.CmdUpdateOrCreateFirmware.Execute(card.CmdParamsUpdateOrCreateFirmware);
 
             await ProgramFixture.Until(() => firmware.RecordVersion == 4);
-            administrator.Verify(f => f.SetFirmwareField(It.Is<SetFirmwareFieldServerMessage>(m => m.AccessToken == "acc" && m.IDFirmware == 5 && m.RecordVersion == 3
+            administrator.Verify(f => f.SetFirmwareField(It.Is<SetFirmwareFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDFirmware == 5 && m.RecordVersion == 3
                 && m.IDField == 7 && m.OldValue == "F" && m.NewValue == "T")), Times.Once);
         }
 
@@ -129,7 +129,7 @@ namespace Backend.Tests.Jobs
             card.CmdUpdateOrCreateDownloader.Execute(card.CmdParamsUpdateOrCreateDownloader);
 
             await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.SetDownloaderField)));
-            downloaders.Verify(d => d.SetDownloaderField(It.Is<SetDownloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDDownloader == 31 && m.RecordVersion == 2
+            downloaders.Verify(d => d.SetDownloaderField(It.Is<SetDownloaderFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDDownloader == 31 && m.RecordVersion == 2
                 && m.IDField == (int)IDFieldDownloader.Name && m.NewValue == "renamed")), Times.Once);
         }
 
@@ -155,7 +155,7 @@ namespace Backend.Tests.Jobs
             card.CmdUpdateOrCreateDownloader.Execute(card.CmdParamsUpdateOrCreateDownloader);
 
             await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.CreateDownloader)));
-            downloaders.Verify(d => d.CreateDownloader(It.Is<CreateDownloaderServerMessage>(m => m.AccessToken == "acc" && m.Name == "d" && m.BinaryData.Single() == 6)), Times.Once);
+            downloaders.Verify(d => d.CreateDownloader(It.Is<CreateDownloaderServerMessage>(m => m.AccessToken == JobSteps.Token && m.Name == "d" && m.BinaryData.Single() == 6)), Times.Once);
             Assert.Equal(0, card.Downloader.ID);
         }
 
@@ -170,7 +170,7 @@ namespace Backend.Tests.Jobs
             list.CmdEnableDisableDownloader.Execute(list.CmdParamsEnableDisableDownloader);
 
             await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.SetDownloaderField)));
-            downloaders.Verify(d => d.SetDownloaderField(It.Is<SetDownloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDDownloader == 31 && m.RecordVersion == 2
+            downloaders.Verify(d => d.SetDownloaderField(It.Is<SetDownloaderFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDDownloader == 31 && m.RecordVersion == 2
                 && m.IDField == (int)IDFieldDownloader.Active && m.OldValue == "T" && m.NewValue == "F")), Times.Once);
         }
 
@@ -186,7 +186,7 @@ namespace Backend.Tests.Jobs
             list.CmdDeleteSelectedDownloader.Execute(list.CmdParamsDeleteSelectedDownloader);
 
             await ProgramFixture.Until(() => downloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorDownloadersServiceContract.DeleteDownloader)));
-            downloaders.Verify(d => d.DeleteDownloader(It.Is<DeleteDownloaderServerMessage>(m => m.AccessToken == "acc" && m.IDDownloader == 31)), Times.Once);
+            downloaders.Verify(d => d.DeleteDownloader(It.Is<DeleteDownloaderServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDDownloader == 31)), Times.Once);
         }
 
         /// <summary>
@@ -237,8 +237,8 @@ namespace Backend.Tests.Jobs
             list.CmdDeleteSelectedFirmware.Execute(list.CmdParamsDeleteSelectedFirmware);
 
             await ProgramFixture.Until(() => firmwares.Invocations.Any(i => i.Method.Name == nameof(IAdministratorFirmwaresServiceContract.DeleteFirmware)));
-            firmwares.Verify(f => f.GetFirmwaresRangeByType(It.Is<GetFirmwaresRangeByTypeServerMessage>(m => m.AccessToken == "acc" && m.FirmwareType == FirmwareTypeSO.ASIC2Key && m.RangeFrom == 1)), Times.Once);
-            firmwares.Verify(f => f.DeleteFirmware(It.Is<DeleteFirmwareServerMessage>(m => m.AccessToken == "acc" && m.IDFirmware == 11)), Times.Once);
+            firmwares.Verify(f => f.GetFirmwaresRangeByType(It.Is<GetFirmwaresRangeByTypeServerMessage>(m => m.AccessToken == JobSteps.Token && m.FirmwareType == FirmwareTypeSO.ASIC2Key && m.RangeFrom == 1)), Times.Once);
+            firmwares.Verify(f => f.DeleteFirmware(It.Is<DeleteFirmwareServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDFirmware == 11)), Times.Once);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace Backend.Tests.Jobs
             list.CmdEnableDisableFirmware.Execute(list.CmdParamsEnableDisableFirmware);
 
             await ProgramFixture.Until(() => firmwares.Invocations.Any(i => i.Method.Name == nameof(IAdministratorFirmwaresServiceContract.SetFirmwareField)));
-            firmwares.Verify(f => f.SetFirmwareField(It.Is<SetFirmwareFieldServerMessage>(m => m.AccessToken == "acc" && m.IDFirmware == 11 && m.RecordVersion == 3
+            firmwares.Verify(f => f.SetFirmwareField(It.Is<SetFirmwareFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDFirmware == 11 && m.RecordVersion == 3
                 && m.IDField == (int)IDFieldFirmware.Active && m.OldValue == "T" && m.NewValue == "F")), Times.Once);
         }
 
@@ -281,7 +281,7 @@ namespace Backend.Tests.Jobs
             card.CmdUpdateOrCreateFirmware.Execute(card.CmdParamsUpdateOrCreateFirmware);
 
             await ProgramFixture.Until(() => firmwares.Invocations.Count(i => i.Method.Name == nameof(IAdministratorFirmwaresServiceContract.GetFirmwaresSummaryByType)) > 1);
-            firmwares.Verify(f => f.CreateFirmware(It.Is<CreateFirmwareServerMessage>(m => m.AccessToken == "acc" && m.Name == "new" && m.FirmwareType == FirmwareTypeSO.ASIC2Key
+            firmwares.Verify(f => f.CreateFirmware(It.Is<CreateFirmwareServerMessage>(m => m.AccessToken == JobSteps.Token && m.Name == "new" && m.FirmwareType == FirmwareTypeSO.ASIC2Key
                 && m.ASICType == ASICTypeSO.ASIC2 && m.Filename == Path.GetFileName(file) && m.BinaryData.SequenceEqual(new byte[] { 1, 2, 3 }))), Times.Once);
         }
 
@@ -340,7 +340,7 @@ namespace Backend.Tests.Jobs
             card.CmdUpdateOrCreateBootloader.Execute(card.CmdParamsUpdateOrCreateBootloader);
 
             await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.CreateBootloader)));
-            bootloaders.Verify(b => b.CreateBootloader(It.Is<CreateBootloaderServerMessage>(m => m.AccessToken == "acc" && m.Name == "new" && m.BootloaderType == BootloaderSOType.WallPD
+            bootloaders.Verify(b => b.CreateBootloader(It.Is<CreateBootloaderServerMessage>(m => m.AccessToken == JobSteps.Token && m.Name == "new" && m.BootloaderType == BootloaderSOType.WallPD
                 && m.BinaryData.SequenceEqual(new byte[] { 4, 5 }))), Times.Once);
         }
 
@@ -356,7 +356,7 @@ namespace Backend.Tests.Jobs
             list.Name = "renamed";
 
             await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.SetBootloaderField)));
-            bootloaders.Verify(b => b.SetBootloaderField(It.Is<SetBootloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDBootloader == 41 && m.RecordVersion == 2
+            bootloaders.Verify(b => b.SetBootloaderField(It.Is<SetBootloaderFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDBootloader == 41 && m.RecordVersion == 2
                 && m.IDField == 1 && m.OldValue == "b" && m.NewValue == "renamed")), Times.Once);
         }
 
@@ -372,7 +372,7 @@ namespace Backend.Tests.Jobs
             list.CmdEnableDisableBootloader.Execute(list.CmdParamsEnableDisableBootloader);
 
             await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.SetBootloaderField)));
-            bootloaders.Verify(b => b.SetBootloaderField(It.Is<SetBootloaderFieldServerMessage>(m => m.AccessToken == "acc" && m.IDBootloader == 41 && m.RecordVersion == 2
+            bootloaders.Verify(b => b.SetBootloaderField(It.Is<SetBootloaderFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDBootloader == 41 && m.RecordVersion == 2
                 && m.IDField == 3 && m.NewValue == "F")), Times.Once);
         }
 
@@ -389,7 +389,7 @@ namespace Backend.Tests.Jobs
             list.CmdDeleteSelectedBootloader.Execute(list.CmdParamsDeleteSelectedBootloader);
 
             await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.DeleteBootloader)));
-            bootloaders.Verify(b => b.DeleteBootloader(It.Is<DeleteBootloaderServerMessage>(m => m.AccessToken == "acc" && m.IDBootloader == 41)), Times.Once);
+            bootloaders.Verify(b => b.DeleteBootloader(It.Is<DeleteBootloaderServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDBootloader == 41)), Times.Once);
         }
 
         /// <summary>
@@ -491,7 +491,7 @@ namespace Backend.Tests.Jobs
             card.CmdUpdateOrCreateElectronicProduct.Execute(card.CmdParamsUpdateOrCreateElectronicProduct);
 
             await ProgramFixture.Until(() => card.ElectronicProduct.RecordVersion == 7);
-            products.Verify(p => p.SetElectronicProductGeneralField(It.Is<SetElectronicProductGeneralFieldServerMessage>(m => m.AccessToken == "acc" && m.IDElectronicProduct == 51
+            products.Verify(p => p.SetElectronicProductGeneralField(It.Is<SetElectronicProductGeneralFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDElectronicProduct == 51
                 && m.RecordVersion == 6 && m.IDField == (int)ElectronicProductField.InternalName && m.NewValue == "renamed")), Times.Once);
         }
 
@@ -514,7 +514,7 @@ namespace Backend.Tests.Jobs
             list.CmdCloneElectronicProduct.Execute(list.CmdParamsCloneElectronicProduct);
 
             await ProgramFixture.Until(() => products.Invocations.Any(i => i.Method.Name == nameof(IAdministratorElectronicProductsServiceContract.CreateElectronicProduct)));
-            products.Verify(p => p.CreateElectronicProduct(It.Is<CreateElectronicProductServerMessage>(m => m.AccessToken == "acc" && m.Name == "c2"
+            products.Verify(p => p.CreateElectronicProduct(It.Is<CreateElectronicProductServerMessage>(m => m.AccessToken == JobSteps.Token && m.Name == "c2"
                 && m.ElectronicProductType == ElectronicProductTypeSO.ASIC2CKey && m.IDFirmware == 11)), Times.Once);
         }
 
@@ -530,7 +530,7 @@ namespace Backend.Tests.Jobs
             list.CmdDeleteSelectedElectronicProduct.Execute(list.CmdParamsDeleteSelectedElectronicProduct);
 
             await ProgramFixture.Until(() => products.Invocations.Any(i => i.Method.Name == nameof(IAdministratorElectronicProductsServiceContract.DeleteElectronicProduct)));
-            products.Verify(p => p.DeleteElectronicProduct(It.Is<DeleteElectronicProductServerMessage>(m => m.AccessToken == "acc" && m.IDElectronicProduct == 51)), Times.Once);
+            products.Verify(p => p.DeleteElectronicProduct(It.Is<DeleteElectronicProductServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDElectronicProduct == 51)), Times.Once);
         }
     }
 }

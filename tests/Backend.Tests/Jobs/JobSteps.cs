@@ -58,7 +58,7 @@ namespace Backend.Tests.Jobs
         public static async Task<VMMain_CLIQExpressDesktop> SignInAtTheFactoryAsync(this ProgramFixture program)
         {
             program.Contract<IAdministratorInstallationsServiceContract>()
-                .Setup(a => a.GetInstallationsRange(It.Is<GetInstallationsRangeServerMessage>(m => m.AccessToken == "acc")))
+                .Setup(a => a.GetInstallationsRange(It.Is<GetInstallationsRangeServerMessage>(m => m.AccessToken == Token)))
                 .Returns((GetInstallationsRangeServerMessage m) => new GetInstallationsRangeServerReply
                 {
                     RangeFrom = m.RangeFrom, RangeTo = m.RangeTo, TotalInstallations = 2,

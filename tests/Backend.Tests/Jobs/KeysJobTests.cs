@@ -90,7 +90,7 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => cKey.RecordVersion == 3);
             Assert.Same(cKey, card.CKey);
-            cKeys.Verify(c => c.SetCKeyField(It.Is<SetCKeyFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDCKey == 11
+            cKeys.Verify(c => c.SetCKeyField(It.Is<SetCKeyFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDCKey == 11
                 && m.RecordVersion == 2 && m.IDField == 1 && m.OldValue == "Old" && m.NewValue == "Gate")), Times.Once);
         }
 
@@ -113,7 +113,7 @@ namespace Backend.Tests.Jobs
             _program.ClassFactory.Commands.ResolveCommand<CmdShowExpandElementsCard>().Execute(new CmdParamsShowExpandElements { SystemContext = system });
 
             await ProgramFixture.Until(() => cKeys.Invocations.Any(i => i.Method.Name == nameof(ICKeysServiceContract.CreateCKeysRange)));
-            cKeys.Verify(c => c.CreateCKeysRange(It.Is<CreateCKeysRangeServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8
+            cKeys.Verify(c => c.CreateCKeysRange(It.Is<CreateCKeysRangeServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8
                 && m.HowManyCKeys == 5 && m.IsCLIQConnect)), Times.Once);
         }
 
@@ -136,7 +136,7 @@ namespace Backend.Tests.Jobs
             new CmdCreateNewKey().Execute(create);
 
             await ProgramFixture.Until(() => keys.Invocations.Any(i => i.Method.Name == nameof(IElectronicKeysServiceContract.CreateCLIQGOElectronicKey)));
-            keys.Verify(k => k.CreateCLIQGOElectronicKey(It.Is<CreateElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
+            keys.Verify(k => k.CreateCLIQGOElectronicKey(It.Is<CreateElectronicKeyServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
             keys.Verify(k => k.CreateElectronicKey(It.IsAny<CreateElectronicKeyServerMessage>()), Times.Never);
         }
 
@@ -170,8 +170,8 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => range != null);
             Assert.Equal((12, 3), (created.ID, created.Ref_IDKeyGroup));
             Assert.Equal(new[] { 13, 14, 15, 16 }, range.Ids);
-            keys.Verify(k => k.CreateElectronicKey(It.Is<CreateElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDGroup == 3)), Times.Once);
-            keys.Verify(k => k.CreateElectronicKeysRange(It.Is<CreateElectronicKeysRangeServerMessage>(m => m.AccessToken == "acc" && m.IDSystem == 8 && m.IDGroup == 3
+            keys.Verify(k => k.CreateElectronicKey(It.Is<CreateElectronicKeyServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDGroup == 3)), Times.Once);
+            keys.Verify(k => k.CreateElectronicKeysRange(It.Is<CreateElectronicKeysRangeServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDSystem == 8 && m.IDGroup == 3
                 && m.HowManyElectronicKeys == 4 && !m.IsCLIQConnect)), Times.Once);
         }
 
@@ -207,8 +207,8 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => deleted == 5);
             Assert.Equal(3, added);
-            groups.Verify(g => g.CreateKeyGroupsRange(It.Is<CreateKeyGroupsRangeServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.HowManyKeyGroups == 3)), Times.Once);
-            groups.Verify(g => g.DeleteKeyGroup(It.Is<DeleteKeyGroupServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDKeyGroup == 5)), Times.Once);
+            groups.Verify(g => g.CreateKeyGroupsRange(It.Is<CreateKeyGroupsRangeServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8 && m.HowManyKeyGroups == 3)), Times.Once);
+            groups.Verify(g => g.DeleteKeyGroup(It.Is<DeleteKeyGroupServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDKeyGroup == 5)), Times.Once);
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace Backend.Tests.Jobs
             card.Name = "Bad";
 
             await ProgramFixture.Until(() => card.Name == "New");
-            keys.Verify(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8
+            keys.Verify(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8
                 && m.IDElectronicKey == 7 && m.RecordVersion == 3 && (string)m.OldValue == "Old" && (string)m.NewValue == "New")), Times.Once);
         }
 
@@ -257,7 +257,7 @@ namespace Backend.Tests.Jobs
             _program.ClassFactory.Commands.ResolveCommand<CmdDeleteSelectedKeys>().Execute(delete);
 
             await ProgramFixture.Until(() => announced != null);
-            keys.Verify(k => k.DeleteElectronicKey(It.Is<DeleteElectronicKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDElectronicKey == 7)), Times.Once);
+            keys.Verify(k => k.DeleteElectronicKey(It.Is<DeleteElectronicKeyServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDElectronicKey == 7)), Times.Once);
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace Backend.Tests.Jobs
             card.Name = "Hall";
 
             await ProgramFixture.Until(() => card.KeyGroup.RecordVersion == 2);
-            groups.Verify(g => g.CreateKeyGroup(It.Is<CreateKeyGroupServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
+            groups.Verify(g => g.CreateKeyGroup(It.Is<CreateKeyGroupServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
             groups.Verify(g => g.SetKeyGroupField(It.Is<SetKeyGroupFieldServerMessage>(m => m.IDKeyGroup == 2 && m.RecordVersion == 1 && (string)m.NewValue == "Hall")), Times.Once);
         }
 
@@ -306,7 +306,7 @@ namespace Backend.Tests.Jobs
             new CmdCreateCKey().Execute(new CmdParamsCreateCKey(CKeyType.Normal) { SystemContext = system });
 
             await ProgramFixture.Until(() => cKeys.Invocations.Any(i => i.Method.Name == nameof(ICKeysServiceContract.CreateNormalCKey)));
-            cKeys.Verify(c => c.CreateNormalCKey(It.Is<CreateCKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
+            cKeys.Verify(c => c.CreateNormalCKey(It.Is<CreateCKeyServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace Backend.Tests.Jobs
             Shown();
 
             await ProgramFixture.Until(() => list.LoadOnDemandController.VisibleItems.Any(k => k.ID == 19));
-            cKeys.Verify(c => c.DeleteCKey(It.Is<DeleteCKeyServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDCKey == 18)), Times.Once);
+            cKeys.Verify(c => c.DeleteCKey(It.Is<DeleteCKeyServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8 && m.IDCKey == 18)), Times.Once);
             Assert.Equal(9, list.CmdParamsDeleteSelectedCKey.SystemContext.System.ID);
         }
 
@@ -382,8 +382,8 @@ namespace Backend.Tests.Jobs
             list.CmdDeleteAAKey.Execute(list.CmdParamsDeleteAAKey);
 
             await ProgramFixture.Until(() => aaKeys.Invocations.Count(i => i.Method.Name == nameof(IAdministratorAAKeysServiceContract.GetKeysRangeByInstallation)) == 3);
-            aaKeys.Verify(k => k.CreateAAKey(It.Is<CreateAAKeyServerMessage>(m => m.AccessToken == "acc")), Times.Once);
-            aaKeys.Verify(k => k.DeleteAAKey(It.Is<DeleteAAKeyServerMessage>(m => m.AccessToken == "acc" && m.IDAAKey == 9)), Times.Once);
+            aaKeys.Verify(k => k.CreateAAKey(It.Is<CreateAAKeyServerMessage>(m => m.AccessToken == JobSteps.Token)), Times.Once);
+            aaKeys.Verify(k => k.DeleteAAKey(It.Is<DeleteAAKeyServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDAAKey == 9)), Times.Once);
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace Backend.Tests.Jobs
             card.CmdChangeAAKeyPinUsingPin.Execute(card.CmdParamsChangeAAKeyPinUsingPin);
 
             await ProgramFixture.Until(closed);
-            aaKeys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == "acc" && m.NewPIN.Value == "654321"
+            aaKeys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == JobSteps.Token && m.NewPIN.Value == "654321"
                 && m.AuthenticationData.AuthenticationType == AuthenticationType.Pin)), Times.Once);
         }
     }

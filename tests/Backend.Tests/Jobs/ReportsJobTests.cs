@@ -84,7 +84,7 @@ namespace Backend.Tests.Jobs
             list.CmdShowCKeyPINPUKListReport.Execute(null);
 
             await ProgramFixture.Until(() => _shown != null);
-            cKeys.Verify(c => c.ListPINPUK(It.Is<CKeyListPINPUKServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
+            cKeys.Verify(c => c.ListPINPUK(It.Is<CKeyListPINPUKServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
             Assert.Contains("3.17 Front door M-17 4711 99887766", _shown);
         }
 
@@ -115,7 +115,7 @@ namespace Backend.Tests.Jobs
             card.CmdPrintResellerActivationCodeReport.Execute(card.CmdParamsPrintResellerActivationCodeReport);
 
             await ProgramFixture.Until(() => _shown != null);
-            resellers.Verify(r => r.GetResellerByID(It.Is<GetResellerByIDServerMessage>(m => m.AccessToken == "acc" && m.IDReseller == 130)), Times.Once);
+            resellers.Verify(r => r.GetResellerByID(It.Is<GetResellerByIDServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDReseller == 130)), Times.Once);
             Assert.Contains("Activation code AC7781QX", _shown);
             Assert.Contains("Nordic Locks", _shown);
             Assert.Contains("sales@nordic.example", _shown);
@@ -129,7 +129,7 @@ namespace Backend.Tests.Jobs
         public async Task TheMainWindowsReceiptShowsTheOpenCLIQGoSystemsCodeAndCustomer()
         {
             await _program.SignInAsync();
-            _program.Contract<ICustomersServiceContract>().Setup(c => c.GetCustomerByID(It.Is<GetCustomerByIDServerMessage>(m => m.AccessToken == "acc" && m.IDCustomer == 48)))
+            _program.Contract<ICustomersServiceContract>().Setup(c => c.GetCustomerByID(It.Is<GetCustomerByIDServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDCustomer == 48)))
                 .Returns(new CustomerSO { ID = 48, DisplayName = "Harbour Hotel", Email = "desk@harbour.example", Address = new AddressSO { City = "Oslo", ZipCode = "0150" } });
             await _program.OpenSystemAsync(8, SystemSOType.CLIQGo, system => (system.ActivationCodeRandomPart, system.IDCustomer, system.CustomerNumber) = ("RND42", 48, "C-100"));
 

@@ -115,10 +115,10 @@ namespace Backend.Tests.Jobs
             card.ForceDownloadingFirmware = true;
 
             await ProgramFixture.Until(() => configuration.Invocations.Count(i => i.Method.Name == nameof(IAdministratorConfigurationServiceContract.SetCLIQPreparationSettingsFieldConfiguration)) == 4);
-            bootloaders.Verify(b => b.GetElectronicProductAssignableBootloaders(It.Is<GetElectronicProductAssignableBootloadersServerMessage>(m => m.AccessToken == "acc" && m.BootloaderType == BootloaderSOType.WallPD)), Times.Once);
+            bootloaders.Verify(b => b.GetElectronicProductAssignableBootloaders(It.Is<GetElectronicProductAssignableBootloadersServerMessage>(m => m.AccessToken == JobSteps.Token && m.BootloaderType == BootloaderSOType.WallPD)), Times.Once);
             foreach (var (field, recordVersion, value) in new[] { (CLIQPreparationSettingsField.SystemKeyFirmware, 4, "12"), (CLIQPreparationSettingsField.WallPDBootloader, 5, "41"),
                 (CLIQPreparationSettingsField.Downloader, 6, "31"), (CLIQPreparationSettingsField.ForceDownloadFirmware, 7, "T") })
-                configuration.Verify(c => c.SetCLIQPreparationSettingsFieldConfiguration(It.Is<SetConfigurationDataCLIQPreparationSettingsServerMessage>(m => m.AccessToken == "acc"
+                configuration.Verify(c => c.SetCLIQPreparationSettingsFieldConfiguration(It.Is<SetConfigurationDataCLIQPreparationSettingsServerMessage>(m => m.AccessToken == JobSteps.Token
                     && m.IDField == (int)field && m.RecordVersion == recordVersion && m.NewValue == value)), Times.Once);
         }
     }

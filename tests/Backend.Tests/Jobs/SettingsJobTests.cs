@@ -55,8 +55,8 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => options.Invocations.Any(i => i.Method.Name == nameof(ISetupOptionsServiceContract.SetLocalPDComputerSetupOptions)));
             Assert.Null(setup.InstallationSetupData);
-            options.Verify(o => o.SetUserSetupOptionsField(It.Is<SetUserSetupOptionsFieldServerMessage>(m => m.AccessToken == "acc" && m.IDField == 1 && m.Value == "F")), Times.Once);
-            options.Verify(o => o.SetLocalPDComputerSetupOptions(It.Is<SetLocalPDComputerSetupOptionsServerMessage>(m => m.AccessToken == "acc" && m.Port == 3 && m.Speed == 9600)), Times.Once);
+            options.Verify(o => o.SetUserSetupOptionsField(It.Is<SetUserSetupOptionsFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDField == 1 && m.Value == "F")), Times.Once);
+            options.Verify(o => o.SetLocalPDComputerSetupOptions(It.Is<SetLocalPDComputerSetupOptionsServerMessage>(m => m.AccessToken == JobSteps.Token && m.Port == 3 && m.Speed == 9600)), Times.Once);
             Assert.False(_program.Service<ISetupOptionsService>().UserOptions.Lockchart.LockchartFlipped);
         }
 
@@ -119,7 +119,7 @@ namespace Backend.Tests.Jobs
         public async Task TheEmailServerConfigurationIsEditedTriedAndSavedFromItsCard()
         {
             await _program.SignInAtTheFactoryAsync();
-            _program.Contract<IConfigurationServiceContract>().Setup(c => c.GetEmailServerConfiguration(It.Is<GetConfigurationDataEmailServerMessage>(m => m.AccessToken == "acc")))
+            _program.Contract<IConfigurationServiceContract>().Setup(c => c.GetEmailServerConfiguration(It.Is<GetConfigurationDataEmailServerMessage>(m => m.AccessToken == JobSteps.Token)))
                 .Returns(new ConfigurationEmailServerSO { ServerName = "old.example", ServerPort = 25, Password = "kept", RecordVersion = 3 });
             var configuration = _program.Contract<IAdministratorConfigurationServiceContract>();
             configuration.Setup(c => c.TestEmailServerConnection(It.IsAny<TestEmailServerConnectionServerMessage>())).Returns(true);
@@ -139,8 +139,8 @@ namespace Backend.Tests.Jobs
             setup.CmdShowEmailServerConfiguration.Execute(setup.CmdParamsShowEmailServerConfiguration);
 
             await ProgramFixture.Until(closed);
-            configuration.Verify(c => c.TestEmailServerConnection(It.Is<TestEmailServerConnectionServerMessage>(m => m.AccessToken == "acc" && m.SmtpServerAddress == "smtp.example" && m.SmtpServerPort == 587)), Times.Once);
-            configuration.Verify(c => c.SetEmailServerConfiguration(It.Is<SetConfigurationDataEmailServerMessage>(m => m.AccessToken == "acc" && m.RecordVersion == 3
+            configuration.Verify(c => c.TestEmailServerConnection(It.Is<TestEmailServerConnectionServerMessage>(m => m.AccessToken == JobSteps.Token && m.SmtpServerAddress == "smtp.example" && m.SmtpServerPort == 587)), Times.Once);
+            configuration.Verify(c => c.SetEmailServerConfiguration(It.Is<SetConfigurationDataEmailServerMessage>(m => m.AccessToken == JobSteps.Token && m.RecordVersion == 3
                 && m.ServerName == "smtp.example" && m.ServerPort == 587 && m.ServerUsername == "mailer" && m.ServerPassword == "kept")), Times.Once);
         }
 
@@ -173,7 +173,7 @@ namespace Backend.Tests.Jobs
             SetupOptions().CmdShowDCSSettings.Execute(null);
 
             await ProgramFixture.Until(closed);
-            configuration.Verify(c => c.SetDCSConnectionConfiguration(It.Is<SetConnectionConfigurationDataDCSServerMessage>(m => m.AccessToken == "acc" && m.RecordVersion == 4
+            configuration.Verify(c => c.SetDCSConnectionConfiguration(It.Is<SetConnectionConfigurationDataDCSServerMessage>(m => m.AccessToken == JobSteps.Token && m.RecordVersion == 4
                 && m.URL == "https://dcs.example/" && m.CertificateID == certificate)), Times.Once);
             configuration.Verify(c => c.SetDCSDeploymentEnvironment(It.IsAny<SetDCSDeploymentEnvironmentServerMessage>()), Times.Never);
             Assert.Equal(5, shown.CmdParamsUpdateDCSSettings.RecordVersion);

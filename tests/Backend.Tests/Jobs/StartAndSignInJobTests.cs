@@ -110,7 +110,7 @@ namespace Backend.Tests.Jobs
             var tokens = _program.Contract<ISecurityTokenServiceContract>();
             tokens.Setup(t => t.GetAccessToken(It.Is<GetAccessTokenServerMessage2>(m => m.PINPUK == code && m.TokenKey.CYMENEX == "K7")))
                   .Returns(new MulticommandServerReply { Done = true, ResultCode = 0, Data = MulticommandDataSerializer.SerializeMulticommandData(typeof(GetAccessTokenServerReply),
-                      new GetAccessTokenServerReply("acc", "ref", "ana", result)) });
+                      new GetAccessTokenServerReply(JobSteps.Token, "ref", "ana", result)) });
             return tokens;
         }
 
@@ -252,7 +252,7 @@ namespace Backend.Tests.Jobs
             TypePUKAndNewPIN();
 
             await LoginEnded();
-            keys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == "acc" && m.NewPIN.Value == "654321")), Times.Once);
+            keys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == JobSteps.Token && m.NewPIN.Value == "654321")), Times.Once);
             Assert.Equal(TriedAgain(StringHelper.StringGroups.StringGroup_CustomExceptions.EntityException_AAKeyNotUpdatedException), _told.Last());
             Assert.Null(_program.Context.User.AuthenticatedUser);
         }
@@ -275,7 +275,7 @@ namespace Backend.Tests.Jobs
             _program.ClassFactory.Managers.MessageManager().Send(new ShowLoginProcessMessage(Guid.NewGuid()));
 
             _program.Contract<ISecurityTokenServiceContract>().Verify(t => t.GetAccessToken(It.Is<GetAccessTokenServerMessage2>(m => m.PINPUK == "123456789012")), Times.Once);
-            keys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == "acc" && m.NewPIN.Value == "654321")), Times.Once);
+            keys.Verify(k => k.ChangePIN(It.Is<ChangePINServerMessage>(m => m.AccessToken == JobSteps.Token && m.NewPIN.Value == "654321")), Times.Once);
             Assert.Equal("ana", _program.Context.User.AuthenticatedUser.Username);
             Assert.Empty(_told);
         }
@@ -322,7 +322,7 @@ namespace Backend.Tests.Jobs
         {
             await _program.SignInAsync();
             var tokens = _program.Contract<ISecurityTokenServiceContract>();
-            tokens.Setup(t => t.GetActiveSessionInformationByUsername(It.Is<GetActiveSessionInformationByUsernameServerMessage>(m => m.AccessToken == "acc" && m.Username == "bob")))
+            tokens.Setup(t => t.GetActiveSessionInformationByUsername(It.Is<GetActiveSessionInformationByUsernameServerMessage>(m => m.AccessToken == JobSteps.Token && m.Username == "bob")))
                   .Returns(new GetActiveSessionInformationByUsernameServerReply { Username = "bob", SessionCount = 1, SessionType = SessionTypeSO.Normal, AccessToken = "his", RefreshToken = "his-ref" });
             _program.Views.OnShow<VMRevokeSessionAskUserName>(ViewType.RevokeSessionAskUserName, ask =>
             {
@@ -340,7 +340,7 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => tokens.Invocations.Any(i => i.Method.Name == nameof(ISecurityTokenServiceContract.RevokeSession)));
             Assert.Equal("bob", shown);
-            tokens.Verify(t => t.RevokeSession(It.Is<RevokeSessionServerMessage>(m => m.AccessToken == "acc" && m.Username == "bob" && m.RefreshToken.ValueOr((string)null) == "his-ref")), Times.Once);
+            tokens.Verify(t => t.RevokeSession(It.Is<RevokeSessionServerMessage>(m => m.AccessToken == JobSteps.Token && m.Username == "bob" && m.RefreshToken.ValueOr((string)null) == "his-ref")), Times.Once);
         }
     }
 

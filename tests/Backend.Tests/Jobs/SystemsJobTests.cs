@@ -155,7 +155,7 @@ namespace Backend.Tests.Jobs
             Assert.False(card.IsActiveSystemsCard);
             Assert.False(StopOffered());
             await ProgramFixture.Until(() => _program.Views.Shown.Single(v => Equals(v.Type, ViewType.SystemCard)).Closed);
-            _systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 6 && m.RecordVersion == 2
+            _systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 6 && m.RecordVersion == 2
                 && m.IDField == (int)SystemField.Project && m.OldValue == "Project 6" && m.NewValue == "Hall")), Times.Once);
             _program.Contract<ICustomersServiceContract>().Verify(c => c.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m => m.IDInstallation == 1 && m.IDCustomer == 46
                 && m.OldValue == "Owner 6" && m.NewValue == "New owner")), Times.Once);
@@ -202,7 +202,7 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => publishing.Invocations.Count > 0);
             Assert.Null(_program.Context.Systems.OpenedSystems.ActiveSystem);
-            publishing.Verify(p => p.PublishSystem(It.Is<PublishSystemServerMessage>(m => m.AccessToken == "acc" && m.IDSystemInstallation == 1 && m.IDSystem == 6
+            publishing.Verify(p => p.PublishSystem(It.Is<PublishSystemServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDSystemInstallation == 1 && m.IDSystem == 6
                 && m.CYMENEX == "S-6" && m.IDUserInstallation == 1 && m.IDUser == 3)), Times.Once);
         }
         private IInternationalPhoneCodesService PhoneCodes() => InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(_program.Service<ILanguagesService>());
@@ -216,7 +216,7 @@ namespace Backend.Tests.Jobs
         public async Task TheListShowsTheSystemsOfTheCurrentInstallationAndOpensTheSelectedOneSectionBySection()
         {
             VMFSystemList list = await SystemList(Row(5, SystemSOType.CLIQGo));
-            _systems.Setup(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 5)))
+            _systems.Setup(s => s.OpenSystem(It.Is<OpenSystemServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 5)))
                     .Returns(JobSteps.Done(typeof(SystemSO), Exported(new SystemSO { ID = 5, IDInstallation = 1, SystemNo = "S-5", SystemType = SystemSOType.CLIQGo })));
             ISystemContext loaded = null;
             _program.ClassFactory.Managers.MessageManager().Subscribe<EndLoadSystemMessage>(m => loaded = m.SystemContext);
@@ -224,7 +224,7 @@ namespace Backend.Tests.Jobs
             list.CmdOpenSystem.Execute(list.CmdParamsOpenSystem);
 
             await ProgramFixture.Until(() => loaded != null);
-            _systems.Verify(s => s.GetSystemsRange(It.Is<GetSystemsRangeServerMessage>(m => m.AccessToken == "acc" && m.IdInstallation == 1)));
+            _systems.Verify(s => s.GetSystemsRange(It.Is<GetSystemsRangeServerMessage>(m => m.AccessToken == JobSteps.Token && m.IdInstallation == 1)));
             _systems.Verify(s => s.OpenSystem(It.IsAny<OpenSystemServerMessage>()), Times.Once);
             Assert.Same(loaded, _program.Context.Systems.OpenedSystems.ActiveSystem);
             Assert.Equal("S-5", loaded.System.SystemNo);
@@ -269,7 +269,7 @@ namespace Backend.Tests.Jobs
             card.Notes = "Lost";
 
             await ProgramFixture.Until(() => card.Notes == "Kept");
-            _systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 5
+            _systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 5
                 && m.RecordVersion == 2 && m.OldValue == "Project 5" && m.NewValue == "New")));
             _systems.Verify(s => s.SetSystemField(It.Is<SetSystemFieldServerMessage>(m => m.RecordVersion == 3 && m.OldValue == "Kept" && m.NewValue == "Lost")));
             Assert.Equal("New", card.Project);
@@ -285,7 +285,7 @@ namespace Backend.Tests.Jobs
             var customers = _program.Contract<ICustomersServiceContract>();
             var found = new SearchCustomerResultsSO { Filter = "Owner" };
             found.Results.Add(new SearchCustomerResultSO { ID = 45, DisplayName = "Owner 5", CYMENEX = "S-5" });
-            customers.Setup(c => c.SearchCustomers(It.Is<SearchCustomerServerMessage>(m => m.AccessToken == "acc" && m.Filter == "Owner"))).Returns(found);
+            customers.Setup(c => c.SearchCustomers(It.Is<SearchCustomerServerMessage>(m => m.AccessToken == JobSteps.Token && m.Filter == "Owner"))).Returns(found);
             customers.Setup(c => c.SetCustomerField(It.IsAny<SetCustomerFieldServerMessage>())).Returns(2);
             VMSearchCustomerResults results = null;
             _program.Views.OnShow<VMSearchCustomer>(ViewType.SearchCustomer, search =>
@@ -304,7 +304,7 @@ namespace Backend.Tests.Jobs
 
             Assert.Equal("S-5", results.Results.Single().CYMENEX);
             await ProgramFixture.Until(() => card.Customer.RecordVersion == 2);
-            customers.Verify(c => c.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDCustomer == 45
+            customers.Verify(c => c.SetCustomerField(It.Is<SetCustomerFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDCustomer == 45
                 && m.RecordVersion == 1 && m.IDField == VMSystemCardInList.CustomerNameField && m.OldValue == "Owner 5" && m.NewValue == "Anna")));
         }
 
@@ -317,7 +317,7 @@ namespace Backend.Tests.Jobs
         {
             VMFSystemList list = await SystemList(Row(5, SystemSOType.StandardCLIQ));
             await _program.OpenSystemAsync(5);
-            _program.Contract<IDiagnosticsServiceContract>().Setup(d => d.GetSIQFile(It.Is<GetSIQFileServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 5)))
+            _program.Contract<IDiagnosticsServiceContract>().Setup(d => d.GetSIQFile(It.Is<GetSIQFileServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 5)))
                 .Returns(JobSteps.Done(typeof(byte[]), new byte[] { 1, 2, 3 }));
             var file = new MemoryStream();
             _program.SaveDialog.Setup(d => d.SaveFileDialog()).Returns("system.siq");
@@ -354,7 +354,7 @@ namespace Backend.Tests.Jobs
             list.CmdShowSystemCYMENEXGeneratorCard.Execute(list.CmdParamsShowSystemCYMENEXGeneratorCard);
 
             await ProgramFixture.Until(() => generators.Invocations.Any(i => i.Method.Name == nameof(IAdministratorSystemCYMENEXGeneratorServiceContract.InitializeSystemCYMENEXGenerator)));
-            generators.Verify(g => g.InitializeSystemCYMENEXGenerator(It.Is<InitializeSystemCYMENEXGenerateServerMessage>(m => m.AccessToken == "acc" && m.Prefix == "AB" && m.NumDigits == 4 && m.StartingCounter == 1)));
+            generators.Verify(g => g.InitializeSystemCYMENEXGenerator(It.Is<InitializeSystemCYMENEXGenerateServerMessage>(m => m.AccessToken == JobSteps.Token && m.Prefix == "AB" && m.NumDigits == 4 && m.StartingCounter == 1)));
             await ProgramFixture.Until(closed);
         }
 
@@ -364,7 +364,7 @@ namespace Backend.Tests.Jobs
         [Fact]
         public async Task TheListOpensTheSystemOfTheIDCardSwiped()
         {
-            _systems.Setup(s => s.OpenSystemByIDCard(It.Is<OpenSystemByIDCardServerMessage>(m => m.AccessToken == "acc" && m.IDCard == "0042" && m.CardVersion == 2)))
+            _systems.Setup(s => s.OpenSystemByIDCard(It.Is<OpenSystemByIDCardServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDCard == "0042" && m.CardVersion == 2)))
                 .Returns(JobSteps.Done(typeof(OpenSystemByIDCardServerReply), new OpenSystemByIDCardServerReply { System = Exported(new SystemSO { ID = 5, IDInstallation = 1, SystemNo = "S-5", SystemType = SystemSOType.CLIQGo }) }));
             _program.Views.OnShow<VMSwipeMagneticCard>(ViewType.MagneticCardSwipeOrTypeIn, swipe =>
             {
@@ -405,7 +405,7 @@ namespace Backend.Tests.Jobs
             list.CmdShowNewSystemCard.Execute(list.CmdParamsShowNewSystemCard);
 
             await ProgramFixture.Until(closed);
-            _systems.Verify(s => s.CreateSystem(It.Is<CreateSystemServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.NewSystemInformation.SystemType == SystemSOType.LSM
+            _systems.Verify(s => s.CreateSystem(It.Is<CreateSystemServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.NewSystemInformation.SystemType == SystemSOType.LSM
                 && m.NewSystemInformation.Project == "Hall" && m.CustomerInformation.DisplayName == "Owner" && m.CustomerInformation.Email == "o@shop.example")), Times.Once);
             _systems.Verify(s => s.GetSystemsRange(It.IsAny<GetSystemsRangeServerMessage>()), Times.AtLeast(2));
         }
@@ -439,7 +439,7 @@ namespace Backend.Tests.Jobs
             close.Command.Execute(close.CommandParameter);
 
             await ProgramFixture.Until(() => _program.Context.Systems.OpenedSystems.ActiveSystem == null);
-            _systems.Verify(s => s.CloseSystem(It.Is<CloseSystemServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDSystem == 5)), Times.Once);
+            _systems.Verify(s => s.CloseSystem(It.Is<CloseSystemServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 5)), Times.Once);
             Assert.Equal(5, list.SelectedSystem.ID);
             Assert.False(setAsActive.Command.CanExecute(setAsActive.CommandParameter));
             Select(list, 6);
@@ -482,12 +482,12 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => customers.Invocations.Any(i => i.Method.Name == nameof(ICustomersServiceContract.GetCustomerByID)));
             await ProgramFixture.Until(() => list.SelectedSystem.Customer.Exists(c => c.DisplayName == string.Empty));
-            _systems.Verify(s => s.DeleteCustomerData(It.Is<SystemIdentificationMessage>(m => m.AccessToken == "acc" && m.InstallationId == 1 && m.SystemId == 5)), Times.Once);
+            _systems.Verify(s => s.DeleteCustomerData(It.Is<SystemIdentificationMessage>(m => m.AccessToken == JobSteps.Token && m.InstallationId == 1 && m.SystemId == 5)), Times.Once);
             _systems.Verify(s => s.GetPublishingResult(It.IsAny<GetPublishingRequestByIdMessage>()), Times.Once);
             card.CmdStopProcessingCustomerData.Execute(card.System);
 
             await ProgramFixture.Until(() => _program.Context.Systems.OpenedSystems.ActiveSystem == null);
-            _systems.Verify(s => s.StopProcessing(It.Is<SystemIdentificationMessage>(m => m.AccessToken == "acc" && m.InstallationId == 1 && m.SystemId == 5)), Times.Once);
+            _systems.Verify(s => s.StopProcessing(It.Is<SystemIdentificationMessage>(m => m.AccessToken == JobSteps.Token && m.InstallationId == 1 && m.SystemId == 5)), Times.Once);
             _systems.Verify(s => s.CloseSystem(It.Is<CloseSystemServerMessage>(m => m.IDSystem == 5)), Times.Once);
         }
     }

@@ -54,7 +54,7 @@ namespace Backend.Tests.Jobs
             await _program.SignInAsync();
             var range = new GetUsersRangeByInstallationServerReply { IDInstallation = 1, RangeFrom = 1, RangeTo = 1, TotalUsers = 1 };
             range.Users.Add(Ann());
-            _users.Setup(u => u.GetUsersRangeByInstallation(It.Is<GetUsersRangeByInstallationServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1))).Returns(range);
+            _users.Setup(u => u.GetUsersRangeByInstallation(It.Is<GetUsersRangeByInstallationServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1))).Returns(range);
             VMUserCard card = null;
             _program.Frames.OnFrame(FrameType.UserCard, () => card = new VMUserCard(_program.ClassFactory,
                 InternationalPhoneCodesService.CreateLanguageSpecificPhoneCodesService(_program.Service<ILanguagesService>()), new InstallationRightsService(_program.ClassFactory)));
@@ -103,7 +103,7 @@ namespace Backend.Tests.Jobs
             users.Card.CmdCreateUser.Execute(users.Card.CmdParamsCreateUser);
 
             await ProgramFixture.Until(() => _users.Invocations.Count(i => i.Method.Name == nameof(IUsersServiceContract.GetUsersRangeByInstallation)) == 2);
-            _users.Verify(u => u.CreateNewUser(It.Is<CreateNewUserServerMessage>(m => m.AccessToken == "acc" && m.NEWUser.Username == "bob" && m.NEWUser.IDInstallation == 1
+            _users.Verify(u => u.CreateNewUser(It.Is<CreateNewUserServerMessage>(m => m.AccessToken == JobSteps.Token && m.NEWUser.Username == "bob" && m.NEWUser.IDInstallation == 1
                 && m.NEWUser.UserType == UserSOType.User && m.UserRights.Length > 0)));
         }
 
@@ -125,7 +125,7 @@ namespace Backend.Tests.Jobs
             users.Card.CmdUpdateUserAndCloseCard.Execute(users.Card.CmdParamsUpdateUser);
 
             await ProgramFixture.Until(() => users.List.List.VisibleItems.Single().RecordVersion == 8);
-            _users.Verify(u => u.SetUserField(It.Is<SetUserFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDUser == 41 && m.RecordVersion == 6
+            _users.Verify(u => u.SetUserField(It.Is<SetUserFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDUser == 41 && m.RecordVersion == 6
                 && m.IDField == (int)UserField.Firstname && m.NewValue == "Ann")));
             _users.Verify(u => u.SetUserRights(It.Is<SetUserRightsServerMessage>(m => m.RecordVersion == 7
                 && m.UserRightsToUpdate.Single().IDRight == (int)UserRightItemType.Systems_DeleteSystem && m.UserRightsToUpdate.Single().NewValue == "F")));
@@ -144,7 +144,7 @@ namespace Backend.Tests.Jobs
             users.List.CmdDeleteUser.Execute(users.List.CmdParamsDeleteUser);
 
             await ProgramFixture.Until(() => users.List.List.VisibleItems.Count == 0);
-            _users.Verify(u => u.DeleteUserByID(It.Is<DeleteUserByIDServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDUser == 41 && m.RecordVersion == 6)));
+            _users.Verify(u => u.DeleteUserByID(It.Is<DeleteUserByIDServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDUser == 41 && m.RecordVersion == 6)));
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace Backend.Tests.Jobs
                 await ProgramFixture.Until(() => users.Card.User.RecordVersion == 7 + change);
             }
 
-            _users.Verify(u => u.SetUserRights(It.Is<SetUserRightsServerMessage>(m => m.AccessToken == "acc" && m.RecordVersion == 6 && m.UserRightsToUpdate.Single().NewValue == "F")));
+            _users.Verify(u => u.SetUserRights(It.Is<SetUserRightsServerMessage>(m => m.AccessToken == JobSteps.Token && m.RecordVersion == 6 && m.UserRightsToUpdate.Single().NewValue == "F")));
             _users.Verify(u => u.SetUserRights(It.Is<SetUserRightsServerMessage>(m => m.RecordVersion == 7)));
         }
 
@@ -193,7 +193,7 @@ namespace Backend.Tests.Jobs
             list.CmdShowNewAdminUserCard.Execute(null);
 
             await ProgramFixture.Until(closed);
-            administrators.Verify(a => a.CreateNewUserAdministrator(It.Is<CreateNewUserAdministratorServerMessage>(m => m.AccessToken == "acc" && m.NEWUser.Username == "root"
+            administrators.Verify(a => a.CreateNewUserAdministrator(It.Is<CreateNewUserAdministratorServerMessage>(m => m.AccessToken == JobSteps.Token && m.NEWUser.Username == "root"
                 && m.NEWUser.UserType == UserSOType.Administrator && m.NEWUser.IDInstallation == 1)));
         }
 
@@ -220,7 +220,7 @@ namespace Backend.Tests.Jobs
             list.CmdShowEditAdminUserCard.Execute(list.Users.CmdParamsShowUserCard);
 
             await ProgramFixture.Until(closed);
-            _users.Verify(u => u.SetUserField(It.Is<SetUserFieldServerMessage>(m => m.AccessToken == "acc" && m.IDInstallation == 1 && m.IDUser == 41 && m.RecordVersion == 6
+            _users.Verify(u => u.SetUserField(It.Is<SetUserFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDUser == 41 && m.RecordVersion == 6
                 && m.IDField == (int)UserField.Notes && m.NewValue == "on call")));
             Assert.Equal(("on call", 7), (list.Users.SelectedUser.Notes, list.Users.SelectedUser.RecordVersion));
         }
