@@ -224,8 +224,8 @@ namespace Backend.Tests.Jobs
             var stored = ElectronicKeySO.CreateWithDefaultValues(1, 8, 7, 2, "Old", "M7");
             stored.RecordVersion = 3;
             keys.Setup(k => k.GetElectronicKeyByID(It.Is<GetElectronicKeyByIDServerMessage>(m => m.IDElectronicKey == 7))).Returns(stored);
-            keys.Setup(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => (string)m.NewValue == "New"))).Returns(4);
-            keys.Setup(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => (string)m.NewValue == "Bad"))).Throws(new InvalidOperationException());
+            keys.Setup(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => m.NewValue == "New"))).Returns(4);
+            keys.Setup(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => m.NewValue == "Bad"))).Throws(new InvalidOperationException());
             var card = new VMElecKeyCard(_program.ClassFactory, Option.None<IContextOptionCommand>(), Option.None<IContextOptionCommand>());
 
             _program.ClassFactory.Managers.MessageManager().Process(new ShowSimpleKeyCardInListMessage(7, KeyListItemType.Key, UIBehaviour.Preview));
@@ -236,7 +236,7 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => card.Name == "New");
             keys.Verify(k => k.SetElectronicKeyField(It.Is<SetElectronicKeyFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8
-                && m.IDElectronicKey == 7 && m.RecordVersion == 3 && (string)m.OldValue == "Old" && (string)m.NewValue == "New")), Times.Once);
+                && m.IDElectronicKey == 7 && m.RecordVersion == 3 && m.OldValue == "Old" && m.NewValue == "New")), Times.Once);
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace Backend.Tests.Jobs
 
             await ProgramFixture.Until(() => card.KeyGroup.RecordVersion == 2);
             groups.Verify(g => g.CreateKeyGroup(It.Is<CreateKeyGroupServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDInstallation == 1 && m.IDSystem == 8)), Times.Once);
-            groups.Verify(g => g.SetKeyGroupField(It.Is<SetKeyGroupFieldServerMessage>(m => m.IDKeyGroup == 2 && m.RecordVersion == 1 && (string)m.NewValue == "Hall")), Times.Once);
+            groups.Verify(g => g.SetKeyGroupField(It.Is<SetKeyGroupFieldServerMessage>(m => m.IDKeyGroup == 2 && m.RecordVersion == 1 && m.NewValue == "Hall")), Times.Once);
         }
 
         /// <summary>

@@ -191,7 +191,7 @@ namespace Backend.Tests.Jobs
 
             main.SelectedInstallation = main.InstallationList.Single(i => i.ID == 2);
 
-            await ProgramFixture.Until(() => ((System.Collections.IEnumerable)list.List.DataSource.Source).Cast<SystemListItemViewModel>().SingleOrDefault()?.System.ID == 6);
+            await ProgramFixture.Until(() => list.List.DataSource.Source.Cast<SystemListItemViewModel>().SingleOrDefault()?.System.ID == 6);
             list.CmdShowNewSystemCard.Execute(list.CmdParamsShowNewSystemCard);
 
             Assert.True(card.IsNew);

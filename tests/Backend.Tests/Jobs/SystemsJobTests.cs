@@ -109,7 +109,7 @@ namespace Backend.Tests.Jobs
         }
 
         private void Select(VMFSystemList list, int id) =>
-            list.List.DataSource.SelectedItem = ((System.Collections.IEnumerable)list.List.DataSource.Source).Cast<SystemListItemViewModel>().Single(r => r.System.ID == id);
+            list.List.DataSource.SelectedItem = list.List.DataSource.Source.Cast<SystemListItemViewModel>().Single(r => r.System.ID == id);
 
         /// <summary>
         /// The system card as the class factory's views build it around its view model.
