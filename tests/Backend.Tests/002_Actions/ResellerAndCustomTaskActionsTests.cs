@@ -16,12 +16,12 @@ namespace Backend.Tests.Actions
     /// container, with the services mocked.
     /// </summary>
     [Collection("IoC")]
-    public class MoreActionSetsTests : IDisposable
+    public class ResellerAndCustomTaskActionsTests : IDisposable
     {
         private readonly Mock<IClassFactory> _factory = new Mock<IClassFactory> { DefaultValue = DefaultValue.Mock };
         private readonly global::Actions.ActionManager _actions;
 
-        public MoreActionSetsTests()
+        public ResellerAndCustomTaskActionsTests()
         {
             IoC.UnregisterAllComponents();
             IoC.RegisterComponent(typeof(IClassFactory), _factory.Object.GetType(), InstancingMode.Singleton).SingletonInstance = _factory.Object;
