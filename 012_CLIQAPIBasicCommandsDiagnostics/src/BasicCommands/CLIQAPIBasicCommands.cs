@@ -463,11 +463,11 @@ namespace BasicCommands
                 CLIQAPIChecks.CheckLocalPDPassword(pdOptions.Password, true);
                 // Splits the password into four decimal digits, e.g. 1234 gives 1, 2, 3, 4. This
                 // relies on the check above keeping it within four digits.
-                var tqu = (byte) (pdOptions.Password / 1000);
-                var hundredsPlace = (byte) (pdOptions.Password / 100 - tqu * 10);
-                var tensPlace = (byte) (pdOptions.Password / 10 - tqu * 100 - hundredsPlace * 10);
-                var onesPlace = (byte) (pdOptions.Password - tqu * 1000 - hundredsPlace * 100 - tensPlace * 10);
-                CLIQAPICommandDataUtils.AddByteToData(ref data, tqu);
+                var thousandsPlace = (byte) (pdOptions.Password / 1000);
+                var hundredsPlace = (byte) (pdOptions.Password / 100 - thousandsPlace * 10);
+                var tensPlace = (byte) (pdOptions.Password / 10 - thousandsPlace * 100 - hundredsPlace * 10);
+                var onesPlace = (byte) (pdOptions.Password - thousandsPlace * 1000 - hundredsPlace * 100 - tensPlace * 10);
+                CLIQAPICommandDataUtils.AddByteToData(ref data, thousandsPlace);
                 CLIQAPICommandDataUtils.AddByteToData(ref data, hundredsPlace);
                 CLIQAPICommandDataUtils.AddByteToData(ref data, tensPlace);
                 CLIQAPICommandDataUtils.AddByteToData(ref data, onesPlace);

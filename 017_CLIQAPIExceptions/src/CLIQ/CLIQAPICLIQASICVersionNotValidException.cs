@@ -36,11 +36,11 @@ namespace CLIQAPI.Exceptions.CLIQ
         /// </summary>
         public override string ToString()
         {
-            var d = new ExceptionData(this);
+            var data = new ExceptionData(this);
 
-            d.AddCustomData("HWData = " + HWData.ToString());
+            data.AddCustomData("HWData = " + HWData.ToString());
 
-            return d.ToString();
+            return data.ToString();
         }
     }
 }
