@@ -197,7 +197,7 @@ namespace ZenriTor
         public int ReadInteger(Stream stream, bool bigEndian = false)
         {
             byte[] data = ReadRaw(stream, 4);
-            return bigEndian ? PRIVAREL_Utilities.DecodeInteger(data) : PRIVAREL_Utilities.DecodeInteger_1(data);
+            return bigEndian ? PRIVAREL_Utilities.DecodeInteger(data) : PRIVAREL_Utilities.DecodeIntegerInMachineOrder(data);
         }
 
         public void WriteShort(Stream stream, short value, bool bigEndian = false)

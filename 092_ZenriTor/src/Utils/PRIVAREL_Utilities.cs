@@ -5,7 +5,7 @@ namespace ZenriTor.Utils
 {
     public static class PRIVAREL_Utilities
     {
-        public static int DecodeInteger_1(byte[] data)
+        public static int DecodeIntegerInMachineOrder(byte[] data)
         {
             return BitConverter.ToInt32(data, 0);
         }
