@@ -37,9 +37,9 @@ namespace ViewModels.Frames
         /// </summary>
         public static DeleteGroupOrKeyCommandHandler Create(IContextOptionCommandsService commandsService, ISystemContext systemContext)
         {
-            var c = commandsService.GetContextOptionCommand(ContextOptionType.DeleteSelected);
-            var cmd = (CmdDeleteSelectedKeys) c.Command;
-            var param = (CmdParamsDeleteSelectedKeys) c.CommandParameter;
+            var deleteSelected = commandsService.GetContextOptionCommand(ContextOptionType.DeleteSelected);
+            var cmd = (CmdDeleteSelectedKeys) deleteSelected.Command;
+            var param = (CmdParamsDeleteSelectedKeys) deleteSelected.CommandParameter;
             param.SystemContext = systemContext;
 
             return new DeleteGroupOrKeyCommandHandler(param, cmd, commandsService.GetContextOptionCommand(ContextOptionType.ReprogramKey));
@@ -61,7 +61,7 @@ namespace ViewModels.Frames
                 ()  => _cmdParamDeleteGroupOrKey.SetNone()
             );
 
-            ((CmdBase) _cmdDeleteGroupOrKey).Refresh();
+            _cmdDeleteGroupOrKey.Refresh();
 
             if (_reprogramKey != null)
             {

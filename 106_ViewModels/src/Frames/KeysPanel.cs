@@ -313,7 +313,7 @@ namespace ViewModels.Frames
             }
         }
 
-        private void OnSelectedKeyChanged(object b, System.EventArgs __) 
+        private void OnSelectedKeyChanged(object _, System.EventArgs __) 
         {
             UpdateFrame();
             RefreshCommands();
@@ -339,7 +339,7 @@ namespace ViewModels.Frames
         private void UpdateItemFrom(IElectronicKey electronicKey) 
         {
             foreach (var item in List.DataSource.Source.OfType<KeyListItemViewModel>()) { 
-                if (item.Id == ((IEntitySimpleIdentifiable) electronicKey).ID) {
+                if (item.Id == electronicKey.ID) {
                     item.FillFrom(electronicKey);
                 }
             }

@@ -9,7 +9,7 @@ namespace ViewModels.Frames
     public class SystemListItemViewModel : ElementListItemViewModel
     {
         public SystemListItemViewModel(ISystem system)
-            : base(((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID)
+            : base(system.ID)
         {
             System = system;
         }

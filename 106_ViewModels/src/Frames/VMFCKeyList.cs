@@ -396,7 +396,7 @@ namespace ViewModels.Frames
                         // LastSelectedPosition is the absolute record position: the visible index
                         // plus the window's 1-based Position; e.g. index 2 at Position 31 gives
                         // 33.
-                        LoadOnDemandController.LastSelectedPosition = _selectedIndexKey + (int)LoadOnDemandController.Position;
+                        LoadOnDemandController.LastSelectedPosition = _selectedIndexKey + LoadOnDemandController.Position;
                     }
                     else
                     {
@@ -410,7 +410,7 @@ namespace ViewModels.Frames
 
                     if (_selectedIndexKey >= 0)
                     {
-                        LoadOnDemandController.LastSelectedPosition = _selectedIndexKey + (int)LoadOnDemandController.Position;
+                        LoadOnDemandController.LastSelectedPosition = _selectedIndexKey + LoadOnDemandController.Position;
                     }
                     else
                     {
@@ -795,7 +795,7 @@ namespace ViewModels.Frames
             {
                 if (!ApplicationContextService.SelectedListProgramItems.SelectedCKeys.ContainsKey(keyListItem.ID))
                 {
-                    if (((ICKey)keyListItem.Item).ForCLIQConnect)
+                    if (keyListItem.Item.ForCLIQConnect)
                     {
                         // Keys for CLIQ Connect are stored with a leading minus, e.g. ID 17
                         // becomes "-17"; other keys store the plain ID.
@@ -854,7 +854,7 @@ namespace ViewModels.Frames
                         // The controller scrolls by IncPosition from its first page, so the step
                         // is Position - 1; RecoveringSelection is raised first so the selection
                         // changes made while scrolling are not published as the user's choice.
-                        _loadOnDemandController.IncPosition = (int)_loadOnDemandController.Position - 1;
+                        _loadOnDemandController.IncPosition = _loadOnDemandController.Position - 1;
                     }
                     SelectedIndexKey = _loadOnDemandController.GetLastIndexVisible();
                 }
@@ -913,7 +913,7 @@ namespace ViewModels.Frames
             {
                 // The list works on a clone, so later edits to the message's key object do not
                 // reach the row.
-                ICKeyListItem cKeyListItem = new CKeyListItem(_classFactory, keyUpdated.Clone() as ICKey);
+                ICKeyListItem cKeyListItem = new CKeyListItem(_classFactory, keyUpdated.Clone());
                 // A key that is programmed but not yet exported is flagged as not published on its
                 // list copy.
                 if (cKeyListItem.Lockings.Programmed && !cKeyListItem.Lockings.Exported)

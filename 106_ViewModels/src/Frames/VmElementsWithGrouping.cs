@@ -151,7 +151,7 @@ namespace ViewModels.Frames
             );
         }
 
-        private void OnSelectedGroupChanged(object b, System.EventArgs __) 
+        private void OnSelectedGroupChanged(object _, System.EventArgs __) 
         {
             // Clearing the group selection sets a null group id, so keys created afterwards belong
             // to no group.
@@ -165,7 +165,7 @@ namespace ViewModels.Frames
             Elements.CmdParamsCreateRange.SelectedKeyGroupId = groupId;
         }
 
-        private void OnSelectedElementChanged(object b, System.EventArgs __) => UpdateFocusedItem();
+        private void OnSelectedElementChanged(object _, System.EventArgs __) => UpdateFocusedItem();
 
         private void UpdateFocusedItem() 
         {

@@ -32,7 +32,7 @@ namespace ViewModels.Frames.KeyGroupList
 
         public void AddTo(CylinderArrangement arrangement, IdsSelectionObserver idsSelectionObserver)
         {
-            AddTo((KeysArrangement)arrangement, idsSelectionObserver.SelectionMode);
+            AddTo(arrangement, idsSelectionObserver.SelectionMode);
         }
 
         public override bool Equals(object obj) => obj is IntIdentity other && other.Id == Id;

@@ -90,7 +90,7 @@ namespace ViewModels.Frames.CylinderList.DataModel
         {
             var idsToProgram = new IdsToProgramLoader(
                 () => contextService.SelectedListProgramItems.SelectedCylinders != null,
-                () => contextService.SelectedListProgramItems.LoadCylinders(dispatcher.GetCylindersToProgramAsync(system.Ref_IDInstallation, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID, orderExternalId)));
+                () => contextService.SelectedListProgramItems.LoadCylinders(dispatcher.GetCylindersToProgramAsync(system.Ref_IDInstallation, system.ID, orderExternalId)));
             var cylinders = new RangePageService<ICylinder, CylinderArrangement>((a, page, size) => dispatcher.GetCylindersRangeBySystem(a, page, size, system), idsToProgram);
             var provider = new DataPageProviderFacade<CylinderArrangement>(
                 new ElementPageProvider<ICylinder, CylinderArrangement>(cylinders, CylinderRows()),
@@ -132,6 +132,6 @@ namespace ViewModels.Frames.CylinderList.DataModel
         private static ICheckIdsToProgramLoaded KeysToProgram(ISystem system, IElectronicKeysTransceiverDispatcher dispatcher, IApplicationContextService contextService, Option<string> orderExternalId)
             => new IdsToProgramLoader(
                 () => contextService.SelectedListProgramItems.SelectedKeys != null,
-                () => contextService.SelectedListProgramItems.LoadElectronicKeys(dispatcher.GetElectronicKeysToProgramAsync(system.Ref_IDInstallation, ((Interfaces.Entities.Base.IEntitySimpleIdentifiable)system).ID, orderExternalId)));
+                () => contextService.SelectedListProgramItems.LoadElectronicKeys(dispatcher.GetElectronicKeysToProgramAsync(system.Ref_IDInstallation, system.ID, orderExternalId)));
     }
 }
