@@ -98,11 +98,9 @@ namespace ServiceContractEndpointManager
             }
             finally
             {
-                // The file is disposed through a cast, so whatever the storage returns must
-                // implement IDisposable or this line throws.
                 if (file != null)
                 {
-                    ((IDisposable)file).Dispose();
+                    file.Dispose();
                 }
             }
         }

@@ -63,7 +63,7 @@ namespace Managers.ServicesManager
                     // creation leaves no empty map behind.
                     this._Services.Add(typeof(TService), systemServices);
 
-                    return (TService) newService;
+                    return newService;
                 }catch (Exception innerException)
                 {
                     throw new ServiceManagerCouldNotCreateServiceInstance(typeof(TService), serviceContext, innerException);
@@ -82,7 +82,7 @@ namespace Managers.ServicesManager
                         TService newService = IoCContainer.IoC.Resolve<TService>();
                         systemServices.Add(serviceContext, newService);
 
-                        return (TService)newService;
+                        return newService;
                     }catch (Exception innerException)
                     {
                         throw new ServiceManagerCouldNotCreateServiceInstance(typeof(TService), serviceContext, innerException);

@@ -13,9 +13,9 @@ namespace TransceiverUtils.Converters.ElectronicProducts
         {
             switch (bootloaderType)
             {
-                case (Byte)1:
+                case 1:
                     return BootloaderType.ElectronicProductBootloader;
-                case (Byte)2:
+                case 2:
                     return BootloaderType.RemotePDBootloader;
                 default:
                     throw new ElectronicProductsBootloaderTypeNotValidException(bootloaderType);

@@ -13,9 +13,9 @@ namespace TransceiverUtils.Converters.ElectronicProducts
         {
             switch (downloaderType)
             {
-                case (Byte)1:
+                case 1:
                     return DownloaderType.ElectronicProductDownloader;
-                case (Byte)2:
+                case 2:
                     return DownloaderType.RemotePDDownloader;
                 default:
                     throw new ElectronicProductsDownloaderTypeNotValidException(downloaderType);

@@ -13,11 +13,11 @@ namespace TransceiverUtils.Converters.ElectronicProducts
         {
             switch (value)
             {
-                case (Byte)1:
+                case 1:
                     return ElectronicProductBinaryType.App;
-                case (Byte)2:
+                case 2:
                     return ElectronicProductBinaryType.Binary;
-                case (Byte)3:
+                case 3:
                     return ElectronicProductBinaryType.Cod;
                 default:
                     throw new ElectronicProductsBinaryTypeNotValidException(value);

@@ -12,13 +12,13 @@ namespace TransceiverUtils.Converters.ElectronicProducts
         {
             switch (mode)
             {
-                case ((byte)1):
+                case 1:
                     return ElectronicProductCreationMode.None;
-                case ((byte)2):
+                case 2:
                     return ElectronicProductCreationMode.Standard;
-                case ((byte)3):
+                case 3:
                     return ElectronicProductCreationMode.Master;
-                case ((byte)4):
+                case 4:
                     return ElectronicProductCreationMode.Finger;
                 default:
                     throw new ElectronicProductsCreationModeNotValidException(mode);

@@ -94,11 +94,11 @@ namespace TransceiverUtils.Converters.ElectronicProducts
             // Unknown instead of throwing.
             switch (motorDirectionType)
             {
-                case ((byte)0):
+                case 0:
                     return MotorDirectionType.EuropeanLocks;
-                case ((byte)1):
+                case 1:
                     return MotorDirectionType.EuropeanLocks;
-                case ((byte)2):
+                case 2:
                     return MotorDirectionType.NorthAmericanLocks;
                 default:
                     return MotorDirectionType.Unknown;

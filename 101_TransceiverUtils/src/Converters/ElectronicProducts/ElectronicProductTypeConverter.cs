@@ -12,23 +12,23 @@ namespace TransceiverUtils.Converters.ElectronicProducts
         {
             switch (electronicProductType)
             {
-                case ((byte)1):
+                case 1:
                     return ElectronicProductType.Cylinder;
-                case ((byte)2):
+                case 2:
                     return ElectronicProductType.Half_CylinderCX_Multi;
-                case ((byte)3):
+                case 3:
                     return ElectronicProductType.Half_CylinderPadlock_Multi;
-                case ((byte)4):
+                case 4:
                     return ElectronicProductType.Half_CylinderLockers;
-                case ((byte)5):
+                case 5:
                     return ElectronicProductType.Half_CylinderLeverhandle;
-                case ((byte)6):
+                case 6:
                     return ElectronicProductType.Half_CylinderCX_Single;
-                case ((byte)7):
+                case 7:
                     return ElectronicProductType.Half_CylinderPadlock_Single;
-                case ((byte)8):
+                case 8:
                     return ElectronicProductType.Cam;
-                case ((byte)9):
+                case 9:
                     return ElectronicProductType.Smart;
                 default:
                     throw new ElectronicProductsTypeNotValidException(electronicProductType);

@@ -12,11 +12,11 @@ namespace TransceiverUtils.Converters.General
         {
             switch (programType)
             {
-                case ((byte)1):
+                case 1:
                     return HistoricalProgramType.CreateKeyProgramType;
-                case ((byte)7):
+                case 7:
                     return HistoricalProgramType.ExtendExpiryDateProgramType;
-                case ((byte)8):
+                case 8:
                     return HistoricalProgramType.AdditionalInformationProgramType;
                 default:
                     throw new HistoricalProgramTypeNotValidException(programType);

@@ -12,7 +12,7 @@ namespace TransceiverUtils.Converters.HandOutIn
         {
             switch (keyType)
             {
-                case ((byte)1):
+                case 1:
                     return DailyWorkKeyType.CLIQGoKey;
                 default:
                     throw new HandOutInKeyTypeNotValidException(keyType);

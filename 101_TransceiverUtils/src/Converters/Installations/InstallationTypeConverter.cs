@@ -13,11 +13,11 @@ namespace TransceiverUtils.Converters.Installations
         {
             switch (installationType)
             {
-                case ((byte)1):
+                case 1:
                     return InstallationType.Normal;
-                case ((byte)5):
+                case 5:
                     return InstallationType.Basic;
-                case ((byte)7):
+                case 7:
                     return InstallationType.Offline;
                 default:
                     throw new InstallationTypeNotValidException(installationType);

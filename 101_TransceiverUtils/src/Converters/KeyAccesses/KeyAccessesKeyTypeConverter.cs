@@ -12,11 +12,11 @@ namespace TransceiverUtils.Converters.KeyAccesses
         {
             switch (keyAccessesKeyType)
             {
-                case ((byte)1):
+                case 1:
                     return KeyAccessesKeyType.SystemCard;
-                case ((byte)2):
+                case 2:
                     return KeyAccessesKeyType.Credential;
-                case ((byte)3):
+                case 3:
                     return KeyAccessesKeyType.IdentificationDevice;
                 default:
                     throw new KeyAccessesKeyTypeNotValidException(keyAccessesKeyType);

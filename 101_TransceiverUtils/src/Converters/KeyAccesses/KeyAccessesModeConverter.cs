@@ -13,7 +13,7 @@ namespace TransceiverUtils.Converters.KeyAccesses
         {
             switch (keyAccessesMode)
             {
-                case (byte)1:
+                case 1:
                     return KeyAccessesMode.AddableAccesses;
             }
 

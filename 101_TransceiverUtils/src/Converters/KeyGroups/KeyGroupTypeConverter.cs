@@ -13,9 +13,9 @@ namespace TransceiverUtils.Converters.KeyGroups
         {
             switch (keyGroupType)
             {
-                case (Byte)1:
+                case 1:
                     return KeyGroupType.SystemCardKeyGroup;
-                case (Byte)2:
+                case 2:
                     return KeyGroupType.CredentialKeyGroup;
                 default:
                     throw new KeyGroupTypeNotValidException(keyGroupType);

@@ -12,9 +12,9 @@ namespace TransceiverUtils.Converters.LocalPDs
         {
             switch (localPDType)
             {
-                case ((byte)1):
+                case 1:
                     return LocalPDType.SmartRelay;
-                case ((byte)2):
+                case 2:
                     return LocalPDType.Standard;
                 default:
                     throw new LocalPDTypeNotValidException(localPDType);

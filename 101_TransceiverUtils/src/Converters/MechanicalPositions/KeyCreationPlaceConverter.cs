@@ -12,9 +12,9 @@ namespace TransceiverUtils.Converters.MechanicalPositions
         {
             switch (creationPlace)
             {
-                case ((byte)1):
+                case 1:
                     return KeyCreationPlace.ES;
-                case ((byte)2):
+                case 2:
                     return KeyCreationPlace.DK;
                 default:
                     throw new KeyCreationPlaceNotValidException(creationPlace);

@@ -12,9 +12,9 @@ namespace TransceiverUtils.Converters.RemotePDs
         {
             switch (remotePDType)
             {
-                case ((byte)1):
+                case 1:
                     return RemotePDType.SmartRelay;
-                case ((byte)2):
+                case 2:
                     return RemotePDType.Standard;
                 default:
                     throw new RemotePDTypeNotValidException(remotePDType);

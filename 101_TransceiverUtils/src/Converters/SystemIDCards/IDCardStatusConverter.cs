@@ -11,9 +11,9 @@ namespace TransceiverUtils.Converters.SystemIDCards
         {
             switch (status)
             {
-                case (byte)1:
+                case 1:
                     return IDCardStatus.Active;
-                case (byte)2:
+                case 2:
                     return IDCardStatus.Inactive;
                 default:
                     return IDCardStatus.None;

@@ -12,9 +12,9 @@ namespace TransceiverUtils.Converters.Systems
         {
             switch (systemCylinderType)
             {
-                case ((byte)1):
+                case 1:
                     return SystemCylinderType.C4000;
-                case ((byte)2):
+                case 2:
                     return SystemCylinderType.C3000;
                 default:
                     throw new SystemCylinderTypeNotValidException(systemCylinderType);

@@ -12,13 +12,13 @@ namespace TransceiverUtils.Converters.Systems
         {
             switch (systemType)
             {
-                case ((byte)1):
+                case 1:
                     return SystemType.AX;
-                case ((byte)2):
+                case 2:
                     return SystemType.CX;
-                case ((byte)3):
+                case 3:
                     return SystemType.MX;
-                case ((byte)4):
+                case 4:
                     return SystemType.MXL;
                 default:
                     throw new SystemTypeNotValidException(systemType);
