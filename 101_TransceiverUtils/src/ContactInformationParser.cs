@@ -24,63 +24,63 @@ namespace TransceiverUtils
         public static List<UserContactInformationItemSO> IContactInformationItemsToContactInformation(
             IContactInformation contactInformation)
         {
-            List<UserContactInformationItemSO> temp = new List<UserContactInformationItemSO>();
-            UserContactInformationItemSO tempItem = new UserContactInformationItemSO();
+            List<UserContactInformationItemSO> items = new List<UserContactInformationItemSO>();
+            UserContactInformationItemSO itemSO = new UserContactInformationItemSO();
             var count = contactInformation.Count();
             for (int i = 1; i <= count; i++)
             {
                 IContactInformationItem item = contactInformation.GetItem(i);
-                tempItem = new UserContactInformationItemSO();
-                tempItem.Value = item.Value;
-                tempItem.PrefixCode = item.PrefixCode;
-                tempItem.Name = item.Name;
-                tempItem.Guid = item.Guid;
+                itemSO = new UserContactInformationItemSO();
+                itemSO.Value = item.Value;
+                itemSO.PrefixCode = item.PrefixCode;
+                itemSO.Name = item.Name;
+                itemSO.Guid = item.Guid;
                 switch (item.Type)
                 {
                     case ContactInformationItemType.PHONE:
                     {
-                        tempItem.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.PHONE;
+                        itemSO.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.PHONE;
                         break;
                     }
                     case ContactInformationItemType.CELLPHONE:
                     {
-                        tempItem.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.CELLPHONE;
+                        itemSO.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.CELLPHONE;
                         break;
                     }
                     case ContactInformationItemType.MAIL:
                     {
-                        tempItem.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.MAIL;
+                        itemSO.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.MAIL;
                         break;
                     }
                     case ContactInformationItemType.FAX:
                     {
-                        tempItem.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.FAX;
+                        itemSO.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.FAX;
                         break;
                     }
                     case ContactInformationItemType.SKYPE:
                     {
-                        tempItem.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.SKYPE;
+                        itemSO.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.SKYPE;
                         break;
                     }
                     case ContactInformationItemType.CELLPHONE24H:
                     {
-                        tempItem.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.CELLPHONE24H;
+                        itemSO.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.CELLPHONE24H;
                         break;
                     }
                     case ContactInformationItemType.USERDEFINED:
                     {
-                        tempItem.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.USERDEFINED;
+                        itemSO.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.USERDEFINED;
                         break;
                     }
                     default:
                     {
-                        tempItem.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.UNKNOWN;
+                        itemSO.Type = OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.UNKNOWN;
                         break;
                     }
                 }
-                temp.Add(tempItem);
+                items.Add(itemSO);
             }
-            return temp;
+            return items;
         }
 
         /// <summary>
@@ -91,62 +91,62 @@ namespace TransceiverUtils
         public static IContactInformation ContactInformationItemsToIContactInformation(
             List<UserContactInformationItemSO> ContactInformationItems)
         {
-            IContactInformation temp = new DataModel.Misc.ContactInformation.ContactInformation();
+            IContactInformation contactInformation = new DataModel.Misc.ContactInformation.ContactInformation();
             foreach (UserContactInformationItemSO item in ContactInformationItems)
             {
                 switch (item.Type)
                 {
                     case OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.PHONE:
                     {
-                        temp.AddItem(
+                        contactInformation.AddItem(
                             new DataModel.Misc.ContactInformation.ContactInformationItem(
                                 ContactInformationItemType.PHONE, item.Value, item.PrefixCode, item.Guid));
                         break;
                     }
                     case OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.CELLPHONE:
                     {
-                        temp.AddItem(
+                        contactInformation.AddItem(
                             new DataModel.Misc.ContactInformation.ContactInformationItem(
                                 ContactInformationItemType.CELLPHONE, item.Value, item.PrefixCode, item.Guid));
                         break;
                     }
                     case OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.MAIL:
                     {
-                        temp.AddItem(
+                        contactInformation.AddItem(
                             new DataModel.Misc.ContactInformation.ContactInformationItem(
                                 ContactInformationItemType.MAIL, item.Value, item.Guid));
                         break;
                     }
                     case OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.SKYPE:
                     {
-                        temp.AddItem(
+                        contactInformation.AddItem(
                             new DataModel.Misc.ContactInformation.ContactInformationItem(
                                 ContactInformationItemType.SKYPE, item.Value, item.Guid));
                         break;
                     }
                     case OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.CELLPHONE24H:
                     {
-                        temp.AddItem(
+                        contactInformation.AddItem(
                             new DataModel.Misc.ContactInformation.ContactInformationItem(
                                 ContactInformationItemType.CELLPHONE24H, item.Value, item.Guid));
                         break;
                     }
                     case OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.FAX:
                     {
-                        temp.AddItem(
+                        contactInformation.AddItem(
                             new DataModel.Misc.ContactInformation.ContactInformationItem(
                                 ContactInformationItemType.FAX, item.Value, item.PrefixCode, item.Guid));
                         break;
                     }
                     case OnlineSOs.Enumerations.Users.UserContactInformationItemSOType.USERDEFINED:
                     {
-                        temp.AddItem(
+                        contactInformation.AddItem(
                             new DataModel.Misc.ContactInformation.ContactInformationItem(item.Name, item.Value, item.Guid));
                         break;
                     }
                 }
             }
-            return temp;
+            return contactInformation;
         }
 
         /// <summary>
@@ -169,12 +169,12 @@ namespace TransceiverUtils
             // Rewinds so the whole buffer can be copied out. MemoryStream.ToArray would give the
             // same bytes.
             stream.Seek(0, SeekOrigin.Begin);
-            byte[] temp = new byte[stream.Length];
-            if(stream.Read(temp, 0, temp.Length) != temp.Length)
+            byte[] raw = new byte[stream.Length];
+            if(stream.Read(raw, 0, raw.Length) != raw.Length)
             {
                 throw new Exception();
             }
-            return temp;
+            return raw;
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace TransceiverUtils
             }
             try
             {
-                IContactInformation temp = new DataModel.Misc.ContactInformation.ContactInformation();
+                IContactInformation contactInformation = new DataModel.Misc.ContactInformation.ContactInformation();
                 MemoryStream stream = new MemoryStream(data);
                 byte[] buffer = new byte[4];
                 if (stream.Read(buffer, 0, 4) != 4)
@@ -202,10 +202,10 @@ namespace TransceiverUtils
                 for (int i = 1; i <= nrOfItems; i++)
                 {
                     IContactInformationItem item = RawToContactInformationItem(ref stream);
-                    temp.AddItem(item);
+                    contactInformation.AddItem(item);
                 }
 
-                return temp;
+                return contactInformation;
             }
             catch (Exception e)
             {
@@ -236,12 +236,12 @@ namespace TransceiverUtils
             stream.Write(guid, 0, guid.Length);
 
             stream.Seek(0, SeekOrigin.Begin);
-            byte[] temp = new byte[stream.Length];
-            if(stream.Read(temp, 0, temp.Length) != temp.Length)
+            byte[] raw = new byte[stream.Length];
+            if(stream.Read(raw, 0, raw.Length) != raw.Length)
             {
                 throw new Exception();
             }
-            return temp;
+            return raw;
         }
 
         /// <summary>
@@ -255,53 +255,53 @@ namespace TransceiverUtils
                 // ReadByte returns -1 at end of stream. Cast to a byte that becomes 255 instead of
                 // failing here, so the missing data is caught by the length read that follows.
                 ContactInformationItemType type = (ContactInformationItemType)((byte)stream.ReadByte());
-                byte[] tempLen = new byte[4];
-                if(stream.Read(tempLen, 0, 4) != 4)
+                byte[] lengthBytes = new byte[4];
+                if(stream.Read(lengthBytes, 0, 4) != 4)
                 {
                     throw new ContactInformationParsingException();
                 }
-                int nameLen = BitConverter.ToInt32(tempLen, 0);
+                int nameLen = BitConverter.ToInt32(lengthBytes, 0);
                 // A negative length makes the array allocation throw, and a length beyond the data
                 // fails the read check. Both end up wrapped in the exception below.
-                byte[] tempName = new byte[nameLen];
-                if(stream.Read(tempName, 0, nameLen) != nameLen)
+                byte[] nameBytes = new byte[nameLen];
+                if(stream.Read(nameBytes, 0, nameLen) != nameLen)
                 {
                     throw new ContactInformationParsingException();
                 }
-                string name = GeneralConversions.GetString(tempName);
-                if (stream.Read(tempLen, 0, 4) != 4)
+                string name = GeneralConversions.GetString(nameBytes);
+                if (stream.Read(lengthBytes, 0, 4) != 4)
                 {
                     throw new ContactInformationParsingException();
                 }
-                int valueLen = BitConverter.ToInt32(tempLen, 0);
-                byte[] tempValue = new byte[valueLen];
-                if (stream.Read(tempValue, 0, valueLen) != valueLen)
+                int valueLen = BitConverter.ToInt32(lengthBytes, 0);
+                byte[] valueBytes = new byte[valueLen];
+                if (stream.Read(valueBytes, 0, valueLen) != valueLen)
                 {
                     throw new ContactInformationParsingException();
                 }
-                string value = GeneralConversions.GetString(tempValue);
-                if (stream.Read(tempLen, 0, 4) != 4)
+                string value = GeneralConversions.GetString(valueBytes);
+                if (stream.Read(lengthBytes, 0, 4) != 4)
                 {
                     throw new ContactInformationParsingException();
                 }
-                int prefixLen = BitConverter.ToInt32(tempLen, 0);
-                byte[] tempPrefix = new byte[prefixLen];
-                if (stream.Read(tempPrefix, 0, prefixLen) != prefixLen)
+                int prefixLen = BitConverter.ToInt32(lengthBytes, 0);
+                byte[] prefixBytes = new byte[prefixLen];
+                if (stream.Read(prefixBytes, 0, prefixLen) != prefixLen)
                 {
                     throw new ContactInformationParsingException();
                 }
-                string prefix = GeneralConversions.GetString(tempPrefix);
-                if (stream.Read(tempLen, 0, 4) != 4)
+                string prefix = GeneralConversions.GetString(prefixBytes);
+                if (stream.Read(lengthBytes, 0, 4) != 4)
                 {
                     throw new ContactInformationParsingException();
                 }
-                int guidLen = BitConverter.ToInt32(tempLen, 0);
-                byte[] tempGuid = new byte[guidLen];
-                if (stream.Read(tempGuid, 0, guidLen) != guidLen)
+                int guidLen = BitConverter.ToInt32(lengthBytes, 0);
+                byte[] guidBytes = new byte[guidLen];
+                if (stream.Read(guidBytes, 0, guidLen) != guidLen)
                 {
                     throw new ContactInformationParsingException();
                 }
-                string guid = GeneralConversions.GetString(tempGuid);
+                string guid = GeneralConversions.GetString(guidBytes);
 
                 IContactInformationItem item;
                 // The constructor chosen mirrors the service-object conversion: USERDEFINED keeps

@@ -35,17 +35,17 @@ namespace ValueConverters.TimeZone
 
                     // A name without any slash gives a single part, which is returned unchanged
                     // apart from underscores.
-                    string[] tempArray = strCompleteTimeZone.Split('/');
+                    string[] zoneParts = strCompleteTimeZone.Split('/');
 
-                    for (int i = 0; i < tempArray.Length; i++)
+                    for (int i = 0; i < zoneParts.Length; i++)
                     {
                         if (i == 0)
                         {
-                            convertedStrCompleteTimeZone = tempArray[i];
+                            convertedStrCompleteTimeZone = zoneParts[i];
                         }
                         else
                         {
-                            convertedStrCompleteTimeZone = convertedStrCompleteTimeZone + ", " + tempArray[i];
+                            convertedStrCompleteTimeZone = convertedStrCompleteTimeZone + ", " + zoneParts[i];
                         }
                     }
 

@@ -123,16 +123,16 @@ namespace Interfaces.UI.CKeyList
 			_Data.Add(cKeyListItem);
 
 			// Reordenamos la lista por tipo de cliq-key
-			var tempData = new ObservableCollection<ICKeyListItem>();
+			var dataCopy = new ObservableCollection<ICKeyListItem>();
 
 			// Se copia a una colección aparte porque la consulta es diferida y _Data se vacía
 			// antes de recorrerla.
 			for (int i = 0; i < _Data.Count; i++)
-				tempData.Add(_Data[i]);
+				dataCopy.Add(_Data[i]);
 
 			// orderby es un orden estable, así que los cliq-keys del mismo tipo conservan su orden
 			// de inserción; el nuevo queda el último de su tipo.
-			var newTempData = from m in tempData
+			var sortedData = from m in dataCopy
 							  orderby m.CKeyType
 							  select m;
 
@@ -140,7 +140,7 @@ namespace Interfaces.UI.CKeyList
 			// con un coste proporcional a la lista en cada alta.
 			_Data.Clear();
 
-			foreach (var item in newTempData)
+			foreach (var item in sortedData)
 				_Data.Add(item);
 
 			return cKeyListItem;
