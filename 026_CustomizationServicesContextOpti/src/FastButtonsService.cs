@@ -170,16 +170,16 @@ namespace CustomizationServices.ContextOptionsService
 		    // collection, nothing changes.
 		    if (_FastButtonCollection.Remove(contextOption.Parent))
 		    {
-		        var temp = contextOption.Parent;
+		        var submenu = contextOption.Parent;
 		        // A removed submenu whose own parent is a root category (one with no parent) was
 		        // opened from the top level, so all root categories are shown again. Otherwise the
 		        // enclosing submenu is still in the collection and only it is made visible.
 		        // Example: root Edit, then KeyType; Back from PaintKeyType removes KeyType and
 		        // shows all roots.
-		        if (temp.Parent.Parent == null)
+		        if (submenu.Parent.Parent == null)
 		            AllParentCategoriesVisible();
 		        else
-		            temp.Parent.IsVisible = true;
+		            submenu.Parent.IsVisible = true;
 		    }
 		}
 
@@ -280,51 +280,51 @@ namespace CustomizationServices.ContextOptionsService
         {
             // The category's text is the enum member name, which the language refresh is expected
             // to translate.
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
             // Each child gets its category as Parent. BackToParentContextOption relies on that
             // link to find what to remove.
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateSystemDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateSystemDataClip).SetParent(category)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateCopyOfSystemDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateCopyOfSystemDataClip).SetParent(category)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateSystemMasterKeyDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateSystemMasterKeyDataClip).SetParent(category)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateKeyListClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateKeyListClip).SetParent(category)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateSystemCylinderListClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateSystemCylinderListClip).SetParent(category)
             );
         }
 
         private void AddEditCategoryToSystemList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
 
-            temp.SubItems.Add(
+            category.SubItems.Add(
                 NewContextOption(ContextOptionType.SetChecked)
                 );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.SetCPBit).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.SetCPBit).SetParent(category)
             );
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.SetSKUData).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.SetSKUData).SetParent(category)
             );
         }
 
@@ -340,13 +340,13 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddListCategoryToKeyList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateKeySystemDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateKeySystemDataClip).SetParent(category)
             );
         }
 
@@ -362,13 +362,13 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddListCategoryToCylinderList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateCylinderSystemDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateCylinderSystemDataClip).SetParent(category)
             );
 
         }
@@ -384,15 +384,15 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddEditCategoryToCKeyList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
             // KeyType is itself a submenu. Its children link to it, and its BackList entry gives a
             // way back one level.
-            IContextOption KeyTypeOptions = NewContextOption(ContextOptionType.KeyType).SetParent(temp);
-            temp.SubItems.Add(
+            IContextOption KeyTypeOptions = NewContextOption(ContextOptionType.KeyType).SetParent(category);
+            category.SubItems.Add(
                 KeyTypeOptions
             );
 
@@ -414,8 +414,8 @@ namespace CustomizationServices.ContextOptionsService
                 NewContextOption(ContextOptionType.BackList).SetParent(KeyTypeOptions)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CPBit).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CPBit).SetParent(category)
             );
 
             
@@ -423,13 +423,13 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddListCategoryToCKeyList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateCKeyData).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateCKeyData).SetParent(category)
             );
         }
 
@@ -444,25 +444,25 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddEditCategoryToUserList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.VCadAccess).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.VCadAccess).SetParent(category)
                 );
         }
 
         private void AddListCategoryToUserList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateUserDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateUserDataClip).SetParent(category)
                 );
         }
 
@@ -477,15 +477,15 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddEditCategoryToAdminToolUserList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
             // This is a nested options submenu with three entries plus BackList, in the same way
             // as the KeyType submenu.
-            IContextOption OptionsOption = NewContextOption(ContextOptionType.AdminToolOptions).SetParent(temp);
-            temp.SubItems.Add(
+            IContextOption OptionsOption = NewContextOption(ContextOptionType.AdminToolOptions).SetParent(category);
+            category.SubItems.Add(
                 OptionsOption
             );
 
@@ -505,20 +505,20 @@ namespace CustomizationServices.ContextOptionsService
                 NewContextOption(ContextOptionType.BackList).SetParent(OptionsOption)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.AdminToolUpgrade).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.AdminToolUpgrade).SetParent(category)
                 );
         }
 
         private void AddListCategoryToAdminToolUserList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateUserDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateUserDataClip).SetParent(category)
                 );
 
         }
@@ -534,36 +534,36 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddListCategoryToDownloaderList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateDownloaderDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateDownloaderDataClip).SetParent(category)
                 );
         }
 
         private void AddEditCategoryToDownloaderList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
-            _FastButtonCollection.Add(temp);
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            _FastButtonCollection.Add(category);
 
             // This options entry has no children added here, unlike the nested submenus that end
             // with BackList.
-            IContextOption OptionsOptions = NewContextOption(ContextOptionType.DownloaderDisplayOptions).SetParent(temp);
-            temp.SubItems.Add(OptionsOptions);
+            IContextOption OptionsOptions = NewContextOption(ContextOptionType.DownloaderDisplayOptions).SetParent(category);
+            category.SubItems.Add(OptionsOptions);
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.DownloaderBluetoothSelectCommPort).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.DownloaderBluetoothSelectCommPort).SetParent(category)
                 );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.DownloaderBluetoothSelectActiveUSBNumber).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.DownloaderBluetoothSelectActiveUSBNumber).SetParent(category)
                 );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.DownloaderState).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.DownloaderState).SetParent(category)
             );
         }
 
@@ -583,30 +583,30 @@ namespace CustomizationServices.ContextOptionsService
         /// </summary>
         private void AddListCategoryToBootloaderList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
         }
 
         private void AddEditCategoryToBootloaderList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
-            _FastButtonCollection.Add(temp);
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            _FastButtonCollection.Add(category);
 
-            IContextOption OptionsOptions = NewContextOption(ContextOptionType.PairedProductOptions).SetParent(temp);
-            temp.SubItems.Add(OptionsOptions);
+            IContextOption OptionsOptions = NewContextOption(ContextOptionType.PairedProductOptions).SetParent(category);
+            category.SubItems.Add(OptionsOptions);
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.BootloaderBluetoothSelectCommPort).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.BootloaderBluetoothSelectCommPort).SetParent(category)
                 );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.BootloaderCreateNewPairing).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.BootloaderCreateNewPairing).SetParent(category)
                 );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.BootloaderAllowNewPairings).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.BootloaderAllowNewPairings).SetParent(category)
             );
         }
 
@@ -661,13 +661,13 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddEditCategoryToPDList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
-            _FastButtonCollection.Add(temp);
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            _FastButtonCollection.Add(category);
 
             // Product download display choices form a nested submenu that ends with BackList, like
             // KeyType.
-            IContextOption OptionsOptions = NewContextOption(ContextOptionType.ProductDownloadOptions).SetParent(temp);
-            temp.SubItems.Add(OptionsOptions);
+            IContextOption OptionsOptions = NewContextOption(ContextOptionType.ProductDownloadOptions).SetParent(category);
+            category.SubItems.Add(OptionsOptions);
 
             OptionsOptions.SubItems.Add(
                 NewContextOption(ContextOptionType.DownloaderNoDisplay).SetParent(OptionsOptions)
@@ -685,20 +685,20 @@ namespace CustomizationServices.ContextOptionsService
                 NewContextOption(ContextOptionType.BackList).SetParent(OptionsOptions)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.PDBluetoothSelectSend).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.PDBluetoothSelectSend).SetParent(category)
                 );
         }
 
         private void AddListCategoryToPDList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreatePDDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreatePDDataClip).SetParent(category)
             );
         }
 
@@ -713,34 +713,34 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddListCategoryToFirmwareList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateFirmwareDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateFirmwareDataClip).SetParent(category)
             );
         }
 
         private void AddEditCategoryToFirmwareList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
-            _FastButtonCollection.Add(temp);
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            _FastButtonCollection.Add(category);
 
-            IContextOption OptionsOptions = NewContextOption(ContextOptionType.FirmwareOptions).SetParent(temp);
-            temp.SubItems.Add(OptionsOptions);
+            IContextOption OptionsOptions = NewContextOption(ContextOptionType.FirmwareOptions).SetParent(category);
+            category.SubItems.Add(OptionsOptions);
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.FirmwareBluetoothSelectCommPort).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.FirmwareBluetoothSelectCommPort).SetParent(category)
                 );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.FirmwareResetPDandRestart).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.FirmwareResetPDandRestart).SetParent(category)
                 );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.FirmwareDFU).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.FirmwareDFU).SetParent(category)
             );
         }
         
@@ -755,34 +755,34 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddListCategoryToElectronicProductList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateElectronicProductDataClip).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateElectronicProductDataClip).SetParent(category)
             );
         }
 
         private void AddEditCategoryToElectronicProductList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
-            _FastButtonCollection.Add(temp);
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            _FastButtonCollection.Add(category);
             
-            IContextOption OptionsOptions = NewContextOption(ContextOptionType.ElectronicProductOptions).SetParent(temp);
-            temp.SubItems.Add(OptionsOptions);
+            IContextOption OptionsOptions = NewContextOption(ContextOptionType.ElectronicProductOptions).SetParent(category);
+            category.SubItems.Add(OptionsOptions);
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.ElectronicProductResetPDandRestart).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.ElectronicProductResetPDandRestart).SetParent(category)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.ElectronicProductClearPaired).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.ElectronicProductClearPaired).SetParent(category)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.ElectronicProductAllowNewPairings).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.ElectronicProductAllowNewPairings).SetParent(category)
             );
         }
 
@@ -797,25 +797,25 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddEditCategoryToAdminToolInstallationList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.AdminToolInstallOnlineFile).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.AdminToolInstallOnlineFile).SetParent(category)
             );
         }
 
         private void AddListCategoryToAdminToolInstallationList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.AdminToolInstallCreationFile).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.AdminToolInstallCreationFile).SetParent(category)
             );
         }
 
@@ -832,13 +832,13 @@ namespace CustomizationServices.ContextOptionsService
 
         private void AddEditCategoryToAdminToolDatabaseUpdateList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.AdminToolUpdateDatabase).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.AdminToolUpdateDatabase).SetParent(category)
             );
         }
 
@@ -847,9 +847,9 @@ namespace CustomizationServices.ContextOptionsService
         /// </summary>
         private void AddListCategoryToAdminToolDatabaseUpdateList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
             _FastButtonCollection.Add(
-                temp
+                category
             );
         }
 
@@ -868,30 +868,30 @@ namespace CustomizationServices.ContextOptionsService
         /// </summary>
         private void AddListCategoryToAAKeyList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateKeyListList).SetParent(temp)
+            IContextOption category = NewContextOption(CategoryContextOptionsType.List).SetText(CategoryContextOptionsType.List.ToString());
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateKeyListList).SetParent(category)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.CreateCKeyDataClipMultiMaster).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.CreateCKeyDataClipMultiMaster).SetParent(category)
     );
 
-            _FastButtonCollection.Add(temp);
+            _FastButtonCollection.Add(category);
         }
 
         private void AddEditCategoryToAAKeyList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.SetCustomerAAKeyInfo).SetParent(temp)
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.SetCustomerAAKeyInfo).SetParent(category)
             );
 
-            temp.SubItems.Add(
-                NewContextOption(ContextOptionType.AddCKeyMasterMultiMaster).SetParent(temp)
+            category.SubItems.Add(
+                NewContextOption(ContextOptionType.AddCKeyMasterMultiMaster).SetParent(category)
             );
 
-            _FastButtonCollection.Add(temp);
+            _FastButtonCollection.Add(category);
         }
 
         /// <summary>

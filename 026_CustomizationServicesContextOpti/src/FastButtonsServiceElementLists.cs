@@ -10,26 +10,26 @@ namespace CustomizationServices.ContextOptionsService
     {
         private void AddEditCategoryToKeyList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
-            _FastButtonCollection.Add(temp);
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            _FastButtonCollection.Add(category);
 
-            IContextOption KeyTypeOptions = NewContextOption(ContextOptionType.KeyType).SetParent(temp);
-            temp.SubItems.Add(KeyTypeOptions);
+            IContextOption KeyTypeOptions = NewContextOption(ContextOptionType.KeyType).SetParent(category);
+            category.SubItems.Add(KeyTypeOptions);
             KeyTypeOptions.SubItems.Add(NewContextOption(ContextOptionType.PaintKeyType).SetParent(KeyTypeOptions));
             KeyTypeOptions.SubItems.Add(NewContextOption(ContextOptionType.ChipKeyType).SetParent(KeyTypeOptions));
             KeyTypeOptions.SubItems.Add(NewContextOption(ContextOptionType.IbuttonKeyType).SetParent(KeyTypeOptions));
             KeyTypeOptions.SubItems.Add(NewContextOption(ContextOptionType.BackList).SetParent(KeyTypeOptions));
 
-            temp.SubItems.Add(NewContextOption(ContextOptionType.SetCPBit).SetParent(temp));
+            category.SubItems.Add(NewContextOption(ContextOptionType.SetCPBit).SetParent(category));
         }
 
         private void AddEditCategoryToCylinderList()
         {
-            IContextOption temp = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
-            _FastButtonCollection.Add(temp);
+            IContextOption category = NewContextOption(CategoryContextOptionsType.Edit).SetText(CategoryContextOptionsType.Edit.ToString());
+            _FastButtonCollection.Add(category);
 
-            temp.SubItems.Add(NewContextOption(ContextOptionType.SetChecked).SetParent(temp));
-            temp.SubItems.Add(NewContextOption(ContextOptionType.SetCPBit).SetParent(temp));
+            category.SubItems.Add(NewContextOption(ContextOptionType.SetChecked).SetParent(category));
+            category.SubItems.Add(NewContextOption(ContextOptionType.SetCPBit).SetParent(category));
         }
     }
 }
