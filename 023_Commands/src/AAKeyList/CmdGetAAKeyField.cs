@@ -77,9 +77,9 @@ namespace Commands.AAKeyList
             int idInstallation = int.Parse(p.ID.Substring(0, idx));
             int idAAKey = int.Parse(p.ID.Substring(idx + 1, p.ID.Length - (idx + 1)));
             
-            IGetAAKeyFieldResult rgf = aManager.AAKeysActions.GetAAKeyField(idInstallation, idAAKey, p.IDField);
+            IGetAAKeyFieldResult fieldResult = aManager.AAKeysActions.GetAAKeyField(idInstallation, idAAKey, p.IDField);
             // Process is used here rather than Send.
-            MessageManager.Process(new AAKeyGetFieldMessage(rgf));
+            MessageManager.Process(new AAKeyGetFieldMessage(fieldResult));
 
             // This busy-waits about 100 million iterations on the calling thread.
             ElapseTime();

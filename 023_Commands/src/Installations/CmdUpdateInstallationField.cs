@@ -67,11 +67,11 @@ namespace Commands.Installations
 
             // Strings compare by value. Other non-string values reach the reference comparison
             // below, where boxed values are never equal.
-            if (cmdParameters.NewValue is string newValue2)
+            if (cmdParameters.NewValue is string newText)
             {
-                string oldValue2 = (string)cmdParameters.OldValue;
+                string oldText = (string)cmdParameters.OldValue;
 
-                if (newValue2 == oldValue2)
+                if (newText == oldText)
                 {
                     return false;
                 }

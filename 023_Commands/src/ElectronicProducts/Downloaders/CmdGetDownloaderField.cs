@@ -30,16 +30,16 @@ namespace Commands.ElectronicProducts.Downloaders
 
     public Boolean OnCanExecute(Object parameter)
     {
-      ICmdParamsGetEntityField command = (CmdParamsGetEntityField)parameter;
+      ICmdParamsGetEntityField cmdParameters = (CmdParamsGetEntityField)parameter;
 
-      if (command == null)
+      if (cmdParameters == null)
         return false;
 
       // Only the exact empty string is refused; a null ID passes this check.
-      if (command.ID == String.Empty)
+      if (cmdParameters.ID == String.Empty)
         return false;
 
-      if (command.IDField <= 0)
+      if (cmdParameters.IDField <= 0)
         return false;
 
       return true;
@@ -50,17 +50,17 @@ namespace Commands.ElectronicProducts.Downloaders
       if (!this.OnCanExecute(parameter))
         return;
 
-      ICmdParamsGetEntityField command = (CmdParamsGetEntityField)parameter;
+      ICmdParamsGetEntityField cmdParameters = (CmdParamsGetEntityField)parameter;
       IActionManager actionManager = IoC.Resolve<IActionManager>();
 
       // The ID is split at the first ';'. Both parts must be integers, or Int32.Parse throws.
-      var separatorPosition = command.ID.IndexOf(";");
+      var separatorPosition = cmdParameters.ID.IndexOf(";");
 
-      var sectorID = Int32.Parse(command.ID.Substring(0, separatorPosition));
-      var downloaderIDGDC = Int32.Parse(command.ID.Substring(separatorPosition + 1, command.ID.Length - (separatorPosition + 1)));
+      var sectorID = Int32.Parse(cmdParameters.ID.Substring(0, separatorPosition));
+      var downloaderIDGDC = Int32.Parse(cmdParameters.ID.Substring(separatorPosition + 1, cmdParameters.ID.Length - (separatorPosition + 1)));
 
       // No result is published from here, unlike the firmware fetch.
-      actionManager.DownloadersActions.GetDownloaderField(sectorID, downloaderIDGDC, command.IDField);
+      actionManager.DownloadersActions.GetDownloaderField(sectorID, downloaderIDGDC, cmdParameters.IDField);
 
       //====================================================================================================================
       /* This method has to be called to simulate a pause between the consecutive downloads of Downloader or Downloader fields.

@@ -29,25 +29,25 @@ namespace Commands.ElectronicProducts.Downloaders
 
     public Boolean OnCanExecute(Object parameter)
     {
-      ICmdParamsUpdateEntityField command = (CmdParamsUpdateEntityField)parameter;
+      ICmdParamsUpdateEntityField cmdParameters = (CmdParamsUpdateEntityField)parameter;
 
-      if (command == null)
+      if (cmdParameters == null)
         return false;
 
-      if (command.ID == String.Empty)
+      if (cmdParameters.ID == String.Empty)
         return false;
 
-      if (command.IDField <= 0)
+      if (cmdParameters.IDField <= 0)
         return false;
 
-      switch (command.IDField)
+      switch (cmdParameters.IDField)
       {
         case (Int32)IDFieldDownloader.Name:
         case (Int32)IDFieldDownloader.Filename:
         case (Int32)IDFieldDownloader.HardwareVersion:
         {
           // Name, Filename and HardwareVersion must stay non-empty, and they expect string values.
-          if (String.IsNullOrEmpty((String)command.NewValue))
+          if (String.IsNullOrEmpty((String)cmdParameters.NewValue))
             return false;
         }
         break;
@@ -56,24 +56,24 @@ namespace Commands.ElectronicProducts.Downloaders
       }
 
       // A Boolean new value needs a Boolean old value too, because the old value is unboxed here.
-      if (command.NewValue is Boolean)
+      if (cmdParameters.NewValue is Boolean)
       {
-        Boolean newValue = (Boolean)command.NewValue;
-        Boolean oldValue = (Boolean)command.OldValue;
+        Boolean newValue = (Boolean)cmdParameters.NewValue;
+        Boolean oldValue = (Boolean)cmdParameters.OldValue;
 
         if (newValue == oldValue)
           return false;
       }
 
-      if (command.NewValue is String)
+      if (cmdParameters.NewValue is String)
       {
-        var newValue = (String)command.NewValue;
-        var oldValue = (String)command.OldValue;
+        var newValue = (String)cmdParameters.NewValue;
+        var oldValue = (String)cmdParameters.OldValue;
 
         if (newValue == oldValue)
           return false;
       }
-      else if (Object.Equals(command.NewValue, command.OldValue))
+      else if (Object.Equals(cmdParameters.NewValue, cmdParameters.OldValue))
         return false;
 
       return true;
@@ -84,18 +84,18 @@ namespace Commands.ElectronicProducts.Downloaders
       if (!this.OnCanExecute(parameter))
         return;
 
-      ICmdParamsUpdateEntityField command = (CmdParamsUpdateEntityField)parameter;
+      ICmdParamsUpdateEntityField cmdParameters = (CmdParamsUpdateEntityField)parameter;
 
       // ID has the form "sector;downloaderID", for example "3;17" gives 3 and 17. The values are
       // passed on without any conversion.
-      var separatorPosition = command.ID.IndexOf(";");
+      var separatorPosition = cmdParameters.ID.IndexOf(";");
 
-      var sectorID = Int32.Parse(command.ID.Substring(0, separatorPosition));
-      var downloaderIDGDC = Int32.Parse(command.ID.Substring(separatorPosition + 1, command.ID.Length - (separatorPosition + 1)));
-      var oldValue = command.OldValue;
-      var newValue = command.NewValue;
+      var sectorID = Int32.Parse(cmdParameters.ID.Substring(0, separatorPosition));
+      var downloaderIDGDC = Int32.Parse(cmdParameters.ID.Substring(separatorPosition + 1, cmdParameters.ID.Length - (separatorPosition + 1)));
+      var oldValue = cmdParameters.OldValue;
+      var newValue = cmdParameters.NewValue;
 
-      ActionManager.DownloadersActions.SetDownloaderField((IDownloader)command.Entity, sectorID, downloaderIDGDC, command.IDField, oldValue, newValue);
+      ActionManager.DownloadersActions.SetDownloaderField((IDownloader)cmdParameters.Entity, sectorID, downloaderIDGDC, cmdParameters.IDField, oldValue, newValue);
     }
 
     #endregion

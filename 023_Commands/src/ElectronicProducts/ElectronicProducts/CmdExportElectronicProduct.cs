@@ -109,13 +109,13 @@ namespace Commands.ElectronicProducts.ElectronicProducts
             {
                 SaveFileDialog dialog = new SaveFileDialog();
 
-                IDefaultSelectionsService filter = ServiceManager.GetService<IDefaultSelectionsService>();
+                IDefaultSelectionsService defaultSelections = ServiceManager.GetService<IDefaultSelectionsService>();
 
                 // The last storage folder is used only if the selections service has one saved;
                 // otherwise the dialog picks its own start folder.
-                if (filter.ExistsPath("ElectronicProductsStorage"))
+                if (defaultSelections.ExistsPath("ElectronicProductsStorage"))
                 {
-                    dialog.InitialDirectory = filter.GetPath("ElectronicProductsStorage");
+                    dialog.InitialDirectory = defaultSelections.GetPath("ElectronicProductsStorage");
                 }
 
                 dialog.DefaultExt = "epf";

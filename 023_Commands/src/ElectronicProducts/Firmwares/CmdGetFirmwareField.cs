@@ -29,17 +29,17 @@ namespace Commands.ElectronicProducts.Firmwares
 
     public Boolean OnCanExecute(Object parameter)
     {
-      ICmdParamsGetEntityField command = (CmdParamsGetEntityField)parameter;
+      ICmdParamsGetEntityField cmdParameters = (CmdParamsGetEntityField)parameter;
 
-      if (command == null)
+      if (cmdParameters == null)
         return false;
 
       // Only the exact empty string is refused here; a null ID passes this check.
-      if (command.ID == String.Empty)
+      if (cmdParameters.ID == String.Empty)
         return false;
 
       // Field identifiers start at 1, so zero and negative values are refused.
-      if (command.IDField <= 0)
+      if (cmdParameters.IDField <= 0)
         return false;
 
       return true;
@@ -50,17 +50,17 @@ namespace Commands.ElectronicProducts.Firmwares
       if (!this.OnCanExecute(parameter))
         return;
 
-      ICmdParamsGetEntityField command = (CmdParamsGetEntityField)parameter;
+      ICmdParamsGetEntityField cmdParameters = (CmdParamsGetEntityField)parameter;
       IActionManager actionManager = IoC.Resolve<IActionManager>();
 
       // The ID is split at the first ';'. Text before it is the sector and text after it is the
       // firmware ID; both must be integers, or Int32.Parse throws.
-      var separatorPosition = command.ID.IndexOf(";");
+      var separatorPosition = cmdParameters.ID.IndexOf(";");
 
-      var sectorID = Int32.Parse(command.ID.Substring(0, separatorPosition));
-      var firmwareIDGDC = Int32.Parse(command.ID.Substring(separatorPosition + 1, command.ID.Length - (separatorPosition + 1)));
+      var sectorID = Int32.Parse(cmdParameters.ID.Substring(0, separatorPosition));
+      var firmwareIDGDC = Int32.Parse(cmdParameters.ID.Substring(separatorPosition + 1, cmdParameters.ID.Length - (separatorPosition + 1)));
 
-      var result = actionManager.FirmwareActions.GetFirmwareField(sectorID, firmwareIDGDC, command.IDField);
+      var result = actionManager.FirmwareActions.GetFirmwareField(sectorID, firmwareIDGDC, cmdParameters.IDField);
 
 
       // Process is used here, while other commands in this set use Send for their messages.

@@ -31,18 +31,18 @@ namespace Commands.ElectronicProducts.Firmwares
     public Boolean OnCanExecute(Object parameter)
     {
       // A direct cast, so a parameter of another type throws.
-      ICmdParamsUpdateEntityField command = (CmdParamsUpdateEntityField)parameter;
+      ICmdParamsUpdateEntityField cmdParameters = (CmdParamsUpdateEntityField)parameter;
 
-      if (command == null)
+      if (cmdParameters == null)
         return false;
 
-      if (command.ID == String.Empty)
+      if (cmdParameters.ID == String.Empty)
         return false;
 
-      if (command.IDField <= 0)
+      if (cmdParameters.IDField <= 0)
         return false;
 
-      switch (command.IDField)
+      switch (cmdParameters.IDField)
       {
         case (Int32)IDFieldFirmware.Application:
         case (Int32)IDFieldFirmware.FileName:
@@ -50,7 +50,7 @@ namespace Commands.ElectronicProducts.Firmwares
         {
           // Application, FileName and System must stay non-empty. These three fields expect a
           // string value here.
-          if (String.IsNullOrEmpty((String)command.NewValue))
+          if (String.IsNullOrEmpty((String)cmdParameters.NewValue))
             return false;
           }
           break;
@@ -59,10 +59,10 @@ namespace Commands.ElectronicProducts.Firmwares
       }
 
       // For a Boolean value the old value is unboxed as well, so OldValue must also be a Boolean.
-      if (command.NewValue is Boolean)
+      if (cmdParameters.NewValue is Boolean)
       {
-        Boolean newValue = (Boolean)command.NewValue;
-        Boolean oldValue = (Boolean)command.OldValue;
+        Boolean newValue = (Boolean)cmdParameters.NewValue;
+        Boolean oldValue = (Boolean)cmdParameters.OldValue;
 
         if (newValue == oldValue)
           return false;
@@ -70,15 +70,15 @@ namespace Commands.ElectronicProducts.Firmwares
 
       // Strings are compared by value. Every other type is compared with Object.Equals, which also
       // handles nulls.
-      if (command.NewValue is String)
+      if (cmdParameters.NewValue is String)
       {
-        var newValue = (String)command.NewValue;
-        var oldValue = (String)command.OldValue;
+        var newValue = (String)cmdParameters.NewValue;
+        var oldValue = (String)cmdParameters.OldValue;
 
         if (newValue == oldValue)
           return false;
       }
-      else if (Object.Equals(command.NewValue, command.OldValue))
+      else if (Object.Equals(cmdParameters.NewValue, cmdParameters.OldValue))
         return false;
 
       return true;
@@ -89,26 +89,26 @@ namespace Commands.ElectronicProducts.Firmwares
       if (!this.OnCanExecute(parameter))
         return;
 
-      ICmdParamsUpdateEntityField command = (CmdParamsUpdateEntityField)parameter;
+      ICmdParamsUpdateEntityField cmdParameters = (CmdParamsUpdateEntityField)parameter;
       IActionManager actionManager = IoC.Resolve<IActionManager>();
 
       // ID has the form "sector;firmwareID", for example "3;17". Int32.Parse throws if either part
       // is not a number.
-      var separatorPosition = command.ID.IndexOf(";");
+      var separatorPosition = cmdParameters.ID.IndexOf(";");
 
-      var sectorID = Int32.Parse(command.ID.Substring(0, separatorPosition));
-      var firmwareIDGDC = Int32.Parse(command.ID.Substring(separatorPosition + 1, command.ID.Length - (separatorPosition + 1)));
-      var oldValue = command.OldValue;
-      var newValue = command.NewValue;
+      var sectorID = Int32.Parse(cmdParameters.ID.Substring(0, separatorPosition));
+      var firmwareIDGDC = Int32.Parse(cmdParameters.ID.Substring(separatorPosition + 1, cmdParameters.ID.Length - (separatorPosition + 1)));
+      var oldValue = cmdParameters.OldValue;
+      var newValue = cmdParameters.NewValue;
 
       // CLIQConnect specific patch
-      if (command.IDField == (Int32)IDFieldFirmware.PDOptions)
+      if (cmdParameters.IDField == (Int32)IDFieldFirmware.PDOptions)
       {
         oldValue = (Byte)(RemotePDOptionsType)oldValue;
         newValue = (Byte)(RemotePDOptionsType)newValue;
       }
 
-      actionManager.FirmwareActions.SetFirmwareField((IFirmware)command.Entity, sectorID, firmwareIDGDC, command.IDField, oldValue, newValue);
+      actionManager.FirmwareActions.SetFirmwareField((IFirmware)cmdParameters.Entity, sectorID, firmwareIDGDC, cmdParameters.IDField, oldValue, newValue);
     }
 
     #endregion

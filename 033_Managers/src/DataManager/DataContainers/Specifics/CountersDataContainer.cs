@@ -15,8 +15,8 @@ namespace DataManager.DataContainers.Specifics
         public CountersDataContainer(IClassFactory classFactory)
         {
 
-            var publishingEntityContainer = classFactory.Containers.EntityContainers.Resolve<IInstallationCountersEntityContainer>();
-            AddEntityContainer<IInstallationCountersEntityContainer>(publishingEntityContainer);
+            var installationCountersEntityContainer = classFactory.Containers.EntityContainers.Resolve<IInstallationCountersEntityContainer>();
+            AddEntityContainer<IInstallationCountersEntityContainer>(installationCountersEntityContainer);
 
         }
 
