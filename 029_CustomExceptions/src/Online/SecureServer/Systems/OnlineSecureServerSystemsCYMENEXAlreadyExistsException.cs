@@ -1,5 +1,3 @@
-using _Types = CustomExceptions;
-
 using System;
 
 namespace CustomExceptions.Online.SecureServer.Systems
@@ -38,7 +36,7 @@ namespace CustomExceptions.Online.SecureServer.Systems
    
     public override string ToString()
     {
-      _Types.ExceptionData exceptionData = new _Types.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
       
       // An empty string passes this check and is printed as "CYMENEX = ".
       if (CYMENEX != null)

@@ -1,5 +1,3 @@
-using _Types = CustomExceptions;
-
 using System;
 
 namespace CustomExceptions.Online.Validation.Users
@@ -40,7 +38,7 @@ namespace CustomExceptions.Online.Validation.Users
    
     public override string ToString()
     {
-      _Types.ExceptionData exceptionData = new _Types.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
       
       // Both null and empty names are left out of the text.
       if (!String.IsNullOrEmpty(Username))

@@ -1,4 +1,3 @@
-using _Types = CustomExceptions;
 using System;
 
 namespace CustomExceptions.Online.Validation.Users
@@ -40,7 +39,7 @@ namespace CustomExceptions.Online.Validation.Users
     /// <returns></returns>
     public override string ToString()
     {
-      _Types.ExceptionData exceptionData = new _Types.ExceptionData(this);
+      ExceptionData exceptionData = new ExceptionData(this);
       
       // An actual IDRight of -255 is treated as unset and is not printed.
       if (IDRight != -255)
