@@ -33,15 +33,14 @@ namespace Commands.AAKeyList
             if (p.AAKey == null)
                 return false;
 
-            // The programming information is cast to ICLIQBaseProgrammingInformation; a null or
-            // other type throws here.
-            if (((ICLIQBaseProgrammingInformation)p.AAKey.CLIQProgrammingInformation).ProgrammingMode != CLIQProgrammingMode.By_Key)
+            // A key without programming information throws here.
+            if (p.AAKey.CLIQProgrammingInformation.ProgrammingMode != CLIQProgrammingMode.By_Key)
             {
                 return false;
             }
 
             // A key that is not yet programmed has no PIN to show.
-            if (((ICLIQBaseProgrammingInformation)p.AAKey.CLIQProgrammingInformation).Programmed == false)
+            if (p.AAKey.CLIQProgrammingInformation.Programmed == false)
             {
                 return false;
             }    

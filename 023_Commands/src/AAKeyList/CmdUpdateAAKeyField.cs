@@ -49,7 +49,7 @@ namespace Commands.AAKeyList
             int id = int.Parse(param.ID.Substring(0, posIndex));
             int idInstallation = int.Parse(param.ID.Substring(posIndex + 1, param.ID.Length - (posIndex + 1)));
 
-            ActionManager.AAKeysActions.SetAAKeyField((IAAKey)(object)param.Entity, id, idInstallation, param.IDField, param.OldValue, param.NewValue);
+            ActionManager.AAKeysActions.SetAAKeyField((IAAKey)param.Entity, id, idInstallation, param.IDField, param.OldValue, param.NewValue);
 
         }
 

@@ -42,7 +42,7 @@ namespace Commands.KeyList
 			Interfaces.UI.KeyList.IKeyListItem keyListItem = ((Interfaces.LoadOnDemanController.UIModel.IKeyListItemMultiLevel)cmdParamsKeyListChangeCLIQNodeState.KeyListItemMultiLevel).KeyListItem;
 			// A key group without electronic keys has nothing to expand, so its state is left
 			// unchanged.
-			if (keyListItem.ItemType == KeyListItemType.KeyGroup && !(((Interfaces.UI.IListItem)keyListItem).Item as Interfaces.Entities.Systems.IKeyGroup).HasElectronicKeys)
+			if (keyListItem.ItemType == KeyListItemType.KeyGroup && !(keyListItem.Item as Interfaces.Entities.Systems.IKeyGroup).HasElectronicKeys)
 			{
 				return;
 			}

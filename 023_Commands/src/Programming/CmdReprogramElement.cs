@@ -94,19 +94,17 @@ namespace Commands.Programming
         /// </summary>
         private bool CheckThatElementCanBeProgrammed(object item)
         {
-            // The hard cast to ICLIQBaseProgrammingInformation throws if the programming
-            // information is of another type.
-            if (item is IRemotePD && ((ICLIQBaseProgrammingInformation)((IRemotePD)item).CLIQProgrammingInformation).ProgrammingMode == Types.Entities.CLIQ.CLIQProgrammingMode.Remote)
+            if (item is IRemotePD && ((IRemotePD)item).CLIQProgrammingInformation.ProgrammingMode == Types.Entities.CLIQ.CLIQProgrammingMode.Remote)
             {
                 return true;
             }
 
-            if (item is ICKey && ((ICLIQBaseProgrammingInformation)((ICKey)item).CLIQProgrammingInformation).ProgrammingMode == Types.Entities.CLIQ.CLIQProgrammingMode.Remote)
+            if (item is ICKey && ((ICKey)item).CLIQProgrammingInformation.ProgrammingMode == Types.Entities.CLIQ.CLIQProgrammingMode.Remote)
             {
                 return true;
             }
 
-            if (item is IElectronicKey && ((ICLIQBaseProgrammingInformation)((IElectronicKey)item).CLIQProgrammingInformation).ProgrammingMode == Types.Entities.CLIQ.CLIQProgrammingMode.Remote)
+            if (item is IElectronicKey && ((IElectronicKey)item).CLIQProgrammingInformation.ProgrammingMode == Types.Entities.CLIQ.CLIQProgrammingMode.Remote)
             {
                 return true;
             }

@@ -80,9 +80,7 @@ namespace Commands.Programming
                 return false;
             }
 
-            // The hard cast throws if the programming information does not implement
-            // ICLIQBaseProgrammingInformation.
-            if (((ICLIQBaseProgrammingInformation)aaKey.CLIQProgrammingInformation).ProgrammingMode == CLIQProgrammingMode.Remote)
+            if (aaKey.CLIQProgrammingInformation.ProgrammingMode == CLIQProgrammingMode.Remote)
             {
                 return false;
             }

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using CustomizationServices.ConfigurationService.ConfigurationDataParts;
 using Interfaces.ClassFactory;
 using Interfaces.Collections;
-using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
 using Interfaces.Entities.ElectronicProducts;
@@ -38,7 +37,7 @@ namespace CustomizationServices.ConfigurationService
         }
 
         private IConfigurationEntityContainer Container =>
-            ((IDataContainer)_classFactory.Managers.DataManager().GetDataContainer<ICustomizationDataContainer>()).GetEntityContainer<IConfigurationEntityContainer>();
+            _classFactory.Managers.DataManager().GetDataContainer<ICustomizationDataContainer>().GetEntityContainer<IConfigurationEntityContainer>();
 
         public IConfigurationData ConfigurationData => _data;
 

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Interfaces.ClassFactory;
-using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
 using Interfaces.Entities.AdminTool;
@@ -32,7 +31,7 @@ namespace CustomizationServices.InstallationRightsService
         }
 
         private IInstallationRightsEntityContainer Container =>
-            ((IDataContainer)_classFactory.Managers.DataManager().GetDataContainer<ICustomizationDataContainer>()).GetEntityContainer<IInstallationRightsEntityContainer>();
+            _classFactory.Managers.DataManager().GetDataContainer<ICustomizationDataContainer>().GetEntityContainer<IInstallationRightsEntityContainer>();
 
         public Boolean IsDataLoaded { get; private set; }
         public Int32 RecordVersion { get; set; }

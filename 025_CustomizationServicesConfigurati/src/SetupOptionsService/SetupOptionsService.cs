@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Xml.Linq;
 using CustomExceptions.Customization.SetupOptions;
 using Interfaces.ClassFactory;
-using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
 using Interfaces.Services.SetupOptions;
@@ -28,7 +27,7 @@ namespace CustomizationServices.SetupOptionsService
         public SetupOptionsService(IClassFactory classFactory)
         {
             Func<ISetupOptionsEntityContainer> container = () =>
-                ((IDataContainer)classFactory.Managers.DataManager().GetDataContainer<ICustomizationDataContainer>()).GetEntityContainer<ISetupOptionsEntityContainer>();
+                classFactory.Managers.DataManager().GetDataContainer<ICustomizationDataContainer>().GetEntityContainer<ISetupOptionsEntityContainer>();
             InstallationOptions = new InstallationSetupOptions(container);
             UserOptions = new UserSetupOptions(container);
             ComputerOptions = new ComputerSetupOptions(container);

@@ -167,7 +167,7 @@ namespace DatabaseManager.SQLServer
 
                 bool returnedValue = false;
                 // GetInteger(0) reads the first row of the result.
-                if ((int) result.GetInteger(0) == 1)
+                if (result.GetInteger(0) == 1)
                 {
                     returnedValue = true;
                 }

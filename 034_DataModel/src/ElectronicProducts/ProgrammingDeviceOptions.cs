@@ -527,7 +527,7 @@ namespace DataModel.ElectronicProducts
         {
             // Only called through the Installation getter, after it has checked that the ID is not
             // 0.
-            return InstallationService.GetInstallationByID((int)_Ref_IDInstallation);
+            return InstallationService.GetInstallationByID(_Ref_IDInstallation);
         }
 
         #endregion Installation listener.

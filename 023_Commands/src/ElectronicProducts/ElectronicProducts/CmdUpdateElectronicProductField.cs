@@ -61,7 +61,7 @@ namespace Commands.ElectronicProducts.ElectronicProducts
             {
                 // For non-string values this compares references, so two boxed equal numbers still
                 // count as a change.
-                if ((object)Values.NewValue == (object)Values.OldValue) return false;
+                if (Values.NewValue == Values.OldValue) return false;
             }
             return true;
         }

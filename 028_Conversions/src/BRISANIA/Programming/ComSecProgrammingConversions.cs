@@ -18,7 +18,7 @@ namespace Conversions.BRISANIA.Programming
 		public static ComSecProgrammingMode IntToProgrammingMode(int mode)
 		{
 			// Only the lower four bits hold the mode
-			mode &= (int)0x0F;
+			mode &= 0x0F;
 
 			// After masking, values 5 to 15 are the only ones that reach the exception, and the
 			// cast to byte is lossless because the masked value is at most 15. For example, 0x21

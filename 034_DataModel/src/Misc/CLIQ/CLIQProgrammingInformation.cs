@@ -132,10 +132,10 @@ namespace DataModel.Misc.CLIQ
             // Each sub-object is cloned; the setters move the clone's handlers onto the new
             // sub-objects, so changes inside them are forwarded.
             programmingInformationClone.SerialNumber = SerialNumber;
-            (programmingInformationClone as CLIQProgrammingInformation).HardwareInformation = HardwareInformation.Clone();
-            (programmingInformationClone as CLIQProgrammingInformation).OptionsInformation = OptionsInformation.Clone();
-            (programmingInformationClone as CLIQProgrammingInformation).WaferInformation = WaferInformation.Clone();
-            (programmingInformationClone as CLIQProgrammingInformation).FirmwareInformation = FirmwareInformation.Clone();
+            programmingInformationClone.HardwareInformation = HardwareInformation.Clone();
+            programmingInformationClone.OptionsInformation = OptionsInformation.Clone();
+            programmingInformationClone.WaferInformation = WaferInformation.Clone();
+            programmingInformationClone.FirmwareInformation = FirmwareInformation.Clone();
 
             return programmingInformationClone;
         }
