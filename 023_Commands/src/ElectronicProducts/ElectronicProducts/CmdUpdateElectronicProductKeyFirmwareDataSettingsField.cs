@@ -93,11 +93,11 @@ namespace Commands.ElectronicProducts.ElectronicProducts
             CmdParamsUpdateEntityField cmdParameters = (CmdParamsUpdateEntityField)parameter;
 
             // Get the electronic product ID from the field ID.
-            int lockSO = cmdParameters.ID.IndexOf(";");
+            int separatorIndex = cmdParameters.ID.IndexOf(";");
             // ID has the form "a;b"; only the part after the first ';' is kept as the product ID,
             // for example "4;17" gives 17.
-            Int32.Parse(cmdParameters.ID.Substring(0, lockSO));
-            Int32 ElectronicProductID = Int32.Parse(cmdParameters.ID.Substring(lockSO + 1, cmdParameters.ID.Length - (lockSO + 1)));
+            Int32.Parse(cmdParameters.ID.Substring(0, separatorIndex));
+            Int32 ElectronicProductID = Int32.Parse(cmdParameters.ID.Substring(separatorIndex + 1, cmdParameters.ID.Length - (separatorIndex + 1)));
 
             // UID.
             if (cmdParameters.IDField == 1)

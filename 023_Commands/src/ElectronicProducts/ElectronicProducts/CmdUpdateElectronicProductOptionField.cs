@@ -93,11 +93,11 @@ namespace Commands.ElectronicProducts.ElectronicProducts
             CmdParamsUpdateEntityField cmdParameters = (CmdParamsUpdateEntityField)parameter;
 
             // Get the electronic product ID from the field ID.
-            int lockSO = cmdParameters.ID.IndexOf(";");
+            int separatorIndex = cmdParameters.ID.IndexOf(";");
             // Only the part after the first ';' of ID is kept as the product ID, for example
             // "4;17" gives 17.
-            Int32.Parse(cmdParameters.ID.Substring(0, lockSO));
-            Int32 ElectronicProductID = Int32.Parse(cmdParameters.ID.Substring(lockSO + 1, cmdParameters.ID.Length - (lockSO + 1)));
+            Int32.Parse(cmdParameters.ID.Substring(0, separatorIndex));
+            Int32 ElectronicProductID = Int32.Parse(cmdParameters.ID.Substring(separatorIndex + 1, cmdParameters.ID.Length - (separatorIndex + 1)));
 
             // Get the new Value.
             object newValue = cmdParameters.NewValue;
