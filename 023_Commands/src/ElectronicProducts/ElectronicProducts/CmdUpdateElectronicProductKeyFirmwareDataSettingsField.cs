@@ -124,7 +124,7 @@ namespace Commands.ElectronicProducts.ElectronicProducts
                 {
                     // Group sizes are saved only from 0 through 32767, the positive range of a
                     // signed 16-bit value.
-                    if (int.Parse((string)cmdParameters.NewValue) >= ushort.MinValue && int.Parse((string)cmdParameters.NewValue) <= 32767)
+                    if (int.Parse((string)cmdParameters.NewValue) >= ushort.MinValue && int.Parse((string)cmdParameters.NewValue) <= short.MaxValue)
                     {
                         ActionManager.ElectronicProductActions.SetElectronicProductKeyFirmwareDataSettingsField((IElectronicProduct)cmdParameters.Entity, ElectronicProductID, cmdParameters.IDField, cmdParameters.OldValue, cmdParameters.NewValue);
                     }
