@@ -12,7 +12,7 @@ namespace CustomExceptions
         /// many values follow.
         /// </summary>
         private bool _CustomDataHeaderAdded;
-        private StringBuilder _S = new StringBuilder();
+        private StringBuilder _Text = new StringBuilder();
 
         /// <summary>
         /// Default constructor for exception data
@@ -32,9 +32,9 @@ namespace CustomExceptions
         public void AddCustomData(string data)
         {
             if (!_CustomDataHeaderAdded)
-                _S.AppendLine("***** Custom Data *****");
+                _Text.AppendLine("***** Custom Data *****");
             _CustomDataHeaderAdded = true;
-            _S.AppendLine(data);
+            _Text.AppendLine(data);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace CustomExceptions
         /// <returns>String</returns>
         public override string ToString()
         {
-            return _S.ToString();
+            return _Text.ToString();
         }
 
         /// <summary>
@@ -52,11 +52,11 @@ namespace CustomExceptions
         /// <param name="e">Exception</param>
         private void GenerateHeader(System.Exception e)
         {
-            _S.AppendLine("Full name: " + e.GetType().FullName);
-            _S.AppendLine("Message: " + e.Message);
+            _Text.AppendLine("Full name: " + e.GetType().FullName);
+            _Text.AppendLine("Message: " + e.Message);
             // Inner exceptions are written between the message and the stack trace.
             Append(e.InnerException);
-            _S.AppendLine("Stack Trace: " + e.StackTrace);
+            _Text.AppendLine("Stack Trace: " + e.StackTrace);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace CustomExceptions
             {
                 // Formatting the exception calls its own ToString, so each printed inner exception
                 // also carries its own inner chain.
-                _S.AppendLine(string.Format("InnerException: {0}", e));
+                _Text.AppendLine(string.Format("InnerException: {0}", e));
             }
         }
     }

@@ -101,13 +101,13 @@ namespace CustomizationServices.InstallationRightsService
 
         private static IInstallationRightsItem NewItem(InstallationRightId id)
         {
-            bool text = id == InstallationRightId.BrandingCode || id == InstallationRightId.PlayBeepSuccessfulReadCredential;
+            bool asText = id == InstallationRightId.BrandingCode || id == InstallationRightId.PlayBeepSuccessfulReadCredential;
             return new InstallationRightsItem
             {
                 InstallationRightId = id,
                 Name = id.ToString(),
-                UserControlType = text ? UserControlType.TextBox : UserControlType.CheckBox,
-                UserControl = text ? (IUserControl)new TextBoxUserControl { ID = (int)id } : new CheckBoxUserControl { ID = (int)id, Text = id.ToString() }
+                UserControlType = asText ? UserControlType.TextBox : UserControlType.CheckBox,
+                UserControl = asText ? (IUserControl)new TextBoxUserControl { ID = (int)id } : new CheckBoxUserControl { ID = (int)id, Text = id.ToString() }
             };
         }
 

@@ -124,7 +124,7 @@ namespace DatabaseManager.Exceptions
         /// <summary>
         /// String builder object
         /// </summary>
-        private StringBuilder _S = new StringBuilder();
+        private StringBuilder _Text = new StringBuilder();
 
         /// <summary>
         /// Constructor
@@ -145,11 +145,11 @@ namespace DatabaseManager.Exceptions
             // after that go straight below it.
             if (!_CustomDataHeaderAdded)
             {
-                _S.AppendLine("***** Custom Data *****");
+                _Text.AppendLine("***** Custom Data *****");
             }
 
             _CustomDataHeaderAdded = true;
-            _S.AppendLine(data);
+            _Text.AppendLine(data);
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace DatabaseManager.Exceptions
         /// <returns>Exception data</returns>
         public override string ToString()
         {
-            return _S.ToString();
+            return _Text.ToString();
         }
 
         /// <summary>
@@ -167,11 +167,11 @@ namespace DatabaseManager.Exceptions
         /// <param name="e">Exception data</param>
         private void GenerateHeader(Exception e)
         {
-            _S.AppendLine("Full name: " + e.GetType().FullName);
-            _S.AppendLine("Message: " + e.Message);
+            _Text.AppendLine("Full name: " + e.GetType().FullName);
+            _Text.AppendLine("Message: " + e.Message);
             // StackTrace is null until the exception has been thrown, which leaves this line
             // empty.
-            _S.AppendLine("Stack Trace: " + e.StackTrace);
+            _Text.AppendLine("Stack Trace: " + e.StackTrace);
         } 
     }
 }
