@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Interfaces.ClassFactory;
-using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
 using Interfaces.Entities.AdminTool;
@@ -32,7 +31,7 @@ namespace CustomizationServices.InstallationRightsService
         }
 
         private IInstallationRightsEntityContainer Container =>
-            ((IDataContainer)_classFactory.Managers.DataManager().GetDataContainer<ICustomizationDataContainer>()).GetEntityContainer<IInstallationRightsEntityContainer>();
+            _classFactory.Managers.DataManager().GetDataContainer<ICustomizationDataContainer>().GetEntityContainer<IInstallationRightsEntityContainer>();
 
         public Boolean IsDataLoaded { get; private set; }
         public Int32 RecordVersion { get; set; }
@@ -102,13 +101,13 @@ namespace CustomizationServices.InstallationRightsService
 
         private static IInstallationRightsItem NewItem(InstallationRightId id)
         {
-            bool text = id == InstallationRightId.BrandingCode || id == InstallationRightId.PlayBeepSuccessfulReadCredential;
+            bool asText = id == InstallationRightId.BrandingCode || id == InstallationRightId.PlayBeepSuccessfulReadCredential;
             return new InstallationRightsItem
             {
                 InstallationRightId = id,
                 Name = id.ToString(),
-                UserControlType = text ? UserControlType.TextBox : UserControlType.CheckBox,
-                UserControl = text ? (IUserControl)new TextBoxUserControl { ID = (int)id } : new CheckBoxUserControl { ID = (int)id, Text = id.ToString() }
+                UserControlType = asText ? UserControlType.TextBox : UserControlType.CheckBox,
+                UserControl = asText ? (IUserControl)new TextBoxUserControl { ID = (int)id } : new CheckBoxUserControl { ID = (int)id, Text = id.ToString() }
             };
         }
 
