@@ -290,7 +290,7 @@ namespace LoadOnDemandControllers
                     {
                         // NodeTypeToID maps a row type to its group ID, so a change on either a
                         // node or a row updates the group's status.
-                        this.LoadOnDemandControllerNodeManager.UpdateNode((int)NodeTypeToID(item.BootloaderListItem.ItemType), item.BootloaderListItem.NodeState);
+                        this.LoadOnDemandControllerNodeManager.UpdateNode(NodeTypeToID(item.BootloaderListItem.ItemType), item.BootloaderListItem.NodeState);
 
                         break;
                     }

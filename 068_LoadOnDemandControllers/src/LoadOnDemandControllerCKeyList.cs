@@ -240,7 +240,7 @@ namespace LoadOnDemandControllers
         /// </summary>
         public int FindItem(ICKeyListItem selectedItem)
         {
-            int pos = (int)this.Position;
+            int pos = this.Position;
 
             if (this.BufferItems == null)
             {
@@ -258,7 +258,7 @@ namespace LoadOnDemandControllers
                     // IncPosition is updated only when the window moved forward.
                     if (this.Position - pos > 0)
                     {
-                        this.IncPosition = (int)this.Position - 1;
+                        this.IncPosition = this.Position - 1;
                     }
 
                     for (int j = 0; j < this.VisibleItems.Count; j++)
@@ -331,7 +331,7 @@ namespace LoadOnDemandControllers
 
             if (item.Lockings.Programmed && !item.Lockings.Exported)
             {
-                ((ICKey)item.Item).NotPublished = true;
+                item.Item.NotPublished = true;
             }
         }
 

@@ -250,7 +250,7 @@ namespace LoadOnDemandControllers
                             else
                             {
                                 basicInfo.BufferInfo.Position = basicInfo.NumElectronicProducts;
-                                basicInfo.BufferInfo.BufferTop = (int)Math.Max(1, (basicInfo.NumElectronicProducts - basicInfo.BufferInfo.BufferSize + 1));
+                                basicInfo.BufferInfo.BufferTop = Math.Max(1, (basicInfo.NumElectronicProducts - basicInfo.BufferInfo.BufferSize + 1));
                                 basicInfo.BufferInfo.BufferBottom = basicInfo.NumElectronicProducts;
                             }
 
@@ -1888,7 +1888,7 @@ namespace LoadOnDemandControllers
                 {
                     // If space is still left, the window moves back by the free rows, but never
                     // above row 1. Example: Position 4 with 6 free rows moves -3.
-                    int forwardItemsToMove = Math.Min(((int)this.Position - 1), (int)(this.NumVisibleItems - this.VisibleItems.Count())) * -1;
+                    int forwardItemsToMove = Math.Min(((int)this.Position - 1), (this.NumVisibleItems - this.VisibleItems.Count())) * -1;
                     this.SetPositionWithoutChanged = this.Position + forwardItemsToMove;
                     this.MoveList(forwardItemsToMove, true, false);
                 }

@@ -152,7 +152,7 @@ namespace Heimdal.Utils
       answer[0] = 0x92;
       answer[1] = command[1];
       answer[2] = 0xFE;
-      CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes((int)0), 0, ref answer, 3, 4);
+      CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes(0), 0, ref answer, 3, 4);
       answer[7] = GetCommandCKS(answer);
 
       return answer;
@@ -167,7 +167,7 @@ namespace Heimdal.Utils
       answer[2] = 0x00;
       // BitConverter follows machine byte order, which is little-endian on the platforms .NET
       // Framework runs on. For example, 12 data bytes give 0C 00 00 00.
-      CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes((int)(data.Length)), 0, ref answer, 3, 4);
+      CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes(data.Length), 0, ref answer, 3, 4);
       CLIQAPIArrayUtils.CopyArrayIntoArray(data, 0, ref answer, 7, data.Length);
       // The checksum goes in the last byte, after the data, because GetCommandCKS reads the length
       // in bytes 3-6 to know how much data to add.
@@ -183,7 +183,7 @@ namespace Heimdal.Utils
       answer[0] = 0x92;
       answer[1] = command[1];
       answer[2] = 0x00;
-      CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes((int)0), 0, ref answer, 3, 4);
+      CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes(0), 0, ref answer, 3, 4);
       answer[answer.Length - 1] = GetCommandCKS(answer);
 
       return answer;
@@ -204,7 +204,7 @@ namespace Heimdal.Utils
       answer[0] = 0x92;
       answer[1] = command[1];
       answer[2] = (byte)errorCode;
-      CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes((int)0), 0, ref answer, 3, 4);
+      CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes(0), 0, ref answer, 3, 4);
       answer[7] = GetCommandCKS(answer);
 
       return answer;
@@ -233,7 +233,7 @@ namespace Heimdal.Utils
 
     private byte GetResultFromAnswer(byte[] answer)
     {
-      return (byte)(answer[2]);
+      return answer[2];
     }
 
     /// <summary>
