@@ -12,6 +12,8 @@ using CLIQAPI.Utils.Conversions;
 using CLIQAPI.Types.General;
 using CLIQAPI.Types.Diagnostics;
 using CLIQAPI.Types.RemotePD;
+using CLIQAPI.Constants;
+using CLIQAPIConstants;
 
 namespace Heimdal.Utils
 {
@@ -69,7 +71,7 @@ namespace Heimdal.Utils
           #endregion            
           default:
             commandAnswer = BuildUnknownCommandCodeAnswer(command);
-            result = 0x20;
+            result = CLIQAPICustomCommandResults.CustomCommandResult_UnknownCommandCode;
             return true;
         }
       }
@@ -83,11 +85,11 @@ namespace Heimdal.Utils
     {
       byte[] answer = new byte[6];
 
-      answer[0] = 0x98;
+      answer[0] = CLIQAPICommunicationConstants.KCommunications_CustomResponseCommandKey;
       answer[1] = command[1];
       answer[2] = command[2];
 
-      answer[3] = 0x20;
+      answer[3] = CLIQAPICustomCommandResults.CustomCommandResult_UnknownCommandCode;
       answer[4] = 0;
       answer[5] = GetCommandCKS(answer);
 
@@ -98,12 +100,12 @@ namespace Heimdal.Utils
     {
       byte[] answer = new byte[6];
 
-      answer[0] = 0x98;
+      answer[0] = CLIQAPICommunicationConstants.KCommunications_CustomResponseCommandKey;
       answer[1] = command[1];
       answer[2] = command[2];
 
       // 0x11 is the OK status for this answer format, whereas unknown commands use 0x20.
-      answer[3] = 0x11;
+      answer[3] = CLIQAPICustomCommandResults.CustomCommandResult_OK;
       answer[4] = 0x00;
       answer[5] = GetCommandCKS(answer);
 

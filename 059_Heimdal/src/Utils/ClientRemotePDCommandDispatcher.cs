@@ -15,6 +15,8 @@ using CLIQAPI.Utils.Conversions;
 using CLIQAPI.Types.General;
 using CLIQAPI.Types.Diagnostics;
 using CLIQAPI.Types.RemotePD;
+using CLIQAPI.Constants;
+using CLIQAPIConstants;
 
 namespace Heimdal.Utils
 {
@@ -131,13 +133,13 @@ namespace Heimdal.Utils
 
           default:
             commandAnswer = BuildUnknownCommandCodeAnswer(command);
-            return 0xFE;
+            return CLIQAPIRemotePDCommandResults.RemotePDCommandResult_UnknownCommandCode;
         }
       }
       catch
       {
         commandAnswer = BuildUnknownCommandCodeAnswer(command);
-        return 0xFE;
+        return CLIQAPIRemotePDCommandResults.RemotePDCommandResult_UnknownCommandCode;
       }
     }
 
@@ -149,9 +151,9 @@ namespace Heimdal.Utils
     {
       byte[] answer = new byte[8];
 
-      answer[0] = 0x92;
+      answer[0] = CLIQAPICommunicationConstants.KCommunications_RemotePDResponseCommandKey;
       answer[1] = command[1];
-      answer[2] = 0xFE;
+      answer[2] = CLIQAPIRemotePDCommandResults.RemotePDCommandResult_UnknownCommandCode;
       CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes(0), 0, ref answer, 3, 4);
       answer[7] = GetCommandCKS(answer);
 
@@ -162,9 +164,9 @@ namespace Heimdal.Utils
     {
       byte[] answer = new byte[8 + data.Length];
 
-      answer[0] = 0x92;
+      answer[0] = CLIQAPICommunicationConstants.KCommunications_RemotePDResponseCommandKey;
       answer[1] = command[1];
-      answer[2] = 0x00;
+      answer[2] = CLIQAPIRemotePDCommandResults.RemotePDCommandResult_OK;
       // BitConverter follows machine byte order, which is little-endian on the platforms .NET
       // Framework runs on. For example, 12 data bytes give 0C 00 00 00.
       CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes(data.Length), 0, ref answer, 3, 4);
@@ -180,9 +182,9 @@ namespace Heimdal.Utils
     {
       byte[] answer = new byte[8];
 
-      answer[0] = 0x92;
+      answer[0] = CLIQAPICommunicationConstants.KCommunications_RemotePDResponseCommandKey;
       answer[1] = command[1];
-      answer[2] = 0x00;
+      answer[2] = CLIQAPIRemotePDCommandResults.RemotePDCommandResult_OK;
       CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes(0), 0, ref answer, 3, 4);
       answer[answer.Length - 1] = GetCommandCKS(answer);
 
@@ -191,7 +193,7 @@ namespace Heimdal.Utils
 
     private byte[] BuildErrorCommandAnswer(byte[] command)
     {
-      return BuildErrorCommandAnswer(command, 0xFF);
+      return BuildErrorCommandAnswer(command, CLIQAPIRemotePDCommandResults.RemotePDCommandResult_UnknownError);
     }
 
     /// <summary>
@@ -201,7 +203,7 @@ namespace Heimdal.Utils
     {
       byte[] answer = new byte[8];
 
-      answer[0] = 0x92;
+      answer[0] = CLIQAPICommunicationConstants.KCommunications_RemotePDResponseCommandKey;
       answer[1] = command[1];
       answer[2] = (byte)errorCode;
       CLIQAPIArrayUtils.CopyArrayIntoArray(BitConverter.GetBytes(0), 0, ref answer, 3, 4);
