@@ -713,14 +713,12 @@ namespace LoadOnDemandControllers
             // child 2 of group 1.
             int posBasicInfo = 0;
             int posBufferItems = 0;
-            IBasicInfoFirmwareListItemMultiLevel itemBasicInfo1 = null;
             int numItems = BasicInfoItems.GetNumItems();
             for (int i = 1; i <= numItems; i++)
             {
                 posBasicInfo++;
                 IBasicInfoFirmwareListItemMultiLevel basicInfo = (IBasicInfoFirmwareListItemMultiLevel)BasicInfoItems.GetItem(i);
                 posBufferItems++;
-                itemBasicInfo1 = basicInfo;
                 if (posBasicInfo == posItem)
                 {
                     if (posBufferItems > 0)
@@ -754,7 +752,7 @@ namespace LoadOnDemandControllers
 
                         basicInfo.BufferInfo.Position = posChildren;
                         CheckIfItIsNeededPopulateChildren(basicInfo, posChildren, goDown, posBufferItems, 0);
-                        IFirmwareListItemMultiLevel item = FindItemInBufferItems(IDToNodeFirmwareListItemType(itemBasicInfo1.ID), itemBasicInfo1.ID);
+                        IFirmwareListItemMultiLevel item = FindItemInBufferItems(IDToNodeFirmwareListItemType(basicInfo.ID), basicInfo.ID);
 
                         item.VisibleFrom = basicInfo.BufferInfo.Position;
                         item.VisibleTo = item.VisibleFrom;
