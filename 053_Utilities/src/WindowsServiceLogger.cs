@@ -128,14 +128,14 @@ namespace Utilities
         public void WriteLogBytes(string Message, byte[] data)
         {
             GetCurrentLogFileName();
-            var d = new StringBuilder();
+            var hexBytes = new StringBuilder();
 
             // Each byte is appended as " XX" in uppercase hex, e.g. {0x0A, 0xFF} becomes " 0A FF".
             for (int i = 0, l = data.Length; i < l; i++)
             {
-                d.AppendFormat(" {0:X2}", data[i]);
+                hexBytes.AppendFormat(" {0:X2}", data[i]);
             }
-            Message = Message + " " + d.ToString();
+            Message = Message + " " + hexBytes.ToString();
             if (LogFileAllMessages)
             {
                 lock ("Log")

@@ -814,16 +814,16 @@ namespace LoadOnDemandControllers
             int numNodes = BasicInfoItems.GetNumItems();
             IBasicInfoElectronicProductListItemMultiLevel basicInfo = null;
             int newPosItem = -1;
-            int u = 1;
+            int i = 1;
 
             while (notFound)
             {
                 visPos++;
                 bufferPos++;
 
-                if (u <= numNodes)
+                if (i <= numNodes)
                 {
-                    basicInfo = (IBasicInfoElectronicProductListItemMultiLevel)this.BasicInfoItems.GetItem(u);
+                    basicInfo = (IBasicInfoElectronicProductListItemMultiLevel)this.BasicInfoItems.GetItem(i);
                 }
                 else
                 {
@@ -883,7 +883,7 @@ namespace LoadOnDemandControllers
                     notFound = false;
                 }
 
-                u++;
+                i++;
             }
 
             int prevBufferItems = BufferItems.Count;

@@ -552,10 +552,10 @@ namespace Controls.ListViews
             ScrollViewer scroll = (ScrollViewer)sender;
 
             // Width is recomputed only when the vertical scroll bar appears or disappears.
-            bool temp = _VerticalScrollVisible;
+            bool wasVerticalScrollVisible = _VerticalScrollVisible;
             _VerticalScrollVisible = scroll.ComputedVerticalScrollBarVisibility == Visibility.Visible;
 
-            if (temp != _VerticalScrollVisible)
+            if (wasVerticalScrollVisible != _VerticalScrollVisible)
             {
                 AvailableWidth = GetAvailableWidthForItems(this);
             }

@@ -343,11 +343,11 @@ namespace Heimdal.ClassFactories
 
             // Order matters to the composite: systems with pending changes are checked first, then
             // pending DCS uploads, then the current frame.
-            var o = new Actions.General.SystemsWithPendingChangesLeaveConfirmation(c, m, a);
-            var s = new Actions.General.DcsUploadPendingLeaveConfirmation(c, m);
-            var t = new Frames.CurrentFrameLeaveConfirmation(c.AdminTool, fm);
+            var pendingChangesConfirmation = new Actions.General.SystemsWithPendingChangesLeaveConfirmation(c, m, a);
+            var dcsUploadConfirmation = new Actions.General.DcsUploadPendingLeaveConfirmation(c, m);
+            var currentFrameConfirmation = new Frames.CurrentFrameLeaveConfirmation(c.AdminTool, fm);
 
-            return new Frames.CompositeLeaveConfirmation(new Interfaces.UI.ILeaveConfirmation[]{o, s, t});
+            return new Frames.CompositeLeaveConfirmation(new Interfaces.UI.ILeaveConfirmation[]{pendingChangesConfirmation, dcsUploadConfirmation, currentFrameConfirmation});
         }
 
         /// <summary>

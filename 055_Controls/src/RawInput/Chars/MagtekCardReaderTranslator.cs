@@ -16,10 +16,10 @@ namespace Controls.RawInput.Chars
         private const int VK_RSHIFT = 0xA1;
         private const string ShiftedDigits = ")!@#$%^&*(";
         // Keys VK_OEM_1 (0xBA) to VK_OEM_3 (0xC0), then VK_OEM_4 (0xDB) to VK_OEM_7 (0xDE).
-        private const string OemKeys = ";=,-./`";
-        private const string ShiftedOemKeys = ":+<_>?~";
-        private const string OemKeys2 = "[\\]'";
-        private const string ShiftedOemKeys2 = "{|}\"";
+        private const string OemKeys1To3 = ";=,-./`";
+        private const string ShiftedOemKeys1To3 = ":+<_>?~";
+        private const string OemKeys4To7 = "[\\]'";
+        private const string ShiftedOemKeys4To7 = "{|}\"";
 
         private bool _shift;
 
@@ -45,11 +45,11 @@ namespace Controls.RawInput.Chars
             }
             if (vk >= 0xBA && vk <= 0xC0)
             {
-                return (_shift ? ShiftedOemKeys : OemKeys)[vk - 0xBA];
+                return (_shift ? ShiftedOemKeys1To3 : OemKeys1To3)[vk - 0xBA];
             }
             if (vk >= 0xDB && vk <= 0xDE)
             {
-                return (_shift ? ShiftedOemKeys2 : OemKeys2)[vk - 0xDB];
+                return (_shift ? ShiftedOemKeys4To7 : OemKeys4To7)[vk - 0xDB];
             }
             switch (vk)
             {
