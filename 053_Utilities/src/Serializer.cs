@@ -63,8 +63,7 @@ namespace Utilities
             try
             {
                 var ms = new MemoryStream(file.GetBytes());
-                var instane = (T)new DataContractSerializer(_type).ReadObject(ms);
-                return instane;
+                return (T)new DataContractSerializer(_type).ReadObject(ms);
             }
             catch (Exception e)
             {

@@ -321,8 +321,7 @@ namespace Heimdal.ClassFactories
         {
             // The translations object serves as the button translations through its interface, so
             // no separate instance exists.
-            Interfaces.Services.IO.LanguagesService.ITranslations t = _translations;
-            return t;
+            return _translations;
         }
 
         #endregion General classes

@@ -156,9 +156,7 @@ namespace Heimdal.ClassFactories.Parts.Containers
             switch (frameType)
             {
                 case FrameType.SystemList:
-                    FrameSimpleSystemList systemList = new FrameSimpleSystemList(CreateSystemList());
-
-                    return systemList;
+                    return new FrameSimpleSystemList(CreateSystemList());
                 case FrameType.UserList:
                     return IoC.Resolve<FrameSimpleUserList>();
 
