@@ -429,11 +429,10 @@ namespace Heimdal.ClassFactories
         /// </summary>
         public ICommand CreateCmdGenerateDiagnosticReport()
         {
-            ICommand c = new CmdGenerateDiagnosticReport(
+            return new CmdGenerateDiagnosticReport(
                 Managers.ActionManager().ElectronicInformationActions,
                 () => ContextService().Installation.CurrentInstallationRights.GetCliqElementDebugInformation,
                 Dialogs );
-            return c;
         }
 
         #endregion Diagnostics classes
