@@ -221,9 +221,9 @@ namespace LoadOnDemandControllers
                                     itemBasicInfo.BufferInfo.BufferTop = 1;
                                     itemBasicInfo.BufferInfo.BufferBottom = BufferInfo.BufferSize;
                                     itemBasicInfo.BufferInfo.TotalRecords = (double)itemBasicInfo.NumFirmwares;
-                                    var values = CalculateBufferThresholds(itemBasicInfo.BufferInfo.Position, itemBasicInfo.BufferInfo.BufferSize, (int)itemBasicInfo.BufferInfo.TotalRecords, 0);
-                                    itemBasicInfo.BufferInfo.BufferTopThreshold = values.Item1;
-                                    itemBasicInfo.BufferInfo.BufferBottomThreshold = values.Item2;
+                                    var thresholds = CalculateBufferThresholds(itemBasicInfo.BufferInfo.Position, itemBasicInfo.BufferInfo.BufferSize, (int)itemBasicInfo.BufferInfo.TotalRecords, 0);
+                                    itemBasicInfo.BufferInfo.BufferTopThreshold = thresholds.Item1;
+                                    itemBasicInfo.BufferInfo.BufferBottomThreshold = thresholds.Item2;
                                     BasicInfoItems.AddItem(itemBasicInfo);
                                 }
                             }
@@ -790,9 +790,9 @@ namespace LoadOnDemandControllers
                 basicInfo.BufferInfo.BufferTop = 1;
                 basicInfo.BufferInfo.BufferBottom = BufferInfo.BufferSize;
                 basicInfo.BufferInfo.TotalRecords = (double)basicInfo.NumFirmwares;
-                var values = CalculateBufferThresholds(basicInfo.BufferInfo.Position, basicInfo.BufferInfo.BufferSize, (int)basicInfo.BufferInfo.TotalRecords, 0);
-                basicInfo.BufferInfo.BufferTopThreshold = values.Item1;
-                basicInfo.BufferInfo.BufferBottomThreshold = values.Item2;
+                var thresholds = CalculateBufferThresholds(basicInfo.BufferInfo.Position, basicInfo.BufferInfo.BufferSize, (int)basicInfo.BufferInfo.TotalRecords, 0);
+                basicInfo.BufferInfo.BufferTopThreshold = thresholds.Item1;
+                basicInfo.BufferInfo.BufferBottomThreshold = thresholds.Item2;
                 BasicInfoItems.AddItem(basicInfo);
             }
         }
@@ -1888,9 +1888,9 @@ namespace LoadOnDemandControllers
                 // gives BufferTop 1 and BufferBottom 12.
                 basicInfo.BufferInfo.BufferBottom = Math.Min(toRange, basicInfo.NumFirmwares);
                 basicInfo.BufferInfo.TotalRecords = (double)basicInfo.NumFirmwares;
-                var values = CalculateBufferThresholds(basicInfo.BufferInfo.Position, basicInfo.BufferInfo.BufferSize, (int)basicInfo.BufferInfo.TotalRecords, 0);
-                basicInfo.BufferInfo.BufferTopThreshold = values.Item1;
-                basicInfo.BufferInfo.BufferBottomThreshold = values.Item2;
+                var thresholds = CalculateBufferThresholds(basicInfo.BufferInfo.Position, basicInfo.BufferInfo.BufferSize, (int)basicInfo.BufferInfo.TotalRecords, 0);
+                basicInfo.BufferInfo.BufferTopThreshold = thresholds.Item1;
+                basicInfo.BufferInfo.BufferBottomThreshold = thresholds.Item2;
 
                 int posOfDetail = FindPosItemInVisibleItems(item);
                 if (posOfDetail >= 0 && posOfDetail < NumVisibleItems)
