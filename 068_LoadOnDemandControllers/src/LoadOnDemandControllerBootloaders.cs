@@ -777,62 +777,62 @@ namespace LoadOnDemandControllers
         }
         public override void CheckIfItIsNeededPopulate(int forwardItemsToMove, int position)
         {
-            // accum tracks the display row of the current node and numFirm its 1-based ordinal.
+            // accum tracks the display row of the current node and bufferPos its 1-based ordinal.
             // minTop becomes the ordinal of the first node that touches the visible window, which
             // is the top-level buffer position to use.
             int accum = 0;
-            int numFirm = 0;
+            int bufferPos = 0;
             int minTop = Int32.MaxValue;
             bool bContinue = true;
             int sizeArray = this.BasicInfoItems.GetNumItems();
-            IBasicInfoBootloaderListItemMultiLevel toEl = null;
+            IBasicInfoBootloaderListItemMultiLevel basicInfo = null;
             int searchSubBufferPosition = -1;
             int i = 1;
             while (bContinue)
             {
                 accum++;
-                numFirm++;
-                // Iteration past the last node continues with toEl null. Only the accum test can
+                bufferPos++;
+                // Iteration past the last node continues with basicInfo null. Only the accum test can
                 // then stop the loop.
                 if (i <= sizeArray)
                 {
-                    toEl = (IBasicInfoBootloaderListItemMultiLevel)this.BasicInfoItems.GetItem(i);
+                    basicInfo = (IBasicInfoBootloaderListItemMultiLevel)this.BasicInfoItems.GetItem(i);
                 }
                 else
                 {
-                    toEl = null;
+                    basicInfo = null;
                 }
 
-                if (toEl != null && toEl.NodeState == ListNodeState.Opened)
+                if (basicInfo != null && basicInfo.NodeState == ListNodeState.Opened)
                 {
                     // An opened node counts as touching the window if the window starts inside its
                     // children or if the node row itself lies within the window.
-                    if ((accum <= position && (accum + toEl.NumBootloaders - 1) >= position)
+                    if ((accum <= position && (accum + basicInfo.NumBootloaders - 1) >= position)
                         || (accum >= position && accum <= position + NumVisibleItems - 1))
                     {
-                        minTop = Math.Min(numFirm, minTop);
+                        minTop = Math.Min(bufferPos, minTop);
                     }
                 }
                 else
                 if (accum >= position && accum <= position + NumVisibleItems - 1)
                 {
-                    minTop = Math.Min(numFirm, minTop);
+                    minTop = Math.Min(bufferPos, minTop);
                 }
 
-                if (toEl != null && toEl.NodeState == ListNodeState.Opened)
+                if (basicInfo != null && basicInfo.NodeState == ListNodeState.Opened)
                 {
                     // The bound here is accum + NumBootloaders, one more than in the minTop test
                     // above, so a window starting just past the last child still triggers a child
                     // page check.
-                    if ((accum <= position && (accum + toEl.NumBootloaders) >= position)
+                    if ((accum <= position && (accum + basicInfo.NumBootloaders) >= position)
                         || (accum >= position && accum <= position + NumVisibleItems - 1))
                     {
                         // Converts the display row into a child index of at least 1. The old
                         // position is kept so the move decides the load direction.
                         searchSubBufferPosition = Math.Max(position - accum, 1);
-                        int lastBufferPosition = toEl.BufferInfo.Position;
-                        toEl.BufferInfo.Position = searchSubBufferPosition;
-                        this.CheckIfItIsNeededPopulateChildren(toEl, searchSubBufferPosition, (lastBufferPosition < searchSubBufferPosition), numFirm, forwardItemsToMove);
+                        int lastBufferPosition = basicInfo.BufferInfo.Position;
+                        basicInfo.BufferInfo.Position = searchSubBufferPosition;
+                        this.CheckIfItIsNeededPopulateChildren(basicInfo, searchSubBufferPosition, (lastBufferPosition < searchSubBufferPosition), bufferPos, forwardItemsToMove);
 
                         // A count mismatch reported by the service aborts all further loading for
                         // this pass.
@@ -841,7 +841,7 @@ namespace LoadOnDemandControllers
                             return;
                         }
                     }
-                    accum = accum + toEl.NumBootloaders;
+                    accum = accum + basicInfo.NumBootloaders;
                 }
                 // Stops once the rows counted so far reach the last visible row, Position +
                 // NumVisibleItems - 1.

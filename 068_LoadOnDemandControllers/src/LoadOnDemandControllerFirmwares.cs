@@ -1485,14 +1485,14 @@ namespace LoadOnDemandControllers
         {
             // The list order (ids 1, 2, 3, 5, 4) is not the ID order. Positions in the list
             // therefore do not equal node IDs.
-            IFirmwaresSummaryByType infoType = FirmwaresService.GetFirmwaresSummaryByType();
+            IFirmwaresSummaryByType summaryByType = FirmwaresService.GetFirmwaresSummaryByType();
             List<IFirmwareListItemMultiLevel> items = new List<IFirmwareListItemMultiLevel>()
             {
-                GenerateFirmwareNodeListItem(FirmwareListItemType.UserSmartKeyASIC1Type, infoType),
-                GenerateFirmwareNodeListItem(FirmwareListItemType.CaptureSmartKeyASIC2Type, infoType),
-                GenerateFirmwareNodeListItem(FirmwareListItemType.CaptureSmartKeyASIC2CylinderType, infoType),
-                GenerateFirmwareNodeListItem(FirmwareListItemType.WallReaderPDType, infoType),
-                GenerateFirmwareNodeListItem(FirmwareListItemType.MobileReaderPDType, infoType)
+                GenerateFirmwareNodeListItem(FirmwareListItemType.UserSmartKeyASIC1Type, summaryByType),
+                GenerateFirmwareNodeListItem(FirmwareListItemType.CaptureSmartKeyASIC2Type, summaryByType),
+                GenerateFirmwareNodeListItem(FirmwareListItemType.CaptureSmartKeyASIC2CylinderType, summaryByType),
+                GenerateFirmwareNodeListItem(FirmwareListItemType.WallReaderPDType, summaryByType),
+                GenerateFirmwareNodeListItem(FirmwareListItemType.MobileReaderPDType, summaryByType)
             };
             return items;
         }
