@@ -221,9 +221,9 @@ namespace LoadOnDemandControllers
                                     itemBasicInfo.BufferInfo.BufferTop = 1;
                                     itemBasicInfo.BufferInfo.BufferBottom = BufferInfo.BufferSize;
                                     itemBasicInfo.BufferInfo.TotalRecords = (double)itemBasicInfo.NumFirmwares;
-                                    var values = CalculateBufferThresholds(itemBasicInfo.BufferInfo.Position, itemBasicInfo.BufferInfo.BufferSize, (int)itemBasicInfo.BufferInfo.TotalRecords, 0);
-                                    itemBasicInfo.BufferInfo.BufferTopThreshold = values.Item1;
-                                    itemBasicInfo.BufferInfo.BufferBottomThreshold = values.Item2;
+                                    var thresholds = CalculateBufferThresholds(itemBasicInfo.BufferInfo.Position, itemBasicInfo.BufferInfo.BufferSize, (int)itemBasicInfo.BufferInfo.TotalRecords, 0);
+                                    itemBasicInfo.BufferInfo.BufferTopThreshold = thresholds.Item1;
+                                    itemBasicInfo.BufferInfo.BufferBottomThreshold = thresholds.Item2;
                                     BasicInfoItems.AddItem(itemBasicInfo);
                                 }
                             }
@@ -713,14 +713,12 @@ namespace LoadOnDemandControllers
             // child 2 of group 1.
             int posBasicInfo = 0;
             int posBufferItems = 0;
-            IBasicInfoFirmwareListItemMultiLevel itemBasicInfo1 = null;
             int numItems = BasicInfoItems.GetNumItems();
             for (int i = 1; i <= numItems; i++)
             {
                 posBasicInfo++;
                 IBasicInfoFirmwareListItemMultiLevel basicInfo = (IBasicInfoFirmwareListItemMultiLevel)BasicInfoItems.GetItem(i);
                 posBufferItems++;
-                itemBasicInfo1 = basicInfo;
                 if (posBasicInfo == posItem)
                 {
                     if (posBufferItems > 0)
@@ -754,7 +752,7 @@ namespace LoadOnDemandControllers
 
                         basicInfo.BufferInfo.Position = posChildren;
                         CheckIfItIsNeededPopulateChildren(basicInfo, posChildren, goDown, posBufferItems, 0);
-                        IFirmwareListItemMultiLevel item = FindItemInBufferItems(IDToNodeFirmwareListItemType(itemBasicInfo1.ID), itemBasicInfo1.ID);
+                        IFirmwareListItemMultiLevel item = FindItemInBufferItems(IDToNodeFirmwareListItemType(basicInfo.ID), basicInfo.ID);
 
                         item.VisibleFrom = basicInfo.BufferInfo.Position;
                         item.VisibleTo = item.VisibleFrom;
@@ -792,9 +790,9 @@ namespace LoadOnDemandControllers
                 basicInfo.BufferInfo.BufferTop = 1;
                 basicInfo.BufferInfo.BufferBottom = BufferInfo.BufferSize;
                 basicInfo.BufferInfo.TotalRecords = (double)basicInfo.NumFirmwares;
-                var values = CalculateBufferThresholds(basicInfo.BufferInfo.Position, basicInfo.BufferInfo.BufferSize, (int)basicInfo.BufferInfo.TotalRecords, 0);
-                basicInfo.BufferInfo.BufferTopThreshold = values.Item1;
-                basicInfo.BufferInfo.BufferBottomThreshold = values.Item2;
+                var thresholds = CalculateBufferThresholds(basicInfo.BufferInfo.Position, basicInfo.BufferInfo.BufferSize, (int)basicInfo.BufferInfo.TotalRecords, 0);
+                basicInfo.BufferInfo.BufferTopThreshold = thresholds.Item1;
+                basicInfo.BufferInfo.BufferBottomThreshold = thresholds.Item2;
                 BasicInfoItems.AddItem(basicInfo);
             }
         }
@@ -1487,14 +1485,14 @@ namespace LoadOnDemandControllers
         {
             // The list order (ids 1, 2, 3, 5, 4) is not the ID order. Positions in the list
             // therefore do not equal node IDs.
-            IFirmwaresSummaryByType infoType = FirmwaresService.GetFirmwaresSummaryByType();
+            IFirmwaresSummaryByType summaryByType = FirmwaresService.GetFirmwaresSummaryByType();
             List<IFirmwareListItemMultiLevel> items = new List<IFirmwareListItemMultiLevel>()
             {
-                GenerateFirmwareNodeListItem(FirmwareListItemType.UserSmartKeyASIC1Type, infoType),
-                GenerateFirmwareNodeListItem(FirmwareListItemType.CaptureSmartKeyASIC2Type, infoType),
-                GenerateFirmwareNodeListItem(FirmwareListItemType.CaptureSmartKeyASIC2CylinderType, infoType),
-                GenerateFirmwareNodeListItem(FirmwareListItemType.WallReaderPDType, infoType),
-                GenerateFirmwareNodeListItem(FirmwareListItemType.MobileReaderPDType, infoType)
+                GenerateFirmwareNodeListItem(FirmwareListItemType.UserSmartKeyASIC1Type, summaryByType),
+                GenerateFirmwareNodeListItem(FirmwareListItemType.CaptureSmartKeyASIC2Type, summaryByType),
+                GenerateFirmwareNodeListItem(FirmwareListItemType.CaptureSmartKeyASIC2CylinderType, summaryByType),
+                GenerateFirmwareNodeListItem(FirmwareListItemType.WallReaderPDType, summaryByType),
+                GenerateFirmwareNodeListItem(FirmwareListItemType.MobileReaderPDType, summaryByType)
             };
             return items;
         }
@@ -1890,9 +1888,9 @@ namespace LoadOnDemandControllers
                 // gives BufferTop 1 and BufferBottom 12.
                 basicInfo.BufferInfo.BufferBottom = Math.Min(toRange, basicInfo.NumFirmwares);
                 basicInfo.BufferInfo.TotalRecords = (double)basicInfo.NumFirmwares;
-                var values = CalculateBufferThresholds(basicInfo.BufferInfo.Position, basicInfo.BufferInfo.BufferSize, (int)basicInfo.BufferInfo.TotalRecords, 0);
-                basicInfo.BufferInfo.BufferTopThreshold = values.Item1;
-                basicInfo.BufferInfo.BufferBottomThreshold = values.Item2;
+                var thresholds = CalculateBufferThresholds(basicInfo.BufferInfo.Position, basicInfo.BufferInfo.BufferSize, (int)basicInfo.BufferInfo.TotalRecords, 0);
+                basicInfo.BufferInfo.BufferTopThreshold = thresholds.Item1;
+                basicInfo.BufferInfo.BufferBottomThreshold = thresholds.Item2;
 
                 int posOfDetail = FindPosItemInVisibleItems(item);
                 if (posOfDetail >= 0 && posOfDetail < NumVisibleItems)

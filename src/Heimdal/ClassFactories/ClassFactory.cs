@@ -321,8 +321,7 @@ namespace Heimdal.ClassFactories
         {
             // The translations object serves as the button translations through its interface, so
             // no separate instance exists.
-            Interfaces.Services.IO.LanguagesService.ITranslations t = _translations;
-            return t;
+            return _translations;
         }
 
         #endregion General classes
@@ -343,11 +342,11 @@ namespace Heimdal.ClassFactories
 
             // Order matters to the composite: systems with pending changes are checked first, then
             // pending DCS uploads, then the current frame.
-            var o = new Actions.General.SystemsWithPendingChangesLeaveConfirmation(c, m, a);
-            var s = new Actions.General.DcsUploadPendingLeaveConfirmation(c, m);
-            var t = new Frames.CurrentFrameLeaveConfirmation(c.AdminTool, fm);
+            var pendingChangesConfirmation = new Actions.General.SystemsWithPendingChangesLeaveConfirmation(c, m, a);
+            var dcsUploadConfirmation = new Actions.General.DcsUploadPendingLeaveConfirmation(c, m);
+            var currentFrameConfirmation = new Frames.CurrentFrameLeaveConfirmation(c.AdminTool, fm);
 
-            return new Frames.CompositeLeaveConfirmation(new Interfaces.UI.ILeaveConfirmation[]{o, s, t});
+            return new Frames.CompositeLeaveConfirmation(new Interfaces.UI.ILeaveConfirmation[]{pendingChangesConfirmation, dcsUploadConfirmation, currentFrameConfirmation});
         }
 
         /// <summary>
@@ -430,11 +429,10 @@ namespace Heimdal.ClassFactories
         /// </summary>
         public ICommand CreateCmdGenerateDiagnosticReport()
         {
-            ICommand c = new CmdGenerateDiagnosticReport(
+            return new CmdGenerateDiagnosticReport(
                 Managers.ActionManager().ElectronicInformationActions,
                 () => ContextService().Installation.CurrentInstallationRights.GetCliqElementDebugInformation,
                 Dialogs );
-            return c;
         }
 
         #endregion Diagnostics classes
