@@ -4,7 +4,6 @@ using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
 using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics.System;
-using Interfaces.Entities.Base;
 using Interfaces.Entities.EntityRanges;
 using Interfaces.Entities.Systems;
 using Interfaces.Entities.Systems.Summaries;
@@ -64,7 +63,7 @@ namespace RemotePDsService
         /// The system is read on every access, so changing SystemContext retargets all later calls;
         /// a null context or system throws here.
         /// </summary>
-        private int IDSystem => ((IEntitySimpleIdentifiable)SystemContext.System).ID;
+        private int IDSystem => SystemContext.System.ID;
         #endregion
 
         #region ISystemIndexedService implementation

@@ -1,7 +1,6 @@
 using Interfaces.ClassFactory;
 using Interfaces.ClassFactory.Parts;
 using Interfaces.Communication;
-using Interfaces.DataContainers;
 using Interfaces.DataContainers.EntityContainers;
 using Interfaces.DataContainers.EntityContainers.Specifics;
 using Interfaces.DataContainers.Specifics;
@@ -30,8 +29,8 @@ namespace ResellersService
         {
             _ClassFactory = classFactory;
             // The entity container is resolved once here, so every call on this instance uses the
-            // same container; GetEntityContainer is called through IDataContainer, hence the cast.
-            _EntityContainer = ((IDataContainer)_ClassFactory.Managers.DataManager().GetDataContainer<IResellersDataContainer>()).GetEntityContainer<IResellersEntityContainer>();
+            // same container.
+            _EntityContainer = _ClassFactory.Managers.DataManager().GetDataContainer<IResellersDataContainer>().GetEntityContainer<IResellersEntityContainer>();
         }
 
 

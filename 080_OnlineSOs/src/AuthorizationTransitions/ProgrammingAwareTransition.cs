@@ -36,10 +36,8 @@ namespace OnlineSOs.AuthorizationTransitions
                     throw new ArgumentException(NotSupportedKeyGroupType(keyGroupType));
             }
 
-            // Cast throws InvalidCastException if the chosen transition does not also implement
-            // the validator interface.
             return CanChangeAuthorization(currentAuthorization, newAuthorization, keyProgrammed, 
-                cylinderSideProgrammed, isCylinderExported, keyGroupType, (IAuthorizationTransitionValidator)transition);
+                cylinderSideProgrammed, isCylinderExported, keyGroupType, transition);
         }
 
         private static bool CanChangeAuthorization(AuthorizationType currentAuthorization,

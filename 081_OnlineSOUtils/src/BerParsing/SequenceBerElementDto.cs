@@ -13,7 +13,7 @@ namespace OnlineSOUtils.BerParsing
         public static Option<BerElementDto> Create(BerElementContent content, IBerElementParser childElementParser)
         {
             var elements = new List<BerElementDto>();
-            var remainingBytes = (IReadOnlyCollection<byte>)content.ContentBytes;
+            var remainingBytes = content.ContentBytes;
             // The loop runs at least once, so the content must hold at least one child.
             do
             {

@@ -1,5 +1,4 @@
 using CustomExceptions.Entities.CKeys;
-using Interfaces.Entities.Base;
 using Interfaces.Entities.Systems;
 using OnlineSOs.Entities;
 using OnlineSOs.Enumerations.CKeys;
@@ -29,11 +28,9 @@ namespace OnlineSOUtils.Conversions
 
         private static void FillData(CKeySO cKeySO, ICKey cKey)
         {
-			// Installation and system ids are read through the base type, so cKeySO must derive
-			// from SystemEntityBase.
-			cKey.Ref_IDInstallation = ((SystemEntityBase)cKeySO).IDInstallation;
-            cKey.Ref_IDSystem = ((SystemEntityBase)cKeySO).IDSystem;
-            ((IEntitySimpleIdentifiable)cKey).ID = cKeySO.ID;
+			cKey.Ref_IDInstallation = cKeySO.IDInstallation;
+            cKey.Ref_IDSystem = cKeySO.IDSystem;
+            cKey.ID = cKeySO.ID;
             cKey.Name = cKeySO.Name;
             cKey.Marking = cKeySO.Marking;
             cKey.AlternativeMarking = cKeySO.AlternativeMarking;
@@ -46,7 +43,7 @@ namespace OnlineSOUtils.Conversions
             cKey.Deleted = cKeySO.Deleted;
             cKey.CLIQProgrammingInformation = CLIQProgrammingSOConversions.CLIQProgrammingInformationSOToCLIQProgrammingInformation(cKeySO.CLIQProgrammingInformation);
             cKey.Ref_IDElectronicProductAssigned = cKeySO.IDElectronicProductAssigned;
-            ((ILockeableEntity)cKey).Lockings = MiscSOConversions.EntityLockingsSOToEntityLocking(cKeySO.Lockings);
+            cKey.Lockings = MiscSOConversions.EntityLockingsSOToEntityLocking(cKeySO.Lockings);
             cKey.RecordVersion = cKeySO.RecordVersion;
             cKey.ForCLIQConnect = cKeySO.ForCLIQConnect;
             cKey.Active = cKeySO.Active;

@@ -249,9 +249,9 @@ namespace OnlineSOUtils.Conversions
             switch (cylinderCreationPlace)
             {
                 case CylinderCreationPlaceSO.Cylinders:
-                    return (byte)1;
+                    return 1;
                 case CylinderCreationPlaceSO.KeyCutting:
-                    return (byte)2;
+                    return 2;
                 default:
                     throw new CylinderCreationPlaceNotValidException((byte)cylinderCreationPlace);
             }
@@ -494,13 +494,13 @@ namespace OnlineSOUtils.Conversions
             switch (sideType)
             {
                 case CylinderSideTypeSO.None:
-                    return (byte)1;
+                    return 1;
                 case CylinderSideTypeSO.KeyLess:
-                    return (byte)2;
+                    return 2;
                 case CylinderSideTypeSO.Mechanical:
-                    return (byte)3;
+                    return 3;
                 case CylinderSideTypeSO.Electronic:
-                    return (byte)4;
+                    return 4;
                 default:
                     throw new CylinderSideTypeNotValidException((byte)sideType);
             }
@@ -671,7 +671,7 @@ namespace OnlineSOUtils.Conversions
                 case 2:
                     return ProgrammingCylinderSideSO.SideB;
                 default:
-                    throw new CylinderProgrammingSideNotValidException((int)side);
+                    throw new CylinderProgrammingSideNotValidException(side);
             }
         }
 
@@ -683,9 +683,9 @@ namespace OnlineSOUtils.Conversions
             switch (side)
             {
                 case ProgrammingCylinderSideSO.SideA:
-                    return (byte)1;
+                    return 1;
                 case ProgrammingCylinderSideSO.SideB:
-                    return (byte)2;
+                    return 2;
                 default:
                     throw new CylinderProgrammingSideNotValidException((int)side);
             }

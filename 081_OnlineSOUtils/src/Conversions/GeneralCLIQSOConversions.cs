@@ -206,7 +206,7 @@ namespace OnlineSOUtils.Conversions
                 case 0x83: return CLIQFCodeSO.MaximumOfflineKeyValidityTime;
                 case 0xA1: return CLIQFCodeSO.MaximumEventsCollectedAtChange;
                 case 0xA2: return CLIQFCodeSO.MinimumEventsCollectedOncePerWeek;
-                default: throw new CLIQFCodeNotValidException((int)fCode);
+                default: throw new CLIQFCodeNotValidException(fCode);
             }
         }
 

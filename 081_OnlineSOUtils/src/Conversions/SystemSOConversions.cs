@@ -115,7 +115,7 @@ namespace OnlineSOUtils.Conversions
             // must be non-null.
             system.Ref_IDInstallation = systemSO.IDInstallation;
             system.Ref_IDCustomer = systemSO.IDCustomer;
-            ((IEntitySimpleIdentifiable)system).ID = systemSO.ID;
+            system.ID = systemSO.ID;
             system.SystemNo = systemSO.SystemNo;
             system.Project = systemSO.Project;
             // This throws SystemTypeNotValidException for any value other than LSM, SmartInstaller

@@ -34,7 +34,7 @@ namespace OnlineSOUtils.Utils
                 if (side.CLIQIdentity.ID > 0)
                     return true;
 
-                if (((CLIQBaseProgrammingInformationSO)side.CLIQProgrammingInformation).ProgrammingMode == CLIQProgrammingModeSO.ProgrammingMode_Yes) 
+                if (side.CLIQProgrammingInformation.ProgrammingMode == CLIQProgrammingModeSO.ProgrammingMode_Yes) 
                     return true;
             }
 
@@ -49,7 +49,7 @@ namespace OnlineSOUtils.Utils
             if (electronicKey.CLIQIdentity.ID > 0)
                 return true;
 
-            if (((CLIQBaseProgrammingInformationSO)electronicKey.CLIQProgrammingInformation).ProgrammingMode == CLIQProgrammingModeSO.ProgrammingMode_Yes)
+            if (electronicKey.CLIQProgrammingInformation.ProgrammingMode == CLIQProgrammingModeSO.ProgrammingMode_Yes)
                 return true;
 
             return false;
