@@ -3447,13 +3447,11 @@ namespace OnlineErrorManager
         /// </summary>
         private static HttpErrorInformation DeserializeJSONErrorInformation(System.Net.HttpWebResponse response)
         {
-            using (System.IO.StreamReader bin = new System.IO.StreamReader(response.GetResponseStream()))
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream()))
             {
                 JavaScriptSerializer serializer = new JavaScriptSerializer();
-                string err = bin.ReadToEnd();
-                HttpErrorInformation errInfo = serializer.Deserialize<HttpErrorInformation>(err);
-
-                return errInfo;
+                string err = reader.ReadToEnd();
+                return serializer.Deserialize<HttpErrorInformation>(err);
             }
         }
     }

@@ -50,13 +50,13 @@ namespace OnlineSOUtils.Parsers
                                     // Throws when fewer than 4 bytes remain after the mode byte;
                                     // the outer catch turns that into a parsing error for the
                                     // whole buffer.
-                                    int temp = BitConverter.ToInt32(data, i);
+                                    int userRightTypeValue = BitConverter.ToInt32(data, i);
                                     i += 4;
 
                                     // An id with no defined right is skipped rather than failing
                                     // the whole list, so ids unknown to this build are dropped
                                     // quietly.
-                                    UserRightSOItemType userRightSOItemType = UserRightsSOConversions.IntToUserRightSOItemType(temp);
+                                    UserRightSOItemType userRightSOItemType = UserRightsSOConversions.IntToUserRightSOItemType(userRightTypeValue);
                                     userRights.AddBoolean(userRightSOItemType);
                                 }
                                 catch (UserRightNameNotDefinedException)
@@ -120,10 +120,10 @@ namespace OnlineSOUtils.Parsers
                             {
                                 try
                                 {
-                                    int temp = BitConverter.ToInt32(data, i);
+                                    int userRightTypeValue = BitConverter.ToInt32(data, i);
                                     i += 4;
 
-                                    UserRightSOItemType userRightSOItemType = UserRightsSOConversions.IntToUserRightSOItemType(temp);
+                                    UserRightSOItemType userRightSOItemType = UserRightsSOConversions.IntToUserRightSOItemType(userRightTypeValue);
                                     userRights.AddBoolean(userRightSOItemType);
                                 }
                                 catch (UserRightNameNotDefinedException)

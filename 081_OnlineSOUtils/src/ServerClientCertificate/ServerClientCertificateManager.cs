@@ -17,9 +17,9 @@ namespace OnlineSOUtils.ServerClientCertificate
         {
             var strBuilder = new StringBuilder();
             
-            int l = certificateID.Length;
+            int length = certificateID.Length;
             
-            for (int i = 0; i < l; i++)
+            for (int i = 0; i < length; i++)
             {
                 strBuilder.AppendFormat(" {0:X2}", certificateID[i]);
             }

@@ -9,12 +9,12 @@ namespace OnlineSOUtils.Utils
         public static byte[] SerializeMulticommandData(Type objectType, object data)
         {
             DataContractSerializer ser = new DataContractSerializer(objectType);
-            MemoryStream m = new MemoryStream();
-            ser.WriteObject(m, data);
-            m.Position = 0;
+            MemoryStream stream = new MemoryStream();
+            ser.WriteObject(stream, data);
+            stream.Position = 0;
 
-            byte[] dataBytes = new byte[m.Length];
-            int size = m.Read(dataBytes, 0, dataBytes.Length);
+            byte[] dataBytes = new byte[stream.Length];
+            int size = stream.Read(dataBytes, 0, dataBytes.Length);
 
             if (size != dataBytes.Length)
             {
@@ -27,8 +27,8 @@ namespace OnlineSOUtils.Utils
         public static T DeserializeMulticommandData<T>(byte[] data)
         {
             DataContractSerializer ser = new DataContractSerializer(typeof(T));
-            MemoryStream m = new MemoryStream(data);
-            return (T)(ser.ReadObject(m));
+            MemoryStream stream = new MemoryStream(data);
+            return (T)(ser.ReadObject(stream));
         }
     }
 }

@@ -32,16 +32,16 @@ namespace Transceivers.Online.Dispatchers
         {
             return Task.Run(() => Runner.RunWithTokenRefresh(() =>
             {
-                var so = Client.GetSystemCYMENEXGenerator(new GetSystemCYMENEXGeneratorServerMessage { AccessToken = GetAccessToken() });
-                return so == null ? null : (ISystemCYMENEXGenerator)new SystemCYMENEXGenerator
+                var generatorSO = Client.GetSystemCYMENEXGenerator(new GetSystemCYMENEXGeneratorServerMessage { AccessToken = GetAccessToken() });
+                return generatorSO == null ? null : (ISystemCYMENEXGenerator)new SystemCYMENEXGenerator
                 {
-                    ID = so.ID,
-                    Prefix = so.Prefix,
-                    NumDigits = so.NumDigits,
-                    StartingCounter = so.StartingCounter,
-                    CurrentCounter = so.CurrentCounter,
-                    CompanyCode = GeneralCLIQSOConversions.AACompanyCodeSOToAACompanyCode(so.CompanyCode),
-                    RecordVersion = so.RecordVersion
+                    ID = generatorSO.ID,
+                    Prefix = generatorSO.Prefix,
+                    NumDigits = generatorSO.NumDigits,
+                    StartingCounter = generatorSO.StartingCounter,
+                    CurrentCounter = generatorSO.CurrentCounter,
+                    CompanyCode = GeneralCLIQSOConversions.AACompanyCodeSOToAACompanyCode(generatorSO.CompanyCode),
+                    RecordVersion = generatorSO.RecordVersion
                 };
             }, null, JobType.DispatcherGetSystemCYMENEXGeneratorAsync));
         }

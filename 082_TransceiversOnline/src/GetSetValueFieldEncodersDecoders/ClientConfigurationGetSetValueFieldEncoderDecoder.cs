@@ -108,11 +108,11 @@ namespace Transceivers.Online.GetSetValueFieldEncodersDecoders
                     case Types.AutomaticBackupConfigurationField.TimeIntervalForCLIQBackup:
                         // The value must be a TimeSpan. Only its hours and minutes are used, so
                         // seconds and whole days are dropped.
-                        TimeSpan t1 = (TimeSpan)value;
+                        TimeSpan time = (TimeSpan)value;
                         // The time is placed on today's local date, so conversion to UTC uses
                         // today's offset. For example, 08:30 at UTC+2 is sent as "06:30".
                         DateTime dtTimeEncoded = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,
-                            t1.Hours, t1.Minutes, 0);
+                            time.Hours, time.Minutes, 0);
                         // ToUniversalTime treats this as local time because the DateTime was built
                         // with Kind Unspecified.
                         dtTimeEncoded = dtTimeEncoded.ToUniversalTime();
