@@ -199,11 +199,11 @@ namespace OnlineErrorManager
                     // EntitiesCLIQException keeps falling through the checks that follow.
                     if (e is CustomExceptions.Entities.CLIQ.CLIQProgrammingModeTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 272);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.GeneralCLIQ_ProgrammingModeNotValid);
                     }
                     if (e is CustomExceptions.Entities.CLIQ.CLIQProgrammingFirmwareDownloadedStatusNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 273);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.GeneralCLIQ_ProgrammingFirmwareDownloadedStatusNotValid);
                     }
                 }
                 if(e is CustomExceptions.Entities.AAKeys.Base.AAKeyException)
@@ -213,512 +213,512 @@ namespace OnlineErrorManager
                         // AAKey codes are not sequential. Code 80 is not produced in this group,
                         // and RKey failures share the AAKey base type but use codes in the 268 and
                         // 460s ranges.
-                        ThrowHeimdalServicesFault(e.Message, 82);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_NotResetPINPUKTries);
                     }
                     if(e is CustomExceptions.Entities.AAKeys.AAKeyNotPINTriesUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 83);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_NotPINTriesUpdated);
                     }
                     if(e is CustomExceptions.Entities.AAKeys.AAKeyNotPUKTriesUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 84);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_NotPUKTriesUpdated);
                     }
                     if (e is CustomExceptions.Entities.AAKeys.AAKeyNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 85);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_NotFound);
                     }
                     if(e is CustomExceptions.Entities.AAKeys.AAKeyNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 77);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_NotDeleted);
                     }
                     if(e is CustomExceptions.Entities.AAKeys.AAKeyNotDisabledException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 78);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_NotDisabled);
                     }
                     if(e is CustomExceptions.Entities.AAKeys.AAKeyNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 79);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_NotUpdated);
                     }
                     if (e is CustomExceptions.Entities.AAKeys.AAKeyNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 81);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_NotCreated);
                     }
                     if(e is CustomExceptions.Entities.AAKeys.InstallationNotAssignedToAAKeyException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 86);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_InstallationNotAssigned);
                     }
                     if (e is CustomExceptions.Entities.AAKeys.RKeyNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 268);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RKeys_NotCreated);
                     }
                     if(e is CustomExceptions.Entities.AAKeys.AAKeyOnlyNormalAAKeysCanBeDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 461);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_OnlyNormalAAKeysCanBeDeleted);
                     }
                     if (e is CustomExceptions.Entities.AAKeys.RKeyNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 467);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RKeys_NotDeleted);
                     }
                     if (e is CustomExceptions.Entities.AAKeys.RKeyNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 468);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RKeys_NotFound);
                     }
                     if(e is CustomExceptions.Entities.AAKeys.AAKeyNotPossibleToRegisterInDCSException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 556);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AAKeys_NotPossibleToUploadToDCS);
                     }
                     if (e is CustomExceptions.Entities.AAKeys.RKeyNotPossibleToRegisterInDCSException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 557);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RKeys_NotPossibleToUploadToDCS);
                     }
                 }
                 if (e is CustomExceptions.Entities.BrandingCodes.Base.BrandingCodeException)
                 {
                     if(e is CustomExceptions.Entities.BrandingCodes.BrandingCodeNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 61);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BrandingCode_BrandingCodeNotFound);
                     }
                     if (e is CustomExceptions.Entities.BrandingCodes.BrandingCodeAlreadyExistsOrCannotBeCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 62);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BrandingCode_BrandingCodeAlreadyExistsOrCannotBeCreated);
                     }
                     if (e is CustomExceptions.Entities.BrandingCodes.BrandingCodeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 219);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BrandingCode_BrandingCodeNotValid);
                     }
                 }
                 if (e is CustomExceptions.Entities.Customers.Base.CustomerBaseException)
                 {
                     if(e is CustomExceptions.Entities.Customers.CustomerNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 27);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Customers_CustomerNotFound);
                     }
                     if(e is CustomExceptions.Entities.Customers.CustomerNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 26);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Customers_CustomerNotcreated);
                     }
                     if(e is CustomExceptions.Entities.Customers.CustomerNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 25);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Customers_CustomerNotUpdated);
                     }
                     if (e is CustomExceptions.Entities.Customers.CustomerEmailNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 250);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Customers_CustomerEmailNotValid);
                     }
                     if(e is CustomExceptions.Entities.Customers.SearchCustomerFilterContainsNotValidCharactersException)
                     {
                         // Both customer search-filter failures map into the 2070s range, next to
                         // the search-marking filter codes (2069, 2070) further down. Keep the two
                         // ranges distinct when adding codes.
-                        ThrowHeimdalServicesFault(e.Message, 2076);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SearchCustomer_FilterContainsNotValidCharacters);
                     }
                     if (e is CustomExceptions.Entities.Customers.SearchCustomerFilterLengthNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2075);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SearchCustomer_FilterLengthNotValid);
                     }
                 }
                 if (e is CustomExceptions.Entities.Downloader.Base.DownloaderException)
                 {
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 92);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotFound);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersBinaryDataNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 97);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_BinaryDataNotFound);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 90);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotUpdated);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 91);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotCreataed);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 93);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotDeleted);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersCountDownloadersByTypeException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 94);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_CountDownloadersByType);
                     }
                     if (e is CustomExceptions.Entities.Downloaders.DownloadersBinaryDataNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 95);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_BinaryDataNotCreated);
                     }
                     if (e is CustomExceptions.Entities.Downloaders.DownloadersBinaryDataNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 96);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_BinaryDataNotDeleted);
                     }
                     if (e is CustomExceptions.Entities.Downloaders.DownloadersBinaryDataNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 98);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_BinaryDataNotUpdated);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersLastMinorVersionNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 99);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_LastMinorVersionNotFound);
                     }
                     // The "assigned" variants for downloaders, bootloaders and firmwares follow a
                     // pattern of plain, pre-selected and CLIQ-preparation. Their codes are not
                     // contiguous across entity types, so look up each code instead of deriving it.
                     if (e is CustomExceptions.Entities.Downloaders.DownloadersNotUpdatedIsAssignedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 264);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotUpdated_IsAssigned);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersNotUpdatedIsAssignedForPreSelectedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 492);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotUpdated_IsAssignedForPreSelected);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersNotUpdatedIsAssignedForCLIQPreparationException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 428);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotUpdated_IsAssignedForCLIQPreparation);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersNotDeletedIsAssignedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 498);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotDeleted_IsAssigned);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersNotDeletedIsAssignedForPreSelectedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 499);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotDeleted_IsAssignedForPreSelected);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersNotDeletedIsAssignedForCLIQPreparationException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 500);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotDeleted_IsAssignedForCLIQPreparation);
                     }
                     if(e is CustomExceptions.Entities.Downloaders.DownloadersBinaryCannotBeRestoredIntoTheSecureServerException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 501);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Downloaders_NotDeleted_DownloaderbinaryDataNotRestored);
                     }
                 }
                 if (e is CustomExceptions.Entities.Bootloaders.Base.BootloaderException)
                 {
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2002);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotFound);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2004);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotCreated);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2008);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotDeleted);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersNotDeletedIsAssignedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2009);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotDeleted_IsAssigned);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersNotDeletedIsAssignedForPreSelectedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2010);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotDeleted_IsAssignedForPreSelected);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersNotDeletedIsAssignedForCLIQPreparationException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2011);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotDeleted_IsAssignedForCLIQPreparation);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersBinaryDataNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2012);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_BinaryDataNotCreated);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersBinaryCannotBeRestoredIntoTheSecureServerException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2013);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotDeleted_BootloaderbinaryDataNotRestored);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersNotUpdatedIsAssignedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2015);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotUpdated_IsAssigned);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersNotUpdatedIsAssignedForPreSelectedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2016);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotUpdated_IsAssignedForPreSelected);
                     }
                     if(e is CustomExceptions.Entities.Bootloaders.BootloadersNotUpdatedIsAssignedForCLIQPreparationException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2017);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Bootloaders_NotUpdated_IsAssignedForCLIQPreparation);
                     }
                 }
                 if (e is CustomExceptions.Entities.Installation.Base.InstallationException)
                 {
                     if (e is CustomExceptions.Entities.Installation.InstallationNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 7);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Installations_InstallationNotFound);
                     }
                     if (e is CustomExceptions.Entities.Installation.InstallationNotCreatedOrUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 9);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Installations_InstallationNotCreatedOrUpdated);
                     }
                 }
                 if (e is CustomExceptions.Entities.AuditEvents.Base.AuditEventsBaseException)
                 {
                     if (e is CustomExceptions.Entities.AuditEvents.GetAuditEventsRangeException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 512);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AuditEvents_GetAuditEventsRangeError);
                     }
                     if (e is CustomExceptions.Entities.AuditEvents.AuditEventTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 516);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AuditEvents_EventTypeNotValid);
                     }
                 }
                 if (e is CustomExceptions.Entities.KeyAccesses.Base.KeyAccessesBaseException)
                 {
                     if(e is CustomExceptions.Entities.KeyAccesses.KeyAccessGetAccessRangeException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 460);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_GetAccessesRangeError);
                     }
                     if(e is CustomExceptions.Entities.KeyAccesses.KeyAccessesLockchartAccessSideNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 487);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_LockchartSideNotValid);
                     }
                     if(e is CustomExceptions.Entities.KeyAccesses.KeyAccessLockchartDynamicKeyPaintModeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 488);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_LockchartPaintModeNotValid);
                     }
                     if (e is CustomExceptions.Entities.KeyAccesses.KeyAccessesNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 490);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_KeyAccessesNotCreated);
                     }
                     if (e is CustomExceptions.Entities.KeyAccesses.KeyAccessesNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 489);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_KeyAccessesNotFound);
                     }
                     if (e is CustomExceptions.Entities.KeyAccesses.KeyAccessesRangeNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 493);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_KeyAccessesRangeNotCreated);
                     }
                     if(e is CustomExceptions.Entities.KeyAccesses.KeyAccessToggleElectronicKeyLockedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 623);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_ToggleElectronicKeyHasBeenAlreadyProgrammed);
                     }
                     if(e is CustomExceptions.Entities.KeyAccesses.KeyAccessToggleCylinderLockedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 624);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_ToggleCylinderHasBeenAlreadyProgrammed);
                     }
                     if(e is CustomExceptions.Entities.KeyAccesses.KeyAccessesNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 625);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_KeyAccessesNotUpdated);
                     }
                     if(e is CustomExceptions.Entities.KeyAccesses.KeyAccessTogleFullAuthorizationNotAllowed)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2073);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyAccesses_ToggleElectronicKeyFullAuthorizationNotAllowed);
                     }
                     if(e is CustomExceptions.Entities.KeyAccesses.KeyAccessesFullAccessesNotAllowedDynamicKeysInExtensionException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2074);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.FullAccessesNotAllowedDynamicKeysInExtension);
                     }
                 }
                 // Reseller exceptions are tested directly, without a base-type guard. They are
                 // reached only when the exception is also an EntityException.
                 if (e is CustomExceptions.Entities.Resellers.ResellerNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 89);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Resellers_ResellerNotFound);
                 }
                 if (e is CustomExceptions.Entities.Resellers.ResellerNotUpdatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 87);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Resellers_NotUpdated);
                 }
                 if (e is CustomExceptions.Entities.Resellers.ResellerNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 88);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Resellers_NotCreataed);
                 }
                 if (e is CustomExceptions.Entities.Resellers.ResellerEmailNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 227);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Resellers_ResellerEmailNotValid);
                 }
                 if (e is CustomExceptions.Entities.System.Base.SystemBaseException)
                 {
                     if (e is CustomExceptions.Entities.System.SystemCreatioInformationNotupdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 35);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemCreationInfoNotSet);
                     }
                     if (e is CustomExceptions.Entities.System.SystemCustomerNotAssignedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 42);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_CustomerNotAssignedToSystem);
                     }
                     if (e is CustomExceptions.Entities.System.SystemCylinderTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 50);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemCylinderTypeNotValidException);
                     }
                     if (e is CustomExceptions.Entities.System.SystemImportingInformationNotupdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 37);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemImportingInfoNotSet);
                     }
                     if (e is CustomExceptions.Entities.System.SystemInUseInformationNotupdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 33);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemInUseNotSet);
                     }
                     if (e is CustomExceptions.Entities.System.SystemLockingsNotupdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 39);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemLopckingsNotSet);
                     }
                     if (e is CustomExceptions.Entities.System.SystemNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 40);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemNotCreated);
                     }
                     if (e is CustomExceptions.Entities.System.SystemNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 41);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemNotDeleted);
                     }
                     if (e is CustomExceptions.Entities.System.SystemNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 31);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemNotFound);
                     }
                     if (e is CustomExceptions.Entities.System.SystemNotReleasedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 34);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemNotReleased);
                     }
                     if (e is CustomExceptions.Entities.System.SystemNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 32);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemNotUpdated);
                     }
                     if (e is CustomExceptions.Entities.System.SystemTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 49);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemTypeNotValidException);
                     }
                     if (e is CustomExceptions.Entities.System.SystemUpdatingInformationNotupdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 36);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemUpdatingInfoNotSet);
                     }
                     if (e is CustomExceptions.Entities.System.SystemAllInformationNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 51);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_AllInformationNotUpdated);
                     }
                     if (e is CustomExceptions.Entities.System.SystemNotOpenedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 495);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Systems_SystemNotOpened);
                     }
                 }
                 if (e is CustomExceptions.Entities.SystemCYMENEXGenerator.Base.SystemCYMENEXGeneratorBaseException)
                 {
                     if(e is CustomExceptions.Entities.SystemCYMENEXGenerator.SystemCYMENEXGeneratorNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 105);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemCYMENEXGenerator_NotFound);
                     }
                     if(e is CustomExceptions.Entities.SystemCYMENEXGenerator.SystemCYMENEXGeneratorNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 104);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemCYMENEXGenerator_NotCreated);
                     }
                     if(e is CustomExceptions.Entities.SystemCYMENEXGenerator.SystemCYMENEXGeneratorNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 103);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemCYMENEXGenerator_NotUpdated);
                     }
                     if (e is CustomExceptions.Entities.SystemCYMENEXGenerator.SystemCYMENEXGeneratorNotInitializedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 242);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemCYMENEXGenerator_NotInitialized);
                     }
                     if(e is CustomExceptions.Entities.SystemCYMENEXGenerator.SystemCYMENEXGeneratorAlreadyInitializedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 251);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemCYMENEXGenerator_AlreadyInitialized);
                     }
                     if (e is CustomExceptions.Entities.SystemCYMENEXGenerator.SystemCYMENEXGeneratorNotResetedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 256);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemCYMENEXGenerator_ResetingError);
                     }
                     if(e is CustomExceptions.Entities.SystemCYMENEXGenerator.SystemCYMENEXGeneratorNextSystemToGenerateAlreadyExistsException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 257);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemCYMENEXGenerator_NextCYMENEXToGenerateAlreadyExist);
                     }
                     if(e is CustomExceptions.Entities.SystemCYMENEXGenerator.SystemCYMENEXGeneratorReachedLimitException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 450);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemCYMENEXGenerator_LimitReached);
                     }
                 }
                 if (e is CustomExceptions.Entities.Users.Base.UserException)
                 {
                     if (e is CustomExceptions.Entities.Users.UserNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserNotFound);
                     }
                     if (e is CustomExceptions.Entities.Users.UserNotCreatedOrUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 3);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserNotCreatedOrUpdated);
                     }
                     if (e is CustomExceptions.Entities.Users.UserNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 6);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserNotDeleted);
                     }
                     if (e is CustomExceptions.Entities.Users.UserPasswordNotSetException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 5);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_PasswordNotSet);
                     }
                     if (e is CustomExceptions.Entities.Users.IssueKeyToUserException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 176);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_IssueKeyToUserError);
                     }
                     if (e is CustomExceptions.Entities.Users.RetrieveKeyFromUserException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 181);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_RetrieveKeyFromUserError);
                     }
                     if (e is CustomExceptions.Entities.Users.UserIsNotActiveException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 421);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserNotActive);
                     }
                     if (e is CustomExceptions.Entities.Users.UserIsDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 422);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserDeleted);
                     }
                     if (e is CustomExceptions.Entities.Users.UserTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 423);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserTypeNotValid);
                     }
                     if (e is CustomExceptions.Entities.Users.UserNotAllowedInThisInstallationException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 424);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserNotAllowedOnThisInstallation);
                     }
                     if (e is CustomExceptions.Entities.Users.UserInstallationIsNotActiveException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 425);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserInstallationNotActive);
                     }
                     if (e is CustomExceptions.Entities.Users.UserMainEmailNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 1040);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserMainEmailNotFound);
                     }
                     if (e is CustomExceptions.Entities.Users.UserRights.Base.UserRightsException)
                     {
                         if (e is CustomExceptions.Entities.Users.UserRights.UserRightsNotCreatedException)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 241);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserRights_NotCreated);
                         }
                         if (e is CustomExceptions.Entities.Users.UserRights.UserRightsNotUpdatedException)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 8);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserRights_NotUpdated);
                         }
                         if (e is CustomExceptions.Entities.Users.UserRights.UserRightsNotFoundException)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 166);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserRights_NotFound);
                         }
                         if (e is CustomExceptions.Entities.Users.UserRights.UserRightsNotValidException)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 167);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserRights_NotValid);
                         }
                         // UserRightsItemModeNotFoundException deliberately shares code 167 with
                         // UserRightsNotValidException. Clients cannot tell the two apart by code.
                         if (e is CustomExceptions.Entities.Users.UserRights.UserRightsItemModeNotFoundException)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 167);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_UserRights_NotValid);
                         }
                     }
                     if (e is CustomExceptions.Entities.Users.ContactInformation.Base.UserContactInformationException)
                     {
                         if (e is CustomExceptions.Entities.Users.ContactInformation.UserContactInformationItemNotAdded)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 215);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_ContactInformationItem_NotAdded);
                         }
                         if (e is CustomExceptions.Entities.Users.ContactInformation.UserContactInformationItemNotDeleted)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 213);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_ContactInformationItem_NotDeleted);
                         }
                         if (e is CustomExceptions.Entities.Users.ContactInformation.UserContactInformationItemNotUpdated)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 214);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_ContactInformationItem_NotUpdated);
                         }
                         if (e is CustomExceptions.Entities.Users.ContactInformation.UserContactInformationItemErrorEmail)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 308);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_ContactInformationItem_MailInvalid);
                         }
                         if (e is CustomExceptions.Entities.Users.ContactInformation.UserContactInformationItemNotHaveMainEmail)
                         {
-                            ThrowHeimdalServicesFault(e.Message, 309);
+                            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Users_ContactInformationItem_MissingMainEMail);
                         }
                     }
                 }
@@ -726,177 +726,177 @@ namespace OnlineErrorManager
                 {
                     if(e is CustomExceptions.Entities.Firmwares.FirmwareNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 118);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotFound);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresBinaryDataNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 123);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_BinaryDataNotFound);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 116);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotUpdated);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 117);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotCreated);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 119);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotDeleted);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresFirmwaresByTypeException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 120);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_CountFirmwaresByType);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresBinaryDataNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 121);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_BinaryDataNotCreated);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresBinaryDataNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 122);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_BinaryDataNotDeleted);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresBinaryDataNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 124);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_BinaryDataNotUpdated);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresLastMinorVersionNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 125);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_LastMinorVersionNotFound);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresASICTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 337);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_ASICTypeNotValid);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 338);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_TypeNotValid);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwareNotUpdatedIsAssignedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 491);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotUpdatedBecauseIsAssigned);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwareNotUpdatedIsAssignedForCLIQPreparationException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 429);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotUpdatedBecauseIsAssigtoCLIQPreparation);
                     }
                     if (e is CustomExceptions.Entities.Firmwares.FirmwareNotUpdatedIsAssignedForPreSelectedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 336);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotUpdatedBecauseIsAssigtoPreselected);
                     }
                     if (e is CustomExceptions.Entities.Firmwares.FirmwaresNotDeletedIsAssignedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 504);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotDeleted_IsAssigned);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresNotDeletedIsAssignedForPreSelectedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 505);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotDeleted_IsAssignedForPreSelected);
                     }
                     if(e is CustomExceptions.Entities.Firmwares.FirmwaresNotDeletedIsAssignedForCLIQPreparationException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 506);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotDeleted_IsAssignedForCLIQPreparation);
                     }
                     if (e is CustomExceptions.Entities.Firmwares.FirmwaresBinaryCannotBeRestoredIntoTheSecureServerException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 507);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Firmwares_NotDeleted_FirmwarebinaryDataNotRestored);
                     }
                 }
                 if (e is CustomExceptions.Entities.ElectronicProducts.Base.ElectronicProductsBaseException)
                 {
                     if(e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 127);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_NotFound);
                     }
                     if(e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsCountElectronicProductsByTypeException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 128);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_CountElectronicProductsByType);
                     }
                     if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsNotCreatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 129);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_NotCreated);
                     }
                     if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsNotDeletedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 131);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_NotDeleted);
                     }
                     if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 130);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_NotUpdated);
                     }
                     if(e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsLastVersionNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 132);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_LastVersionNotFound);
                     }
                     if(e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsASICTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 339);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_ASICTypeNotValid);
                     }
                     if(e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 340);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_TypeNotValid);
                     }
                     if(e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsCreationModeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 341);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_CreationModeNotValid);
                     }
                     if(e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsRemotePDOptionsTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 342);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_RemotePDOptionsNotValid);
                     }
                     if(e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsCylinderMotorDriverNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 343);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_MotorDriverNotValid);
                     }
                     if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductNotUpdatedIsAssignedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 356);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_NotUpdatedBecauseIsAssigned);
                     }
                     if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductNotDeletedIsAssignedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 509);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_NotDeletedBecauseIsAssigned);
                     }
                     if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsExportException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2055);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_NotExported);
                     }
                     if(e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsImportException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2061);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicProducts_NotImported);
                     }
                 }
                 if (e is CustomExceptions.Entities.Cylinders.Base.CylindersBaseException)
                 {
                     if (e is CustomExceptions.Entities.Cylinders.CylinderNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 276);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Cylinders_CylinderNotFound);
                     }
                     if (e is CustomExceptions.Entities.Cylinders.CylinderCreationPlaceNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 281);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Cylinders_CylinderCreationPlaceNotValid);
                     }
                     if (e is CustomExceptions.Entities.Cylinders.CylinderInstalledStatusNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 282);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Cylinders_CylinderInstalledStatusNotValid);
                     }
                     if (e is CustomExceptions.Entities.Cylinders.CylinderSideTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 283);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Cylinders_CylinderSideTypeNotValid);
                     }
                     if (e is CustomExceptions.Entities.Cylinders.CylinderHasBeenAlreadyExportedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 433);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Cylinders_CylinderHasBeenAlreadyExported);
                     }
                     if(e is CustomExceptions.Entities.Cylinders.CylinderNotDeletedException)
                       {
-                        ThrowHeimdalServicesFault(e.Message, 434);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Cylinders_CylinderNotDeleted);
                       }
                     if(e is CustomExceptions.Entities.Cylinders.CylinderProgrammingSideNotValidException)
                       {
-                        ThrowHeimdalServicesFault(e.Message, 562);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Cylinders_CylinderProgrammingSideNotValid);
                       }
                     if(e is CustomExceptions.Entities.Cylinders.CylinderHasBeenAlreadyProgrammedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 2064);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Cylinders_CylinderHasBeenAlreadyProgrammed);
                     }
                 }
             }
@@ -906,211 +906,211 @@ namespace OnlineErrorManager
             {
                 if(e is CustomExceptions.Entities.CKeys.CKeyNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 319);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CKeys_CKeyNotFound);
                 }
                 if (e is CustomExceptions.Entities.CKeys.NormalCKeyNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 360);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CKeys_NormalCKeyNotCreated);
                 }
                 if(e is CustomExceptions.Entities.CKeys.OnlyNormalCKeysCanBeDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 435);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CKeys_OnlyNormalCKeysCanBeDeleted);
                 }
                 if(e is CustomExceptions.Entities.CKeys.CKeyNotDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 436);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CKeys_CKeyNotDeleted);
                 }
                 if(e is CustomExceptions.Entities.CKeys.CKeyHasBeenAlreadyExportedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 439);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CKeys_CKeyHasBeenAlreadyExported);
                 }
                 if(e is CustomExceptions.Entities.CKeys.CKeyNotUpdatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2031);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CKeys_CKeyNotUpdated);
                 }
                 if(e is CustomExceptions.Entities.CKeys.CKeyHasBeenAlreadyProgrammedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2062);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CKeys_CKeyHasBeenAlreadyProgrammed);
                 }
             }
             if (e is CustomExceptions.Entities.ElectronicKeys.Base.ElectronicKeysBaseException)
             {
                 if(e is CustomExceptions.Entities.ElectronicKeys.ElectronicKeyTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 271);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicKeys_ElectronicKeyTypeNotValid);
                 }
                 if(e is CustomExceptions.Entities.ElectronicKeys.ElectronicKeyNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 279);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicKeys_ElectronicKeyNotFound);
                 }
                 if (e is CustomExceptions.Entities.ElectronicKeys.ElectronicKeyNotUpdatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 296);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicKeys_ElectronicKeyNotUpdated);
                 }
                 if (e is CustomExceptions.Entities.ElectronicKeys.ElectronicKeyNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 358);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicKeys_ElectronicKeyNotCreated);
                 }
                 if(e is CustomExceptions.Entities.ElectronicKeys.ElectronicKeyKeyHasBeenAlreadyExportedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 437);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicKeys_ElectronicKeyHasBeenAlreadyExported);
                 }
                 if(e is CustomExceptions.Entities.ElectronicKeys.ElectronicKeyNotDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 438);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicKeys_ElectronicKeyNotDeleted);
                 }
                 if(e is CustomExceptions.Entities.ElectronicKeys.ElectronicKeyKeyHasBeenAlreadyProgrammedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2065);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.ElectronicKeys_ElectronicKeyHasBeenAlreadyProgrammed);
                 }
             }
             if (e is CustomExceptions.Entities.SearchMarkings.Base.SearchMarkingsBaseException)
             {
                 if(e is CustomExceptions.Entities.SearchMarkings.SearchMarkingsElementTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2068);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SearchMarkings_ElementTypeNotValid);
                 }
                 if(e is CustomExceptions.Entities.SearchMarkings.SearchMarkingsFilterLengthNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2069);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SearchMarkings_FilterLengthNotValid);
                 }
                 if(e is CustomExceptions.Entities.SearchMarkings.SearchMarkingsFilterContainsNotValidCharactersException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2070);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SearchMarkings_FilterContainsNotValidCharacters);
                 }
             }
             if (e is CustomExceptions.Entities.RemotePDs.Base.RemotePDsBaseException)
             {
                 if(e is CustomExceptions.Entities.RemotePDs.RemotePDTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2022);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDs_RemotePDTypeNotValid);
                 }
                 if(e is CustomExceptions.Entities.RemotePDs.RemotePDNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2024);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDs_RemotePDNotFound);
                 }
                 if(e is CustomExceptions.Entities.RemotePDs.RemotePDNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2026);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDs_RemotePDNotCreated);
                 }
                 if(e is CustomExceptions.Entities.RemotePDs.RemotePDHasBeenAlreadyExportedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2027);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDs_RemotePDHasBeenAlreadyExported);
                 }
                 if(e is CustomExceptions.Entities.RemotePDs.RemotePDNotDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2028);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDs_RemotePDNotDeleted);
                 }
                 if(e is CustomExceptions.Entities.RemotePDs.RemotePDNotUpdatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2030);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDs_RemotePDNotUpdated);
                 }
                 if(e is CustomExceptions.Entities.RemotePDs.RemotePDHasBeenAlreadyProgrammedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2063);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDs_RemotePDHasBeenAlreadyProgrammed);
                 }
             }
             if (e is CustomExceptions.Entities.KeyGroups.Base.KeyGroupsBaseException)
             {
                 if(e is CustomExceptions.Entities.KeyGroups.KeyGroupTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 270);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyGroups_KeyGroupTypeNotValid);
                 }
                 if(e is CustomExceptions.Entities.KeyGroups.KeyGroupNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 280);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyGroups_KeyGroupNotFound);
                 }
                 if (e is CustomExceptions.Entities.KeyGroups.KeyGroupNotUpdatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 298);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyGroups_KeyGroupNotUpdated);
                 }
                 if (e is CustomExceptions.Entities.KeyGroups.KeyGroupNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 359);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyGroups_KeyGroupNotCreated);
                 }
                 if(e is CustomExceptions.Entities.KeyGroups.KeyGroupHasBeenAlreadyExportedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 440);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyGroups_KeyGroupHasBeenAlreadyExported);
                 }
                 if(e is CustomExceptions.Entities.KeyGroups.KeyGroupHasElectronicKeysAlreadyExportedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 441);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyGroups_KeyGroupHasSomeElectronicKeysAlreadyExported);
                 }
                 if(e is CustomExceptions.Entities.KeyGroups.KeyGroupNotDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 442);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyGroups_KeyGroupNotDeleted);
                 }
                 if(e is CustomExceptions.Entities.KeyGroups.KeyGroupHasElectronicKeysAlreadyProgrammedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2066);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.KeyGroups_KeyGroupHasSomeElectronicKeysAlreadyProgrammed);
                 }
             }
             if (e is CustomExceptions.Entities.MechanicalPositions.Base.MechanicalPositionsBaseException)
             {
                 if (e is CustomExceptions.Entities.MechanicalPositions.MechanicalPositionNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 303);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.MechanicalPositons_MechanicalPositionNotFound);
                 }
                 if (e is CustomExceptions.Entities.MechanicalPositions.KeyCreationPlaceNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 304);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.MechanicalPositons_KeyCreationPlaceNotValid);
                 }
                 if (e is CustomExceptions.Entities.MechanicalPositions.MechanicalPositionNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 454);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.MechanicalPositons_MechanicalPositionNotCreated);
                 }
             }
             if (e is CustomExceptions.Entities.Versions.Base.VersionsException)
             {
                 if (e is CustomExceptions.Entities.Versions.VersionNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 136);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Versions_NotFound);
                 }
             }
             if (e is CustomExceptions.Entities.Keys.Base.KeysBaseException)
             {
                 if(e is CustomExceptions.Entities.Keys.KeyTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 483);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Keys_KeyTypeNotValid);
                 }
             }
             // The publishing, backup and restore exceptions below have no shared base-type guard.
             // Each one is tested against every exception that reaches this point.
             if(e is SystemNotPublishedException)
             {
-                ThrowHeimdalServicesFault(e.Message, 524);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Publishing_SystemNotPublished);
             }
             if(e is PublishingRequestStatusNotValidException)
             {
-                ThrowHeimdalServicesFault(e.Message, 525);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Publishing_RequestStatusNotValid);
             }
             if(e is PublishingRequestThisCYMENEXAlreadyExistsException)
             {
-                ThrowHeimdalServicesFault(e.Message, 526);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Publishing_RequestThisCYMENEXAlreadyExists);
             }
             if(e is ThereAreNoElementsToPublishException)
             {
-                ThrowHeimdalServicesFault(e.Message, 629);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Publishing_ThereAreNoElementsToPublish);
             }
             if(e is ThereAreCylindersInLOALDynamicKeyAndNotProgrammedPublishException)
             {
-                ThrowHeimdalServicesFault(e.Message, 635);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Publishing_CylsInKeyLOALNotProgrammed);
             }
             if(e is BackupRequestTypeNotValidException)
             {
-                ThrowHeimdalServicesFault(e.Message, 1002);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Backup_RequestTypeNotValid);
             }
             if(e is BackupRequestStatusNotValidException)
             {
-                ThrowHeimdalServicesFault(e.Message, 1003);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Backup_RequestStatusNotValid);
             }
             if(e is SystemNotBackupException)
             {
-                ThrowHeimdalServicesFault(e.Message, 1013);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Backup_SystemNotBackup);
             }
             if(e is RestoreInformationNotFoundException)
             {
-                ThrowHeimdalServicesFault(e.Message, 1039);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Restore_RestoreInformationNotFound);
             }
             // Inside the custom-task group the codes are out of order (1074, 1078, 1079, 1075 to
             // 1077). Code 1078 is reported for a rebuild list that cannot be found.
@@ -1118,27 +1118,27 @@ namespace OnlineErrorManager
             {
                 if(e is CustomTaskTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1074);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CustomTask_TypeNotValidException);
                 }
                 if(e is RebuildInfoListCannotBeFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1078);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CustomTask_CannotBeFoundException);
                 }
                 if(e is CustomTaskDataNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1079);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CustomTask_DataNotValidException);
                 }
                 if(e is CustomTaskRebuildBackupListStateNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1075);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CustomTask_RebuildBackupListStateNotValidException);
                 }
                 if(e is CustomTaskRebuildBackupListAlreadyInProgressException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1076);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CustomTask_RebuildBackupListAlreadyExistsException);
                 }
                 if(e is CustomTaskRebuildBackupListsCannotBeCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1077);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CustomTask_RebuildBackupListCustomTaskCannotBeCreatedException);
                 }
             }
             if (e is CustomExceptions.Customization.Base.CustomizationException)
@@ -1147,155 +1147,155 @@ namespace OnlineErrorManager
                 {
                     if (e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 10);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_ConfigurationDataNotFound);
                     }
                     if (e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataDCSSettingsNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 63);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_DCSSettingsNotUpdated);
                     }
                     if (e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataSecureServerSettingsNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 64);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_SecureDatabaseConfigurationNotUpdated);
                     }
                     if (e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataEmailServerInformationNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 65);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_EmailServerInformationNotUpdated);
                     }
                     if (e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataPreselectedElectronicProductsNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 66);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_PreselectedElectronicProductsNotUpdated);
                     }
                     if (e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataCLIQPreparationSettingsNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 427);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_CLIQPreparationSettingsNotUpdated);
                     }
                     if(e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataPreselectedElectronicProductsNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 521);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_PreselectedElectronicProductsNotFound);
                     }
                     if (e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataDCSNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 548);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_DCSSettingsNotFound);
                     }
                     if (e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataDCSNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 549);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_DCSSettingsNotValid);
                     }
                     if(e is CustomExceptions.Customization.ConfigurationData.ConfigurationDataAutomaticBackupSettingsNotUpdatedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 1006);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_AutomaticBackupSettingsNotUpdated);
                     }
                 }
                 if (e is CustomExceptions.Customization.InstallationRights.Base.InstallationRightsException)
                 {
                     if (e is CustomExceptions.Customization.InstallationRights.InstallationRightsNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 11);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationRights_InstallationRightsNotFound);
                     }
                     if (e is CustomExceptions.Customization.InstallationRights.InstallationRightsSaveException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 72);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationRights_InstallationRightsNotUpdated);
                     }
                     if (e is CustomExceptions.Customization.InstallationRights.InstallationRightsParseException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 212);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationRights_InstallationRightsParseError);
                     }
                     if(e is CustomExceptions.Customization.InstallationRights.InstallationRightsLogicCannotDisableUseCYMENEXGeneratorBecauseUseSecureCardsNotEnabledException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 221);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationRights_Logic_CannotDisableUseCYMENEXGeneratorBecauseUseSecureCardsNotEnabled);
                     }
                     if(e is CustomExceptions.Customization.InstallationRights.InstallationRightsLogicCannotEnableUsePINCodesForIDCardsBecauseUseSecureCardsNotEnabledException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 222);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationRights_Logic_CannotEnableUsePINCodesForSecureCardsBecauseUseSecureCardsNotEnabled);
                     }
                     if(e is CustomExceptions.Customization.InstallationRights.InstallationRightsLogicCannotEnableCanReplaceElementBecauseThisFunctionalityIsNotAvailableException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 223);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationRights_Logic_CannotEnableReplaceElementsBecauseThisFucntionalityIsNotAvailable);
                     }
                     if(e is CustomExceptions.Customization.InstallationRights.InstallationRightsLogicCannotDisableShowSystemListToLocksmithsForFactoryInstallationException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 530);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationRights_Logic_CannotDisableShowSystemListToLocksmithsForFactoryInstallation);
                     }
                     if (e is CustomExceptions.Customization.InstallationRights.InstallationRightsLogicCannotDisableCreateECLIQCylindersException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 224);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationRights_Logic_CannotDisableCreateECLIQCylinders);
                     }
                     if (e is CustomExceptions.Customization.InstallationRights.InstallationRightsLogicCannotEnableMechanicalCodesCylindersException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 225);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationRights_Logic_CannotEnableCreateMEchanicalCodesCylinders);
                     }
                 }
                 if (e is CustomExceptions.Customization.SetupOptions.Base.SetupOptionsException)
                 {
                     if (e is CustomExceptions.Customization.SetupOptions.InstallationSetupOptionsNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 12);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_InstallationSetupOptionsNotFound);
                     }
                     // The save exceptions reuse the not-found codes. Installation setup options
                     // use 12 for both, and user setup options use 13 for both.
                     if (e is CustomExceptions.Customization.SetupOptions.InstallationSetupOptionsSaveException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 12);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_InstallationSetupOptionsNotFound);
                     }
                     if (e is CustomExceptions.Customization.SetupOptions.UserSetupOptionsNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 13);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_UserSetupOptionsNotFound);
                     }
                     if (e is CustomExceptions.Customization.SetupOptions.UserSetupOptionsSaveException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 13);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_UserSetupOptionsNotFound);
                     }
                     if (e is CustomExceptions.Customization.SetupOptions.UserSetupOptionsCodeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 443);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_UserSetupOptionsCodeNotValid);
                     }
                     if (e is CustomExceptions.Customization.SetupOptions.UserSetupOptionsParseException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 444);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_UserSetupOptionsParserError);
                     }
                     if (e is CustomExceptions.Customization.SetupOptions.UserSetupOptionsEncoderException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 445);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_UserSetupOptionsEncoderError);
                     }
                     // A magnetic card reader type error is matched only when the exception is also
                     // a SetupOptionsException, because this check is nested inside that group.
                     if(e is MagneticCardReaderTypeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 195);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_MagneticCardReaderTypeNotValid);
                     }
                     if (e is CustomExceptions.Customization.SetupOptions.ComputerSetupOptionsCodeNotValidException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 196);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_ComputerSetupOptionsCodeNotValid);
                     }
                     if (e is CustomExceptions.Customization.SetupOptions.ComputerSetupOptionsParseException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 197);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_ComputerSetupOptionsParserError);
                     }
                     if (e is CustomExceptions.Customization.SetupOptions.ComputerSetupOptionsEncoderException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 198);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_ComputerSetupOptionsEncoderError);
                     }
                     if (e is CustomExceptions.Customization.SetupOptions.ComputerSetupOptionsSaveException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 199);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SetupOptions_ComputerSetupOptionsSaveError);
                     }
                 }
                 if (e is CustomExceptions.Customization.DefaultSelections.Base.DefaultSelectionsException)
                 {
                     if (e is CustomExceptions.Customization.DefaultSelections.DefaultSelectionsLoadException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 70);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.DefaultSelections_LoadError);
                     }
                     if (e is CustomExceptions.Customization.DefaultSelections.DefaultSelectionsSaveException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 71);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.DefaultSelections_SaveError);
                     }
                 }
                 if (e is CustomExceptions.Customization.PickedFields.Base.PickedFieldsException)
                 {
                     if (e is CustomExceptions.Customization.PickedFields.PickedFieldsNotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 75);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.PickedFields_NotFound);
                     }
                 }
             }
@@ -1305,205 +1305,205 @@ namespace OnlineErrorManager
                 {
                     if (e is CountersGetNextIDCustomerException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 15);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Counters_GetNextIDCustomer);
                     }
                     if (e is CountersGetNextIDInstallationException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 16);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Counters_GetNextIDInstallation);
                     }
                     if (e is CountersGetNextIDResellerException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 17);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Counters_GetNextIDReseller);
                     }
                 }
                 if (e is CustomExceptions.Counters.CompanyCounters.Base.CompanyCountersException)
                 {
                     if (e is CompanyCountersGetNextAAKeyHWUIDException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 19);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CompanyCounters_GetNextAAKeyHWUID);
                     }
                     if (e is CompanyCountersGetNextMasterAAKeyHWUIDException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 18);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CompanyCounters_GetNextMasterAAKeyHWUID);
                     }
                     if (e is CompanyCountersGetNextIDAAKeyException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 23);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CompanyCounters_GetNextIDAAKey);
                     }
                     if (e is CompanyCountersGetNextIDFirmwareException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 22);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CompanyCounters_GetNextIDFirmware);
                     }
                     if (e is CompanyCountersGetNextIDBootloaderException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 21);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CompanyCounters_GetNextIDBootloader);
                     }
                     if (e is CompanyCountersGetNextIDElectronicProductException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 24);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CompanyCounters_GetNextIDElectronicProduct);
                     }
                     if (e is CompanyCountersGetNextIDDownloaderException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 20);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CompanyCounters_GetNextIDDownloader);
                     }
                 }
                 if (e is CustomExceptions.Counters.InstallationCounters.Base.InstallationCountersException)
                 {
                     if (e is InstallationCountersGetNextIDSystemException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 102);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationCounters_NextIDSystemError);
                     }
                     if (e is InstallationCountersGetNextIDUserException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 100);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationCounters_NextIDUserError);
                     }
                     if (e is InstallationCountersSetInitialInstallationCountersByIDException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 101);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.InstallationCounters_SetInitialInstallationCountersByIDError);
                     }
                 }
                 if(e is SystemCountersNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 455);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemCounters_CreateSystemCounters);
                 }
             }
             // Every DatabaseManagerException maps to the single code 43, whatever its subtype.
             if (e is DatabaseManagerException)
             {
-                ThrowHeimdalServicesFault(e.Message, 43);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Database_DatabaseError);
             }
             if (e is TransceiverReaderException)
             {
                 if (e is TransceiverReaderUserException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 44);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_UserError);
                 }
                 if (e is TransceiverReaderCustomerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 45);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_CustomerError);
                 }
                 if (e is TransceiverReaderInstallationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 46);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_InstallationError);
                 }
                 if (e is TransceiverReaderSystemException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 47);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_SystemError);
                 }
                 if (e is TransceiverReaderConfigurationDataException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 48);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_ConfigurationDataError);
                 }
                 if (e is TransceiverReaderBrandingCodeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 60);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_BrandingCodeError);
                 }
                 if (e is TransceiverReaderSystemCYMENEXGeneratorException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 106);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_SystemCYMENEXGeneratorError);
                 }
                 if (e is TransceiverReaderSystemIDCardsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 107);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_SystemIDCardsError);
                 }
                 if (e is TransceiverReaderDownloaderException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 114);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_DownloaderError);
                 }
                 if(e is TransceiverReaderBootloaderException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2000);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_BootloaderError);
                 }
                 if (e is TransceiverReaderFirmwareException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 115);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_FirmwareError);
                 }
                 if (e is TransceiverReaderElectronicProductException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 126);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_ElectronicProductError);
                 }
                 if (e is TransceiverReaderVersionFilesException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 134);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_VersionFilesError);
                 }
                 if (e is TransceiverReaderVersionsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 135);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_VersionsError);
                 }
                 if (e is TransceiverReaderUserRightsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 184);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_UserRightsError);
                 }
                 if (e is TransceiverReaderElectronicKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 267);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_ElectronicKeyError);
                 }
                 if (e is TransceiverReaderKeyGroupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 269);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_KeyGroupError);
                 }
                 if (e is TransceiverReaderCylinderException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 274);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_CylinderError);
                 }
                 if (e is TransceiverReaderConfigurationRequiredClientVersionException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 291);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_ConfigurationRequiredClientVersion);
                 }
                 if (e is TransceiverReaderMechanicalPositionException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 321);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_MechanicalPositionError);
                 }
                 if (e is TransceiverReaderCKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 320);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_CKeyError);
                 }
                 if (e is TransceiverReaderKeyAccessesException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 496);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_KeyAccessesError);
                 }
                 if(e is TransceiverReaderRemotePDException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2025);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_RemotePDError);
                 }
                 if(e is TransceiverReaderBackupInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1000);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_BackupInformationError);
                 }
                 if(e is TransceiverReaderBackupRequestException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1001);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_BackupRequestError);
                 }
                 if(e is TransceiverReaderCustomTaskException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1080);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_CustomTaskError);
                 }
                 if(e is TransceiverReaderMarkingResultsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2071);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.TransceiverReader_MarkingResultsError);
                 }
             }
             if (e is EncryptionKeysException)
             {
                 if (e is EncryptionKeysNotSetException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 52);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.EncryptionKeys_EncryptionKeysNotSet);
                 }
                 if (e is EncryptionKeysGetGenericInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 53);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.EncryptionKeys_ErrorRetrievingGenericEncryptionInformation);
                 }
                 if (e is EncryptionKeysGetSecureFirmwareKFwInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 54);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.EncryptionKeys_ErrorRetrievingSecureFirmwareFixedKFwEncryptionInformation);
                 }
                 if (e is EncryptionKeysGetFunctionalityException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 55);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.EncryptionKeys_ErrorRetrievingFunctionalityEncryptionInformation);
                 }
                 if (e is EncryptionKeysGetLauncherSourceInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 56);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.EncryptionKeys_ErrorRetrievingLauncherSourceEncryptionInformation);
                 }
             }
             // Certificate errors always end in a fault. Any CertificateException without a
@@ -1513,161 +1513,161 @@ namespace OnlineErrorManager
             {
                 if (e is CertificateIDNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 68);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Certificates_CertificateIDNotFound);
                 }
                 if (e is CertificateSelectValidDCSCertificatesException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 67);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Certificates_SelectValidDCSCertificatesError);
                 }
                 if (e is ClientCertificateNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 609);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Certificates_ClientCertificateNotValid);
                 }
                 if (e is ClientCertificateIsExpiredException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 610);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Certificates_ClientCertificateIsExpired);
                 }
-                ThrowHeimdalServicesFault(e.Message, 69);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Certificates_CertificateGeneralError);
             }
             if (e is OnlineSessionException)
             {
                 if (e is OnlineSessionGenerateSessionInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 133);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_ErrorGeneratingSessionInformation);
                 }
                 if (e is OnlineSessionGetSessionInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 138);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_ErrorGetSessionInformation);
                 }
                 if (e is OnlineSessionLoadConfigurationFileException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 139);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_ErrorLoadConfigurationFile);
                 }
                 if (e is OnlineSessionDeleteUserSessionsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 140);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_ErrorDeletingUserSessions);
                 }
                 if (e is OnlineSessionSessionTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 141);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_SessionTypeNotValid);
                 }
                 if (e is OnlineSessionAccessTokenExpiredException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 147);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_AccessTokenExpired);
                 }
                 if (e is OnlineSessionRefreshTokenExpiredException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 148);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_RefreshTokenExpired);
                 }
                 if (e is OnlineSessionUpdateSessionInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 149);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_ErrorUpdatingSessionInformation);
                 }
                 if (e is OnlineSessionDeleteSessionException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 150);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_ErrorDeletingSession);
                 }
                 if (e is OnlineSessionAdministratorRightsRequiredException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 152);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_AdministratorRightsRequired);
                 }
                 if (e is OnlineSessionGetSessionListException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 153);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_ErrorGetSessionsList);
                 }
                 if(e is OnlineSessionMasterAAKeyReplacementTimeExpiredException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1050);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_MasterAAKeyReplacementTimeExpired);
                 }
                 if(e is OnlineSessionPaperKeysTimeExpiredException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1055);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Session_PaperKeysTimeExpired);
                 }
             }
             if (e is OnlineEnrolmentException)
             {
                 if (e is OnlineEnrolmentAddingException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 191);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Enrolment_ErrorAddingNewEnrolment);
                 }
                 if (e is OnlineEnrolmentRemovingException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 192);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Enrolment_ErrorRemovingEnrolment);
                 }
             }
             if (e is OnlineAccessRightsException)
             {
                 if (e is OnlineAccessRightsInstallationDataException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 154);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AccessRights_CannotAccessInstallationData);
                 }
                 if (e is OnlineAccessRightsUserDataException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 155);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AccessRights_CannotAccessUserData);
                 }
                 if (e is OnlineAccessRightsNotAllowedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 168);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AccessRights_NotAllowed);
                 }
                 if (e is OnlineAccessRightsAAKeyDataException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 175);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AccessRights_CannotAccessAAKeyData);
                 }
             }
             if (e is OnlineInstallationRightsException)
             {
                 if (e is OnlineInstallationRightsNotAllowedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 240);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.AuthorizationInstallationRights_CannotPerformOperation);
                 }
             }
             if (e is OnlineAuthenticationException)
             {
                 if (e is OnlineAuthenticationTokenKeyNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 299);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Authentication_TokenKeyNotValid);
                 }
                 if (e is OnlineAuthenticationTokenKeyCannotBeAuthenticatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 416);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Authentication_TokenKeyCannotBeAuthenticated);
                 }
                 if (e is OnlineAuthenticationTokenKeyPINNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 417);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Authentication_TokenKeyPINNotValid);
                 }
                 if (e is OnlineAuthenticationTokenKeyPUKNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 418);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Authentication_TokenKeyPUKNotValid);
                 }
                 if (e is OnlineAuthenticationTokenKeyPINDisabledException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 419);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Authentication_TokenKeyPINDisabled);
                 }
                 if (e is OnlineAuthenticationTokenKeyPUKDisabledException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 420);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Authentication_TokenKeyPUKDisabled);
                 }
             }
             if (e is OnlinePINCodeAuthenticationException)
             {
                 if (e is OnlinePINCodeAuthenticationCannotBeAuthenticatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 607);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SystemIDCard_PINCodeNotAuthenticatedException);
                 }
             }
             if (e is CLIQPreparationCustomBaseException)
             {
                 if(e is CLIQPreparationCustomElementTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 405);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CLIQPreparationCustom_ElementTypeNotValid);
                 }
                 if(e is CLIQPreparationCustomMarkingAlreadyExistsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 406);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CLIQPreparationCustom_MarkingAlreadyExists);
                 }
                 if(e is CLIQPreparationCannotGetDownloaderFirmwaresToUseException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 430);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CLIQPreparationCustom_CannotAccessCLIQPreparationSettings);
                 }
             }
             // Validation errors form the largest group. They are tested in one flat run after the
@@ -1677,288 +1677,288 @@ namespace OnlineErrorManager
             {
                 if (e is OnlineValidationGeneralNotInRangeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 158);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_NotInRange);
                 }
                 if (e is OnlineValidationGeneralAACompanyCodeNotMatchException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 173);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_AACompanyCodeNotMatch);
                 }
                 if (e is OnlineValidationGeneralRecordVersionNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 182);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_RecordVersionNotValid);
                 }
                 if (e is OnlineValidationGeneralLanguageCodeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 165);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_LanguageCodeNotValid);
                 }
                 if (e is OnlineValidationGeneralAACompanyCodeIsUnknown)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 188);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_AACompanyCodeIsUnknown);
                 }
                 if (e is OnlineValidationGeneralCLIQQkeyGrupNotValid)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 189);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_CLIQQkeyGrupNotValid);
                 }
                 if (e is OnlineValidationGeneralCLIQQkeyIDNotValid)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 190);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_CLIQQkeyIDNotValid);
                 }
                 if (e is OnlineValidationInstallationRightsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 220);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_BrandingCodeNotValid);
                 }
                 if (e is OnlineValidationGeneralNullNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 237);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_NullNotValid);
                 }
                 if (e is OnlineValidationGeneralValueMustBeNullException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 238);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_ValueMustBeNull);
                 }
                 if (e is OnlineValidationGeneralProgramTypeNotAllowedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 289);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_ProgramTypeNotAllowed);
                 }
                 if (e is OnlineValidationGeneralUserNotWorkingWithThisSystemException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 293);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_UserNotWorkingWithThisSystem);
                 }
                 if (e is OnlineValidationGeneralFCodeNotAllowedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 305);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_CLIQFCodeNotAllowed);
                 }
                 if (e is OnlineValidationGeneralRecordsRangeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 513);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_RecordRangeNotValid);
                 }
                 if (e is OnlineValidationGeneralToDateTimeLaterThanFromDateTimeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 515);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_General_ToDateTimeSmallerThanFromDateTime);
                 }
                 
                 if (e is OnlineValidationDataTypesStringNullException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 163);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DataTypes_StringCannotBeNull);
                 }
                 if (e is OnlineValidationDataTypesStringLengthNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 164);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DataTypes_StringLengthNotValid);
                 }
                 if (e is OnlineValidationDataTypesByteArrayLengthNotValidException)
                 {
                     // This is the only mapping that passes a parameter. MaxLength is sent with the
                     // fault so the client can report the allowed length. The cast cannot yield
                     // null here, because the type was just checked.
-                    ThrowHeimdalServicesFault(e.Message, 172, (e as OnlineValidationDataTypesByteArrayLengthNotValidException).MaxLength);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DataTypes_ByteArrayLengthNotValid, (e as OnlineValidationDataTypesByteArrayLengthNotValidException).MaxLength);
                 }
                 if (e is OnlineValidationDataTypesBooleanValueException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 204);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DataTypes_BoolValueNotValid);
                 }
                 if (e is OnlineValidationDataTypesInt32ValueException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 203);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DataTypes_Int32ValueNotValid);
                 }
                 if (e is OnlineValidationDataTypesShortValueException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 370);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DataTypes_ShortValueNotValid);
                 }
                 if (e is OnlineValidationDataTypesStringEmptyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 217);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DataTypes_StringCannotBeEmpty);
                 }
                 if (e is OnlineValidationDataTypesMinValueException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 230);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DataTypes_MinValueNotValid);
                 }
                 if(e is OnlineValidationDataTypesTimeValueException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1005);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DataTypes_TimeValueNotValid);
                 }
                 
                 if (e is OnlineValidationGetFieldValueIDFieldNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 160);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_GetFieldValues_IDFieldNotValid);
                 }
                 if (e is OnlineValidationGetFieldValueEncodingException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 161);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_GetFieldValues_ErrorEncoding);
                 }
                 if (e is OnlineValidationValueDecodingException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 171);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_GetFieldValues_ErrorDecoding);
                 }
                 if (e is CustomExceptions.Online.Validation.Tokens.OnlineValidationTokenNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 137);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Tokens_TokenNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Tokens.OnlineValidationTokenMustBeTheMasterAAKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 462);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Tokens_TokenKeyMustBeMasterAAKey);
                 }
                 if (e is CustomExceptions.Online.Validation.Tokens.OnlineValidationTokenMustBeAAKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 466);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Tokens_TokenKeyMustBeAAKey);
                 }
                 if(e is CustomExceptions.Online.Validation.Tokens.OnlineValidationAccessTokenForUsingPaperKeysNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1054);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Tokens_AccessCodeForStartUsingPaperKeysNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationAAKeysIDAAKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 174);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_IDAAKeyNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationAAKeysNotIssuableException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 178);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_KeyNotIssuable);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationAAKeysAAKeyNotIssuedToUserException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 179);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_KeyNotIssuedToTheUser);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationAAKeysIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 193);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_IDFieldNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationAAKeysMasterAndReplacemenetAAKeysCannotBeEnabledDisabledException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 314);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_MasterAndReplacementAAKeysCannotBeEnabledDisabled);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationAAKeysAAKeyNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 463);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_AAKeyNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationAAKeysCannotBeProgrammedBecauseItIsMarkedAsDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 539);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_CannotBeProgrammedBecauseAAKeyMarkedAsDeleted);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationAAKeysAAKeyIsNotNormalAAKeyForProgrammingException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 540);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_CannotBeProgrammedBecauseAAKeyIsNotNormalAAKey);
                 }
                 if(e is CustomExceptions.Online.Validation.Users.OnlineValidationAAKeysCannotBeProgrammedBecauseItIsItIsAlreadyProgrammedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 543);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_CannotBeProgrammedBecauseAAKeyIsAlreadyProgrammed);
                 }
                 if(e is CustomExceptions.Online.Validation.Users.OnlineValidationAAKeysReplacementProcessOTPEmptyOrNullException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1041);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_ReplacementProcessOTPEmptyOrNull);
                 }
                 if(e is CustomExceptions.Online.Validation.Users.OnlineValidationAAKeysReplacementProcessOTPCharactersNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1042);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_ReplacementProcessOTPCharactersNotValid);
                 }
                 if(e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationAAKeysReplacementProcessOTPLenghtNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1043);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_ReplacementProcessOTPLenghtNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationAAKeysReplacementProcessCurrentMasterNotAssignedToThisUserException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1044);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_ReplacementProcessCurrentMasterNotAssignedToThisUser);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationAAKeysReplacementProcessTokenKeyIsNotTheReplacementKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1045);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_ReplacementProcessTokenKeyIsNotTheReplacementKey);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationAAKeysReplacementProcessSessionContextDataStateNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1047);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_ReplacementProcessContextDataStateNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationAAKeysReplacementProcessOTPDoesNotMatchException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1048);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_ReplacementProcessOTPDoesNotMatch);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationAAKeysReplacementProcessOTPMaxAttempsReachedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1051);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_ReplacementProcessOTPMaxAttempsReached);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationPaperKeysSessionContextDataStateNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1059);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_PaperKeysContextDataStateNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationPaperKeysOTPMaxAttempsReachedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1061);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_PaperKeysOTPMaxAttempsReached);
                 }
                 if(e is CustomExceptions.Online.Validation.Users.OnlineValidationPaperKeysOTPDoesNotMatchException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1060);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_PaperKeysOTPDoesNotMatch);
                 }
                 if(e is CustomExceptions.Online.Validation.Users.OnlineValidationPaperKeysOTPEmptyOrNullException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1056);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_PaperKeysOTPEmptyOrNull);
                 }
                 if(e is CustomExceptions.Online.Validation.Users.OnlineValidationPaperKeysOTPCharactersNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1057);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_PaperKeysOTPCharactersNotValid);
                 }
                 if(e is CustomExceptions.Online.Validation.AAKeys.OnlineValidationPaperKeysOTPLenghtNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1058);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AAKeys_PaperKeysOTPLenghtNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.RKeys.OnlineValidationRKeysRKeyNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 469);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RKeys_RKeyNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.RKeys.OnlineValidationRKeysRKeyIsNotNormalRKeyForProgrammingException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 541);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RKeys_CannotBeProgrammedBecauseRKeyIsNotNormalRKey);
                 }
                 if (e is CustomExceptions.Online.Validation.RKeys.OnlineValidationRKeysCannotBeProgrammedBecauseItIsMarkedAsDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 542);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RKeys_CannotBeProgrammedBecauseRKeyMarkedAsDeleted);
                 }
                 if (e is CustomExceptions.Online.Validation.RKeys.OnlineValidationRKeysCannotBeProgrammedBecauseItIsItIsAlreadyProgrammedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 544);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RKeys_CannotBeProgrammedBecauseRKeyIsAlreadyProgrammed);
                 }
                 if (e is CustomExceptions.Online.Validation.Customers.OnlineValidationAuthenticationPINPUKLengthNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 290);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Authentication_PINPUKLengthNotValid);
                 }
                 if (e is OnlineValidationAuthenticationAssignedToKeyUserNotMatchesKeyType)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 306);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Authentication_AssignedUserToThisKeyDoesNotMatchWithProgramType);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUsersUsernameException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 145);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_UsernameNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUsersPasswordException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 146);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_PasswordNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUsersIDUserException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 156);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_IDUserNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUsersIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 159);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_IDFieldNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUsersUserTypeNotAllowedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 169);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_UserTypeNotAllowed);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserCannotReceiveKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 177);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_UserCannotReceiveKey);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUsersUserDoesNotHaveKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 180);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_UserDoesNotHaveThatKey);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserUsernameAlreadyExistException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 239);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_UsernameAlreadyExists);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserCannotEnableDisableHimselfException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 294);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_UserCannotEnableDisableHimself);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationCannotDeleteUserWithKeyAssignedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 510);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_UserCannotDeleteWithKeyAssigned);
                 }
                 // UsernameValidationPolicyTooShortException and
                 // UsernameValidationPolicyTooLongException both report 1065, so clients see a
@@ -1967,172 +1967,172 @@ namespace OnlineErrorManager
                 {
                     if (e is UsernameValidationPolicyEmptyException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 1063);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_UserName_Empty);
                     }
                     if (e is UsernameValidationPolicyStartWithWhiteSpacesException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 1064);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_UserName_StartsWithWhiteSpaces);
                     }
                     if (e is UsernameValidationPolicyTooShortException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 1065);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_UserName_LengthInvalid);
                     }
                     if (e is UsernameValidationPolicyTooLongException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 1065);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_UserName_LengthInvalid);
                     }
                     if (e is UsernameValidationPolicyInvalidCharactersException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 1066);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_UserName_InvalidCharacters);
                     }
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUsersUserRightIDNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 170);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_UserRights_UserRightIDNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserContactInformationItemNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 206);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_ContactInformationItem_NotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserContactInformationItemGuidNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 207);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_ContactInformationItem_GuidNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserContactInformationItemTypeNotAllowedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 208);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_ContactInformationItem_TypeNotAllowed);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserContactInformationItemNameNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 209);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_ContactInformationItem_NameNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserContactInformationItemValueNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 210);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_ContactInformationItem_ValueNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserContactInformationItemPrefixCodeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 211);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_ContactInformationItem_PrefixCodeNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationUserContactInformationItemErrorEmailException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 385);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Users_ContactInformationItem_EmailNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Systems.OnlineValidationSystemsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 258);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_IDFieldNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsIDSystemException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 259);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_IDSystemNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsCYMENEXNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 447);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_SystemNoNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsInstallationDoesNotAllowToAutogenerateCYMENEXException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 448);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_NotAllowedToUserCYMENEXGenerator);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsInstallationDoesNotAllowToUseIDCardsToExtractCYMENEXException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 449);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_NotAllowedToUserIDCardsToExtractCYMENEX);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsIDInstallationForNewSystemNotAllowedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 453);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_NotAllowedToCreateSystemForThisInstallation);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsSecureCardNotDefinedButNeededException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 473);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_SecureCardNeededButNotDefined);
                 }
                 if (e is OnlineValidationSystemsIDCardNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 484);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_IDCardNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsUserCannotBeDeletedSystemsOfThisInstallationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 502);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_CannotDeleteSystemOfThisInstallation);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsUserCannotBeDeletedBecauseAlreadyPublishedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 503);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_CannotDeleteBecauseAlreadyPublished);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsUserCannotBeDeletedUSersWorkingWithItException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 508);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_CannotDeleteBecauseUsersWorkingWithIt);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemsUserCannotBeDeletedBecauseThereIsAPublishingRequestException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 527);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_CannotDeleteBecauseThereIsAPublishingRequest);
                 }
                 if (e is OnlineValidationSystemsPrefixCannotContainNonAlphanumericCharactersException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1007);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_PrefixCannotContainNonAlphanumericCharacters);
                 }
                 if (e is OnlineValidationSystemsSystemBeingBackedUpAtThisMomentException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1017);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_SystemIsBeingBackedUpAtThisMoment);
                 }
                 if (e is OnlineValidationSystemsSystemBeingRequestedToBePublishedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1018);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_SystemIsBeingRequestedToPublish);
                 }
                 if(e is OnlineValidationSystemsSystemBeingRestoredUpAtThisMomentException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1030);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_SystemIsBeingRestoredUpAtThisMoment);
                 }
                 if (e is OnlineValidationSystemsSystemInUseException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2078);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_SystemIsInUse);
                 }
                 if (e is OnlineValidationInstallationsIDInstallationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 157);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Installations_IDInstallationNotValid);
                 }
                 if (e is OnlineValidationInstallationsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 216);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Installations_IDFieldNotValid);
                 }
                 if (e is OnlineValidationInstallationsTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 236);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Installations_InstallationTypeNotValid);
                 }
                 if (e is OnlineValidationInstallationsInstallationNameAlreadyExistsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 266);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Installations_InstallationNameAlreadyExists);
                 }
                 if (e is OnlineValidationInstallationsFactoryInstallationCannotBeEnabledDisabledException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 311);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Installations_FactoryInstallationCannotBeEnabledDisabled);
                 }
                 if (e is CustomExceptions.Online.Validation.Resellers.OnlineValidationResellersIDResellerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 226);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Resellers_IDResellerNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Resellers.OnlineValidationResellersIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 228);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Resellers_IDFieldNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Customers.OnlineValidationCustomersIDCustomerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 260);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Customers_IDCustomerNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Customers.OnlineValidationCustomersIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 265);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Customers_IDFieldNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Customers.OnlineValidationCustomersNotValidOrNotAllowedForThisInstallationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 452);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Customers_CustomerNotValidOrNotAllowedForThisInstallation);
                 }
                 if (e is CustomExceptions.Online.Validation.Customers.OnlineValidationCustomersErrorEmailException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 517);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Customers_EmailError);
                 }
                 if (e is OnlineValidationInstallationRightsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 218);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_InstallationRights_IDFieldNotValid);
                 }
                 if (e is OnlineValidationInstallationRightsCreateCLIQGoAndStandardCLIQSystemsFalse)
                 {
@@ -2140,111 +2140,111 @@ namespace OnlineErrorManager
                     // OnlineValidationUserUsernameAlreadyExistException above. Because that
                     // earlier check throws first, this one is reached only for exceptions that are
                     // not that username type.
-                    ThrowHeimdalServicesFault(e.Message, 239);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_InstallationRights_CreateCLIQGoAndStandardCLIQSystemsFalse);
                 }
                 if (e is OnlineValidationInstallationRightsIDCardsRightsTrueWithOpenSystemsWithIDCardFalse)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 611);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_InstallationRights_IDCardsRightsTrueWithOpenSystemsWithIDCardFalse);
                 }
                 if (e is OnlineValidationInstallationRightsShowSystemListAndOpenSystemsWithIDCardFalse)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 612);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_InstallationRights_ShowSystemListAndOpenSystemsWithIDCardFalse);
                 }
                 if (e is OnlineValidationInstallationRightsUseCYMENEXGeneratorAndUseIDCardToExtractCYMENEXWithTheSameState)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 613);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_InstallationRights_UseCYMENEXGeneratorAndUseIDCardToExtractCYMENEXWithTheSameState);
                 }
                 if (e is OnlineValidationEnrolmentFCodeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 185);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Enrolment_FCodeNotValid);
                 }
                 if (e is OnlineValidationEnrolmentKeyGroupNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 186);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Enrolment_KeyGroupNotValid);
                 }
                 if (e is OnlineValidationEnrolmentKeyUIDNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 187);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Enrolment_KeyUIDNotValid);
                 }
                 if (e is OnlineValidationSetupOptionsIDComputerNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 194);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SetupOptions_IDComputerNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.SetupOptions.OnlineValidationComputerSetupOptionsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 205);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SetupOptions_ComputerIDFieldNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.SetupOptions.OnlineValidationUserSetupOptionsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 446);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SetupOptions_UserIDFieldNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Installations.OnlineValidationPreselectedElectronicProductIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 231);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_PreselectedElectronicProducts_IDFieldNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.PreselectedElectronicProducts.OnlineValidationPreselectedElectronicProducNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 232);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_PreselectedElectronicProducts_ElectronicProductNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Installations.OnlineValidationPreselectedElectronicProductTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 235);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_PreselectedElectronicProducts_PreselectedElectronicProductTypeNotValid);
                 }
                 if(e is CustomExceptions.Online.Validation.AutomaticBackupSettings.OnlineValidationAutomaticBackupSettingsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1004);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AutomaticBackupSettings_IDFieldNotValid);
                 }
                 if (e is OnlineValidationDCSURLNotFinishWithRightCharacterException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 233);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_DCSSettings_LastCharacterNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsIDElectronicProductException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 234);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_IDElectronicProductNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 355);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_IDFieldNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsBatteryStatusNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 362);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_BatterySettingsNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsShutdownTimeoutNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 363);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_ShutdownTimeoutNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsAuditRepeatTimeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 364);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_AuditRepeatTimeNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsNumberOfTimeWindowsNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 365);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_NumberOfTimeWindowsNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsDelayLockTimeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 374);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_DelayLockTimeNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Firmwares.OnlineValidationElectronicProductsExternalMemoryNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 627);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_ExternalMemoryNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Firmwares.OnlineValidationElectronicProductsFeatureNotAvailableForThisElectronicProductTypeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 375);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_FeatureNotAvailableForThisElectronicProductType);
                 }
                 if (e is OnlineValidationElectronicProductsKeyHardTryNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 376);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_KeyHardTryNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsKeyGoodIndicationDelayNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 377);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_GoodIndicationDelayNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsKeyBadIndicationDelayNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 378);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_BadIndicationDelayNotValid);
                 }
                 // These checks test entity exception types but sit inside the validation group.
                 // They fire only when the exception is also an OnlineValidationException;
@@ -2252,507 +2252,507 @@ namespace OnlineErrorManager
                 // to handle it.
                 if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsFirmwareNotAssignedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 381);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_FirmwareNotAssigned);
                 }
                 if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsFirmwareTypeAssignedNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 382);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_FirmwareTypeNotValid);
                 }
                 if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsDownloaderNotAssignedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 383);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_DownloaderNotAssigned);
                 }
                 if (e is CustomExceptions.Entities.ElectronicProducts.ElectronicProductsDownloaderTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 384);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_DownloaderTypeNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsMotorDriverIsNotCorrectException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 386);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_MotorDriverNotCorrect);
                 }
                 if (e is OnlineValidationElectronicProductsMotorDirectionNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 387);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_MotorDirectionNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsMotorHardTryNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 388);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_MotorHardTryNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsNumberOfPulsesNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 389);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_NumberOfPulsesNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsPulseLengthNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 390);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_PulseLengthNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsDelayBetweenPulsesNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 391);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_DelayBetweenPulsesNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsNumberOfTriesNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 392);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_NumberOfTriesNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsDelayBetweenTriesNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 393);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_DelayBetweenTriesNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsLowForceTailLengthNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 394);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_LowForceTailLengthNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsPulseDelayNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 395);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_PulseDelayNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsMotorDriverNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 396);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_MotorDriverNotValid);
                 }
                 if (e is OnlineValidationElectronicProductsExportOptionsNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2056);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicProducts_ExportedOptionNotValid);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemCYMENEXGeneratorNumDigitsMustBiggerThanZeroException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 243);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SystemCYMENEXGenerator_NumDigitsMustBeBiggerThanZero);
                 }
                 if (e is CustomExceptions.Online.Validation.SystemCYMENEXGenerator.OnlineValidationSystemCYMENEXGeneratorCurrentCounterMustBeBiggerOrEqualToStartingCounterException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 244);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SystemCYMENEXGenerator_CurrentCounterMustBeBiggerOrEqualToStartingCounter);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemCYMENEXGeneratorPrefixLengthPlusNumDigitsBiggerThan15CharactersLongException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 245);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SystemCYMENEXGenerator_PrefixLengthPlusNumberOfDigitsIsBiggerThan15CharactersLong);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemCYMENEXGeneratorPrefixCannotBeEmptyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 246);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SystemCYMENEXGenerator_PrefixCannotBeEmpty);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemCYMENEXGeneratorPrefixCannotContainWhiteSpacesException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 247);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SystemCYMENEXGenerator_PrefixCannotContainWhiteSpaces);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemCYMENEXGeneratorCurrentValueBiggerThanMaximumPossibleValueException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 248);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SystemCYMENEXGenerator_CurrentCounterBiggerThanMaxPossibleValue);
                 }
                 if (e is CustomExceptions.Online.Validation.Users.OnlineValidationSystemCYMENEXGeneratorStartingValueBiggerThanMaximumPossibleValueException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 252);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SystemCYMENEXGenerator_StartingCounterBiggerThanMaxPossibleValue);
                 }
                 if (e is OnlineValidationSystemCYMENEXGeneratorPrefixCannotContainNonAlphanumericCharactersException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1008);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_SystemCYMENEXGenerator_PrefixCannotContainNonAlphanumericCharacters);
                 }
                 if (e is OnlineValidationCylindersIDCylinderException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 275);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Cylinders_IDCylinderNotValid);
                 }
                 if (e is OnlineValidationCylindersIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 288);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Cylinders_IDFieldNotValid);
                 }
                 if (e is OnlineValidationCylindersIsProduced)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 369);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Cylinders_CylinderIsProduced);
                 }
                 if (e is OnlineValidationCylindersSetTypeError)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 368);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Cylinders_CylinderSetTypeError);
                 }
                 if (e is OnlineValidationMaxNumCylindersExceeded)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 361);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Cylinders_MaxNumCylindersExceeded);
                 }
                 if (e is CustomExceptions.OnlineValidation.Cylinders.OnlineValidationCylinderCannotBeProgrammedBecauseSideIsAlreadyProgrammedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 563);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Cylinders_SideCannotBeProgrammedBecauseCylinderSideIsAlreadyProgrammed);
                 }
                 if (e is OnlineValidationKeyGroupsIDKeyGroupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 277);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_KeyGroups_IDKeyGroupNotValid);
                 }
                 if (e is OnlineValidationKeyGroupsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 297);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_KeyGroups_IDFieldNotValid);
                 }
                 if (e is OnlineValidationKeyGroupsKeyGroupTypeAlreadyAppliedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 300);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_KeyGroups_KeyGroupTypeAlreadyApplied);
                 }
                 if (e is OnlineValidationKeyGroupsSomeElectronicKeysAlreadyProgrammedOrWithCLIQIdentityException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 301);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_KeyGroups_ElectronicKeysBelongingToKeyGroupAlreadyProgrammedOrWithCLIQIdentity);
                 }
                 if (e is OnlineValidationElectronicKeysIDElectronicKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 278);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicKeys_IDElectronicKeyNotValid);
                 }
                 if (e is OnlineValidationElectronicKeysIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 295);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicKeys_IDFieldNotValid);
                 }
                 if (e is OnlineValidationGeneralCLIQGoElectronicKeyNotValidForThisSystemException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 357);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectronicKeys_CLIQGONotAllowedForThisSystem);
                 }
                 if (e is OnlineValidationElectronicKeysCannotBeProgrammedBecauseItIsAlreadyProgrammedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 558);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_ElectornicKeys_CannotBeProgrammedBecauseElectronicKeyIsAlreadyProgrammed);
                 }
                 if (e is OnlineValidationRemotePDsIDRemotePDException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2023);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RemotePDs_IDRemotePDNotValid);
                 }
                 if (e is OnlineValidationRemotePDsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2029);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RemotePDs_IDFieldNotValid);
                 }
                 if(e is OnlineValidationRemotePDCannotBeProgrammedBecauseIsAlreadyProgrammedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2033);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RemotePDs_CannotBeProgrammedBecauseIsAlreadyProgrammed);
                 }
                 if (e is OnlineValidationRemotePDRemotePDCanOnlyExistsInCWMSystemsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2035);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RemotePDs_RemotePDsCanOnlyExistInCWMSystems);
                 }
                 if (e is OnlineValidationRemotePDAPITooOldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2037);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RemotePDs_RemotePDAPITooOld);
                 }
                 if(e is OnlineValidationRemotePDIsNotPreparedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2052);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RemotePDs_RemotePDIsNotPrepared);
                 }
                 if (e is OnlineValidationMechanicalPositionsIDMechanicalPositionException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 302);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_MechanicalPositions_IDMechanicalPositionNotValid);
                 }
                 if (e is OnlineValidationCKeysIDCKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 317);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CKeys_IDCKeyNotValid);
                 }
                 if (e is OnlineValidationCKeysIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 318);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CKeys_IDFieldNotValid);
                 }
                 if (e is OnlineValidationDownloadersIDDownloaderException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 261);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Downloaders_IDDownloaderNotValid);
                 }
                 if (e is OnlineValidationDownloadersIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 263);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Downloaders_IDFieldNotValid);
                 }
                 if (e is OnlineValidationDownloadersBinaryDataNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 366);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Downloaders_BinaryDataNotValid);
                 }
                 if (e is OnlineValidationDownloadersFilenameNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 367);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Downloaders_FilenameNotValid);
                 }
                 if (e is OnlineValidationBootloadersIDBootloaderException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2001);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Bootloaders_IDBootloaderNotValid);
                 }
                 if (e is OnlineValidationBootloadersBinaryDataNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2005);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Bootloaders_BinaryDataNotValid);
                 }
                 if(e is OnlineValidationBootloadersFilenameNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2006);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Bootloaders_FilenameNotValid);
                 }
                 if(e is OnlineValidationBootloadersBootloaderTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2007);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Bootloaders_BootloaderTypeNotValid);
                 }
                 if(e is OnlineValidationBootloadersIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2014);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Bootloaders_IDFieldNotValid);
                 }
                 if (e is OnlineValidationFirmwaresIDFirmwareException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 334);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Firmwares_IDFirmwareNotValid);
                 }
                 if (e is OnlineValidationFirmwaresIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 335);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Firmwares_IDFieldNotValid);
                 }
                 if (e is OnlineValidationFirmwaresBinaryDataNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 371);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Firmwares_BinaryDataNotValid);
                 }
                 if (e is OnlineValidationFirmwaresFilenameNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 372);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Firmwares_FilenameNotValid);
                 }
                 if (e is OnlineValidationFirmwaresFirmwareTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 373);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Firmwares_FirmwareTypeNotValid);
                 }
                 if (e is OnlineValidationCLIQPreparationElementTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 407);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CLIQPreparation_MarkingNullOrEmpty);
                 }
                 if (e is CustomExceptions.Online.Validation.Customers.OnlineValidationCLIQPreparationMarkingEmptyOrNullException)
                 {
                     // A null or empty CLIQ preparation marking reuses code 407, the same as an
                     // element type that is not valid.
-                    ThrowHeimdalServicesFault(e.Message, 407);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CLIQPreparation_MarkingNullOrEmpty);
                 }
                 if (e is CustomExceptions.Online.Validation.Customers.OnlineValidationCLIQPreparationMarkingCharactersException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 628);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CLIQPreparation_MarkingNotValid);
                 }
                 if (e is OnlineValidationCLIQPreparationSettingsIDFieldException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 426);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CLIQPreparationSettings_IDFieldNotValid);
                 }
                 if (e is OnlineValidationCLIQPreparationMarkingLengthTooLongException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 456);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CLIQPreparationSettings_MarkingTooLong);
                 }
                 if (e is OnlineValidationCLIQPreparationSettingsBootloaderNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2019);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CLIQPreparationSettings_BootloaderNotValid);
                 }
                 if (e is OnlineValidationCLIQPreparationSettingsDownloaderNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2020);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CLIQPreparationSettings_DownloaderNotValid);
                 }
                 if (e is OnlineValidationCLIQPreparationSettingsFirmwareNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2021);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_CLIQPreparationSettings_FirmwareNotValid);
                 }
                 if (e is OnlineValidationAuditEventsAuditEventTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 514);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_AuditEvents_EventTypeNotValid);
                 }
                 if (e is OnlineValidationSystemsUserCannotBePublishSystemsOfThisInstallationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 523);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Systems_CannotPublishSystemOfThisInstallation);
                 }
                 if (e is OnlineValidationPublishRequestIDNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 588);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Publishing_RequestIDNotValid);
                 }
                 if (e is OnlineValidationBackupsUserCannotRequestSystemBackupBecaseWorkingWithASystemException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1009);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Backups_CannotRequestManualBackupBecauseUserWorkingWithASystem);
                 }
                 if (e is OnlineValidationBackupsSystemStillOpenedBySomeUsersException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1010);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Backups_SystemIsStillUsedBySomebody);
                 }
                 if (e is OnlineValidationBackupsSystemBeingBackedUpAtThisMomentException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1011);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Backups_SystemIsBeingBackedUpAtThisMoment);
                 }
                 if (e is OnlineValidationBackupsSystemBeingRequestedToBePublishedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1012);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_Backups_SystemIsBeingRequestedToPublish);
                 }
                 if (e is OnlineValidationRestoreBackupsSystemBeingRequestedToBePublishedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1026);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RestoreBackups_SystemIsBeingRequestedToPublish);
                 }
                 if (e is OnlineValidationRestoreBackupsSystemStillOpenedBySomeUsersException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1027);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RestoreBackups_SystemIsStillUsedBySomebody);
                 }
                 if (e is OnlineValidationRestoreBackupsSystemBeingBackedUpAtThisMomentException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1028);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RestoreBackups_SystemIsBeingBackedUpAtThisMoment);
                 }
                 if (e is OnlineValidationRestoreBackupsSystemRequestExistsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1081);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RestoreBackups_BackupsSystemRequestExists);
                 }
                 if (e is OnlineValidationRestoreUserCannotRequestSystemRestoreBecaseWorkingWithASystemException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1086);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Validation_RestoreBackups_CannotRestoreBecauseUserWorkingWithASystem);
                 }
             }
             if (e is CustomExceptions.Online.Edit.Base.OnlineEditException)
             {
                 if (e is CustomExceptions.Online.Edit.OnlineEditConflictException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 162);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Edition_EditConflict);
                 }
                 if (e is CustomExceptions.Online.Edit.OnlineEditRecordOutOfDateException)
                 {
-                     ThrowHeimdalServicesFault(e.Message, 183);
+                     ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Edition_RecordOutOfDate);
                 }
             }
             if (e is OnlineSecureServerCertificatesException)
             {
                 if (e is OnlineSecureServerCertificatesClientCertificateNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 287);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServerCertificates_ClientCertificateNotFound);
                 }
             }
             if (e is OnlineProgrammingException)
             {
                 if (e is OnlineProgrammingElementIsNotASIC2Exception)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 518);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_InsertedElementIsNotASIC2);
                 }
                 if (e is OnlineProgrammingElementIsRModeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 519);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ElementInRMode);
                 }
                 if (e is OnlineProgrammingNoPreselectedElectronicProductForThisKindOfElementException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 522);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_NotPreselectedElectronicProductAssignedForThisKindOfElement);
                 }
                 if (e is OnlineProgrammingIdentityReadAfterProgrammingIsNotExpectedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 531);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ProgrammedIdentityIsNotTheExpected);
                 }
                 if (e is OnlineProgrammingErrorGeneratingNextHWUIDException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 532);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ProgrammedCLIQIdentityUIDNotGenerated);
                 }
                 // This check repeats the type tested just above. Code 532 is always thrown first,
                 // so code 533 is never produced here.
                 if (e is OnlineProgrammingErrorGeneratingNextHWUIDException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 533);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_GeneratedCLIQIdentityNotSaved);
                 }
                 if (e is OnlineProgrammingSaveMarkingException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 534);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_MarkingNotSaved);
                 }
                 if (e is OnlineProgrammingSaveElectronicProductAssignedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 535);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ElectronicProductAssignedNotSaved);
                 }
                 if (e is OnlineProgrammingSaveProgrammingInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 536);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ProgrammingInformationNotSaved);
                 }
                 if (e is OnlineProgrammingSaveTraceabilityInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 537);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_TraceabilityInformationNotSaved);
                 }
                 if (e is OnlineProgrammingMarkingAlreadyExistsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 538);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_MarkingAlreadyExists);
                 }
                 if (e is OnlineProgrammingErrorGeneratingRKeyGroupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 545);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ProgrammedRKeyHWGroupNotGenerated);
                 }
                 if (e is OnlineProgrammingErrorSettingInstallationRKeyGroupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 546);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ErrorSettingInstallationRKeyGroup);
                 }
                 if (e is OnlineProgrammingErrorGeneratingKeyGroupHwGroupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 559);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_KeyGroupHWGroupNotGenerated);
                 }
                 if (e is OnlineProgrammingElementIsNotInRModeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 560);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ElementNotInRMode);
                 }
                 if (e is OnlineProgrammingErrorGeneratingCylinderCLIQIdentityException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 564);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_CylinderCLIQIdentityNotGenerated);
                 }
                 if (e is OnlineProgrammingGenerateLOALException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 597);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ErrorGeneratingLOALOfDynamicKey);
                 }
                 if (e is OnlineProgrammingGenerateLOAKAndLOUKException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 598);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ErrorGeneratingLOAKAndLOUKOfCylinder);
                 }
                 if (e is OnlineProgrammingSaveDSTInformationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 604);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_DSTInformationNotSaved);
                 }
                 if (e is OnlineProgrammingOnlyDownloaderNoSerialNoCanBeRetrievedInRMode)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 644);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_SerialNoCannotBeReadBecauseOnlyDownloaderSoCannotBeProgrammedInRMode);
                 }
                 if (e is OnlineProgrammingElementPreparedToBeCKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 645);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ElementPreparedToBeACKey);
                 }
                 if (e is OnlineProgrammingElementPreparedToBeKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 646);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ElementPreparedToBeAKey);
                 }
                 if (e is OnlineProgrammingErrorGeneratingRemotePDCLIQIdentityException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2034);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_RemotePDCLIQIdentityNotGenerated);
                 }
                 if (e is OnlineProgrammingReviveOnlyDownloaderWillBeFirmwareDowngradeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2054);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ReviveElementVersionToDownloadOlderThanCurrentFirmwareVersion);
                 }
                 if (e is OnlineProgrammingErrorSettingBLEException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2059);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ErrorSettingBLEException);
                 }
                 if (e is OnlineProgrammingErrorSettingBLEToNormalKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2060);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Programming_ErrorSettingBLEToNormalKeyException);
                 }
             }
             if (e is OnlineBackupStorageManagerException)
             {
                 if(e is OnlineBackupStorageManagerBackupFileCannotBeFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1021);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BackupFileCannotBeFound);
                 }
                 if(e is OnlineBackupStorageManagerBaseLocationNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1022);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BaseLocationNotValid);
                 }
                 if (e is OnlineBackupStorageManagerBackupInfoDataNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1023);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BackupInfoDataNotValid);
                 }
                 if (e is OnlineBackupStorageManagerBackupFileAlreadyExistsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1024);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BackupFileAlreadyExists);
                 }
                 if (e is OnlineBackupStorageManagerBackupFileCannotBeCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1025);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BackupFileCannotBeCreated);
                 }
                 if (e is OnlineBackupStorageManagerBackupFilenameNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1029);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BackupFilenameNotValid);
                 }
                 if (e is OnlineBackupStorageManagerBackupFileCannotBeReadException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1031);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BackupFileCannotBeRead);
                 }
                 if (e is OnlineBackupStorageManagerBackupFileHashNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1032);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BackupFileHashNotValid);
                 }
                 if (e is OnlineBackupStorageManagerBackupFileCannotBeDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1033);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BackupFileCannotBeDeleted);
                 }
                 if (e is OnlineBackupStorageManagerCannotLoadConfigurationFile)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1052);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_CannotLoadConfigurationFile);
                 }
                 if (e is OnlineBackupStorageManagerCannotCreateAmazonS3Client)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1053);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_CannotCreateAmazonS3Client);
                 }
                 if (e is OnlineBackupStorageManagerBackupCompleteFileListCannotBeReadException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1082);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.BackupStorageManager_BackupCompleteFileListCannotBeRead);
                 }
             }
             // HTTP failures from remote calls are forwarded with the code and message from the
@@ -2777,207 +2777,207 @@ namespace OnlineErrorManager
                     {
                         ThrowHeimdalServicesFault(errInfo.Message, errInfo.Code);
                     }
-                    ThrowHeimdalServicesFault(e.Message, 284);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.General_WebException);
                 }
                 else
                 {
-                    ThrowHeimdalServicesFault(e.Message, 284);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.General_WebException);
                 }
             }
             if (e is OnlineSecureServerException)
             {
                 if (e is OnlineSecureServerAACompanyCodeNotMatchesException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 411);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_General_AACompanyCodeNotMaches);
                 }
                 if (e is OnlineSecureServerSessionsTokenKeyParseException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 414);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_SecureSessions_TokenKeyParseError);
                 }
                 if (e is OnlineSecureServerSessionsSessionNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 415);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_SecureSessions_SessionNotFound);
                 }
                 if (e is OnlineSecureServerOperationContextNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 310);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_OperationContext_NotFound);
                 }
                 if (e is OnlineSecureServerOperationContextOperationNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 316);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_OperationContext_OperationContextTypeNotValid);
                 }
                 if (e is OnlineSecureServerOperationContextInvalidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 322);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_OperationContext_OperationContextInvalid);
                 }
                 if (e is OnlineSecureServerOperationContextStatusNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 323);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_OperationContext_OperationContextStatusNotValid);
                 }
 
                 if (e is OnlineSecureServerNotAllCommandsExecutedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 312);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Multicommand_NotAllCommandsExecuted);
                 }
                 if (e is OnlineSecureServerNotAllCommandResultsAreOKException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 313);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Multicommand_NotAllCommandResultsAreOK);
                 }
                 if (e is OnlineSecureServerCommandResponsesDoNotMatchWithCommandSentException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 315);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Multicommand_CommandResponsesDoNotMatchWithCommandsSent);
                 }
 
                 if (e is OnlineSecureServerBinariesBinaryNotSavedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 379);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Binaries_BinaryDataNotSaved);
                 }
                 if (e is OnlineSecureServerBinariesBinaryNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 380);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Binaries_BinaryDataNotValid);
                 }
                 if (e is OnlineSecureServerBinariesBinaryNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 494);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Binaries_BinaryDataNotFound);
                 }
                 if (e is OnlineSecureServerBinariesBinaryNotDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 497);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Binaries_BinaryDataNotDeleted);
                 }
                 if (e is OnlineSecureServerEncryptionKeyNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 402);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_EncryptionKeys_EncryptionKeyNotFound);
                 }
                 if (e is OnlineSecureServerEncryptionKeyNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 403);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_EncryptionKeys_EncryptionKeyNotCreated);
                 }
 
                 if (e is OnlineSecureServerCLIQPreparationElementInNotValidProgrammingModeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 408);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQPreparation_ElementInNotValidProgrammingMode);
                 }
                 if (e is OnlineSecureServerCLIQPreparationSerialNoAlreadyExistsInDatabaseException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 409);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoAlreadyExistsInDatabase);
                 }
                 if (e is OnlineSecureServerCLIQPreparationElementIsNotASIC2Exception)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 410);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQPreparation_ElementIsNotASIC2);
                 }
                 if (e is OnlineSecureServerCLIQPreparationSerialNoCannotBeRegisteredException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 412);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoCannotBeRegistered);
                 }
                 if(e is OnlineSecureServerCLIQPreparationDownloaderNotDefinedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 431);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CLIQPreparationCustom_DonwloaderNotDefined);
                 }
                 if(e is OnlineSecureServerCLIQPreparationFirmwareNotDefinedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 432);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.CLIQPreparationCustom_FirmwareNotDefined);
                 }
                 if(e is OnlineSecureServerCLIQPreparationSerialNoDoesNotExistsInDatabaseException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 618);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoDoesNotExistsInDatabase);
                 }
                 if(e is OnlineSecureServerCLIQPreparationSerialNoCannotBeDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 619);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoCannotBeDeleted);
                 }
                 if(e is OnlineSecureServerCLIQPreparationErrorUpdatingFirmwareException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 636);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQPreparation_ErrorUpdatingFirmware);
                 }
                 if(e is OnlineSecureServerCLIQPreparationSerialNoMACAddressMarkingCannotBeUpdatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2050);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoMACAddressMArkingCannotBeUpdated);
                 }
 
                 if (e is OnlineSecureServerSystemsCYMENEXAlreadyExistsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 451);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Systems_CYMENEXAlreadyExists);
                 }
                 if (e is OnlineSecureServerSystemsIDCardNotExistingException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 485);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Systems_IDCardNotExists);
                 }
                 if(e is CustomExceptions.Online.SecureServer.Systems.OnlineSecureServerSystemsIDCardVersionMismatchException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2077);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Systems_IDCardVersionMismatch);
                 }
                 if (e is OnlineSecureServerSystemsCYMENEXDoesNotExistException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 511);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Systems_CYMENEXDoesNotExist);
                 }
                 if (e is OnlineSecureServerSystemsPINCodeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 608);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Systems_PINCodeNotValid);
                 }
                 if (e is OnlineSecureServerSystemsMaxPINCodeTriesReachedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 606);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_Systems_MaxPINCodeTriesReached);
                 }
                 if(e is OnlineSecureServerPublishingRequestsRequestNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 589);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_PublishRequests_NotCreated);
                 }
                 if(e is OnlineSecureServerPublishingRequestsRequestNotDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 590);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_PublishRequests_NotDeleted);
                 }
                 if(e is OnlineSecureServerPublishingRequestsRequestNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 591);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_PublishRequests_NotFound);
                 }
                 if (e is OnlineSecureServerBackupRequestsRequestNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1015);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_BackupRequests_NotCreated);
                 }
                 if (e is OnlineSecureServerBackupRequestsRequestNotDeletedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1016);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_BackupRequests_NotDeleted);
                 }
                 if (e is OnlineSecureServerBackupRequestsRequestNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1019);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_BackupRequests_NotFound);
                 }
             }
             if (e is DCSBaseException)
             {
                 if (e is DCSCertificateNotFoundExceptionException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 547);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.DCS_DCSCertificateNotFound);
                 }
                 if (e is DCSGetDeploymentEnvironmentListException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 561);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Configuration_GetDCSDeploymentEnviromentsError);
                 }
                 if (e is DCSRequestResultBaseException)
                 {
                     if (e is DCSResultForbiddenException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 550);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.DCS_RequestResult_Forbidden);
                     }
                     if (e is DCSResultBadRequestException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 551);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.DCS_RequestResult_BadRequest);
                     }
                     if (e is DCSResultURINotFoundException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 552);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.DCS_RequestResult_URINotFound);
                     }
                     if (e is DCSResultMethodNotAllowedException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 553);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.DCS_RequestResult_MethodNotAllowed);
                     }
                     if (e is DCSResultUnsupportedMediaTypeException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 554);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.DCS_RequestResult_UnsupportedMediaType);
                     }
                     if (e is DCSResultInternalServerErrorException)
                     {
-                        ThrowHeimdalServicesFault(e.Message, 555);
+                        ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.DCS_RequestResult_InternalServcerError);
                     }
                 }
             }
@@ -2985,191 +2985,191 @@ namespace OnlineErrorManager
             {
                 if (e is CLIQAPI.Exceptions.QueriesAndResponses.CLIQAPIQueryAndResponseResponseDataLengthNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 324);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ResponseDataLengthNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.CLIQ.CLIQAPICLIQAACodeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 325);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_AACodeNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.CLIQ.CLIQAPICLIQFCodeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 326);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_FCodeNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.CLIQ.CLIQAPICLIQProgrammingModeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 327);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ProgrammingModeNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.Systems.CLIQAPISystemsManagerSystemNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 328);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SystemNotFound);
                 }
                 if (e is CLIQAPI.Exceptions.TokenKeys.CLIQAPITokenKeysTokenKeyGroupNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 329);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyGroupNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.TokenKeys.CLIQAPITokenKeysTokenKeyUIDNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 330);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyUIDNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.TokenKeys.CLIQAPITokenKeyIsDisableException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 331);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyIsDisabled);
                 }
                 if (e is CLIQAPI.Exceptions.TokenKeys.TokenKeysTokenKeyCannotPerformThisOperationException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 332);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyCannotPerformThisOperation);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.Groups.CLIQAPIGroupsManagerGroupDoesNotExistException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 333);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_GroupDoesNotExist);
                 }
                 if (e is CLIQAPI.Exceptions.General.CLIQAPIGeneralActiveDatabaseNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 345);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ActiveDatabaseNotValid);
                 }
                 if (e is CLIQAPISystemKeysManagerKSWIDNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 346);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_KSWIDNotFound);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.Software.CLIQAPISoftwareManagerKPWDNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 347);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_KPWDNotFound);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.Software.CLIQAPISoftwareManagerKPWDNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 348);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_KPWDNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.Authentication.CLIQAPIAuthenticationRequestAuthenticationDataException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 349);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_GenerateAuthenticationData);
                 }
                 if (e is CLIQAPI.Exceptions.RandomNumberGenerator.CLIQAPIRandomNumberRequestedLengthNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 350);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_RandomNumberRequestLEngthNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.RandomNumberGenerator.CLIQAPIRandomNumberGeneratorReadFromDatabaseException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 351);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ReadRNGStateError);
                 }
                 if (e is CLIQAPI.Exceptions.RandomNumberGenerator.CLIQAPIRandomNumberGeneratorInitializeGeneratorException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 352);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_InitializeRNDGeneratorError);
                 }
                 if (e is CLIQAPI.Exceptions.RandomNumberGenerator.CLIQAPIRandomNumberGeneratorSetStateException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 353);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SetRNDGeneratorStateError);
                 }
                 if (e is CLIQAPI.Exceptions.RandomNumberGenerator.CLIQAPIRandomNumberGeneratorGetStateException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 354);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_GetRNDGeneratorStateError);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.SystemKeys.CLIQAPISystemKeysManagerCreateSystemKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 397);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_CreateSystemKeyError);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.CryptoKeys.CLIQAPICryptoKeysManagerCreateCryptoKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 398);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_CreateCryptoKeyError);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.CryptoKeys.CLIQAPICryptoKeysManagerCryptoKeyNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 399);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_CryptoKeyNotFound);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.RandomModifiers.CLIQAPIRandomModifiersManagerRandomModifierNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 400);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_RandomModifierNotFound);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.RandomModifiers.CLIQAPIRandomModifiersManagerMACNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 401);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_RandomModifierMACNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.Authentication.CLIQAPIAuthenticationVerificationAuthenticationDataException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 413);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_VerifyAuthenticationData);
                 }
                 if (e is CLIQAPI.Exceptions.TokenKeys.CLIQAPITokenKeyNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 457);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyCannotBeFound);
                 }
                 if (e is CLIQAPI.Exceptions.General.CLIQAPIGeneralFunctionOnlyForAESDatabaseException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 458);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_CLIQAPIGeneralFunctionOnlyForAES);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.Systems.CLIQAPISystemsManagerCreateSystemException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 459);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SystemCannotBeCreated);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.SystemKeys.CLIQAPISystemKeysManagerDeleteAAKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 464);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_DeleteAAKeyError);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.SystemKeys.CLIQAPISystemKeysManagerDeleteRKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 465);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_DeleteRKeyError);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.SystemKeys.CLIQAPISystemKeysManagerSystemKeyNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 470);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SystemKeyNotFound);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.RandomModifiers.CLIQAPIRandomModifiersManagerCreateRandomModifierException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 471);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_RandomModifierNotCreated);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.Groups.CLIQAPIGroupsManagerCreateGroupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 472);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_GroupNotCreated);
                 }
                 if (e is CLIQAPI.Exceptions.IDCards.CLIQAPIIDCardsCannotLinkSystemWithIDCardException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 475);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_NotPossibleToLinkSystemWithIDCard);
                 }
                 if (e is CLIQAPI.Exceptions.IDCards.CLIQAPIIDCardsCannotCreateLinkSystemWithIDCardException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 476);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_CannotCreateLinkSystemWithIDCard);
                 }
                 if (e is CLIQAPI.Exceptions.IDCards.CLIQAPIIDCardsIDCardAlreadyExistsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 477);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_IDCardAlreadyLinkedWithCYMENEX);
                 }
                 if (e is CLIQAPI.Exceptions.IDCards.CLIQAPIIDCardsCYMENEXAlreadyExistsException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 478);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_CYMENEXAlreadyLinkedWithIDCard);
                 }
                 if (e is CLIQAPI.Exceptions.IDCards.CLIQAPIIDCardsIDCardStatusNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 479);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_IDCardStatusNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.Encryption.CLIQAPIEncryptionKeyInformationNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 480);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_EncryptionKeyInformationNotFound);
                 }
                 if (e is CLIQAPI.Exceptions.Encryption.CLIQAPIEncryptionKeyInformationNotCreatedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 481);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_EncryptionKeyInformationNotCreated);
                 }
                 if (e is CLIQAPI.Exceptions.IDCards.CLIQAPIIDCardsIDCardInformationNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 482);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_IDCardInformationNotFound);
                 }
                 if (e is CLIQAPI.Exceptions.IDCards.CLIQAPIIDCardsIGenerateNewINCodesBatchException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 486);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_NotPossibleToGenerateNewPINCodesBatch);
                 }
                 if (e is CLIQAPI.Exceptions.Firmware.Diagnostics.CLIQAPIFirmwareDiagnosticsReadWaferDataException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 520);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_WaferDataNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.Firmware.Diagnostics.CLIQAPIFirmwareDiagnosticsReadActiveDownloaderFirmwareInformation)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 630);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ReadActiveDownloaderFirmwareInformation);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.SystemKeys.CLIQAPISystemKeysManagerCheckExistsSystemKeyException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 528);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_CheckExistsSystemKeyError);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.Groups.CLIQAPIGroupsManagerGroupNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 529);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_GroupNotFound);
                 }
                 if (e is CustomExceptions.CLIQ.CylinderMotor.CLIQCylinderMotorNotValidException)
                 {
@@ -3177,267 +3177,267 @@ namespace OnlineErrorManager
                     // CLIQAPI group, so it matches only when it also derives from
                     // CLIQAPIException. It shares code 327 with a CLIQ programming mode that is
                     // not valid.
-                    ThrowHeimdalServicesFault(e.Message, 327);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ProgrammingModeNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportHeaderException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 592);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_WriteExportHeaderError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportNotPossibleToGetTheSystemKeysToExportToManagerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 593);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SelectSystemKeysToExportToManagerError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportNotPossibleToGetTheGroupsToExportToManagerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 594);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SelectGroupsToExportToManagerError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportLessThan2MasterCKeysToExportToManagerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 595);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_AtLeast2MasterCKeysMustBeIncluded);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportToManagerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 599);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ExportSecureInformationToManagerError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportSystemKeysCannotBeExportedToManagerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 600);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ExportSystemKeysSecureInformationError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportGroupsCannotBeExportedToManagerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 601);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ExportGroupsSecureInformationError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportSystemInformationCannotBeExportedToManagerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 602);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ExportSystemSecureInformationError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportFileEncryptionInformationCannotBeExportedToManagerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 603);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ExportFileEncryptionSecureInformationError);
                 }
                 if (e is CLIQAPI.Exceptions.SerialNoEncryptionKeys.CLIQAPSerialNoEncryptionKeysNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 605);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SerialNoEncryptionKeyNotFound);
                 }
                 if (e is CLIQAPI.Exceptions.Firmware.Diagnostics.CLIQAPIFirmwareDiagnosticsReadHardwareConfigurationDataException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 626);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_HardwareConfigurationDataNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.ACKs.CLIQAPIACKElementNotPresentException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 642);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ACKElementNotPresent);
                 }
                 if (e is CLIQAPI.Exceptions.ACKs.CLIQAPIACKUnknownCommandCodeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 643);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ACKUnknownCommandCode);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportToBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1020);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ExportSecureInformationToBackupError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportSystemInformationCannotBeExportedToBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1034);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_BackupSystemSecureInformationError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportNotPossibleToGetTheGroupsToExportToBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1035);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SelectGroupsToExportToBackupError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportGroupsCannotBeExportedToBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1036);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_BackupGroupsSecureInformationError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportNotPossibleToGetTheSystemKeysToExportToBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1037);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SelectSystemKeysToExportToBackupError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportSystemKeysCannotBeExportedToBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1038);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_BackupSystemKeysSecureInformationError);
                 }
                 if (e is CLIQAPI.Exceptions.PaperKeys.CLIQAPIPaperKeysNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1062);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_PaperKeysNotValid);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIImportFromBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1067);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ImportSecureInformationFromBackupError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIImportHeaderException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1068);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ReadImportHeaderError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIFileHeaderSaysItIsNotBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1069);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ReadImportHeaderIsNotBackup);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIImportSystemInformationCannotBeImportedFromBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1070);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ImportSystemSecureInformationFromBackupError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIImportGroupsCannotBeImportedFromBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1071);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_RestoreGroupsSecureInformationError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIImportSystemKeysCannotBeImportedFromBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1072);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_RestoreSystemKeysSecureInformationError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIImportCryptoKeysCannotBeGeneratedWhenImportingBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1073);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_ImportSystemCreateCryptoKeysWhenRestoringBackupError);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.RemotePDs.CLIQAPIRemotePDsManagerCheckExistsRemotePDException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2039);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_CheckExistsRemotePDError);
                 }
                 if (e is CLIQAPI.Exceptions.Managers.RemotePDs.CLIQAPIRemotePDsManagerCreateRemotePDException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2040);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_CreateRemotePDError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportNotPossibleToGetTheRemotePDsToExportToManagerException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2047);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SelectRemotePDsToExportToManagerError);
                 }
                 if (e is CLIQAPI.Exceptions.ImportExport.CLIQAPIExportNotPossibleToGetTheRemotePDsToExportToBackupException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2048);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SelectRemotePDsToExportToBackupError);
                 }
                 if(e is CLIQAPI.Exceptions.SerialNoMACAddressEncryptionKeys.CLIQAPSerialNoMACAddressEncryptionKeysNotFoundException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2049);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_CLIQAPI_SerialNoMACAddressEncryptionKeyNotFound);
                 }
             }
             if (e is CLIQAPI.RemotePD.Base.CLIQAPIRemotePDException)
             {
                 if(e is CLIQAPI.Exceptions.RemotePD.CLIQAPIRemotePDGetRemotePDIdentityException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2032);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDAPI_GetRemotePDIdentityError);
                 }
                 if(e is CLIQAPI.Exceptions.RemotePD.CLIQAPIRemotePDGetRemotePDVersionException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2036);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDAPI_GetRemotePDVersionError);
                 }
                 if(e is CLIQAPI.Exceptions.RemotePD.CLIQAPIRemotePDWipeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2038);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDAPI_WipeError);
                 }
                 if(e is CLIQAPI.Exceptions.RemotePD.CLIQAPIRemotePDDownloadFirmwareException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2041);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDAPI_DownloadFirmwareError);
                 }
                 if(e is CLIQAPI.Exceptions.RemotePD.CLIQAPIRemotePDDownloadBootloaderException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2042);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDAPI_DownloadBootloaderError);
                 }
                 if(e is CLIQAPI.Exceptions.RemotePD.CLIQAPIRemotePDProgramRemotePDWithConfigFileException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2043);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDAPI_ProgramRemotePDWithConfigFileError);
                 }
                 if(e is CLIQAPI.Exceptions.RemotePD.CLIQAPIRemotePDGetRemotePDMACAddressException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2044);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDAPI_GetRemotePDMACAddressError);
                 }
                 if(e is CLIQAPI.Exceptions.RemotePD.CLIQAPIRemotePDGetRemotePDSerialNumberException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2045);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDAPI_GetRemotePDSerialNumberError);
                 }
                 if(e is CLIQAPI.Exceptions.RemotePD.CLIQAPIRemotePDGetRemotePDBootloaderVersionException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2046);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.RemotePDAPI_GetRemotePDBootloaderVersionError);
                 }
             }
             if (e is OthersBaseException)
             {
                 if (e is COMPortNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 200);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Others_COMPortNotValid);
                 }
                 if (e is COMPortSpeedNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 201);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Others_COMPortSpeedNotValid);
                 }
                 if (e is CustomExceptions.General.Others.TimeZoneNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 202);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Others_TimeZoneNotValid);
                 }
                 if (e is PhonePrefixNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 229);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Others_PhonePrefixNotValid);
                 }
                 if (e is ClientProgramVersionIsNotTheRequiredVersionException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 292);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Others_ClientProgramVersionIsNotTheRequired);
                 }
                 if(e is ClientPreparationProgramVersionIsNotTheRequiredVersionException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2053);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Others_ClientPreparationProgramVersionIsNotTheRequired);
                 }
                 if (e is ServerIsInMaintenanceModeException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 614);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Others_ServerIsInMaintenanceMode);
                 }
                 if (e is OnlineSetURLParameterException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 307);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Others_SetURLParameter);
                 }
                 if (e is ExportSIQFileException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 2072);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Others_ExportSIQFile);
                 }
             }
             if(e is OnlineExternalSecurityProviderException)
             {
                 if(e is OnlineExternalSecurityProviderDecryptException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 585);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_ExternalSecurityProvider_DecryptError);
                 }
                 if(e is OnlineExternalSecurityProviderEncryptException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 586);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_ExternalSecurityProvider_EncryptError);
                 }
                 if(e is OnlineExternalSecurityProviderUnknownException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 587);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.SecureServer_ExternalSecurityProvider_UnknownError);
                 }
             }
             if(e is WipeBaseException)
             {
                 if(e is WipeElementErrorException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 637);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Wipe_WipeError);
                 }
                 if(e is WipeElementTypeNotValidException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 638);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Wipe_ElementTypeNotValid);
                 }
                 if(e is WipeElementProgrammingModeNotSupportedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 639);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Wipe_UnsupportedProgrammingMode);
                 }
                 if(e is WipeElementCYMENEXNotFoundInDatabaseException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 640);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Wipe_CYMENEXNotFoundInDatabase);
                 }
                 if(e is WipeAAKeysFromMasterGroupCannotBeWipedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 641);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.Wipe_NotPossibleToWipeMasterAAKeys);
                 }
             }
             if(e is CustomExceptions.OneTimePasswords.Base.OneTimePasswordsBaseException)
             {
                 if(e is CustomExceptions.OneTimePasswords.OneTimePasswordCannotBeGeneratedException)
                 {
-                    ThrowHeimdalServicesFault(e.Message, 1049);
+                    ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.OneTimePassword_CannotBeGenerated);
                 }
             }
             if (e is GeneralKeyChangedException)
             {
-                ThrowHeimdalServicesFault(e.Message, 2067);
+                ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.General_KeyChangedException);
             }
             // This is the fallback for every exception not matched above, including .NET framework
             // exceptions and matched base types that have no specific subtype.
-            ThrowHeimdalServicesFault(e.Message, 1);
+            ThrowHeimdalServicesFault(e.Message, OnlineErrorCodes.General_Unexpected);
          }
 
         /// <summary>

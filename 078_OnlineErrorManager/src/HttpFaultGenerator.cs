@@ -80,145 +80,145 @@ namespace OnlineErrorManager
             {
                 if (e is OnlineSecureServerAACompanyCodeNotMatchesException)
                 {
-                    return 411;
+                    return OnlineErrorCodes.SecureServer_General_AACompanyCodeNotMaches;
                 }
                 if (e is OnlineSecureServerSessionsTokenKeyParseException)
                 {
                     // This call always throws, so the checks after it never run for this
                     // exception. The 4xx code travels inside the fault body, and the HTTP status
                     // is always 500.
-                    ThrowHttpFault(414, "Secure Server Session Token Key Information Parse Error", HttpStatusCode.InternalServerError);
+                    ThrowHttpFault(OnlineErrorCodes.SecureServer_SecureSessions_TokenKeyParseError, "Secure Server Session Token Key Information Parse Error", HttpStatusCode.InternalServerError);
                 }
                 if (e is OnlineSecureServerSessionsSessionNotFoundException)
                 {
-                    ThrowHttpFault(415, "Secure Server Session Not Found", HttpStatusCode.InternalServerError);
+                    ThrowHttpFault(OnlineErrorCodes.SecureServer_SecureSessions_SessionNotFound, "Secure Server Session Not Found", HttpStatusCode.InternalServerError);
                 }
                 // Operation-context errors are thrown as faults like the session errors. Their
                 // codes (310, 316, 322, 323) sit in a different range from the neighbouring
                 // returned codes.
                 if (e is CustomExceptions.Online.SecureServer.OperationContext.OnlineSecureServerOperationContextNotFoundException)
                 {
-                    ThrowHttpFault(310, "Operation Context Not Found", HttpStatusCode.InternalServerError);
+                    ThrowHttpFault(OnlineErrorCodes.SecureServer_OperationContext_NotFound, "Operation Context Not Found", HttpStatusCode.InternalServerError);
                 }
                 if (e is CustomExceptions.Online.SecureServer.OperationContext.OnlineSecureServerOperationContextOperationNotValidException)
                 {
-                    ThrowHttpFault(316, "Operation Type Not Valid", HttpStatusCode.InternalServerError);
+                    ThrowHttpFault(OnlineErrorCodes.SecureServer_OperationContext_OperationContextTypeNotValid, "Operation Type Not Valid", HttpStatusCode.InternalServerError);
                 }
                 if (e is CustomExceptions.Online.SecureServer.OperationContext.OnlineSecureServerOperationContextInvalidException)
                 {
-                    ThrowHttpFault(322, "Operation Context Not Valid", HttpStatusCode.InternalServerError);
+                    ThrowHttpFault(OnlineErrorCodes.SecureServer_OperationContext_OperationContextInvalid, "Operation Context Not Valid", HttpStatusCode.InternalServerError);
                 }
                 if (e is CustomExceptions.Online.SecureServer.OperationContext.OnlineSecureServerOperationContextStatusNotValidException)
                 {
-                    ThrowHttpFault(323, "Operation Context Status Not Valid", HttpStatusCode.InternalServerError);
+                    ThrowHttpFault(OnlineErrorCodes.SecureServer_OperationContext_OperationContextStatusNotValid, "Operation Context Status Not Valid", HttpStatusCode.InternalServerError);
                 }
                 if (e is OnlineSecureServerNotAllCommandsExecutedException)
                 {
-                    return 312;
+                    return OnlineErrorCodes.SecureServer_Multicommand_NotAllCommandsExecuted;
                 }
                 if (e is OnlineSecureServerNotAllCommandResultsAreOKException)
                 {
-                    return 313;
+                    return OnlineErrorCodes.SecureServer_Multicommand_NotAllCommandResultsAreOK;
                 }
                 if (e is OnlineSecureServerBinariesBinaryNotSavedException)
                 {
-                    return 379;
+                    return OnlineErrorCodes.SecureServer_Binaries_BinaryDataNotSaved;
                 }
                 if (e is OnlineSecureServerBinariesBinaryNotValidException)
                 {
-                    return 380;
+                    return OnlineErrorCodes.SecureServer_Binaries_BinaryDataNotValid;
                 }
                 if (e is OnlineSecureServerBinariesBinaryNotFoundException)
                 {
-                    return 494;
+                    return OnlineErrorCodes.SecureServer_Binaries_BinaryDataNotFound;
                 }
                 if (e is OnlineSecureServerBinariesBinaryNotDeletedException)
                 {
-                    return 497;
+                    return OnlineErrorCodes.SecureServer_Binaries_BinaryDataNotDeleted;
                 }
                 if (e is OnlineSecureServerEncryptionKeyNotFoundException)
                 {
-                    return 402;
+                    return OnlineErrorCodes.SecureServer_EncryptionKeys_EncryptionKeyNotFound;
                 }
                 if (e is OnlineSecureServerEncryptionKeyNotCreatedException)
                 {
-                    return 403;
+                    return OnlineErrorCodes.SecureServer_EncryptionKeys_EncryptionKeyNotCreated;
                 }
                 if (e is CustomExceptions.Online.SecureServer.CLIQPreparation.OnlineSecureServerCLIQPreparationElementInNotValidProgrammingModeException)
                 {
-                    return 408;
+                    return OnlineErrorCodes.SecureServer_CLIQPreparation_ElementInNotValidProgrammingMode;
                 }
                 if (e is CustomExceptions.Online.SecureServer.CLIQPreparation.OnlineSecureServerCLIQPreparationSerialNoAlreadyExistsInDatabaseException)
                 {
-                    return 409;
+                    return OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoAlreadyExistsInDatabase;
                 }
                 if (e is CustomExceptions.Online.SecureServer.CLIQPreparation.OnlineSecureServerCLIQPreparationElementIsNotASIC2Exception)
                 {
-                    return 410;
+                    return OnlineErrorCodes.SecureServer_CLIQPreparation_ElementIsNotASIC2;
                 }
                 if (e is OnlineSecureServerCLIQPreparationSerialNoCannotBeRegisteredException)
                 {
-                    return 412;
+                    return OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoCannotBeRegistered;
                 }
                 if (e is CustomExceptions.Online.SecureServer.CLIQPreparation.OnlineSecureServerCLIQPreparationDownloaderNotDefinedException)
                 {
-                    return 431;
+                    return OnlineErrorCodes.CLIQPreparationCustom_DonwloaderNotDefined;
                 }
                 if (e is CustomExceptions.Online.SecureServer.CLIQPreparation.OnlineSecureServerCLIQPreparationFirmwareNotDefinedException)
                 {
-                    return 432;
+                    return OnlineErrorCodes.CLIQPreparationCustom_FirmwareNotDefined;
                 }
                 if (e is CustomExceptions.Online.SecureServer.CLIQPreparation.OnlineSecureServerCLIQPreparationSerialNoDoesNotExistsInDatabaseException)
                 {
-                    return 618;
+                    return OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoDoesNotExistsInDatabase;
                 }
                 if (e is CustomExceptions.Online.SecureServer.CLIQPreparation.OnlineSecureServerCLIQPreparationSerialNoCannotBeDeletedException)
                 {
-                    return 619;
+                    return OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoCannotBeDeleted;
                 }
                 if (e is CustomExceptions.Online.SecureServer.CLIQPreparation.OnlineSecureServerCLIQPreparationErrorUpdatingFirmwareException)
                 {
-                    return 636;
+                    return OnlineErrorCodes.SecureServer_CLIQPreparation_ErrorUpdatingFirmware;
                 }
                 if (e is CustomExceptions.Online.SecureServer.CLIQPreparation.OnlineSecureServerCLIQPreparationSerialNoMACAddressMarkingCannotBeUpdatedException)
                 {
-                    return 2050;
+                    return OnlineErrorCodes.SecureServer_CLIQPreparation_SerialNoMACAddressMArkingCannotBeUpdated;
                 }
                 if (e is CustomExceptions.Online.SecureServer.Systems.OnlineSecureServerSystemsCYMENEXAlreadyExistsException)
                 {
-                    return 451;
+                    return OnlineErrorCodes.SecureServer_Systems_CYMENEXAlreadyExists;
                 }
                 if (e is CustomExceptions.Online.SecureServer.Systems.OnlineSecureServerSystemsIDCardNotExistingException)
                 {
-                    return 485;
+                    return OnlineErrorCodes.SecureServer_Systems_IDCardNotExists;
                 }
                 if (e is CustomExceptions.Online.SecureServer.Systems.OnlineSecureServerSystemsIDCardVersionMismatchException)
                 {
-                    return 2077;
+                    return OnlineErrorCodes.SecureServer_Systems_IDCardVersionMismatch;
                 }
                 if (e is CustomExceptions.Online.SecureServer.Systems.OnlineSecureServerSystemsCYMENEXDoesNotExistException)
                 {
-                    return 511;
+                    return OnlineErrorCodes.SecureServer_Systems_CYMENEXDoesNotExist;
                 }
                 if (e is CustomExceptions.Online.SecureServer.Systems.OnlineSecureServerSystemsPINCodeNotValidException)
                 {
-                    return 608;
+                    return OnlineErrorCodes.SecureServer_Systems_PINCodeNotValid;
                 }
                 if (e is CustomExceptions.Online.SecureServer.Systems.OnlineSecureServerSystemsMaxPINCodeTriesReachedException)
                 {
-                    return 606;
+                    return OnlineErrorCodes.SecureServer_Systems_MaxPINCodeTriesReached;
                 }
                 if (e is AuditEventTypeNotValidException)
                 {
-                    return 516;
+                    return OnlineErrorCodes.AuditEvents_EventTypeNotValid;
                 }
                 if (e is KeyGroupTypeNotValidException)
                 {
-                    return 270;
+                    return OnlineErrorCodes.KeyGroups_KeyGroupTypeNotValid;
                 }
                 if (e is CylinderProgrammingSideNotValidException)
                 {
-                    return 562;
+                    return OnlineErrorCodes.Cylinders_CylinderProgrammingSideNotValid;
                 }
             }
             //Online Validation Exceptions
@@ -226,27 +226,27 @@ namespace OnlineErrorManager
             {
                 if (e is OnlineValidationGeneralNullNotValidException)
                 {
-                    return 237;
+                    return OnlineErrorCodes.Validation_General_NullNotValid;
                 }
                 if (e is OnlineValidationSystemsCYMENEXNotValidException)
                 {
-                    return 447;
+                    return OnlineErrorCodes.Validation_Systems_SystemNoNotValid;
                 }
                 if (e is CustomExceptions.Online.Validation.Systems.OnlineValidationSystemsIDCardNotValidException)
                 {
-                    return 484;
+                    return OnlineErrorCodes.Validation_Systems_IDCardNotValid;
                 }
                 if (e is OnlineValidationPublishRequestIDNotValidException)
                 {
-                    return 588;
+                    return OnlineErrorCodes.Publishing_RequestIDNotValid;
                 }
                 if (e is OnlineValidationBackupRequestIDNotValidException)
                 {
-                    return 1014;
+                    return OnlineErrorCodes.Backup_RequestIDNotValid;
                 }
                 if (e is OnlineValidationRemotePDIsNotPreparedException)
                 {
-                    return 2052;
+                    return OnlineErrorCodes.Validation_RemotePDs_RemotePDIsNotPrepared;
                 }
             }
             //Online Programming Exceptions
@@ -254,509 +254,509 @@ namespace OnlineErrorManager
             {
                 if (e is OnlineProgrammingElementIsNotASIC2Exception)
                 {
-                    return 518;
+                    return OnlineErrorCodes.Programming_InsertedElementIsNotASIC2;
                 }
                 if (e is OnlineProgrammingElementIsRModeException)
                 {
-                    return 519;
+                    return OnlineErrorCodes.Programming_ElementInRMode;
                 }
                 if (e is OnlineProgrammingIdentityReadAfterProgrammingIsNotExpectedException)
                 {
-                    return 531;
+                    return OnlineErrorCodes.Programming_ProgrammedIdentityIsNotTheExpected;
                 }
                 if (e is OnlineProgrammingMarkingAlreadyExistsException)
                 {
-                    return 538;
+                    return OnlineErrorCodes.Programming_MarkingAlreadyExists;
                 }
                 if (e is OnlineProgrammingElementIsNotInRModeException)
                 {
-                    return 560;
+                    return OnlineErrorCodes.Programming_ElementNotInRMode;
                 }
                 if (e is OnlineProgrammingGenerateLOALException)
                 {
-                    return 597;
+                    return OnlineErrorCodes.Programming_ErrorGeneratingLOALOfDynamicKey;
                 }
                 if (e is OnlineProgrammingGenerateLOAKAndLOUKException)
                 {
-                    return 598;
+                    return OnlineErrorCodes.Programming_ErrorGeneratingLOAKAndLOUKOfCylinder;
                 }
                 if (e is OnlineProgrammingOnlyDownloaderNoSerialNoCanBeRetrievedInRMode)
                 {
-                    return 644;
+                    return OnlineErrorCodes.Programming_SerialNoCannotBeReadBecauseOnlyDownloaderSoCannotBeProgrammedInRMode;
                 }
                 if (e is OnlineProgrammingElementPreparedToBeCKeyException)
                 {
-                    return 645;
+                    return OnlineErrorCodes.Programming_ElementPreparedToBeACKey;
                 }
                 if (e is OnlineProgrammingElementPreparedToBeKeyException)
                 {
-                    return 646;
+                    return OnlineErrorCodes.Programming_ElementPreparedToBeAKey;
                 }
                 if (e is OnlineProgrammingReviveOnlyDownloaderWillBeFirmwareDowngradeException)
                 {
-                    return 2054;
+                    return OnlineErrorCodes.Programming_ReviveElementVersionToDownloadOlderThanCurrentFirmwareVersion;
                 }
                 if (e is OnlineProgrammingErrorSettingBLEException)
                 {
-                    return 2059;
+                    return OnlineErrorCodes.Programming_ErrorSettingBLEException;
                 }
                 if (e is OnlineProgrammingErrorSettingBLEToNormalKeyException)
                 {
-                    return 2060;
+                    return OnlineErrorCodes.Programming_ErrorSettingBLEToNormalKeyException;
                 }
             }
             //Online Authentication Exceptions
             if (e is OnlineAuthenticationTokenKeyCannotBeAuthenticatedException)
             {
-                return 416;
+                return OnlineErrorCodes.Authentication_TokenKeyCannotBeAuthenticated;
             }
             if (e is OnlineAuthenticationTokenKeyPINNotValidException)
             {
-                return 417;
+                return OnlineErrorCodes.Authentication_TokenKeyPINNotValid;
             }
             if (e is OnlineAuthenticationTokenKeyPUKNotValidException)
             {
-                return 418;
+                return OnlineErrorCodes.Authentication_TokenKeyPUKNotValid;
             }
             if (e is OnlineAuthenticationTokenKeyPINDisabledException)
             {
-                return 419;
+                return OnlineErrorCodes.Authentication_TokenKeyPINDisabled;
             }
             if (e is OnlineAuthenticationTokenKeyPUKDisabledException)
             {
-                return 420;
+                return OnlineErrorCodes.Authentication_TokenKeyPUKDisabled;
             }
             if (e is OnlinePINCodeAuthenticationCannotBeAuthenticatedException)
             {
-                return 607;
+                return OnlineErrorCodes.SystemIDCard_PINCodeNotAuthenticatedException;
             }
             //CLIQ API exceptions
             if (e is CLIQAPI.Exceptions.Base.CLIQAPIException)
             {
                 if (e is CLIQAPIQueryAndResponseResponseDataLengthNotValidException)
                 {
-                    return 324;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ResponseDataLengthNotValid;
                 }
                 if (e is CLIQAPICLIQAACodeNotValidException)
                 {
-                    return 325;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_AACodeNotValid;
                 }
                 if (e is CLIQAPICLIQFCodeNotValidException)
                 {
-                    return 326;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_FCodeNotValid;
                 }
                 if (e is CLIQAPICLIQProgrammingModeNotValidException)
                 {
-                    return 327;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ProgrammingModeNotValid;
                 }
                 if (e is CLIQAPISystemsManagerSystemNotFoundException)
                 {
-                    return 328;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SystemNotFound;
                 }
                 if (e is CLIQAPITokenKeysTokenKeyGroupNotValidException)
                 {
-                    return 329;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyGroupNotValid;
                 }
                 if (e is CLIQAPITokenKeysTokenKeyUIDNotValidException)
                 {
-                    return 330;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyUIDNotValid;
                 }
                 if (e is CLIQAPITokenKeyIsDisableException)
                 {
-                    return 331;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyIsDisabled;
                 }
                 if (e is TokenKeysTokenKeyCannotPerformThisOperationException)
                 {
-                    return 332;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyCannotPerformThisOperation;
                 }
                 if (e is CLIQAPIGroupsManagerGroupDoesNotExistException)
                 {
-                    return 333;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_GroupDoesNotExist;
                 }
                 if (e is CLIQAPIGeneralActiveDatabaseNotValidException)
                 {
-                    return 345;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ActiveDatabaseNotValid;
                 }
                 if (e is CLIQAPISystemKeysManagerKSWIDNotFoundException)
                 {
-                    return 346;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_KSWIDNotFound;
                 }
                 if (e is CLIQAPISoftwareManagerKPWDNotFoundException)
                 {
-                    return 347;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_KPWDNotFound;
                 }
                 if (e is CLIQAPISoftwareManagerKPWDNotValidException)
                 {
-                    return 348;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_KPWDNotValid;
                 }
                 if (e is CLIQAPIAuthenticationRequestAuthenticationDataException)
                 {
-                    return 349;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_GenerateAuthenticationData;
                 }
                 if (e is CLIQAPIRandomNumberRequestedLengthNotValidException)
                 {
-                    return 350;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_RandomNumberRequestLEngthNotValid;
                 }
                 if (e is CLIQAPIRandomNumberGeneratorReadFromDatabaseException)
                 {
-                    return 351;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ReadRNGStateError;
                 }
                 if (e is CLIQAPIRandomNumberGeneratorInitializeGeneratorException)
                 {
-                    return 352;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_InitializeRNDGeneratorError;
                 }
                 if (e is CLIQAPIRandomNumberGeneratorSetStateException)
                 {
-                    return 353;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SetRNDGeneratorStateError;
                 }
                 if (e is CLIQAPIRandomNumberGeneratorGetStateException)
                 {
-                    return 354;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_GetRNDGeneratorStateError;
                 }
                 if (e is CLIQAPISystemKeysManagerCreateSystemKeyException)
                 {
-                    return 397;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_CreateSystemKeyError;
                 }
                 if (e is CLIQAPICryptoKeysManagerCreateCryptoKeyException)
                 {
-                    return 398;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_CreateCryptoKeyError;
                 }
                 if (e is CLIQAPICryptoKeysManagerCryptoKeyNotFoundException)
                 {
-                    return 399;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_CryptoKeyNotFound;
                 }
                 if (e is CLIQAPIRandomModifiersManagerRandomModifierNotFoundException)
                 {
-                    return 400;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_RandomModifierNotFound;
                 }
                 if (e is CLIQAPIRandomModifiersManagerMACNotValidException)
                 {
-                    return 401;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_RandomModifierMACNotValid;
                 }
                 if (e is CLIQAPIAuthenticationVerificationAuthenticationDataException)
                 {
-                    return 413;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_VerifyAuthenticationData;
                 }
                 if (e is CLIQAPITokenKeyNotFoundException)
                 {
-                    return 457;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_TokenKeyCannotBeFound;
                 }
                 if (e is CLIQAPIGeneralFunctionOnlyForAESDatabaseException)
                 {
-                    return 458;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_CLIQAPIGeneralFunctionOnlyForAES;
                 }
                 if (e is CLIQAPISystemsManagerCreateSystemException)
                 {
-                    return 459;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SystemCannotBeCreated;
                 }
                 if (e is CLIQAPISystemKeysManagerDeleteAAKeyException)
                 {
-                    return 464;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_DeleteAAKeyError;
                 }
                 if (e is CLIQAPISystemKeysManagerDeleteRKeyException)
                 {
-                    return 465;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_DeleteRKeyError;
                 }
                 if (e is CLIQAPISystemKeysManagerSystemKeyNotFoundException)
                 {
-                    return 470;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SystemKeyNotFound;
                 }
                 if (e is CLIQAPIRandomModifiersManagerCreateRandomModifierException)
                 {
-                    return 471;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_RandomModifierNotCreated;
                 }
                 if (e is CLIQAPIGroupsManagerCreateGroupException)
                 {
-                    return 472;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_GroupNotCreated;
                 }
                 if (e is CLIQAPIIDCardsCannotLinkSystemWithIDCardException)
                 {
-                    return 475;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_NotPossibleToLinkSystemWithIDCard;
                 }
                 if (e is CLIQAPIIDCardsCannotCreateLinkSystemWithIDCardException)
                 {
-                    return 476;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_CannotCreateLinkSystemWithIDCard;
                 }
                 if (e is CLIQAPIIDCardsIDCardAlreadyExistsException)
                 {
-                    return 477;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_IDCardAlreadyLinkedWithCYMENEX;
                 }
                 if (e is CLIQAPIIDCardsCYMENEXAlreadyExistsException)
                 {
-                    return 478;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_CYMENEXAlreadyLinkedWithIDCard;
                 }
                 if (e is CLIQAPIIDCardsIDCardStatusNotValidException)
                 {
-                    return 479;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_IDCardStatusNotValid;
                 }
                 if (e is CLIQAPIEncryptionKeyInformationNotFoundException)
                 {
-                    return 480;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_EncryptionKeyInformationNotFound;
                 }
                 if (e is CLIQAPIEncryptionKeyInformationNotCreatedException)
                 {
-                    return 481;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_EncryptionKeyInformationNotCreated;
                 }
                 if (e is CLIQAPIIDCardsIDCardInformationNotFoundException)
                 {
-                    return 482;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_IDCardInformationNotFound;
                 }
                 if (e is CLIQAPIIDCardsIGenerateNewINCodesBatchException)
                 {
-                    return 486;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_NotPossibleToGenerateNewPINCodesBatch;
                 }
                 if (e is CLIQAPIFirmwareDiagnosticsReadWaferDataException)
                 {
-                    return 520;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_WaferDataNotValid;
                 }
                 if (e is CLIQAPIFirmwareDiagnosticsReadActiveDownloaderFirmwareInformation)
                 {
-                    return 630;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ReadActiveDownloaderFirmwareInformation;
                 }
                 if (e is CLIQAPISystemKeysManagerCheckExistsSystemKeyException)
                 {
-                    return 528;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_CheckExistsSystemKeyError;
                 }
                 if (e is CLIQAPIGroupsManagerGroupNotFoundException)
                 {
-                    return 529;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_GroupNotFound;
                 }
                 if (e is CLIQAPIExportHeaderException)
                 {
-                    return 592;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_WriteExportHeaderError;
                 }
                 if (e is CLIQAPIExportNotPossibleToGetTheSystemKeysToExportToManagerException)
                 {
-                    return 593;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SelectSystemKeysToExportToManagerError;
                 }
                 if (e is CLIQAPIExportNotPossibleToGetTheGroupsToExportToManagerException)
                 {
-                    return 594;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SelectGroupsToExportToManagerError;
                 }
                 if (e is CLIQAPIExportLessThan2MasterCKeysToExportToManagerException)
                 {
-                    return 595;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_AtLeast2MasterCKeysMustBeIncluded;
                 }
                 if (e is CLIQAPIExportToManagerException)
                 {
-                    return 599;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ExportSecureInformationToManagerError;
                 }
                 if (e is CLIQAPIExportSystemKeysCannotBeExportedToManagerException)
                 {
-                    return 600;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ExportSystemKeysSecureInformationError;
                 }
                 if (e is CLIQAPIExportGroupsCannotBeExportedToManagerException)
                 {
-                    return 601;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ExportGroupsSecureInformationError;
                 }
                 if (e is CLIQAPIExportSystemInformationCannotBeExportedToManagerException)
                 {
-                    return 602;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ExportSystemSecureInformationError;
                 }
                 if (e is CLIQAPIExportFileEncryptionInformationCannotBeExportedToManagerException)
                 {
-                    return 603;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ExportFileEncryptionSecureInformationError;
                 }
                 if (e is CLIQAPSerialNoEncryptionKeysNotFoundException)
                 {
-                    return 605;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SerialNoEncryptionKeyNotFound;
                 }
                 if (e is CLIQAPIFirmwareDiagnosticsReadHardwareConfigurationDataException)
                 {
-                    return 626;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_HardwareConfigurationDataNotValid;
                 }
                 if (e is CLIQAPIFirmwareEncryptionEncryptFwOrDldException)
                 {
-                    return 631;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ErrorEncryptingFwOrDld;
                 }
                 if (e is CLIQAPIFirmwareEncryptionFwDldInvalidException)
                 {
-                    return 632;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_FirmwareOrDownloaderNotValidForEncryption;
                 }
                 if (e is CLIQAPIFirmwareEncryptionFwDldVersionWrongException)
                 {
-                    return 633;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_IncorrectVersionInformationForFwOrDldEncryption;
                 }
                 // The same type is already tested in this block and returns 630 there, so that
                 // earlier test always wins.
                 if (e is CLIQAPIFirmwareDiagnosticsReadActiveDownloaderFirmwareInformation)
                 {
-                    return 634;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ActiveApplicationInformatiojnNotValid;
                 }
                 if (e is CLIQAPIACKElementNotPresentException)
                 {
-                    return 642;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ACKElementNotPresent;
                 }
                 if (e is CLIQAPIACKUnknownCommandCodeException)
                 {
-                    return 643;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ACKUnknownCommandCode;
                 }
                 if (e is CLIQAPIExportToBackupException)
                 {
-                    return 1020;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ExportSecureInformationToBackupError;
                 }
                 if (e is CLIQAPIExportSystemInformationCannotBeExportedToBackupException)
                 {
-                    return 1034;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_BackupSystemSecureInformationError;
                 }
                 if (e is CLIQAPIExportNotPossibleToGetTheGroupsToExportToBackupException)
                 {
-                    return 1035;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SelectGroupsToExportToBackupError;
                 }
                 if (e is CLIQAPIExportGroupsCannotBeExportedToBackupException)
                 {
-                    return 1036;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_BackupGroupsSecureInformationError;
                 }
                 if (e is CLIQAPIExportNotPossibleToGetTheSystemKeysToExportToBackupException)
                 {
-                    return 1037;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SelectSystemKeysToExportToBackupError;
                 }
                 if (e is CLIQAPIExportSystemKeysCannotBeExportedToBackupException)
                 {
-                    return 1038;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_BackupSystemKeysSecureInformationError;
                 }
                 if (e is CLIQAPIPaperKeysNotValidException)
                 {
-                    return 1062;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_PaperKeysNotValid;
                 }
                 if (e is CLIQAPIImportFromBackupException)
                 {
-                    return 1067;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ImportSecureInformationFromBackupError;
                 }
                 if (e is CLIQAPIImportHeaderException)
                 {
-                    return 1068;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ReadImportHeaderError;
                 }
                 if (e is CLIQAPIFileHeaderSaysItIsNotBackupException)
                 {
-                    return 1069;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ReadImportHeaderIsNotBackup;
                 }
                 if (e is CLIQAPIImportSystemInformationCannotBeImportedFromBackupException)
                 {
-                    return 1070;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ImportSystemSecureInformationFromBackupError;
                 }
                 if (e is CLIQAPIImportGroupsCannotBeImportedFromBackupException)
                 {
-                    return 1071;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_RestoreGroupsSecureInformationError;
                 }
                 if (e is CLIQAPIImportSystemKeysCannotBeImportedFromBackupException)
                 {
-                    return 1072;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_RestoreSystemKeysSecureInformationError;
                 }
                 if (e is CLIQAPIImportCryptoKeysCannotBeGeneratedWhenImportingBackupException)
                 {
-                    return 1073;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_ImportSystemCreateCryptoKeysWhenRestoringBackupError;
                 }
                 if (e is CLIQAPIRemotePDsManagerCheckExistsRemotePDException)
                 {
-                    return 2039;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_CheckExistsRemotePDError;
                 }
                 if (e is CLIQAPIRemotePDsManagerCreateRemotePDException)
                 {
-                    return 2040;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_CreateRemotePDError;
                 }
                 if (e is CLIQAPIExportNotPossibleToGetTheRemotePDsToExportToManagerException)
                 {
-                    return 2047;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SelectRemotePDsToExportToManagerError;
                 }
                 if (e is CLIQAPIExportNotPossibleToGetTheRemotePDsToExportToBackupException)
                 {
-                    return 2048;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SelectRemotePDsToExportToBackupError;
                 }
                 if (e is CLIQAPSerialNoMACAddressEncryptionKeysNotFoundException)
                 {
-                    return 2049;
+                    return OnlineErrorCodes.SecureServer_CLIQAPI_SerialNoMACAddressEncryptionKeyNotFound;
                 }
                 // 640 is also the code returned for WipeElementCYMENEXNotFoundInDatabaseException, so
                 // a caller cannot tell these two apart from the code alone.
                 if (e is CLIQAPISystemsManagerCheckExistsSystemException)
                 {
-                    return 640;
+                    return OnlineErrorCodes.Wipe_CYMENEXNotFoundInDatabase;
                 }
             }
             // Tested after the CLIQ API block. An exception that also matched a type in an earlier
             // group would return that group's code instead.
             if (e is CustomExceptions.Online.Authentication.OnlineAuthenticationTokenKeyNotValidException)
             {
-                return 299;
+                return OnlineErrorCodes.Authentication_TokenKeyNotValid;
             }
             //Database Manager Exceptions
             if (e is DatabaseManagerException)
             {
-                return 43;
+                return OnlineErrorCodes.Database_DatabaseError;
             }
             if (e is ClientPreparationProgramVersionIsNotTheRequiredVersionException)
             {
-                return 2053;
+                return OnlineErrorCodes.Others_ClientPreparationProgramVersionIsNotTheRequired;
             }
             //External Provider Security exceptions
             if (e is CustomExceptions.Online.ExternalSecurityProviders.Base.OnlineExternalSecurityProviderException)
             {
                 if (e is OnlineExternalSecurityProviderDecryptException)
                 {
-                    return 585;
+                    return OnlineErrorCodes.SecureServer_ExternalSecurityProvider_DecryptError;
                 }
                 if (e is OnlineExternalSecurityProviderEncryptException)
                 {
-                    return 586;
+                    return OnlineErrorCodes.SecureServer_ExternalSecurityProvider_EncryptError;
                 }
                 if (e is OnlineExternalSecurityProviderUnknownException)
                 {
-                    return 587;
+                    return OnlineErrorCodes.SecureServer_ExternalSecurityProvider_UnknownError;
                 }
             }
             //SecureServer Publishing Request Exceptions
             if (e is OnlineSecureServerPublishingRequestsRequestNotCreatedException)
             {
-                return 589;
+                return OnlineErrorCodes.SecureServer_PublishRequests_NotCreated;
             }
             if (e is OnlineSecureServerPublishingRequestsRequestNotDeletedException)
             {
-                return 590;
+                return OnlineErrorCodes.SecureServer_PublishRequests_NotDeleted;
             }
             if (e is OnlineSecureServerPublishingRequestsRequestNotFoundException)
             {
-                return 591;
+                return OnlineErrorCodes.SecureServer_PublishRequests_NotFound;
             }
             //Secure Server Backup request Exceptions
             if (e is OnlineSecureServerBackupRequestsRequestNotCreatedException)
             {
-                return 1015;
+                return OnlineErrorCodes.SecureServer_BackupRequests_NotCreated;
             }
             if (e is OnlineSecureServerBackupRequestsRequestNotDeletedException)
             {
-                return 1016;
+                return OnlineErrorCodes.SecureServer_BackupRequests_NotDeleted;
             }
             if (e is OnlineSecureServerBackupRequestsRequestNotFoundException)
             {
-                return 1019;
+                return OnlineErrorCodes.SecureServer_BackupRequests_NotFound;
             }
             //Wipe Exceptions
             if (e is WipeElementErrorException)
             {
-                return 637;
+                return OnlineErrorCodes.Wipe_WipeError;
             }
             if (e is WipeElementTypeNotValidException)
             {
-                return 638;
+                return OnlineErrorCodes.Wipe_ElementTypeNotValid;
             }
             if (e is WipeElementProgrammingModeNotSupportedException)
             {
-                return 639;
+                return OnlineErrorCodes.Wipe_UnsupportedProgrammingMode;
             }
             if (e is WipeElementCYMENEXNotFoundInDatabaseException)
             {
-                return 640;
+                return OnlineErrorCodes.Wipe_CYMENEXNotFoundInDatabase;
             }
             if (e is WipeAAKeysFromMasterGroupCannotBeWipedException)
             {
-                return 641;
+                return OnlineErrorCodes.Wipe_NotPossibleToWipeMasterAAKeys;
             }
             // Fallback for any exception that matched none of the checks above, including a
             // base-class match whose inner checks all missed. The message is appended after
             // "Unknown error - ". If e is null, every "is" test is false and reading e.Message
             // throws NullReferenceException instead of a fault.
-            ThrowHttpFault(1, "Unknown error - " + e.Message, HttpStatusCode.InternalServerError);
+            ThrowHttpFault(OnlineErrorCodes.General_Unexpected, "Unknown error - " + e.Message, HttpStatusCode.InternalServerError);
             // Never reached, because the call above always throws. It is here only so every path
             // of this int method returns a value.
             return -1;
