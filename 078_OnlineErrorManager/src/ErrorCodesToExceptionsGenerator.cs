@@ -40,18 +40,18 @@ namespace OnlineErrorManager
                 case (int)OnlineErrorCodesOnlineExternalSecurityProviders.KmsFmkDecryptionTicketWithMissingMetadata:
                     throw new CustomExceptions.Online.ExternalSecurityProviders.OnlineExternalSecurityProviderEncryptException(errorCode);
 
-                // These codes are matched as plain integers rather than through the enum. They
+                // These codes are matched through OnlineErrorCodes rather than the enum. They
                 // must stay distinct from every enum-based label above, or the switch will not
                 // compile.
-                case 575:
-                case 576:
-                case 577:
-                case 579:
-                case 580:
-                case 581:
-                case 582:
-                case 583:
-                case 584:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_Decrypt_DependencyTimeout:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_Decrypt_Disabled:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_Decrypt_InvalidCipherText:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_Decrypt_InvalidGrantToken:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_Decrypt_KeyUnavailable:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_Decrypt_KMSInternalError:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_Decrypt_KMSInvalidState:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_Decrypt_NotFound:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_Decrypt_DecryptGeneralError:
                     // Any code in the literal group above becomes the decrypt exception and keeps
                     // its numeric value for the handler.
                     throw new CustomExceptions.Online.ExternalSecurityProviders.OnlineExternalSecurityProviderDecryptException(errorCode);
@@ -2575,14 +2575,14 @@ namespace OnlineErrorManager
                     {
                         throw new CustomExceptions.Online.SecureServer.Backups.OnlineSecureServerBackupRequestsRequestNotFoundException();
                     }
-                // These literal codes throw the encrypt and decrypt provider exceptions without an
+                // These codes throw the encrypt and decrypt provider exceptions without an
                 // error code. Handlers that read the code get whatever the parameterless
                 // constructor sets, not the value the server sent.
-                case 585:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_DecryptError:
                     {
                         throw new CustomExceptions.Online.ExternalSecurityProviders.OnlineExternalSecurityProviderDecryptException();
                     }
-                case 586:
+                case OnlineErrorCodes.SecureServer_ExternalSecurityProvider_EncryptError:
                     {
                         throw new CustomExceptions.Online.ExternalSecurityProviders.OnlineExternalSecurityProviderEncryptException();
                     }
@@ -2628,9 +2628,9 @@ namespace OnlineErrorManager
                     {
                         throw new CLIQAPI.Exceptions.TokenKeys.TokenKeysTokenKeyCannotPerformThisOperationException();
                     }
-                // A literal code, matched as a plain integer. It must not equal any enum-based
+                // A code matched through OnlineErrorCodes. It must not equal any enum-based
                 // label anywhere in this switch.
-                case 333:
+                case OnlineErrorCodes.SecureServer_CLIQAPI_GroupDoesNotExist:
                     {
                         throw new CLIQAPI.Exceptions.Managers.Groups.CLIQAPIGroupsManagerGroupDoesNotExistException();
                     }

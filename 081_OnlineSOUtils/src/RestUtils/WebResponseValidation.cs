@@ -17,7 +17,7 @@ namespace OnlineSOUtils.RestUtils
         public void CheckRequestResult(HttpWebResponse response)
         {
             HttpStatusCode statusCode = response.StatusCode;
-            if ((int)statusCode == 200)
+            if (statusCode == HttpStatusCode.OK)
             {
                 return;
             }
