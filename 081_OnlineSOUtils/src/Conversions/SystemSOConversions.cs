@@ -6,7 +6,6 @@ using Interfaces.Entities.Installation;
 using Interfaces.Entities.Misc.System;
 using Interfaces.Entities.Misc.System.SystemExportingTypes;
 using Interfaces.Entities.General;
-using Interfaces.Entities.Base;
 using Interfaces.Entities.Systems;
 using Interfaces.Services.Replies;
 using DataModel.Misc.System;

@@ -1,6 +1,5 @@
 using OnlineSOs.Entities;
 using OnlineSOs.Entities.SubEntities;
-using OnlineSOs.Entities.SubEntities.CLIQ;
 using OnlineSOs.Enumerations.CLIQ.Programming;
 using OnlineSOs.Enumerations.Cylinders;
 
