@@ -6,7 +6,6 @@ using Interfaces.Entities.Installation;
 using Interfaces.Entities.Misc.System;
 using Interfaces.Entities.Misc.System.SystemExportingTypes;
 using Interfaces.Entities.General;
-using Interfaces.Entities.Base;
 using Interfaces.Entities.Systems;
 using Interfaces.Services.Replies;
 using DataModel.Misc.System;
@@ -115,7 +114,7 @@ namespace OnlineSOUtils.Conversions
             // must be non-null.
             system.Ref_IDInstallation = systemSO.IDInstallation;
             system.Ref_IDCustomer = systemSO.IDCustomer;
-            ((IEntitySimpleIdentifiable)system).ID = systemSO.ID;
+            system.ID = systemSO.ID;
             system.SystemNo = systemSO.SystemNo;
             system.Project = systemSO.Project;
             // This throws SystemTypeNotValidException for any value other than LSM, SmartInstaller
