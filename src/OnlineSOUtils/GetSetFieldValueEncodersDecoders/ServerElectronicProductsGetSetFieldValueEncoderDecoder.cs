@@ -132,9 +132,9 @@ namespace OnlineSOUtils.GetSetFieldValueEncodersDecoders
                         return Convert.ToString(value);
 
                     case ElectronicProductOptionField.DeviceFunctionby030F0311:
-                        // The value is divided by 3 when encoded, and Decode does not multiply it
-                        // back. For example, 10 encodes as "3" and decodes as 3. Values must
-                        // render as plain integers.
+                        // The value is divided by 3 when encoded, and Decode multiplies it back.
+                        // For example, 9 encodes as "3" and decodes as 9. Values must render as
+                        // plain integers.
                         return Convert.ToString((Int32.Parse(Convert.ToString(value)) / 0x3));
 
                     case ElectronicProductOptionField.DeviceFunctionby030F0312:
@@ -213,8 +213,10 @@ namespace OnlineSOUtils.GetSetFieldValueEncodersDecoders
                 {
                     case ElectronicProductOptionField.IdDevice:
                     case ElectronicProductOptionField.DeviceFunctionby030F0310:
-                    case ElectronicProductOptionField.DeviceFunctionby030F0311:
                         return Convert.ToInt16(value);
+
+                    case ElectronicProductOptionField.DeviceFunctionby030F0311:
+                        return Convert.ToInt16(Convert.ToInt32(value) * 0x3);
 
                     case ElectronicProductOptionField.DeviceFunctionby030F0312:
                         return Convert.ToInt32(value);

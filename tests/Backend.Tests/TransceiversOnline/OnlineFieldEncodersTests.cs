@@ -1,4 +1,5 @@
 using CustomExceptions.Online.Validation.GetFieldValues;
+using OnlineSOUtils.GetSetFieldValueEncodersDecoders;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders;
 using Transceivers.Online.GetSetValueFieldEncodersDecoders.FieldIDs;
 using Xunit;
@@ -28,6 +29,15 @@ namespace Backend.Tests.TransceiversOnline
             var field = (int)ElectronicProductOptionField.KeyProgrammingTools;
             Assert.Equal("3", ClientElectronicProductsGetSetValueFieldEncoderDecoder.EncodeValueOptionField(field, 3));
             Assert.Throws<OnlineValidationGetFieldValueEncodingException>(() => ClientElectronicProductsGetSetValueFieldEncoderDecoder.EncodeValueOptionFieldToVisualize(field, "3"));
+        }
+
+        [Fact]
+        public void TheServersDeviceFunction0311OptionDecodesBackToTheValueItEncoded()
+        {
+            var field = (int)global::Types.ElectronicProductOptionField.DeviceFunctionby030F0311;
+            var encoded = ServerElectronicProductsGetSetFieldValueEncoderDecoder.EncodeValueOptionField(field, 30);
+
+            Assert.Equal((short)30, ServerElectronicProductsGetSetFieldValueEncoderDecoder.DecodeValueOptionField(field, encoded));
         }
     }
 }
