@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using DataModel.ElectronicProducts;
 using DataModel.General;
+using DataModel.Misc.ElectronicProducts;
 using DataModel.Systems;
 using DataModel.Systems.Cylinders;
 using DataModel.Systems.Cylinders.CylinderSides;
@@ -81,6 +82,15 @@ namespace Backend.Tests.DataModelTests
 		{
 			var sizes = new CLIQListSizes { LOTMaxSize = 1, LOALMaxSize = 2, NATMaxSize = 3, FATMaxSize = 4, ATBufferMaxSize = 5, LOAKMaxSize = 6, LOUKMaxSize = 7, SysLogMaxSize = 8, MaxTimeWindows = 9 };
 			Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, sizes.ToArray());
+		}
+
+		[Fact]
+		public void SysLogLevelsPackedIntoOneValueUnpackToTheSameLevels()
+		{
+			var sysLog = new CLIQSysLog();
+			sysLog.CalculateSysLogLevel(true, false, true, false);
+			sysLog.CalculateSysLogLevels();
+			Assert.Equal(new[] { true, false, true, false }, sysLog.SysLogLevels);
 		}
 
 		[Fact]

@@ -181,15 +181,15 @@ namespace DataModel.Misc.ElectronicProducts
         }
 
         /// <summary>
-        /// Unpacks SysLogLevel by thresholds, not by single bits. Each level is on once the value
-        /// passes the threshold for it. For example, 7 turns on levels 1 to 3 and 15 turns on all
-        /// four, while 5 turns on levels 1 and 2. Zero or a negative value leaves all four off.
+        /// Unpacks SysLogLevel bit by bit, with the weights CalculateSysLogLevel packs: 1, 2, 4 and
+        /// 8. For example, 7 turns on levels 1 to 3, 15 turns on all four, and 5 turns on levels 1
+        /// and 3. Zero leaves all four off.
         /// </summary>
         public void CalculateSysLogLevels()
         {
             _SysLogLevels = new[] { false, false, false, false };
 
-            if (_SysLogLevel > 14)
+            if ((_SysLogLevel & 8) != 0)
             {
                 _SysLogLevels[3] = true;
             }
@@ -198,7 +198,7 @@ namespace DataModel.Misc.ElectronicProducts
                 _SysLogLevels[3] = false;
             }
 
-            if (_SysLogLevel > 6)
+            if ((_SysLogLevel & 4) != 0)
             {
                 _SysLogLevels[2] = true;
             }
@@ -207,7 +207,7 @@ namespace DataModel.Misc.ElectronicProducts
                 _SysLogLevels[2] = false;
             }
 
-            if (_SysLogLevel > 2)
+            if ((_SysLogLevel & 2) != 0)
             {
                 _SysLogLevels[1] = true;
             }
@@ -216,7 +216,7 @@ namespace DataModel.Misc.ElectronicProducts
                 _SysLogLevels[1] = false;
             }
 
-            if (_SysLogLevel > 0)
+            if ((_SysLogLevel & 1) != 0)
             {
                 _SysLogLevels[0] = true;
             }
