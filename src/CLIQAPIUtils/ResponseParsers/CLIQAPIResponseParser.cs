@@ -138,7 +138,7 @@ namespace CLIQAPIUtils.ResponseParsers
             keyDiagnosticInformation.LastBatteryChange = CLIQAPICommandDataUtils.GetDateTimeFromData(raw, 10);
             keyDiagnosticInformation.BatteryStatus = raw[14];
             keyDiagnosticInformation.OscillatorTrimSettings_LowFrequency_OBFS = (byte)(raw[15] & 0x0F);
-            keyDiagnosticInformation.OscillatorTrimSettings_LowFrequency_OBFS = (byte)(raw[15] & 0xF0);
+            keyDiagnosticInformation.OscillatorTrimSettings_HighFrequency_OHFS = (byte)((raw[15] & 0xF0) >> 4);
             // Byte 16 is a flag set; bits 0 to 4 map to the five flags below.
             keyDiagnosticInformation.LFOscillatorDoubleTrimmed = (raw[16] & 0x01) == 0x01;
             keyDiagnosticInformation.KrmDefined = (raw[16] & 0x02) != 0;

@@ -72,6 +72,18 @@ namespace Backend.Tests.CLIQAPI
         }
 
         [Fact]
+        public void KeyDiagnosticReplyKeepsBothOscillatorTrimNibbles()
+        {
+            var frame = new byte[26];
+            frame[5 + 15] = 0xA5;
+
+            var diagnostics = CLIQAPIResponseParser.ParseRequestKeyDiagnosticData(frame);
+
+            Assert.Equal(0x05, diagnostics.OscillatorTrimSettings_LowFrequency_OBFS);
+            Assert.Equal(0x0A, diagnostics.OscillatorTrimSettings_HighFrequency_OHFS);
+        }
+
+        [Fact]
         public void ProtectedBytesHandOutCopiesOfTheirData()
         {
             var secret = new byte[] { 1, 2, 3 };
