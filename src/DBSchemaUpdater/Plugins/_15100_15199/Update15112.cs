@@ -88,7 +88,7 @@ namespace DBSchemaUpdater.Plugins._15100_15199
                 
                 // CREATE fails if the procedure already exists, so running this step a second time
                 // reports false.
-                string CommandText = "CREATE PROCEDURE [resellers].[DeleteResellerByID]\r\n    @ID int\r\nAS\r\nBEGIN\r\n   SET NOCOUNT OFF;   \r\n    DELETE FROM dbo.Customers WHERE ID = @ID \r\nEND;";
+                string CommandText = "CREATE PROCEDURE [resellers].[DeleteResellerByID]\r\n    @ID int\r\nAS\r\nBEGIN\r\n   SET NOCOUNT OFF;   \r\n    DELETE FROM dbo.Resellers WHERE ID = @ID \r\nEND;";
 
                 Task<bool> ResultTask = DatabaseUtils.ExecuteNonQuery(connection, CommandText);
                 // This blocks until the script finishes. Any exception becomes false below.
