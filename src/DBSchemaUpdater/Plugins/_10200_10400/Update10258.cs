@@ -38,7 +38,7 @@ namespace DBSchemaUpdater.Plugins._10200_10400
       {
          get
          {
-            return "Change Installations Name to nchar(30) and Notes to nvarchar in Store Procedure adminTool.SetInstallationByID";
+            return "Change Installations Name to nchar(100) and Notes to nvarchar in Store Procedure adminTool.SetInstallationByID";
          }
       }
 
@@ -86,12 +86,11 @@ namespace DBSchemaUpdater.Plugins._10200_10400
             #region sqCommand
             // Every parameter has a default, so a caller that omits one writes that default, for
             // example null Notes or Active 0, over the stored value. The @Name parameter is
-            // nchar(30), so names passed through this procedure are cut to 30 characters before
-            // they are stored. SET NOCOUNT OFF keeps the affected row count in the results
-            // returned to the caller.
+            // nchar(100), the width step 10256 gave the column, so names are stored whole. SET
+            // NOCOUNT OFF keeps the affected row count in the results returned to the caller.
             string sqCommand = @"ALTER PROCEDURE [adminTool].[SetInstallationByID]
    @ID int = 0,
-   @Name nchar(30) = null,
+   @Name nchar(100) = null,
    @Notes nvarchar(MAX) = null,
    @InstallationType tinyint = 0,
     @AACompanyCode tinyint = 0,

@@ -91,7 +91,7 @@ namespace DBSchemaUpdater.Plugins._25001_27000
                 // omitting them overwrites existing values with null.
                 const string QUERY = @"ALTER PROCEDURE [adminTool].[SetInstallationByID]
 	@ID int = 0,
-	@Name nchar(30) = null,
+	@Name nvarchar(100) = null,
 	@Notes nvarchar(MAX) = null,
 	@InstallationType tinyint = 0,
     @AACompanyCode tinyint = 0,

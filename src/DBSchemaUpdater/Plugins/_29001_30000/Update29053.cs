@@ -16,7 +16,7 @@ namespace DBSchemaUpdater.Plugins._29001_30000
         /// </summary>
         private const string AlterSetInstallationById = @"ALTER PROCEDURE [adminTool].[SetInstallationByID]
 	@ID int = 0,
-	@Name nchar(30) = null,
+	@Name nvarchar(100) = null,
 	@Notes nvarchar(MAX) = null,
 	@InstallationType tinyint = 0,
     @AACompanyCode tinyint = 0,
