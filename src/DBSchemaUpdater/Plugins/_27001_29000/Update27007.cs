@@ -74,7 +74,8 @@ namespace DBSchemaUpdater.Plugins._27001_29000
                     return false;
                 }
 
-// @IDField picks the column: 1 Name, 2 AlternativeMarking, 3 Notes, 4 CatalogNr. Any other number
+// @IDField picks the column by the field setter's numbers: 1 Name, 2 AlternativeMarking, 3 Notes,
+// 4 ForCLIQConnect (as text, so the other columns keep their string type), 5 CatalogNr. Any other number
 // gives NULL together with the row's RecordVersion. A key that matches no row gives an empty
 // result set, not a NULL row. New field numbers must match whatever the field setter uses.
 string sSQLCommand = @"ALTER PROCEDURE [cKeys].[GetCKeyField] 
@@ -90,7 +91,8 @@ BEGIN
 			WHEN 1 THEN Name
 			WHEN 2 THEN AlternativeMarking
 			WHEN 3 THEN Notes
-            WHEN 4 THEN CatalogNr
+            WHEN 4 THEN CONVERT(Varchar(1), ForCLIQConnect)
+            WHEN 5 THEN CatalogNr
 					ELSE NULL
 	END , RecordVersion FROM dbo.CKeys WHERE 
         (IDInstallation = @IDInstallation) AND 
