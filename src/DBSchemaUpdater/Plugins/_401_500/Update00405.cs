@@ -75,13 +75,14 @@ namespace DBSchemaUpdater.Plugins._401_500
                     DatabaseUtils.GetDBTableName(@"ElectronicProductsBinaryData"));
                 DatabaseUtils.ExecuteNonQuery(connection, SQLQuery).Wait();
 
-                // Each row's own ID is looked up as an electronic product ID. When no product has
-                // that ID, the subquery yields NULL, the update fails, and the step returns false.
+                // A row's ID is the ID of the bootloader, downloader or firmware its type names, whose
+                // company code steps 401-403 filled. When no such row has that ID, the subquery yields
+                // NULL, the update fails, and the step returns false.
                 foreach (var Results in TaskQuery.Result)
                 {
-                    SQLQuery = string.Format(@"UPDATE ElectronicProductsBinaryData SET AACompanyCode =
-                             (SELECT installations.AACompanyCode FROM Installations installations INNER JOIN ElectronicProducts electronicProducts
-                             ON installations.ID = electronicProducts.IDInstallation WHERE electronicProducts.ID = {0}) WHERE ID = {1};",
+                    SQLQuery = string.Format(@"UPDATE ElectronicProductsBinaryData SET AACompanyCode = CASE ElectronicProductBinaryType
+                             WHEN 1 THEN (SELECT AACompanyCode FROM Bootloaders WHERE ID = {0}) WHEN 2 THEN (SELECT AACompanyCode FROM Downloaders WHERE ID = {0})
+                             WHEN 3 THEN (SELECT AACompanyCode FROM Firmwares WHERE ID = {0}) END WHERE ID = {1};",
                                 (int)Results["ID"], (int)Results["ID"]);
                     DatabaseUtils.ExecuteNonQuery(connection, SQLQuery).Wait();
                 }
