@@ -484,9 +484,9 @@ namespace IoCContainer
         }
 
         /// <summary>
-        /// The signature is the interface's type name with any generic arity suffix cut off, then a
-        /// dot, then the name. For example an interface named Ns.IRepo`1 with name "main" gives
-        /// "Ns.IRepo.main", so generic interfaces that differ only in type arguments share one key.
+        /// The signature is the interface's type name with its generic arity marker cut out, then a
+        /// dot, then the name. For example Ns.IRepo`1[Ns.A] with name "main" gives
+        /// "Ns.IRepo[Ns.A].main", so each closed form of a generic interface has a key of its own.
         /// </summary>
         internal string GetSignature(string name)
         {
@@ -609,12 +609,12 @@ namespace IoCContainer
 
         private static string RemoveGenericSuffix(string name)
         {
-            // Cuts at the first backtick, so everything from the arity marker onward, including
-            // any type arguments, is dropped.
+            // Cuts the arity marker at the first backtick (the backtick and its digits); the type
+            // arguments after it stay.
             int trimmedLength = name.IndexOf('`');
             if (trimmedLength == -1)
                 return name;
-            name = name.Substring(0, trimmedLength);
+            name = name.Remove(trimmedLength, 1 + name.Skip(trimmedLength + 1).TakeWhile(char.IsDigit).Count());
 
             return name;
         }

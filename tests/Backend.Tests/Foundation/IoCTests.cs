@@ -12,6 +12,8 @@ namespace Backend.Tests.Foundation
         public Holder(IWidget widget) { Widget = widget; }
         public IWidget Widget { get; }
     }
+    public interface IStore<T> { }
+    public class Store<T> : IStore<T> { }
 
     [Collection("IoC")]
     public class IoCTests
@@ -46,6 +48,17 @@ namespace Backend.Tests.Foundation
             IHolder holder = IoC.Resolve<IHolder>(new IoCParameterData("widget", widget));
 
             Assert.Same(widget, holder.Widget);
+        }
+
+        [Fact]
+        public void ClosedFormsOfOneGenericInterfaceAreRegisteredAndResolvedApart()
+        {
+            IoC.RegisterComponent<IStore<IWidget>, Store<IWidget>>();
+            Assert.Throws<IoCCannotResolveTypeException>(() => IoC.Resolve<IStore<IHolder>>());
+            IoC.RegisterComponent<IStore<IHolder>, Store<IHolder>>();
+
+            Assert.IsType<Store<IWidget>>(IoC.Resolve<IStore<IWidget>>());
+            Assert.IsType<Store<IHolder>>(IoC.Resolve<IStore<IHolder>>());
         }
     }
 }
