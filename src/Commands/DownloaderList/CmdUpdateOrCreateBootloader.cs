@@ -6,7 +6,7 @@ using Types.General;
 namespace Commands.DownloaderList
 {
   /// <summary>
-  /// Creates a bootloader from edited fields and binary data in Edit or Create mode.
+  /// Updates an existing bootloader or creates a new one depending on Mode.
   /// </summary>
   public class CmdUpdateOrCreateBootloader : CmdBase, ICommand
   {
@@ -45,8 +45,19 @@ namespace Commands.DownloaderList
         return;
 
       var param = (CmdParamsUpdateOrCreateBootloader)parameter;
-      // Create is called in both Edit and Create mode; the mode only gates execution.
-      ActionManager.BootloadersActions.CreateBootloaderAsync(param.Bootloader, param.BinaryData);
+
+      // Edit updates and closes the card; Create starts an unawaited async create with the binary
+      // data.
+      switch (param.Mode)
+      {
+        case UIBehaviour.Edit:
+          ActionManager.BootloadersActions.UpdateBootloaderAndCloseCard(param.Bootloader);
+          break;
+
+        case UIBehaviour.Create:
+          ActionManager.BootloadersActions.CreateBootloaderAsync(param.Bootloader, param.BinaryData);
+          break;
+      }
     }
 
     #endregion //Private methods

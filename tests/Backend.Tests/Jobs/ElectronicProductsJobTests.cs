@@ -5,6 +5,8 @@ using System.Threading.Tasks;
 using System;
 using Backend.Tests.Fixture;
 using Commands.CmdParameters.ElectronicProducts.Firmwares;
+using Commands.CmdParameters.Lists.BootloaderList;
+using Commands.DownloaderList;
 using Commands.ElectronicProducts.Firmwares;
 using Interfaces.Entities.ElectronicProducts;
 using Interfaces.LoadOnDemanController.UIModel;
@@ -358,6 +360,24 @@ namespace Backend.Tests.Jobs
             await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.SetBootloaderField)));
             bootloaders.Verify(b => b.SetBootloaderField(It.Is<SetBootloaderFieldServerMessage>(m => m.AccessToken == JobSteps.Token && m.IDBootloader == 41 && m.RecordVersion == 2
                 && m.IDField == 1 && m.OldValue == "b" && m.NewValue == "renamed")), Times.Once);
+        }
+
+        /// <summary>
+        /// A stored bootloader saved in the card's edit mode is renamed through its name field, not
+        /// created again.
+        /// </summary>
+        [Fact]
+        public async Task ABootloaderSavedInEditModeIsUpdatedNotCreatedAgain()
+        {
+            var (_, bootloaders) = await BootloaderList();
+            IBootloader bootloader = _program.Service<IBootloadersService>().GetBootloaderByID(41);
+            bootloader.Name = "renamed";
+
+            _program.ClassFactory.Commands.ResolveCommand<CmdUpdateOrCreateBootloader>().Execute(new CmdParamsUpdateOrCreateBootloader { Bootloader = bootloader, Mode = UIBehaviour.Edit });
+
+            await ProgramFixture.Until(() => bootloaders.Invocations.Any(i => i.Method.Name == nameof(IAdministratorBootloadersServiceContract.SetBootloaderField)));
+            bootloaders.Verify(b => b.SetBootloaderField(It.Is<SetBootloaderFieldServerMessage>(m => m.IDBootloader == 41 && m.RecordVersion == 2 && m.IDField == 1 && m.NewValue == "renamed")), Times.Once);
+            bootloaders.Verify(b => b.CreateBootloader(It.IsAny<CreateBootloaderServerMessage>()), Times.Never);
         }
 
         /// <summary>

@@ -50,6 +50,24 @@ namespace Actions.ElectronicProducts.Bootloders
             CloseFrame(FrameType.SimpleNewBootloaderCard);
         }
 
+        /// <summary>
+        /// No operation updates a whole bootloader: the name, the notes and the active flag changed
+        /// since the bootloader was stored are set one by one through the field operation, each
+        /// under the record version the one before gave.
+        /// </summary>
+        public async Task UpdateBootloaderAndCloseCard(IBootloader bootloader)
+        {
+            IBootloader stored = await BootloadersService.GetBootloaderByIDAsync(bootloader.ID);
+            bootloader.RecordVersion = SetChangedField(bootloader, NameField, stored.Name, bootloader.Name);
+            bootloader.RecordVersion = SetChangedField(bootloader, NotesField, stored.Notes, bootloader.Notes);
+            bootloader.RecordVersion = SetChangedField(bootloader, ActiveField, stored.Active, bootloader.Active);
+            MessageManager.Send(new BootloaderChangedMessage(bootloader));
+            CloseFrame(FrameType.BootloaderCard);
+        }
+
+        private int SetChangedField(IBootloader bootloader, int idField, object oldValue, object newValue) =>
+            Equals(oldValue, newValue) ? bootloader.RecordVersion : BootloadersService.SetBootloaderField(bootloader.ID, bootloader.RecordVersion, idField, oldValue, newValue);
+
         public async Task DeleteSelectedBootloaderAsync(IBootloaderListItem selectedFirmwares)
         {
             await BootloadersService.DeleteBootloaderAsync(selectedFirmwares.ID);
@@ -78,6 +96,8 @@ namespace Actions.ElectronicProducts.Bootloders
             return Task.CompletedTask;
         }
 
+        private const int NameField = 1;
+        private const int NotesField = 2;
         private const int ActiveField = 3;
 
         public void SetBootloaderField(IBootloader bootloader, int idInstallation, int idBootloader, int idField, object oldValue, object newValue)

@@ -19,6 +19,7 @@ namespace Interfaces.Actions.ElectronicProducts.Downloaders
         /// The binary image is passed apart from the entity's descriptive fields.
         /// </summary>
         Task CreateBootloaderAsync(IBootloader bootloader, byte[] binaryData);
+        Task UpdateBootloaderAndCloseCard(IBootloader bootloader);
         Task DeleteSelectedBootloaderAsync(IBootloaderListItem selectedFirmwares);
 
         /// <summary>
