@@ -791,10 +791,10 @@ namespace OnlineSOUtils.Conversions
             switch (elementTypeSO)
             {
                 case SearchMarkingsResultElementTypeSO.System:
-                    return SearchMarkingsResultElementType.Installation;
+                    return SearchMarkingsResultElementType.System;
 
                 case SearchMarkingsResultElementTypeSO.Installation:
-                    return SearchMarkingsResultElementType.System;
+                    return SearchMarkingsResultElementType.Installation;
 
                 case SearchMarkingsResultElementTypeSO.ComponentCylinder:
                     return SearchMarkingsResultElementType.ComponentCylinder;

@@ -90,5 +90,20 @@ namespace Backend.Tests.OnlineSOUtils
             result.Details[1].ElementType = SearchMarkingsResultElementTypeSO.Unknown;
             Assert.Throws<SearchMarkingsElementTypeNotValidException>(() => SystemSOConversions.SearchMarkingsResultsSOToSearchMarkingsResults(results));
         }
+
+        [Fact]
+        public void ASystemOrAnInstallationFoundStaysWhatItIs()
+        {
+            var result = new SearchMarkingsResultSO { Details = new ObservableCollection<SearchMarkingsResultDetailsSO>() };
+            result.Details.Add(new SearchMarkingsResultDetailsSO { Marking = "S1", ElementType = SearchMarkingsResultElementTypeSO.System });
+            result.Details.Add(new SearchMarkingsResultDetailsSO { Marking = "I1", ElementType = SearchMarkingsResultElementTypeSO.Installation });
+            var results = new SearchMarkingsResultsSO { Filter = "1" };
+            results.Results.Add(result);
+
+            var converted = SystemSOConversions.SearchMarkingsResultsSOToSearchMarkingsResults(results);
+
+            Assert.Equal(SearchMarkingsResultElementType.System, converted.Results[0].Details[0].ElementType);
+            Assert.Equal(SearchMarkingsResultElementType.Installation, converted.Results[0].Details[1].ElementType);
+        }
     }
 }
