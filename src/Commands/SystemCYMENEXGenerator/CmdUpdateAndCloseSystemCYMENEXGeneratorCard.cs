@@ -37,9 +37,8 @@ namespace Commands.SystemCYMENEXGenerator
 
 			var cmdParameters = (CmdParamsUpdateAndCloseSystemCYMENEXGeneratorCard)parameter;
 
-			// Only zero and negative counters reach this error, even though the message speaks of
-			// the starting counter.
-			if(cmdParameters.SystemCYMENEXGenerator.CurrentCounter <= 0)
+			// A counter below the generator's starting counter is refused.
+			if(cmdParameters.SystemCYMENEXGenerator.CurrentCounter < cmdParameters.SystemCYMENEXGenerator.StartingCounter)
 			{
 				ClassFactory.Dialogs.GenerateMessageDialog().ShowError(StringHelper.StringGroups.StringGroup_SystemCYMENEXGenerator.Error_CurrentCounterMustBeEqualOrGreaterThanStartingCounter);
 				return;

@@ -359,6 +359,36 @@ namespace Backend.Tests.Jobs
         }
 
         /// <summary>
+        /// The generator card of a stored generator refuses a current counter below the starting
+        /// counter, and nothing is saved.
+        /// </summary>
+        [Fact]
+        public async Task TheGeneratorCardRefusesACurrentCounterBelowTheStartingCounter()
+        {
+            var factory = new InstallationSO { ID = 1, Name = "Factory", InstallationType = InstallationSOType.Factory };
+            _program.Contract<IAdministratorInstallationsServiceContract>().Setup(i => i.GetInstallationsRange(It.IsAny<GetInstallationsRangeServerMessage>()))
+                .Returns(new GetInstallationsRangeServerReply { RangeFrom = 1, RangeTo = 1, TotalInstallations = 1, Installations = { factory } });
+            var generators = _program.Contract<IAdministratorSystemCYMENEXGeneratorServiceContract>();
+            generators.Setup(g => g.GetSystemCYMENEXGenerator(It.IsAny<GetSystemCYMENEXGeneratorServerMessage>()))
+                .Returns(new SystemCYMENEXGeneratorSO { ID = 1, Prefix = "AB", NumDigits = 4, StartingCounter = 100, CurrentCounter = 120, RecordVersion = 3 });
+            var told = new List<string>();
+            _program.Views.OnShow<VMMessage>(ViewType.MessageDialog, message => told.Add(message.Text));
+            _program.Views.OnShow<VMSystemCYMENEXGeneratorCard>(ViewType.SystemCYMENEXGeneratorCard, card =>
+            {
+                Assert.True(card.IsExisting);
+                card.SystemCYMENEXGenerator.CurrentCounter = 50;
+                card.CmdUpdateAndCloseSystemCYMENEXGeneratorCard.Execute(card.CmdParamsUpdateAndCloseSystemCYMENEXGeneratorCard);
+            });
+            VMFSystemList list = await SystemList(factory, Row(5, SystemSOType.CLIQGo));
+
+            list.CmdShowSystemCYMENEXGeneratorCard.Execute(list.CmdParamsShowSystemCYMENEXGeneratorCard);
+
+            await ProgramFixture.Until(() => told.Count == 1);
+            Assert.Equal(global::Strings.StringHelper.StringGroups.StringGroup_SystemCYMENEXGenerator.Error_CurrentCounterMustBeEqualOrGreaterThanStartingCounter, told[0]);
+            generators.Verify(g => g.SetSystemCYMENEXGenerator(It.IsAny<SetSystemCYMENEXGenerateServerMessage>()), Times.Never);
+        }
+
+        /// <summary>
         /// The ID card swiped in its window opens the system the server finds for it.
         /// </summary>
         [Fact]
