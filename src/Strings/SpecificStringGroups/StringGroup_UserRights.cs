@@ -1040,6 +1040,22 @@ namespace Strings.SpecificStringGroups
 			set { _cKeys_ProgramCKey_Description = value; Changed("CKeys_ProgramCKey_Description"); }
 		}
 
+		private string _cKeys_ReplaceCKey_Description;
+		[System.ComponentModel.DefaultValue("Allows replacing a C-Key")]
+		public string CKeys_ReplaceCKey_Description
+		{
+			get { return _cKeys_ReplaceCKey_Description; }
+			set { _cKeys_ReplaceCKey_Description = value; Changed("CKeys_ReplaceCKey_Description"); }
+		}
+
+		private string _cKeys_ReplaceCKey;
+		[System.ComponentModel.DefaultValue("Replace C-Key")]
+		public string CKeys_ReplaceCKey
+		{
+			get { return _cKeys_ReplaceCKey; }
+			set { _cKeys_ReplaceCKey = value; Changed("CKeys_ReplaceCKey"); }
+		}
+
 		private string _cKeys_ReplaceMasterCKey_Description;
 		[System.ComponentModel.DefaultValue("Allows replacing Master C-Key")]
 		public string CKeys_ReplaceMasterCKey_Description

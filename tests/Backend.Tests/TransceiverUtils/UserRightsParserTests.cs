@@ -67,5 +67,14 @@ namespace Backend.Tests.TransceiverUtils
             Assert.Equal(present, rights.HasRight(UserRightItemType.OtherFunctions_WipeCenter));
             Assert.True(rights.HasRight(UserRightItemType.Keys_CreateKey));
         }
+
+        [Fact]
+        public void ReplacingACKeyIsNamedApartFromReplacingTheMasterCKey()
+        {
+            IUserRightItems rights = DefaultRights(UserType.SuperUser, InstallationType.CLIQExpress, 1);
+
+            Assert.NotEqual(rights.Get(UserRightItemType.CKeys_ReplaceMasterCKey).Name, rights.Get(UserRightItemType.CKeys_ReplaceCKey).Name);
+            Assert.NotEqual(rights.Get(UserRightItemType.CKeys_ReplaceMasterCKey).Description, rights.Get(UserRightItemType.CKeys_ReplaceCKey).Description);
+        }
     }
 }

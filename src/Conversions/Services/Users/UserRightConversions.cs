@@ -72,7 +72,7 @@ namespace Conversions.Services.Users
                 case Types.Services.Users.UserRights.UserRightItemType.CKeys_ViewCKeyList:
                     return Strings.StringHelper.StringGroups.StringGroup_UserRights.CKeys_ViewCKeyList;
                 case Types.Services.Users.UserRights.UserRightItemType.CKeys_ReplaceCKey:
-                    return Strings.StringHelper.StringGroups.StringGroup_UserRights.CKeys_ReplaceMasterCKey;
+                    return Strings.StringHelper.StringGroups.StringGroup_UserRights.CKeys_ReplaceCKey;
                 // RemotePDs
                 case Types.Services.Users.UserRights.UserRightItemType.RemotePD:
                     return Strings.StringHelper.StringGroups.StringGroup_UserRights.RemotePD;
@@ -311,7 +311,7 @@ namespace Conversions.Services.Users
                 case Types.Services.Users.UserRights.UserRightItemType.CKeys_ViewCKeyList:
                     return Strings.StringHelper.StringGroups.StringGroup_UserRights.CKeys_ViewCKeyList_Description;
                 case Types.Services.Users.UserRights.UserRightItemType.CKeys_ReplaceCKey:
-                    return Strings.StringHelper.StringGroups.StringGroup_UserRights.CKeys_ReplaceMasterCKey_Description;
+                    return Strings.StringHelper.StringGroups.StringGroup_UserRights.CKeys_ReplaceCKey_Description;
                 // RemotePDs
                 case Types.Services.Users.UserRights.UserRightItemType.RemotePD:
                     return Strings.StringHelper.StringGroups.StringGroup_UserRights.RemotePD;
