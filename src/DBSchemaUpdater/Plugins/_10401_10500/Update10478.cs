@@ -97,7 +97,7 @@ namespace DBSchemaUpdater.Plugins._10401_10500
    @EmailServerName varchar(50),
    @EmailServerPort int,
     @EmailServerUsername varchar(50),
-    @EmailServerPassword varbinary(32),      
+    @EmailServerPassword varbinary(64),      
    @NewRecordVersion int OUTPUT
 AS     
 BEGIN

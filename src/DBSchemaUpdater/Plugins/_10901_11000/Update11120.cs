@@ -65,7 +65,7 @@ namespace DBSchemaUpdater.Plugins._10901_11000
    @EmailServerName varchar(50),
    @EmailServerPort int,
     @EmailServerUsername varchar(50),
-    @EmailServerPassword varbinary(32) = NULL,      
+    @EmailServerPassword varbinary(64) = NULL,      
    @NewRecordVersion int OUTPUT
 AS     
 BEGIN
