@@ -85,9 +85,8 @@ public class OpenDialog : IOpenDialog
         {
           if (file != null)
           {
-            // The open IFile is reused only when its name matches the chosen file's name; folders
-            // are not compared.
-            if (file.IsOpened() && file.GetFilename(true).Equals(System.IO.Path.GetFileName(_FileDialog.FileName)))
+            // The open IFile is reused only when its path is the chosen file's path.
+            if (file.IsOpened() && file.FilePath.Equals(_FileDialog.FileName))
             {
               return file;
             }
