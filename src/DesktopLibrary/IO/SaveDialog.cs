@@ -39,9 +39,9 @@ namespace DesktopLibrary.IO
         {
           if (file != null)
           {
-            // Returns the caller's open file when the names match; otherwise opens the chosen path
+            // Returns the caller's open file when the paths match; otherwise opens the chosen path
             // with Create, which truncates an existing file.
-            if (file.IsOpened() && file.GetFilename(true).Equals(Path.GetFileName(_SaveFileDialog.FileName)))
+            if (file.IsOpened() && file.FilePath.Equals(_SaveFileDialog.FileName))
             {
               return file;
             }
