@@ -40,13 +40,20 @@ namespace UIModel.Lockchart
 
 		public void PutMatrixFragment(TOffsets key, TFragment dto)
 		{
+			// A key already present is first removed, with its history node and authorization
+			// lookups, by making it the oldest.
+			_items.GetValueOrNone(key).MatchSome((e) =>
+			{
+				_history.Remove(e.HistoryNode);
+				_history.AddFirst(e.HistoryNode);
+				RemoveOldest();
+			});
 			// Evicts only when exactly full. If maxElements is zero or less, nothing is ever
-			// evicted. Putting a key already present while full still evicts another entry.
+			// evicted.
 			if (_items.Count == _maxElements)
 			{
 				RemoveOldest();
 			}
-			// Overwriting an existing key leaves its old history node in the list.
 			_items[key] = new ItemEntry(dto, _history.AddLast(key));
 			foreach (var authorizationDto in dto.Authorizations)
 			{

@@ -47,5 +47,19 @@ namespace Backend.Tests.UIModel
             updates.Counted();
             Assert.False(cache.GetMatrixFragment(new Coordinates(0, 0)).HasValue);
         }
+
+        [Fact]
+        public void AFragmentPutAgainUnderItsKeyIsEvictedByItsLastUse()
+        {
+            var cache = new LruCache<Coordinates, LockchartMatrixFragmentDto>(2);
+            cache.PutMatrixFragment(new Coordinates(0, 0), Fragment(new[] { 1 }, new[] { 100 }));
+            cache.PutMatrixFragment(new Coordinates(0, 0), Fragment(new[] { 1 }, new[] { 100 }));
+            cache.PutMatrixFragment(new Coordinates(50, 0), Fragment(new[] { 2 }, new[] { 100 }));
+            cache.GetMatrixFragment(new Coordinates(0, 0));
+            cache.PutMatrixFragment(new Coordinates(0, 50), Fragment(new[] { 3 }, new[] { 100 }));
+
+            Assert.True(cache.GetMatrixFragment(new Coordinates(0, 0)).HasValue);
+            Assert.False(cache.GetMatrixFragment(new Coordinates(50, 0)).HasValue);
+        }
     }
 }
