@@ -73,6 +73,8 @@ namespace ViewModels.Frames
         {
             // With no selection the card keeps the group it last showed.
             SelectedItem.MatchSome(g => _cylinderGroupViewModel.SetCylinderGroup(g));
+            // Frame is computed, so bindings are told to read it again.
+            OnPropertyChanged(nameof(Frame));
         }
 
         private void OnPageChanged(object sender, EventArgs e)
