@@ -151,16 +151,16 @@ namespace ViewModels.Lockchart
             if (_authorizationChanger.IsEmpty) return true;
             switch (_unsavedLockchartChangesDialog.GetUserChoice())
             {
-                case MessageDialogButtonType.Save:
+                case MessageDialogButtonType.Yes:
                     // Leaving is allowed only if the save reports success.
                     return await PerformSave();
-                case MessageDialogButtonType.Discard:
+                case MessageDialogButtonType.No:
                     PerformCancel(null);
                     return true;
                 case MessageDialogButtonType.Cancel:
                     return false;
                 default:
-                    // Any dialog result other than Save, Discard or Cancel throws.
+                    // Any dialog result other than Yes (save), No (discard) or Cancel throws.
                     throw new Exception("Unexpected result");
             }
         }

@@ -16,9 +16,11 @@ using OnlineSOs.Messages.Accesses;
 using OnlineSOs.Misc.Systems;
 using OnlineSOs.Replies.Special;
 using Transceivers.Online.HeimdalBusinessServicesClient;
+using Types.Dialogs;
 using Types.Entities.Systems;
 using Types.Views;
 using UIModel.Lockchart.UiItems;
+using ViewModels.Dialogs;
 using ViewModels.Lockchart;
 using Xunit;
 
@@ -87,6 +89,22 @@ namespace Backend.Tests.Jobs
             Assert.True(await lockchart.PerformSave());
             Assert.Equal(2, saves.Count);
             Assert.Equal(access.SideA, Assert.Single(saves[1]).AuthorizationHistory.Last());
+            Assert.False(lockchart.HasChangesPending);
+        }
+
+        /// <summary>
+        /// Leaving the lock chart with an access changed asks whether to save it; Yes saves it.
+        /// </summary>
+        [Fact]
+        public async Task LeavingTheLockChartSavesTheChangedAccessWhenTheUserSaysYes()
+        {
+            var (accesses, lockchart, access) = await OpenALockChartOfOneAccessAsync();
+            accesses.Setup(a => a.UpdateAccess(It.IsAny<UpdateAccessesServerMessageSo>())).Returns(new MulticommandServerReply { Done = true, ResultCode = 0 });
+            _program.Views.OnShow<VMMessage>(ViewType.MessageDialog, dialog => dialog.CmdButtonPressed.Execute(MessageDialogButtonType.Yes));
+            access.ChangeSideACommand.Execute(null);
+
+            Assert.True(await lockchart.CanLeave());
+            accesses.Verify(a => a.UpdateAccess(It.IsAny<UpdateAccessesServerMessageSo>()), Times.Once);
             Assert.False(lockchart.HasChangesPending);
         }
 
