@@ -54,13 +54,14 @@ namespace Conversions.RemotePDs
         /// <returns>The corresponding RemotePDType. RemotePDType.Unknown if the RemotePDListItemType has no corresponding RemotePDType.</returns>
         public static RemotePDType RemotePDListItemTypeToRemotePDType(RemotePDListItemType itemType)
         {
-            // Dongle items have no matching type here and give Unknown, even though
-            // RemotePDTypeToRemotePDListItemType maps the other way to dongle items. Converting
-            // from a device type to an item and back therefore does not return the starting type.
+            // Dongle items give the type RemotePDTypeToRemotePDListItemType made them from, so a
+            // device type converted to an item and back returns the starting type.
             switch (itemType)
             {
                 case RemotePDListItemType.RemoteWallPD: return RemotePDType.Wall;
                 case RemotePDListItemType.RemoteMobilePD: return RemotePDType.Mobile;
+                case RemotePDListItemType.DongleWallPD: return RemotePDType.Wall;
+                case RemotePDListItemType.DongleMobilePD: return RemotePDType.Mobile;
                 default: return RemotePDType.Unknown;
             }
         }
