@@ -66,9 +66,9 @@ namespace OnlineSOUtils.RestUtils
         }
 
         /// <summary>
-        /// The JSON body is written before the certificate is added, and the stream is closed so
-        /// that GetResponse can send the request. Setting Method and ContentType after
-        /// GetRequestStream would throw.
+        /// The certificate is added before GetRequestStream, which opens the connection, so that
+        /// the handshake sends it; the stream is closed so that GetResponse can send the request.
+        /// Setting Method and ContentType after GetRequestStream would throw.
         /// </summary>
         public static HttpWebRequest Request(string url,
                                              object content,
@@ -80,12 +80,12 @@ namespace OnlineSOUtils.RestUtils
 
             HttpWReq.Method = requestMethod;
             HttpWReq.ContentType = "application/json";
+            HttpWReq.ClientCertificates.Add(certificate);
 
             Stream newStream = HttpWReq.GetRequestStream();
             newStream.Write(byteArray, 0, byteArray.Length);
             newStream.Close();
 
-            HttpWReq.ClientCertificates.Add(certificate);
             return HttpWReq;
         }
 
