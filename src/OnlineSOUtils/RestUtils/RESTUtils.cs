@@ -149,14 +149,14 @@ namespace OnlineSOUtils.RestUtils
             HttpWReq.Method = "POST";
             HttpWReq.ContentType = "application/json";
 
-            Stream newStream = HttpWReq.GetRequestStream();
-            newStream.Write(byteArray, 0, byteArray.Length);
-            newStream.Close();
-
             X509Certificate cert = CertificateFinder.FindDCSClientCertificate(certificateID);
 
             HttpWReq.ClientCertificates.Add(cert);
             HttpWReq.ServerCertificateValidationCallback = DCSCertificateValidationCallbackFactory.Create(logger);
+
+            Stream newStream = HttpWReq.GetRequestStream();
+            newStream.Write(byteArray, 0, byteArray.Length);
+            newStream.Close();
 
             return HttpWReq;
         }
