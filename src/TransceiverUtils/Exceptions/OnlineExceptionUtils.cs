@@ -117,11 +117,10 @@ namespace TransceiverUtils.Exceptions
         public static void HandleOnlineExceptions(Exception e)
         {
             // Every recognised exception is rethrown as an application exception inside this try,
-            // so the catch below sees all of them and wraps them again.
+            // so the catch below sees all of them and throws them on.
             try
             {
-                // Online exceptions are already application errors and pass through unchanged,
-                // apart from the wrapping done by the catch.
+                // Online exceptions are already application errors and pass through unchanged.
                 if (e is OnlineException)
                 {
                     throw e;
@@ -193,10 +192,9 @@ namespace TransceiverUtils.Exceptions
                 }
 
                 // Every other mapped exception, online ones included, triggers an internet-check
-                // message and is wrapped in a plain Exception with an empty message; callers must
-                // look at InnerException for the mapped type.
+                // message and is thrown on as its mapped type.
                 MessageManager.Send(new InternetNeedToBeCkechedMessage());
-                throw new Exception(String.Empty, ex);
+                throw;
             }
         }
 

@@ -8,6 +8,7 @@ using Backend.Tests.Fixture;
 using CLIQAPI.Exceptions.CommunicationPort;
 using CLIQAPI.Types.Communication;
 using CustomExceptions.Customization.ConfigurationData;
+using CustomExceptions.Online.Communication;
 using CustomExceptions.TransceiverReaders;
 using ExceptionUtils;
 using Interfaces.DataContainers.EntityContainers.Specifics.System;
@@ -272,6 +273,24 @@ namespace Backend.Tests.Jobs
             Assert.Null(frame.Settings);
             Assert.False(frame.CmdSelectStart.CanExecute(frame.CmdParamsSelectStart));
             Assert.Equal(FrameType.AutomaticBackupSettings, _program.Context.AdminTool.ActiveFrame);
+        }
+
+        /// <summary>
+        /// The server does not answer the read of the automatic backup times in time: the frame
+        /// shows the time-out as such, not as an unknown error.
+        /// </summary>
+        [Fact]
+        public async Task TheBackupsFrameShowsAReadOfItsTimesThatTimesOutAsATimeOut()
+        {
+            _program.Contract<IAdministratorConfigurationServiceContract>().Setup(c => c.GetAutomaticBackupSettingsConfiguration(It.IsAny<GetConfigurationDataAutomaticBackupSettingsServerMessage>()))
+                .Throws(new TimeoutException());
+            _program.Frames.OnFrame<VMAutomaticBackupSettings>(FrameType.AutomaticBackupSettings);
+            var main = await SignedIn(UserSOType.SuperUser, InstallationSOType.LockingSystem);
+
+            Pick(main, ContextOptionType.Electronics_ShowAutomaticBackupCategory);
+            await ProgramFixture.Until(() => _messages.Count == 1);
+
+            Assert.Equal(GeneralExceptionUtilsFacade.GetExceptionMessage(new OnlineTimeOutCallException(null)), _messages.Single());
         }
 
         /// <summary>
