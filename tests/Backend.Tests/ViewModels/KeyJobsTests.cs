@@ -165,5 +165,22 @@ namespace Backend.Tests.ViewModels
 
             transceiver.Verify(t => t.MechanicalKeysDispatcher, Times.Once);
         }
+
+        /// <summary>
+        /// The transceiver holds no local PDs or system counters dispatcher, and no operation reads
+        /// all mechanical positions: each container's check that its data is loaded hands that
+        /// failure back to its caller instead of raising it where no caller can catch it.
+        /// </summary>
+        [Fact]
+        public async Task TheLoadedChecksOfContainersNoOperationLoadsHandTheFailureBackToTheirCaller()
+        {
+            _factory.Setup(f => f.General.Communications.GenerateTransceiver().LocalPDsDispatcher).Throws(new global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException("LocalPDsDispatcher"));
+            _factory.Setup(f => f.General.Communications.GenerateTransceiver().SystemCountersDispatcher).Throws(new global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException("SystemCountersDispatcher"));
+            _factory.Setup(f => f.General.Communications.GenerateTransceiver().MechanicalPositionsDispatcher.GetAllMechanicalPositionsByIDSystemAsync(It.IsAny<int>(), It.IsAny<int>())).Throws(new NotSupportedException());
+
+            await Assert.ThrowsAsync<global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException>(() => new global::Managers.DataManager.DataContainers.EntityContainers.Specifics.System.Deferred.DeferredLocalPDsEntityContainer(_factory.Object) { SystemContext = _system.Object }.CheckDataIsLoaded());
+            await Assert.ThrowsAsync<global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException>(() => new global::Managers.DataManager.DataContainers.EntityContainers.Specifics.System.Deferred.DeferredSystemCountersEntityContainer(_factory.Object) { SystemContext = _system.Object }.CheckDataIsLoaded());
+            await Assert.ThrowsAsync<NotSupportedException>(() => new global::Managers.DataManager.DataContainers.EntityContainers.Specifics.System.Deferred.DeferredMechanicalPositionsEntityContainer(_factory.Object) { SystemContext = _system.Object }.CheckDataIsLoaded());
+        }
     }
 }

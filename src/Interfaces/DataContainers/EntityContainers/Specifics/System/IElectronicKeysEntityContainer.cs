@@ -58,7 +58,7 @@ namespace Interfaces.DataContainers.EntityContainers.Specifics.System
         Task LoadElectronicKeysAsync();
 
         // tells if a data container is loaded -----------------
-        void CheckDataIsLoaded();
+        Task CheckDataIsLoaded();
 
         // change data ---------------------------------
         bool AreTherePendingChanges();

@@ -42,7 +42,7 @@ namespace Interfaces.DataContainers.EntityContainers.Specifics.System
         Task LoadKeyGroupsAsync();
 
         // Indicates whether a data container is expected to be populated
-        void CheckDataIsLoaded();
+        Task CheckDataIsLoaded();
 
         // Changes management //////////
         bool AreTherePendingChanges();

@@ -15,7 +15,7 @@ namespace Interfaces.DataContainers.EntityContainers.Specifics.System
         Task LoadMechanicalPositionsAsync();
 
         // tells if a data container is loaded -----------------
-        void CheckDataIsLoaded();
+        Task CheckDataIsLoaded();
 
         // change data ---------------------------------
         bool AreTherePendingChanges();

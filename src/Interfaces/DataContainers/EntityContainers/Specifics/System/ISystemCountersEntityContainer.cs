@@ -19,7 +19,7 @@ namespace Interfaces.DataContainers.EntityContainers.Specifics.System
         /// <summary>
         /// Call before using counters; the loader must have filled them first.
         /// </summary>
-        void CheckDataIsLoaded();
+        Task CheckDataIsLoaded();
         Task LoadSystemCountersAsync();
         bool AreTherePendingChanges();
         /// <summary>

@@ -148,10 +148,9 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             }
         }
         /// <summary>
-        /// async void: callers cannot await it or catch its exceptions, so data may still be
-        /// loading when this returns.
+        /// The returned task ends when the data is loaded; a failed load faults it.
         /// </summary>
-        public async void CheckDataIsLoaded()
+        public async Task CheckDataIsLoaded()
         {
             if (DownloadStatus == ContainerDownloadStatus.None)
             {

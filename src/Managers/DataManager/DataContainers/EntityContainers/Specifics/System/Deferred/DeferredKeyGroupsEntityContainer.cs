@@ -129,9 +129,9 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             }
         }
         /// <summary>
-        /// async void: callers cannot await completion or observe failures.
+        /// The returned task ends when the data is loaded; a failed load faults it.
         /// </summary>
-        public async void CheckDataIsLoaded()
+        public async Task CheckDataIsLoaded()
         {
             if (DownloadStatus == ContainerDownloadStatus.None)
             {

@@ -96,9 +96,9 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             }
         }
         /// <summary>
-        /// async void: fire-and-forget, so callers cannot await the load or catch its errors.
+        /// The returned task ends when the data is loaded; a failed load faults it.
         /// </summary>
-        public async void CheckDataIsLoaded()
+        public async Task CheckDataIsLoaded()
         {
             if (DownloadStatus == ContainerDownloadStatus.None)
             {

@@ -66,7 +66,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
         /// Starts the load when nothing is loaded yet; callers that need the data await
         /// LoadMechanicalPositionsAsync instead.
         /// </summary>
-        public async void CheckDataIsLoaded()
+        public async Task CheckDataIsLoaded()
         {
             await LoadMechanicalPositionsAsync();
         }

@@ -87,7 +87,7 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
             }
         }
 
-        public async void CheckDataIsLoaded()
+        public async Task CheckDataIsLoaded()
         {
             await LoadSystemCountersAsync();
         }
