@@ -167,6 +167,44 @@ namespace Backend.Tests.ViewModels
         }
 
         /// <summary>
+        /// A read of the electronic keys that fails comes back to the caller that asked for them,
+        /// and the next load reads them again.
+        /// </summary>
+        [Fact]
+        public async Task AnElectronicKeysLoadThatFailsComesBackToItsCallerAndTheNextLoadReadsAgain()
+        {
+            var dispatcher = new Mock<IElectronicKeysTransceiverDispatcher>();
+            var keysRead = new Mock<Interfaces.Collections.IEntityList<IElectronicKey>>().Object;
+            dispatcher.SetupSequence(d => d.GetAllElectronicKeysByIDSystemAsync(It.IsAny<int>(), 5))
+                .Returns(Task.FromException<Interfaces.Collections.IEntityList<IElectronicKey>>(new TimeoutException()))
+                .Returns(Task.FromResult(keysRead));
+            _factory.Setup(f => f.General.Communications.GenerateTransceiver().ElectronicKeysDispatcher).Returns(dispatcher.Object);
+            var keys = new global::Managers.DataManager.DataContainers.EntityContainers.Specifics.System.Deferred.DeferredElectronicKeysEntityContainer(_factory.Object) { SystemContext = _system.Object };
+
+            await Assert.ThrowsAsync<TimeoutException>(() => keys.CheckDataIsLoaded());
+            await keys.LoadElectronicKeysAsync();
+
+            Assert.Same(keysRead, keys.DataList);
+        }
+
+        /// <summary>
+        /// Without a key groups dispatcher each load of the groups fails at once; the next caller
+        /// meets the same failure instead of waiting for a load that never started.
+        /// </summary>
+        [Fact]
+        public async Task AKeyGroupsLoadWithoutADispatcherFailsTheNextCallerTooInsteadOfHangingIt()
+        {
+            _factory.Setup(f => f.General.Communications.GenerateTransceiver().KeyGroupsDispatcher).Throws(new global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException("KeyGroupsDispatcher"));
+            var groups = new global::Managers.DataManager.DataContainers.EntityContainers.Specifics.System.Deferred.DeferredKeyGroupsEntityContainer(_factory.Object) { SystemContext = _system.Object };
+
+            await Assert.ThrowsAsync<global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException>(() => groups.CheckDataIsLoaded());
+            Task next = Task.Run(() => groups.LoadKeyGroupsAsync());
+
+            Assert.Same(next, await Task.WhenAny(next, Task.Delay(5000)));
+            await Assert.ThrowsAsync<global::CustomExceptions.General.Transceivers.DispatcherNotLoadedException>(() => next);
+        }
+
+        /// <summary>
         /// The transceiver holds no local PDs or system counters dispatcher, and no operation reads
         /// all mechanical positions: each container's check that its data is loaded hands that
         /// failure back to its caller instead of raising it where no caller can catch it.

@@ -215,8 +215,8 @@ namespace Transceivers.Online.Dispatchers
 
         public Task<IEntityList<IElectronicKey>> GetAllElectronicKeysByIDSystemAsync(int idInstallation, int idSystem)
         {
-            // A faulted task, which the container keeps: a later load meets the same error
-            // instead of waiting for a task that was never made.
+            // A faulted task, which the container's load rethrows: a later load asks again and
+            // meets the same error.
             return Task.FromException<IEntityList<IElectronicKey>>(new NotSupportedException("The electronic keys service has no operation GetAllElectronicKeysByIDSystem."));
         }
 

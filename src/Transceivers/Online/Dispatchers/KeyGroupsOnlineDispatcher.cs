@@ -142,8 +142,8 @@ namespace Transceivers.Online.Dispatchers
 
         public Task<IEntityList<IKeyGroup>> GetAllKeyGroupsByIDSystemAsync(int idInstallation, int idSystem)
         {
-            // A faulted task, which the container keeps: a later load meets the same error
-            // instead of waiting for a task that was never made.
+            // A faulted task, which the container's load rethrows: a later load asks again and
+            // meets the same error.
             return Task.FromException<IEntityList<IKeyGroup>>(new NotSupportedException("The key groups service has no operation GetAllKeyGroupsByIDSystem."));
         }
 

@@ -133,10 +133,18 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
                     // Downloading while the task field is still null; the spin below waits for it
                     // to be assigned.
                     DownloadStatus = ContainerDownloadStatus.Downloading;
-                    _LoadElectronicKeysTask = Transceiver.ElectronicKeysDispatcher.GetAllElectronicKeysByIDSystemAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
-                    // If the request throws, the status stays Downloading and later callers await
-                    // the same faulted task.
-                    DataList = await _LoadElectronicKeysTask;
+                    // If the request throws, the status goes back to None so the next call fetches
+                    // again.
+                    try
+                    {
+                        _LoadElectronicKeysTask = Transceiver.ElectronicKeysDispatcher.GetAllElectronicKeysByIDSystemAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
+                        DataList = await _LoadElectronicKeysTask;
+                    }
+                    catch
+                    {
+                        DownloadStatus = ContainerDownloadStatus.None;
+                        throw;
+                    }
                     DownloadStatus = ContainerDownloadStatus.Downloaded;
                     break;
                 case ContainerDownloadStatus.Downloading:

@@ -116,8 +116,18 @@ namespace Managers.DataManager.DataContainers.EntityContainers.Specifics.System.
                     // Status is set before the task is stored, which is why the Downloading branch
                     // spins until the field is non-null.
                     DownloadStatus = ContainerDownloadStatus.Downloading;
-                    _LoadKeyGroupsTask = Transceiver.KeyGroupsDispatcher.GetAllKeyGroupsByIDSystemAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
-                    DataList = await _LoadKeyGroupsTask;
+                    // If the request throws, the status goes back to None, so no later caller
+                    // spins on a task that was never stored.
+                    try
+                    {
+                        _LoadKeyGroupsTask = Transceiver.KeyGroupsDispatcher.GetAllKeyGroupsByIDSystemAsync(SystemContext.System.Installation.ID, SystemContext.System.ID);
+                        DataList = await _LoadKeyGroupsTask;
+                    }
+                    catch
+                    {
+                        DownloadStatus = ContainerDownloadStatus.None;
+                        throw;
+                    }
                     DownloadStatus = ContainerDownloadStatus.Downloaded;
                     break;
                 case ContainerDownloadStatus.Downloading:
